@@ -1,0 +1,17 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public sealed partial class DepositBalancesPage : BaseContentPage<DepositBalancesPageViewModel>
+    {
+        public DepositBalancesPage()
+        {
+            // Builds the controls declared in the compiled XAML; without this call the page shows
+            // nothing.
+            InitializeComponent();
+        }
+    }
+}

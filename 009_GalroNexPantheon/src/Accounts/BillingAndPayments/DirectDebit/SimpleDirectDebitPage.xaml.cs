@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
+
+namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
+{
+    [XamlFilePath("Accounts\\BillingAndPayments\\DirectDebit\\SimpleDirectDebitPage.xaml")]
+    public sealed partial class SimpleDirectDebitPage
+    {
+        public SimpleDirectDebitPage()
+        {
+            // Base page and view model types come from the XAML's x:TypeArguments, not this file.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Accounts.BillingAndPayments
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public sealed partial class ReplacePaymentPage : BaseContentPage<ReplacePaymentPageViewModel>
+    {
+    }
+}

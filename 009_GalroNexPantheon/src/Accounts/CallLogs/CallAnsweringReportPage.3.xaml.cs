@@ -1,0 +1,21 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
+
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Accounts.CallLogs
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public sealed partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel>
+    {
+        /// <summary>
+        /// Page for the call-answering log; the view model type comes from BaseContentPage's
+        /// generic argument.
+        /// </summary>
+        public CallAnsweringReportPage()
+        {
+            // Loads the compiled XAML layout and must run before any named elements are used.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Accounts.ItemTemplates
+{
+    public sealed partial class SimplePaymentItemTemplate : Grid
+    {
+        public SimplePaymentItemTemplate()
+        {
+            // Must run before root is used, because the named root element is only assigned here.
+            InitializeComponent();
+
+            // Binds only the inner root to this control, so the XAML reads these properties while
+            // this Grid keeps the BindingContext inherited from the list item; setting
+            // this.BindingContext instead would break bindings set on the row from outside.
+            root.BindingContext = this;
+        }
+
+        #region On Bind
+        /// <summary>
+        /// Every property is OneWay: the row shows values and never writes back. Strings start as
+        /// null and flags as false until bound.
+        /// </summary>
+        public static readonly BindableProperty ImageSourceProperty = BindableProperty
+            .Create(nameof(ImageSource), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty Line1TextProperty = BindableProperty
+            .Create(nameof(Line1Text), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty CardHolderProperty = BindableProperty
+            .Create(nameof(CardHolder), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty BankNameProperty = BindableProperty
+            .Create(nameof(BankName), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty ExpiredPillTextProperty = BindableProperty
+            .Create(nameof(ExpiredPillText), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty PersonalPillTextProperty = BindableProperty
+            .Create(nameof(PersonalPillText), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty PlaceholderProperty = BindableProperty
+            .Create(nameof(Placeholder), typeof(string), typeof(SimplePaymentItemTemplate), default(string), BindingMode.OneWay);
+
+        public static readonly BindableProperty IsExpiredProperty = BindableProperty
+            .Create(nameof(IsExpired), typeof(bool), typeof(SimplePaymentItemTemplate), false, BindingMode.OneWay);
+
+        public static readonly BindableProperty IsPersonalProperty = BindableProperty
+            .Create(nameof(IsPersonal), typeof(bool), typeof(SimplePaymentItemTemplate), false, BindingMode.OneWay);
+
+        /// <summary>
+        /// Holds the type's default value until an item supplies one.
+        /// </summary>
+        public static readonly BindableProperty PaymentMethodTypeProperty = BindableProperty
+            .Create(nameof(PaymentMethodType), typeof(PaymentMethodType), typeof(SimplePaymentItemTemplate), default(PaymentMethodType), BindingMode.OneWay);
+
+        public static readonly BindableProperty IsChevronVisibleProperty = BindableProperty
+            .Create(nameof(IsChevronVisible), typeof(bool), typeof(SimplePaymentItemTemplate), false, BindingMode.OneWay);
+
+        public static readonly BindableProperty IsSuccessIconVisibleProperty = BindableProperty
+            .Create(nameof(IsSuccessIconVisible), typeof(bool), typeof(SimplePaymentItemTemplate), false, BindingMode.OneWay);
+        #endregion
+    }
+}

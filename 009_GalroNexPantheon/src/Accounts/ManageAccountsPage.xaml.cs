@@ -1,0 +1,18 @@
+using GalroNex.Pantheon.Common.Components;
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Accounts;
+using GalroNex.Pantheon.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Accounts
+{
+    public sealed partial class ManageAccountsPage : BaseContentPage<ManageAccountsPageViewModel>
+    {
+        public ManageAccountsPage()
+        {
+            // Builds the XAML-declared controls; named elements are null until this runs.
+            InitializeComponent();
+        }
+    }
+}

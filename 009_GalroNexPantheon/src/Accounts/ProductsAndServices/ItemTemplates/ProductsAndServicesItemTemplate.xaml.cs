@@ -1,0 +1,74 @@
+using System.Windows.Input;
+using GalroNex.Pantheon.Common.Components;
+using GalroNex.Pantheon.Common.Converters;
+using Xamarin.CommunityToolkit.Markup;
+using Xamarin.Forms;
+using static GalroNex.Pantheon.Common.Components.HeaderLabel;
+using static Xamarin.CommunityToolkit.Markup.GridRowsColumns;
+using static Xamarin.Forms.Grid;
+
+namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
+{
+    public sealed partial class ProductsAndServicesItemTemplate : Grid
+    {
+        /// <summary>
+        /// Bindable so the hosting list can supply one manage command that every entry shares.
+        /// </summary>
+        public static readonly BindableProperty ManageCommandProperty =
+            BindableProperty.Create(nameof(ManageCommand), typeof(ICommand), typeof(ProductsAndServicesItemTemplate));
+
+        private Grid itemRoot;
+
+        public ProductsAndServicesItemTemplate()
+        {
+            InitializeComponent();
+        }
+
+        public ICommand ManageCommand
+        {
+            get => (ICommand)GetValue(ManageCommandProperty);
+            set => SetValue(ManageCommandProperty, value);
+        }
+
+        /// <summary>
+        /// Builds the layout in code. The separator and the centre stack share row 1, so later
+        /// children draw over earlier ones.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            itemRoot = this;
+            StyleId = "itemRoot";
+
+            Resources = new ResourceDictionary
+            {
+                { "TextWithCountConverter", new TextWithCountConverter() },
+                { "NotZeroConverter", new IsNotZeroConverter() },
+                { "CategoryItemTemplate", new DataTemplate(LoadCategoryItemTemplate) }
+            };
+
+            var lightBackgroundColor = (Color)Application.Current.Resources["LightBackgroundColor"];
+
+            Padding = new Thickness(0, 0, 0, 1);
+            AutomationId = "ProductsAndServicesTemplate";
+            BackgroundColor = lightBackgroundColor;
+            ColumnSpacing = 0;
+            RowSpacing = 0;
+            RowDefinitions = Rows.Define(Auto, Auto);
+
+            Children.Add(new HeaderLabel
+            {
+                AutomationId = "Country",
+                BackgroundColor = lightBackgroundColor
+            }.Row(0).Bind(TextProperty, "CountryName"));
+
+            Children.Add(new HorizontalSeparator().Row(1));
+
+            var centres = new StackLayout
+            {
+                Spacing = 0
+            }.Row(1).Bind(BindableLayout.ItemsSourceProperty, "CentreSummary");
+            BindableLayout.SetItemTemplate(centres, new DataTemplate(LoadCentreSummaryItemTemplate));
+            Children.Add(centres);
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using Xamarin.Forms;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Models.Models.Centres;
+
+namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
+{
+    public partial class SuggestionsSearchTemplate : Grid
+    {
+        /// <summary>
+        /// Bound by the hosting screen; the row's tap recognizer reads it by element reference, so
+        /// the command receives this row's CentreSuggestion as its parameter.
+        /// </summary>
+        public static readonly BindableProperty OnSuggestionSelectedProperty =
+            BindableProperty.Create(nameof(OnSuggestionSelected), typeof(IAsyncCommand<CentreSuggestion>), typeof(SuggestionsSearchTemplate), null, BindingMode.OneWay);
+
+        public SuggestionsSearchTemplate()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Null by default, so taps do nothing until a command is bound.
+        /// </summary>
+        public IAsyncCommand<CentreSuggestion> OnSuggestionSelected
+        {
+            get => (IAsyncCommand<CentreSuggestion>)GetValue(OnSuggestionSelectedProperty);
+            set => SetValue(OnSuggestionSelectedProperty, value);
+        }
+    }
+}

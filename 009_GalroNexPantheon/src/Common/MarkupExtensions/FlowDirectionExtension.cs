@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using RtlActor = GalroNex.Pantheon.Core.Common.Helpers.Direction.IRtlActor;
+
+namespace GalroNex.Pantheon.Common.MarkupExtensions
+{
+    /// <summary>
+    /// Makes Key the content property, so markup may omit "Key=".
+    /// </summary>
+    [ContentProperty(nameof(CommonFlowDirectionExtension.Key))]
+    public class FlowDirectionExtension : CommonFlowDirectionExtension
+    {
+    }
+}

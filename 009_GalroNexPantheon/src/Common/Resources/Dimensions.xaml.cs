@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Common.Resources
+{
+    [XamlFilePath("Common/Resources/Dimensions.xaml")]
+    public sealed partial class Dimensions : ResourceDictionary
+    {
+        public Dimensions()
+        {
+            // Loads Dimensions.xaml; its own keys override same-named BrandDimensions keys.
+            InitializeComponent();
+        }
+    }
+}

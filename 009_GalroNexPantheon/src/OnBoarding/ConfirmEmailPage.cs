@@ -1,0 +1,18 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.OnBoarding
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public sealed partial class ConfirmEmailPage : BaseContentPage<ConfirmEmailPageViewModel>
+    {
+        public ConfirmEmailPage()
+        {
+            // Loads the XAML layout, whose compiled bindings are typed against
+            // ConfirmEmailPageViewModel.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Xamarin.Forms.Xaml;
+
+using GalroNex.Pantheon.Common.Pages;
+
+namespace GalroNex.Pantheon.OrganisationAndProfile.CallManagment
+{
+    [XamlFilePath("OrganisationAndProfile\\CallManagment\\CallDivertSetupPhonePage.xaml")]
+    public sealed partial class CallDivertSetupPhonePage : BaseContentPage<Core.ViewModels.OrganisationAndProfile.CallManagment.CallDivertSetupPhonePageViewModel>
+    {
+        public CallDivertSetupPhonePage()
+        {
+            // Loads the paired XAML: the wizard header, the phone list, and the submit button
+            // bound to SubmitCommand.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.OrganisationAndProfile
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public sealed partial class MyProfilePage : BaseContentPage<MyProfilePageViewModel>
+    {
+    }
+}

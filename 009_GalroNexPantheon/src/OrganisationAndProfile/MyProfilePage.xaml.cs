@@ -1,0 +1,26 @@
+using GalroNex.Pantheon.Common;
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.Constants;
+using GalroNex.Pantheon.Core.Extensions;
+using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile;
+using Essential.Interfaces;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.OrganisationAndProfile
+{
+    [XamlFilePath("OrganisationAndProfile\\MyProfilePage.xaml")]
+    public sealed partial class MyProfilePage : BaseContentPage<MyProfilePageViewModel>
+    {
+        /// <summary>
+        /// Xamarin.Forms needs a public parameterless constructor; the view model type comes from
+        /// the BaseContentPage generic argument, not from here.
+        /// </summary>
+        public MyProfilePage()
+        {
+            // Builds the controls declared in MyProfilePage.xaml; bindings to the view model
+            // depend on them existing.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Common.Xamarin.Extensions;
+using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.OrganisationAndProfile
+{
+   [XamlCompilation(XamlCompilationOptions.Compile)]
+   public sealed partial class UpdateProfilePage : BaseContentPage<UpdateProfilePageViewModel>
+   {
+   }
+}

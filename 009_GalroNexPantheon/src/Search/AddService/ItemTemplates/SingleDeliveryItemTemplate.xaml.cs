@@ -1,0 +1,14 @@
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Search.AddService.ItemTemplates
+{
+    [XamlFilePath("Search\\AddService\\ItemTemplates\\SingleDeliveryItemTemplate.xaml")]
+    public sealed partial class SingleDeliveryItemTemplate : BaseDeliveryItemTemplate
+    {
+		public SingleDeliveryItemTemplate()
+		{
+			// Loads the XAML, whose pickers bind to this control through the name root.
+			InitializeComponent();
+		}
+	}
+}

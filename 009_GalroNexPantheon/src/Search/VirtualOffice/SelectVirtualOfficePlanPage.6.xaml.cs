@@ -1,0 +1,12 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace GalroNex.Pantheon.Search.VirtualOffice
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SelectVirtualOfficePlanPage : BaseContentPage<SelectVirtualOfficePlanPageViewModel>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using GalroNex.Pantheon.Core.ViewModels.Team;
+using GalroNex.Pantheon.Common.Pages;
+
+namespace GalroNex.Pantheon.Team
+{
+    public sealed partial class InviteTeamMemberPage : BaseContentPage<InviteTeamMemberPageViewModel>
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML layout; omitting it leaves the page empty.
+        /// </summary>
+        public InviteTeamMemberPage()
+        {
+            InitializeComponent();
+        }
+    }
+}

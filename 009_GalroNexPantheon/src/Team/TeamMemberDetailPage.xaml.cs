@@ -1,0 +1,18 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Team;
+
+namespace GalroNex.Pantheon.Team
+{
+    public sealed partial class TeamMemberDetailPage : BaseContentPage<TeamMemberDetailViewModel>
+    {
+        /// <summary>
+        /// Sealed XAML code-behind; binding context typed by
+        /// BaseContentPage&lt;TeamMemberDetailViewModel&gt;.
+        /// </summary>
+        public TeamMemberDetailPage()
+        {
+            // Builds the XAML-declared controls; must run before they're accessed.
+            InitializeComponent();
+        }
+    }
+}

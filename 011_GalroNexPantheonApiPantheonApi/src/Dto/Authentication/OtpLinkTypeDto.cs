@@ -1,0 +1,10 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Authentication
+{
+    /// <summary>
+    /// Single member, ChangeEmail = 0.
+    /// </summary>
+    public enum OtpLinkTypeDto
+    {
+        ChangeEmail
+    }
+}

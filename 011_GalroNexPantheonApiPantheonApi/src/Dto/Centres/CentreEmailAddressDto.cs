@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
+
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
+{
+    /// <summary>
+    /// Wraps a single email string as its own object on the wire.
+    /// </summary>
+    public sealed class CentreEmailAddressDto
+    {
+        public string Email { get; set; }
+    }
+}

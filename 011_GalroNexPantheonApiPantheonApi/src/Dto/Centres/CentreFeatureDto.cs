@@ -1,0 +1,18 @@
+#nullable enable
+using Newtonsoft.Json;
+using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
+
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
+{
+    /// <summary>
+    /// Id is a string here, while FeatureIds elsewhere are ints.
+    /// </summary>
+    public sealed class CentreFeatureDto
+    {
+        public string? Id { get; set; }
+
+        public string? Name { get; set; }
+
+        public bool IsDeleted { get; set; }
+    }
+}

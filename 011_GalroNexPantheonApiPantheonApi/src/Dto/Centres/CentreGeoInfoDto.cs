@@ -1,0 +1,20 @@
+#nullable enable
+using Newtonsoft.Json;
+using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
+
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
+{
+    public sealed class CentreGeoInfoDto
+    {
+        /// <summary>
+        /// Maps the JSON "id" field onto CentreNumber, held as a nullable string here unlike the
+        /// int elsewhere.
+        /// </summary>
+        [JsonProperty("id")]
+        public string? CentreNumber { get; set; }
+
+        public double Latitude { get; set; }
+
+        public double Longitude { get; set; }
+    }
+}

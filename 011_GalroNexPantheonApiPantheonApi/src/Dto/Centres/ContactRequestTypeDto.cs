@@ -1,0 +1,14 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
+{
+    /// <summary>
+    /// None = 0 is the default.
+    /// </summary>
+    public enum ContactRequestTypeDto
+    {
+        None,
+        Callback,
+        CentreVisit,
+        ContactTheCentre,
+        SubmitEnquiry
+    }
+}

@@ -1,0 +1,18 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
+
+/// <summary>
+/// Spaced codes such as Office = 1000 and Membership = 15000. Non = 0 means no product type.
+/// </summary>
+public enum ProductTypeDto
+{
+    Non = 0,
+    Office = 1000,
+    TrainingRoom = 2000,
+    MeetingRoom = 3000,
+    CoWorkingDesk = 4000,
+    Parking = 7000,
+    DayOffice = 8000,
+    VirtualOffice = 10000,
+    DayCampus = 14000,
+    Membership = 15000,
+}

@@ -1,0 +1,14 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Invitation
+{
+    /// <summary>
+    /// NoProfile = 0 by implicit numbering.
+    /// </summary>
+    public enum AccountLinkInviteeStatusDto
+    {
+        NoProfile,
+        ActiveProfile,
+        DeactivatedUserProfile,
+        InvalidInvite,
+        InvalidRecipient
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.NetworkDevice
+{
+    /// <summary>
+    /// Laptop = 0 and Mobile = 1.
+    /// </summary>
+    public enum DeviceTypeDto
+    {
+        Laptop,
+        Mobile
+    }
+}

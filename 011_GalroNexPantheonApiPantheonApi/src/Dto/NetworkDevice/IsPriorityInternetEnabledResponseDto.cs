@@ -1,0 +1,7 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.NetworkDevice
+{
+	public sealed class IsPriorityInternetEnabledResponseDto
+	{
+		public bool IsPiEnabled { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.NetworkDevice
+{
+	public sealed class IsUsernameAvailableResponseDto
+	{
+        public bool IsUsernameAvailable { get; set; }
+	}
+}

@@ -1,0 +1,18 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings
+{
+    /// <summary>
+    /// Explicit values 0 and 1 keep the numbers stable if members are reordered.
+    /// </summary>
+    public enum CustomInstructionTypeDto
+    {
+        /// <summary>
+        /// Defines unavailable with email redirect service configuration
+        /// </summary>
+        CustomerUnavailable_SendEmail = 0,
+
+        /// <summary>
+        /// Defines unavailable with voicemail redirect service configuration
+        /// </summary>
+        CustomerUnavailable_TransferCallsToVoicemail = 1
+    }
+}

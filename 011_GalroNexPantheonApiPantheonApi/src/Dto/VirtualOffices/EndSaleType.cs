@@ -1,0 +1,27 @@
+namespace GalroNex.Pantheon.Api.PantheonApi.Dto.VirtualOffices
+{
+    /// <summary>
+    /// Stands for the possible sales types.
+    /// </summary>
+    public enum EndSaleType
+    {
+        /// <summary>
+        /// Spaced codes from NewSale = 1000 to AwaitingTermination = 8000.
+        /// </summary>
+        NewSale = 1000,
+
+        Renewal = 2000,
+
+        Move = 3000,
+
+        Extension = 4000,
+
+        Expansion = 5000,
+
+        Termination = 6000,
+
+        Merge = 7000,
+
+        AwaitingTermination = 8000
+    }
+}

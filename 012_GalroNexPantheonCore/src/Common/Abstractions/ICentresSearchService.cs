@@ -1,0 +1,27 @@
+namespace GalroNex.Pantheon.Core.Common.Abstractions
+{
+    using GalroNex.Pantheon.Models.Validation;
+    using System.Threading;
+    using System.Threading.Tasks;
+    using System.Windows.Input;
+    using Xamarin.CommunityToolkit.ObjectModel;
+
+    /// <summary>
+    /// Centre search. InitializeAsync should run before suggestions are loaded.
+    /// </summary>
+    public interface ICentresSearchService : ISearchService
+    {
+        Task InitializeAsync();
+        Task LoadSuggestionsAsync(CancellationToken cancellationToken=default(CancellationToken));
+
+        IAsyncCommand NearMeSelectedCommand { get; }
+        ICommand OnApiSuggestionSelected { get; }
+        IAsyncCommand<string> OnMapSuggestionSelected { get; }
+        /// <summary>
+        /// Settable, so callers can switch between map suggestions and API suggestions.
+        /// </summary>
+        bool ShouldShowMapSuggestions { get; set; }
+        bool IsValidationEnabled { get; set; }
+        Validatable<string> ValidatableText { get; set; }
+    }
+}

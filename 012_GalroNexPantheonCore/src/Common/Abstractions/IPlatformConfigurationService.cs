@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.Common.Abstractions
+{
+    /// <summary>
+    /// Platform keys for the map APIs.
+    /// </summary>
+    public interface IPlatformConfigurationService
+    {
+        string BaiduApiKey { get; }
+        string GoogleApiKey { get; }
+    }
+}

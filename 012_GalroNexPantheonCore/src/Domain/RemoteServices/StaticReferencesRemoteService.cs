@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using GalroNex.Pantheon.Api.PantheonApi.Services;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Domain.Mappers;
+using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Common.Managers;
+using GalroNex.Pantheon.Models.Models.Common;
+
+namespace GalroNex.Pantheon.Core.Domain.RemoteServices
+{
+	/// <summary>
+	/// Fetches reference lists through the shared execution policy and exception handler from
+	/// DataManagerBase, mapping API DTOs to app models.
+	/// </summary>
+	public sealed class StaticReferencesRemoteService : DataManagerBase, IStaticReferencesRemoteService
+	{
+		#region Private Fields
+
+		private readonly IStaticReferencesApi _staticReferencesApi;
+
+		#endregion
+
+		#region Constructors
+
+		public StaticReferencesRemoteService(IStaticReferencesApi staticReferencesApi, IExecutionPolicy executionPolicy, IExceptionHandler exceptionHandler) : base(executionPolicy,	exceptionHandler)
+		{
+			_staticReferencesApi = staticReferencesApi;
+		}
+
+		#endregion
+
+		#region Public Methods
+
+
+		public async Task<ResponseData<IEnumerable<KeyReference>>> GetCustomerTypes()
+		{
+			return await ExecuteAsync(() => _staticReferencesApi.GetCustomerTypes(), 
+				customerTypes => customerTypes.Select(x => x.ToKeyReference()));
+		}
+
+		public async Task<ResponseData<IEnumerable<Product>>> GetProducts()
+		{
+			return await ExecuteAsync(() => _staticReferencesApi.GetProducts(), 
+				products => products.Select(x => x.ToProduct()));
+		}
+
+		public async Task<ResponseData<IEnumerable<Currency>>> GetCurrencies()
+		{
+			// Currencies pass through unmapped here and are converted afterwards, so mapping runs
+			// outside ExecuteAsync's error handling; Data must be non-null even on failure or
+			// Select throws.
+			ResponseData<IEnumerable<Api.PantheonApi.Dto.Common.CurrencyDto>> response = await ExecuteAsync(
+				() => _staticReferencesApi.GetCurrencies(), 
+				currencies => currencies);
+
+			// The original Status is carried over so callers still see the outcome of the API
+			// call.
+			return new ResponseData<IEnumerable<Currency>>(
+				response.Data.Select(d => BookingMapper.ToCurrency(d)), 
+				response.Status);
+		}
+
+		public async Task<ResponseData<IEnumerable<TimeZone>>> GetTimeZones()
+		{
+			return await ExecuteAsync(() => _staticReferencesApi.GetTimeZones(), 
+				timeZone => timeZone.Select(x => x.ToTimeZone()));
+		}
+		#endregion
+	}
+}

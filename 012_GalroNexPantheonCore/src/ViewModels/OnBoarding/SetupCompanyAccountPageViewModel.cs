@@ -1,0 +1,480 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Windows.Input;
+using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.ViewModels;
+using GalroNex.Pantheon.Core.Common;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Managers;
+using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Strings;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.Checkout;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
+using GalroNex.Pantheon.Diagnostics.Extensions;
+using GalroNex.Pantheon.Diagnostics.Logger;
+using GalroNex.Pantheon.Models.Models.Accounts;
+using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Common.PersonName;
+using GalroNex.Pantheon.Models.Models.FiscalStatus;
+using GalroNex.Pantheon.Models.Models.Onboarding;
+using GalroNex.Pantheon.Models.Models.Products;
+using GalroNex.Pantheon.Models.Validation;
+using Rg.Plugins.Popup.Services;
+using Xamarin.CommunityToolkit.ObjectModel;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
+{
+    public sealed partial class SetupCompanyAccountPageViewModel : BaseCompanyDetailsViewModel
+    {
+        private const string TeamRequestsPath = "team/requests";
+        private readonly IRegistrationAccountRemoteService _accountRegistrationService;
+        private readonly IAccountRemoteService _accountRemoteService;
+        private readonly ICountriesRemoteService _countriesRemoteService;
+        private readonly ILoginRemoteService _loginRemoteService;
+        private readonly IRegistrationRemoteService _registrationService;
+        private readonly IRegistrationPaymentRemoteService _registrationPaymentRemoteService;
+        private readonly IPaymentRemoteService _paymentRemoteService;
+        private readonly IContactRemoteService _contactRemoteService;
+        private readonly ICentreRemoteService _centreRemoteService;
+        private readonly IAddCardCoordinator _cardCoordinator;
+        private readonly IAuthService _authService;
+        private readonly IUiConfigurationRemoteService _uiConfigurationRemoteService;
+        private readonly ISwitchableAccountsRemoteService _switchAccountsRemoteService;
+        private readonly List<ReferenceTypePickerModel> _referenceTypes;
+        private string _country;
+        private string _stateOrRegion;
+        private int _centreNumber;
+        private Centre _fromCentre;
+        private bool _createNewAccount;
+        private Validatable<string> _referenceNumber;
+        private Account _account;
+        private PlanPrice _planPrice;
+        private List<ProductPriceLineItem> _productPriceLineItems;
+        private List<ProductDetailsItem> _productDetailsItems;
+        private ProductPlan _productPlan;
+        private DateTime _actualStart;
+        private string _tcVersion;
+        private AgreementTypeRange _selectedSession;
+        private string _minStartDate;
+        private Country _selectedVoCountry;
+        private Country _selectedPhoneCountry;
+        private ReferenceTypePickerModel _selectedReferenceType;
+        private bool _isRegistrationJourney;
+        private bool _isVoJourney;
+        private bool _isMembershipJourney;
+        private bool _vatYesSelection;
+        private bool _vatNoSelection;
+        private bool _isInitialLoad = true;
+        private FiscalStatusType _fiscalStatusType;
+        private Validatable<string> _firstName = new Validatable<string>();
+        private Validatable<string> _lastName = new Validatable<string>();
+
+        /// <summary>
+        /// View model for the company-account step reached from sign-up, virtual-office or
+        /// membership purchase; which journey applies is set from navigation parameters, not from
+        /// the constructor.
+        /// </summary>
+        public SetupCompanyAccountPageViewModel(
+            IBaseService baseService,
+            IDependencyWrapper<BaseCompanyDetailsViewModel> companyDetailsWrapper,
+            IDependencyWrapper<SetupCompanyAccountPageViewModel> dependencyWrapper)
+            : base(baseService, companyDetailsWrapper)
+        {
+            _accountRegistrationService = dependencyWrapper.Get<IRegistrationAccountRemoteService>();
+            _registrationService = dependencyWrapper.Get<IRegistrationRemoteService>();
+            _accountRemoteService = dependencyWrapper.Get<IAccountRemoteService>();
+            _countriesRemoteService = dependencyWrapper.Get<ICountriesRemoteService>();
+            _loginRemoteService = dependencyWrapper.Get<ILoginRemoteService>();
+            _registrationPaymentRemoteService = dependencyWrapper.Get<IRegistrationPaymentRemoteService>();
+            _paymentRemoteService = dependencyWrapper.Get<IPaymentRemoteService>();
+            _contactRemoteService = dependencyWrapper.Get<IContactRemoteService>();
+            _centreRemoteService = dependencyWrapper.Get<ICentreRemoteService>();
+            _cardCoordinator = dependencyWrapper.Get<IAddCardCoordinator>();
+            _authService = dependencyWrapper.Get<IAuthService>();
+            _switchAccountsRemoteService = dependencyWrapper.Get<ISwitchableAccountsRemoteService>();
+            _uiConfigurationRemoteService = dependencyWrapper.Get<IUiConfigurationRemoteService>();
+            // The managers are initialised with this instance before any property below is set,
+            // because the SelectedCountry setter and the validation callbacks call into them.
+            CountryManager.Init(this);
+            PhoneNumberManager.Init(this);
+            StateManager.Init(this);
+            TaxManager.Init(this);
+            FiscalDataManager.Init(this);
+            CompanyManager.Init(this);
+            // Phone number edits route into the same handler as the reference number so one change
+            // path refreshes the form state.
+            PhoneNumberManager.SetGeneralValidationAction(ExecuteFieldValueChanged);
+            _referenceTypes = new List<ReferenceTypePickerModel>();
+            // New-account mode is the default; the reference-number fields below only matter when
+            // the user switches to joining an existing account.
+            CreateNewAccount = true;
+            ReferenceNumber = new Validatable<string>();
+            ReferenceNumber.AddRule(new RequiredValidationRule<string>
+            {
+                ValidationMessage = Translator[StringConstants.RequiredField]
+            });
+            // The reference types must be filled before picking the first one; if the list is
+            // empty, SelectedReferenceType stays null.
+            GetReferenceTypes();
+            SelectedReferenceType = _referenceTypes.FirstOrDefault();
+            ReferenceNumber.ValueChanged += ExecuteFieldValueChanged;
+            FirstName.AddRule(new RequiredValidationRule<string>
+            {
+                ValidationMessage = Translator[StringConstants.RequiredField]
+            });
+            LastName.AddRule(new RequiredValidationRule<string>
+            {
+                ValidationMessage = Translator[StringConstants.RequiredField],
+            });
+            // Name edits only re-evaluate whether Next is enabled; NextCommand is assigned a few
+            // lines further down, so these handlers rely on no value change being raised before
+            // the constructor finishes.
+            LastName.ValueChanged += (_, _) => NextCommand.RaiseCanExecuteChanged();
+            FirstName.ValueChanged += (_, _) => NextCommand.RaiseCanExecuteChanged();
+            NextCommand = new CustomAsyncCommand(ExecuteNext, CanExecuteNext);
+            SkipCommand = new CustomAsyncCommand(ExecuteSkipCommand, () => !IsBusy);
+            CountryPickerCommand = new CustomAsyncCommand(ExecuteCountryPickerCommand, () => CanExecuteCountryPickerCommand);
+            SelectStateCommand = new CustomAsyncCommand(ExecuteSelectState, () => !IsBusy);
+            ReferenceTypePickerCommand = new CustomAsyncCommand(ExecuteReferenceTypePickerCommand, () => CanExecuteReferenceTypePickerCommand);
+            SelectFiscalStatusTypeCommand = new CustomAsyncCommand(ExecuteSelectFiscalStatusType);
+            FiscalStatusDataChangedCommand = new Command(ExecuteFiscalStatusDataChanged);
+            VatSelectionChangedCommand = new Command(ExecuteVatSelectionChanged);
+            ValidateTaxVatNumberCommand = new CustomAsyncCommand(ExecuteValidateTaxVatNumber, () => !IsBusy);
+            ValidatePrimaryPhoneNumberCommand =
+                new CustomAsyncCommand<string>(ExecuteValidatePrimaryPhoneNumberCommand, CanExecuteValidatePhoneNumberCommand);
+            ValidateSecondaryPhoneNumberCommand =
+                new CustomAsyncCommand<string>(ExecuteValidateSecondaryPhoneNumberCommand, CanExecuteValidatePhoneNumberCommand);
+            SelectInvoicingOperatorCommand = new CustomAsyncCommand(ExecuteSelectInvoicingOperator);
+            SelectSuggestOptionCommand =
+                new CustomAsyncCommand<IList<ExtendedDataFieldOption>>(ExecuteSelectSuggestOption);
+            OpenFAQCommand = new CustomAsyncCommand(ExecuteOpenFAQCommand);
+        }
+
+        /// <summary>
+        /// Treats both null and empty as no state or region.
+        /// </summary>
+        private bool HasStateOrRegion => !_stateOrRegion.IsNullOrEmpty();
+        
+        public IAsyncCommand CountryPickerCommand { get; }
+
+        public IAsyncCommand SelectStateCommand { get; }
+
+        public IAsyncCommand ReferenceTypePickerCommand { get; }
+
+        public IAsyncCommand SelectFiscalStatusTypeCommand { get; }
+
+        public ICommand FiscalStatusDataChangedCommand { get; }
+
+        public IAsyncCommand ValidateTaxVatNumberCommand { get; }
+
+        public IAsyncCommand SkipCommand { get; }
+
+        public IAsyncCommand NextCommand { get; }
+
+        public ICommand VatSelectionChangedCommand { get; }
+
+        public IAsyncCommand SelectInvoicingOperatorCommand { get; }
+
+        public IAsyncCommand<IList<ExtendedDataFieldOption>> SelectSuggestOptionCommand { get; }
+        
+        public IAsyncCommand OpenFAQCommand { get; }
+
+        public bool CanExecuteReferenceTypePickerCommand => !IsBusy;
+
+        /// <summary>
+        /// Next is enabled only when the form fields are valid, the form is available and the view
+        /// model is not busy.
+        /// </summary>
+        public bool CanExecuteNextCommand => IsInputFieldValidOnFormAvailableAndNotBusySetupCompanyState();
+
+        public bool CanExecuteSkipCommand => !IsBusy;
+
+        public bool CanExecuteValidateTaxVatNumberCommand => !IsBusy;
+
+        public bool IsRegistrationJourney
+        {
+            get => _isRegistrationJourney;
+            set
+            {
+                SetProperty(ref _isRegistrationJourney, value);
+                OnPropertyChanged(nameof(ShowToolbar));
+            }
+        }
+
+        public bool CreateNewAccount
+        {
+            get => _createNewAccount;
+            set
+            {
+                SetProperty(ref _createNewAccount, value);
+            }
+        }
+
+        /// <summary>
+        /// The country can still be changed when loading failed, so the user is not left with a
+        /// disabled picker after an error.
+        /// </summary>
+        public bool CanChangeCountry => CountryManager.HasCountries || CountryManager.CountriesLoadingFailed;
+
+        public Validatable<string> ReferenceNumber
+        {
+            get => _referenceNumber;
+            set => SetProperty(ref _referenceNumber, value);
+        }
+
+        /// <summary>
+        /// The selected country is kept in the virtual-office country field and drives phone,
+        /// state, postcode and tax/VAT setup.
+        /// </summary>
+        public override Country SelectedCountry
+        {
+            get => _selectedVoCountry;
+            set
+            {
+                // Phone countries are updated before the field is assigned because the call needs
+                // both the previous and the new country; it runs even when the value is unchanged.
+                PhoneNumberManager.SetUpPhoneCountriesBasedOnSelectedCountry(_selectedVoCountry, value);
+
+                // Dependent setup runs only on an actual change, so re-assigning the same country
+                // does not reset state, postcode or tax labels.
+                if (SetProperty(ref _selectedVoCountry, value))
+                {
+                    OnPropertyChanged(nameof(IsCountrySelected));
+                    OnPropertyChanged(nameof(CountrySpecificForm));
+
+                    // State, postcode rules and tax labels are derived from the new country code,
+                    // and mandatory VAT is checked against them afterwards, so this order is kept.
+                    StateManager.SetCountyBasedOnCountryCode(_selectedVoCountry, IsoCountryCode);
+                    CountryManager.SetPostCodeValidation(SelectedCountry, BillingAddressManager.Postcode);
+                    TaxManager.SetTaxVatLabels(IsoCountryCode);
+                    ValidateMandatoryVat();
+                    NextCommand.RaiseCanExecuteChanged();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The VAT section is shown only when a fiscal status exists and RecoverVat is true; a null
+        /// manager or status hides it.
+        /// </summary>
+        public bool ShouldShowVatSection => FiscalDataManager?.FiscalStatus?.RecoverVat == true;
+
+        /// <summary>
+        /// The yes and no VAT flags are stored separately and each change re-evaluates Next.
+        /// </summary>
+        public bool VatYesSelection
+        {
+            get => _vatYesSelection;
+            set
+            {
+                SetProperty(ref _vatYesSelection, value);
+                NextCommand.RaiseCanExecuteChanged();
+            }
+        }
+
+        public bool VatNoSelection
+        {
+            get => _vatNoSelection;
+            set
+            {
+                SetProperty(ref _vatNoSelection, value);
+                NextCommand.RaiseCanExecuteChanged();
+            }
+        }
+        
+        public string CompanyIdentifierTooltipTitle =>
+            Translator[StringConstants.Company] + " " +
+            Translator[StringConstants.Identification] + " " +
+            Translator[StringConstants.Number] + " " +
+            Translator[StringConstants.Optional];
+
+        public ReferenceTypePickerModel SelectedReferenceType
+        {
+            get => _selectedReferenceType;
+            set => SetProperty(ref _selectedReferenceType, value);
+        }
+
+        /// <summary>
+        /// The registration journey has one more step, for example 3 steps instead of 2.
+        /// </summary>
+        public int TotalSteps => _isRegistrationJourney ? 3 : 2;
+        
+        public bool IsVOJourney
+        {
+            get => _isVoJourney;
+            set => SetProperty(ref _isVoJourney, value);
+        }
+        
+        public bool IsMembershipJourney
+        {
+            get => _isMembershipJourney;
+            set => SetProperty(ref _isMembershipJourney, value);
+        }
+        
+        /// <summary>
+        /// Virtual office takes priority over membership when both flags are set; otherwise the
+        /// registration text is used.
+        /// </summary>
+        public string NextButtonText
+        {
+            get
+            {
+                if (IsVOJourney)
+                {
+                    return Translator.Translate(StringConstants.SignUp, letterCase: LetterCase.Upper);
+                }
+                if (IsMembershipJourney)
+                {
+                    return Translator.Translate(StringConstants.ContinueToPay, letterCase: LetterCase.Upper);
+                }
+
+                return Translator.Translate(StringConstants.ContinueRegistration, letterCase: LetterCase.Upper);
+            }
+        }
+
+        /// <summary>
+        /// Skipping is offered only in plain registration, not in booking, virtual-office or
+        /// membership flows.
+        /// </summary>
+        public bool CanSkipSetup => IsRegistrationJourney && !IsBookingJourney && !IsVOJourney && !IsMembershipJourney;
+
+        public bool CanSwitchSetupMode => !IsVOJourney && !IsMembershipJourney;
+
+        public Validatable<string> FirstName
+        {
+            get => _firstName;
+            set => SetProperty(ref _firstName, value);
+        }
+
+        public Validatable<string> LastName
+        {
+            get => _lastName;
+            set => SetProperty(ref _lastName, value);
+        }
+
+        /// <summary>
+        /// In membership, an edited first or last name counts as a change even when the base checks
+        /// find none.
+        /// </summary>
+        public override bool ChangesFromInitialValuesHasBeenDone(Country selectedCountry)
+        {
+            PersonalName personalName = UserContext.PersonalName;
+            if (IsMembershipJourney &&
+                (FirstName.Value != personalName.FirstName || LastName.Value != personalName.LastName))
+            {
+                return true;
+            }
+
+            return base.ChangesFromInitialValuesHasBeenDone(selectedCountry);
+        }
+
+        /// <summary>
+        /// The progress bar is updated on the main thread because IsBusy may change from a
+        /// background continuation.
+        /// </summary>
+        protected override void OnIsBusyChanged()
+        {
+            base.OnIsBusyChanged();
+            DeviceExtensions.InvokeOnMainThreadAndForget(UpdateProgressBar);
+        }
+        
+        /// <summary>
+        /// Reads countries, the preselected country and the centre from navigation; the countries
+        /// are assigned first so the fallback below can use them.
+        /// </summary>
+        private void LoadInformationFromNavigationParameters(INavigationParameters navigationParameters)
+        {
+            if (navigationParameters.TryGetValue(NavigationParamsConstants.Countries, out IList<Country> countries))
+            {
+                CountryManager.Countries = countries;
+            }
+            if (navigationParameters.TryGetValue(NavigationParamsConstants.SetupCompany.CountrySelected, out Country country))
+            {
+                // The phone country is stored before SelectedCountry is set, and both phone
+                // pickers then start on the same country as the company.
+                _selectedPhoneCountry = country;
+                SelectedCountry = country;
+                PhoneNumberManager.PhonePrimaryCountry = country;
+                PhoneNumberManager.PhoneSecondaryCountry = country;
+                ProfileCountryIsoCode = _selectedPhoneCountry?.IsoCodeThreeLetter;
+            }
+            // When no country was passed, the first loaded country is used; with no countries
+            // loaded, the selection stays null.
+            if (SelectedCountry == null && CountryManager.HasCountries)
+            {
+                SelectedCountry = CountryManager.Countries.FirstOrDefault();
+            }
+
+            // A passed centre takes precedence over a bare centre number; when neither is present,
+            // _centreNumber is left at the default of TryGetValue.
+            if (navigationParameters.TryGetValue(NavigationParamsConstants.Centre.FromCentre, out _fromCentre))
+            {
+                _centreNumber = _fromCentre.CentreNumber;
+            }
+            else
+            {
+                navigationParameters.TryGetValue(NavigationParamsConstants.Centre.CentreNumber,
+                    out _centreNumber);
+            }
+        }
+        
+        /// <summary>
+        /// Journey flags are read first because the product and pricing values are loaded only for
+        /// virtual-office or membership flows.
+        /// </summary>
+        private void LoadInformationFromNavigationParametersVO(INavigationParameters navigationParameters)
+        {
+            if (navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.IsVoJourney,
+                    out bool isVoJourney))
+            {
+                IsVOJourney = isVoJourney;
+            }
+            if (navigationParameters.TryGetValue(NavigationParamsConstants.Membership.IsMembershipJourney,
+                    out bool isMembershipJourney))
+            {
+                IsMembershipJourney = isMembershipJourney;
+            }
+            if (IsVOJourney || IsMembershipJourney)
+            {
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.ProductPriceLineItem,
+                    out _productPriceLineItems);
+                navigationParameters.TryGetValue(NavigationParamsConstants.PriceModel.PricingModel,
+                    out _planPrice);
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.ProductLocationPlan,
+                    out _productPlan);
+                // The value under the Currency key is stored in _tcVersion.
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.Currency,
+                    out _tcVersion);
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.ActualStart,
+                    out _actualStart);
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.SelectedSession,
+                    out _selectedSession);
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.ProductListItems,
+                    out _productDetailsItems);
+                // The value under the ActualEnd key is stored in _minStartDate.
+                navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.ActualEnd,
+                    out _minStartDate);
+                if (navigationParameters.TryGetValue(NavigationParamsConstants.VirtualOffice.CurrentAccount,
+                        out Account account))
+                {
+                    // A null account in the parameters does not overwrite an account that is
+                    // already set.
+                    if (account is not null)
+                    {
+                        _account = account;
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using GalroNex.Pantheon.Core.Abstractions.Extensions;
+using GalroNex.Pantheon.Core.Booking.Helpers;
+using GalroNex.Pantheon.Core.Common;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Extensions;
+using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Extensions;
+using GalroNex.Pantheon.Core.Models;
+using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
+using GalroNex.Pantheon.Core.ViewModels.Search.Bookings;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
+using GalroNex.Pantheon.Models.Enums;
+using GalroNex.Pantheon.Models.Extensions;
+using GalroNex.Pantheon.Models.Models.Booking;
+using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Contracts;
+using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Newbook;
+using GalroNex.Pantheon.Models.Models.Payment;
+using GalroNex.Pantheon.Models.Models.PaymentMethods.v2;
+using GalroNex.Pantheon.Models.Models.Products.v2;
+using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.Workspace;
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
+using Xamarin.Forms.Shapes;
+using IStorageManager = GalroNex.Pantheon.Core.Managers.Abstractions.IStorageManager;
+
+namespace GalroNex.Pantheon.Core.ViewModels.Search
+{
+    public sealed partial class ReviewBookingPageViewModel : BaseViewModel
+    {
+        /// <summary>
+        /// Setting this also syncs the workspace name, the Slots collection and every property
+        /// derived from the reservation, so it should be the only way the reservation is replaced.
+        /// </summary>
+        public TemporaryReservation TemporaryReservation
+        {
+            get { return fif; }
+            set
+            {
+                SetProperty(ref fif, value);
+                // Only fills a blank workspace name, taking the first slot's inventory
+                // description; a name already set is kept.
+                if (Reservation != null && string.IsNullOrEmpty(Reservation.Workspace.Name) && fif?.Slots.FirstOrDefault() != null)
+                {
+                    Reservation.Workspace.Name = fif?.Slots.FirstOrDefault()?.InventoryDescription;
+                    OnPropertyChanged(nameof(Reservation));
+                }
+
+                // A null reservation leaves Slots holding the previous collection rather than
+                // clearing it.
+                if (value != null)
+                {
+                    Slots = new ObservableCollection<TimeSlot>(value.Slots);
+                }
+                OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
+                OnPropertyChanged(nameof(SelectedServices));
+
+                OnPropertyChanged(nameof(CanChangePaymentMethod));
+            }
+        }
+
+        public ObservableCollection<TimeSlot> Slots
+        {
+            get { return fiu; }
+            set
+            {
+                // IsMultipleSlotsAdded is only re-raised when the collection instance changes;
+                // adding to the same collection does not refresh it.
+                if (SetProperty(ref fiu, value))
+                {
+                    OnPropertyChanged(nameof(IsMultipleSlotsAdded));
+                }
+            }
+        }
+
+        public bool IsAddToSlotsVisible
+        {
+            get => fiy;
+            set
+            {
+                SetProperty(ref fiy, value);
+            }
+        }
+
+        public bool IsProvisionalBookingSingleSlot
+        {
+            get { return fiz; }
+            set
+            {
+                SetProperty(ref fiz, value);
+            }
+        }
+
+        public TimeSlot SelectedTimeSlotForNavigate
+        {
+            get { return fio; }
+            set { SetProperty(ref fio, value); }
+        }
+
+        public string RoomName
+        {
+            get { return fjp; }
+            set { SetProperty(ref fjp, value); }
+        }
+
+        public string RoomTypeName
+        {
+            get { return fjq; }
+            set { SetProperty(ref fjq, value); }
+        }
+
+        public decimal TotalPrice
+        {
+            get { return fjr; }
+            set { SetProperty(ref fjr, value); }
+        }
+
+        public string TotalPriceFormatted
+        {
+            get { return fjs; }
+            set { SetProperty(ref fjs, value); }
+        }
+
+        public BookingItemModel Booking
+        {
+            get { return fih; }
+            set
+            {
+                SetProperty(ref fih, value);
+            }
+        }
+
+        public string SelectedServices => BookingPriceCalculator.GetDisplayServiceText(fil);
+
+        public PaymentItemViewModel PaymentMethod
+        {
+            get => fjf;
+            set
+            {
+                // Changing the payment method can change the price, so the price is recalculated
+                // before the dependent flags are raised.
+                if (SetProperty(ref fjf, value))
+                {
+                    CalculateBookingPrice();
+                    OnPropertyChanged(nameof(PaymentMethodTitle));
+                    OnPropertyChanged(nameof(IsPaymentMethodExpire));
+                    OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
+                    OnPropertyChanged(nameof(AddPaymentMethodAvailable));
+                    OnPropertyChanged(nameof(CanChangePaymentMethod));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Throws if Slots is null, so it must only be read after a reservation has set Slots.
+        /// </summary>
+        public bool IsPaymentMethodExpire => Slots.Any(x => x.IsPaymentMethodExpire) && CanChangePaymentMethod;
+
+        /// <summary>
+        /// Changing payment is only offered for a priced booking; a zero or unknown price keeps it
+        /// off.
+        /// </summary>
+        public bool CanChangePaymentMethod =>
+            fjj && BookingPrice?.AmountExTax > 0;
+
+        public bool AddPaymentMethodAvailable
+        {
+            get
+            {
+                // Adding a payment method is offered either when the method cannot be changed but
+                // a card centre and a positive price exist and company details are not being
+                // requested, or whenever the chosen method is of unknown type.
+                if ((!fjj &&
+                    TemporaryReservation?.CardCentreNumber != null &&
+                    BookingPrice?.AmountExTax > 0 &&
+                    !AddCompanyDetailsVisible) ||
+                    PaymentMethod?.PaymentType == PaymentType.Unknown)
+                {
+                    return true;
+                }
+
+                return false;
+            }
+        }
+
+        public bool AddCompanyDetailsVisible
+        {
+            get => fjn;
+            set
+            {
+                if (SetProperty(ref fjn, value))
+                {
+                    OnPropertyChanged(nameof(AddPaymentMethodAvailable));
+                }
+            }
+        }
+
+        public string PaymentMethodTitle
+        {
+            get
+            {
+                if (PaymentMethod == null)
+                {
+                    return string.Empty;
+                }
+
+                // Cards show as the translated card label followed by " ..." and the card number,
+                // e.g. "Card ...1234"; other types show their own title.
+                return PaymentMethod.PaymentType == PaymentType.CreditCard ? Translator[TranslationKeys.Card] + " ..." + PaymentMethod.CardNumber : PaymentMethod.Title;
+            }
+        }
+
+        public bool CanEditRoom
+        {
+            get => fjb;
+            set
+            {
+                SetProperty(ref fjb, value);
+            }
+        }
+
+        public string HostContact => SelectedHost?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+
+        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+
+        /// <summary>
+        /// Needs amending allowed, a reservation, the fix flag clear and no pending availability
+        /// check. Because &amp;&amp; binds tighter than ||, the payment part passes either for a
+        /// free booking with no usable method, or whenever no slot has an expired payment method.
+        /// </summary>
+        public bool CanExecuteCompleteBookingCommand =>
+            CanAmendBooking &&
+            TemporaryReservation != null &&
+            !fix &&
+            !ShouldCheckAvailability &&
+            ((PaymentMethod == null || PaymentMethod.PaymentType == PaymentType.Unknown) &&
+             BookingPrice?.AmountExTax == 0 || !IsPaymentMethodExpire);
+
+        public bool CanExecuteSlotButton => true;
+
+        public bool ShouldCheckAvailability
+        {
+            get => fja;
+            set
+            {
+                SetProperty(ref fja, value);
+                OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
+            }
+        }
+
+        public bool ShowRecurringSlots
+        {
+            get => fiw;
+            set
+            {
+                SetProperty(ref fiw, value);
+            }
+        }
+
+        public bool CanAmendBooking
+        {
+            get { return fjd; }
+            set
+            {
+                SetProperty(ref fjd, value);
+                OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
+            }
+        }
+
+        public List<TimeSlotDiscount> Durations
+        {
+            get => fjt;
+            set => SetProperty(ref fjt, value);
+        }
+
+        public bool HasAvailableServices => Slots.FirstOrDefault()?.HasAvailableServices ?? false;
+
+        /// <summary>
+        /// Only exactly one person uses the singular; zero, a null reservation or more use the
+        /// plural.
+        /// </summary>
+        public string PeopleText => Reservation?.NumberOfPeople == 1 ? Translator[TranslationKeys.Person] : Translator[TranslationKeys.People];
+
+        public List<BookingInfoMessages> InfoMessages
+        {
+            get => fin;
+            set => SetProperty(ref fin, value);
+        }
+
+        /// <summary>
+        /// Prefers the reservation's own centre and falls back to the card centre; 0 means no
+        /// reservation or neither centre set.
+        /// </summary>
+        public int ReservationCentreNumber => TemporaryReservation == null ? 0 : (TemporaryReservation.CentreNumber != 0 ? TemporaryReservation.CentreNumber : TemporaryReservation.CardCentreNumber.GetValueOrDefault());
+
+        /// <summary>
+        /// Throws if Slots is null, like the other Slots-based properties.
+        /// </summary>
+        public bool IsMultipleSlotsAdded => Slots.Count > 1;
+
+        private void InitializeProductServicesTimer()
+        {
+            fhp.Init(() => { });
+        }
+
+        /// <summary>
+        /// Builds the request from the current search state in fip; roomConfigurationId is passed
+        /// through as given, null included.
+        /// </summary>
+        private MakeTemporaryReservationRequest CreateMakeTemporaryReservationRequest(int? roomConfigurationId)
+        {
+            var request = new MakeTemporaryReservationRequest
+            {
+                CentreNumber = fip.Centre.CentreNumber,
+                WorkspaceTypeId = fip.MeetingRoomTypeId.GetValueOrDefault(),
+                RoomConfigurationId = roomConfigurationId,
+                NumberOfPeople = fip.NumberOfPeople,
+                From = fip.StartDate.WithTime(fip.StartDate),
+                To = fip.EndDate.WithTime(fip.EndDate),
+                SpacePriceRefToken = !fip.InventoryId.HasValue ? fip.Workspace.WorkspacePriceReferenceToken : null,
+                InventoryId = fip.InventoryId
+            };
+            // Booking.Id goes through Convert.ToInt32, which throws if the id cannot be converted
+            // or is out of int range; no Booking means a new reservation with no booking id.
+            request.BookingId = Booking == null ? default(int?) : Convert.ToInt32(Booking.Id);
+            return request;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Windows.Input;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.ViewModels;
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Core.ViewModels.Team
+{
+    public sealed class CompanyInfoPageViewModel : BasePopupViewModel<bool>
+    {
+        private string _companyName;
+
+        public ICommand DoneCommand { get; private set; }
+
+        public string CompanyName
+        {
+            get => _companyName;
+            // SetProperty raises change notification so the bound label updates.
+            set => SetProperty(ref _companyName, value);
+        }
+
+        public CompanyInfoPageViewModel(IBaseService baseService)
+            : base(baseService)
+        {
+            // The name is read once at construction, so later changes to GlobalSetting are not
+            // shown until a new instance is created.
+            this.CompanyName = GlobalSetting.Instance.CompanyName;
+            DoneCommand = new Command(Done);
+        }
+
+        private void Done()
+        {
+            this.Dismiss();
+        }
+    }
+}

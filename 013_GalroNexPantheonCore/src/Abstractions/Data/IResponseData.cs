@@ -1,0 +1,48 @@
+using Refit;
+using System;
+using System.Net.Http;
+using System.Net.Http.Headers;
+
+namespace GalroNex.Pantheon.Core.Abstractions.Data
+{
+    public interface IResponseData
+    {
+        /// <summary>
+        /// Callers check this before reading Data, which may be unset on failure.
+        /// </summary>
+        bool IsSuccessful { get; }
+        string Message { get; set; }
+        ResponseStatus Status { get; }
+        /// <summary>
+        /// The raw HTTP code, kept beside the mapped Status.
+        /// </summary>
+        int StatusCode { get; set; }
+    }
+
+    public interface IResponseData<T> : IResponseData
+    {
+        T Data { get; set; }
+    }
+
+    /// <summary>
+    /// Flag values are powers of two so several statuses can combine, e.g. Ok | Canceled = 8193.
+    /// </summary>
+    [Flags]
+    public enum ResponseStatus
+    {
+        Ok = 1,
+        BadRequest = 2,
+        Unauthorized = 4,
+        Forbidden = 8,
+        NotFound = 16,
+        Conflict = 32,
+        Gone = 64,
+        ServerError = 128,
+        NotSuccessfulRequest = 256,
+        PreconditionFailed = 512,
+        BadGateway = 1024,
+        NotAcceptable = 2048,
+        Unknown = 4096,
+        Canceled = 8192,
+    }
+}

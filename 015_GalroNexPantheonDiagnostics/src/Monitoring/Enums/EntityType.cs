@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
+{
+    /// <summary>
+    /// User is 0, so an unset EntityType reads as User.
+    /// </summary>
+    public enum EntityType
+    {
+        User,
+        Company
+    }
+}

@@ -1,0 +1,16 @@
+namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
+{
+    /// <summary>
+    /// Registration is zero, so an unset scenario reads as Registration.
+    /// </summary>
+    public enum PaymentNavigationScenario
+    {
+        Registration = 0,
+        Payments = 1,
+        Invoices = 2,
+        Booking = 3,
+        PersonalPayment = 4,
+        VirtualOffice = 5,
+        Membership = 6
+    }
+}

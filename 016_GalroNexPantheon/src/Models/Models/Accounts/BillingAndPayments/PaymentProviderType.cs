@@ -1,0 +1,14 @@
+namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
+{
+    /// <summary>
+    /// Unknown is zero, so an unset provider reads as Unknown.
+    /// </summary>
+    public enum PaymentProviderType
+    {
+        Unknown = 0,
+        DataCash = 1,
+        Ingenico = 2,
+        WorldPay = 3,
+        IngenicoConnect = 4
+    }
+}

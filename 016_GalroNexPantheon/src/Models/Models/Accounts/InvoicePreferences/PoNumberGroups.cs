@@ -1,0 +1,30 @@
+namespace GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences
+{
+    using System.ComponentModel;
+
+    /// <summary>
+    /// Standard is zero, so an unset group reads as Standard. Each Description is a localisation
+    /// key; MonthlyFeeAndRecurringCharges and AllOtherRecurringAndOneOffCharges cover combined
+    /// groups, not single ones.
+    /// </summary>
+    public enum PoNumberGroups
+    {
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.STANDARD")]
+        Standard = 0,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.MONTHLY_FEES")]
+        MonthlyFees = 1,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.RECURRING_CHARGES")]
+        RecurringCharges = 2,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.ONE_OFF_CHARGES")]
+        OneOffCharges = 3,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.MONTHLY_FEE_AND_RECURRING_CHARGES")]
+        MonthlyFeeAndRecurringCharges = 4,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.PO_GROUPS.OTHER_RECURRING_AND_ONE_OFF")]
+        AllOtherRecurringAndOneOffCharges = 5
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Models.Models.Accounts
+{
+    /// <summary>
+    /// Unknown is zero, so an unset value reads as Unknown.
+    /// </summary>
+    public enum RegistrationStatus
+    {
+        Unknown = 0,
+        ExistsWithoutLogin = 1,
+        HasLogin = 2,
+        DeactivatedUserProfile = 3
+    }
+}

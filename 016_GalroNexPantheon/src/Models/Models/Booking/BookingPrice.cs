@@ -1,0 +1,14 @@
+using GalroNex.Pantheon.Models.Models.Common;
+using System.Collections.Generic;
+using Constants = GalroNex.Pantheon.Models.Constants;
+
+namespace GalroNex.Pantheon.Models.Models.Booking
+{
+    /// <summary>
+    /// Price with the list of modifiers applied to it, which may be null.
+    /// </summary>
+    public sealed class BookingPrice : Price
+    {
+        public List<PriceModifier> PriceModifiers { get; set; }
+    }
+}

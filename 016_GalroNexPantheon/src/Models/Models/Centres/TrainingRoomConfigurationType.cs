@@ -1,0 +1,14 @@
+namespace GalroNex.Pantheon.Models.Models.Centres
+{
+    /// <summary>
+    /// Values are codes; zero matches no configuration.
+    /// </summary>
+    public enum TrainingRoomConfigurationType
+    {
+        U_Shaped = 10100,        
+        Theater = 10300,
+        Classroom = 10500,
+        Cabaret = 10600,
+        Data = 10700,
+    }
+}

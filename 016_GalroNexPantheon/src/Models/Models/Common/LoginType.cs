@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Models.Models.Common
+{
+    /// <summary>
+    /// Not the same type as Authentication.LoginType; members after Regular take 1 to 3.
+    /// </summary>
+    public enum LoginType
+    {
+        Regular = 0,
+        RegistrationProcessFinished,
+        AttemptToRegisterExisting,
+        SecureLinkExpired
+    }
+}

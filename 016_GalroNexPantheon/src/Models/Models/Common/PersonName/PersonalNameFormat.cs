@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Models.Models.Common.PersonName
+{
+    /// <summary>
+    /// FullName is zero, so an unset format reads as FullName.
+    /// </summary>
+    public enum PersonalNameFormat
+    {
+        FullName = 0,
+        ShortName = 1,
+        Initials = 2,
+        AddressName = 3,
+    }
+}

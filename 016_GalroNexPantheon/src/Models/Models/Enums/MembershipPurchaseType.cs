@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Models.Models.Enums
+{
+    /// <summary>
+    /// NotAvailable is zero, so an unset value offers no purchase.
+    /// </summary>
+    public enum MembershipPurchaseType
+    {
+        NotAvailable = 0,
+        PurchaseNew = 1,
+        BrandNotEligible = 2,
+        UpgradeExisting = 3,
+    }
+}

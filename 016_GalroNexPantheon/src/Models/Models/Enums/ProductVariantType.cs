@@ -1,0 +1,24 @@
+namespace GalroNex.Pantheon.Models.Models.Enums
+{
+    /// <summary>
+    /// Mixes code ranges: room variants 1000 to 1002, power-of-two office variants 1 to 16, and
+    /// memberships from 15002.
+    /// </summary>
+    public enum ProductVariantType
+    {
+        None = 0,
+
+        Interior = 1000,
+        PremiumView = 1001,
+        ExternalView = 1002,
+
+        BusinessAddress = 1,
+        VirtualOffice = 4,
+        VirtualOfficePlus = 8,
+        BusinessContinuity = 16,
+
+        LaungeMembership = 15002,
+        CoworkingMembership = 15003,
+        OfficeMembership = 15004,
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalroNex.Pantheon.Models.Models.Enums
+{
+    /// <summary>
+    /// Implicit values from 0; order fixes each number.
+    /// </summary>
+    public enum SystemPermission
+    {
+        Location,
+        Calendar,
+        Bluetooth
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Models.Models
+{
+    /// <summary>
+    /// Carries paging values as given; no range is enforced here.
+    /// </summary>
+    public class PagedRequest
+    {
+        public int Page { get; set; }
+        public int PageSize { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Models.Models.Products
+{
+    /// <summary>
+    /// No member is 0, so default(AgreementTypeRange) matches none of these.
+    /// </summary>
+    public enum AgreementTypeRange
+    {
+        SemiAnnualRange = 6,
+        AnnualRange = 12,
+        BiAnnualRange = 24,
+        MonthToMonth = 1000
+    }
+}

@@ -1,0 +1,25 @@
+namespace GalroNex.Pantheon.Models.Models.Transactions
+{
+    /// <summary>
+    /// NoResult is -1, so Success is 0, the default for unset fields.
+    /// </summary>
+    public enum PaymentTransactionStatus
+    {
+        NoResult = -1,
+        Success,
+        Failure,
+        Pending
+    }
+
+    public enum PaymentResponseCode
+    {
+        Success,
+        RejectedByBank,
+        WrongPaymentMethod,
+        CurrentlyUnable,
+        ServerError,
+        CanceledByUser = 10000,
+        ExpiredCard = 20000,
+        UnknownError = 30000,
+    }
+}

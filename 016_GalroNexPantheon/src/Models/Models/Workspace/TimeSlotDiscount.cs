@@ -1,0 +1,40 @@
+using GalroNex.Pantheon.Models.Models.Enums;
+using System;
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Models.Models.Workspace
+{
+    #region TIME SLOT DISCOUNT
+
+    public sealed class TimeSlotDiscount
+        : BindableObject
+    {
+        public TimeSpan DiscountAppliedFrom { get; set; }
+        /// <summary>
+        /// Anchors the time of day on DateTime.MinValue so it can bind to date-based pickers, e.g.
+        /// 09:30 becomes 0001-01-01 09:30.
+        /// </summary>
+        public DateTime DiscountAppliedFromDate => DateTime.MinValue + DiscountAppliedFrom;
+        public TimeSpan DiscountAppliedTo { get; set; }
+        public DateTime DiscountAppliedToDate => DateTime.MinValue + DiscountAppliedTo;
+
+        /// <summary>
+        /// How this number is applied depends on DiscountType.
+        /// </summary>
+        public double DiscountPercentage { get; set; }
+        public PriceModifierType DiscountType { get; set; }
+
+        public bool IsCustomTimeRange { get; set; }
+        public bool IsSelected { get; set; }
+        /// <summary>
+        /// Slots start enabled unless set otherwise.
+        /// </summary>
+        public bool IsEnabled { get; set; } = true;
+
+        public string DiscountTypeLabel { get; set; }
+        public string DiscountTimeRangeLabel { get; set; }
+        public string DiscountDescriptionLabel { get; set; }
+    }
+
+    #endregion
+}
