@@ -1,0 +1,5 @@
+namespace GalroNex.Pantheon.Configuration.Core {
+    public interface IConfiguration {
+        string GetString(string key);
+    }
+}
