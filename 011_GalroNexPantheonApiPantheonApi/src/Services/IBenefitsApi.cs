@@ -21,5 +21,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
 
         [Get("/benefits/internetAccessEntitlement")]
         Task<HttpResponseMessage> GetInternetAccessEntitlement(CancellationToken cancellationToken = default);
+
+        [Get("/benefits/businessSavings")]
+        Task<HttpResponseMessage> GetBusinessSavings(CancellationToken cancellationToken = default);
     }
 }

@@ -13,6 +13,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Takes no token or cancellation argument; the call cannot be cancelled.
         /// </summary>
         [Get("/MobileVersioning/get-supported-version")]
-        Task<HttpResponseMessage> GetSupportedVersion();
+        Task<HttpResponseMessage> IsSupported();
     }
 }

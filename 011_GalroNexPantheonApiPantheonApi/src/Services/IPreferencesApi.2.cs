@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Get the logged in contact's profile preferences.
         /// </summary>
         [Get("/preferences/profile-preferences")]
-        Task<HttpResponseMessage> GetMyPreferences();
+        Task<HttpResponseMessage> GetPreferences(CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Post updated preference setting for the logged in contact's profile.

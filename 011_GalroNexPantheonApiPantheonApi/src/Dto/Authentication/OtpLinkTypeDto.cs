@@ -5,6 +5,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Authentication
     /// </summary>
     public enum OtpLinkTypeDto
     {
-        ChangeEmail
+        ChangeEmail,
+        VerificationCode
     }
 }

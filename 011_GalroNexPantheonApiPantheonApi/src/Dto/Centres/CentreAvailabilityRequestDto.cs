@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
 using System.Collections.Generic;
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

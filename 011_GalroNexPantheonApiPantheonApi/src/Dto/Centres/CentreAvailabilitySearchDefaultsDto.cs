@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
 using System;
 using System.Collections.Generic;
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

@@ -1,4 +1,3 @@
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

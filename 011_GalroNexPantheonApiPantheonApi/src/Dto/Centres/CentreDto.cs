@@ -2,7 +2,6 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.PhoneNumbers;
 using System;
 using System.Collections.Generic;
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

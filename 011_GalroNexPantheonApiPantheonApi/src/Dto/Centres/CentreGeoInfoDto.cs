@@ -1,6 +1,5 @@
 #nullable enable
 using Newtonsoft.Json;
-using res = GalroNex.Pantheon.Api.PantheonApi.Resources.DtoPropertyResources;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
 {

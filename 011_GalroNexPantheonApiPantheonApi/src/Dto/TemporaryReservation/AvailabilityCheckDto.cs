@@ -2,7 +2,6 @@ using System;
 
 using Newtonsoft.Json;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Booking;
-using GalroNex.Pantheon.Api.PantheonApi.Dto.Offices;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.TemporaryReservation;

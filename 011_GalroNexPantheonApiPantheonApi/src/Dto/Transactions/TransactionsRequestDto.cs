@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Xamarin.CommunityToolkit.ObjectModel;
 
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Invoices;

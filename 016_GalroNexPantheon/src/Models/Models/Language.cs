@@ -1,6 +1,6 @@
 using System.Diagnostics;
 
-namespace GalroNex.Pantheon.Models.Models;
+namespace GalroNex.Pantheon.Models.Models.Common;
 
 /// <summary>
 /// Represents a language supported by the application

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 
-namespace GalroNex.Pantheon.Models.Models;
+namespace GalroNex.Pantheon.Models.Models.Common;
 
 /// <summary>
 /// One page of results plus paging totals, an optional continuation token and facet values keyed by

@@ -3,7 +3,7 @@ using Newtonsoft.Json.Converters;
 
 namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
 {
-    public sealed class PaymentMethodDto
+    public class PaymentMethodDto
     {
         /// <summary>
         /// Enum goes out as its member name, not its number.

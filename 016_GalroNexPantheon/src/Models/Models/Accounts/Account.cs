@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GalroNex.Pantheon.Models.Helpers;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using Xamarin.CommunityToolkit.ObjectModel;

@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Models.Filters;
-using GalroNex.Pantheon.Models.Models.Common.Filters;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using GalroNex.Pantheon.Models.Models.Common;
 using System.Collections.Generic;
-using Constants = GalroNex.Pantheon.Models.Constants;
 
 namespace GalroNex.Pantheon.Models.Models.Booking
 {

@@ -1,6 +1,5 @@
 using System;
 using GalroNex.Pantheon.Models.Models.Enums;
-using GalroNex.Pantheon.Models.Models.Request;
 
 namespace GalroNex.Pantheon.Models.Models.Booking
 {

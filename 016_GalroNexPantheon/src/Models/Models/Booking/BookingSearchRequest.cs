@@ -1,5 +1,4 @@
 using System;
-using GalroNex.Pantheon.Models.Models.Request;
 
 namespace GalroNex.Pantheon.Models.Models.Booking
 {

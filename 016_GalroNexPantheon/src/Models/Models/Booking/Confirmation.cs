@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Models.Models.Data.Base;
 
 namespace GalroNex.Pantheon.Models.Models.Booking
 {

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using LocalizationResourceManager;
 using Newtonsoft.Json;
 
 namespace GalroNex.Pantheon.Models.Models.FiscalStatus

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using LocalizationResourceManager;
 using GalroNex.Pantheon.Models.Models.Common;
 using Newtonsoft.Json;
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
+using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Models.Models.FiscalStatus;
 

@@ -1,6 +1,5 @@
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Booking;
-using GalroNex.Pantheon.Models.Models.Dashboard;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

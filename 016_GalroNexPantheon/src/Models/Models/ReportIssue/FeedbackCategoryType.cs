@@ -1,3 +1,5 @@
+using System;
+
 namespace GalroNex.Pantheon.Models.Models.ReportIssue;
 
 /// <summary>

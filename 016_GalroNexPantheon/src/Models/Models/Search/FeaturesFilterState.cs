@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Models.Models.Search;

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Models.Models.Checkins.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,5 @@
-using GalroNex.Pantheon.Models.Extensions;
-using GalroNex.Pantheon.Models.Models.Checkins.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
-using GalroNex.Pantheon.Models.Models.Location;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Models.Validation;
 using Newtonsoft.Json;

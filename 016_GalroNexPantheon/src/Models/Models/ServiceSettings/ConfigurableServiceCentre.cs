@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace GalroNex.Pantheon.Models.Models.ServiceSettings;
 
 /// <summary>

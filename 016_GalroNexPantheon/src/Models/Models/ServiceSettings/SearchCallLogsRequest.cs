@@ -1,3 +1,4 @@
+using System;
 using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Models.Models.ServiceSettings;

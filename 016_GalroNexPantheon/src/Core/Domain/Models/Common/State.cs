@@ -1,4 +1,4 @@
-namespace GalroNex.Pantheon.Core.Domain.Models.Common;
+namespace GalroNex.Pantheon.Models.Models.Common;
 
 /// <summary>
 /// A state or province, tied to its country by ISO three-letter code and number.

@@ -1,7 +1,7 @@
 using System;
 
 
-namespace GalroNex.Pantheon.Core.Domain.Models.Common;
+namespace GalroNex.Pantheon.Models.Models.Common;
 
 /// <summary>
 /// Time zone details with bias, standard and daylight names, and the next switch moment in UTC.

@@ -1,4 +1,4 @@
-namespace GalroNex.Pantheon.Core.Domain.Models.Common;
+namespace GalroNex.Pantheon.Models.Models.Common;
 
 /// <summary>
 /// A personal title; IsPublic marks whether it may be offered for selection.

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Models.Enumerations;
 
 namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
 {

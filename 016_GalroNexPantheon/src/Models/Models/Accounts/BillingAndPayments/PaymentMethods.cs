@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Models.Enumerations;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 
 namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 
 namespace GalroNex.Pantheon.Models.Models.Common.Extensions
 {

@@ -1,5 +1,4 @@
 using System;
-using GalroNex.Pantheon.Core.Domain.Models.Spaces;
 using GalroNex.Pantheon.Models.Models.Centres;
 
 namespace GalroNex.Pantheon.Models.Models.Common.Extensions

@@ -1,5 +1,4 @@
 using System;
-using GalroNex.Pantheon.Constants;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.CommunityToolkit.ObjectModel;
 
