@@ -1,0 +1,105 @@
+// Part of the host stand-in (the phone and its Android head): the command line, reading the user's acts from stdin.
+using System;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+
+namespace Host
+{
+    public static class Program
+    {
+        const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | pick <n> <index> | toggle <n> | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | screen | quit";
+
+        public static int Main(string[] args)
+        {
+            if (Array.IndexOf(args, "--demo") < 0)
+            {
+                Console.Error.WriteLine("usage: Host --demo   (the app itself is not wired in yet)\n" + Usage);
+                return 2;
+            }
+            Console.WriteLine(Screen.Start(() => new DemoApp()));
+            for (string line; !HostPlatform.QuitRequested && (line = Console.ReadLine()) != null;)
+            {
+                line = line.Trim();
+                if (line.Length == 0) continue;
+                string[] parts = line.Split(' ', 2);
+                string rest = parts.Length > 1 ? parts[1].Trim() : "";
+                string[] two = rest.Split(' ', 2);
+                string arg2 = two.Length > 1 ? two[1] : "";
+                Console.WriteLine("> " + line);
+                try
+                {
+                    string screen = parts[0].ToLowerInvariant() switch
+                    {
+                        "tap" or "toggle" => Screen.Tap(rest),
+                        "type" => Screen.Type(two[0], arg2),
+                        "pick" => Screen.Pick(two[0], int.Parse(arg2)),
+                        "scroll" => Screen.Scroll(rest.Length == 0 ? 0 : int.Parse(rest)),
+                        "back" => Screen.Back(),
+                        "tab" => Screen.Tab(rest),
+                        "link" => Screen.Link(rest),
+                        "sleep" => Screen.Sleep(),
+                        "resume" => Screen.Resume(),
+                        "screen" => Screen.Text,
+                        "quit" => null,
+                        _ => Usage,
+                    };
+                    if (screen == null) break;
+                    Console.WriteLine(screen);
+                }
+                catch (Exception e) { Console.WriteLine("!! " + e.Message); }
+            }
+            return 0;
+        }
+    }
+
+    /// <summary>A tiny app to try the host with: a page with an entry, a pushed page with a list, a popup.</summary>
+    sealed class DemoApp : Application
+    {
+        public DemoApp()
+        {
+            var name = new Entry { Placeholder = "Name" };
+            var greeting = new Label { Text = "Welcome" };
+            var home = new ContentPage
+            {
+                Title = "Home",
+                Content = new StackLayout
+                {
+                    Children =
+                    {
+                        greeting, name,
+                        new Button { Text = "Greet", Command = new Command(() => greeting.Text = "Hello, " + name.Text) },
+                        new Button { Text = "Next", Command = new Command(async () => await MainPage.Navigation.PushAsync(Details())) },
+                    },
+                },
+            };
+            MainPage = new NavigationPage(home);
+        }
+
+        static Page Details()
+        {
+            var chosen = new Label { Text = "nothing chosen" };
+            var list = new CollectionView
+            {
+                ItemsSource = new[] { "Apples", "Pears", "Plums" },
+                SelectionMode = SelectionMode.Single,
+                ItemTemplate = new DataTemplate(() =>
+                {
+                    var label = new Label();
+                    label.SetBinding(Label.TextProperty, ".");
+                    return label;
+                }),
+            };
+            list.SelectionChanged += (s, e) => chosen.Text = "chose " + list.SelectedItem;
+            var more = new Label { Text = "More..." };
+            more.GestureRecognizers.Add(new TapGestureRecognizer
+            {
+                Command = new Command(async () => await PopupNavigation.Instance.PushAsync(new PopupPage
+                {
+                    Content = new StackLayout { Children = { new Label { Text = "A popup" }, new Button { Text = "Close", Command = new Command(async () => await PopupNavigation.Instance.PopAsync()) } } },
+                })),
+            });
+            return new ContentPage { Title = "Details", Content = new StackLayout { Children = { chosen, list, more } } };
+        }
+    }
+}
