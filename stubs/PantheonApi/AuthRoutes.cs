@@ -1,0 +1,159 @@
+// Stand-in for the app's REST backend: sign-in (login URL, a plain identity page that approves the seeded user, PKCE code exchange), token refresh and sign-out.
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.AspNetCore.WebUtilities;
+
+namespace PantheonApi
+{
+    public static class AuthRoutes
+    {
+        private static readonly TimeSpan CodeLifetime = TimeSpan.FromMinutes(5);
+
+        public static void Map(WebApplication app)
+        {
+            // IOnBoardingApi.GetLoginUrl: [Query] LoginAuthParamsDto (callback_url, redirect_url, login_hint, State, CodeChallenge, CodeChallengeMethod ...).
+            app.MapGet("/login", (HttpRequest request, Store store) =>
+            {
+                var login = new LoginRequest
+                {
+                    Id = Store.NewId(),
+                    RedirectUrl = request.Query("redirect_url", "RedirectUrl", "callback_url", "CallbackUrl"),
+                    State = request.Query("state"),
+                    CodeChallenge = request.Query("code_challenge", "CodeChallenge"),
+                    CodeChallengeMethod = request.Query("code_challenge_method", "CodeChallengeMethod") ?? "S256",
+                    LoginHint = request.Query("login_hint", "LoginHint"),
+                    Language = request.Query("language")
+                };
+                if (string.IsNullOrEmpty(login.RedirectUrl) || string.IsNullOrEmpty(login.CodeChallenge))
+                {
+                    return Results.BadRequest(new { error = "redirect_url and code_challenge are required" });
+                }
+
+                lock (store)
+                {
+                    store.LoginRequests[login.Id] = login;
+                }
+
+                return Results.Json(new { loginUrl = BaseUrl(request) + "/identity/authorize?request=" + login.Id });
+            });
+
+            // The identity page: approves the user named by login_hint, else the first seeded user, and sends the browser back with code and state.
+            app.MapGet("/identity/authorize", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    var id = request.Query("request") ?? string.Empty;
+                    if (!store.LoginRequests.Remove(id, out var login))
+                    {
+                        return Results.BadRequest(new { error = "unknown or used login request" });
+                    }
+
+                    var user = store.Users.FirstOrDefault(u => string.Equals(u.Email, login.LoginHint, StringComparison.OrdinalIgnoreCase)) ?? store.Users.First();
+                    var code = new AuthCode
+                    {
+                        Code = Store.NewId(),
+                        UserId = user.Id,
+                        CodeChallenge = login.CodeChallenge,
+                        CodeChallengeMethod = login.CodeChallengeMethod,
+                        Language = login.Language,
+                        ExpiresUtc = DateTime.UtcNow + CodeLifetime
+                    };
+                    store.Codes[code.Code] = code;
+
+                    var location = QueryHelpers.AddQueryString(login.RedirectUrl, "code", code.Code);
+                    if (login.State != null)
+                    {
+                        location = QueryHelpers.AddQueryString(location, "state", login.State);
+                    }
+
+                    return Results.Redirect(location);
+                }
+            });
+
+            // IOnBoardingApi.CreateTokenByAuthorizationCode: form-urlencoded CreateTokenByCodeRequestDto (code, code_verifier, redirect_url, PreferredContactId, IsEmployee).
+            app.MapPost("/login/token/byAuthorizationCode", async (HttpRequest request, Store store) =>
+            {
+                if (!request.HasFormContentType)
+                {
+                    return Results.BadRequest(new { error = "form body expected" });
+                }
+
+                var form = await request.ReadFormAsync();
+                string codeValue = form["code"];
+                string verifier = form["code_verifier"];
+                lock (store)
+                {
+                    if (string.IsNullOrEmpty(codeValue) || !store.Codes.Remove(codeValue, out var code) || code.ExpiresUtc <= DateTime.UtcNow)
+                    {
+                        return Results.BadRequest(new { error = "invalid_grant" });
+                    }
+
+                    var expected = string.Equals(code.CodeChallengeMethod, "Plain", StringComparison.OrdinalIgnoreCase) || code.CodeChallengeMethod == "0"
+                        ? verifier
+                        : string.IsNullOrEmpty(verifier) ? null : Store.S256(verifier);
+                    if (expected != code.CodeChallenge)
+                    {
+                        return Results.BadRequest(new { error = "invalid_grant", error_description = "code_verifier does not match code_challenge" });
+                    }
+
+                    var user = store.User(code.UserId);
+                    var token = store.StartSession(user);
+                    store.Sessions[token.SessionId].Locale = code.Language ?? user.Locale;
+                    return Results.Json(Shapes.TokenResponse(store, token));
+                }
+            });
+
+            // IOnBoardingApi.RefreshToken: the current token (header) buys a new one in the same session; an expired token still may.
+            app.MapPost("/Registration/refresh-token", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    var session = store.FindSession(Program.TokenOf(request), allowExpired: true);
+                    if (session == null)
+                    {
+                        return Results.Unauthorized();
+                    }
+
+                    return Results.Json(Shapes.TokenResponse(store, store.IssueToken(session)));
+                }
+            });
+
+            // ILogoutApi: GET /logout?CallbackUrl&RedirectUrl with the token in X-Authorization (.2) or as accessToken (.cs) → LogoutDto.
+            app.MapGet("/logout", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    var session = store.FindSession(Program.TokenOf(request) ?? request.Query("accessToken"), allowExpired: true);
+                    if (session == null)
+                    {
+                        return Results.Unauthorized();
+                    }
+
+                    var id = Store.NewId();
+                    store.PendingLogouts[id] = session.Id;
+                    return Results.Json(new { logoutUrl = BaseUrl(request) + "/identity/logout?id=" + id });
+                }
+            });
+
+            // The logout page the app then calls: ends the session and all its tokens, answers 200.
+            app.MapGet("/identity/logout", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    if (!store.PendingLogouts.Remove(request.Query("id") ?? string.Empty, out var sessionId))
+                    {
+                        return Results.BadRequest(new { error = "unknown or used logout id" });
+                    }
+
+                    store.EndSession(store.Sessions[sessionId]);
+                    return Results.Text("Signed out.");
+                }
+            });
+        }
+
+        private static string BaseUrl(HttpRequest request) => request.Scheme + "://" + request.Host + request.PathBase;
+    }
+}

@@ -1,0 +1,94 @@
+// Stand-in for the app's REST backend: what the app loads at start, signed in or not (languages, translations, UI configuration, version, captcha and map providers).
+using System;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace PantheonApi
+{
+    public static class StartRoutes
+    {
+        public static void Map(WebApplication app)
+        {
+            // IOnBoardingApi.GetLanguages: the app caches the list for the response's max-age.
+            app.MapGet("/Languages", (HttpContext http, Store store) =>
+            {
+                lock (store)
+                {
+                    SetMaxAge(http, store);
+                    return Results.Json(store.Languages.Select(Shapes.Language).ToList());
+                }
+            });
+
+            // ITranslationApi.GetTranslations: one text set per language (a neutral "fr" finds "fr-FR"); the tag is not split further.
+            app.MapGet("/Translations/{translationTag}/{language}", (string translationTag, string language, HttpContext http, Store store) =>
+            {
+                lock (store)
+                {
+                    var key = store.Translations.Keys.FirstOrDefault(k => string.Equals(k, language, StringComparison.OrdinalIgnoreCase))
+                              ?? store.Translations.Keys.FirstOrDefault(k => string.Equals(k.Split('-')[0], language.Split('-')[0], StringComparison.OrdinalIgnoreCase));
+                    if (key == null)
+                    {
+                        return Results.NotFound();
+                    }
+
+                    SetMaxAge(http, store);
+                    return Results.Json(store.Translations[key]);
+                }
+            });
+
+            app.MapGet("/UiConfiguration/shared", (Store store) =>
+            {
+                lock (store)
+                {
+                    return Results.Json(store.UiConfiguration);
+                }
+            });
+
+            // IMobileVersioningApi (.2 route): true when the version in the app's User-Agent ("Name/1.2.3 (...)") is at least the supported one.
+            app.MapGet("/MobileVersioning/get-supported-version", (HttpRequest request, Store store) =>
+            {
+                string agent = request.Headers.UserAgent;
+                var product = (agent ?? string.Empty).Split(' ', StringSplitOptions.RemoveEmptyEntries).FirstOrDefault() ?? string.Empty;
+                var slash = product.IndexOf('/');
+                lock (store)
+                {
+                    var supported = !(slash >= 0
+                                      && Version.TryParse(product.Substring(slash + 1), out var version)
+                                      && Version.TryParse(store.MobileVersioning.MinimumSupportedVersion, out var minimum)
+                                      && version < minimum);
+                    return Results.Json(supported);
+                }
+            });
+
+            // ICaptchaApi: /security/captchaProvider in one copy, /captcha in the other; the body is the provider name.
+            IResult Captcha(Store store)
+            {
+                lock (store)
+                {
+                    return Results.Json(store.CaptchaProvider);
+                }
+            }
+
+            app.MapGet("/security/captchaProvider", Captcha);
+            app.MapGet("/captcha", Captcha);
+
+            // IMapsApi (.2 route). Called before sign-in too, so no token is asked for.
+            app.MapGet("/maps/mapProvider", (HttpContext http, Store store) =>
+            {
+                lock (store)
+                {
+                    return Results.Json(new
+                    {
+                        countryName = store.MapProvider.CountryName,
+                        provider = store.MapProvider.Provider,
+                        ipAddress = http.Connection.RemoteIpAddress?.ToString()
+                    });
+                }
+            });
+        }
+
+        private static void SetMaxAge(HttpContext http, Store store) =>
+            http.Response.Headers.CacheControl = "public, max-age=" + store.CacheMaxAgeSeconds;
+    }
+}
