@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
         /// Builds one text line from the type, subtype, start date, end date and time slot count; a
         /// null booking throws.
         /// </summary>
-        public static string GetRecurrencePattern(RecurrenceBookingTelemetryModel recurrenceBooking)
+        public static string GetRecurrencePattern(this RecurrenceBookingTelemetryModel recurrenceBooking)
         {
 
             return $"recurrence pattern {GetRecurrenceType(recurrenceBooking.BookingRecurrenceType)} every{GetSubtype(recurrenceBooking)} with range {string.Format("value[0-7]|[8-10]:{0}: end after occurrences", recurrenceBooking.StartDate)}{string.Format("|[11-20]:{0}:recurrence stops on {1}", recurrenceBooking.EndDate, recurrenceBooking.TimeSlotsCount)}";
@@ -29,14 +29,14 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
             switch (booking.BookingRecurrenceType)
             {
                 case BookingRecurrenceType.Daily:
-                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.EveryDay ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
+                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.Everyday ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
                 case BookingRecurrenceType.Weekly:
                     // Each selected day adds its weight from DayOfWeekValue, e.g. Monday plus
                     // Friday gives 21 + 3 = 24; a day listed twice is counted twice.
                     return $"value[17]:{booking.SelectedWeek}: weeks on:{booking.RecursOnDays.Sum(DayOfWeekValue)}";
                 case BookingRecurrenceType.Monthly:
                     return $"value[18]:{booking.SelectedMonth}:{booking.SelectedDay}";
-                case BookingRecurrenceType.Unspecified:
+                case BookingRecurrenceType.Never:
                 default:
                     return string.Empty;
             }
@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
                     return "value[2]";
                 case BookingRecurrenceType.Monthly:
                     return "value[3]";
-                case BookingRecurrenceType.Unspecified:
+                case BookingRecurrenceType.Never:
                 default:
                     return string.Empty;
             }

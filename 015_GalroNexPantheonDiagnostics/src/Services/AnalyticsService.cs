@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Diagnostics.Extensions;
+using GalroNex.Pantheon.Diagnostics.Monitoring.Constants;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Enums;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Models;
 using GalroNex.Pantheon.Diagnostics.Resource.Resources;
@@ -1044,7 +1045,7 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             {
                 {MonitoringResources.EventAction, EventName.MembershipNewVariantStep1Next},
                 {MonitoringResources.NewMembershipCountry, countryIso},
-                {MonitoringResources.DataDimension5, $"{MembershipPurchaseType.NewMembershipVariant}"}
+                {MonitoringResources.DataDimension5, "NewMembershipVariant"}
             });
         }
 
@@ -1065,7 +1066,7 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             {
                 {MonitoringResources.EventAction, EventName.MembershipNewVariantStep1CountryNotAvailable},
                 {MonitoringResources.NewMembershipCountry, countryIso},
-                {MonitoringResources.DataDimension5, $"{MembershipPurchaseType.NewMembershipVariant}"}
+                {MonitoringResources.DataDimension5, "NewMembershipVariant"}
             });
         }
 
@@ -1178,9 +1179,9 @@ namespace GalroNex.Pantheon.Diagnostics.Services
           bool isAdmin,
           UploadType uploadType)
         {
-            // isAdmin chooses between ACCOUNT_ADMIN and ACCOUNT_USER. Both the numeric value and
+            // isAdmin chooses between Administrator and NonAdmin. Both the numeric value and
             // the name are sent, so the same enum value must feed both.
-            MemberAccessType memberAccessType = isAdmin ? MemberAccessType.ACCOUNT_ADMIN : MemberAccessType.ACCOUNT_USER;
+            MemberAccessType memberAccessType = isAdmin ? MemberAccessType.Administrator : MemberAccessType.NonAdmin;
             telemetryService.TrackAnalyticsEvent(eventAction, new Dictionary<string, string>
             {
                 { MonitoringResources.EventAction, eventAction },
@@ -1309,15 +1310,15 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             return productType switch
             {
                 1000 => $"{ProductType.Office}",
-                2000 => $"{ProductType.Coworking}",
+                2000 => "Coworking",
                 3000 => $"{ProductType.VirtualOffice}",
                 4000 => $"{ProductType.MeetingRoom}",
-                7000 => $"{ProductType.BusinessLounge}",
+                7000 => "BusinessLounge",
                 8000 => $"{ProductType.DayOffice}",
-                10000 => $"{ProductType.EventSpace}",
+                10000 => "EventSpace",
                 14000 => $"{ProductType.DayOffice}",
                 15000 => $"{ProductType.Membership}",
-                _ => $"{ProductType.Unknown}"
+                _ => "Unknown"
             };
         }
 
@@ -1328,17 +1329,17 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             // Unknown.
             return roomType switch
             {
-                1000 => $"{ProductVariantType.PrivateOffice}",
-                1001 => $"{ProductVariantType.PrivateFixedDesk}",
-                1002 => $"{ProductVariantType.SharedDesk}",
-                1 => $"{ProductVariantType.VirtualExternal}",
-                4 => $"{ProductVariantType.VirtualIWG}",
-                8 => $"{ProductVariantType.VirtualAnswering}",
-                16 => $"{ProductVariantType.VirtualAddress}",
-                15002 => $"{ProductVariantType.Standard}",
-                15003 => $"{ProductVariantType.Deluxe}",
-                15004 => $"{ProductVariantType.StandardPlus}",
-                _ => $"{ProductVariantType.Unknown}"
+                1000 => "PrivateOffice",
+                1001 => "PrivateFixedDesk",
+                1002 => "SharedDesk",
+                1 => "VirtualExternal",
+                4 => "VirtualIWG",
+                8 => "VirtualAnswering",
+                16 => "VirtualAddress",
+                15002 => "Standard",
+                15003 => "Deluxe",
+                15004 => "StandardPlus",
+                _ => "Unknown"
             };
         }
 

@@ -35,13 +35,13 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Models
             // is selected, PriceText is null and ProductUsageDays is 0.
             return new NewMembershipTelemetryModel
             {
-                AgreementLength = plan?.AgreementType ?? AgreementTypeRange.Annually,
+                AgreementLength = plan?.AgreementType ?? AgreementTypeRange.AnnualRange,
                 CentreNumber = centreNumber,
                 CountryIsoCode = countryIso,
                 PriceText = plan?.Pricing?.FirstOrDefault(b => b.IsSelected)?.PriceText,
                 ProductUsageDays = plan?.Pricing?.FirstOrDefault(b => b.IsSelected)?.ProductUsageDays ?? 0,
                 ProductVariantId = plan?.ProductVariantId ?? 0,
-                PurchaseType = purchaseType ?? MembershipPurchaseType.Loan,
+                PurchaseType = purchaseType ?? MembershipPurchaseType.NotAvailable,
                 StartDate = startDate,
             };
         }

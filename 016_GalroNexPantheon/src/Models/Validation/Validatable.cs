@@ -329,10 +329,9 @@ namespace GalroNex.Pantheon.Models.Validation
                 .Select(x => x.ValidationMessage)
                 .ToList();
 
-            // API messages come first, then the local errors from the last Validate; calling
-            // ValidateApi twice with failing rules repeats the API messages because the previous
-            // ones are kept in Errors.
-            errorMessages.AddRange(Errors);
+            // API messages come first, then the local rules' messages for the current Value, so
+            // an earlier server answer never lingers in Errors.
+            errorMessages.AddRange(ValidationRules.Where(x => !x.Validate(Value)).Select(x => x?.ValidationMessage));
             Errors = errorMessages;
 
             IsValid = Errors.Count == 0;

@@ -1,4 +1,5 @@
 using System;
+using GalroNex.Pantheon.Models.Constants;
 
 namespace GalroNex.Pantheon.Models.Models.Centres;
 

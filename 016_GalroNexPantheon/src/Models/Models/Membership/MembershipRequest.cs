@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Models.Constants;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Booking;
 using System;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GalroNex.Pantheon.Models.Constants;
 using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Models.Models.NetworkDevice;

@@ -1,3 +1,5 @@
+using GalroNex.Pantheon.Models.Constants;
+
 namespace GalroNex.Pantheon.Models.Models.NetworkDevice;
 
 /// <summary>

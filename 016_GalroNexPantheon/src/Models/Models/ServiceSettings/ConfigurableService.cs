@@ -14,10 +14,10 @@ namespace GalroNex.Pantheon.Models.Models.ServiceSettings
         public string? Description { get; set; }
 
         /// <summary>
-        /// Only free-time and booking-account services can be managed. Any other type returns
-        /// false.
+        /// Only call answering (CCA) and mail forwarding (MFA) services can be managed. Any other
+        /// type returns false.
         /// </summary>
-        public bool CanManage => ConfigurableServiceType is ConfigurableServiceType.FreeTime or ConfigurableServiceType.BookingAccount;
+        public bool CanManage => ConfigurableServiceType is ConfigurableServiceType.CCA or ConfigurableServiceType.MFA;
 
         public int CentreNumber { get; set; }
 

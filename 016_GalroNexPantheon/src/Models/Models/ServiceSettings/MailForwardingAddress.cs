@@ -1,3 +1,4 @@
+using System.Linq;
 using GalroNex.Pantheon.Models.Models.Enums;
 using Xamarin.CommunityToolkit.ObjectModel;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GalroNex.Pantheon.Models.Enumerations;
 using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GalroNex.Pantheon.Models.Constants;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Common;

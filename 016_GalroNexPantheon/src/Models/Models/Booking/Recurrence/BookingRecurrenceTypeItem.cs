@@ -95,7 +95,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
             {
                 // Items of type None never expand: the value is dropped and no change is raised,
                 // so HasExpansion stays false.
-                if(BookingRecurrenceType != BookingRecurrenceType.None)
+                if(BookingRecurrenceType != BookingRecurrenceType.Never)
                 {
                     SetProperty(ref hasExpansion, value);
                 }

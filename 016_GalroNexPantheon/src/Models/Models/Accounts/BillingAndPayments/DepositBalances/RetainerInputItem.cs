@@ -1,4 +1,5 @@
 using System;
+using GalroNex.Pantheon.Models.Constants;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.CommunityToolkit.ObjectModel;
 

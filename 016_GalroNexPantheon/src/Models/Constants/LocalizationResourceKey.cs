@@ -1,0 +1,8 @@
+namespace GalroNex.Pantheon.Models.Constants
+{
+    public enum LocalizationResourceKey
+    {
+        CallLogsFilterFolderReported,
+        CallLogsFilterFolderTimeRange
+    }
+}

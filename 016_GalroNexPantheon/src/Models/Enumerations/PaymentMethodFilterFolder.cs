@@ -1,0 +1,8 @@
+namespace GalroNex.Pantheon.Models.Enumerations
+{
+    public enum PaymentMethodFilterFolder
+    {
+        Types,
+        Statuses
+    }
+}
