@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Resources;
 using Newtonsoft.Json;
 
 namespace GalroNex.Pantheon.Models.Models.FiscalStatus
