@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
     public interface IAccountApi
     {
         [Get("/Accounts/{id}")]
-        Task<HttpResponseMessage> GetAccount([Property] string id, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetAccount(string id, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// "my" targets the caller's own account, as opposed to the {id} route above.
@@ -53,10 +53,10 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetAccountAccessRequests();
 
         [Put("/AccountAccessRequests/{id}/approve")]
-        Task<HttpResponseMessage> ApproveAccountAccessRequest([Property] string id);
+        Task<HttpResponseMessage> ApproveAccountAccessRequest(string id);
 
         [Put("/AccountAccessRequests/{id}/reject")]
-        Task<HttpResponseMessage> RejectAccountAccessRequest([Property] string id);
+        Task<HttpResponseMessage> RejectAccountAccessRequest(string id);
 
         [Post("/AccountAccessRequests")]
         Task<HttpResponseMessage> SendJoinAccountRequest([Body] JoinAccountRequestDto profile);
@@ -76,7 +76,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// applyFrom and reissueInvoices are required and are always sent in the query.
         /// </summary>
         [Put("/Accounts/{id}")]
-        Task<HttpResponseMessage> UpdateCompanyAccount([Property] string id,
+        Task<HttpResponseMessage> UpdateCompanyAccount(string id,
             [Body] AccountDto profile,
             [Query] DateTime applyFrom,
             [Query] bool reissueInvoices);

@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Version 2 of the fiscal status route, keyed by account id.
         /// </summary>
         [Get("/AccountFinancials/v2/{accountId}/fiscalStatus")]
-        Task<HttpResponseMessage> GetFiscalStatus([Property] string accountId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetFiscalStatus(string accountId, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// The token goes in the X-Onboarding-Authorization header, not through the token provider.

@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// centreNumber is an int that selects a single centre.
         /// </summary>
         [Get("/accounts/my/keyContacts/by-centre/{centreNumber}")]
-        Task<HttpResponseMessage> GetKeyContacts([Property] int centreNumber, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetKeyContacts(int centreNumber, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Takes many centre updates in a single PUT.

@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Partner offers for a country, identified by its three-letter code.
         /// </summary>
         [Get("/partner-offers/{countryThreeLetterCode}")]
-        Task<HttpResponseMessage> GetPartnerOffers([Property] string countryThreeLetterCode, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetPartnerOffers(string countryThreeLetterCode, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Benefit lookups for the caller: free visits and internet access entitlement.

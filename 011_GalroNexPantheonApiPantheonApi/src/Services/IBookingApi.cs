@@ -34,20 +34,20 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// that is renamed must match its placeholder.
         /// </summary>
         [Get("/bookings/my/long-term/any/{centreNumber}")]
-        Task<HttpResponseMessage> HasAnyLongTermBookings([Property] int centreNumber, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> HasAnyLongTermBookings(int centreNumber, CancellationToken cancellationToken = default);
 
         [Get("/bookings/{bookingId}")]
-        Task<HttpResponseMessage> GetBookingDetails([Property] string bookingId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetBookingDetails(string bookingId, CancellationToken cancellationToken = default);
 
         [Get("/bookings/{bookingId}/invite")]
-        Task<HttpResponseMessage> GetBookingInvites([Property] string bookingId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetBookingInvites(string bookingId, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// This method takes no CancellationToken, so the request cannot be cancelled by the
         /// caller.
         /// </summary>
         [Post("/bookings/{bookingId}/invite")]
-        Task<HttpResponseMessage> MakeBookingInvites([Property] string bookingId, MeetingInviteDto invite);
+        Task<HttpResponseMessage> MakeBookingInvites(string bookingId, MeetingInviteDto invite);
 
         /// <summary>
         /// Cancellation has two steps. This call returns an enquiry, and nothing is cancelled until
@@ -57,17 +57,17 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> RequestBookingCancellation([Body]BookingCancellationDto bookingCancellationDto, CancellationToken cancellationToken= default);
         
         [Post("/bookings/cancel/{cancellationEnquiryId}/confirm")]
-        Task<HttpResponseMessage> ConfirmCancelBooking([Property]string cancellationEnquiryId);
+        Task<HttpResponseMessage> ConfirmCancelBooking(string cancellationEnquiryId);
 
         /// <summary>
         /// The response body is a file, so read it as a stream or as bytes rather than
         /// deserializing it.
         /// </summary>
         [Get("/calendar/bookingEvent/{bookingId}/download")]
-        Task<HttpResponseMessage> GetCalendarEvent([Property] string bookingId);
+        Task<HttpResponseMessage> GetCalendarEvent(string bookingId);
 
         [Get("/bookings/{bookingId}/services")]
-        Task<HttpResponseMessage> GetBookingServices([Property] string bookingId);
+        Task<HttpResponseMessage> GetBookingServices(string bookingId);
 
         /// <summary>
         /// This overload shares its name with the single-booking version above.
@@ -78,7 +78,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetBookingServices([Query(CollectionFormat.Multi)] string[] bookingIds, CancellationToken cancellationToken = default);
 
         [Post("/bookings/{bookingId}/services")]
-        Task<HttpResponseMessage> AddOrAmendBookingServices([Property] string bookingId, [Body] AddOrAmendServicesRequestDto request);
+        Task<HttpResponseMessage> AddOrAmendBookingServices(string bookingId, [Body] AddOrAmendServicesRequestDto request);
         
         /// <summary>
         /// The report file is built from the query parameters and returned in the response body.

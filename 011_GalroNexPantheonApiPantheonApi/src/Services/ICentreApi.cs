@@ -12,17 +12,17 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
     public interface ICentreApi
     {
         [Get("/centres/{centreNumber}")]
-        Task<HttpResponseMessage> GetCentreByCentreNumber([Property] int centreNumber, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetCentreByCentreNumber(int centreNumber, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Width and height are optional. When a value is null, Refit leaves that parameter out of
         /// the query string.
         /// </summary>
         [Get("/centres/{centreNumber}/images")]
-        Task<HttpResponseMessage> GetCentreImagesByCentreNumber([Property] int centreNumber, [Query] int? width = null, [Query] int? height = null, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetCentreImagesByCentreNumber(int centreNumber, [Query] int? width = null, [Query] int? height = null, CancellationToken cancellationToken = default);
 
         [Get("/centres/{centreNumber}/calendar/busy-periods")]
-        Task<HttpResponseMessage> GetWorkingSchedule([Property] int centreNumber, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetWorkingSchedule(int centreNumber, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// centreNumber has no attribute here. Refit fills the placeholder through its default
@@ -42,10 +42,10 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> ShareLocation([Body] ShareLocationDto shareLocationDto, int centreNumber);
 
         [Get("/centres/{centreNumber}/inventories/availability")]
-        Task<HttpResponseMessage> CheckInventoryAvailability([Property] int centreNumber, [Query] InventoryAvailabilityRequestDto inventoryAvailabilityRequestDto);
+        Task<HttpResponseMessage> CheckInventoryAvailability(int centreNumber, [Query] InventoryAvailabilityRequestDto inventoryAvailabilityRequestDto);
 
         [Get("/centres/{centreNumber}/workspaces/availability")]
-        Task<HttpResponseMessage> GetWorkspaceAvailability([Property] int centreNumber, [Query] CentreAvailabilityRequestDto inventoryAvailabilityRequestDto, CancellationToken cancellationToken= default);
+        Task<HttpResponseMessage> GetWorkspaceAvailability(int centreNumber, [Query] CentreAvailabilityRequestDto inventoryAvailabilityRequestDto, CancellationToken cancellationToken= default);
 
         [Get("/centres/my/suggestions")]
         Task<HttpResponseMessage> GetSuggestions(CancellationToken cancellationToken= default);
@@ -61,7 +61,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetCentresAvailability([Body] CentreAvailabilityRequestDto centresAvailabilityDto, [Header("X-Continuation")] string continuationToken, CancellationToken cancellationToken = default);
 
         [Post("/centres/{centreNumber}/availability")]
-        Task<HttpResponseMessage> GetAvailabilityForCentre([Property] int centreNumber, [Body] CentreAvailabilityRequestDto centresAvailabilityDto);
+        Task<HttpResponseMessage> GetAvailabilityForCentre(int centreNumber, [Body] CentreAvailabilityRequestDto centresAvailabilityDto);
 
         [Get("/centres/geo")]
         Task<HttpResponseMessage> GetCentresGeoInfo([Query] string searchText, CancellationToken cancellationToken = default);
@@ -79,12 +79,12 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
 
         [Get("/centres/{centreNumber}/inventories/{inventoryId}/availabilityBreakdown")]
         Task<HttpResponseMessage> GetInventoryAvailabilityBreakdown(
-            [Property] int centreNumber, 
-            [Property] int inventoryId,
+            int centreNumber, 
+            int inventoryId,
             [Query] InventoryAvailabilityBreakdownRequestDto inventoryAvailabilityBreakdownRequestDto,
             CancellationToken cancellationToken = default);
 
         [Get("/centres/{centreNumber}/inventories/availabilityBreakdown")]
-        Task<HttpResponseMessage> CheckInventoryAvailabilityBreakdown([Property] int centreNumber, [Query] InventoryAvailabilityRequestDto inventoryAvailabilityRequestDto, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> CheckInventoryAvailabilityBreakdown(int centreNumber, [Query] InventoryAvailabilityRequestDto inventoryAvailabilityRequestDto, CancellationToken cancellationToken = default);
     }
 }

@@ -16,7 +16,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetMyContact(CancellationToken cancellationToken = default);
 
         [Get("/contacts/{contactId}")]
-        Task<HttpResponseMessage> GetContact([Property] string contactId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetContact(string contactId, CancellationToken cancellationToken = default);
 
         [Get("/contacts")]
         Task<HttpResponseMessage> GetContacts([Query] ContactSearchRequestDto contactSearchParams, CancellationToken cancellationToken = default);
@@ -26,13 +26,13 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// fills it in the query string.
         /// </summary>
         [Get("/contacts/{contactId}/roles?adminOnly={adminOnly}")]
-        Task<HttpResponseMessage> GetRoles([Property] string contactId, [Property] bool adminOnly, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetRoles(string contactId, bool adminOnly, CancellationToken cancellationToken = default);
 
         [Put("/contacts/{contactId}/roles")]
-        Task<HttpResponseMessage> UpdateRoles([Body] ContactRolesDto contactRolesDto, [Property] string contactId);
+        Task<HttpResponseMessage> UpdateRoles([Body] ContactRolesDto contactRolesDto, string contactId);
 
         [Get("/contacts/{contactId}/networkDevices")]
-        Task<HttpResponseMessage> GetNetworkDevices([Property] string contactId);
+        Task<HttpResponseMessage> GetNetworkDevices(string contactId);
 
         /// <summary>
         /// This uses [AliasAs] instead of [Property] to bind to the same {adminOnly} placeholder.
@@ -41,20 +41,20 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetCentreRoles([AliasAs("adminOnly")] bool adminOnly, CancellationToken cancellationToken = default);
 
         [Delete("/contacts/{contactId}")]
-        Task<HttpResponseMessage> DeleteContact([Property] string contactId);
+        Task<HttpResponseMessage> DeleteContact(string contactId);
 
         /// <summary>
         /// Unlink removes the contact's link with DELETE, and LinkContact restores it with POST.
         /// Deleting the contact itself is a separate call.
         /// </summary>
         [Delete("/contacts/{contactId}/unlink")]
-        Task<HttpResponseMessage> UnlinkContact([Property] string contactId);
+        Task<HttpResponseMessage> UnlinkContact(string contactId);
 
         [Post("/contacts/{contactId}/link")]
-        Task<HttpResponseMessage> LinkContact([Property] string contactId);
+        Task<HttpResponseMessage> LinkContact(string contactId);
 
         [Put("/contacts/{contactId}/homecentre")]
-        Task<HttpResponseMessage> UpdateContactHomecentre([Property] string contactId, [Body] UpdateHomeCentreRequestDto homeCentre);
+        Task<HttpResponseMessage> UpdateContactHomecentre(string contactId, [Body] UpdateHomeCentreRequestDto homeCentre);
 
         [Get("/Contacts")]
         Task<HttpResponseMessage> GetKeyContacts([Query] ContactSearchRequestDto searchRequest);
@@ -70,7 +70,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// GetContacts uses.
         /// </summary>
         [Get("/contacts/account/my/downloadContactsExport/{fileType}")]
-        Task<HttpResponseMessage> DownloadContactsDocument([Property] string fileType, [Query] ContactSearchRequestDto searchRequest);
+        Task<HttpResponseMessage> DownloadContactsDocument(string fileType, [Query] ContactSearchRequestDto searchRequest);
 
         [Post("/contacts")]
         Task<HttpResponseMessage> AddContact([Body] ContactDto contact);

@@ -14,13 +14,13 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetCountries(CancellationToken cancellationToken = default);
 
         [Get("/Countries/{countryIsoCode}/states")]
-        Task<HttpResponseMessage> GetStates([Property] string countryIsoCode, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetStates(string countryIsoCode, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// This uses the versioned v2 route, unlike GetFiscalStatusTypesConfiguration.
         /// </summary>
         [Get("/Countries/v2/{countryIsoCode}/fiscalStatus")]
-        Task<HttpResponseMessage> GetFiscalStatus([Property] string countryIsoCode);
+        Task<HttpResponseMessage> GetFiscalStatus(string countryIsoCode);
         
         /// <summary>
         /// The server works out the country from the IP address the request comes from.

@@ -19,10 +19,10 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// centres without that filter.
         /// </summary>
         [Get("/directDebit/centres/{countryIsoCode}")]
-        Task<HttpResponseMessage> GetCentres([Property] string countryIsoCode, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetCentres(string countryIsoCode, CancellationToken cancellationToken = default);
 
         [Get("/directDebit/centres/{centreNumber}/fields")]
-        Task<HttpResponseMessage> GetFields([Property] int centreNumber, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetFields(int centreNumber, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Create the mandate reference before submitting the mandate that uses it.
@@ -68,7 +68,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         [Multipart("----MyGreatBoundary")]
         [Post("/directDebit/centres/{centreNumber}/simple-template/upload")]
         Task<HttpResponseMessage> UploadSimpleTemplate(
-            [Property] int centreNumber,
+            int centreNumber,
             [AliasAs("file")] StreamPart file);
 
         [Post("/bank-account-details/validate")]

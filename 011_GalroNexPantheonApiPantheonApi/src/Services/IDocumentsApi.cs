@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetDocuments([Query] DocumentsRequestDto documentsRequest, [Header("X-Continuation")] string continuationToken, CancellationToken cancellationToken = default);
 
         [Get("/documents/{documentId}/download")]
-        Task<HttpResponseMessage> DownloadDocument([Property] string documentId);
+        Task<HttpResponseMessage> DownloadDocument(string documentId);
 
         [Get("/documents/filters/my")]
         Task<HttpResponseMessage> GetDocumentFilters(CancellationToken cancellationToken = default);

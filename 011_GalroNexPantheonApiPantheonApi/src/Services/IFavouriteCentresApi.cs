@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> AddCentreToFavourites([Body] int centreNumber);
 
         [Delete("/favouriteCentres/{centreNumber}")]
-        Task<HttpResponseMessage> RemoveCentreFromFavourites([Property] int centreNumber);
+        Task<HttpResponseMessage> RemoveCentreFromFavourites(int centreNumber);
 
         [Get("/favouriteCentres")]
         Task<HttpResponseMessage> GetFavouriteCentres([Query] FavouriteCentresRequestDto favouriteCentresRequestDto, CancellationToken cancellationToken = default);

@@ -16,7 +16,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetQuestions(CancellationToken cancellationToken = default);
 
         [Get("/help/questions/{questionId}/response-template")]
-        Task<HttpResponseMessage> GetQuestionResponseTemplate([Property] int questionId);
+        Task<HttpResponseMessage> GetQuestionResponseTemplate(int questionId);
 
         /// <summary>
         /// Each StreamPart in attachments is sent as its own part named "attachments". An empty

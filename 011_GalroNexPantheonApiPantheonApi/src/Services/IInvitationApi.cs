@@ -24,16 +24,16 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetInvitations(CancellationToken cancellationToken = default);
 
         [Post("/Invitations/{id}/accept")]
-        Task<HttpResponseMessage> AcceptInvitation([Property] string id);
+        Task<HttpResponseMessage> AcceptInvitation(string id);
 
         [Post("/Invitations/{id}/reject")]
-        Task<HttpResponseMessage> RejectInvitation([Property] string id);
+        Task<HttpResponseMessage> RejectInvitation(string id);
 
         /// <summary>
         /// This is a registration route, so it sits under "/Registration" rather than the
         /// invitations path.
         /// </summary>
         [Get("/Registration/invitee-status/{invitationId}")]
-        Task<HttpResponseMessage> GetInviteeStatus([Property] string invitationId);
+        Task<HttpResponseMessage> GetInviteeStatus(string invitationId);
     }
 }

@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/invoices/{invoiceId}/download")]
         Task<HttpResponseMessage> DownloadInvoiceOrCreditDetailsDocument(
-            [Property] string invoiceId,
+            string invoiceId,
             [Query] bool IsEnglish,
             [Query] string transactionReference);
     
@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/invoices/{invoiceId}/downloadTaxDetails")]
         Task<HttpResponseMessage> DownloadInvoiceTaxDetailsDocument(
-            [Property] string invoiceId,
+            string invoiceId,
             [Query] int formatType);
     }
 }

@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">The cancellation token to cancel operation.</param>
         /// <returns></returns>
         [Get("/contacts/{contactId}/memberships")]
-        Task<HttpResponseMessage> GetMemberships([Property] string contactId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetMemberships(string contactId, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Gets the logged in user's memberships
@@ -35,7 +35,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">CancellationToken to cancel the transaction</param>
         /// <returns></returns> 
         [Get("/my/memberships/{classificationId}")]
-        Task<HttpResponseMessage> GetMyMembershipDiscountAsync([Property] int classificationId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetMyMembershipDiscountAsync(int classificationId, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// API to filter memberships by the given request parameters.
@@ -70,7 +70,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">The cancellation token to cancel operation.</param>
         /// <returns></returns>
         [Get("/memberships/{membershipId}")]
-        Task<HttpResponseMessage> GetMembershipById([Property] int membershipId, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetMembershipById(int membershipId, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Create membership termination enquiry.
@@ -87,6 +87,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="request">The confirm termination request.</param>
         /// <returns></returns>
         [Post("/memberships/{membershipId}/confirm-termination-from-enquiry")]
-        Task<HttpResponseMessage> ConfirmTerminationFromEnquiry([Property] int membershipId, [Body] TerminationConfirmRequestDto request);
+        Task<HttpResponseMessage> ConfirmTerminationFromEnquiry(int membershipId, [Body] TerminationConfirmRequestDto request);
     }
 }

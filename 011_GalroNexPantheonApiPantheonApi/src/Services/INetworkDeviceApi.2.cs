@@ -62,6 +62,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         /// <returns>Http response message</returns>
         [Get("/NetworkDevices/{id}")]
-        Task<HttpResponseMessage> GetNetworkDevice([Property] string id);
+        Task<HttpResponseMessage> GetNetworkDevice(string id);
     }
 }

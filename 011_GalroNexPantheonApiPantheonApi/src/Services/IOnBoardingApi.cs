@@ -172,7 +172,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">CancellationToken to cancel the transaction</param>
         /// <returns>HTTP response</returns>
         [Get("/Registration/products/{productType}/plans")]
-        Task<HttpResponseMessage> GetRegistrationProductPlans([Header("X-Onboarding-Authorization")] string token, [Property] ProductTypeDto productType, CancellationToken cancellationToken);
+        Task<HttpResponseMessage> GetRegistrationProductPlans([Header("X-Onboarding-Authorization")] string token, ProductTypeDto productType, CancellationToken cancellationToken);
 
         /// <summary>
         /// Get external registration url.

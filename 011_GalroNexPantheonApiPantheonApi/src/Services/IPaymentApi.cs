@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">The cancellation token to cancel operation.</param>
         /// <returns></returns>
         [Get("/paymentCards/hccSessionSetup/{locationNumber}")]
-        Task<HttpResponseMessage> GetAvailableCardTypes([Property] int? locationNumber = null, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetAvailableCardTypes(int? locationNumber = null, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Creates the HCC session.
@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">The cancellation token to cancel operation.</param>
         /// <returns></returns>
         [Get("/PaymentMethod/{paymentMethodType}/{id}")]
-        Task<HttpResponseMessage> GetPaymentMethod([Property] PaymentMethodTypeDto paymentMethodType, [Property] string id, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetPaymentMethod(PaymentMethodTypeDto paymentMethodType, string id, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Sets the default payment methods.
@@ -116,7 +116,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="isPreview">if set to <c>true</c> [is preview].</param>
         /// <returns></returns>
         [Delete("/paymentCards/{cardId}?preview={isPreview}")]
-        Task<HttpResponseMessage> DeletePaymentCard([Property] string cardId, [Property] bool isPreview);
+        Task<HttpResponseMessage> DeletePaymentCard(string cardId, bool isPreview);
 
         /// <summary>
         /// Gets the primary personal payment method
@@ -132,6 +132,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cardId">The card identifier.</param>
         /// <returns>Costumer address options from payOS</returns>
         [Get("/paymentCards/{cardId}/options")]
-        Task<HttpResponseMessage> GetPaymentCardAddressOptions([Property] string cardId);
+        Task<HttpResponseMessage> GetPaymentCardAddressOptions(string cardId);
     }
 }

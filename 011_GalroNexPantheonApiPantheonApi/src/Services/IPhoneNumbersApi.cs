@@ -35,6 +35,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="purpose">The purpose.</param>
         /// <returns>Http response message.</returns>
         [Get("/PhoneNumbers/{countryIsoCode}")]
-        Task<HttpResponseMessage> GetFormattedSalePhoneNumber([Query] int purpose, [Property] string countryIsoCode);
+        Task<HttpResponseMessage> GetFormattedSalePhoneNumber([Query] int purpose, string countryIsoCode);
     }
 }

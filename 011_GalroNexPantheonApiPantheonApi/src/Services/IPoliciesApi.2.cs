@@ -51,6 +51,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// <param name="cancellationToken">The cancellation token to cancel operation.</param>
         /// <returns></returns>
         [Get("/policies/{countryIsoCode}/house-rules")]
-        Task<HttpResponseMessage> GetHouseRules([Property] string countryIsoCode, [Query] PagedRequestDto pagedRequest, CancellationToken cancellationToken = default);
+        Task<HttpResponseMessage> GetHouseRules(string countryIsoCode, [Query] PagedRequestDto pagedRequest, CancellationToken cancellationToken = default);
     }
 }

@@ -23,7 +23,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/Products/{productType}/terms-and-conditions")]
         Task<HttpResponseMessage> GetTermsConditionsAndHouseRules(
-            [Property()]
             int productType,            
             [Query] int centreNumber);
 
@@ -37,9 +36,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Post("/Products/{productType}/plans/{productVariantId}/preauthorize")]
         Task<HttpResponseMessage> Preauthorize(
-            [Property()]
             int productType,
-            [Property()]
             int productVariantId,
             [Body]
             LtoPaymentPreauthorizationRequestDto ltoPaymentPreauthorizationRequest);
@@ -54,9 +51,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Post("/Products/{productType}/plans/{productVariantId}/purchase")]
         Task<HttpResponseMessage> Purchase(
-            [Property()]
             int productType,
-            [Property()]
             int productVariantId,
             [Body]
             LtoPaymentPurchaseRequestDto ltoPaymentPurchaseRequest);
@@ -71,7 +66,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/plans")]
         Task<HttpResponseMessage> GetAvailablePlans(
-            [Property]
             ProductTypeDto productType,
             [Query]
             int centreNumber,
@@ -89,8 +83,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/plans/{productVariantId}/agreements")]
         Task<HttpResponseMessage> GetProductPlanAgreements(
-            [Property] ProductTypeDto productType,
-            [Property] int productVariantId,
+            ProductTypeDto productType,
+            int productVariantId,
             [Query] int centreNumber,
             [Query] int productUsageDays,
             DateTime? customStartDate,
@@ -106,8 +100,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/plans/{productVariantId}/agreements/pricing")]
         Task<HttpResponseMessage> GetProductPlanPricing(
-            [Property] ProductTypeDto productType,
-            [Property] int productVariantId,
+            ProductTypeDto productType,
+            int productVariantId,
             [Query] ProductPlanPricingRequestDto productPlanPricingRequestDto,
             CancellationToken cancellationToken = default);
 
@@ -120,7 +114,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Post("/products/{productType}/amend-enquiries")]
         Task<HttpResponseMessage> GetAvailableUpgradePlans(
-            [Property]
             ProductTypeDto productType,
             [Query] DateTime amendDate,
             CancellationToken cancellationToken = default);
@@ -135,9 +128,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Post("/products/{productType}/amend-enquiries/{amendId}/confirm")]
         Task<HttpResponseMessage> ConfirmUpgradePlan(
-            [Property]
             ProductTypeDto productType,
-            [Property]
             string amendId,
             [Body] 
             ConfirmAmendRequestDto request,
@@ -151,7 +142,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/benefits")]
         Task<HttpResponseMessage> GetBenefitsForProductVariant(
-            [Property] ProductTypeDto productType,
+            ProductTypeDto productType,
             [Query(CollectionFormat.Multi)] int[] productVariantIds,
             [Query] string countryIsoCode,
             CancellationToken cancellationToken);
@@ -162,7 +153,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/availability")]
         Task<HttpResponseMessage> GetProductsAvailability(
-            [Property] ProductTypeDto productType,
+            ProductTypeDto productType,
             [Query] string countryIsoCode,
             CancellationToken cancellationToken);
 
@@ -171,7 +162,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/products/{productType}/frequently-asked-questions")]
         Task<HttpResponseMessage> GetFAQuestions(
-            [Property] ProductTypeDto productType,
+            ProductTypeDto productType,
             [Query] int centreNumber,
             CancellationToken cancellationToken);
     }

@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
     {
         [Get("/Accounts/{id}")]
         Task<HttpResponseMessage> GetAccount([Header("X-Onboarding-Authorization")]string token, 
-                                             [Property]string id,
+                                             string id,
                                              CancellationToken cancellationToken = default);
         
         /// <summary>

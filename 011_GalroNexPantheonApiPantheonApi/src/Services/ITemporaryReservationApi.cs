@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Confirms a held reservation with the body that is sent.
         /// </summary>
         [Post("/temporaryReservations/{temporaryReservationId}/confirm")]
-        Task<HttpResponseMessage> ConfirmReservation([Property] string temporaryReservationId,
+        Task<HttpResponseMessage> ConfirmReservation(string temporaryReservationId,
             [Body] ConfirmTemporaryReservationRequestDto request);
 
         /// <summary>
@@ -29,14 +29,14 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// cancelled.
         /// </summary>
         [Put("/temporaryReservations/{temporaryReservationId}/refresh")]
-        Task<HttpResponseMessage> RefreshReservation([Property] string temporaryReservationId);
+        Task<HttpResponseMessage> RefreshReservation(string temporaryReservationId);
 
         [Put("/temporaryReservations/{temporaryReservationId}/reprice")]
-        Task<HttpResponseMessage> RepriceReservation([Property] string temporaryReservationId, 
+        Task<HttpResponseMessage> RepriceReservation(string temporaryReservationId, 
             CancellationToken cancellationToken = default);
 
         [Delete("/temporaryReservations/{temporaryReservationId}")]
-        Task<HttpResponseMessage> DeleteReservation([Property] string temporaryReservationId,
+        Task<HttpResponseMessage> DeleteReservation(string temporaryReservationId,
             CancellationToken cancellationToken = default);
         
         /// <summary>
@@ -44,14 +44,14 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Delete("/temporaryReservations/{temporaryReservationId}/slots/{slotId}")]
         Task<HttpResponseMessage> ReleaseSlot(
-            [Property] string temporaryReservationId, 
-            [Property] string slotId);
+            string temporaryReservationId, 
+            string slotId);
         
         /// <summary>
         /// Adds slots described by the body.
         /// </summary>
         [Post("/temporaryReservations/{temporaryReservationId}/slots")]
-        Task<HttpResponseMessage> AddReservationSlots([Property]string temporaryReservationId, 
+        Task<HttpResponseMessage> AddReservationSlots(string temporaryReservationId, 
             [Body]CreateSlotsRequestDto createSlotsRequest, 
             CancellationToken cancellationToken = default);
 
@@ -66,12 +66,12 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// Posts to the same route as AddReservationSlots, but with no body.
         /// </summary>
         [Post("/temporaryReservations/{temporaryReservationId}/slots")]
-        Task<HttpResponseMessage> AddSlots([Property]string temporaryReservationId);
+        Task<HttpResponseMessage> AddSlots(string temporaryReservationId);
 
         /// <summary>
         /// Checks whether slots are available for the reservation described by the body.
         /// </summary>
         [Post("/temporaryReservations/{temporaryReservationId}/slots/availability")]
-        Task<HttpResponseMessage> CheckAvailability([Property]string temporaryReservationId, [Body]AvailabilityCheckDto availabilityCheckDto);
+        Task<HttpResponseMessage> CheckAvailability(string temporaryReservationId, [Body]AvailabilityCheckDto availabilityCheckDto);
     }
 }

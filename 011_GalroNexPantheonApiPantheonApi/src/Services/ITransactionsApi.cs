@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// paymentRequestId is an int here, and the same id is used by GetTransactionDetails.
         /// </summary>
         [Delete("/invoices/payments/Pay/{paymentRequestId}")]
-        Task<HttpResponseMessage> CancelPayInvoices([Property] int paymentRequestId);
+        Task<HttpResponseMessage> CancelPayInvoices(int paymentRequestId);
         
         /// <summary>
         /// Returns only the first outstanding invoice.
@@ -66,6 +66,6 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> GetOutstandingInvoice();
         
         [Get("/invoices/payments/{paymentRequestId}/transaction-details")]
-        Task<HttpResponseMessage> GetTransactionDetails([Property] int paymentRequestId);
+        Task<HttpResponseMessage> GetTransactionDetails(int paymentRequestId);
     }
 }

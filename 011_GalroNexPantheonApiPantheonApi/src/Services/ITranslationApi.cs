@@ -16,9 +16,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         /// </summary>
         [Get("/Translations/{translationTag}/{language}")]
         Task<ApiResponse<Dictionary<string, string>>> GetTranslations(
-            [Property]
             string translationTag,
-            [Property]
             string language,
             CancellationToken cancellationToken = default);
     }

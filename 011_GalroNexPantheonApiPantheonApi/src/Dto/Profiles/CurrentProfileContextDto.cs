@@ -42,4 +42,6 @@ public sealed class CurrentProfileContextDto
     /// Flags keyed by option name; null when the response has none.
     /// </summary>
     public Dictionary<string, bool>? ContextOptions { get; set; }
+
+    public string? CountryIsoCode { get; set; }
 }

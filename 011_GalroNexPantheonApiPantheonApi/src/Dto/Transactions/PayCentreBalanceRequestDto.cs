@@ -11,6 +11,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions
         public int  CentreNumber { get; set; }
 
         public int? PaymentCardId { get; set; }
+
+        public int FinancialAccountId { get; set; }
         
         public InvoiceCreateCardRequestDto NewPaymentCard { get; set; }
 

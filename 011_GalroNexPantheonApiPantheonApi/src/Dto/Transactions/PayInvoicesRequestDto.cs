@@ -12,6 +12,10 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions
         public IEnumerable<int> InvoiceIds  { get; set; }
         
         public int? PaymentCardId { get; set; }
+
+        public IEnumerable<string> InvoiceNumbers { get; set; }
+
+        public int? CentreNumber { get; set; }
         
         public InvoiceCreateCardRequestDto NewPaymentCard { get; set; }
         

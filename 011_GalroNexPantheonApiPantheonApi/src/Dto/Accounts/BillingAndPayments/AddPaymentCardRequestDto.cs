@@ -30,5 +30,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
         public string ContactId { get; set; }
 
         public bool IsSingleUseCard { get; set; }
+
+        public int TransactionId { get; set; }
     }
 }

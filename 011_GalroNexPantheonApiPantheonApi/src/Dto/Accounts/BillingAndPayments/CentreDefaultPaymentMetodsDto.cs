@@ -19,11 +19,19 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
 
         public string CountryName { get; set; }
 
+        public AccountDto Account { get; set; }
+
+        public string FinancialAccountId { get; set; }
+
+        public int? CustomerTypeId { get; set; }
+
+        public int PaymentProviderId { get; set; }
+
         /// <summary>
         /// JsonProperty keeps the wire name "defaultPaymentMethod" even though the C# property
         /// carries a Dto suffix.
         /// </summary>
         [JsonProperty("defaultPaymentMethod")]
-        public PaymentMethodDto DefaultPaymentMethodDto { get; set; }
+        public PaymentMethodValueDto DefaultPaymentMethodDto { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
         public string SessionId { get; set; }
 
         public string MerchantReference { get; set; }
+
+        public int TransactionId { get; set; }
     }
 }
