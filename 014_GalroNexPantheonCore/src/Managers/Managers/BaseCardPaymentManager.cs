@@ -38,7 +38,7 @@ public abstract class BaseCardPaymentManager : BaseManager, IBaseCardPaymentMana
 
     private string _currentStep = CurrentSetupPaymentMethodStep.Step1.GetDescription();
     private string _totalSteps = PaymentMethodSetupSteps.PaymentMethodSetups.GetDescription();
-    private PaymentProviderType _paymentProvider = PaymentProviderType.Equens;
+    private PaymentProviderType _paymentProvider = PaymentProviderType.Unknown;
     
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private bool _isFirstPersonalPaymentMethod;

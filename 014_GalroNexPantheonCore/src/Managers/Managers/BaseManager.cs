@@ -6,7 +6,6 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.Extensions;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
 
@@ -67,6 +66,12 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             return response;
         }
 
+        /// <summary>
+        /// The typed request takes the same path as the untyped one, without validatables.
+        /// </summary>
+        public async Task<ResponseData<TResult>> ProcessRequest<TResult>(Func<Task<ResponseData<TResult>>> func, Dictionary<ResponseStatus, string> customMessages = null, bool showErrorMessage = true, bool clearAllErrorToasts = false)
+            => (ResponseData<TResult>)await ProcessRequest(async () => (ResponseData)await func().ConfigureAwait(false), customMessages, showErrorMessage, clearAllErrorToasts);
+
         public async Task ProcessRequests(IList<Func<Task<ResponseData>>> sequentialFuncs = null, IList<Func<Task<ResponseData>>> parallelFuncs = null, bool showFullscreenProgress = false, bool showErrorMessage = true, bool clearAllErrorToasts = false, int[] ignorableErrorStatusCodes = null)
         {
             int sequentialFuncCount = sequentialFuncs?.Count ?? 0;
@@ -108,27 +113,27 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 }
             }
 
-            // Connection failures (IOException, NetworkUnavailable, InternetUnavailable) never
-            // raise this toast, and null responses are skipped. At most one generic toast is shown
-            // for the whole batch, however many responses failed.
-            if (showErrorMessage && responses.Exists(response => response != null && !response.IsSuccessful && !(response.Status == ResponseStatus.IOException || response.Status == ResponseStatus.NetworkUnavailable || response.Status == ResponseStatus.InternetUnavailable) &&
+            // Connection failures (no response, status Unknown) never raise this toast, and null
+            // responses are skipped. At most one generic toast is shown for the whole batch,
+            // however many responses failed.
+            if (showErrorMessage && responses.Exists(response => response != null && !response.IsSuccessful && response.Status != ResponseStatus.Unknown &&
                 (ignorableErrorStatusCodes == null || !ignorableErrorStatusCodes.Contains(response.StatusCode))))
             {
-                DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Error(null, Translator[Data.Strings_StrUnknownErrorPleaseTryAgainLater]));
+                DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Error(null, Translator[Data.StaticResources.UnknownErrorPleaseTryAgainLaterKey]));
             }
         }
 
         public void HandleRequestError(ResponseData response, Dictionary<ResponseStatus, string> customMessages)
         {
             if (response != null && !response.IsSuccessful
-                && !(response.Status == ResponseStatus.IOException || response.Status == ResponseStatus.NetworkUnavailable || response.Status == ResponseStatus.InternetUnavailable))
+                && response.Status != ResponseStatus.Unknown)
             {
                 string message = null;
                 // A custom message is used only when the dictionary has an entry for this exact
                 // status. Otherwise the translated generic message is shown.
                 if (customMessages == null || !customMessages.TryGetValue(response.Status, out message))
                 {
-                    message = Translator[Data.Strings_StrUnknownErrorPleaseTryAgainLater];
+                    message = Translator[Data.StaticResources.UnknownErrorPleaseTryAgainLaterKey];
                 }
 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Error(null, message));

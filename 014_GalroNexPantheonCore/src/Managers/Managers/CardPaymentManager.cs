@@ -21,6 +21,17 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         : BaseCardPaymentManager,
           ICardPaymentManager
     {
+        #region Private Constants
+
+        /// <summary>
+        /// The app's link scheme, which a hosted page may put in front of its return address.
+        /// </summary>
+        private const string ProtocolString = "pantheon://";
+        private const string ReturnIdKey = "returnId";
+        private const string TransactionIdKey = "transactionId";
+
+        #endregion
+
         #region Private Read-only Fields
 
         private readonly ITransactionsRemoteService _transactionsRemoteService;
@@ -107,13 +118,13 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 || !IsPersonalPaymentCardsEnabled;
 
         /// <summary>
-        /// Card type selection needs a payment, access to company methods, and a Spreedly or Hosted
-        /// Collection Page provider.
+        /// Card type selection needs a payment, access to company methods, and the DataCash (hosted
+        /// card capture) provider.
         /// </summary>
         public bool CanSelectCardType
             => IsPayment
             && _canAccessCompanyPaymentMethods
-            && (PaymentProvider == PaymentProviderType.Spreedly || PaymentProvider == PaymentProviderType.HostedCollectionPage);
+            && PaymentProvider == PaymentProviderType.DataCash;
 
         #endregion
 
@@ -155,7 +166,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         /// <returns></returns>
         public async Task<bool> CreateHccSession(
             int? centreNumber,
-            HccType hccType = HccType.None,
+            HccType? hccType = null,
             double amount = 0,
             string captchaToken = null,
             CancellationToken cancellationToken = default)
@@ -438,7 +449,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             return response.IsSuccessful
                 && !response.Data.IsNullOrEmpty()
                 ? response.Data.First().ResponseCode
-                : PaymentResponseCode.PRC_SystemError;
+                : PaymentResponseCode.ServerError;
         }
 
         /// <summary>
@@ -490,15 +501,14 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var response = await ProcessRequest(GetTransactionDetails, null, false, false);
 
                 // A status and response code are returned only when the transaction is known not
-                // to have succeeded for the active provider. WorldPay_Hpp counts only Succeeded as
-                // success, while Ingenico_Connect also accepts SuceededAndNotified. Any other
+                // to have succeeded for the active provider (WorldPay or IngenicoConnect). Any other
                 // provider, a null body or a missing response code gives null.
                 if (response.IsSuccessful
                     && response.Data is not null
-                    && ((PaymentProvider == PaymentProviderType.WorldPay_Hpp
-                         && response.Data.Status != PaymentTransactionStatus.Succeeded)
-                        || (PaymentProvider == PaymentProviderType.Ingenico_Connect
-                            && response.Data.Status is not (PaymentTransactionStatus.Succeeded or PaymentTransactionStatus.SuceededAndNotified)))
+                    && ((PaymentProvider == PaymentProviderType.WorldPay
+                         && response.Data.Status != PaymentTransactionStatus.Success)
+                        || (PaymentProvider == PaymentProviderType.IngenicoConnect
+                            && response.Data.Status != PaymentTransactionStatus.Success))
                     && response.Data.ResponseCode.HasValue)
                 {
                     paymentResponse = response.Data.ResponseCode.Value;

@@ -58,7 +58,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         /// Only DirectDebit and Card count as usable methods. Any other types in the list leave
         /// this false, and it is also false until LoadAvailableCompanyPaymentMethods has succeeded.
         /// </summary>
-        public bool IsPaymentMethodsAvailable => AvailablePaymentMethods != null && (AvailablePaymentMethods.Contains(PaymentMethodType.DirectDebit) || AvailablePaymentMethods.Contains(PaymentMethodType.Card));
+        public bool IsPaymentMethodsAvailable => AvailablePaymentMethods != null && (AvailablePaymentMethods.Contains(PaymentMethodType.DirectDebit) || AvailablePaymentMethods.Contains(PaymentMethodType.PaymentCard));
 
         #endregion
 
@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         public async Task<ResponseData> LoadAvailableCompanyPaymentMethods(CancellationToken cancellationToken = default)
         {
             //Load the available company payment method
-            var response = await ProcessRequest(() => _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.InApp, default, cancellationToken), null, false);
+            var response = await ProcessRequest(() => _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.DefaultCentre, default, cancellationToken), null, false);
 
             //Check if the response is successful to set the data
             if (response.IsSuccessful)

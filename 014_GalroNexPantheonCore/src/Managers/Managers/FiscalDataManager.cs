@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
-using App.Text;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
@@ -15,8 +14,6 @@ using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
-using GalroNex.Pantheon.Models.Models.Rentals;
-using GalroNex.Pantheon.Models.Models.Reservations;
 using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Xamarin.Forms;
@@ -223,8 +220,8 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             // Caching is turned off so every load reads the account's current fiscal status
             // instead of a stored response.
             var fiscalStatus = await ProcessRequest(() =>
-                    _accountFinancialsRemoteService.GetFiscalStatus(account.Id, ResponseStatus.Failed,
-                        cancellationToken), cachable: false);
+                    _accountFinancialsRemoteService.GetFiscalStatus(account.Id, ResponseStatus.NotFound,
+                        cancellationToken));
 
             if (fiscalStatus.IsSuccessful)
             {
@@ -385,7 +382,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var suggestOption =
                     SelectedFiscalStatusType?.ExtendedDataFields
                         ?.Find(x => x.ExtendedDataControlType == ExtendedDataControlType.Suggest ||
-                                    x.ExtendedDataControlType == ExtendedDataControlType.Picker)
+                                    x.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
                         ?.FieldOptions?.Find(option =>
                             option.OptionValue == selectedSuggestOption.OptionValue);
 
@@ -585,12 +582,12 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // Suggest and picker fields get their options and no regex rule; only text fields
                 // get a regex check.
                 if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Suggest ||
-                    extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Picker)
+                    extendedDataField.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
                 {
                     extendedData.FieldOptions = extendedDataField.FieldOptions;
                     extendedData.IsPicker = true;
                 }
-                else if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Text)
+                else if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.TextBox)
                 {
                     extendedData.ValidatableValue.AddRule(
                         new RegExValidationRule<string>(extendedDataField.RegExp ?? "*", RegexOptions.None)

@@ -149,17 +149,17 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                         async () => registrationPaymentMethods =
                                         UseRegistrationToken
                                             ? await _registrationPaymentRemoteService.GetAvailablePaymentMethods(
-                                                  Token)
+                                                  Token, PaymentMethodsLocationTypeDto.DefaultCentre)
                                             : await _paymentRemoteService
                                                 .GetAvailableCompanyPaymentMethods(
                                                     PaymentMethodsLocationType
-                                                        .Visible),
+                                                        .DefaultCentre),
                         async () => availablePaymentMethods = UseRegistrationToken
                             ? await _registrationPaymentRemoteService.GetPaymentMethods(Token)
                             : await _paymentRemoteService.GetPaymentMethods(
                                 new GetPaymentMethodsRequest
                                 {
-                                    ListType = PaymentMethodsListType.Visible
+                                    ListType = PaymentMethodsListType.All
                                 })
                     },
                     false,
@@ -172,7 +172,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // empty allowed list gives null.
                 return registrationPaymentMethods?.IsSuccessful == true
                        && !registrationPaymentMethods.Data.IsNullOrEmpty()
-                       && registrationPaymentMethods.Data.Contains(PaymentMethodType.Cc)
+                       && registrationPaymentMethods.Data.Contains(PaymentMethodType.PaymentCard)
                        && availablePaymentMethods?.IsSuccessful == true
                        && availablePaymentMethods.Data.IsNullOrEmpty()
                     ? registrationPaymentMethods.Data
@@ -202,7 +202,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // the invite unchanged.
                 if (response.IsSuccessful)
                 {
-                    invitation.Status = InvitationStatus.Rejected;
+                    invitation.Status = InvitationStatus.Deleted;
                 }
 
                 return response.IsSuccessful;
@@ -264,7 +264,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                         : null;
                 }
 
-                invitation.Status = InvitationStatus.Accepted;
+                invitation.Status = InvitationStatus.Linked;
                 return (true, false);
             }
         }

@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using App.Text;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.Validation.RulesFactory;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
-using GalroNex.Pantheon.Models.Validation.Extensions;
-using GalroNex.Pantheon.Models.Validation.Rules;
 
 namespace GalroNex.Pantheon.Core.Managers.Managers;
 

@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Models.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Authentication;
@@ -46,8 +45,8 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             // a profile; translations are resolved once, at construction.
             _errorMessages = new Dictionary<ResponseStatus, string>()
             {
-                { ResponseStatus.EmailDuplicate, Translator[Strings.PanEmailExists] },
-                { ResponseStatus.ValidationError, Translator[Strings.ProfileInputValidationError] }
+                { ResponseStatus.Conflict, Translator[Strings.PanEmailExists] },
+                { ResponseStatus.BadRequest, Translator[Strings.ProfileInputValidationError] }
             };
         }
 
@@ -55,7 +54,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             // The generic message is off because NotFound is expected for a new member and is
             // handled below.
-            var profileResponse = await ProcessRequest(() => _registrationRemoteService.GetProfile(Token, cancellationToken), null, displayGenericMessage: false);
+            var profileResponse = await ProcessRequest(() => _registrationRemoteService.GetProfile(Token, cancellationToken), null, showErrorMessage: false);
 
             if (profileResponse.IsSuccessful)
                 return profileResponse.Data;
@@ -100,7 +99,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             // Returns the full list only when cash is among the offered methods; a successful
             // response without cash yields null, the same as a failed request.
-            var paymentMethodsResponse = await ProcessRequest(() => _registrationPaymentRemoteService.GetAvailablePaymentMethods(Token, location: PaymentMethodsLocationTypeDto.GoldService), null);
+            var paymentMethodsResponse = await ProcessRequest(() => _registrationPaymentRemoteService.GetAvailablePaymentMethods(Token, PaymentMethodsLocationTypeDto.DefaultCentre), null);
 
             if (paymentMethodsResponse.IsSuccessful && paymentMethodsResponse.Data.Contains(PaymentMethodType.Cash) )
                 return paymentMethodsResponse.Data;
@@ -112,7 +111,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             var profileResponse =
                 await ProcessRequest(() => _registrationRemoteService.RegisterProfile(profile, Token), _errorMessages, 
-                    displayGenericMessage: true);
+                    showErrorMessage: true);
             if(profileResponse.IsSuccessful)
             {
                 // Registration issues a new token, which must be stored before
@@ -131,7 +130,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             var profileResponse =
                 await ProcessRequest(() => _registrationRemoteService.UpdateProfile(profile, Token), _errorMessages,
-                    displayGenericMessage: true);
+                    showErrorMessage: true);
             if (profileResponse.IsSuccessful)
             {
                 // Update already returns the profile id, which saves the extra profile lookup in
@@ -188,7 +187,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             // Uses the account and contact ids set just before this call, so it must run after
             // GetUserContactInfo has filled them. The mock is explicitly disabled for the refresh.
-            var tokenResponse = await ProcessRequest(() => _registrationRemoteService.RefreshToken(Token, AccountId, ContactId), null, displayGenericMessage: false, useMock:false);
+            var tokenResponse = await ProcessRequest(() => _registrationRemoteService.RefreshToken(Token, AccountId, ContactId), null, showErrorMessage: false);
             if (tokenResponse.IsSuccessful)
             {
                 // The refreshed token replaces the current one, so every later call in this
@@ -216,7 +215,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var setting = new PreferenceSetting()
                 {
                     ProfileId = profileId,
-                    PreferenceSettingType = PreferenceSettingType.ProductCulture,
+                    PreferenceSettingType = PreferenceSettingType.Language,
                     Value = cultureLCID
                 };
                 await ProcessRequest(() => _preferencesRemoteService.UpdatePreferenceSettings(new[] { setting }, Token));

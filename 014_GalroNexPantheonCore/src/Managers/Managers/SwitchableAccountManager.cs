@@ -205,8 +205,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         /// </summary>
         public async Task<ResponseData> LoadCurrentAccount(CancellationToken cancellationToken = default)
         {
-            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetSwitchableAccount(cancellationToken),
-                                              forceRetry: true);
+            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetSwitchableAccount(cancellationToken));
 
             // On failure or empty data the previously loaded current account is kept.
             if(result.IsSuccessful && result.Data != null)
@@ -221,7 +220,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
 
         public async Task<ResponseData<PreferenceSetting>> GetExternalDocumentsUrl(CancellationToken cancellationToken = default)
         {
-            var result = await ProcessRequest(() => _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.User,
+            var result = await ProcessRequest(() => _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.ExternalDocumentsUrl,
                                                                                                     cancellationToken));
 
             if(result.IsSuccessful && result.Data != null)
@@ -234,7 +233,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
 
         public async Task<bool> SwitchAccount(string contactId)
         {
-            var result = await ProcessRequest(() => _loginRemoteService.SwitchAccount(contactId), forceRetry: true);
+            var result = await ProcessRequest(() => _loginRemoteService.SwitchAccount(contactId));
             // True only when the request succeeds and the server reports the switch as done.
             return result.IsSuccessful && result.Data;
         }
@@ -265,8 +264,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
 
         public async Task LoadFilterOptions(CancellationToken cancellationToken = default)
         {
-            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetFilterOptions(cancellationToken),
-                                              forceRetry: true);
+            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetFilterOptions(cancellationToken));
 
             if(result.IsSuccessful && result.Data != null)
             {
@@ -293,8 +291,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             if(isReload)
                 _CurrentPageNumber = 0;
 
-            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetAllAccounts(filter, cancellationToken),
-                                              forceRetry: true);
+            var result = await ProcessRequest(() => _switchableAccountsRemoteService.GetAllAccounts(filter, cancellationToken));
 
             // On failure SwitchableAccounts keeps its previous value, so the caller re-reads the
             // paging and results of the last successful load.

@@ -50,7 +50,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
         /// <exception cref="T:GalroNex.Pantheon.Core.Managers.CreatePaymentException"></exception>
         Task<bool> CreateHccSession(
             int? centreNumber,
-            HccType hccType = HccType.None,
+            HccType? hccType = null,
             double amount = default,
             string captchaToken = default,
             System.Threading.CancellationToken cancellationToken = default);
@@ -66,7 +66,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
         /// Creates a session for paying the given invoices at one centre.
         /// </summary>
         Task<bool> CreateHccSession(
-            int? centreNumber, IEnumerable<int> invoiceIds,
+            int centreNumber, IEnumerable<int> invoiceIds, IEnumerable<string> invoiceNumbers, int? financialAccountId,
             System.Threading.CancellationToken cancellationToken = default);
 
         /// <summary>
@@ -74,11 +74,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
         /// </summary>
         /// <param name="isRegistration"></param>
         /// <param name="paymentProviderReference"></param>
-        /// <param name="threeDsStatusNotificationUrl"></param>
         /// <param name="centreNumber"></param>
-        /// <returns>Tuple with two bool values one About success and another if there's been 3D secure verification.</returns>
-        Task<(bool isSuccessfull, bool has3DsVerification)> AddPaymentCard(
-            bool isRegistration, string paymentProviderReference, string threeDsStatusNotificationUrl, int? centreNumber);
+        /// <returns>Whether the card was added.</returns>
+        Task<bool> AddPaymentCard(
+            bool isRegistration, string paymentProviderReference, int? centreNumber);
 
         /// <summary>
         /// Extracts the provider reference from a URL returned by the hosted page; the result is
@@ -93,13 +92,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
 
         Task<(bool hasOutstandingInitialInvoices, OutstandingInvoice outstandingInvoice)> CheckForOutstandingInitialInvoices();
 
-        Task<PaymentResponseCode> PayInvoices(int? centreNumber, IEnumerable<int> invoiceIds);
-
-        /// <summary>
-        /// Tries to change the WorldPay status.
-        /// </summary>
-        /// <returns>A value whether to change payment provider to WorldPay.</returns>
-        bool TryChangeHccSessionToWorldpay();
+        Task<PaymentResponseCode> PayInvoices(int centreNumber, IEnumerable<int> invoiceIds, IEnumerable<string> invoiceNumbers, int? financialAccountId);
 
         void SetCardBillingAddress(ExtendedAddress address);
 

@@ -69,7 +69,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
         /// <param name="isRegistration">Use RegistrationToken.</param>
         /// <returns>Acceptance status.</returns>
         /// <exception cref="T:GalroNex.Pantheon.Core.Managers.AcceptInviteException" />
-        Task<(bool isSuccessful, bool needToAddPayment)> AcceptInvitation(Invite invitation, string accountId, bool isRegistration);
+        Task<(bool Result, bool ChangeAccount)> AcceptInvitation(Invite invitation, string accountId, bool isRegistration);
 
         /// <summary>
         /// Changes account to authenticated guest.

@@ -23,7 +23,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         /// completes it; isSingleUse is false by default.
         /// </summary>
         Task<ResponseData<IEnumerable<PaymentResponse>>> InitPayCentreBalance
-            (int centreNumber, PaymentProviderType provider, ExtendedAddress billingAddress, bool isSingleUse = false, CancellationToken cancellationToken = default);
+            (int financialAccountId, PaymentProviderType provider, int centreNumber, ExtendedAddress billingAddress, bool isSingleUse = false, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Balances for several centres in one request.

@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
 {

@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.Common;
 using System.Threading;
 using System.Threading.Tasks;
+using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
 
 namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
 {

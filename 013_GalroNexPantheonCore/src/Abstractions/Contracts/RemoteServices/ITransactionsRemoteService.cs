@@ -35,8 +35,8 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         /// <summary>
         /// Several invoices can be paid in one request; single use is off unless asked for.
         /// </summary>
-        Task<ResponseData<IEnumerable<PaymentResponse>>> InitPayInvoice( IEnumerable<int> invoicesId,
-            PaymentProviderType provider, ExtendedAddress billingAddress, bool isSingleUse = false, CancellationToken cancellationToken = default);
+        Task<ResponseData<IEnumerable<PaymentResponse>>> InitPayInvoice( IEnumerable<int> invoicesId, IEnumerable<string> invoiceNumbers,
+            PaymentProviderType provider, int? centreNumber, ExtendedAddress billingAddress, bool isSingleUse = false, CancellationToken cancellationToken = default);
 
         Task<ResponseData<IEnumerable<Invoice>>> GetInvoicesById(IEnumerable<string> invoiceNumbers, CancellationToken cancellationToken = default);
 
