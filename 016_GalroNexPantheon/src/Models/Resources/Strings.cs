@@ -8,6 +8,8 @@ namespace GalroNex.Pantheon.Models.Resources
     {
         public static string DateRange => nameof(DateRange);
 
+        public static string Features => nameof(Features);
+
         public static string Location => nameof(Location);
 
         public static string Status => nameof(Status);

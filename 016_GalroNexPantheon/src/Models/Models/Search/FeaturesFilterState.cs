@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GalroNex.Pantheon.Models.Filters;
+using Language = GalroNex.Pantheon.Models.Resources.Strings;
 
 namespace GalroNex.Pantheon.Models.Models.Search;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices
 {
