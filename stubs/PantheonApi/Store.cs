@@ -9,7 +9,7 @@ using System.Text.Json;
 
 namespace PantheonApi
 {
-    public sealed class Store
+    public sealed partial class Store
     {
         public List<User> Users { get; set; } = new();
         public List<Contact> Contacts { get; set; } = new();
