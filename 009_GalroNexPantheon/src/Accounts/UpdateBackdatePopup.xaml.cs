@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts
 {
-    [XamlFilePath("Accounts\\UpdateBackdatePopup.xaml")]
     public sealed partial class UpdateBackdatePopup : BaseFullPagePopupPage, IPopupView<UpdateBackdatePopupViewModel>
     {
         public UpdateBackdatePopup() => this.InitializeComponent();

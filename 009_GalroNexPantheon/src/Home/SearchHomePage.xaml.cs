@@ -15,13 +15,23 @@ namespace GalroNex.Pantheon.Home
 {
     public sealed partial class SearchHomePage : BaseContentPage<SearchHomePageViewModel>, IScrollToTopAware
     {
+        private SearchHomePage root;
+        private Xamarin.Forms.ScrollView ScrollView;
+
+        public SearchHomePage()
+        {
+            InitializeComponent();
+        }
+
+        public void ScrollToTop() => ScrollView.ScrollToAsync(0, 0, false);
+
         /// <summary>
         /// Builds the page in code rather than from XAML; the item template and the name converter
         /// go into Resources before any control that looks them up by key.
         /// </summary>
         private void InitializeComponent()
         {
-            DataTemplate role = new DataTemplate(LoadCtaItemTemplate);
+            DataTemplate role = new DataTemplate(new fp().LoadDataTemplate);
             Resources = new ResourceDictionary
             {
                 { "ctaItemTemplate", role },

@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Navigation
     /// </summary>
     public sealed class PopupFactory : IPopupFactory
     {
-        public (PopupPage Page, TPopupViewModel ViewModel) CreatePopupPageAndViewModel<TPopupViewModel>()
+        public (PopupPage popupPage, TPopupViewModel popupViewModel) CreatePopupPageAndViewModel<TPopupViewModel>()
         {
             using (var scope = DryIoc.ResolverContext.OpenScope(AppContainer.Instance))
             {

@@ -6,7 +6,6 @@ using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 
 namespace GalroNex.Pantheon.OnBoarding
 {
-    [XamlFilePath("OnBoarding\\PasswordRecoveryPage.xaml")]
     public sealed partial class PasswordRecoveryPage : BaseContentPage<PasswordRecoveryPageViewModel>
     {
         public PasswordRecoveryPage()

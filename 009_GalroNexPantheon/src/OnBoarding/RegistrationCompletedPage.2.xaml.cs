@@ -12,6 +12,9 @@ namespace GalroNex.Pantheon.OnBoarding
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class RegistrationCompletedPage : BaseContentPage<RegistrationCompletedPageViewModel>
     {
+        private RegistrationCompletedPage page;
+        private CardCarouselComponent carousel;
+
         /// <summary>
         /// Builds the page in code: skip link shows only with plans, login button only without;
         /// skip text toggles when UseRegistrationToken is false.
@@ -50,7 +53,7 @@ namespace GalroNex.Pantheon.OnBoarding
             {
                 { "ListNullOrEmptyConverter", listNullOrEmptyConverter },
                 { "ListNotNullOrEmptyConverter", listNotNullOrEmptyConverter },
-                { "ProductPlanItemTemplate", new DataTemplate(LoadProductPlanItemTemplate) },
+                { "ProductPlanItemTemplate", new DataTemplate(CreatePlanItemView) },
                 { "TextIconStyle", textIconStyle }
             };
 

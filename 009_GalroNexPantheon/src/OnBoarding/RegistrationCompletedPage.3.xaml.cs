@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OnBoarding
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public sealed partial class RegistrationCompletedPage : BaseContentPage<RegistrationCompletedPageViewModel>
 	{
 		private View CreatePlanItemView()

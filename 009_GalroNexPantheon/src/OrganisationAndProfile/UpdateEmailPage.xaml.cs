@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OrganisationAndProfile
 {
-    [XamlFilePath("OrganisationAndProfile\\UpdateEmailPage.xaml")]
     public sealed partial class UpdateEmailPage : Common.Pages.BaseContentPage<UpdateEmailPageViewModel>
     {
         public UpdateEmailPage()

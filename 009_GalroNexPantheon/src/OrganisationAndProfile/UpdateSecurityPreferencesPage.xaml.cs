@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OrganisationAndProfile
 {
-    [XamlFilePath("OrganisationAndProfile\\UpdateSecurityPreferencesPage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class UpdateSecurityPreferencesPage : BaseContentPage<UpdateSecurityPreferencesPageViewModel>
     {
         /// <summary>

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Policies
 {
-    [XamlFilePath("Policies\\TermsConditionsHouseRulesPopupPage.xaml")]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TermsConditionsHouseRulesPopupPage : BaseFullPagePopupPage, IPopupView<TermsConditionsHouseRulesPopupPageViewModel>
     {

@@ -14,8 +14,18 @@ using NavigationToolbarItem = GalroNex.Pantheon.Common.Components.NavigationBar.
 
 namespace GalroNex.Pantheon.QuickAccess
 {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class QuickAccessPage : BaseContentPage<QuickAccessPageViewModel>
     {
+        private QuickAccessPage quickAccessPage;
+        private TabHostView tabHostView;
+        private ViewSwitcher switcher;
+
+        public QuickAccessPage()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Builds in code what a XAML page would declare. Order matters: Resources must be set
         /// before any FindResource lookup, and switcher must exist before tabHostView binds

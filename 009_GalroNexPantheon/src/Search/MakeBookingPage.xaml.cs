@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Search
     /// Make a booking page.
     /// </summary>
     /// <seealso cref="BaseContentPage{T}"/>
-    [XamlFilePath("Search\\MakeBookingPage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class MakeBookingPage : BaseContentPage<MakeBookingPageViewModel>
     {
         /// <inheritdoc />

@@ -7,7 +7,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Common.Helpers;
-using GalroNex.Pantheon.Core.Search;
+using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Search.ReviewBooking;
@@ -51,14 +51,7 @@ namespace GalroNex.Pantheon.Search
             infoMessagesLayout.Margin = new Thickness(0, 2, 0, 0);
             infoMessagesLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("InfoMessages"));
             infoMessagesLayout.Spacing = 0;
-            var infoMessageTemplate = new DataTemplate();
-            var infoMessageTemplateLoader = new InfoMessageDataTemplate
-            {
-                parentValues = new object[] { infoMessageTemplate, infoMessagesLayout, contentLayout, scrollView, this },
-                root = this
-            };
-            ((Xamarin.Forms.Internals.IDataTemplate)infoMessageTemplate).LoadTemplate = infoMessageTemplateLoader.LoadDataTemplate;
-            BindableLayout.SetItemTemplate(infoMessagesLayout, infoMessageTemplate);
+            BindableLayout.SetItemTemplate(infoMessagesLayout, CreateInfoMessageTemplate());
             contentLayout.Children.Add(infoMessagesLayout);
 
             var locationAndTimeView = new BookingLocationAndTimeView();

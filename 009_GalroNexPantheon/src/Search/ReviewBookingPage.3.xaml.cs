@@ -1,6 +1,6 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Search;
+using GalroNex.Pantheon.Core.ViewModels.Search;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

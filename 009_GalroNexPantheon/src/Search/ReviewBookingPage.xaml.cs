@@ -1,5 +1,5 @@
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Search;
+using GalroNex.Pantheon.Core.ViewModels.Search;
 
 namespace GalroNex.Pantheon.Search
 {

@@ -8,7 +8,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Team
 {
-    [XamlFilePath("Team\\MemberAccessRequestsPage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class MemberAccessRequestsPage : BaseContentPage<MemberAccessRequestsPageViewModel>
     {
         public MemberAccessRequestsPage()

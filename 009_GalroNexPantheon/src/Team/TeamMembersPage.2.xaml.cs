@@ -21,6 +21,8 @@ namespace GalroNex.Pantheon.Team
 {
     public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
     {
+        private TeamMembersPage teamMembersPage;
+
         /// <summary>
         /// Builds the page in code; the page is split between two overlays filling the root, the
         /// member list (IsAuthenticated) and the login prompt (inverse), so exactly one shows at a
@@ -66,14 +68,10 @@ namespace GalroNex.Pantheon.Team
             Resources.Add(pageResources);
 
             // Item templates
-            var userItemTemplateLoader = new UserItemTemplateLoader { root = this };
-            var userItemTemplate = new DataTemplate(userItemTemplateLoader.LoadDataTemplate);
-            userItemTemplateLoader.parentValues = new object[] { userItemTemplate, this };
+            var userItemTemplate = CreateTeamMemberTemplate();
             Resources.Add("UserItemTemplate", userItemTemplate);
 
-            var memberItemTemplateLoader = new MemberItemTemplateLoader { root = this };
-            var memberItemTemplate = new DataTemplate(memberItemTemplateLoader.LoadDataTemplate);
-            memberItemTemplateLoader.parentValues = new object[] { memberItemTemplate, this };
+            var memberItemTemplate = CreateMemberItemTemplate();
             Resources.Add("MemberItemTemplate", memberItemTemplate);
 
             var dataTemplateSelector = new TeamMembersTemplateSelector
@@ -83,9 +81,7 @@ namespace GalroNex.Pantheon.Team
             };
             Resources.Add("DataTemplateSelector", dataTemplateSelector);
 
-            var selectTeamMemberItemTemplateLoader = new SelectTeamMemberItemTemplateLoader { root = this };
-            var selectTeamMemberItemTemplate = new DataTemplate(selectTeamMemberItemTemplateLoader.LoadDataTemplate);
-            selectTeamMemberItemTemplateLoader.parentValues = new object[] { selectTeamMemberItemTemplate, this };
+            var selectTeamMemberItemTemplate = new DataTemplate(LoadDataTemplate);
             Resources.Add("SelectTeamMemeberItemTemplate", selectTeamMemberItemTemplate);
 
             // Profile toolbar item
@@ -141,9 +137,7 @@ namespace GalroNex.Pantheon.Team
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Items"));
             collectionView.SetBinding(ItemsView.RemainingItemsThresholdReachedCommandProperty, new Binding("LoadMoreCommand"));
 
-            var headerTemplateLoader = new HeaderTemplateLoader { root = this };
-            var headerTemplate = new DataTemplate(headerTemplateLoader.LoadDataTemplate);
-            headerTemplateLoader.parentValues = new object[] { headerTemplate, collectionView, refreshView, contentLayout, rootLayout, this };
+            var headerTemplate = new DataTemplate(new HeaderTemplateLoader(this).LoadDataTemplate);
             collectionView.HeaderTemplate = headerTemplate;
 
             // Empty view

@@ -1,7 +1,7 @@
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Team;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
-using GalroNex.Pantheon.Team.ItemTemplates;
+using GalroNex.Pantheon.Team.Views;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Team;
@@ -12,11 +12,6 @@ namespace GalroNex.Pantheon.Team;
 public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
 {
 	private const string PersonalNameConverterKey = "PersonalNameConverter";
-
-	public TeamMembersPage()
-	{
-		InitializeComponent();
-	}
 
 	/// <summary>
 	/// Builds the card template used for each team member in the list
@@ -29,26 +24,26 @@ public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageVie
 		{
 			var nameConverter = GetPersonalNameConverter();
 
-			var template = new PersonalItemTemplate
+			var template = new PersonalCardView
 			{
 				AutomationId = "PersonalCardView"
 			};
 
 			// The source is the page, so the command and menu visibility bind to the page view
 			// model, not to the member item, which is each card's own binding context.
-			template.SetBinding(BaseMemberItemTemplate.CommandProperty,
+			template.SetBinding(BaseMemberCardView.CommandProperty,
 				new Binding("BindingContext.SelectTeamMemberCommand", source: this));
-			template.SetBinding(BaseMemberItemTemplate.ContactIdProperty, new Binding("Id"));
-			template.SetBinding(PersonalItemTemplate.DetailsProperty, new Binding("MemberDetails"));
-			template.SetBinding(BaseMemberItemTemplate.FullNameProperty,
+			template.SetBinding(BaseMemberCardView.ContactIdProperty, new Binding("Id"));
+			template.SetBinding(PersonalCardView.DetailsProperty, new Binding("MemberDetails"));
+			template.SetBinding(BaseMemberCardView.FullNameProperty,
 				new Binding("PersonalName", converter: nameConverter, converterParameter: PersonalNameFormat.FullName));
-			template.SetBinding(BaseMemberItemTemplate.InitialsProperty,
+			template.SetBinding(BaseMemberCardView.InitialsProperty,
 				new Binding("PersonalName", converter: nameConverter, converterParameter: PersonalNameFormat.Initials));
-			template.SetBinding(BaseMemberItemTemplate.IsMenuVisibleProperty,
+			template.SetBinding(BaseMemberCardView.IsMenuVisibleProperty,
 				new Binding("BindingContext.CanAccessTeamMenu", source: this));
-			template.SetBinding(BaseMemberItemTemplate.IsPillVisibleProperty, new Binding("IsAdmin"));
-			template.SetBinding(BaseMemberItemTemplate.MenuItemsProperty, new Binding("MenuItems"));
-			template.SetBinding(BaseMemberItemTemplate.PhotoUrlProperty, new Binding("PhotoUrl"));
+			template.SetBinding(BaseMemberCardView.IsPillVisibleProperty, new Binding("IsAdmin"));
+			template.SetBinding(BaseMemberCardView.MenuItemsProperty, new Binding("MenuItems"));
+			template.SetBinding(BaseMemberCardView.PhotoUrlProperty, new Binding("PhotoUrl"));
 
 			return template;
 		});

@@ -1,7 +1,7 @@
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Team;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
-using GalroNex.Pantheon.Team.ItemTemplates;
+using GalroNex.Pantheon.Team.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -10,8 +10,6 @@ namespace GalroNex.Pantheon.Team
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
     {
-        private const string PersonalNameConverterKey = "PersonalNameConverter";
-
         /// <summary>
         /// The factory runs once per card, so every card gets its own template instance and
         /// bindings.
@@ -20,63 +18,42 @@ namespace GalroNex.Pantheon.Team
         {
             return new DataTemplate(() =>
             {
-                var memberItemTemplate = new MemberItemTemplate
+                var memberItemTemplate = new MemberCardView
                 {
                     AutomationId = "MemberCardView"
                 };
 
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.CommandProperty,
+                    BaseMemberCardView.CommandProperty,
                     new Binding("BindingContext.SelectTeamMemberCommand", source: this));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.ContactIdProperty,
+                    BaseMemberCardView.ContactIdProperty,
                     new Binding("Id"));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.FullNameProperty,
+                    BaseMemberCardView.FullNameProperty,
                     new Binding("PersonalName",
                         converter: GetPersonalNameConverter(),
                         converterParameter: PersonalNameFormat.FullName));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.InitialsProperty,
+                    BaseMemberCardView.InitialsProperty,
                     new Binding("PersonalName",
                         converter: GetPersonalNameConverter(),
                         converterParameter: PersonalNameFormat.Initials));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.IsMenuVisibleProperty,
+                    BaseMemberCardView.IsMenuVisibleProperty,
                     new Binding("BindingContext.CanAccessTeamMenu", source: this));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.IsPillVisibleProperty,
+                    BaseMemberCardView.IsPillVisibleProperty,
                     new Binding("IsAdmin"));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.MenuItemsProperty,
+                    BaseMemberCardView.MenuItemsProperty,
                     new Binding("MenuItems"));
                 memberItemTemplate.SetBinding(
-                    BaseMemberItemTemplate.PhotoUrlProperty,
+                    BaseMemberCardView.PhotoUrlProperty,
                     new Binding("PhotoUrl"));
 
                 return memberItemTemplate;
             });
-        }
-
-        private IValueConverter GetPersonalNameConverter()
-        {
-            // Page resources are checked before application resources, so a page-level converter
-            // with this key takes precedence.
-            if (Resources != null && Resources.TryGetValue(PersonalNameConverterKey, out var pageResource))
-            {
-                // A resource under this key that is not an IValueConverter yields null rather than
-                // falling through to the application lookup.
-                return pageResource as IValueConverter;
-            }
-
-            if (Application.Current?.Resources != null
-                && Application.Current.Resources.TryGetValue(PersonalNameConverterKey, out var appResource))
-            {
-                return appResource as IValueConverter;
-            }
-
-            // Returning null leaves the name bindings without a converter.
-            return null;
         }
     }
 }

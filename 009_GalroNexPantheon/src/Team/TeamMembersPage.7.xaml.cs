@@ -23,7 +23,7 @@ namespace GalroNex.Pantheon.Team
 			// The path starts at BindingContext of the element named teamMembersPage, so the
 			// command comes from the page's view model rather than from the suggestion item the
 			// template is bound to.
-			var __value = new Binding(@"BindingContext.SelectSuggestedTeamMemberCommand", source: this.FindByName<object>(@"teamMembersPage"));
+			var __value = new Binding(@"BindingContext.SelectSuggestedTeamMemberCommand", source: this);
 			__item_SelectTeamMemeberItemTemplate.SetBinding(global::GalroNex.Pantheon.Common.Components.SearchWithSuggestions.ItemTemplates.SelectTeamMemeberItemTemplate.OnSuggestionSelectedProperty, __value);
 			return __item_SelectTeamMemeberItemTemplate;
 		}

@@ -11,14 +11,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Team
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
     {
-        public TeamMembersPage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the list header in code, equivalent to a XAML data template: preferences link,
         /// search, sort/filter bar, download links and a bottom separator, stacked in five rows.

@@ -11,18 +11,18 @@ namespace GalroNex.Pantheon.Core.Navigation
     public interface INavigationService
     {
         Task<bool> NavigateAsync<TViewModel>(
-            INavigationParameters navigationParameters,
-            bool animated,
-            bool isModalNavigation);
+            INavigationParameters navigationParameters = null,
+            bool animated = true,
+            bool isModalNavigation = false);
 
         /// <summary>
         /// Resolves the target from a type name, as deep links do when only a string is at hand.
         /// </summary>
         Task<bool> NavigateAsync(
             string viewModelTypeName,
-            INavigationParameters navigationParameters,
-            bool animated,
-            bool isModalNavigation);
+            INavigationParameters navigationParameters = null,
+            bool animated = true,
+            bool isModalNavigation = false);
 
         /// <summary>
         /// Builds a whole stack in one call, one page per segment, in the order given.
@@ -34,15 +34,15 @@ namespace GalroNex.Pantheon.Core.Navigation
         /// Same as the generic NavigateAsync, but the parameters are also logged.
         /// </summary>
         Task<bool> NavigateAsyncWithLoggedParameters<TViewModel>(
-            INavigationParameters navigationParameters,
-            bool animated,
-            bool isModalNavigation);
+            INavigationParameters navigationParameters = null,
+            bool animated = true,
+            bool isModalNavigation = false);
 
         /// <summary>
         /// Replaces main app stack page. only should be called from the MainNavigationPage
         /// </summary>
         Task<bool> ReplaceMainPageAsync<TViewModel>(
-            INavigationParameters navigationParameters);
+            INavigationParameters navigationParameters = null);
 
         /// <summary>
         /// Rebuilds the main stack from segments and can select a tab by its id.
@@ -56,7 +56,7 @@ namespace GalroNex.Pantheon.Core.Navigation
         /// Replaces main app stack page. only should be called from the MainNavigationPage
         /// </summary>
         Task<bool> ReplaceMainPageWithNavigationPageAsync<TNavigationPageViewModel, TViewModel>(
-            INavigationParameters navigationParameters);
+            INavigationParameters navigationParameters = null);
 
         /// <summary>
         /// Switches to the tab whose page id matches tabPageId without pushing a page.
@@ -69,8 +69,8 @@ namespace GalroNex.Pantheon.Core.Navigation
         /// Pushes onto the stack of the given tab rather than the current one.
         /// </summary>
         Task<bool> NavigateOnTabAsync<TViewModel>(
-            INavigationParameters navigationParameters,
-            string tabPageId)
+            INavigationParameters navigationParameters = null,
+            string tabPageId = null)
             where TViewModel : BaseViewModel;
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace GalroNex.Pantheon.Core.Navigation
         /// Sets the app main page without allowing back-navigation
         /// </summary>
         Task<bool> SetMainPageAsync<TViewModel>(
-            INavigationParameters navigationParameters);
+            INavigationParameters navigationParameters = null);
 
         /// <summary>
         /// Segment form of SetMainPageAsync; like the single page form, it leaves no
@@ -124,12 +124,12 @@ namespace GalroNex.Pantheon.Core.Navigation
         ///     </para>
         /// </summary>
         Task<bool> SetMainPageWithNavigationPageAsync<TNavigationPageViewModel, TRootPageViewModel>(
-            INavigationParameters navigationParameters);
+            INavigationParameters navigationParameters = null);
 
         /// <summary>
         /// Pops the current page; the parameters go to the page that becomes visible.
         /// </summary>
-        Task<bool> NavigateBackAsync(INavigationParameters navigationParameters);
+        Task<bool> NavigateBackAsync(INavigationParameters navigationParameters = null);
 
         /// <summary>
         /// These Remove methods edit the stack without animation and return false when nothing was
@@ -145,8 +145,8 @@ namespace GalroNex.Pantheon.Core.Navigation
         bool RemoveFromStackTill<TViewModel>() where TViewModel : BaseViewModel;
 
         Task<bool> NavigateBackToRootAsync(
-            INavigationParameters navigationParameters,
-            bool animated);
+            INavigationParameters navigationParameters = null,
+            bool animated = true);
 
         /// <summary>
         /// Hides or shows the tab bar for the current page.

@@ -10,6 +10,18 @@ namespace GalroNex.Pantheon.Core.Navigation
         Replace,
         Back,
         Set,
-        TabSelection
+        TabSelection,
+        /// <summary>
+        /// No navigation (a restored segment), and an update of a tab root in place.
+        /// </summary>
+        None,
+        Relative,
+        /// <summary>
+        /// The names the navigation service sets, same values as the ones view models test.
+        /// </summary>
+        New = Push,
+        Forward = Push,
+        Modal = PushModal,
+        TabSelected = TabSelection
     }
 }

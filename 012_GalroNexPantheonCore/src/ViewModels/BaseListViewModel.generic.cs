@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Filters;
 using GalroNex.Pantheon.Core.Common.Filters.Sort;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
+using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

@@ -12,13 +12,16 @@ namespace aba
         /// accessor runs, or GetString throws ArgumentNullException. It must also hold at least
         /// 0x0320F (12815) bytes, the end of the last slice (0x0320A + 5).
         /// </summary>
-        static internal byte[] aeom;
+        // Here a blank placeholder: the real table is not in the repository, so it is zero-filled
+        // and sized to the end of the last slice any accessor reads (85096 bytes).
+        static internal byte[] aeom = new byte[85096];
         /// <summary>
         /// Cache of decoded values, one slot per accessor, indexed 0 to 408, so it needs at least
         /// 409 elements. A null slot means "not decoded yet". Once a slot is filled, its accessor
         /// never reads the byte table again.
         /// </summary>
-        static internal string[] aeon;
+        // Here sized for every slot any accessor uses (0 to 0xb30).
+        static internal string[] aeon = new string[0xb31];
 
 
         /// <summary>

@@ -5,11 +5,16 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
-    [XamlFilePath("Accounts\\BillingAndPayments\\AddCardBillingAddressPage.xaml")]
+    /// <summary>
+    /// Add Card Billing Address Page.
+    /// </summary>
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [Preserve(AllMembers = true, Conditional = false)]
     public sealed partial class AddCardBillingAddressPage : BaseContentPage<AddCardBillingAddressPageViewModel>
     {
         #region Public Properties

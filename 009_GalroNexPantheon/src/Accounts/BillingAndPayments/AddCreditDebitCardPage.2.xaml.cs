@@ -14,14 +14,9 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
     public sealed partial class AddCreditDebitCardPage : BaseContentPage<AddCreditDebitCardPageViewModel>
     {
-        public AddCreditDebitCardPage()
-        {
-            Logger.Debug("Constructing the Add Credit and Debit Card page");
-            
-            InitializeComponent();
-            
-            Logger.Debug("Constructed the Add Credit and Debit Card page");
-        }
+        private ScrollView ScrollView;
+        private PaymentDefaultAgreementView RadioButtonsGrid;
+        private PaymentFrameWebView PaymentWebView;
 
         /// <summary>
         /// Resources are assigned before any lookup so that NotNullConverter, which lives only in

@@ -18,6 +18,13 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Registered under the property's own name so XAML can bind to it. Default bindings are
+        /// two-way, so a value set on the page also flows back to the bound source. The value
+        /// starts at 0.0 until something assigns it.
+        /// </summary>
+        public static readonly BindableProperty FocusedElementAddedValueProperty = BindableProperty.Create(nameof(FocusedElementAddedValue), typeof(double), typeof(AddCreditDebitCardPage), 0.0, BindingMode.TwoWay);
+
         public double FocusedElementAddedValue
         {
             get

@@ -11,7 +11,6 @@ using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AddMissingCardBillingAddressPage : BaseContentPage<AddMissingCardBillingAddressPageViewModel>
     {
         #region Fields
@@ -19,13 +18,6 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
         private Picker expiryDateTextField;
         private UseCompanyAddressItem useCompanyAddressItem;
         private TelephoneNumberField phoneTextField;
-        #endregion
-
-        #region Constructor
-        public AddMissingCardBillingAddressPage()
-        {
-            InitializeComponent();
-        }
         #endregion
 
         #region Layout

@@ -12,9 +12,11 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
-    [XamlFilePath("Accounts\\BillingAndPayments\\ManagePaymentMethodsPage.xaml")]
     public sealed partial class ManagePaymentMethodsPage : BaseContentPage<ManagePaymentMethodsPageViewModel>
     {
+        private BaseContentPage<ManagePaymentMethodsPageViewModel> RootView;
+        private CentresDefaultPaymentMethodView centresDefaultPaymentMethodsView;
+
         /// <summary>
         /// Builds the visual tree in code; the name scope must be set before markup extensions run,
         /// since ProvideMarkupValue passes it on.

@@ -1,12 +1,12 @@
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
 using System;
 using System.ComponentModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace GalroNex.Pantheon.Accounts.CallLog
+namespace GalroNex.Pantheon.Accounts.CallLogs
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CallLogDetailsPage : BaseContentPage<CallLogDetailsPageViewModel>

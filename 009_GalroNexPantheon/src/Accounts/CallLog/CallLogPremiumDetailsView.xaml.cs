@@ -1,8 +1,8 @@
-using GalroNex.Pantheon.Models.Models.Accounts.CallLog;
+using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-namespace GalroNex.Pantheon.Accounts.CallLog
+namespace GalroNex.Pantheon.Accounts.CallLogs
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CallLogPremiumDetailsView : ContentView
@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Accounts.CallLog
         public static readonly BindableProperty CallLogProperty =
             BindableProperty.Create(
                 nameof(CallLog),
-                typeof(Models.Models.Accounts.CallLog.CallLog),
+                typeof(Models.Models.Accounts.CallLogs.CallLog),
                 typeof(CallLogPremiumDetailsView));
 
         public CallLogPremiumDetailsView()
@@ -18,9 +18,9 @@ namespace GalroNex.Pantheon.Accounts.CallLog
             InitializeComponent();
         }
 
-        public Models.Models.Accounts.CallLog.CallLog CallLog
+        public Models.Models.Accounts.CallLogs.CallLog CallLog
         {
-            get { return (Models.Models.Accounts.CallLog.CallLog)GetValue(CallLogProperty); }
+            get { return (Models.Models.Accounts.CallLogs.CallLog)GetValue(CallLogProperty); }
             set { SetValue(CallLogProperty, value); }
         }
     }

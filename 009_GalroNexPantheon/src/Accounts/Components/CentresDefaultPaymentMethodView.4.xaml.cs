@@ -1,8 +1,3 @@
-using GalroNex.Pantheon.Accounts.ViewModels;
-using GalroNex.Pantheon.Core.Common;
-using GalroNex.Pantheon.Core.Localisation;
-using GalroNex.Pantheon.Models.Models.Accounts.Response;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -4,7 +4,6 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
-using GalroNex.Pantheon.Core.Models.AccountProfile;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;

@@ -1,13 +1,3 @@
-using GalroNex.Pantheon.Common.Components;
-using GalroNex.Pantheon.Common.Models.Constants;
-using GalroNex.Pantheon.Common.Models.Enums;
-using GalroNex.Pantheon.Core.Abstractions.Contracts.ViewModels;
-using GalroNex.Pantheon.Core.Extensions;
-using GalroNex.Pantheon.Models.Content;
-using GalroNex.Pantheon.Resources.Strings;
-using GalroNex.Pantheon.ViewModels.Cards;
-using Xamarin.CommunityToolkit.Behaviors;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Accounts.Components
@@ -47,19 +37,5 @@ namespace GalroNex.Pantheon.Accounts.Components
             BindableProperty.Create(nameof(HasPhoneNumber), typeof(bool), typeof(PaymentBillingAddressInfoView));
 
         #endregion - Bindable Properties -
-
-        #region - Constructor -
-
-        /// <summary>
-        /// Constructor
-        /// </summary>
-        public PaymentBillingAddressInfoView()
-        {
-            // This loads the XAML layout, so named elements and bindings only exist after it
-            // returns.
-            InitializeComponent();
-        }
-
-        #endregion - Constructor -
     }
 }

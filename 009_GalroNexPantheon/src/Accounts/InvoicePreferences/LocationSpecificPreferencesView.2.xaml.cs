@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
-	[XamlFilePath("Accounts\\InvoicePreferences\\LocationSpecificPreferencesView.xaml")]
 	public sealed partial class LocationSpecificPreferencesView : Grid
 	{
 		private DataTemplate CreateExpandableGroupTemplate()

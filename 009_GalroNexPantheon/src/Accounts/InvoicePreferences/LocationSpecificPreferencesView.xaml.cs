@@ -40,8 +40,7 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
             resources.Add("EnumTranslationConverter", new EnumTranslationConverter());
             resources.Add("NotNullConverter", new IsNotNullConverter());
             resources.Add("ListNotNullOrEmptyConverter", new ListIsNotNullOrEmptyConverter());
-            resources.Add("ContentItemTemplate", CreateContentItemTemplate());
-            resources.Add("NestedContentTemplate", CreateNestedContentTemplate());
+            resources.Add("ContentItemTemplate", CreateExpandableGroupTemplate());
 
             RowSpacing = 0d;
 

@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using Xamarin.CommunityToolkit.Converters;

@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create("IsStarted",
                                     typeof(bool),
                                     typeof(CircleCountdown),
-                                    bindingMode: BindingMode.OneWay,
+                                    defaultBindingMode: BindingMode.OneWay,
                                     propertyChanged: OnIsStartedPropertyChanged);
         #endregion
 

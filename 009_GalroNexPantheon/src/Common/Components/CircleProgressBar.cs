@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create("FontFamily",
                                     typeof(string),
                                     typeof(CircleProgressBar),
-                                    bindingMode: BindingMode.OneWay,
+                                    defaultBindingMode: BindingMode.OneWay,
                                     propertyChanged: OnFontFamilyPropertyChanged);
         #endregion
 
@@ -49,7 +49,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create("FontSize",
                                     typeof(int),
                                     typeof(CircleProgressBar),
-                                    bindingMode: BindingMode.OneWay,
+                                    defaultBindingMode: BindingMode.OneWay,
                                     propertyChanged: OnFontSizePropertyChanged);
         #endregion
 
@@ -58,7 +58,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create("TextStyle",
                 typeof(Style),
                 typeof(CircleProgressBar),
-                bindingMode: BindingMode.OneWay,
+                defaultBindingMode: BindingMode.OneWay,
                 propertyChanged: OnTextStylePropertyChanged);
         #endregion
 

@@ -10,6 +10,10 @@ namespace GalroNex.Pantheon.Common.Components
     /// </summary>
     public sealed partial class CollapsibleToastView : StackLayout
     {
+        private CollapsibleToastView ToastRootView;
+        private Grid CollapsedToast;
+        private StackLayout ExpandedToast;
+
         /// <summary>
         /// Builds the whole view in code. Resources are added before any element asks for them,
         /// because the element factories below look them up at build time.

@@ -1,7 +1,5 @@
 using GalroNex.Pantheon.Configuration;
-using GalroNex.Pantheon.Configuration.Extensions;
 using GalroNex.Pantheon.Core.Common;
-using GalroNex.Pantheon.Configuration.Models;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components

@@ -4,8 +4,6 @@ using Xamarin.Forms;
 
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Models.Files;
-using GalroNex.Pantheon.Configuration.Models;
 using GalroNex.Pantheon.Diagnostics;
 
 namespace GalroNex.Pantheon.Common.Components
@@ -13,7 +11,7 @@ namespace GalroNex.Pantheon.Common.Components
     /// <summary>
     /// <see cref="MultiFileUploadView"/> enables the viewing of <see cref="PickedFile"/>s selected.
     /// </summary>
-    public sealed class MultiFileUploadView : ContentView
+    public sealed partial class MultiFileUploadView : ContentView
     {
         #region Properties
 

@@ -10,6 +10,9 @@ namespace GalroNex.Pantheon.Common.Components
 {
     public sealed partial class MultilineTextField : BaseTextField
     {
+        private MultilineTextField MultilineTextFieldRootView;
+        private Xamarin.Forms.Editor Editor;
+
         #region Xaml Loader
 
         /// <summary>

@@ -1,8 +1,5 @@
 using GalroNex.Pantheon.Configuration;
-using GalroNex.Pantheon.Configuration.Extensions;
-using GalroNex.Pantheon.Configuration.Models;
 using GalroNex.Pantheon.Core.Common;
-using Xamarin.CommunityToolkit.Effects;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components

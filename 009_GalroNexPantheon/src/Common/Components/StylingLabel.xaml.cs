@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
 using GalroNex.Pantheon.Common.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components

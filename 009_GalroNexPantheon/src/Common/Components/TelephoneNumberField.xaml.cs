@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Common.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using static GalroNex.Pantheon.Core.Common.Utils.MaskedParser.Definitions;
 
 namespace GalroNex.Pantheon.Common.Components
 {

@@ -2,6 +2,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using GalroNex.Pantheon.Common.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Common.Components
 {

@@ -46,7 +46,7 @@ public sealed partial class ToastView : Grid, IToastContainer
     /// With no value set, the banner is an Information toast.
     /// </summary>
     public static readonly BindableProperty TypeProperty =
-        BindableProperty.Create(nameof(Type), typeof(ToastType), typeof(ToastView), ToastType.Information);
+        BindableProperty.Create(nameof(Type), typeof(ToastType), typeof(ToastView), ToastType.Info);
     public static readonly BindableProperty ShouldDismissAutomaticallyProperty =
         BindableProperty.Create(nameof(ShouldDismissAutomatically), typeof(bool), typeof(ToastView), false);
     /// <summary>

@@ -6,9 +6,9 @@ using System.Windows.Input;
 using GalroNex.Pantheon.Common.Extensions;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
-using GalroNex.Pantheon.Extensions;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components {

@@ -1,8 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using RtlActor = GalroNex.Pantheon.Core.Common.Helpers.Direction.IRtlActor;
-
 namespace GalroNex.Pantheon.Common.MarkupExtensions
 {
     /// <summary>

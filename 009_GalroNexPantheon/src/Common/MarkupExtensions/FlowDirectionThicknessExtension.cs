@@ -3,8 +3,6 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using GalroNex.Pantheon.Core.Abstractions.Managers;
-using GalroNex.Pantheon.Core.Api;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 
 namespace GalroNex.Pantheon.Common.MarkupExtensions
@@ -24,7 +22,7 @@ namespace GalroNex.Pantheon.Common.MarkupExtensions
         /// </summary>
         public object ProvideValue(IServiceProvider serviceProvider)
         {
-            FlowDirection direction = PantheonServices.GetDataApiManager().Language.GetLanguageFlow;
+            FlowDirection direction = FlowDirectionHelper.Instance.Direction;
 
             if (direction == FlowDirection.RightToLeft)
             {

@@ -2,8 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Forms.Xaml.Internals;
 
-using GalroNex.Pantheon.Core.Common.Models.Configurations;
-
 namespace GalroNex.Pantheon.Common.MarkupExtensions
 {
     /// <summary>

@@ -5,12 +5,12 @@ namespace GalroNex.Pantheon.Common.Pages
 	/// <summary>
 	/// Base content page.
 	/// </summary>
-	public class BaseContentPage<TViewModel> : BasePage where TViewModel : class
+	public partial class BaseContentPage<T>
 	{
 		/// <summary>
 		/// Gets the view model.
 		/// </summary>
 		/// <value>The view model.</value>
-		public TViewModel VM => BindingContext as TViewModel;
+		public T VM => BindingContext as T;
 	}
 }

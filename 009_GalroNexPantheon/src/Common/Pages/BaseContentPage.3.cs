@@ -15,7 +15,6 @@ using GalroNex.Pantheon.Common.Utils;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.EventArguments;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Core.Common.Logger;
 using GalroNex.Pantheon.Core.Navigation;
@@ -30,8 +29,8 @@ namespace GalroNex.Pantheon.Common.Pages
     /// that view model, and it owns the navigation bar, the success toast, the warning/error stack,
     /// tooltips and the no-access view.
     /// </summary>
-    public class BaseContentPage<T> : CommonContentPage, IView<T>, IView, IToastAware, ITooltipAware, IEnableLogger, ICancellationTokenAware
-        where T : Core.Common.ViewModels.BaseViewModel
+    public partial class BaseContentPage<T> : CommonContentPage, IView<T>, IView, IToastAware, ITooltipAware, IEnableLogger, ICancellationTokenAware
+        where T : class
     {
         public ObservableCollection<ToolbarItem> ToolbarItemsSource { get; } = new ObservableCollection<ToolbarItem>();
 

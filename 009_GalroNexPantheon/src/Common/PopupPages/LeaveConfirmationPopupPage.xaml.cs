@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.PopupPages
 {
-    [XamlFilePath("Common\\PopupPages\\LeaveConfirmationPopupPage.xaml")]
     public sealed partial class LeaveConfirmationPopupPage : ConfirmationPopupPage, IPopupView<LeaveConfirmationPopupPageViewModel>
     {
         public LeaveConfirmationPopupPage()

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.PopupPages
 {
-    [XamlFilePath("Common\\PopupPages\\LoaderPopupPage.xaml")]
     public sealed partial class LoaderPopupPage : PopupPage, IPopupView<LoaderPopupPageViewModel>
     {
         public LoaderPopupPage()

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Resources
 {
-    [XamlFilePath("Common/Resources/Colors.xaml")]
     public sealed partial class Colors : ResourceDictionary
     {
         public Colors()

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Resources
 {
-    [XamlFilePath("Common/Resources/Dimensions.xaml")]
     public sealed partial class Dimensions : ResourceDictionary
     {
         public Dimensions()

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Resources
 {
-    [XamlFilePath("Common\\Resources\\Styles.xaml")]
     public sealed partial class Styles : ResourceDictionary
     {
         /// <summary>

@@ -6,8 +6,6 @@ using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Navigation.Extensions;
-using GalroNex.Pantheon.Models.Exceptions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using Rg.Plugins.Popup.Pages;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalroNex.Pantheon.Common.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Common.Visuals;
 using GalroNex.Pantheon.Core.Common.Abstractions;

@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Common.Visuals
 	/// <summary>
 	/// Tab host that puts the Android tab bar at the bottom and keeps neighbouring tab pages alive.
 	/// </summary>
-	public class ApplicationTabbedPage : TabbedPage
+	public class ApplicationTabbedPage : Xamarin.Forms.TabbedPage
 	{
 		public static readonly BindableProperty IsBottomNavigationBarHiddenProperty = BindableProperty.Create(
 			nameof(IsBottomNavigationBarHidden),

@@ -23,7 +23,8 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
         {
             var resources = new ResourceDictionary();
             Resources = resources;
-            resources.Add("VendorItemTemplate", new DataTemplate(LoadVendorItemTemplate));
+            // The vendor cards come from the VendorTemplate loader (AccessToDiscountsView.3).
+            resources.Add("VendorItemTemplate", new DataTemplate(new VendorTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
 
             var infoTitleLabelStyle = new Style(typeof(Label))
             {
@@ -36,7 +37,9 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
             });
             resources.Add("InfoTitleLabel", infoTitleLabelStyle);
 
-            RootPage = this;
+            // VendorTemplate finds this view by the name "RootPage".
+            Xamarin.Forms.Internals.NameScope.SetNameScope(this, new Xamarin.Forms.Internals.NameScope());
+            ((Xamarin.Forms.Internals.INameScope)Xamarin.Forms.Internals.NameScope.GetNameScope(this)).RegisterName("RootPage", this);
             if (StyleId == null)
             {
                 StyleId = "RootPage";

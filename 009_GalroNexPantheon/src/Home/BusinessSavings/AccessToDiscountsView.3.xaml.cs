@@ -9,6 +9,8 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
 	{
 		private sealed partial class VendorTemplate
 		{
+			internal object[] parentValues;
+
 			internal object LoadDataTemplate()
 			{
 				var contentView = new ContentView();

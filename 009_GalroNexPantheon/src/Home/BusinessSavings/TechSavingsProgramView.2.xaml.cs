@@ -22,11 +22,6 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
 
         private TechSavingsProgramView RootPage;
 
-        public TechSavingsProgramView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the whole page in code. The converter and item template are added to Resources
         /// before any FindResource call for them, because lookups check this dictionary first.
@@ -41,7 +36,7 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
             {
                 MaxColumns = Device.Idiom == TargetIdiom.Tablet ? 4 : 2
             });
-            Resources.Add("ProviderItemTemplate", new DataTemplate(CreateProviderItemView));
+            Resources.Add("ProviderItemTemplate", new DataTemplate(CreateVendorTemplate));
 
             var infoTitleLabelStyle = new Style(typeof(Label))
             {

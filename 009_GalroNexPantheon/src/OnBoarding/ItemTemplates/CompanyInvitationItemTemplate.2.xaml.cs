@@ -63,15 +63,5 @@ namespace GalroNex.Pantheon.OnBoarding.ItemTemplates
                 typeof(InvitationStatus),
                 typeof(CompanyInvitationItemTemplate),
                 default(InvitationStatus));
-
-        /// <summary>
-        /// Loads this view's XAML at runtime and then looks up the named root element.
-        /// </summary>
-        private void __InitComponentRuntime()
-        {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(CompanyInvitationItemTemplate));
-            // The name must match the x:Name in the XAML, or this reference stays null.
-            CompanyInvitationRootView = this.FindByName<Frame>("CompanyInvitationRootView");
-        }
     }
 }

@@ -4,7 +4,6 @@ using GalroNex.Pantheon.Common.Pages;
 
 namespace GalroNex.Pantheon.OrganisationAndProfile.CallManagment
 {
-    [XamlFilePath("OrganisationAndProfile\\CallManagment\\CallDivertSetupPhonePage.xaml")]
     public sealed partial class CallDivertSetupPhonePage : BaseContentPage<Core.ViewModels.OrganisationAndProfile.CallManagment.CallDivertSetupPhonePageViewModel>
     {
         public CallDivertSetupPhonePage()

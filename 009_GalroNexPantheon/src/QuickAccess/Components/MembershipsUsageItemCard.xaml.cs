@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.QuickAccess.Components
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("QuickAccess/Components/MembershipsUsageItemCard.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MembershipsUsageItemCard : ContentView
     {
         /// <summary>

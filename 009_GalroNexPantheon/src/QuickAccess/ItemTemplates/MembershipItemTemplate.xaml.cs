@@ -29,11 +29,6 @@ namespace GalroNex.Pantheon.QuickAccess.ItemTemplates
     public static readonly BindableProperty BrandProperty = BindableProperty.Create(nameof(Brand), typeof(string), typeof(MembershipItemTemplate));
     public static readonly BindableProperty ClassificationIdProperty = BindableProperty.Create(nameof(ClassificationId), typeof(int), typeof(MembershipItemTemplate));
 
-    public MembershipItemTemplate()
-    {
-      InitializeComponent();
-    }
-
     public string BrandLogo
     {
       set { SetValue(BrandLogoProperty, value); }

@@ -10,11 +10,6 @@ namespace GalroNex.Pantheon.Search.AddService
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
-        public AddServicePage()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the cell for a service with several deliveries. Bindings without a source resolve
         /// against the item itself, while those with source: this go through the page's

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.AddService
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
         /// <summary>

@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Search.AddService.ItemTemplates;
 
 namespace GalroNex.Pantheon.Search.AddService
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
         /// <summary>

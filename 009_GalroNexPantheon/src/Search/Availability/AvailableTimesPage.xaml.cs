@@ -1,5 +1,3 @@
-using System.CodeDom.Compiler;
-
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
 
@@ -9,19 +7,9 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.Availability
 {
-	[XamlFilePath("Search\\Availability\\AvailableTimesPage.xaml")]
+	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public sealed partial class AvailableTimesPage : BaseContentPage<AvailableTimesViewModel>
 	{
-		[GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		private BaseContentPage<AvailableTimesViewModel> RootPage;
-
-		[GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		private Common.Components.CustomScrollView scrollView;
-
-		[GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-		private Common.Components.BookingSchedule.BookingScheduleView bookingScheduleView;
-
-
 		public AvailableTimesPage()
 		{
 			InitializeComponent();

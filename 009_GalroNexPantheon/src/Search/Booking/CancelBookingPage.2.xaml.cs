@@ -17,9 +17,7 @@ public sealed partial class CancelBookingPage : BaseContentPage<CancelBookingPag
     /// </summary>
     public CancelBookingPage()
     {
-        InitializeComponent();
-        // Runs after InitializeComponent because assigning Content here replaces whatever the XAML
-        // set.
+        // CancelBookingPage.xaml is not in the repository; BuildContent is the page's UI.
         BuildContent();
     }
 

@@ -7,8 +7,6 @@ using GalroNex.Pantheon.Core.ViewModels.Booking;
 namespace GalroNex.Pantheon.Search.Booking {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class InviteAttendeesPage : BaseContentPage<InviteAttendeesViewModel> {
-        public InviteAttendeesPage() => InitializeComponent();
-
         /// <summary>
         /// Builds one invitee pill per item; each item is both the pill's text and the command
         /// parameter, so the clear command receives the invitee itself.

@@ -35,7 +35,7 @@ namespace GalroNex.Pantheon.Search.Booking
             inviteAttendeePageContainer = this;
 
             var listNotNullOrEmptyConverter = new Xamarin.CommunityToolkit.Converters.ListIsNotNullOrEmptyConverter();
-            var contactItemTemplate = new DataTemplate(new ContactItemTemplateLoader { root = this }.LoadDataTemplate);
+            var contactItemTemplate = CreateContactSuggestionTemplate();
             var resources = new ResourceDictionary
             {
                 { "ListNotNullOrEmptyConverter", listNotNullOrEmptyConverter },
@@ -86,7 +86,7 @@ namespace GalroNex.Pantheon.Search.Booking
             selectedAttendeesLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
             selectedAttendeesLayout.JustifyContent = FlexJustify.Start;
             selectedAttendeesLayout.Wrap = FlexWrap.Wrap;
-            BindableLayout.SetItemTemplate(selectedAttendeesLayout, new DataTemplate(new SelectedAttendeeTemplateLoader { root = this }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(selectedAttendeesLayout, CreateAttendeePillTemplate());
             var selectedAttendeesPaddingTrigger = new DataTrigger(typeof(FlexLayout))
             {
                 Binding = new Binding("SelectedAttendees.Count"),
@@ -155,7 +155,7 @@ namespace GalroNex.Pantheon.Search.Booking
             emailsLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
             emailsLayout.JustifyContent = FlexJustify.Start;
             emailsLayout.Wrap = FlexWrap.Wrap;
-            BindableLayout.SetItemTemplate(emailsLayout, new DataTemplate(new EmailTemplateLoader { root = this }.LoadDataTemplate));
+            BindableLayout.SetItemTemplate(emailsLayout, new DataTemplate(LoadDataTemplate));
             var emailsPaddingTrigger = new DataTrigger(typeof(FlexLayout))
             {
                 Binding = new Binding("Emails.Count"),

@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public sealed partial class CentreDetailsPage : BaseContentPage<CentreDetailsPageViewModel>
     {
         /// <summary>

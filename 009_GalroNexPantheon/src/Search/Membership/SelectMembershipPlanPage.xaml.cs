@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.Membership
 {
-    [XamlFilePath("Search\\Membership\\SelectMembershipPlanPage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectMembershipPlanPage : BaseContentPage<SelectMembershipPlanPageViewModel>
     {
         /// <summary>

@@ -52,12 +52,14 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
             slotsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "Slots");
             slotsLayout.Spacing = 0d;
 
-            var slotTemplate = new DataTemplate();
-            var slotTemplateLoader = new BookingSlotsView_Statics();
-            slotTemplateLoader.parentValues = new object[] { slotTemplate, slotsLayout, rootLayout, this };
-            slotTemplateLoader.root = this;
-            ((IDataTemplate)slotTemplate).LoadTemplate = slotTemplateLoader.LoadDataTemplate;
-            BindableLayout.SetItemTemplate(slotsLayout, slotTemplate);
+            // The slot template's XamlC loader (BookingSlotsView_Statics) is not in the repository:
+            // each slot shows its name through SlotNameConverter.
+            BindableLayout.SetItemTemplate(slotsLayout, new DataTemplate(() =>
+            {
+                var slotLabel = new Label { Margin = new Thickness(16d, 10d), Style = (Style)Application.Current.Resources["TextGray"] };
+                slotLabel.SetBinding(Label.TextProperty, new Binding(".", converter: (IValueConverter)Resources["SlotNameConverter"]));
+                return slotLabel;
+            }));
             rootLayout.Children.Add(slotsLayout);
 
             var addSlotButton = new Button();

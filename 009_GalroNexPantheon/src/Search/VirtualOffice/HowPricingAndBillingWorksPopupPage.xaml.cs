@@ -6,7 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.VirtualOffice
 {
-	[XamlFilePath("Search\\VirtualOffice\\HowPricingAndBillingWorksPopupPage.xaml")]
+	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class HowPricingAndBillingWorksPopupPage : BaseFullPagePopupPage,
 		IPopupView<HowPricingAndBillingWorksPopupViewModel>
 	{

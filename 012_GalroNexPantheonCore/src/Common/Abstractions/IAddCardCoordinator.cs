@@ -5,11 +5,11 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
     using System.Threading.Tasks;
 
     /// <summary>
-    /// Opens the add card flow. By default the scenario is AddCard, the main page is not replaced,
+    /// Opens the add card flow. By default the scenario is the enum default, the main page is not replaced,
     /// and the billing address status is the enum default.
     /// </summary>
     public interface IAddCardCoordinator
     {
-        Task NavigateToAddCardPage(NavigationParameters navigationParameters, PaymentNavigationScenario paymentNavigationScenario=PaymentNavigationScenario.AddCard, bool replaceMainPage=false, BillingAddressPageStatus billingAddressPageStatus=default(BillingAddressPageStatus));
+        Task NavigateToAddCardPage(NavigationParameters navigationParameters, PaymentNavigationScenario paymentNavigationScenario=default, bool replaceMainPage=false, BillingAddressPageStatus billingAddressPageStatus=default(BillingAddressPageStatus));
     }
 }

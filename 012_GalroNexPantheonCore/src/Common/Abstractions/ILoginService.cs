@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
     /// </summary>
     public interface ILoginService
     {
-        Task<string> GetAuthorizationUrl(bool clearCookies=false, string email=null, LoginType loginType=LoginType.Email);
+        Task<string> GetAuthorizationUrl(bool clearCookies=false, string email=null, LoginType loginType=default);
         /// <summary>
         /// Returns the URL together with a flag.
         /// </summary>
@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
         /// forgotten password and a restart.
         /// </summary>
         Task<bool> TryContinueLoginAsync(Uri uri, Action<bool, string> onCompletion, Action onForgotPassword, Func<Task> onRestartLoginFlow, Action onLoginStarted);
-        Task<bool> TryLoginAsync(string email=null, LoginType loginType=LoginType.Email, string toast=null, CancellationToken cancellationToken=default(CancellationToken));
+        Task<bool> TryLoginAsync(string email=null, LoginType loginType=default, string toast=null, CancellationToken cancellationToken=default(CancellationToken));
         Task LogoutAsync(CancellationToken cancellationToken=default(CancellationToken));
         /// <summary>
         /// Refreshes the token, or logs the user out when the refresh fails.

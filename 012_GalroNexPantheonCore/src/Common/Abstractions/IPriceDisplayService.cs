@@ -1,4 +1,4 @@
-using GalroNex.Pantheon.Core.Domain.Models.Common;
+using GalroNex.Pantheon.Models.Models.Common;
 using System.Threading;
 using System.Threading.Tasks;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using GalroNex.Pantheon.Core.Common.PantheonResources;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions
 {

@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
-using GalroNex.Pantheon.Core.Common.PantheonResources;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Models.Models.Common;
 using MoneyFormatter;

@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
     /// One group for grouped list binding: the header value sits in GroupItem and the collection
     /// itself holds the group's rows.
     /// </summary>
-    public sealed class GroupedObservableCollection<G, T> : ObservableCollection<T>
+    public class GroupedObservableCollection<G, T> : ObservableCollection<T>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private G _groupItem;

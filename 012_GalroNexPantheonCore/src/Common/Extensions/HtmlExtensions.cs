@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
-using GalroNex.Pantheon.Core.Common.PantheonResources;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalroNex.Pantheon.Core.Common.PantheonResources;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions
 {

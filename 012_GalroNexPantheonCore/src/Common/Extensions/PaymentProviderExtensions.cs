@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
-using GalroNex.Pantheon.Models.ServiceResponses;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions
 {

@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Core.Abstractions.Base;
-using GalroNex.Pantheon.Core.Common.PantheonResources;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Profile;
 

@@ -1,7 +1,6 @@
 using System.Globalization;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using Newtonsoft.Json;
-using Xamarin.Essentials.Interfaces;
 
 namespace GalroNex.Pantheon.Core.Common.Helpers
 {

@@ -1,6 +1,7 @@
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.Exceptions;
 using Newtonsoft.Json;
 using Refit;
@@ -32,21 +33,74 @@ namespace GalroNex.Pantheon.Core.Common.Managers
         /// ignoredStatus (cancellation by default) are still returned but not passed to the
         /// exception handler.
         /// </summary>
-        protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.OperationCanceledException)
+        protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+            => await ExecuteCoreAsync<object>(action, ignoredStatus, Execution.None, false).ConfigureAwait(false);
+
+        protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, Execution execution)
+            => await ExecuteCoreAsync<object>(action, ResponseStatus.Canceled, execution, false).ConfigureAwait(false);
+
+        /// <summary>
+        /// Reads the body of a successful response as TDto (JSON, or the raw bytes or text).
+        /// </summary>
+        protected Task<ResponseData<TDto>> ExecuteAsync<TDto>(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+            => ExecuteCoreAsync<TDto>(action, ignoredStatus, Execution.None, true);
+
+        protected Task<ResponseData<TDto>> ExecuteAsync<TDto>(Func<Task<HttpResponseMessage>> action, Execution execution)
+            => ExecuteCoreAsync<TDto>(action, ResponseStatus.Canceled, execution, true);
+
+        /// <summary>
+        /// Reads the body as TDto and maps it; a null mapper passes a TDto that is already a
+        /// TResult through unchanged. Failures keep their status and message with no data.
+        /// </summary>
+        protected async Task<ResponseData<TResult>> ExecuteAsync<TDto, TResult>(Func<Task<HttpResponseMessage>> action, Func<TDto, TResult> mapper, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+            => Map(await ExecuteCoreAsync<TDto>(action, ignoredStatus, Execution.None, true).ConfigureAwait(false), mapper);
+
+        protected async Task<ResponseData<TResult>> ExecuteAsync<TDto, TResult>(Func<Task<HttpResponseMessage>> action, Func<TDto, TResult> mapper, Execution execution)
+            => Map(await ExecuteCoreAsync<TDto>(action, ResponseStatus.Canceled, execution, true).ConfigureAwait(false), mapper);
+
+        /// <summary>
+        /// For Refit calls that return ApiResponse: runs them under the typed policies and returns
+        /// null when the call throws.
+        /// </summary>
+        protected async Task<ApiResponse<T>> ExecuteAsync<T>(Func<Task<ApiResponse<T>>> action)
+        {
+            try
+            {
+                return await ExecutionPolicy.GetPolicies<T>().ExecuteAsync(action).ConfigureAwait(false);
+            }
+            catch (Exception exception)
+            {
+                if (exception is not OperationCanceledException)
+                {
+                    ExceptionHandler?.HandleApiException(exception, null, null, nameof(DataManagerBase), nameof(ExecuteAsync));
+                }
+
+                return null;
+            }
+        }
+
+        private async Task<ResponseData<TDto>> ExecuteCoreAsync<TDto>(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus, Execution execution, bool readContent)
         {
             HttpResponseMessage response = null;
             int retryAfter = 0;
-            ResponseData responseData = null;
+            ResponseData<TDto> responseData = null;
 
             try
             {
                 // Retries happen inside the policies, so the response seen here is the final
-                // attempt.
-                response = await ExecutionPolicy.GetPolicies().ExecuteAsync(action).ConfigureAwait(false);
+                // attempt. Calls that must not refresh the token skip the 401 retry.
+                response = execution.HasFlag(Execution.AuthIgnoreTokenRefresh)
+                    ? await ExecutionPolicy.GetPolicy().ExecuteAsync(action).ConfigureAwait(false)
+                    : await ExecutionPolicy.GetPolicies().ExecuteAsync(action).ConfigureAwait(false);
 
                 if (response.IsSuccessStatusCode)
                 {
-                    responseData = new ResponseData((int)response.StatusCode, response.ReasonPhrase);
+                    responseData = new ResponseData<TDto>((int)response.StatusCode, response.ReasonPhrase);
+
+                    if (readContent)
+                    {
+                        responseData.Data = await ReadContentAsync<TDto>(response).ConfigureAwait(false);
+                    }
                 }
                 else
                 {
@@ -62,7 +116,7 @@ namespace GalroNex.Pantheon.Core.Common.Managers
             {
                 // Message includes the stack trace after a separator.
                 responseData =
-                    new ResponseData(GetStatusCode(exception, response), GetMessage(exception), retryAfter);
+                    new ResponseData<TDto>(GetStatusCode(exception, response), GetMessage(exception), retryAfter);
 
                 // HasFlag treats ignoredStatus as a flag set, so several statuses can be combined
                 // to suppress handling.
@@ -78,6 +132,48 @@ namespace GalroNex.Pantheon.Core.Common.Managers
             }
 
             return responseData;
+        }
+
+        private static async Task<TDto> ReadContentAsync<TDto>(HttpResponseMessage response)
+        {
+            if (response.Content is null)
+            {
+                return default;
+            }
+
+            if (typeof(TDto) == typeof(byte[]))
+            {
+                return (TDto)(object)await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+            }
+
+            var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
+
+            if (string.IsNullOrWhiteSpace(json))
+            {
+                return default;
+            }
+
+            // A plain-text body is taken as it is when a string is expected.
+            if (typeof(TDto) == typeof(string) && !json.TrimStart().StartsWith("\""))
+            {
+                return (TDto)(object)json;
+            }
+
+            return JsonConvert.DeserializeObject<TDto>(json);
+        }
+
+        private ResponseData<TResult> Map<TDto, TResult>(ResponseData<TDto> responseData, Func<TDto, TResult> mapper)
+        {
+            TResult data = default;
+
+            if (responseData.IsSuccessful && responseData.Data is not null)
+            {
+                data = mapper is not null
+                    ? mapper(responseData.Data)
+                    : responseData.Data is TResult result ? result : default;
+            }
+
+            return MapResponse(responseData, data);
         }
 
         protected ResponseData<TResult> MapResponse<TDtoResult, TResult>(
@@ -150,13 +246,14 @@ namespace GalroNex.Pantheon.Core.Common.Managers
 
         private int GetStatusCode(Exception exception, HttpResponseMessage httpResponseMessage)
         {
-            // Cancellation maps to status 0; a failure with no response maps to -1.
+            // Cancellation maps to status 0; a failure with no response, or a successful response
+            // whose body could not be read, maps to -1.
             if (exception is OperationCanceledException)
             {
                 return 0;
             }
 
-            return httpResponseMessage is null
+            return httpResponseMessage is null || httpResponseMessage.IsSuccessStatusCode
                 ? -1
                 : (int)httpResponseMessage.StatusCode;
         }

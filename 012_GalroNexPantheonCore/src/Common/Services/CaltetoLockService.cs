@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Common.Exceptions;
 using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
-using GalroNex.Pantheon.Models.Enums;
 using System.Collections.Generic;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;

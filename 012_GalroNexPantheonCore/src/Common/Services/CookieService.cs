@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Net;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Models.KnownStrings;
 
 #nullable enable
 

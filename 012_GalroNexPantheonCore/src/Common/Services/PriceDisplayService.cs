@@ -1,6 +1,6 @@
+using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

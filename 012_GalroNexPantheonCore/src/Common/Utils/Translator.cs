@@ -115,7 +115,7 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
     /// Whether to change the casing of the string, default
     /// is to leave unchanged.
     /// </param>
-    public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Unchanged)
+    public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default)
     {
         // Null, empty or whitespace keys return an empty string before any cache is read.
         if (string.IsNullOrWhiteSpace(key))
@@ -166,8 +166,8 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
         // can differ between languages.
         return letterCase switch
         {
-            LetterCase.Lowercase => value?.ToLower(CurrentCultureInfo), 
-            LetterCase.Uppercase => value?.ToUpper(CurrentCultureInfo), 
+            LetterCase.Lower => value?.ToLower(CurrentCultureInfo), 
+            LetterCase.Upper => value?.ToUpper(CurrentCultureInfo), 
             _ => value, 
         };
     }

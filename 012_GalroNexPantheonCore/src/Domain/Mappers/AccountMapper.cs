@@ -140,7 +140,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 		{
 			if (dtos == null) return Enumerable.Empty<KeyContact>();
 
-			return dtos.Select(a => new KeyContact { ContactId = a.ContactId, ContactRoleId = a.ContactRoleId })
+			return dtos.Select(a => new KeyContact { ContactId = a.ContactId, ContactRoleId = (global::GalroNex.Pantheon.Models.Models.Contacts.ContactRoleType)a.ContactRoleId })
 				.ToList();
 		}
 

@@ -106,7 +106,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     CategoryItemType = CategoryItemType.Workspace,
                     Count = count,
                     ProductType = productType,
-                    Name = Translator.Instance.Translate(nameTranslatonKey, textCaseStyle: Core.Abstractions.Base.LetterCase.Sentence),
+                    Name = Translator.Instance.Translate(nameTranslatonKey, letterCase: Core.Abstractions.Base.LetterCase.Default),
                     CentreNumber = dto.CentreNumber,
                     CentreName = dto.Name,
                     TerminableProductsCount = dto.TerminableProductsCount

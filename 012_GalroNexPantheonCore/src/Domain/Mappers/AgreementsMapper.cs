@@ -7,6 +7,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Common;
+using Product = GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices.Product;
 
 namespace GalroNex.Pantheon.Core.Domain.Mappers
 {
@@ -47,7 +48,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             var centre = CentreMapper.ToCentre(dto.CenterInfo);
             ProductCentreInfo productCenterResponse = new ProductCentreInfo
             {
-                Address    = centre.Address.ToFullAddressString(),
+                Address    = centre.Address.ToFullAddressString(null),
                 Name         = centre.Name,
                 CentreNumber = centre.CentreNumber
             };
@@ -74,7 +75,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 Name         = centre.Name,
                 CentreNumber = centre.CentreNumber,
-                Address      = centre.Address.ToFullAddressString()
+                Address      = centre.Address.ToFullAddressString(null)
             };
 
             return new ProductDetailsResponseWithPagination
@@ -96,7 +97,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
         
         /// <summary>
-        /// A hot desking product with the group virtual office type gets its own title. Otherwise
+        /// A coworking desk product with the group virtual office type gets its own title. Otherwise
         /// the translated product type is shown, followed by the separator and inventory name when
         /// one is present.
         /// </summary>
@@ -104,7 +105,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             var product = (ProductType) productType;
             
-            if (dto is not null && product == ProductType.HotDesking && dto.VirtualOfficeTypeId == (int) VirtualOfficeType.GroupVirtualOffice)
+            if (dto is not null && product == ProductType.CoWorkingDesk && dto.VirtualOfficeTypeId == (int) VirtualOfficeType.GroupVirtualOffice)
                 return Translator.Instance[AgreementsMapperLocalizationKey.GroupHotDesking];
 
             return string.IsNullOrEmpty(dto?.InventoryName)
@@ -335,9 +336,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             };
             
             // Only terminable bookings with a known renewal start show a term length and next
-            // renewal date. Internet connection products always fall through to the end-date
-            // branch below.
-            if (dto.BookingIsTerminable && dto.RenewalStartDate.HasValue && dto.ProductTypeId != (int) ProductType.InternetConnection)
+            // renewal date.
+            if (dto.BookingIsTerminable && dto.RenewalStartDate.HasValue)
             {
                 var agreementType = "";
                 // A null flag is treated the same as false, so the term is computed from the dates

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Booking;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
-using GalroNex.Pantheon.Api.PantheonApi.Dto.Promotion;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.TemporaryReservation;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Models.Models.Booking;
@@ -193,7 +192,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 CountryIsoCode = model.CountryIsoCode,
                 CentreNumber = model.CentreNumber,
                 IncludeCancelled = model.IncludeCancelled,
-                DateTimeKind = model.DateTimeKind
+                DateTimeKind = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Booking.BookingDateTimeKindDto)model.DateTimeKind
             };
         }
 
@@ -368,6 +367,25 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             };
         }
 
+        public static CancellationEnquiry ToCancellationEnquiry(this CancellationEnquiryDto dto)
+        {
+            if (dto is null) return null;
+            return new CancellationEnquiry
+            {
+                Id = dto.Id,
+                BookingId = dto.BookingId,
+                IsCancellationConfirmed = dto.IsCancellationConfirmed,
+                MajorReasonId = dto.MajorReasonId,
+                MinorReasonId = dto.MinorReasonId,
+                CancellationDate = dto.CancellationDate,
+                Fee = dto.Fee?.ToPrice(),
+                UnitPrice = dto.UnitPrice,
+                UnitDiscount = dto.UnitDiscount,
+                WaivedServiceSaleIds = dto.WaivedServiceSaleIds,
+                UserId = dto.UserId
+            };
+        }
+
         public static BookingReportRequestDto ToBookingReportRequestDto(this BookingReportRequest reportRequest)
         {
             if (reportRequest is null) return null;
@@ -387,7 +405,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 Models.Models.Enums.ReportFormatType.Pdf => ReportFormatTypeDto.Pdf,
                 Models.Models.Enums.ReportFormatType.Excel => ReportFormatTypeDto.Excel,
-                Models.Models.Enums.ReportFormatType.Csv => ReportFormatTypeDto.Csv,
+                Models.Models.Enums.ReportFormatType.CSV => ReportFormatTypeDto.CSV,
                 _ => throw new ArgumentOutOfRangeException($"{formatType} is an unknown ReportFormatType")
             };
         }

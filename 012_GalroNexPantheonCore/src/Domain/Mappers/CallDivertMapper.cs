@@ -4,6 +4,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     using Pantheon.Models.Models.CallDivert;
     using Pantheon.Models.Models.Common;
     using System;
+    using System.Collections.Generic;
     using System.Linq;
 
     /// <summary>
@@ -12,6 +13,18 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public static class CallDivertMapper
     {
+        /// <summary>
+        /// The list forms map each item as the single forms do; a null list gives null.
+        /// </summary>
+        public static IReadOnlyList<TelephonyAssignmentModel> ToTelephonyAssignmentModelList(this IEnumerable<TelephonyAssignmentModelDto> from)
+            => from?.Select(ToTelephonyAssignmentModel).ToList();
+
+        public static IReadOnlyList<CallDivertPhones> ToCallDivertPhones(this IEnumerable<TelephonyCallDivertSettingsDto> from)
+            => from?.Select(ToCallDivertPhones).ToList();
+
+        public static IReadOnlyList<TelephonyCallDivertCentre> ToTelephonyCallDivertCentre(this IEnumerable<TelephonyCallDivertCentreDto> from)
+            => from?.Select(ToTelephonyCallDivertCentre).ToList();
+
         /// <summary>
         /// A missing IsActive reads as false and a missing Selected becomes the enum default.
         /// Diverts is enumerated without a null check, so a null list throws here.
@@ -49,22 +62,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 };
 
         /// <summary>
-        /// Not a one-to-one mapping: both BAS and WIL come in as BAS, Work comes in as WIL, and
-        /// Mobile comes in as Other. Mapping back turns BAS into BAS and Other into Mobile, so a
-        /// divert read as WIL is sent back as Work.
+        /// The service and model types share their member names (Voicemail and VoiceMail match);
+        /// a value with no counterpart becomes the no-divert member.
         /// </summary>
         public static CallDivertPhoneType ToPhoneType(this TelephonyCallDivertType telephonyCallDivertTypeEnum)
-            => telephonyCallDivertTypeEnum switch
-            {
-                TelephonyCallDivertType.BAS => CallDivertPhoneType.BAS,
-                TelephonyCallDivertType.Mobile => CallDivertPhoneType.Other,
-                TelephonyCallDivertType.WIL => CallDivertPhoneType.BAS,
-                TelephonyCallDivertType.Work => CallDivertPhoneType.WIL,
-                TelephonyCallDivertType.Voicemail => CallDivertPhoneType.Voicemail,
-                TelephonyCallDivertType.Home => CallDivertPhoneType.Home,
-                TelephonyCallDivertType.Fenmetor => CallDivertPhoneType.Fenmetor,
-                _ => throw new NotSupportedException($"Unsupported {telephonyCallDivertTypeEnum.GetType()} {telephonyCallDivertTypeEnum}")
-            };
+            => EnumMapper.ByName(telephonyCallDivertTypeEnum, CallDivertPhoneType.NoCallDivert);
 
         /// <summary>
         /// A null Type becomes the model enum's default value; the country carries only the
@@ -96,20 +98,10 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 };
 
         /// <summary>
-        /// Every model value has exactly one service value here; see ToPhoneType for how the round
-        /// trip can change a value.
+        /// Maps by member name, like ToPhoneType.
         /// </summary>
         public static TelephonyCallDivertType ToTelephonyCallDivertType(this CallDivertPhoneType phoneType)
-            => phoneType switch
-            {
-                CallDivertPhoneType.BAS => TelephonyCallDivertType.BAS,
-                CallDivertPhoneType.WIL => TelephonyCallDivertType.Work,
-                CallDivertPhoneType.Voicemail => TelephonyCallDivertType.Voicemail,
-                CallDivertPhoneType.Fenmetor => TelephonyCallDivertType.Fenmetor,
-                CallDivertPhoneType.Other => TelephonyCallDivertType.Mobile,
-                CallDivertPhoneType.Home => TelephonyCallDivertType.Home,
-                _ => throw new NotSupportedException($"Unsupported {phoneType.GetType()} {phoneType}")
-            };
+            => EnumMapper.ByName(phoneType, TelephonyCallDivertType.NotDefined);
 
         public static CallDivertNumberDto ToCallDivertNumberDto(this Divert from)
             => from is null

@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// </summary>
         public static CaptchaProvider ToCaptchaProvider(this CaptchaProviderDto dto)
         {
-            return dto;
+            return (global::GalroNex.Pantheon.Models.Models.Captcha.CaptchaProvider)dto;
         }
     }
 }

@@ -113,7 +113,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 KeyContacts = dto.KeyContacts?.Select(x => new KeyContact
                 {
                     ContactId = x.ContactId,
-                    ContactRoleId = x.ContactRoleId
+                    ContactRoleId = (global::GalroNex.Pantheon.Models.Models.Contacts.ContactRoleType)x.ContactRoleId
                 }).ToList()
             });
         }
@@ -286,19 +286,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static ContactRequestTypeDto ToContactRequestTypeDto(this ContactRequestType model)
-        {
-            // Every ContactRequestType member must have a case here; adding a member without a
-            // case makes mapping an enquiry of that type throw NotSupportedException at send time.
-            return model switch
-            {
-                ContactRequestType.Unknown => ContactRequestTypeDto.Unknown,
-                ContactRequestType.InformationRequest => ContactRequestTypeDto.InformationRequest,
-                ContactRequestType.Appointment => ContactRequestTypeDto.Appointment,
-                ContactRequestType.MissedConnection => ContactRequestTypeDto.MissedConnection,
-                ContactRequestType.HubspotChat => ContactRequestTypeDto.HubspotChat,
-                _ => throw new NotSupportedException($"{model} is Not supported type"),
-            };
-        }
+            => EnumMapper.ByName(model, ContactRequestTypeDto.None);
 
         public static CentreAvailabilityRequestDto? ToCentreAvailabilityRequestDto(
             this CentreAvailabilityRequest? data)
@@ -313,7 +301,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 From = data.From,
                 To = data.To,
                 InventoryTypeId = (int)data.ProductTypeId,
-                ProductTypeId = data.ProductTypeId,
+                ProductTypeId = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Common.ProductTypeDto)data.ProductTypeId,
                 NumberOfPeople = data.NumberOfPeople,
                 RoomConfigurationId = data.RoomConfigurationId ?? 0,
                 Location = data.Location.ToLocationDto(),
@@ -528,17 +516,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static DistanceUnit ToDistanceUnit(this DistanceUnitDto dto)
-        {
-            // Unlike the optional lookups in this class, an unknown unit throws, so a new server
-            // unit fails the whole centre or availability mapping that contains it.
-            return dto switch
-            {
-                DistanceUnitDto.Kilometers => DistanceUnit.Kilometers,
-                DistanceUnitDto.Miles => DistanceUnit.Miles,
-                DistanceUnitDto.Meters => DistanceUnit.Meters,
-                _ => throw new NotSupportedException($"{dto} is an unsupported distance unit")
-            };
-        }
+            => EnumMapper.ByName<DistanceUnit>(dto, default);
 
         public static IEnumerable<Centre>? ToCentreList(this IEnumerable<CentreDto> dtos)
         {
@@ -650,22 +628,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         public static string? GetProductVariantType(int? productVariantTypeId)
         {
             // A missing variant id means no label; the caller still copies the raw id separately,
-            // so null here does not lose the value.
-            if (productVariantTypeId == null) return null;
-            // Casts the raw id to MeetingRoomType; only HotDesk, FixedDesk and MeetingRoom get a
-            // translated label, and any other id, including one with no matching enum member,
-            // falls to the default and yields null rather than throwing.
-            switch ((MeetingRoomType) productVariantTypeId.Value)
-            {
-                case MeetingRoomType.HotDesk:
-                    return Translator.Instance[Words.HOTDESK_LABEL];
-                case MeetingRoomType.FixedDesk:
-                    return Translator.Instance[Words.FIXED_DESK_LABEL];
-                case MeetingRoomType.MeetingRoom:
-                    return Translator.Instance[Words.MEETING_ROOM_LABEL];
-                default:
-                    return null;
-            }
+            // so null here does not lose the value. A known room type gives its translated
+            // description, any other id null.
+            if (productVariantTypeId == null || !Enum.IsDefined(typeof(MeetingRoomType), productVariantTypeId.Value)) return null;
+            var description = ((MeetingRoomType)productVariantTypeId.Value).GetDescription();
+            return string.IsNullOrEmpty(description) ? null : Translator.Instance[description];
         }
 
         public static CentreAvailabilitySearchDefaults? ToCentreAvailabilitySearchDefaults(
@@ -773,19 +740,16 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 Page = request.Page,
                 PageSize = request.PageSize,
                 SortBy = request.SortBy.ToString(),
-                SortDirection = request.SortDirection
+                SortDirection = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Common.SortDirectionDto)request.SortDirection
             };
 
         /// <summary>
         /// Unmapped or null durations become null, so the enquiry is sent without a booking
         /// duration instead of failing.
         /// </summary>
-        private static BookingDurationTypeDto? ToDto(this BookingDurationType? durationType) => durationType switch
-        {
-            BookingDurationType.Hourly => BookingDurationTypeDto.Hourly,
-            BookingDurationType.Daily => BookingDurationTypeDto.Daily,
-            BookingDurationType.Weekly => BookingDurationTypeDto.Weekly,
-            _ => null
-        };
+        private static BookingDurationTypeDto? ToDto(this BookingDurationType? durationType)
+            => durationType is not null && Enum.TryParse(durationType.Value.ToString(), out BookingDurationTypeDto dto) && Enum.IsDefined(typeof(BookingDurationTypeDto), dto)
+                ? dto
+                : null;
     }
 }

@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 Page = request.Page,
                 PageSize = request.PageSize,
                 SortBy = request.SortBy,
-                SortDirection = request.SortDirection,
+                SortDirection = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Common.SortDirectionDto)request.SortDirection,
                 Facets = request.Facets?.ToArray(),
             };
         }
@@ -236,7 +236,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             return dto == null
                        ? null
-                       : new MembershipEligibility { MembershipPurchaseType = dto.MembershipPurchaseType };
+                       : new MembershipEligibility { MembershipPurchaseType = (global::GalroNex.Pantheon.Models.Models.Enums.MembershipPurchaseType)dto.MembershipPurchaseType };
         }
 
         #endregion

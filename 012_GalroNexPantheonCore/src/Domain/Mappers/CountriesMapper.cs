@@ -5,7 +5,7 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto.FiscalStatus;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
-using FiscalStatusTypeModel = GalroNex.Pantheon.Models.Models.Common.FiscalStatusType;
+using FiscalStatusTypeModel = GalroNex.Pantheon.Models.Models.FiscalStatus.FiscalStatusType;
 using CountryFromIpModel = GalroNex.Pantheon.Models.Models.Common.CountryFromIp;
 
 namespace GalroNex.Pantheon.Core.Domain.Mappers
@@ -136,7 +136,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 IsDefaultForCountry = a.IsDefaultForCountry,
                 IsDefaultForForeignCountry = a.IsDefaultForForeignCountry,
                 ExtendedDataFields = a.ExtendedDataFields.ToFiscalStatusExtendedDataList().ToList(),
-                TaxNumberSettingOverrideId = a.TaxNumberSettingOverrideId,
+                TaxNumberSettingOverrideId = (global::GalroNex.Pantheon.Models.Models.Common.TaxNumberSetting)a.TaxNumberSettingOverrideId,
                 SkipTaxNumberValidation = a.SkipTaxNumberValidation,
             }).ToList();
         }
@@ -160,7 +160,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 MaximumItems = a.MaximumItems,
                 IsMandatory = a.IsMandatory,
                 ExtendedDataIsOptionalWithVAT = a.ExtendedDataIsOptionalWithVAT,
-                ExtendedDataControlType = a.ExtendedDataControlType.ToEnum(),
+                ExtendedDataControlType = EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(a.ExtendedDataControlType),
                 FieldOptions = a.FieldOptions.ToFiscalStatusFieldOptionList().ToList()
             }).ToList();
         }

@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 ExtendedDataKey = dto.ExtendedDataKey,
                 Types = CountriesMapper.ToFiscalStatusTypeList(dto.Types).ToList(),
                 ExtendedDataFields = ToExtendedDataField(dto.ExtendedDataFields).ToList(),
-                TaxNumberSetting = dto.TaxNumberSetting,
+                TaxNumberSetting = (global::GalroNex.Pantheon.Models.Models.Common.TaxNumberSetting)dto.TaxNumberSetting,
                 RecoverVat = dto.RecoverVat
             };
         }
@@ -60,7 +60,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                   MaximumItems = a.MaximumItems,
                   IsMandatory = a.IsMandatory,
                   ExtendedDataIsOptionalWithVAT = a.ExtendedDataIsOptionalWithVAT,
-                  ExtendedDataControlType = a.ExtendedDataControlType.ToEnumeration<ExtendedDataControlType>(),
+                  ExtendedDataControlType = EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(a.ExtendedDataControlType),
                   FieldOptions = ToExtendedDataFieldOption(a.FieldOptions).ToList()
               }).ToList();
         }
@@ -143,5 +143,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 FiscalCodesOutsideCountry = dto.FiscalCodesOutsideCountry
             };
         }
+
+        /// <summary>
+        /// Maps the server's control type name, as ExtendedDataControlTypeMapper does.
+        /// </summary>
+        public static ExtendedDataControlType ToExtendedDataControlType(string name)
+            => EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(name);
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Common;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Contacts;
 using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Models.Models;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
@@ -18,6 +19,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public static class HomeMapper
     {
+        private const string MeetingRoomTitleFormat = "{0} - {1}";
+
         public static ContactSimple ToContactSimple(this ContactSimpleDto dto)
         {
             if (dto == null)
@@ -28,7 +31,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new ContactSimple
             {
                 Id = dto.Id,
-                PersonalName = new PersonalName(dto.FirstName, dto.LastName, PersonalNameOrder.SureNameFirst)
+                PersonalName = new PersonalName(dto.FirstName, dto.LastName)
             };
         }
 
@@ -94,30 +97,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         /// <summary>
-        /// An empty or null setting and any unmatched value both fall back to Required. Matching
-        /// ignores case because the input is lowered before it is compared.
+        /// Matches the setting's name ignoring case; an empty, null or unknown setting falls back
+        /// to VisibleAndMandatory.
         /// </summary>
         public static TaxNumberSetting ToTaxNumberSetting(this string taxNumberSettingDto)
-        {
-            if (string.IsNullOrEmpty(taxNumberSettingDto))
-            {
-                return TaxNumberSetting.Required;
-            }
-
-            switch (taxNumberSettingDto.ToLowerInvariant())
-            {
-                case Constants.TaxNumberModelMenuValidationString:
-                    return TaxNumberSetting.ClientModifiableAndMandatory;
-                case Constants.TaxNumberModelUseDefaultValidationString:
-                    return TaxNumberSetting.AlwaysUseDefault;
-                case Constants.TaxNumberModelOptionalValidationString:
-                    return TaxNumberSetting.OptionalIfDefaultAvailable;
-                case Constants.TaxNumberModelExclamationMarkValidationString:
-                    return TaxNumberSetting.ClientModifiableAndOptional;
-                default:
-                    return TaxNumberSetting.Required;
-            }
-        }
+            => EnumMapper.ByName(taxNumberSettingDto, TaxNumberSetting.VisibleAndMandatory);
 
         /// <summary>
         /// Lazy: each item is mapped only when enumerated, and a null sequence throws instead of
@@ -186,7 +170,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             if (booking.MeetingRoomTypeId.HasValue)
             {
-                return string.Format(Constants.MeetingRoomTitleFormat, booking.InventoryDescription, roomConfigurationName);
+                return string.Format(MeetingRoomTitleFormat, booking.InventoryDescription, roomConfigurationName);
             }
 
             return booking.InventoryDescription;

@@ -73,7 +73,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                         InviterContactFullName = i.InviterContactFullName,
                         InviterContactEmail = i.InviterContactEmail,
                         CreateDate = TimeZoneInfo.ConvertTimeFromUtc(i.CreateDate, TimeZoneInfo.Local),
-                        Status = i.Status,
+                        Status = (global::GalroNex.Pantheon.Models.Models.Invitation.InvitationStatus)i.Status,
                         AdminAccess = i.AdminAccess,
                         FirstName = i.FirstName,
                         LastName = i.LastName,
@@ -96,17 +96,9 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         /// <summary>
         /// Status values are mapped by name, not by number, so the two enums can be ordered
-        /// differently. Any value with no match throws rather than silently mapping to a default.
+        /// differently; a value with no match becomes NoProfile.
         /// </summary>
         internal static AccountLinkInviteeStatus ToAccountLinkInviteeStatus(this AccountLinkInviteeStatusDto a) =>
-            a switch
-            {
-                AccountLinkInviteeStatusDto.NotFound => AccountLinkInviteeStatus.NotFound,
-                AccountLinkInviteeStatusDto.Invited => AccountLinkInviteeStatus.Invited,
-                AccountLinkInviteeStatusDto.PendingRegistration => AccountLinkInviteeStatus.PendingRegistration,
-                AccountLinkInviteeStatusDto.RegisteredMemberOtherAccount => AccountLinkInviteeStatus.RegisteredMemberOtherAccount,
-                AccountLinkInviteeStatusDto.RegisteredMemberHasCurrentAccount => AccountLinkInviteeStatus.RegisteredMemberHasCurrentAccount,
-                _ => throw new ArgumentOutOfRangeException(nameof(a), a, null),
-            };
+            EnumMapper.ByName(a, AccountLinkInviteeStatus.NoProfile);
     }
 }

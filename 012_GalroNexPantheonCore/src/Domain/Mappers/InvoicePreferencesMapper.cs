@@ -40,14 +40,14 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 : new InvoicePreference
                 {
                     FinancialAccountId = dto.FinancialAccountId,
-                    InvoiceFormatId = dto.InvoiceFormatId,
+                    InvoiceFormatId = (global::GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences.InvoiceFormat)dto.InvoiceFormatId,
                     InvoiceFrequency = dto.InvoiceFrequency,
-                    InvoiceFrequencyVisibility = dto.InvoiceFrequencyVisibility,
+                    InvoiceFrequencyVisibility = (global::GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences.InvoiceFrequencyVisibility)dto.InvoiceFrequencyVisibility,
                     InvoiceLanguageId = dto.InvoiceLanguageId,
-                    InvoiceMethodId = dto.InvoiceMethodId,
+                    InvoiceMethodId = (global::GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences.InvoiceMethod)dto.InvoiceMethodId,
                     PoNumbers = dto.PoNumbers.Select(a => a.ToPoNumber()).ToList(),
                     ProductTypeId = dto.ProductTypeId,
-                    SplitInvoicingTypeId = dto.SplitInvoicingTypeId,
+                    SplitInvoicingTypeId = (global::GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences.SplitInvoicingType)dto.SplitInvoicingTypeId,
                 };
         }
 
@@ -96,14 +96,14 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 : new InvoicePreferenceDto
                 {
                     FinancialAccountId = invoicePreference.FinancialAccountId,
-                    InvoiceFormatId = invoicePreference.InvoiceFormatId,
+                    InvoiceFormatId = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.InvoicePreferences.InvoiceFormatDto)invoicePreference.InvoiceFormatId,
                     InvoiceFrequency = invoicePreference.InvoiceFrequency,
-                    InvoiceFrequencyVisibility = invoicePreference.InvoiceFrequencyVisibility,
+                    InvoiceFrequencyVisibility = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.InvoicePreferences.InvoiceFrequencyVisibilityDto)invoicePreference.InvoiceFrequencyVisibility,
                     InvoiceLanguageId = invoicePreference.InvoiceLanguageId,
-                    InvoiceMethodId = invoicePreference.InvoiceMethodId,
+                    InvoiceMethodId = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.InvoicePreferences.InvoiceMethodDto)invoicePreference.InvoiceMethodId,
                     PoNumbers = invoicePreference.PoNumbers.Select(a => a.ToPoNumbersDto()).ToList(),
                     ProductTypeId = invoicePreference.ProductTypeId,
-                    SplitInvoicingTypeId = invoicePreference.SplitInvoicingTypeId,
+                    SplitInvoicingTypeId = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.InvoicePreferences.SplitInvoicingTypeDto)invoicePreference.SplitInvoicingTypeId,
                 };
         }
 

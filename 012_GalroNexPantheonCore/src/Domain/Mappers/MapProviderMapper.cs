@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 CountryName = dto.CountryName,
                 IpAddress = dto.IpAddress,
-                Provider = dto.Provider,
+                Provider = (global::GalroNex.Pantheon.Models.Models.Maps.MapProvider)dto.Provider,
             };
         }
     }

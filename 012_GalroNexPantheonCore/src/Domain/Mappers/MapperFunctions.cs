@@ -202,7 +202,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static Func<Api.PantheonApi.Dto.Centres.CentreKeyContactsDto, Models.Models.Centres.CentreKeyContacts> ToCentreKeyContacts => CentreMapper.ToCentreKeyContacts;
 
-        public static Func<CentreBaseDto, Models.Models.Centres.CentreBase> ToCentreBase => CentreMapper.ToCentreBase;
+        public static Func<Api.PantheonApi.Dto.Centres.CentreBaseDto, Models.Models.Centres.CentreBase> ToCentreBase => CentreMapper.ToCentreBase;
 
         public static Func<CentreWorkingScheduleDto, Models.Models.Centres.CentreWorkingSchedule> ToCentreWorkingSchedule => CentreMapper.ToCentreWorkingSchedule;
 
@@ -320,7 +320,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static Func<MembershipDetailsDto, Models.Models.Membership.MembershipDetails> ToMembershipDetails => MembershipMapper.ToMembershipDetails;
 
-        public static Func<TerminationEnquiryDto, Models.Models.Membership.TerminationEnquiry> ToTerminationEnquiry => MembershipMapper.ToTerminationEnquiry;
+        public static Func<Api.PantheonApi.Dto.Membership.TerminationEnquiryDto, Models.Models.Membership.TerminationEnquiry> ToTerminationEnquiry => MembershipMapper.ToTerminationEnquiry;
 
         /// <summary>
         /// This takes a ContinuationListDto, not a PagedListDto, so the result uses the mapper's
@@ -419,7 +419,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static Func<ServiceReservationDto, Models.Models.TemporaryReservation.ServiceReservation> ToServiceReservation => ServiceMapper.ToServiceReservation;
 
-        public static Func<PagedListDto<ServiceDto>, Models.Models.Common.PagedList<Models.Models.Accounts.ProductsAndServices.Service>> ToServicePagedList => ServiceSaleMapper.ToServicesList;
+        public static Func<PagedListDto<Api.PantheonApi.Dto.ProductsAndServices.ServiceDto>, Models.Models.Common.PagedList<Models.Models.Accounts.ProductsAndServices.Service>> ToServicePagedList => ServiceSaleMapper.ToServicesList;
 
         public static Func<IEnumerable<ConfigurableServiceCountryDto>, List<ConfigurableServiceCountry>> ToConfigurableServiceCountryList => ServiceSettingsMapper.ToConfigurableServiceCountryList;
 

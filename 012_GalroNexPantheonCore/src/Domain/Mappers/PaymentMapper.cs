@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             var returnValue = new AvailablePaymentInfo
             {
-                PaymentProvider = dto.PaymentProviderType,
+                PaymentProvider = (global::GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.PaymentProviderType)dto.PaymentProviderType,
                 AvailableCardTypes = dto.AvailableCardTypes.Select(a => new AvailableCardType
                 {
                     Id = a.Id,
@@ -194,7 +194,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             return new PaymentMethods
             {
-                PaymentMethodType = dto.PaymentMethodType,
+                PaymentMethodType = (global::GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.PaymentMethodType)dto.PaymentMethodType,
                 DirectDebit = ToDirectDebit(dto.DirectDebit),
                 PaymentCard = ToPaymentCard(dto.PaymentCard)
             };
@@ -207,7 +207,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new PaymentMethod
             {
                 PaymentMethodId = dto.PaymentMethodId,
-                PaymentMethodType = dto.PaymentMethodType
+                PaymentMethodType = (global::GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.PaymentMethodType)dto.PaymentMethodType
             };
         }
 
@@ -218,7 +218,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new PaymentMethodValue
             {
                 PaymentMethodId = dto.PaymentMethodId,
-                PaymentMethodType = dto.PaymentMethodType,
+                PaymentMethodType = (global::GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.PaymentMethodType)dto.PaymentMethodType,
                 PendingDefaultPaymentMethod = dto.PendingDefaultPaymentMethod.ToPaymentMethod()
             };
         }
@@ -258,7 +258,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new PaymentMethodDto
             {
                 PaymentMethodId = dto.PaymentMethodId,
-                PaymentMethodType = dto.PaymentMethodType
+                PaymentMethodType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.PaymentMethodTypeDto)dto.PaymentMethodType
             };
         }
         public static PaymentMethodValueDto ToPaymentMethodValueDto(this PaymentMethodValue dto)
@@ -268,7 +268,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new PaymentMethodValueDto
             {
                 PaymentMethodId = dto.PaymentMethodId,
-                PaymentMethodType = dto.PaymentMethodType,
+                PaymentMethodType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.PaymentMethodTypeDto)dto.PaymentMethodType,
                 PendingDefaultPaymentMethod = dto.PendingDefaultPaymentMethod.ToPaymentMethodDto()
             };
         }
@@ -426,7 +426,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new CreateHccSessionRequestDto
             {
                 PaymentProviderId = data.PaymentProviderId,
-                PaymentProviderType = data.PaymentProviderType,
+                PaymentProviderType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.PaymentProviderTypeDto)data.PaymentProviderType,
                 ReturnUrl = data.ReturnUrl,
                 ErrorUrl = data.ErrorUrl,
                 ExpiryUrl = data.ExpiryUrl,

@@ -125,7 +125,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             var voidElements = Regex.Matches(value, HtmlvoidElementPattern);
 
-            foreach (var voidElement in voidElements)
+            foreach (Match voidElement in voidElements)
             {
                 // The replacement is recomputed against the already edited string each pass, so
                 // the order of matches matters when a value holds several void elements.
@@ -140,7 +140,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             var formattedVoidElement = Regex.Matches(value, OpeningHtmlTagParameters);
 
             var linksParameters = new List<string>();
-            foreach (var tmp in formattedVoidElement)
+            foreach (Match tmp in formattedVoidElement)
             {
                 // Square brackets are stripped so "[LINK]" and "LINK" are treated as the same
                 // marker.
@@ -187,11 +187,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 return null;
             }
 
-            // Only "L" means bold; any other non-empty code falls back to regular.
+            // Only "L" (a list item) is drawn with a bullet; any other non-empty code has none.
             return type switch
             {
-                "L" => RenderingStyleType.Bold,
-                _ => RenderingStyleType.Regular
+                "L" => RenderingStyleType.BulletPointCircle,
+                _ => RenderingStyleType.BulletPointNone
             };
         }
 
@@ -201,10 +201,10 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             // satisfies both checks.
             if (text.Contains(ConsumerInputLink) && text.Contains(ConsumerInputLinkEnd))
             {
-                return ParagraphSectionType.ConsumerInputLink;
+                return ParagraphSectionType.BoldText;
             }
 
-            return ParagraphSectionType.Default;
+            return ParagraphSectionType.ParagraphText;
         }
 
         /// <summary>

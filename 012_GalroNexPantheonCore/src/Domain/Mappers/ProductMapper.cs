@@ -43,7 +43,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             return dto == null ? null : new RemainingContractResponse
             {
-                AgreementType = dto.AgreementType,
+                AgreementType = (global::GalroNex.Pantheon.Models.Models.Products.AgreementTypeRange)dto.AgreementType,
                 Price = ToProductPlanPricing(dto.Price),
                 ProductVariantId = dto.ProductVariantId
             };
@@ -67,7 +67,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 ProductVariantId = dto.ProductVariantId,
                 ProductVariantType = ToProductVariantType(dto.ProductVariantId),
                 ImageUrl = dto.ImageUrl,
-                AgreementType = dto.AgreementType,
+                AgreementType = (global::GalroNex.Pantheon.Models.Models.Products.AgreementTypeRange)dto.AgreementType,
                 Content = ToProductPlanContent(dto.ProductVariantContent),
                 Pricing = ToProductPlanPricingList(dto.ProductVariantPricings).ToList(),
                 Options = dto.Options?.Select(ToProductPlanOption).ToList()
@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return dto == null ? null : new ProductPlanOption
             {
                 ProductVariantId = dto.ProductVariantId,
-                AgreementType = dto.AgreementType,
+                AgreementType = (global::GalroNex.Pantheon.Models.Models.Products.AgreementTypeRange)dto.AgreementType,
                 Prices = ToProductPlanPricingList(dto.Prices).ToList()
             };
         }
@@ -137,7 +137,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return dto == null ? null : new PlanAgreements
             {
                 CentreNumber = dto.CentreNumber,
-                ProductType = dto.ProductType,
+                ProductType = (global::GalroNex.Pantheon.Models.Models.Common.ProductType)dto.ProductType,
                 ProductVariantId = dto.ProductVariantId,
                 ProductUsageDays = dto.ProductUsageDays,
                 DefaultStartDate = dto.DefaultStartDate,
@@ -166,7 +166,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return dto == null ? null : new PlanPrice
             {
                 CentreNumber = dto.CentreNumber,
-                ProductType = dto.ProductType,
+                ProductType = (global::GalroNex.Pantheon.Models.Models.Common.ProductType)dto.ProductType,
                 ProductVariantId = dto.ProductVariantId,
                 InitialTotalPrice = dto.InitialTotalPrice.ToPrice(),
                 InitialTotalLocalPrice = dto.InitialTotalLocalPrice.ToPrice(),
@@ -192,7 +192,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 StartDate = dto.StartDate,
                 EndDate = dto.EndDate,
-                Type = dto.Type,
+                Type = (global::GalroNex.Pantheon.Models.Models.Products.LineItemPriceType)dto.Type,
                 Price = dto.Price.ToPrice(),
                 LocalPrice = dto.LocalPrice.ToPrice()
             };
@@ -239,39 +239,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static ProductTypeDto ToProductTypeDto(
             this ProductType productType)
-        {
-            // A ProductType with no case here throws ArgumentOutOfRangeException. Adding a member
-            // to the model enum therefore needs a matching arm here before that value can be sent.
-            return productType switch
-            {
-                ProductType.BusinessAddress => ProductTypeDto.BusinessAddress,
-                ProductType.EnhancedDesk => ProductTypeDto.EnhancedDesk,
-                ProductType.FlexiDesk => ProductTypeDto.FlexiDesk,
-                ProductType.PrivateBridge => ProductTypeDto.PrivateBridge,
-                ProductType.PrivateMeetingRoom => ProductTypeDto.PrivateMeetingRoom,
-                ProductType.PrivateOffice => ProductTypeDto.PrivateOffice,
-                ProductType.Room => ProductTypeDto.Room,
-                ProductType.VirtualOffice => ProductTypeDto.VirtualOffice,
-                ProductType.Warehouse => ProductTypeDto.Warehouse,
-                _ => throw new ArgumentOutOfRangeException($"Unmapped GalroNex.Pantheon.Models.Models.Common.ProductType for value '{productType}'")
-            };
-        }
+            => EnumMapper.ByName(productType, default(ProductTypeDto));
 
         public static AgreementTypeRangeDto? ToAgreementTypeRangeDto(
            this AgreementTypeRange? productType)
-        {
-            // A null range passes through as null. A non-null value without an arm throws, so a
-            // new AgreementTypeRange member needs an entry here too.
-            return productType switch
-            {
-                null => null,
-                AgreementTypeRange.Rolling => AgreementTypeRangeDto.Rolling,
-                AgreementTypeRange.Plan6 => AgreementTypeRangeDto.Plan6,
-                AgreementTypeRange.Plan12 => AgreementTypeRangeDto.Plan12,
-                AgreementTypeRange.Plan24 => AgreementTypeRangeDto.Plan24,
-                _ => throw new ArgumentOutOfRangeException($"Unmapped GalroNex.Pantheon.Models.Models.Products.AgreementTypeRange for value '{productType}'")
-            };
-        }
+            => productType is null ? null : EnumMapper.ByName(productType.Value, default(AgreementTypeRangeDto));
 
         private static string ConvertCharCodeToString(
             string charCode)
@@ -302,29 +274,16 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 StartDate = model.StartDate.Date,
                 CentreNumber = model.CentreNumber,
                 IsBusinessContinuity = model.IsBusinessContinuity,
-                AgreementType = model.AgreementType,
+                AgreementType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Products.AgreementTypeRangeDto)model.AgreementType,
                 ProductUsageDays = model.ProductUsageDays
             };
         }
 
         public static ProductVariantType ToProductVariantType(
             this int productVariantId)
-        {
-            // Only these seven variant ids are recognised. Any other id, including zero or a
-            // negative one, maps to Undefined instead of throwing, so a new variant from the
-            // service still maps but without a specific type.
-            return productVariantId switch
-            {
-                1 => ProductVariantType.EnhancedDesk,
-                4 => ProductVariantType.PrivateOffice,
-                8 => ProductVariantType.Room,
-                16 => ProductVariantType.AdditionalDesk,
-                15002 => ProductVariantType.PrivateBridge,
-                15003 => ProductVariantType.DoubleBridge,
-                15004 => ProductVariantType.DirectBridge,
-                _ => ProductVariantType.Undefined
-            };
-        }
+            => Enum.IsDefined(typeof(ProductVariantType), productVariantId)
+                ? (ProductVariantType)productVariantId
+                : ProductVariantType.None;
 
         /// <summary>
         /// Unlike the mappers for incoming data, this method does not accept a null request.
@@ -332,7 +291,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         public static ConfirmAmendRequestDto ToConfirmAmendRequestDto(this ConfirmAmendRequest request) =>
             new ConfirmAmendRequestDto
             {
-                AgreementType = request.AgreementType,
+                AgreementType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Products.AgreementTypeRangeDto)request.AgreementType,
                 CentreNumber = request.CentreNumber,
                 ProductUsageDays = request.ProductUsageDays,
                 ProductVariantId = request.ProductVariantId

@@ -154,7 +154,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     PrimaryEmail = dto.PrimaryEmail,
                     PhoneNumber = dto.PhoneNumber,
                     RecoveryEmail = dto.RecoveryEmail,
-                    PreferredVerificationMethod = dto.PreferredVerificationMethod,
+                    PreferredVerificationMethod = (global::GalroNex.Pantheon.Models.Models.Enums.PreferredVerificationMethod)dto.PreferredVerificationMethod,
                     FirstLoggedInDate = dto.FirstLoggedInDate,
                     LastLoggedInDate = dto.LastLoggedInDate,
                     LinkedSocialAccount = dto.LinkedSocialAccount.ToSocialAccounts()
@@ -187,7 +187,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 ? null
                 : new ChangeVerificationMethodRequestDto
                 {
-                    VerificationMethod = request.VerificationMethod
+                    VerificationMethod = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Profiles.PreferredVerificationMethodDto)request.VerificationMethod
                 };
         }
 

@@ -85,7 +85,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 : new JoinAccountRequestDto()
                 {
                     ReferenceNumber = joinAccountRequest.ReferenceNumber,
-                    ReferenceType = joinAccountRequest.ReferenceType,
+                    ReferenceType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.AccountAccessRequestReferenceTypeDto)joinAccountRequest.ReferenceType,
                     RedirectUri = joinAccountRequest.RedirectUri
                 };
         }

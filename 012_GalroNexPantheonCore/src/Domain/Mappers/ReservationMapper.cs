@@ -2,6 +2,7 @@ using System.Linq;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Booking;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Booking.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.Domain.Mappers
 {

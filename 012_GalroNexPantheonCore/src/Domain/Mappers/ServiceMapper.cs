@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Api.PantheonApi.Dto.TemporaryReservation;
-using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using System;

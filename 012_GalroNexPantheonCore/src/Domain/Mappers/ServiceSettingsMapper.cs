@@ -124,7 +124,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 Name = serviceDto.Name,
                 Description = serviceDto.Description,
-                ConfigurableServiceType = serviceDto.ConfigurableServiceType,
+                ConfigurableServiceType = (global::GalroNex.Pantheon.Models.Models.ServiceSettings.ConfigurableServiceType)serviceDto.ConfigurableServiceType,
                 Count = serviceDto.Count,
                 CentreNumber = centreNumber,
                 CentreName = centreName
@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                                 PhoneNumberType.Mobile.ToPhoneNumberType(),
                 AnswerMode = ccaContactConfigurationDto.AnswerMode == null ? default : (AnswerModeType)ccaContactConfigurationDto.AnswerMode,
                 IsCustomInstructionVoicemail = ccaContactConfigurationDto.CustomInstructions == null ||
-                ccaContactConfigurationDto.CustomInstructions == CustomInstructionTypeDto.Voicemail
+                ccaContactConfigurationDto.CustomInstructions == CustomInstructionTypeDto.CustomerUnavailable_TransferCallsToVoicemail
             };
         }
 
@@ -273,11 +273,9 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     ? PhoneNumberType.Mobile.ToPhoneNumberType()
                     : PhoneNumberType.Landline.ToPhoneNumberType(),
                 AnswerMode = (AnswerModeTypeDto)contactConfiguration.AnswerMode,
-                CustomInstructions = contactConfiguration.AnswerMode == AnswerModeType.CustomInstructions
-                    ? contactConfiguration.IsCustomInstructionVoicemail
-                        ? CustomInstructionTypeDto.Voicemail
-                        : CustomInstructionTypeDto.Dialog
-                    : (CustomInstructionTypeDto?)null // This is needed by compiler
+                CustomInstructions = contactConfiguration.IsCustomInstructionVoicemail
+                    ? CustomInstructionTypeDto.CustomerUnavailable_TransferCallsToVoicemail
+                    : CustomInstructionTypeDto.CustomerUnavailable_SendEmail
             };
         }
 
@@ -305,7 +303,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 SaleConfigurationId = searchCallLogsRequest.SaleConfigurationId,
                 SearchText = searchCallLogsRequest.SearchText,
                 SortBy = searchCallLogsRequest.SortBy,
-                SortDirection = searchCallLogsRequest.SortDirection,
+                SortDirection = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Common.SortDirectionDto)searchCallLogsRequest.SortDirection,
                 ToDate = searchCallLogsRequest.ToDate
             };
         }
@@ -417,7 +415,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             return new MailForwardingAddress
             {
-                AddressType = dto.AddressType,
+                AddressType = (global::GalroNex.Pantheon.Models.Models.Enums.AddressType)dto.AddressType,
                 City = dto.City,
                 CountryISOCode = dto.CountryISOCode,
                 StateOrProvince = dto.StateOrProvince,
@@ -442,7 +440,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             return new MailForwardingAddressDto
             {
-                AddressType = mailForwardingAddress.AddressType,
+                AddressType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings.AddressTypeDto)mailForwardingAddress.AddressType,
                 City = mailForwardingAddress.City,
                 CountryISOCode = mailForwardingAddress.CountryISOCode,
                 StateOrProvince = mailForwardingAddress.StateOrProvince,

@@ -19,6 +19,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public static class TransactionsMapper
     {
+        private const string OperationsCentreKey = "ACCOUNTS.INVOICES_AND_TRANSACTIONS.OPERATIONS_CENTRE";
+
         public static IEnumerable<Transaction> TransactionsResponse(this IEnumerable<TransactionsDto> dtos)
         {
             // The result is a deferred query: every enumeration reruns the mapping and builds new
@@ -57,7 +59,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     CentreName = a.CentreName,
                     CountryIsoCode = a.CountryIsoCode,
                     TransactionTypeId = a.TransactionTypeId,
-                    PaymentStatus = a.PaymentStatus.GetValueOrDefault(),
+                    PaymentStatus = (global::GalroNex.Pantheon.Models.Models.Invoices.InvoicePaymentStatus)a.PaymentStatus.GetValueOrDefault(),
                     Count = a.Count
                 });
         }
@@ -107,23 +109,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static InvoicePaymentStatusDto ToInvoicePaymentStatusDto(this InvoicePaymentStatus invoicePayment)
-        {
-            switch (invoicePayment)
-            {
-                case InvoicePaymentStatus.Settled:
-                    return InvoicePaymentStatusDto.Settled;
-                case InvoicePaymentStatus.PartiallyPaid:
-                    return InvoicePaymentStatusDto.PartiallyPaid;
-                case InvoicePaymentStatus.Open:
-                    return InvoicePaymentStatusDto.Open;
-                case InvoicePaymentStatus.FullyPaid:
-                    return InvoicePaymentStatusDto.FullyPaid;
-                default:
-                    // Every status must be listed explicitly; any value without a case, including
-                    // a newly added member, throws instead of passing through a numeric cast.
-                    throw new NotSupportedException($"Mapping for enum of type {invoicePayment.GetType()} and value {invoicePayment} is not supported.");
-            }
-        }
+            => EnumMapper.ByName(invoicePayment, InvoicePaymentStatusDto.Unknown);
 
         public static TransactionsRequestDto ToTransactionsRequestDto(this TransactionsRequest request)
         {
@@ -165,7 +151,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 CentreNumber = dto.CentreNumber,
                 Price = dto.Price.ToPrice(),
                 TransactionDate = dto.TransactionDate,
-                TransactionTypeId = !string.IsNullOrEmpty(dto.TransactionTypeId) ? dto.TransactionTypeId : TransactionTypes.CentreTransaction.ToString(),
+                TransactionTypeId = !string.IsNullOrEmpty(dto.TransactionTypeId) ? dto.TransactionTypeId : "CentreTransaction",
                 TransactionReference = dto.TransactionReference,
                 ExchangePrice = dto.ExchangePrice.ToPrice(),
                 LegalFolioNumber = dto.LegalFolioNumber,
@@ -185,19 +171,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static FinancialDocumentType ToFinancialDocumentType(this FinancialDocumentTypeDto typeDto)
-        {
-            switch (typeDto)
-            {
-                case FinancialDocumentTypeDto.Normal:
-                    return FinancialDocumentType.Normal;
-                case FinancialDocumentTypeDto.Archived:
-                    return FinancialDocumentType.Archived;
-                default:
-                    // The message text is passed as the parameter-name argument of this exception
-                    // type.
-                    throw new ArgumentOutOfRangeException($"Cannot map {typeDto}");
-            }
-        }
+            => EnumMapper.ByName(typeDto, FinancialDocumentType.Unknown);
 
         public static FinancialAccount ToFinancialAccount(this FinancialAccountDto dto)
         {
@@ -222,7 +196,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     IsOpsCentre = transactionSummary.IsOpsCentre,
                     FormatedPrice = transactionSummary.Prices.IsNullOrEmpty() ? null : transactionSummary.Prices.Sum(a => a.Amount)
                         .ToPriceFormat(transactionSummary.Prices.First().Currency),
-                    CentreName = transactionSummary.IsOpsCentre ? Translator.Instance[TranslationKeys.OperationsCentre] : transactionSummary.CentreName
+                    CentreName = transactionSummary.IsOpsCentre ? Translator.Instance[OperationsCentreKey] : transactionSummary.CentreName
                 };
 
                 list.Add(model);
@@ -252,7 +226,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 InvoiceNumber = a.InvoiceNumber,
                 PaymentRequestStatusId = a.PaymentRequestStatusId,
                 FailureMessage = a.FailureMessage,
-                ResponseCode = a.ResponseCode,
+                ResponseCode = (global::GalroNex.Pantheon.Models.Models.Transactions.PaymentResponseCode)a.ResponseCode,
                 HccUrl = a.HccUrl,
                 MerchantReference = a.MerchantReference,
                 ConfirmationUrl = a.ConfirmationUrl,
@@ -322,7 +296,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return dto is null ? null : new TransactionDetailsResponse
             {
                 ResponseCode = dto.ResponseCode == null ? null : (PaymentResponseCode?)dto.ResponseCode.Value,
-                Status = dto.Status
+                Status = (global::GalroNex.Pantheon.Models.Models.Transactions.PaymentTransactionStatus)dto.Status
             };
         }
     }

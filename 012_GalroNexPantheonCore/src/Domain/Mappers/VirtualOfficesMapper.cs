@@ -49,19 +49,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// to the default SaleType instead of throwing.
         /// </summary>
         public static SaleType ToSaleType(this EndSaleType endSale)
-        {
-            return endSale switch
-            {
-                EndSaleType.DalvivanMasterBradBrokerSale => SaleType.DalvivanMasterBradBrokerSale,
-                EndSaleType.DalvivanMasterBrad2GoSale => SaleType.DalvivanMasterBrad2GoSale,
-                EndSaleType.DalvivanMasterBrand2GoWebSale => SaleType.DalvivanMasterBrand2GoWebSale,
-                EndSaleType.DalvivanMasterBradRenewalSale => SaleType.DalvivanMasterBradRenewalSale,
-                EndSaleType.DalvivanMasterBradUpgradeSale => SaleType.DalvivanMasterBradUpgradeSale,
-                EndSaleType.DalvivanMasterBradRenewal3PMSale => SaleType.DalvivanMasterBradRenewal3PMSale,
-                EndSaleType.DalvivanMasterBradRenewalOutOfBox => SaleType.DalvivanMasterBradRenewalOutOfBox,
-                EndSaleType.DalvivanWebsiteBrad2GoSale => SaleType.DalvivanWebsiteBrad2GoSale,
-                _ => default
-            };
-        }
+            => EnumMapper.ByName(endSale, default(SaleType));
     }
 }

@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 DiscountAppliedFrom = dto.DiscountAppliedFrom,
                 DiscountAppliedTo = dto.DiscountAppliedTo,
                 DiscountPercentage = dto.DiscountPercentage,
-                DiscountType = dto.DiscountType
+                DiscountType = (global::GalroNex.Pantheon.Models.Models.Enums.PriceModifierType)dto.DiscountType
             };
         }
 

@@ -7,7 +7,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Constants;
 using GalroNex.Pantheon.Core.Domain.Mappers;
-using GalroNex.Pantheon.Core.Resources;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using System;

@@ -17,7 +17,6 @@ using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Files;
-using GalroNex.Pantheon.Models.Models.Services;
 using Refit;
 
 namespace GalroNex.Pantheon.Core.Domain.RemoteServices

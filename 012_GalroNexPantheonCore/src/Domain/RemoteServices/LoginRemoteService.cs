@@ -9,16 +9,13 @@ using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Managers;
-using GalroNex.Pantheon.Core.Common.Preferences;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Domain.Cache;
-using GalroNex.Pantheon.Core.Domain.MobileCore;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Configuration.Core;
 using System.Threading;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Core.Domain.Constants;
+using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Common;
 

@@ -6,7 +6,6 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
     using Api.PantheonApi.Services;
     using Common.Abstractions;
     using Common.Managers;
-    using Essentials;
     using Mappers;
     using Models.Models.Common;
     using System;

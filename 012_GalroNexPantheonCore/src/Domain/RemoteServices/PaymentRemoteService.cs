@@ -6,7 +6,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Domain.Mappers;
-using GalroNex.Pantheon.Localisation.Keys;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using System.Collections.Generic;
 using System.Threading;

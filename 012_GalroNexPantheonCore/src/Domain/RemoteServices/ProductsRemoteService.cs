@@ -11,7 +11,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Domain.Mappers;
-using GalroNex.Pantheon.Extensions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Policies;
 using GalroNex.Pantheon.Models.Models.Products;

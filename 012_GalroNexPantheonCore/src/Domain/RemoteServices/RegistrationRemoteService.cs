@@ -2,7 +2,6 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Authentication;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Membership;
-using GalroNex.Pantheon.Api.PantheonApi.Dto.Person;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Products;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Security;
 using GalroNex.Pantheon.Api.PantheonApi.Services;

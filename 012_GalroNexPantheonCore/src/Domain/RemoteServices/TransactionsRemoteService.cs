@@ -12,7 +12,7 @@ using GalroNex.Pantheon.Models.Models.Transactions;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using static GalroNex.Pantheon.Core.PantheonResources.Constants.ConfigurationKeys;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
 using IConfiguration = GalroNex.Pantheon.Configuration.Core.IConfiguration;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Invoices;
@@ -70,9 +70,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // them, so they are filled here from configuration before the call.
             requestDto.NotificationUrls = new NotificationUrlsDto()
             {
-                ReturnUrl = configuration.GetString(Navigation.ReturnUrl),
-                ErrorUrl = configuration.GetString(Navigation.ErrorUrl),
-                ExpiryUrl = configuration.GetString(Navigation.ExpiryUrl)
+                ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl),
+                ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl),
+                ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl)
             };
 
             return await ExecuteAsync(() => api.PayInvoices(requestDto),
@@ -101,9 +101,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 NewPaymentCard = new InvoiceCreateCardRequestDto
                 {
                     PaymentProviderType = provider,
-                    ReturnUrl = configuration.GetString(Navigation.ReturnUrl),
-                    ErrorUrl = configuration.GetString(Navigation.ErrorUrl),
-                    ExpiryUrl = configuration.GetString(Navigation.ExpiryUrl),
+                    ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl),
+                    ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl),
+                    ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl),
                     BillingAddressInfo = billingAddress is not null ? new CardBillingAddressInfoDto()
                     {
                         BillingAddress = billingAddress.ToAddressDto(),
@@ -113,9 +113,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 },
                 NotificationUrls = new NotificationUrlsDto()
                 {
-                    ReturnUrl = configuration.GetString(Navigation.ReturnUrl),
-                    ErrorUrl = configuration.GetString(Navigation.ErrorUrl),
-                    ExpiryUrl = configuration.GetString(Navigation.ExpiryUrl)
+                    ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl),
+                    ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl),
+                    ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl)
                 }
             };
 

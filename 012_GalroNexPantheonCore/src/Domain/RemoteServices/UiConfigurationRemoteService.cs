@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Api.Abstractions;
-using GalroNex.Pantheon.Api.Models;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
@@ -15,7 +14,6 @@ using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Models;
 using GalroNex.Pantheon.Models.Models.Profile;
-using GalroNex.Pantheon.Models.Validators;
 using PantheonModels = GalroNex.Pantheon.Models.Models;
 
 namespace GalroNex.Pantheon.Core.Domain.RemoteServices

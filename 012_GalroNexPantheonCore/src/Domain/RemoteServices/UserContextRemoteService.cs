@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Managers;
-using GalroNex.Pantheon.Core.Resources.Localization;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Models;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;

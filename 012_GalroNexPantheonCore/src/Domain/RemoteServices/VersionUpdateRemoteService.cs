@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Api.PantheonApi.Dto.MobileVersioning;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;

@@ -8,7 +8,7 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto.Membership;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.VirtualOffices;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Core.Abstractions.Base;
-using GalroNex.Pantheon.Core.Abstractions.Constants;
+using GalroNex.Pantheon.Core.Constants;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;

@@ -15,8 +15,6 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Navigation;
-using GalroNex.Pantheon.Core.Abstractions.Services;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Navigation;

@@ -11,24 +11,20 @@ using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.ApiCore;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services.Abstractions.Companies;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Models.Validation;
-using GalroNex.Pantheon.Models.Validation.Validators;
 using Xamarin;
 using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts

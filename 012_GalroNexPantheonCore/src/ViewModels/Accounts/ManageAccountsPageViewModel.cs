@@ -8,12 +8,9 @@ using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
-using GalroNex.Pantheon.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Resources.Localization;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Common.Utils.Helpers;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
@@ -27,6 +24,7 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Core.ViewModels.Main;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 {

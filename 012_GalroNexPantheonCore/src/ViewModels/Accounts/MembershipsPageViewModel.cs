@@ -1,13 +1,10 @@
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
-using GalroNex.Pantheon.Core.Abstractions.Contracts.Services;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.Common.ViewModels.Cell;
-using GalroNex.Pantheon.Core.Common.ViewModels.Details;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Filters;

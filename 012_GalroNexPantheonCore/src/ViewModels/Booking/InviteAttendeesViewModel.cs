@@ -25,6 +25,7 @@ using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using static GalroNex.Pantheon.Models.Models.Common.PersonName;
+using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Booking
 {

@@ -16,6 +16,9 @@ using System.Linq;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Keys;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Resources;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Names;
+using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Bookings
 {

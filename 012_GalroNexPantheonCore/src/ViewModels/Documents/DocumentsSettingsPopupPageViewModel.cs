@@ -4,8 +4,6 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
-using GalroNex.Pantheon.Core.Common.ViewModels.Validation;
-using GalroNex.Pantheon.Core.Common.ViewModels.Validation.Rules;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Preferences;

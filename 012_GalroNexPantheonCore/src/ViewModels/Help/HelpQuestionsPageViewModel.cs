@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
             // being reloaded and reset.
             if (navigationParameters.NavigationMode != NavigationMode.Back)
             {
-                ShowLoader(showActivityIndicator: false);
+                ShowLoader();
 
                 await this.PageInformationLoader(cancellationToken);
 
@@ -119,7 +119,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
                         this.Options.RemoveRange(this.Options.Reverse().TakeWhile(a => a != selectedQuestion.Parent));
 
                         // Clear all expanded and selected from nodes that not apply.
-                        selectedQuestion.Parent.UnselectSubQuestions(expandedState: true);
+                        selectedQuestion.Parent.UnselectSubQuestions(isParent: true);
                     }
 
                     // Only the newest level stays expanded; the parent collapses once one of its
@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
             {
                 // The loader covers the template request and the navigation, and is released
                 // whether or not a template comes back.
-                using (var loader = Loading(showLoader: false))
+                using (var loader = Loading())
                 {
                     // Selected second level, don't have more levels. Now, request for more details about the second level node.
                     var responseTemplate = await GetQuestionResponseTemplate(selectedQuestion);

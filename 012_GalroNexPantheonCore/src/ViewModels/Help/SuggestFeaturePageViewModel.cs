@@ -10,6 +10,9 @@ using GalroNex.Pantheon.Core.Domain.Models;
 using GalroNex.Pantheon.Models.Models.Help;
 using GalroNex.Pantheon.Core.Domain.RemoteServices.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Models.Validation;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Help
 {

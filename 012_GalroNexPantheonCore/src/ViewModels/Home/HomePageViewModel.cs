@@ -6,16 +6,13 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Abstractions.Base;
-using GalroNex.Pantheon.Core.Abstractions.Contracts.Data;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.Services;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Bookings;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Services.KeyboardService;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
@@ -28,12 +25,11 @@ using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Home.BusinessSavings;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
-using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Core.ViewModels.Search;
-using GalroNex.Pantheon.Core.Common.Constants.MixPanel;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Models.Models.Benefits;
+using GalroNex.Pantheon.Models.Models.Permissions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {

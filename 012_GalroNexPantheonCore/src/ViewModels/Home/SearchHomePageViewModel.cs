@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Core.Common.Utils;
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
     using Abstractions.Application;
@@ -8,7 +9,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     using Common.Extensions;
     using Common.Utils;
     using Common.ViewModels;
-    using Extensions.AppCenter;
     using Extensions.Extensions;
     using Models.Models.Booking;
     using Models.Models.Centres;

@@ -21,6 +21,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials.Interfaces;
+using GalroNex.Pantheon.Models.Models.Permissions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 {

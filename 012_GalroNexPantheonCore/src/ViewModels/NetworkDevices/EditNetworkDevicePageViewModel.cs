@@ -24,7 +24,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
     using Models.Models.Common.View;
     using Models.Models.Contacts;
     using Models.Models.NetworkDevice;
-    using Models.Models.User;
     using Models.Validation.Abstractions;
     using Xamarin.Forms;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using GalroNex.Pantheon.Common.Constants;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
@@ -30,6 +29,7 @@ using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.NetworkDevice;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 {

@@ -12,7 +12,6 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.OnBoarding.RetailRegistration;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Captcha;
 using GalroNex.Pantheon.Models.Models.Common;

@@ -11,8 +11,6 @@ using GalroNex.Pantheon.Core.Common.Services;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Localization;
-using GalroNex.Pantheon.Core.Models.Constant;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Policies;
 using GalroNex.Pantheon.Models.Constants;
@@ -23,6 +21,7 @@ using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
 using LocalizationResourceManager = GalroNex.Pantheon.Core.Localization.LocalizationResourceManager;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {

@@ -7,12 +7,9 @@ using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
-using GalroNex.Pantheon.Core.Extensions.Configuration;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Managers.Services;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Utils.AzureEndpoints;
 using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Models.Models.Common;
 using Xamarin.CommunityToolkit.ObjectModel;
@@ -258,11 +255,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// <param name="password">Password</param>
         /// <param name="cancellationToken">To cancel task</param>
         /// <returns>Task as async method</returns>
-        async Task LoginAsync(string? userName = default, LoginType loginType = LoginType.Default, string? password = default, CancellationToken cancellationToken = default)
+        async Task LoginAsync(string? userName = default, LoginType loginType = default, string? password = default, CancellationToken cancellationToken = default)
         {
             // The busy scope lasts until the login call completes and is released by the using
             // declaration even if it throws.
-            using var _ = this.Busy();
+            using var busy = this.Busy();
 
             this.ShowLoader();
             // The login result is ignored; any further navigation after success or failure is left
@@ -278,7 +275,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// <returns>Task as async method</returns>
         async Task RegisterWithExternalAsync(INavigationParameters? parameters = default, CancellationToken cancellationToken = default)
         {
-            using var _ = this.Busy();
+            using var busy = this.Busy();
 
             this.ShowLoader();
             // The registration result is ignored in the same way as the login result.

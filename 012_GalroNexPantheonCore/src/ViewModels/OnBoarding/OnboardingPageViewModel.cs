@@ -1,4 +1,3 @@
-using FontAwesome5;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
@@ -8,6 +7,7 @@ using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
+using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
 using System.Collections.Generic;
@@ -225,7 +225,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 ItemsSourceFactory = new(ItemsSourceFactory),
                 TitleSelector = (o) => ((Language)o).DisplayName,
-                SelectedItems = new() { _selectedLanguage },
+                SelectedItems = new List<Language> { _selectedLanguage },
                 CheckIsSelectedFunc = (s) => _selectedLanguage is not null && s is Language language && _selectedLanguage.CultureName == language.CultureName && _selectedLanguage.DisplayName == language.DisplayName,
                 DataSelectionConfirmed = new CustomAsyncCommand<Language>(UpdateSelectedLanguageAsync),
                 ItemSelected = (_, _) => { }
@@ -233,10 +233,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             var parameters = new NavigationParameters
             {
-                { PickerParameters.ViewModelBindingContextKey, pickerParameters },
-                { PickerParameters.ShowConfirmationButtonKey, true },
-                { PickerParameters.ConfirmationButtonTextKey, Translator[TextConstants.CONFIRM] },
-                { PickerParameters.HeaderTextKey, Translator[TextConstants.TITLE_PLEASE_SELECT_LANGUAGE] }
+                { NavigationKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.ButtonText, Translator[TextConstants.CONFIRM] },
+                { NavigationKeys.Title, Translator[TextConstants.TITLE_PLEASE_SELECT_LANGUAGE] }
             };
 
             await NavigationService.NavigateAsync<LanguagePickerViewModel>(parameters);

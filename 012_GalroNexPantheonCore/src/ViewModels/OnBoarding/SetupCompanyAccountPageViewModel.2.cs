@@ -11,6 +11,7 @@ using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Onboarding;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
+using GalroNex.Pantheon.Models.Models.FiscalStatus;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {

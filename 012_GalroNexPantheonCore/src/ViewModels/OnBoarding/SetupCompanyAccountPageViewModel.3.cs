@@ -12,6 +12,7 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Onboarding;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Models.Models.FiscalStatus;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {

@@ -3,18 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Core.Abstractions.Analytics;
-using GalroNex.Pantheon.Core.Abstractions.Manager;
-using GalroNex.Pantheon.Core.Abstractions.Services;
-using GalroNex.Pantheon.Core.Abstractions.Services.FiscalData;
 using GalroNex.Pantheon.Core.Common;
-using GalroNex.Pantheon.Core.Common.Abstractions.ViewModels;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Extensions;
-using GalroNex.Pantheon.Core.Translations;
-using GalroNex.Pantheon.Core.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Search.Membership;
 using GalroNex.Pantheon.Models.Models.Accounts;
@@ -26,9 +19,8 @@ using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
-using Xamarin.CommunityToolkit.Effects;
-using Xamarin.CommunityToolkit.Effects.Focus;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Models.Constants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {

@@ -12,7 +12,6 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Constants;
-using GalroNex.Pantheon.Models.Models.Common.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -495,7 +494,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             // Captured before PasswordlessLogin is reset below, which happens whatever the
             // outcome.
-            LoginSubmitType loginSubmitType = PasswordlessLogin ? LoginSubmitType.PasswordlessLogin : LoginSubmitType.Login;
+            LoginSubmitType loginSubmitType = PasswordlessLogin ? LoginSubmitType.Passwordless : LoginSubmitType.UserNamePassword;
 
             if (isLoginSucceeded)
             {

@@ -5,7 +5,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     using Core.Common.Utils;
     using Core.Common.ViewModels;
     using Navigation;
-    using Models.Extensions;
     using Xamarin.CommunityToolkit.ObjectModel;
     using ViewModels;
     using ViewModels.OnBoarding;

@@ -13,17 +13,13 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
-using GalroNex.Pantheon.Core.ViewModels.Common;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment;
 using GalroNex.Pantheon.Core.ViewModels.Policies;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
-using GalroNex.Pantheon.Models.Models.Base;
 using Xamarin.Forms;
 
-using GalroNex.Pantheon.Core.CultureInfos;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
@@ -37,6 +33,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 {

@@ -16,7 +16,6 @@ using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Profile;
-using GalroNex.Pantheon.Models.Utils;
 using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Newtonsoft.Json;

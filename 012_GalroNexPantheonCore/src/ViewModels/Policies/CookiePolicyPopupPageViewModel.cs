@@ -73,7 +73,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Policies
             INavigationParameters navigationParameters,
             CancellationToken cancellationToken)
         {
-            using (BusyLoading())
+            using (BusyLoading(true))
             {
                 // Loading runs inside the busy scope so the indicator clears even when the request
                 // throws or is cancelled.

@@ -79,7 +79,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Policies
             // above.
             navigationParameters.TryGetValue(NavigationConstants.Policy.ShowCloseButton, out this.showCloseButton);
 
-            using (BusyLoading())
+            using (BusyLoading(true))
             {
                 ResponseData<PolicyPageContent> policiesResponse = await policyRemoteService.GetPrivacyPolicy(cancellationToken);
 

@@ -3,12 +3,10 @@
     using System.Threading.Tasks;
     using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
     using GalroNex.Pantheon.Core.Abstractions.Data;
-    using GalroNex.Pantheon.Core.Abstractions.Extensions;
     using GalroNex.Pantheon.Core.Common.Abstractions;
     using GalroNex.Pantheon.Core.Common.Utils;
     using GalroNex.Pantheon.Core.Common.ViewModels;
     using GalroNex.Pantheon.Core.Navigation;
-    using GalroNex.Pantheon.Core.Views.Policies;
     using GalroNex.Pantheon.Models.Models.Common;
     using GalroNex.Pantheon.Models.Models.Policies;
     using Xamarin.CommunityToolkit.ObjectModel;

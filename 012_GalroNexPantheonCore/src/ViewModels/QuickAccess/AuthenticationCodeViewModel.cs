@@ -2,16 +2,11 @@ using DryIoc;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.Services.Analytics;
-using GalroNex.Pantheon.Core.Abstractions.Services.Toast;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Settings;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Extensions.Services.Feedback;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Translation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Benefits;
@@ -25,6 +20,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {

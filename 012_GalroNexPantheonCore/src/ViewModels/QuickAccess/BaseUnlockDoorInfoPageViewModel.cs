@@ -8,19 +8,14 @@ using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.QuickAccess;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Abstractions.Application;
-using GalroNex.Pantheon.Core.Common.Ato386.Constants;
-using GalroNex.Pantheon.Core.Common.Ato386.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Search.Models;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
-using GalroNex.Pantheon.Core.Common.Abstractions.Logger.Service;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
-using GalroNex.Pantheon.Models.BaseModels;
+using GalroNex.Pantheon.Models.Constants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {

@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Extensions;
-using GalroNex.Pantheon.Core.Localization;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;

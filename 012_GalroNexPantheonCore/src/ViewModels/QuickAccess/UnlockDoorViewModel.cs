@@ -12,6 +12,9 @@ using GalroNex.Pantheon.Core.Search.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.QuickAccess;
+using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.ViewModels.Search.Services;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.Navigation;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Exceptions;
 using GalroNex.Pantheon.Core.Common.Extensions;

@@ -11,7 +11,6 @@ using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Search.Helpers;
-using GalroNex.Pantheon.Core.ViewModels.Search.Models;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Models.Models.Centres;

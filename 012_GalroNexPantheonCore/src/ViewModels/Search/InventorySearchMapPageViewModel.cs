@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Factories;
-using GalroNex.Pantheon.Core.Abstractions.StateMachine;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers;
@@ -12,13 +10,8 @@ using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
-using GalroNex.Pantheon.Models.Enums.Centres;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Home;
-using GalroNex.Pantheon.Models.Models.MapPage;
-using GalroNex.Pantheon.Models.Models.Search.Centres;
-using GalroNex.Pantheon.Models.Models.Search.Routes;
-using GalroNex.Pantheon.Models.Models.Search.Stations;
 using Xamarin.Essentials.Interfaces;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search

@@ -1,4 +1,3 @@
-using DryIoc.ImTools;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;

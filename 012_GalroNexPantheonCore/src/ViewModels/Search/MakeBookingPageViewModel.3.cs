@@ -11,21 +11,17 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Managers.ProductCatalog;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Enums;
-using GalroNex.Pantheon.Models.Models.FreeVisits;
 using GalroNex.Pantheon.Models.Models.Home;
-using GalroNex.Pantheon.Models.Models.Offices;
-using GalroNex.Pantheon.Models.Models.ProductCatalog;
 using GalroNex.Pantheon.Models.Models.Search;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

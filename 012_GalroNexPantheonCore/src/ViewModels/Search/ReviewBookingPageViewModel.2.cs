@@ -2,36 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using GalroNex.Pantheon.Core.Abstractions.Extensions;
-using GalroNex.Pantheon.Core.Booking.Helpers;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions;
-using GalroNex.Pantheon.Core.Models;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
-using GalroNex.Pantheon.Core.ViewModels.Search.Bookings;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
-using GalroNex.Pantheon.Models.Enums;
-using GalroNex.Pantheon.Models.Extensions;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Models.Models.Contracts;
 using GalroNex.Pantheon.Models.Models.Home;
-using GalroNex.Pantheon.Models.Models.Newbook;
-using GalroNex.Pantheon.Models.Models.Payment;
-using GalroNex.Pantheon.Models.Models.PaymentMethods.v2;
-using GalroNex.Pantheon.Models.Models.Products.v2;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Shapes;
 using IStorageManager = GalroNex.Pantheon.Core.Managers.Abstractions.IStorageManager;
+using GalroNex.Pantheon.Core.Common.Utils;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

@@ -3,15 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Core.Abstractions.Network;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Abstractions.DataStructures;
-using GalroNex.Pantheon.Core.Abstractions.Events;
-using GalroNex.Pantheon.Core.Abstractions.Managers;
-using GalroNex.Pantheon.Core.Base.Callers.Interfaces;
-using GalroNex.Pantheon.Core.Base.Formatters.Interfaces;
-using GalroNex.Pantheon.Core.Base.Messenger;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Models;
 using GalroNex.Pantheon.Core.Common.ViewModels;
@@ -25,10 +18,8 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Home;
-using GalroNex.Pantheon.Models.Models.Invoicing;
 using GalroNex.Pantheon.Models.Models.Policies;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
-using GalroNex.Pantheon.Models.Models.Users;
 using GalroNex.Pantheon.Models.Models.Workspace;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search

@@ -6,11 +6,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.ViewModels.Accounts.AddEditAccount;
-using GalroNex.Pantheon.Core.ViewModels.Accounts.AddEditAccount.Components;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
-using GalroNex.Pantheon.Core.ViewModels.Search.Components;
-using GalroNex.Pantheon.Core.ViewModels.Search.Components.ReviewReservation;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
@@ -28,20 +24,13 @@ using System.Collections.ObjectModel;
 using System.Windows.Input;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Managers;
-using GalroNex.Pantheon.Core.Models.Booking;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Search.Components.Booking;
-using GalroNex.Pantheon.Core.Views.Search;
-using GalroNex.Pantheon.Core.Views.Search.Components;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Benefits;
-using GalroNex.Pantheon.Models.Models.Payment;
-using GalroNex.Pantheon.Models.Models.TemporaryReservation.StartTime;
 using GalroNex.Pantheon.Core.Common.Utils;
 
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Core.ViewModels.Search.Components.Booking.DateTimePicker;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

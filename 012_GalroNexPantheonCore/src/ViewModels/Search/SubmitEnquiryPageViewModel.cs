@@ -24,6 +24,7 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using GalroNex.Pantheon.Models.Validation;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Services;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.Extensions.UI;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models;
 using Xamarin.CommunityToolkit.ObjectModel;

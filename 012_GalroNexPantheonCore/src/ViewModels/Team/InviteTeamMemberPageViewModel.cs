@@ -15,7 +15,6 @@ using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Enums;
-using GalroNex.Pantheon.Models.Extensions;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;

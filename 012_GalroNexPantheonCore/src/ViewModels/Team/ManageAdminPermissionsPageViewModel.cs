@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Types;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -18,7 +17,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.Common.Resources;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms.Internals;
 

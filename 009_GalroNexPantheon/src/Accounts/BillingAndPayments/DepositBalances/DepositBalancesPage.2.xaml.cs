@@ -59,8 +59,6 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 			footer.SetValue(HorizontalSeparatorFilled.IsLowerBorderVisibleProperty, false);
 			footer.SetValue(HorizontalSeparatorFilled.IsUpperBorderVisibleProperty, false);
 
-			var itemTemplate = new DataTemplate();
-			var itemTemplateLoader = new ItemTemplateLoader();
 			CollectionView = new CustomCollectionView
 			{
 				StyleId = "CollectionView",
@@ -78,10 +76,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 			};
 			CollectionView.SetBinding(VisualElement.IsVisibleProperty, "AccountHasDepositBalances");
 			CollectionView.SetBinding(ItemsView.ItemsSourceProperty, "DepositBalanceCountries");
-			itemTemplateLoader.parentValues = new object[] { itemTemplate, CollectionView, rootGrid, this };
-			itemTemplateLoader.root = this;
-			((Xamarin.Forms.Internals.IDataTemplate)itemTemplate).LoadTemplate = itemTemplateLoader.LoadDataTemplate;
-			CollectionView.ItemTemplate = itemTemplate;
+			CollectionView.ItemTemplate = CreateDepositBalanceCountryTemplate();
 			rootGrid.Children.Add(CollectionView);
 
 			infoContainer = new Grid

@@ -11,7 +11,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 {
-    [XamlFilePath("Accounts\\BillingAndPayments\\DepositBalances\\DepositBalancesPage.xaml")]
     public sealed partial class DepositBalancesPage : BaseContentPage<DepositBalancesPageViewModel>
     {
         private DataTemplate CreateDepositBalanceCountryTemplate()
@@ -51,7 +50,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
                 locationsLayout.Spacing = 0d;
                 // This runs inside the factory, so every country grid builds its own location
                 // template.
-                BindableLayout.SetItemTemplate(locationsLayout, CreateDepositBalanceLocationTemplate());
+                BindableLayout.SetItemTemplate(locationsLayout, DepositBalanceLocationTemplate);
                 grid.Children.Add(locationsLayout);
 
                 var filledSeparator = new HorizontalSeparatorFilled();

@@ -9,14 +9,8 @@ using GalroNex.Pantheon.Models.Models.Modals;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class DirectDebitPage : BaseContentPage<DirectDebitPageViewModel>
     {
-        public DirectDebitPage() : base(new DirectDebitPageViewModel())
-        {
-            BuildLayout();
-        }
-
         private void BuildLayout()
         {
             var titleLabel = new Label();

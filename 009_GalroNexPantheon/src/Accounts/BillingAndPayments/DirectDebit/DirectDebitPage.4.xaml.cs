@@ -15,18 +15,9 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
     /// Page used to capture a customers direct debit mandate.
     /// </summary>
     /// <seealso cref="BaseContentPage" />
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class DirectDebitPage : BaseContentPage<DirectDebitPageViewModel>
     {
         private CancellationTokenSource _cancelToken = null;
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="DirectDebitPage"/> class.
-        /// </summary>
-        public DirectDebitPage()
-        {
-            InitializeComponent();
-        }
 
         /// <summary>
         /// Called when appearing.

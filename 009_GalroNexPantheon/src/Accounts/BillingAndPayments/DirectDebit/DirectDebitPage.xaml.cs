@@ -7,7 +7,7 @@ public sealed partial class DirectDebitPage : BaseContentPage<DirectDebitPageVie
 {
     public DirectDebitPage()
     {
-        // InitializeComponent must run first so the XAML-defined elements exist before use.
-        InitializeComponent();
+        // The page has no XAML; BuildLayout builds it in code.
+        BuildLayout();
     }
 }

@@ -12,6 +12,8 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
     public sealed partial class DirectDebitSuccessfulPopup : BaseFullPagePopupPage, IPopupView<DirectDebitSuccessfulPopupViewModel>
     {
+        private DirectDebitSuccessfulPopup root;
+
         /// <summary>
         /// Builds the popup in code. The view model binds as HasAdditionalCentres, so every
         /// site-selection element hides together when there are no other sites.
@@ -175,11 +177,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
             centresLayout.SetBinding(IsVisibleProperty, nameof(DirectDebitSuccessfulPopupViewModel.HasAdditionalCentres));
             centresLayout.Spacing = 0.0;
             var centreTemplate = new DataTemplate();
-            var centreTemplateLoader = new pp
-            {
-                parentValues = new object[] { centreTemplate, centresLayout, contentLayout, scrollView, this },
-                root = this
-            };
+            var centreTemplateLoader = new CentreItemTemplate();
             ((IDataTemplate)centreTemplate).LoadTemplate = centreTemplateLoader.LoadDataTemplate;
             centresLayout.SetValue(BindableLayout.ItemTemplateProperty, centreTemplate);
             contentLayout.Children.Add(centresLayout);

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
-    [XamlFilePath("Accounts\\BillingAndPayments\\DirectDebit\\DirectDebitSuccessfulPopup.xaml")]
     public sealed partial class DirectDebitSuccessfulPopup : BaseFullPagePopupPage, IPopupView<DirectDebitSuccessfulPopupViewModel>
     {
         private sealed partial class CentreItemTemplate

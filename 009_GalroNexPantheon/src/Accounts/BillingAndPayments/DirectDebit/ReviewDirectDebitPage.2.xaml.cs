@@ -25,6 +25,8 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
 	public sealed partial class ReviewDirectDebitPage : BaseContentPage<ReviewDirectDebitPageViewModel>
 	{
+		private BaseContentPage<ReviewDirectDebitPageViewModel> root;
+
 		/// <summary>
 		/// Bound relative to the page's BindingContext; DataTriggers compare the bound value with
 		/// the type names "SEPA", "DirectDebit" and "ACH".

@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 using ResourceLoader = Xamarin.Forms.Internals.ResourceLoader;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit {
-    [XamlFilePath("Accounts\\BillingAndPayments\\DirectDebit\\SepaReviewDetailView.xaml")]
     public sealed partial class SepaReviewDetailView : global::Xamarin.Forms.StackLayout {
         /// <summary>
         /// The XAML feeds CreditorName, by this exact name, into the second paragraph's

@@ -4,7 +4,6 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
-    [XamlFilePath("Accounts\\BillingAndPayments\\DirectDebit\\SimpleDirectDebitPage.xaml")]
     public sealed partial class SimpleDirectDebitPage
     {
         public SimpleDirectDebitPage()

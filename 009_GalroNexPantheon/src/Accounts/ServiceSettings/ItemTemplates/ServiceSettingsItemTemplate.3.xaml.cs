@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates {
-    [XamlFilePath("Accounts\\ServiceSettings\\ItemTemplates\\ServiceSettingsItemTemplate.xaml")]
     public sealed partial class ServiceSettingsItemTemplate : Grid {
         private sealed partial class CentreTemplate {
             /// <summary>

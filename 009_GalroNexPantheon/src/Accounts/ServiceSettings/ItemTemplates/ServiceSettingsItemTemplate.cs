@@ -8,6 +8,9 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 {
 	public sealed partial class ServiceSettingsItemTemplate : Grid
 	{
+		private ServiceSettingsItemTemplate itemRoot;
+		private ExpandableLayout countryLayout;
+
 		/// <summary>
 		/// Builds the country row: header grid expands to its centres list, separator in second
 		/// row.
@@ -42,17 +45,9 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 			countryLayout = expandableLayout;
 
 			Resources = resources;
-			((IDataTemplate)centreItemTemplate).LoadTemplate = new nd
-			{
-				parentValues = new object[] { centreItemTemplate, resources, this },
-				root = this
-			}.LoadDataTemplate;
+			((IDataTemplate)centreItemTemplate).LoadTemplate = new CentreTemplate().LoadDataTemplate;
 			resources.Add("CentreItemTemplate", centreItemTemplate);
-			((IDataTemplate)serviceItemTemplate).LoadTemplate = new ne
-			{
-				parentValues = new object[] { serviceItemTemplate, resources, this },
-				root = this
-			}.LoadDataTemplate;
+			((IDataTemplate)serviceItemTemplate).LoadTemplate = LoadDataTemplate;
 			resources.Add("ServiceItemTemplate", serviceItemTemplate);
 
 			Padding = new Thickness(0, 0, 0, 1);

@@ -139,12 +139,12 @@ namespace GalroNex.Pantheon.Common.Components.ItemTemplates
             BindableProperty.Create("Title", typeof(string), typeof(BaseBookingItemTemplate), default(string), BindingMode.OneWay);
 
         /// <summary>
-        /// The default is SaleStatus.None rather than the enum's zero value, so an unbound row
-        /// reports None. The getter casts straight back to SaleStatus, so the stored value must be
+        /// The default is SaleStatus.Undefined rather than the enum's zero value, so an unbound row
+        /// reports Undefined. The getter casts straight back to SaleStatus, so the stored value must be
         /// of that type.
         /// </summary>
         public static readonly BindableProperty BookingSaleStatusProperty =
-            BindableProperty.Create("BookingSaleStatus", typeof(SaleStatus), typeof(BaseBookingItemTemplate), SaleStatus.None, BindingMode.OneWay);
+            BindableProperty.Create("BookingSaleStatus", typeof(SaleStatus), typeof(BaseBookingItemTemplate), SaleStatus.Undefined, BindingMode.OneWay);
 
         public static readonly BindableProperty RefNumberProperty =
             BindableProperty.Create("RefNumber", typeof(string), typeof(BaseBookingItemTemplate), default(string), BindingMode.OneWay);

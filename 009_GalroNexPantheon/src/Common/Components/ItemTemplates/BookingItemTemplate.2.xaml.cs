@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 [assembly:XamlCompilation(XamlCompilationOptions.Compile)]
 namespace GalroNex.Pantheon.Common.Components.ItemTemplates
 {
-	[XamlFilePath("Common\\Components\\ItemTemplates\\BookingItemTemplate.xaml")]
 	public sealed partial class BookingItemTemplate : BaseBookingItemTemplate
 	{
 		/// <summary>

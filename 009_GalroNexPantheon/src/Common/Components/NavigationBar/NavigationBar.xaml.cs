@@ -1,5 +1,8 @@
+using System.Collections.ObjectModel;
+using System.Windows.Input;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
@@ -12,6 +15,90 @@ namespace GalroNex.Pantheon.Common.Components.NavigationBar
     {
         private NavigationBar navigationBar;
         private StackLayout toolbar;
+
+        public static readonly BindableProperty TitleProperty =
+            BindableProperty.Create(nameof(Title), typeof(string), typeof(NavigationBar));
+
+        public static readonly BindableProperty IsTitleVisibleProperty =
+            BindableProperty.Create(nameof(IsTitleVisible), typeof(bool), typeof(NavigationBar), true);
+
+        public static readonly BindableProperty IsBackButtonVisibleProperty =
+            BindableProperty.Create(nameof(IsBackButtonVisible), typeof(bool), typeof(NavigationBar), true);
+
+        public static readonly BindableProperty BackButtonStyleProperty =
+            BindableProperty.Create(nameof(BackButtonStyle), typeof(BackButtonStyle), typeof(NavigationBar), BackButtonStyle.Arrow);
+
+        public static readonly BindableProperty BackButtonCommandProperty =
+            BindableProperty.Create(nameof(BackButtonCommand), typeof(ICommand), typeof(NavigationBar));
+
+        public static readonly BindableProperty OverlayProperty =
+            BindableProperty.Create(nameof(Overlay), typeof(View), typeof(NavigationBar));
+
+        public static readonly BindableProperty OverlayHorizontalOptionsProperty =
+            BindableProperty.Create(nameof(OverlayHorizontalOptions), typeof(LayoutOptions), typeof(NavigationBar), LayoutOptions.Start);
+
+        public static readonly BindableProperty IsOverlayVisibleProperty =
+            BindableProperty.Create(nameof(IsOverlayVisible), typeof(bool), typeof(NavigationBar), false);
+
+        public NavigationBar()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lock held while the toolbar items are replaced.
+        /// </summary>
+        public object Sync { get; } = new object();
+
+        public ObservableCollection<ToolbarItem> ToolbarItems { get; } = new ObservableCollection<ToolbarItem>();
+
+        public string Title
+        {
+            get => (string)GetValue(TitleProperty);
+            set => SetValue(TitleProperty, value);
+        }
+
+        public bool IsTitleVisible
+        {
+            get => (bool)GetValue(IsTitleVisibleProperty);
+            set => SetValue(IsTitleVisibleProperty, value);
+        }
+
+        public bool IsBackButtonVisible
+        {
+            get => (bool)GetValue(IsBackButtonVisibleProperty);
+            set => SetValue(IsBackButtonVisibleProperty, value);
+        }
+
+        public BackButtonStyle BackButtonStyle
+        {
+            get => (BackButtonStyle)GetValue(BackButtonStyleProperty);
+            set => SetValue(BackButtonStyleProperty, value);
+        }
+
+        public ICommand BackButtonCommand
+        {
+            get => (ICommand)GetValue(BackButtonCommandProperty);
+            set => SetValue(BackButtonCommandProperty, value);
+        }
+
+        public View Overlay
+        {
+            get => (View)GetValue(OverlayProperty);
+            set => SetValue(OverlayProperty, value);
+        }
+
+        public LayoutOptions OverlayHorizontalOptions
+        {
+            get => (LayoutOptions)GetValue(OverlayHorizontalOptionsProperty);
+            set => SetValue(OverlayHorizontalOptionsProperty, value);
+        }
+
+        public bool IsOverlayVisible
+        {
+            get => (bool)GetValue(IsOverlayVisibleProperty);
+            set => SetValue(IsOverlayVisibleProperty, value);
+        }
 
         private void InitializeComponent()
         {

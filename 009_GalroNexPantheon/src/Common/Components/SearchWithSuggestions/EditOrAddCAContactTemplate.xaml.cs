@@ -1,7 +1,7 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using IAsyncCommand = GalroNex.Pantheon.Core.Common.Abstractions.IAsyncCommand<object>;
+using IAsyncCommand = Xamarin.CommunityToolkit.ObjectModel.IAsyncCommand<object>;
 
 namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
 {

@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 

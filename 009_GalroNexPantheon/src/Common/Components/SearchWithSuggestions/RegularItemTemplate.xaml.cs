@@ -1,6 +1,7 @@
 using Xamarin.Forms.Xaml;
 
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 using Xamarin.Forms;
 

@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Domain.Models.Contacts;
 
 namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions

@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Models.Models.Centres;
 
 namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions

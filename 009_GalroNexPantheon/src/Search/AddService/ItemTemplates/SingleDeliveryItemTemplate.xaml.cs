@@ -2,7 +2,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.AddService.ItemTemplates
 {
-    [XamlFilePath("Search\\AddService\\ItemTemplates\\SingleDeliveryItemTemplate.xaml")]
     public sealed partial class SingleDeliveryItemTemplate : BaseDeliveryItemTemplate
     {
 		public SingleDeliveryItemTemplate()

@@ -6,14 +6,12 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
     using System.Linq;
     using System.Threading.Tasks;
     using Abstractions;
-    using Abstractions.Base;
-    using Abstractions.Common;
-    using Abstractions.Contracts.Managers;
-    using Abstractions.Data;
+    using Core.Abstractions.Base;
+    using Core.Abstractions.Contracts.Managers;
+    using Core.Abstractions.Data;
     using Core.Extensions.Extensions;
-    using Managers.Helpers;
+    using Core.Managers.Helpers;
     using Models.Models.Common;
-    using Models.Models.Context;
     using Models.Models.FiscalStatus;
     using Models.Validation;
     using Navigation;

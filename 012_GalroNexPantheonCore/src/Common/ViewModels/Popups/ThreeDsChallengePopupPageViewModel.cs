@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 

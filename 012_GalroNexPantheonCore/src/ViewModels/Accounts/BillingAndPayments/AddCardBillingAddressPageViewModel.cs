@@ -30,6 +30,7 @@ using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using DomainModelsPaymentMethodsEnum = GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.PaymentProviderType;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 {

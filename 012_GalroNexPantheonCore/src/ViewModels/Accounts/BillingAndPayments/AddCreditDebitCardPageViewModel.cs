@@ -3,15 +3,12 @@ using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Products;
 using GalroNex.Pantheon.Models.Models.Transactions;
-using GalroNex.Pantheon.Api.Core.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Configuration.Core;
-using GalroNex.Pantheon.Configuration.Core.Enums;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
@@ -32,8 +29,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.Constants;
-using GalroNex.Pantheon.Core.Common.Enums.Accounts;
 using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 {

@@ -24,6 +24,7 @@ using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Core.Common.Abstractions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 

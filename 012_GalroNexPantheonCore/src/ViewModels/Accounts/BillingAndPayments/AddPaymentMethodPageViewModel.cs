@@ -6,7 +6,6 @@ using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Configurations;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;

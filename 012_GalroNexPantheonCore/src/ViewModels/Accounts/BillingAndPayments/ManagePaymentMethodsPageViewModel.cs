@@ -9,7 +9,6 @@ using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
-using GalroNex.Pantheon.Core.ViewModels.Filters.Filter;
 using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
@@ -20,7 +19,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms.Internals;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments

@@ -26,6 +26,11 @@ using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
+using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 {

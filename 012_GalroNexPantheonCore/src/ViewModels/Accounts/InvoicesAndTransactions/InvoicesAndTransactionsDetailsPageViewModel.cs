@@ -19,7 +19,6 @@ using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
-using GalroNex.Pantheon.Core.ViewModels.Common;
 using GalroNex.Pantheon.Core.ViewModels.Filters;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Centres;

@@ -1,24 +1,18 @@
-using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayment;
-using GalroNex.Pantheon.Core.ViewModels.Shared.Currency;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using System;
 using GalroNex.Pantheon.Core.Navigation;
 using System.Runtime.CompilerServices;
-using GalroNex.Pantheon.Core.Annotations;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Views.Placeholders;
 using System.Linq;
 using Xamarin.Essentials;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Models.Apis.CentreWebApi.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
-using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Transactions;
-using GalroNex.Pantheon.Models.Apis.CentreService.Exceptions;
+using Microsoft.AppCenter.Analytics;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Core.Abstractions.Controller;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Enums;
@@ -12,10 +11,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services.Abstractions.Accounts.InvoicesAndTransactions;
-using GalroNex.Pantheon.Core.Services.Abstractions.Common;
-using GalroNex.Pantheon.Core.Services.Abstractions.PaymentMethods;
-using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Transactions;
 

@@ -11,7 +11,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Localization;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;

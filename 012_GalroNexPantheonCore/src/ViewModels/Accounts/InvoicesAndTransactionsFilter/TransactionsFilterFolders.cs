@@ -8,6 +8,9 @@ using GalroNex.Pantheon.Models.Models.Transactions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
+using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
+using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilter
 {

@@ -5,6 +5,10 @@ using GalroNex.Pantheon.Core.Common.Filters;
 using GalroNex.Pantheon.Core.Common.Filters.DateRange;
 using GalroNex.Pantheon.Core.Common.Filters.MultiSelect;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
+using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
+using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Models.Invoices;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilter
 {

@@ -20,7 +20,6 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
-using GalroNex.Pantheon.Resources.Translation;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices

@@ -1,3 +1,19 @@
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Helpers;
+using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
+using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings;
+using GalroNex.Pantheon.Core.ViewModels.Documents;
+using GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre;
+using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
+using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Documents;
+using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.ServiceSettings;
+using Xamarin.CommunityToolkit.ObjectModel;
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 
 public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Product>, IDeepLinkAware

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Utils.Constants;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices

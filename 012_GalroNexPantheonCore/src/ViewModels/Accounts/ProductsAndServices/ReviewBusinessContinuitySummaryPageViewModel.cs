@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Common.Utils.Constants;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;

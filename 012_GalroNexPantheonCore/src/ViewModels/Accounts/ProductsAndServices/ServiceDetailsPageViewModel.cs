@@ -9,17 +9,13 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
-using GalroNex.Pantheon.Core.Extensions.Common;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Interfaces;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre;
-using GalroNex.Pantheon.Models.Models.Accounts.Dtos;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.View;
-using GalroNex.Pantheon.Models.Models.ThirdParty.Exchange;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.CommunityToolkit.ObjectModel;
 

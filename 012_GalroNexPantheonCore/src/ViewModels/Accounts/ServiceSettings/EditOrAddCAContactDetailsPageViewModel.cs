@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Data;
-using GalroNex.Pantheon.Core.Common.Data.Models.Phone;
 using GalroNex.Pantheon.Core.Common.Data.Validation;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -20,6 +19,9 @@ using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.Forms;
 using NavigationParameters = GalroNex.Pantheon.Core.Navigation.NavigationParameters;
+using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Abstractions.Data;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {

@@ -5,19 +5,15 @@ using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.Enums;
-using GalroNex.Pantheon.Models.Models.Pipeline;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Enums;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Contracts.ViewModels.Mvvm;
-using GalroNex.Pantheon.Core.ViewModels.ServiceSettings;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings

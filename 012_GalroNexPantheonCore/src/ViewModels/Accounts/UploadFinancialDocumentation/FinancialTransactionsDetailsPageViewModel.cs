@@ -1,5 +1,4 @@
 using GalroNex.Pantheon.Core.Abstractions.Application;
-using GalroNex.Pantheon.Core.Abstractions.Common;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;

@@ -11,6 +11,10 @@ using GalroNex.Pantheon.Core.Domain.Models.Accounts;
 using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using ExtendedDataField = GalroNex.Pantheon.Core.Domain.Models.Common.ExtendedData;
+using GalroNex.Pantheon.Core.Managers.Helpers;
+using GalroNex.Pantheon.Models.Models.Accounts;
+using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Validation;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 {

@@ -11,6 +11,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
 {
@@ -31,7 +32,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
         {
             _debounceDispatcher = debounceDispatcher;
             LoadMoreCommand = new CustomAsyncCommand(ExecuteLoadMoreCommand);
-            SearchCommand = new CustomAsyncCommand<string>(ExecuteSearchCommand, isSingleCommand: true);
+            SearchCommand = new CustomAsyncCommand<string>(ExecuteSearchCommand);
         }
 
         public CustomAsyncCommand LoadMoreCommand { get; }
@@ -94,7 +95,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
 
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
-            if (navigationParameters.TryGetValue(NavigationKeys.FolderItemData, out _folder) &&
+            if (navigationParameters.TryGetValue(NavigationKeys.FilterFolder, out _folder) &&
                 navigationParameters.TryGetValue(NavigationKeys.FilterState, out _filterState))
             {
                 // The read-only check is optional; without one the popup is editable.

@@ -8,6 +8,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Validation;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Filters.SearchMacAddress
 {

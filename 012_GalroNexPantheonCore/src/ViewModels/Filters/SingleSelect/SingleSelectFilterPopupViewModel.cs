@@ -5,6 +5,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Filters;
 using System.Linq;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Filters.SingleSelect
 {

@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.ViewModels
         {
             _filterCommand = new Command(FilterCommandHandler);
             _clearFiltersCommand = new Command(ClearFiltersCommandHandler);
-            _selectItemCommand = new CustomAsyncCommand<FilterFolder>(SelectItemCommandHandlerAsync, null, null, false, false);
+            _selectItemCommand = new CustomAsyncCommand<FilterFolder>(SelectItemCommandHandlerAsync);
         }
 
         public List<FilterFolder> FilterFolders

@@ -9,6 +9,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Filters.ViewModels
 {
@@ -63,13 +64,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.ViewModels
         /// </summary>
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
-            if (navigationParameters.TryGetValue(NavigationKeys.SortModelCriterias,
+            if (navigationParameters.TryGetValue(NavigationKeys.SortCriterias,
                     out List<SortModel> sortCriterias))
             {
                 SortCriterias = sortCriterias;
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeys.SelectedSortModel,
+            if (navigationParameters.TryGetValue(NavigationKeys.SelectedSort,
                     out SortModel selectedSortModel))
             {
                 // Compares by reference, so the selected model must be one of the instances in the

@@ -8,7 +8,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 	using System.Threading.Tasks;
 	using Common;
 	using Common.Abstractions;
-	using Common.Interfaces;
 	using Common.Utils;
 	using Core.Abstractions.Application;
 	using Core.Abstractions.Contracts.RemoteServices;

@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using GalroNex.Pantheon.Models.Validation;
-using GalroNex.Pantheon.Models.Validation.Validation;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,7 +18,6 @@ using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
-using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment.CallManagementResources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 {

@@ -4,7 +4,6 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment.CallManagementResources;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Models;
 using GalroNex.Pantheon.Models.Models.CallDivert;
-using GalroNex.Pantheon.Core.Common.Defines.UiConfigurationConstants.CallDivert;
 using GalroNex.Pantheon.Core.Managers;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment

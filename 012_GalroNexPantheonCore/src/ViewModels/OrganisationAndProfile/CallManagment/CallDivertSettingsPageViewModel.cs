@@ -12,7 +12,6 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ValidationRules;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;

@@ -17,12 +17,10 @@ using GalroNex.Pantheon.Diagnostics.Monitoring.Models;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Navigation;
 using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.UI.Views.Options;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 

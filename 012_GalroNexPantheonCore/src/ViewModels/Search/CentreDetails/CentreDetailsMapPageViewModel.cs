@@ -16,6 +16,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 {

@@ -4,18 +4,15 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.CommonI18n.Translation;
 using GalroNex.Pantheon.Core.Constants;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Bookings.MakeBooking;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Search;
-using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using Xamarin.CommunityToolkit.ObjectModel;
@@ -25,7 +22,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Core.Navigation.Abstractions;
 using SetupCompanyAccountPageViewModel = GalroNex.Pantheon.Core.ViewModels.OnBoarding.SetupCompanyAccountPageViewModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails

@@ -1,8 +1,6 @@
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Common.Props;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.UI.Templates.BackActionTemplate;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
@@ -13,8 +11,6 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Models.Models.Products;
 using GalroNex.Pantheon.Core.Abstractions.Base;
-using GalroNex.Pantheon.Core.ViewModels.Search.CompanyDetails;
-using GalroNex.Pantheon.Core.Common.Props;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using Refit;

@@ -21,7 +21,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 	using Pantheon.Core.Abstractions;
 	using Pantheon.Core.Abstractions.Contracts.RemoteServices;
 	using Pantheon.Core.Abstractions.Data;
-	using Pantheon.Core.Abstractions.Managers;
 	using Pantheon.Core.Common;
 	using Pantheon.Core.Extensions.Extensions;
 	using Pantheon.Models.Validation.Abstractions;

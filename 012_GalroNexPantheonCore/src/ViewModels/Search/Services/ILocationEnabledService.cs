@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Models.Models.Services;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.Services
 {

@@ -1,9 +1,7 @@
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Enums.Search;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Managers;
-using GalroNex.Pantheon.Core.Common.Models.Search;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
@@ -18,6 +16,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using static GalroNex.Pantheon.Core.Common.Enums.Translations.TranslationKeys;
+using GalroNex.Pantheon.Models.Models.Permissions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 {

@@ -10,6 +10,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Products;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 {

@@ -18,13 +18,13 @@ using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Constants;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Products;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Core.Abstractions.Base;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 {

@@ -6,7 +6,7 @@ using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Team;
-using GalroNex.Pantheon.Resources.Strings;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
 {

@@ -8,11 +8,9 @@ using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
-using GalroNex.Pantheon.Core.Abstractions.Extensions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
-using GalroNex.Pantheon.Models.Models.Common.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components
 {

@@ -12,16 +12,13 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Abstractions.Helpers;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Base;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Infrastructure.Translations;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Payments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
@@ -33,6 +30,7 @@ using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using ICommand = System.Windows.Input.ICommand;
+using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
 

@@ -5,7 +5,6 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 using Xamarin.CommunityToolkit.ObjectModel;
 

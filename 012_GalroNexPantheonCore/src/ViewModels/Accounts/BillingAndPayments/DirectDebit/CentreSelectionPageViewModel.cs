@@ -9,7 +9,6 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.Common.Utils.Collections;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;

@@ -13,11 +13,8 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Extensions.Extensions.AppStrings;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
-using GalroNex.Pantheon.Models.Models.Accounts.CentresSelection;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit
 {

@@ -7,6 +7,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
 {

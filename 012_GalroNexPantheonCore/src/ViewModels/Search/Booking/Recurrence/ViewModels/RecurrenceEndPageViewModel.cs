@@ -3,7 +3,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Resources;
 using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using System;

@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Resources;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;

@@ -9,8 +9,6 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Navigation.Helpers;
-using GalroNex.Pantheon.Core.ViewModels.Forms;
 using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;

@@ -1,0 +1,4 @@
+namespace GalroNex.Pantheon.Common.Effects
+{
+    public delegate void TouchActionEventHandler(object sender, TouchActionEventArgs args);
+}

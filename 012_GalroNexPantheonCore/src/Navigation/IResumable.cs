@@ -1,0 +1,10 @@
+namespace GalroNex.Pantheon.Core.Navigation
+{
+    /// <summary>
+    /// A view model whose page can be saved in a user flow and rebuilt from the segment later.
+    /// </summary>
+    public interface IResumable
+    {
+        NavigationSegment SaveState();
+    }
+}

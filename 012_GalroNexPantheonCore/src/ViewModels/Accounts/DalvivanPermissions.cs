@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts
+{
+    /// <summary>
+    /// Keys used by MembershipsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class DalvivanPermissions
+    {
+        public const string AccessMembershipModule = nameof(AccessMembershipModule);
+    }
+}

@@ -1,0 +1,22 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
+{
+    /// <summary>
+    /// Keys used by UpdateInvoicePreferencesViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationKey
+    {
+        public const string AcceptUIAppearanceKey = nameof(AcceptUIAppearanceKey);
+        public const string AcceptUICommandKey = nameof(AcceptUICommandKey);
+        public const string AvailableLanguagesKey = nameof(AvailableLanguagesKey);
+        public const string CanChangeDeliveryMethodKey = nameof(CanChangeDeliveryMethodKey);
+        public const string CancelUIAppearanceKey = nameof(CancelUIAppearanceKey);
+        public const string CancelUICommandKey = nameof(CancelUICommandKey);
+        public const string CentreIdKey = nameof(CentreIdKey);
+        public const string CentreNameKey = nameof(CentreNameKey);
+        public const string PickerParametersKey = nameof(PickerParametersKey);
+        public const string Title = nameof(Title);
+        public const string TooltipIsVisibleKey = nameof(TooltipIsVisibleKey);
+        public const string UpdatedInvoiceDetailsKey = nameof(UpdatedInvoiceDetailsKey);
+    }
+}

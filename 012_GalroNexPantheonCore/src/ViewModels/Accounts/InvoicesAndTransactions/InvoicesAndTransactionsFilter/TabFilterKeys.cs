@@ -1,0 +1,15 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter
+{
+    /// <summary>
+    /// Keys used by TransactionsFilterFolders: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class TabFilterKeys
+    {
+        public const string ExpiryDateRange = nameof(ExpiryDateRange);
+        public const string Locations = nameof(Locations);
+        public const string Status = nameof(Status);
+        public const string Type = nameof(Type);
+        public const string WrongFilterStateMessage = nameof(WrongFilterStateMessage);
+    }
+}

@@ -1,0 +1,20 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts
+{
+    /// <summary>
+    /// Keys used by EditCASettingsDetailsPageViewModel, FinancialTransactionsPageViewModel and InvoicePreferencesTooltipPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class Keys
+    {
+        public const string CompanyName = nameof(CompanyName);
+        public const string ConciergeConfig = nameof(ConciergeConfig);
+        public const string IsBillingFrequencyVisible = nameof(IsBillingFrequencyVisible);
+        public const string IsDeliveryMethodVisible = nameof(IsDeliveryMethodVisible);
+        public const string QuantityData = nameof(QuantityData);
+        public const string QuestionData = nameof(QuestionData);
+        public const string RefreshParentPage = nameof(RefreshParentPage);
+        public const string RefreshWebSite = nameof(RefreshWebSite);
+        public const string Title = nameof(Title);
+        public const string Transaction = nameof(Transaction);
+    }
+}

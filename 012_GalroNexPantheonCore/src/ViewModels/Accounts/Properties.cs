@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts
+{
+    /// <summary>
+    /// Keys used by MembershipsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class Properties
+    {
+        public const string FilterState = nameof(FilterState);
+        public const string ShowFullScreenProgress = nameof(ShowFullScreenProgress);
+        public const string ShowLoadingIcon = nameof(ShowLoadingIcon);
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
+{
+    /// <summary>
+    /// Keys used by EditMailForwardingAddressDetailsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class PopupNavigationParameters
+    {
+        public const string PopupTitle = nameof(PopupTitle);
+    }
+}

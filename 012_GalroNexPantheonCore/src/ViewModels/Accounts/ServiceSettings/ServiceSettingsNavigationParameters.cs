@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
+{
+    /// <summary>
+    /// Keys used by EditMailForwardingAddressDetailsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class ServiceSettingsNavigationParameters
+    {
+        public const string EditAction = nameof(EditAction);
+        public const string EditedMailForwardingConfiguration = nameof(EditedMailForwardingConfiguration);
+        public const string SelectedContact = nameof(SelectedContact);
+    }
+}

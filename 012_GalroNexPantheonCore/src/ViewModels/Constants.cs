@@ -1,0 +1,204 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 29 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class Constants
+    {
+        public const string AdditionalCostDecidesTextFormat = nameof(AdditionalCostDecidesTextFormat);
+        public const string AvailablePaymentMethodsParameter = nameof(AvailablePaymentMethodsParameter);
+        public const string BOOKING_ID_KEY = nameof(BOOKING_ID_KEY);
+        public const string BookingDateLabel = nameof(BookingDateLabel);
+        public const string CAPACITY = nameof(CAPACITY);
+        public const string COOKIE_POLICY_TITLE = nameof(COOKIE_POLICY_TITLE);
+        public const string ChangeBookingPaymentParameter = nameof(ChangeBookingPaymentParameter);
+        public const string DefaultPaymentMethodBaseItemParameter = nameof(DefaultPaymentMethodBaseItemParameter);
+        public const string DefaultPaymentMethodParameter = nameof(DefaultPaymentMethodParameter);
+        public const string IncludePersonalPaymentConfirmation = nameof(IncludePersonalPaymentConfirmation);
+        public const string IsClweInvoice = nameof(IsClweInvoice);
+        public const string IsReplaceOnBoarding = nameof(IsReplaceOnBoarding);
+        public const string LeaveConfirmationMessage = nameof(LeaveConfirmationMessage);
+        public const string LongDateFormat = nameof(LongDateFormat);
+        public const string MailForwardingConfigurationNavParam = nameof(MailForwardingConfigurationNavParam);
+        public const string NamedArg1 = nameof(NamedArg1);
+        public const string PDF_FILE = nameof(PDF_FILE);
+        public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
+        public const string PRODUCT_TYPE_KEY = nameof(PRODUCT_TYPE_KEY);
+        public const string PageHeader = nameof(PageHeader);
+        public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
+        public const string Plus = nameof(Plus);
+        public const string PolicyFile = nameof(PolicyFile);
+        public const string PriceModifierKey = nameof(PriceModifierKey);
+        public const string PriceModifierTranslationKey = nameof(PriceModifierTranslationKey);
+        public const string PromptSelectBookingDate = nameof(PromptSelectBookingDate);
+        public const string RefreshDataOnNavigation = nameof(RefreshDataOnNavigation);
+        public const string ReplacePaymentMethodsListTypeParameter = nameof(ReplacePaymentMethodsListTypeParameter);
+        public const string ShowChosenMethodLabel = nameof(ShowChosenMethodLabel);
+        public const string ShowPopupNavigationParameterKey = nameof(ShowPopupNavigationParameterKey);
+        public const string SubLocationNumberParameter = nameof(SubLocationNumberParameter);
+        public const string TotalTranslationKey = nameof(TotalTranslationKey);
+        internal static class AnalyticsCategories
+        {
+            internal static class Help
+            {
+                public const string helpCentrenContactUs = nameof(helpCentrenContactUs);
+            }
+        }
+        internal static class CalenderViewModelTranslations
+        {
+            public const string WeekDayExtended = nameof(WeekDayExtended);
+        }
+        internal static class ColorCodes
+        {
+            public const string ToastSuccessBackground = nameof(ToastSuccessBackground);
+        }
+        internal static class Common
+        {
+            public const string DataContext = nameof(DataContext);
+            public const string MessageContent = nameof(MessageContent);
+            public const string Price = nameof(Price);
+        }
+        internal static class DialogParameters
+        {
+            public const string Message = nameof(Message);
+            public const string Title = nameof(Title);
+        }
+        internal static class ExceptionMessages
+        {
+            public const string IncompatableStateWithFilterError = nameof(IncompatableStateWithFilterError);
+        }
+        internal static class FilterKeys
+        {
+            public const string Statuses = nameof(Statuses);
+            public const string Types = nameof(Types);
+        }
+        internal static class I18NStrings
+        {
+            public const string SelectedCentre = nameof(SelectedCentre);
+        }
+        internal static class IconCodes
+        {
+            public const string CheckCircle = nameof(CheckCircle);
+        }
+        internal static class Localization
+        {
+            internal static class ApplicationLabels
+            {
+                public const string helpCentreTitle = nameof(helpCentreTitle);
+            }
+        }
+        internal static class NavKeys
+        {
+            public const string businessDeals = nameof(businessDeals);
+        }
+        internal static class Navigation
+        {
+            internal static class Keys
+            {
+                public const string AccountKey = nameof(AccountKey);
+                public const string AddCardDefault = nameof(AddCardDefault);
+                public const string AddressKey = nameof(AddressKey);
+                public const string CentreNumber = nameof(CentreNumber);
+                public const string CompanyHasCreditNodeKey = nameof(CompanyHasCreditNodeKey);
+                public const string CountriesKey = nameof(CountriesKey);
+                public const string FromCreateAccountAddressFlow = nameof(FromCreateAccountAddressFlow);
+                public const string IsFirstCompanyPaymentWithExistingAccountKey = nameof(IsFirstCompanyPaymentWithExistingAccountKey);
+                public const string IsFirstPersonalPaymentMethodKey = nameof(IsFirstPersonalPaymentMethodKey);
+                public const string IsPersonalPaymentMethodKey = nameof(IsPersonalPaymentMethodKey);
+                public const string IsRegistrationJourneyKey = nameof(IsRegistrationJourneyKey);
+                public const string IsShowAdditionalAgreementsKey = nameof(IsShowAdditionalAgreementsKey);
+                public const string IsShowFAQKey = nameof(IsShowFAQKey);
+                public const string LeaveConfirmationTitleKey = nameof(LeaveConfirmationTitleKey);
+                public const string MembershipWithPriceKey = nameof(MembershipWithPriceKey);
+                public const string MigrationToken = nameof(MigrationToken);
+                public const string MultiplePaymentCardsRedirecting = nameof(MultiplePaymentCardsRedirecting);
+                public const string OnlyKeepWithFeatureToggle = nameof(OnlyKeepWithFeatureToggle);
+                public const string RegistrationStatus = nameof(RegistrationStatus);
+                public const string RegistrationToken = nameof(RegistrationToken);
+                public const string ScheduledTransactionsSpecificToCentreCredit = nameof(ScheduledTransactionsSpecificToCentreCredit);
+                public const string SelectedCountryKey = nameof(SelectedCountryKey);
+                public const string ShowAdditionalAgreementsKey = nameof(ShowAdditionalAgreementsKey);
+                public const string TypeOfProduct = nameof(TypeOfProduct);
+            }
+        }
+        internal static class NavigationParameterKeys
+        {
+            public const string Centre = nameof(Centre);
+            public const string CentreNumber = nameof(CentreNumber);
+            public const string PopupPrivacyPolicyDisplayCheckbox = nameof(PopupPrivacyPolicyDisplayCheckbox);
+            public const string ProductType = nameof(ProductType);
+        }
+        internal static class NavigationParameters
+        {
+            public const string AllowMultiSelection = nameof(AllowMultiSelection);
+            public const string CenterCollection = nameof(CenterCollection);
+            public const string Centre = nameof(Centre);
+            public const string CentreNumber = nameof(CentreNumber);
+            public const string ChangeFavoriteStatusCommand = nameof(ChangeFavoriteStatusCommand);
+            public const string ExternalUrl = nameof(ExternalUrl);
+            public const string GetStartingPointFunc = nameof(GetStartingPointFunc);
+            public const string IntentSearchText = nameof(IntentSearchText);
+            public const string Message = nameof(Message);
+            public const string MessageTextResourceKey = nameof(MessageTextResourceKey);
+            public const string NavigateCommand = nameof(NavigateCommand);
+            public const string OpenHomeScreen = nameof(OpenHomeScreen);
+            public const string PickerData = nameof(PickerData);
+            public const string PickerParameter = nameof(PickerParameter);
+            public const string PositiveButtonTextResourceKey = nameof(PositiveButtonTextResourceKey);
+            public const string Question = nameof(Question);
+            public const string SavedCentres = nameof(SavedCentres);
+            public const string SearchForCentreFilterOptions = nameof(SearchForCentreFilterOptions);
+            public const string SearchLoader = nameof(SearchLoader);
+            public const string SearchLocationRequest = nameof(SearchLocationRequest);
+            public const string SecurityPreferences = nameof(SecurityPreferences);
+            public const string SelectedLocation = nameof(SelectedLocation);
+            public const string SortModel = nameof(SortModel);
+            public const string StartingPointDetails = nameof(StartingPointDetails);
+            public const string Title = nameof(Title);
+            public const string TitleTextResourceKey = nameof(TitleTextResourceKey);
+            public const string UpdateSearchResultsPageDataFunc = nameof(UpdateSearchResultsPageDataFunc);
+            public const string VerificationMethodUpdateSuccessful = nameof(VerificationMethodUpdateSuccessful);
+            public const string WeekDays = nameof(WeekDays);
+            internal static class AvailableTimesParameters
+            {
+                public const string BookingTimeRangeRequest = nameof(BookingTimeRangeRequest);
+                public const string StartAndEndDateTimePickerParameters = nameof(StartAndEndDateTimePickerParameters);
+            }
+            internal static class BookingItemParameters
+            {
+                public const string BookingItem = nameof(BookingItem);
+                public const string CanManageTimeOnServicedOffice = nameof(CanManageTimeOnServicedOffice);
+            }
+            internal static class StartAndEndTimePickerParameters
+            {
+                public const string StartAndEndTimePickerParameters = nameof(StartAndEndTimePickerParameters);
+            }
+        }
+        internal static class PageNavigationKeyConstants
+        {
+            public const string AllDueTotalTransactions = nameof(AllDueTotalTransactions);
+            public const string CentreId = nameof(CentreId);
+        }
+        internal static class PageResourceKeys
+        {
+            internal static class Contact
+            {
+                public const string EmailAddress = nameof(EmailAddress);
+            }
+            internal static class Shared
+            {
+                public const string Amount = nameof(Amount);
+            }
+        }
+        internal static class Permissions
+        {
+            public const string IsEmployee = nameof(IsEmployee);
+        }
+        internal static class StyleResourceKeys
+        {
+            public const string ToastSuccessBackgroundColor = nameof(ToastSuccessBackgroundColor);
+            public const string ToastSuccessContentColor = nameof(ToastSuccessContentColor);
+        }
+    }
+}

@@ -1,0 +1,100 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 14 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParameter
+    {
+        public const string AcceptButtonText = nameof(AcceptButtonText);
+        public const string Account = nameof(Account);
+        public const string AccountKeyContacts = nameof(AccountKeyContacts);
+        public const string AgreementsAndMemberships = nameof(AgreementsAndMemberships);
+        public const string Attendees = nameof(Attendees);
+        public const string BillableProductVariantTypeIds = nameof(BillableProductVariantTypeIds);
+        public const string BookingId = nameof(BookingId);
+        public const string BookingItem = nameof(BookingItem);
+        public const string BookingModel = nameof(BookingModel);
+        public const string ButtonRequired = nameof(ButtonRequired);
+        public const string Buttons = nameof(Buttons);
+        public const string CENTRE_NUMBER = nameof(CENTRE_NUMBER);
+        public const string COUNTRY = nameof(COUNTRY);
+        public const string CallLog = nameof(CallLog);
+        public const string CancelButtonText = nameof(CancelButtonText);
+        public const string Centre = nameof(Centre);
+        public const string CentreDetails = nameof(CentreDetails);
+        public const string CentreInfo = nameof(CentreInfo);
+        public const string CentreKeyContacts = nameof(CentreKeyContacts);
+        public const string CentreListingResult = nameof(CentreListingResult);
+        public const string CentreName = nameof(CentreName);
+        public const string CentreNumber = nameof(CentreNumber);
+        public const string ClientNotes = nameof(ClientNotes);
+        public const string CompanyId = nameof(CompanyId);
+        public const string ContactId = nameof(ContactId);
+        public const string ContactWorkspaceType = nameof(ContactWorkspaceType);
+        public const string Contacts = nameof(Contacts);
+        public const string ConversationId = nameof(ConversationId);
+        public const string Countries = nameof(Countries);
+        public const string CountryIsoCodeThreeLetter = nameof(CountryIsoCodeThreeLetter);
+        public const string DataTitle = nameof(DataTitle);
+        public const string DateTimeLatestEndDate = nameof(DateTimeLatestEndDate);
+        public const string Description = nameof(Description);
+        public const string Explanations = nameof(Explanations);
+        public const string ExplanationsFooter = nameof(ExplanationsFooter);
+        public const string FinancialAccountId = nameof(FinancialAccountId);
+        public const string FiscalStatus = nameof(FiscalStatus);
+        public const string FiscalStatusType = nameof(FiscalStatusType);
+        public const string HideCancelButton = nameof(HideCancelButton);
+        public const string Host = nameof(Host);
+        public const string IS_NEW_MEMBERSHIP = nameof(IS_NEW_MEMBERSHIP);
+        public const string Id = nameof(Id);
+        public const string IsCompanyUpdated = nameof(IsCompanyUpdated);
+        public const string IsMandatory = nameof(IsMandatory);
+        public const string IsPremium = nameof(IsPremium);
+        public const string IsRebook = nameof(IsRebook);
+        public const string IsUpdateConflict = nameof(IsUpdateConflict);
+        public const string LoggedIn = nameof(LoggedIn);
+        public const string MEMBERSHIP_PURCHASE_TYPE = nameof(MEMBERSHIP_PURCHASE_TYPE);
+        public const string ManageBookingType = nameof(ManageBookingType);
+        public const string Memberships = nameof(Memberships);
+        public const string Message = nameof(Message);
+        public const string NEW_MEMBERSHIP_TYPE_DEAL_CODE = nameof(NEW_MEMBERSHIP_TYPE_DEAL_CODE);
+        public const string NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME = nameof(NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME);
+        public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = nameof(NEW_MEMBERSHIP_TYPE_MEMBER_ID);
+        public const string PRODUCT_DETAILS_ITEMS = nameof(PRODUCT_DETAILS_ITEMS);
+        public const string PRODUCT_NAME = nameof(PRODUCT_NAME);
+        public const string PRODUCT_PRICE_LINE_ITEMS = nameof(PRODUCT_PRICE_LINE_ITEMS);
+        public const string PRODUCT_PRICE_RATES = nameof(PRODUCT_PRICE_RATES);
+        public const string PRODUCT_TYPE = nameof(PRODUCT_TYPE);
+        public const string PageName = nameof(PageName);
+        public const string PopupDescription = nameof(PopupDescription);
+        public const string PopupMessage = nameof(PopupMessage);
+        public const string PopupTitle = nameof(PopupTitle);
+        public const string Price = nameof(Price);
+        public const string ProductPlan = nameof(ProductPlan);
+        public const string ProductType = nameof(ProductType);
+        public const string ProductTypeID = nameof(ProductTypeID);
+        public const string RaiseQuestionAboutTabIndex = nameof(RaiseQuestionAboutTabIndex);
+        public const string RaiseQuestionFrom = nameof(RaiseQuestionFrom);
+        public const string Rebooking = nameof(Rebooking);
+        public const string RestoreNetworkErrorPopup = nameof(RestoreNetworkErrorPopup);
+        public const string ReturnKey = nameof(ReturnKey);
+        public const string RoomType = nameof(RoomType);
+        public const string SaleStatus = nameof(SaleStatus);
+        public const string SelectedCentre = nameof(SelectedCentre);
+        public const string SelectedExtendedDataFieldOption = nameof(SelectedExtendedDataFieldOption);
+        public const string SelectedExtendedSuggestOption = nameof(SelectedExtendedSuggestOption);
+        public const string SelectedQuickAccessPage = nameof(SelectedQuickAccessPage);
+        public const string Services = nameof(Services);
+        public const string StartDate = nameof(StartDate);
+        public const string StatusCode = nameof(StatusCode);
+        public const string Subtitle = nameof(Subtitle);
+        public const string TENANT_ISO_CODE = nameof(TENANT_ISO_CODE);
+        public const string TaxNumberSetting = nameof(TaxNumberSetting);
+        public const string TerminationEnquiryResponse = nameof(TerminationEnquiryResponse);
+        public const string Title = nameof(Title);
+        public const string VIRTUAL_OFFICE_AGREEMENT_INFO = nameof(VIRTUAL_OFFICE_AGREEMENT_INFO);
+        public const string VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE = nameof(VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE);
+        public const string VIRTUAL_OFFICE_DATE = nameof(VIRTUAL_OFFICE_DATE);
+    }
+}

@@ -1,0 +1,67 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 9 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParameterConstants
+    {
+        public const string ACCOUNT_CENTRE = nameof(ACCOUNT_CENTRE);
+        public const string ACCOUNT_CENTRE_TYPE = nameof(ACCOUNT_CENTRE_TYPE);
+        public const string ActionPopupButtons = nameof(ActionPopupButtons);
+        public const string AdditionalDataKey = nameof(AdditionalDataKey);
+        public const string AdditionalPrices = nameof(AdditionalPrices);
+        public const string AlreadySelectedContacts = nameof(AlreadySelectedContacts);
+        public const string BillingHost = nameof(BillingHost);
+        public const string Booking = nameof(Booking);
+        public const string BookingId = nameof(BookingId);
+        public const string BookingPrice = nameof(BookingPrice);
+        public const string ButtonAcceptText = nameof(ButtonAcceptText);
+        public const string ButtonCancelText = nameof(ButtonCancelText);
+        public const string Centre = nameof(Centre);
+        public const string CentreLanguageList = nameof(CentreLanguageList);
+        public const string CentreName = nameof(CentreName);
+        public const string CentreNumber = nameof(CentreNumber);
+        public const string ConfirmationDescription = nameof(ConfirmationDescription);
+        public const string ConfirmationTitle = nameof(ConfirmationTitle);
+        public const string Contact = nameof(Contact);
+        public const string CountryIsoCode = nameof(CountryIsoCode);
+        public const string Data = nameof(Data);
+        public const string DirectDebitAccountType = nameof(DirectDebitAccountType);
+        public const string DirectDebitCentre = nameof(DirectDebitCentre);
+        public const string DirectDebitFields = nameof(DirectDebitFields);
+        public const string DirectDebitMandateRequest = nameof(DirectDebitMandateRequest);
+        public const string DrawerItemCentreId = nameof(DrawerItemCentreId);
+        public const string FilterFolderKey = nameof(FilterFolderKey);
+        public const string FilterReducerKey = nameof(FilterReducerKey);
+        public const string ForceReloadData = nameof(ForceReloadData);
+        public const string HideBackButton = nameof(HideBackButton);
+        public const string InformationPopupMessageLabel = nameof(InformationPopupMessageLabel);
+        public const string InformationPopupTitleLabel = nameof(InformationPopupTitleLabel);
+        public const string InstructionsPdfFileData = nameof(InstructionsPdfFileData);
+        public const string InvoiceOrCreditTransactionDetails = nameof(InvoiceOrCreditTransactionDetails);
+        public const string IsBottomBarNavigation = nameof(IsBottomBarNavigation);
+        public const string IsContactIdKey = nameof(IsContactIdKey);
+        public const string IsReplaceNavigationRequired = nameof(IsReplaceNavigationRequired);
+        public const string LoginType = nameof(LoginType);
+        public const string MacAddressKey = nameof(MacAddressKey);
+        public const string Message = nameof(Message);
+        public const string OvernightCheckout = nameof(OvernightCheckout);
+        public const string PAYMENT_PAGE_TYPE = nameof(PAYMENT_PAGE_TYPE);
+        public const string PaymentItemViewModel = nameof(PaymentItemViewModel);
+        public const string PaymentResponse = nameof(PaymentResponse);
+        public const string PreferenceSelected = nameof(PreferenceSelected);
+        public const string PurchaseOrderReference = nameof(PurchaseOrderReference);
+        public const string PushPage = nameof(PushPage);
+        public const string Recurrence = nameof(Recurrence);
+        public const string RelationshipMemberIdKey = nameof(RelationshipMemberIdKey);
+        public const string ReopenPopup = nameof(ReopenPopup);
+        public const string Reservation = nameof(Reservation);
+        public const string SelectedHost = nameof(SelectedHost);
+        public const string SelectedStartTime = nameof(SelectedStartTime);
+        public const string Services = nameof(Services);
+        public const string ShouldClearHistory = nameof(ShouldClearHistory);
+        public const string TemporaryReservation = nameof(TemporaryReservation);
+        public const string TransactionSummaryItems = nameof(TransactionSummaryItems);
+    }
+}

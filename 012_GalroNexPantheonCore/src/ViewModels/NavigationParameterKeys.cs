@@ -1,0 +1,69 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 11 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParameterKeys
+    {
+        public const string BusinessSavings = nameof(BusinessSavings);
+        public const string Centre = nameof(Centre);
+        public const string CentreNumber = nameof(CentreNumber);
+        public const string IsOpsCentre = nameof(IsOpsCentre);
+        public const string LoginType = nameof(LoginType);
+        public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
+        public const string MembershipSelectedStartDate = nameof(MembershipSelectedStartDate);
+        public const string Message = nameof(Message);
+        public const string NavigationSource = nameof(NavigationSource);
+        public const string OnboardingPageCurrentPosition = nameof(OnboardingPageCurrentPosition);
+        public const string OrderId = nameof(OrderId);
+        public const string PaginatedRequestKey = nameof(PaginatedRequestKey);
+        public const string ParameterKeyBacsPaymentItemViewModel = nameof(ParameterKeyBacsPaymentItemViewModel);
+        public const string ParameterKeyCardPaymentItemViewModel = nameof(ParameterKeyCardPaymentItemViewModel);
+        public const string ParameterMakeDefaultNavigation = nameof(ParameterMakeDefaultNavigation);
+        public const string Picker = nameof(Picker);
+        public const string PickerParameters = nameof(PickerParameters);
+        public const string PlaceholderText = nameof(PlaceholderText);
+        public const string PlanPrice = nameof(PlanPrice);
+        public const string ProductType = nameof(ProductType);
+        public const string ReloadCentre = nameof(ReloadCentre);
+        public const string RestoreState = nameof(RestoreState);
+        public const string SelectedContact = nameof(SelectedContact);
+        public const string SelectedMembershipPlan = nameof(SelectedMembershipPlan);
+        public const string SelectedProduct = nameof(SelectedProduct);
+        public const string VirtualOfficeBenefits = nameof(VirtualOfficeBenefits);
+        internal static class Assistant
+        {
+            public const string IAmAssistantNeeded = nameof(IAmAssistantNeeded);
+        }
+        internal static class Confirmation
+        {
+            public const string CancelButtonText = nameof(CancelButtonText);
+            public const string ConfirmButtonText = nameof(ConfirmButtonText);
+            public const string HeaderText = nameof(HeaderText);
+            public const string MessageText = nameof(MessageText);
+        }
+        internal static class DepositBalances
+        {
+            public const string Location = nameof(Location);
+        }
+        internal static class EndAgreementConfirmation
+        {
+            public const string BusinessCentreActive = nameof(BusinessCentreActive);
+            public const string CentreInfo = nameof(CentreInfo);
+            public const string IsAgreementEnded = nameof(IsAgreementEnded);
+            public const string Location = nameof(Location);
+            public const string RetainerProducts = nameof(RetainerProducts);
+            public const string TerminationEnquiryResponse = nameof(TerminationEnquiryResponse);
+            public const string WorkspaceProducts = nameof(WorkspaceProducts);
+        }
+        internal static class Header
+        {
+            public const string Title = nameof(Title);
+        }
+        internal static class SelectionPickerPage
+        {
+            public const string SelectionPickerParametersKeys = nameof(SelectionPickerParametersKeys);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 4 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParametersKeys
+    {
+        public const string BankCardOperationType = nameof(BankCardOperationType);
+        public const string ButtonText = nameof(ButtonText);
+        public const string CanChangeCountry = nameof(CanChangeCountry);
+        public const string CanRequestNewPin = nameof(CanRequestNewPin);
+        public const string CardAddressIsUpdated = nameof(CardAddressIsUpdated);
+        public const string ContentTitleKey = nameof(ContentTitleKey);
+        public const string DeeplinkPath = nameof(DeeplinkPath);
+        public const string FirstNavigationKey = nameof(FirstNavigationKey);
+        public const string IsDeeplinkKey = nameof(IsDeeplinkKey);
+        public const string IsFromPopup = nameof(IsFromPopup);
+        public const string LoginTypeKey = nameof(LoginTypeKey);
+        public const string Message = nameof(Message);
+        public const string ObjectInstanceKey = nameof(ObjectInstanceKey);
+        public const string PageIsForSelectionKey = nameof(PageIsForSelectionKey);
+        public const string PickerParametersInstanceKey = nameof(PickerParametersInstanceKey);
+        public const string SearchBarPlaceholder = nameof(SearchBarPlaceholder);
+        public const string TabNavigationKey = nameof(TabNavigationKey);
+        public const string Title = nameof(Title);
+        public const string WorldKeyPin = nameof(WorldKeyPin);
+    }
+}

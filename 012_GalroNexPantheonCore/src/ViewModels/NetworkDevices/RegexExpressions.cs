@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
+{
+    /// <summary>
+    /// Keys used by PriorityInternetPasswordSettingsViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class RegexExpressions
+    {
+        public const string PasswordAcceptContainCapitalLetter = nameof(PasswordAcceptContainCapitalLetter);
+        public const string PasswordAcceptMandatorySmallCharacter = nameof(PasswordAcceptMandatorySmallCharacter);
+        public const string PasswordAllCharacters = nameof(PasswordAllCharacters);
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
+{
+    /// <summary>
+    /// Keys used by AddNetworkDevicePageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class TranslationKeySummary
+    {
+        public const string ContactPickerConfirmSelectionMessage = nameof(ContactPickerConfirmSelectionMessage);
+        public const string SearchContactLabelText = nameof(SearchContactLabelText);
+    }
+}

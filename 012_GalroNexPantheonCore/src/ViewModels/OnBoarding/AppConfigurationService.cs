@@ -1,0 +1,14 @@
+namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
+{
+    /// <summary>
+    /// Keys used by SetupCompanyAccountPageViewModel.4: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class AppConfigurationService
+    {
+        internal static class UiConfiguration
+        {
+            public const string IsPersonalPaymentCardsEnabled = nameof(IsPersonalPaymentCardsEnabled);
+        }
+    }
+}

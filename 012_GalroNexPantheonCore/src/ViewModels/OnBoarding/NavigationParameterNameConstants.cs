@@ -1,0 +1,12 @@
+namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
+{
+    /// <summary>
+    /// Keys used by SetupCompanyAccountPageViewModel.6: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParameterNameConstants
+    {
+        public const string AccountId = nameof(AccountId);
+        public const string MembershipCode = nameof(MembershipCode);
+    }
+}

@@ -1,0 +1,40 @@
+namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
+{
+    /// <summary>
+    /// Keys used by SetupCompanyAccountPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class NavigationParamsConstants
+    {
+        public const string Countries = nameof(Countries);
+        internal static class Centre
+        {
+            public const string CentreNumber = nameof(CentreNumber);
+            public const string FromCentre = nameof(FromCentre);
+        }
+        internal static class Membership
+        {
+            public const string IsMembershipJourney = nameof(IsMembershipJourney);
+        }
+        internal static class PriceModel
+        {
+            public const string PricingModel = nameof(PricingModel);
+        }
+        internal static class SetupCompany
+        {
+            public const string CountrySelected = nameof(CountrySelected);
+        }
+        internal static class VirtualOffice
+        {
+            public const string ActualEnd = nameof(ActualEnd);
+            public const string ActualStart = nameof(ActualStart);
+            public const string Currency = nameof(Currency);
+            public const string CurrentAccount = nameof(CurrentAccount);
+            public const string IsVoJourney = nameof(IsVoJourney);
+            public const string ProductListItems = nameof(ProductListItems);
+            public const string ProductLocationPlan = nameof(ProductLocationPlan);
+            public const string ProductPriceLineItem = nameof(ProductPriceLineItem);
+            public const string SelectedSession = nameof(SelectedSession);
+        }
+    }
+}

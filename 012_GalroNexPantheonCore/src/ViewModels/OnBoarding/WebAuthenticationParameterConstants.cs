@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
+{
+    /// <summary>
+    /// Keys used by WebAuthenticationPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class WebAuthenticationParameterConstants
+    {
+        public const string CallbackUrl = nameof(CallbackUrl);
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
+{
+    /// <summary>
+    /// Keys used by CallDivertEditPhonePageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class PhraseNames
+    {
+        public const string UpdateSuccess = nameof(UpdateSuccess);
+    }
+}

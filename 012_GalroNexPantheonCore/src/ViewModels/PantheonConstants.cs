@@ -1,0 +1,22 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by BusinessContinuityPageViewModel, FavouriteLocationsPageViewModel and ManageAdminPermissionsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class PantheonConstants
+    {
+        public const string AcceptButtonText = nameof(AcceptButtonText);
+        public const string CentreRoles = nameof(CentreRoles);
+        public const string FavouriteLocations = nameof(FavouriteLocations);
+        public const string FreeText = nameof(FreeText);
+        public const string MessageHeading = nameof(MessageHeading);
+        public const string MessageText = nameof(MessageText);
+        public const string PerMonth = nameof(PerMonth);
+        public const string PerMonthPlaceholder = nameof(PerMonthPlaceholder);
+        public const string PricePlaceholder = nameof(PricePlaceholder);
+        public const string RejectButtonText = nameof(RejectButtonText);
+        public const string TeamMemberModel = nameof(TeamMemberModel);
+        public const string Title = nameof(Title);
+    }
+}

@@ -1,0 +1,51 @@
+namespace GalroNex.Pantheon.Core.ViewModels
+{
+    /// <summary>
+    /// Keys used by 9 classes of this namespace: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class ParameterKeys
+    {
+        public const string AccountId = nameof(AccountId);
+        public const string BackNavigationDueNotFoundError = nameof(BackNavigationDueNotFoundError);
+        public const string BookingReference = nameof(BookingReference);
+        public const string CcaConfiguration = nameof(CcaConfiguration);
+        public const string Centre = nameof(Centre);
+        public const string CentreAvailabilityRequest = nameof(CentreAvailabilityRequest);
+        public const string CentreNumber = nameof(CentreNumber);
+        public const string ConfirmationText = nameof(ConfirmationText);
+        public const string ContactId = nameof(ContactId);
+        public const string ForceLogin = nameof(ForceLogin);
+        public const string FromPage = nameof(FromPage);
+        public const string IsChangeAccount = nameof(IsChangeAccount);
+        public const string IsFavourite = nameof(IsFavourite);
+        public const string IsPickingMode = nameof(IsPickingMode);
+        public const string IsPromotionWithPaymentCardsJourney = nameof(IsPromotionWithPaymentCardsJourney);
+        public const string IsRebook = nameof(IsRebook);
+        public const string IsSingleSignUpForm = nameof(IsSingleSignUpForm);
+        public const string ItemsPickerKey = nameof(ItemsPickerKey);
+        public const string ListOfCentres = nameof(ListOfCentres);
+        public const string LoginType = nameof(LoginType);
+        public const string MultiSelect = nameof(MultiSelect);
+        public const string NavigateAfterRegistration = nameof(NavigateAfterRegistration);
+        public const string NeedHelpReasonHashId = nameof(NeedHelpReasonHashId);
+        public const string NetworkDeviceAdded = nameof(NetworkDeviceAdded);
+        public const string NumberOfAttendees = nameof(NumberOfAttendees);
+        public const string OnNavigatedBackWithSavedSettings = nameof(OnNavigatedBackWithSavedSettings);
+        public const string Pass = nameof(Pass);
+        public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
+        public const string PickerParameters = nameof(PickerParameters);
+        public const string PlaceholderSearchBarText = nameof(PlaceholderSearchBarText);
+        public const string PopUpMessage = nameof(PopUpMessage);
+        public const string SearchText = nameof(SearchText);
+        public const string SecurityPreferences = nameof(SecurityPreferences);
+        public const string SelectedRoom = nameof(SelectedRoom);
+        public const string SelectedWorkspaceType = nameof(SelectedWorkspaceType);
+        public const string TeamMember = nameof(TeamMember);
+        public const string TimeSlotDiscount = nameof(TimeSlotDiscount);
+        public const string TypeOfRoom = nameof(TypeOfRoom);
+        public const string UserName = nameof(UserName);
+        public const string ViewTitle = nameof(ViewTitle);
+        public const string selectedLocationType = nameof(selectedLocationType);
+    }
+}

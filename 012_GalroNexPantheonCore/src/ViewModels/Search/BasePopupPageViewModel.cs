@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search
+{
+    /// <summary>
+    /// Keys used by ReviewBookingPageViewModel.5: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class BasePopupPageViewModel
+    {
+        public const string PopupDisplayTitleParameterKey = nameof(PopupDisplayTitleParameterKey);
+    }
+}

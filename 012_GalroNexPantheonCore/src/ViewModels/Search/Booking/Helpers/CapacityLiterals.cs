@@ -1,0 +1,12 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
+{
+    /// <summary>
+    /// Keys used by ReservationPlaceAndTypeHelper: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class CapacityLiterals
+    {
+        public const string CapacityRangePeopleCountTemplateLiteral = nameof(CapacityRangePeopleCountTemplateLiteral);
+        public const string PeopleCount = nameof(PeopleCount);
+    }
+}

@@ -1,0 +1,20 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
+{
+    /// <summary>
+    /// Keys used by CentreDetailsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class Constant
+    {
+        public const string CENTRE = nameof(CENTRE);
+        public const string CENTRE_NUMBER = nameof(CENTRE_NUMBER);
+        public const string IMAGES = nameof(IMAGES);
+        public const string IS_CTA_VISIBLE = nameof(IS_CTA_VISIBLE);
+        public const string IS_FAVOURITE = nameof(IS_FAVOURITE);
+        public const string MESSAGE_PARAMETER = nameof(MESSAGE_PARAMETER);
+        public const string PRIMARY_IMAGE = nameof(PRIMARY_IMAGE);
+        public const string ROOM_TYPE = nameof(ROOM_TYPE);
+        public const string SUB_TITLE_PARAMETER = nameof(SUB_TITLE_PARAMETER);
+        public const string TITLE_PARAMETER = nameof(TITLE_PARAMETER);
+    }
+}

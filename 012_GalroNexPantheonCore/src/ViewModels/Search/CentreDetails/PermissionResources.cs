@@ -1,0 +1,15 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
+{
+    /// <summary>
+    /// Keys used by ManageCentrePageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class PermissionResources
+    {
+        public const string CanAddRemoveFavouriteCentres = nameof(CanAddRemoveFavouriteCentres);
+        public const string CanManageFavouriteCentres = nameof(CanManageFavouriteCentres);
+        public const string CanManageTeamAndKeyContacts = nameof(CanManageTeamAndKeyContacts);
+        public const string CanManageThisCentre = nameof(CanManageThisCentre);
+        public const string CanViewFavouriteCentres = nameof(CanViewFavouriteCentres);
+    }
+}

@@ -1,0 +1,21 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
+{
+    /// <summary>
+    /// Keys used by AddMembershipPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class Parameter
+    {
+        public const string AdditionalMessage = nameof(AdditionalMessage);
+        public const string CancelText = nameof(CancelText);
+        public const string CentreId = nameof(CentreId);
+        public const string ConfirmText = nameof(ConfirmText);
+        public const string IsAssignUserToAccountRelatedDependencies = nameof(IsAssignUserToAccountRelatedDependencies);
+        public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
+        public const string Message = nameof(Message);
+        public const string ProductPlan = nameof(ProductPlan);
+        public const string ProductType = nameof(ProductType);
+        public const string VoCountry = nameof(VoCountry);
+        public const string VoCountryIsoCode = nameof(VoCountryIsoCode);
+    }
+}

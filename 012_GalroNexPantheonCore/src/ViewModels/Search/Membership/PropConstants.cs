@@ -1,0 +1,27 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
+{
+    /// <summary>
+    /// Keys used by ReviewCompanyDetailsPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class PropConstants
+    {
+        public const string BackActionNavigationPath = nameof(BackActionNavigationPath);
+        public const string CheckSecondaryPhoneSubscription = nameof(CheckSecondaryPhoneSubscription);
+        public const string FromMembershipTypeSelectionPageToCompanyDetailsPage = nameof(FromMembershipTypeSelectionPageToCompanyDetailsPage);
+        public const string FromReviewScreen = nameof(FromReviewScreen);
+        public const string JustEnteredJourney = nameof(JustEnteredJourney);
+        public const string NewProductAgreementStartDate = nameof(NewProductAgreementStartDate);
+        public const string NewProductAgreementTypeRange = nameof(NewProductAgreementTypeRange);
+        public const string NewProductCountry = nameof(NewProductCountry);
+        public const string NewProductCountryIsoCode = nameof(NewProductCountryIsoCode);
+        public const string NewProductDetailsItems = nameof(NewProductDetailsItems);
+        public const string NewProductDisplayedPrice = nameof(NewProductDisplayedPrice);
+        public const string NewProductId = nameof(NewProductId);
+        public const string NewProductPlan = nameof(NewProductPlan);
+        public const string NewProductPriceLineItems = nameof(NewProductPriceLineItems);
+        public const string OriginalCompanyDetails = nameof(OriginalCompanyDetails);
+        public const string ProductType = nameof(ProductType);
+        public const string UserName = nameof(UserName);
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search
+{
+    /// <summary>
+    /// Keys used by ReviewBookingPageViewModel.9: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class ResourceKeys
+    {
+        public const string Custom = nameof(Custom);
+        public const string EditDuration = nameof(EditDuration);
+    }
+}

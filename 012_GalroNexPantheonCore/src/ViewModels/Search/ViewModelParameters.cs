@@ -1,0 +1,13 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Search
+{
+    /// <summary>
+    /// Keys used by MakeBookingPageViewModel: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class ViewModelParameters
+    {
+        public const string CentreId = nameof(CentreId);
+        public const string RoomType = nameof(RoomType);
+        public const string RoomTypeFeatured = nameof(RoomTypeFeatured);
+    }
+}
