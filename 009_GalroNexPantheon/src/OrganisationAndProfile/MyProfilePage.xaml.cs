@@ -9,7 +9,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OrganisationAndProfile
 {
-    [XamlFilePath("OrganisationAndProfile\\MyProfilePage.xaml")]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class MyProfilePage : BaseContentPage<MyProfilePageViewModel>
     {
         /// <summary>

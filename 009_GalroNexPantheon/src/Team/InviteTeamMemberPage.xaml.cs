@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Common.Pages;
 
 namespace GalroNex.Pantheon.Team
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public sealed partial class InviteTeamMemberPage : BaseContentPage<InviteTeamMemberPageViewModel>
     {
         /// <summary>

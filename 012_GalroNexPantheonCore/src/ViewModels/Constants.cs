@@ -172,7 +172,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
             }
             internal static class StartAndEndTimePickerParameters
             {
-                public const string StartAndEndTimePickerParameters = nameof(StartAndEndTimePickerParameters);
             }
         }
         internal static class PageNavigationKeyConstants

@@ -79,7 +79,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigationParameterRemovedTeamMember = nameof(NavigationParameterRemovedTeamMember);
         public const string NavigationParameterRequestedCountryIsoCode = nameof(NavigationParameterRequestedCountryIsoCode);
         public const string NavigationParameterRoomType = nameof(NavigationParameterRoomType);
-        public const string NavigationParameterTabRoutePrefix = nameof(NavigationParameterTabRoutePrefix);
+        public const string NavigationParameterTabRoutePrefix = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
         public const string NavigationParameterTeamMember = nameof(NavigationParameterTeamMember);
         public const string Ok = nameof(Ok);
         public const string PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate = nameof(PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate);

@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
+using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;

@@ -40,6 +40,11 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
     public static ITranslator Instance { get; set; }
 
     /// <summary>
+    /// Image name of a card type's icon, built from the card type id (e.g. card_type_3).
+    /// </summary>
+    public static string GetPaymentIconByPaymentType(int paymentTypeId) => $"card_type_{paymentTypeId}";
+
+    /// <summary>
     /// Gets or sets the currently selected culture info.
     /// </summary>
     public CultureInfo CurrentCultureInfo

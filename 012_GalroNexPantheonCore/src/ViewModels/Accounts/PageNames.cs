@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     /// </summary>
     internal static class PageNames
     {
-        public const string AccountsMenuTab = nameof(AccountsMenuTab);
+        public const string AccountsMenuTab = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
     }
 }

@@ -19,6 +19,7 @@ using static GalroNex.Pantheon.Core.Constants.StringConstants.Names;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Bookings
 {

@@ -13,6 +13,8 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Diagnostics.Services;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Help
 {

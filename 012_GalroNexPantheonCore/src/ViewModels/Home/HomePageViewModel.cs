@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -119,7 +120,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 Page = 1,
                 PageSize = 4,
-                DateTimeKind = BookingDateTimeKind.UtcDateTime,
+                DateTimeKind = BookingDateTimeKind.Utc,
                 StartDate = skip ? DateTime.UtcNow : null,
                 EndDate = skip ? null : DateTime.UtcNow
             };
@@ -271,7 +272,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             // Lets the booking coordinator drive this page's loader while it works.
             _makeBookingCoordinator.ShowLoader = ShowLoaderAction;
-            OnPropertyChanged(nameof(ProductOffers));
 
             // After a login all four lists are replaced with empty ones so nothing from an earlier
             // session stays on screen before reloading. Otherwise, coming back or being signed out
@@ -304,7 +304,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 }
             }
 
-            OnPropertyChanged(nameof(ProductNames));
             // Hidden before every load. Only a successful RequestBusinessSavings sets it back to
             // true, so a failed or skipped request keeps the banner hidden.
             ShowBusinessSavings = false;
@@ -354,7 +353,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             // Favourite ids and favourite centres are requested only when the user lacks
             // BusinessSavingsBenefitsView. Otherwise _favouriteCentreIds keeps its last value.
-            if (!UserContext.HasPermission(Models.Enums.Permission.BusinessSavingsBenefitsView))
+            if (!UserContext.HasPermission(Permissions.BusinessSavingsBenefitsView))
             {
                 runFirst.Add(() => RequestFavouriteCentreIds(cancellationToken));
                 runSecond.Add(() => RequestFavouriteCentres(cancellationToken));
@@ -412,7 +411,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             if (result.IsSuccessful && result.Data != null)
             {
-                var items = result.Data.ToBookingItemViewModels();
+                var items = HomeMapper.ToBookingItemViewModels(result.Data);
 
                 // Count over 3 is only possible because BookingSearchRequest asks for 4.
                 ShowRecentManage = items.Count() > 3;
@@ -429,7 +428,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             if (result.IsSuccessful && result.Data != null)
             {
-                var items = result.Data.ToBookingItemViewModels();
+                var items = HomeMapper.ToBookingItemViewModels(result.Data);
 
                 // Count over 3 is only possible because BookingSearchRequest asks for 4.
                 ShowUpcomingManage = items.Count() > 3;
@@ -446,8 +445,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 Page = 1,
                 PageSize = 3,
-                SortBy = FavouriteCentreSortByType.DateCreated,
-                SortDirection = Models.Models.Common.SortDirectionType.DESC
+                SortBy = FavouriteCentreSortByType.MostRecent,
+                SortDirection = Models.Models.Common.SortDirectionType.Desc
             }, token);
 
             // A failure or missing results keeps the previous FavouriteCentres and manage flag.
@@ -526,17 +525,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 return;
             }
-            await NavigationService.NavigateOnTabAsync<MakeBookingPageViewModel>(tabIndex: TabIndex.MakeBooking);
+            await NavigationService.NavigateOnTabAsync<MakeBookingPageViewModel>(tabPageId: TabIndex.MakeBooking);
         }
 
         private async Task OnFindAWorkspaceCommandHandler()
         {
-            await NavigationService.SelectTab(null, tabIndex: TabIndex.MakeBooking);
-            AnalyticsService.BookingLocationSearchInitTelemetry(Models.Models.Common.ProductType.ServicedOffice);
+            await NavigationService.SelectTab(null, TabIndex.MakeBooking);
+            AnalyticsService.BookingLocationSearchInitTelemetry(Models.Models.Common.ProductType.Office);
         }
         private async Task OnImageCommandHandler()
         {
-            await NavigationService.SelectTab(null, tabIndex: TabIndex.MyDALVIVAN);
+            await NavigationService.SelectTab(null, TabIndex.MyDALVIVAN);
         }
 
         private async Task OnManageUpcomingBookingCommandHandler()
@@ -545,7 +544,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 [NavigationParameter.ManageBookingType] = ManageBookingsType.Upcoming
             };
-            await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, tabIndex: TabIndex.Accounts);
+            await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }
         
         private async Task OnManageRecentBookingCommandHandler()
@@ -554,7 +553,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 [NavigationParameter.ManageBookingType] = ManageBookingsType.Past
             };
-            await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, tabIndex: TabIndex.Accounts);
+            await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }
         
         private async Task OnManageFavouriteCentresCommandHandlerAsync()
@@ -591,8 +590,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
                 var response = await ProcessRequest(
                     () => _reservationRemoteService.GetCmrEligibility(item.Centre.CentreNumber),
-                    dismissErrorDialog: true,
-                    showOnErrorDialog: false);
+                    showErrorMessage: false);
 
                 var suggestion = response.Data;
                 if (suggestion != null && response.IsSuccessful)
@@ -646,7 +644,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         private async Task OnChangeFavoriteStatusCommandAsync(CentreItemModel centreItemModel)
         {
             // Without the setup permission the tap does nothing: no loader and no message.
-            if (!UserContext.HasPermissions(Permission.FavouriteCentresSetup))
+            if (!UserContext.HasPermissions(Permissions.FavouriteCentresSetup))
             {
                 return;
             }
@@ -664,10 +662,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             var res = await ProcessRequest(() => centreItemModel.IsFavourite
                 ? _favouriteCentresRemoteService.RemoveCentreFromFavourites(centreItemModel.CentreNumber)
                 : _favouriteCentresRemoteService.AddCentreToFavourites(centreItemModel.CentreNumber),
-                errorMessages: !centreItemModel.IsFavourite
+                customMessages: !centreItemModel.IsFavourite
                     ? new Dictionary<ResponseStatus, string>()
                     {
-                        {ResponseStatus.AddFavouriteCentreError, Translator[LocalizationConstants.FavouritesLocationsAddingLimit]}
+                        {ResponseStatus.BadRequest, Translator[LocalizationConstants.FavouritesLocationsAddingLimit]}
                     }
                     : null);
 
@@ -705,7 +703,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
         private async Task OnOpenSearchLocationCommandHandlerAsync()
         {
-            await NavigationService.SelectTab(null, tabIndex: TabIndex.MakeBooking);
+            await NavigationService.SelectTab(null, TabIndex.MakeBooking);
         }
 
         private async Task OnOrderServicesCommandAsync()

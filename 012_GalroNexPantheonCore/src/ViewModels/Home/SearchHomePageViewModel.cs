@@ -72,7 +72,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             CentreDetailsCommand = new CustomAsyncCommand(NavigateCentreDetailPage);
             SearchService.ValueObtainedCommand = new CustomAsyncCommand<object>(ExecuteSearchCommand);
             // The placeholder is set once at construction, from the culture current at that time.
-            SearchService.Placeholder = this.Translator[_.ey];
+            SearchService.Placeholder = this.Translator[SearchHomeKeys.ey];
 
             // Builds the fixed shortcuts up front. The community meeting room item is added later,
             // only after an eligibility check.
@@ -168,7 +168,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // chosen coordinates.
                 var navigationParameters = new NavigationParameters
                 {
-                    [_.centre] = new CentreSearchRequest
+                    [SearchHomeKeys.centre] = new CentreSearchRequest
                     {
                         Page = 1,
                         PageSize = 10,
@@ -188,7 +188,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // centre directly.
                 var navigationParameters = new NavigationParameters
                 {
-                    [__.CentreNumber] = centreSuggestion.CentreNumber
+                    [SearchHomeKeys.CentreNumber] = centreSuggestion.CentreNumber
                 };
 
                 AnalyticsService.BookingSearchClickTelemetry(centreSuggestion.CentreName);
@@ -226,7 +226,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var parameters = new NavigationParameters
             {
-                [_.roomType] = roomType,
+                [SearchHomeKeys.roomType] = roomType,
             };
 
             AnalyticsService.BookingLocationSearchInitTelemetry(roomType.ToProductTypeFromRoomType());
@@ -237,7 +237,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
                     // Virtual offices go through their own coordinator flow, which needs to know
                     // whether company setup is complete.
-                    var isCompanySetupCompleted = UserContext.HasPermission(_.CompletedSetup);
+                    var isCompanySetupCompleted = UserContext.HasPermission(SearchHomeKeys.CompletedSetup);
 
                     using (this.Loading())
                     {
@@ -292,11 +292,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 // Only the first centre is used, so a page size of 2 is enough. When the request
                 // fails, the CTA list is left as it was.
-                var centreListResponse = await this.ProcessRequest(function: () => this.accountRemoteService.GetCentres(pageNumber: 1,
+                var centreListResponse = await this.ProcessRequest(func: () => this.accountRemoteService.GetCentres(pageNumber: 1,
                                                                                                                       pageSize: 2,
                                                                                                                       availableForSearch: true,
-                                                                                                                      cancellationToken: cancellationToken),
-                                                                   isRepeat: true);
+                                                                                                                      cancellationToken: cancellationToken));
 
                 if (centreListResponse.IsSuccessful)
                 {
@@ -306,9 +305,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
                     if (this.selectedCentre is not null)
                     {
-                        var cmrEligibilityResposne = await this.ProcessRequest(function: () => this.reservationRemoteService.GetCmrEligibility(this.selectedCentre.CentreNumber,
-                                                                                                                                               cancellationToken),
-                                                                               isRepeat: true);
+                        var cmrEligibilityResposne = await this.ProcessRequest(func: () => this.reservationRemoteService.GetCmrEligibility(this.selectedCentre.CentreNumber,
+                                                                                                                                               cancellationToken));
 
                         // When the eligibility request fails, the item is neither added nor
                         // removed, so whatever the last successful check decided stays visible.
@@ -369,7 +367,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 // With no eligibility data, both comparisons are false and the banner is hidden.
                 // Only CanUpgrade and CanBuyNew show it.
-                var membershipEligibility = await ProcessRequest(() => GetMembershipEligibility(), isRepeat: true);
+                var membershipEligibility = await ProcessRequest(() => GetMembershipEligibility());
 
                 ShowUpgradeMembership = membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanUpgrade ||
                                         membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanBuyNew;
@@ -437,7 +435,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         private async Task ExecuteCmrCommand()
         {
             this.ShowLoader();
-            var response = await this.ProcessRequest(function: this.GetCmrEligibilityAsync, isRepeat: true);
+            var response = await this.ProcessRequest(func: this.GetCmrEligibilityAsync);
 
             if (response.IsSuccessful)
             {
@@ -458,7 +456,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             // isRepeat is false here, unlike the other requests. With no country result, the tap
             // does nothing.
-            var countryResponse = await this.ProcessRequest(function: this.GetCountryFromIpAsync, isRepeat: false);
+            var countryResponse = await this.ProcessRequest(func: this.GetCountryFromIpAsync);
 
             if (countryResponse.IsSuccessful && countryResponse.Data is not null)
             {

@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     /// </summary>
     internal static class TabIdentifierConstants
     {
-        public const string SearchTab = nameof(SearchTab);
+        public const string SearchTab = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Search;
     }
 }

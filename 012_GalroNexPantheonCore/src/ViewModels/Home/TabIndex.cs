@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     /// </summary>
     internal static class TabIndex
     {
-        public const string Accounts = nameof(Accounts);
-        public const string MakeBooking = nameof(MakeBooking);
-        public const string MyDALVIVAN = nameof(MyDALVIVAN);
+        public const string Accounts = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
+        public const string MakeBooking = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Search;
+        public const string MyDALVIVAN = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Home;
     }
 }

@@ -219,7 +219,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
         }
         else
         {
-            ShowLoader(cancellationTokenSource: null);
+            ShowLoader();
             // The availability rule was added last, so dropping the last rule checks only the
             // local rules; moving it elsewhere in the list would make this skip a different rule.
             var rules = Username.ValidationRules.Take(Username.ValidationRules.Count - 1);
@@ -228,7 +228,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
             var availableRule = rules.Where(rule => !rule.IsRuleValid).IsNullOrEmpty();
             if (availableRule)
             {
-                var responseData = await ProcessRequest(() => _accountNetworkConfigurationRemoteService.GetUsernameAvailability(Username.Value), isLoaderVisible: false);
+                var responseData = await ProcessRequest(() => _accountNetworkConfigurationRemoteService.GetUsernameAvailability(Username.Value));
                 if (responseData.IsSuccessful && responseData.Data is not null)
                 {
                     // This is recorded before the availability result is read, so a name the

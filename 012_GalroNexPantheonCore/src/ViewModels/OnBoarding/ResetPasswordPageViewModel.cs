@@ -123,7 +123,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             // Only the two listed statuses get these specific messages; other failures get what
             // ProcessRequest gives them.
-            var result = await ProcessRequest(() => _loginRemoteService.ResetPassword(this._username, this._token, Password.Value, ConfirmPassword.Value), errorMessages, analyticsRequired: true);
+            var result = await ProcessRequest(() => _loginRemoteService.ResetPassword(this._username, this._token, Password.Value, ConfirmPassword.Value), errorMessages);
 
             if (result.IsSuccessful)
             {

@@ -186,11 +186,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // them checked; every other case uses the plain request.
             if (_isMembershipOnlyJourney && ShouldValidateWorkAgreements())
             {
-                registerResponse = await ProcessRequest(() => CreateJoinRequestWithWorkAgreements(successRequest), alternativeSuccessResponses, shouldToast: true);
+                registerResponse = await ProcessRequest(() => CreateJoinRequestWithWorkAgreements(successRequest), alternativeSuccessResponses, showErrorMessage: true);
             }
             else
             {
-                registerResponse = await ProcessRequest(() => CreateJoinRequestWithoutWorkAgreements(successRequest), alternativeSuccessResponses, shouldToast: true);
+                registerResponse = await ProcessRequest(() => CreateJoinRequestWithoutWorkAgreements(successRequest), alternativeSuccessResponses, showErrorMessage: true);
             }
 
             if (registerResponse.IsSuccessful)

@@ -131,7 +131,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 // The loader appears at once during the initial load; NextStep shows it with a
                 // delay.
-                ShowLoader(toggleLoaderVisibilityWithDelay: false);
+                ShowLoader();
                 await LoadCountries(cancellationToken);
                 HideLoader();
             }
@@ -180,7 +180,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private async Task NextStep()
         {
-            ShowLoader(toggleLoaderVisibilityWithDelay: true);
+            ShowLoader();
 
             // Saving the country to the account must succeed before any navigation; on failure the
             // user stays on this page with the loader hidden.

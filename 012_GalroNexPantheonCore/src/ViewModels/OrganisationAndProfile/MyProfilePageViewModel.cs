@@ -338,11 +338,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                     // The telephony task was started before this point, so it runs alongside the
                     // batch of requests rather than after it. The settings text below is only
                     // built once both have finished.
-                    await Task.WhenAll(telephonyTask, ProcessRequests(requests: requests, saveSuccessState: true));
+                    await Task.WhenAll(telephonyTask, ProcessRequests(sequentialFuncs: requests));
                 }
                 else
                 {
-                    await ProcessRequests(requests: requests, saveSuccessState: true);
+                    await ProcessRequests(sequentialFuncs: requests);
                 }
 
                 // This must run after the batch, because it reads _languages and _settings, which
@@ -541,7 +541,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             // Generic errors are suppressed, so a failed telephony lookup leaves the call divert
             // entries hidden without an error popup.
-            var response = await ProcessRequest(() => _callDivertRemoteService.GetLocationTelephoneSettingsAsync(cancellationToken), showGenericError: false);
+            var response = await ProcessRequest(() => _callDivertRemoteService.GetLocationTelephoneSettingsAsync(cancellationToken), showErrorMessage: false);
 
             if (response.IsSuccessful)
             {

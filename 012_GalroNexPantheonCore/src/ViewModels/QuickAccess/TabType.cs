@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
     /// </summary>
     internal static class TabType
     {
-        public const string Home = nameof(Home);
-        public const string QuickAccess = nameof(QuickAccess);
+        public const string Home = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Home;
+        public const string QuickAccess = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.QuickAccess;
     }
 }

@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Models.Models.QuickAccess;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {

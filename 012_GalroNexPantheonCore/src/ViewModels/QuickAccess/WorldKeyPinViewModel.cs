@@ -237,7 +237,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
             // Call the API and get the new PIN
             var responseDataPin = await ProcessRequest(
-                    () => _worldKeyPinRemoteService.GeneratePrinterPin(), showLoaderOnExecute: true, showLoaderOnCompletion: false);
+                    () => _worldKeyPinRemoteService.GeneratePrinterPin());
 
             // If we got an updated world key access pin
             if (responseDataPin.IsSuccessful && responseDataPin.Data != null)
@@ -250,7 +250,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
                 // Update QR code
                 await ProcessRequest(
-                    () => GetQrCode(true), showLoaderOnExecute: true, showLoaderOnCompletion: false);
+                    () => GetQrCode(true));
             }
 
             HideLoader();

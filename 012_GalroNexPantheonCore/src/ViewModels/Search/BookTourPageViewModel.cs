@@ -526,7 +526,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             ShowLoader();
 
-            var result = await ProcessRequest(SubmitEnquiry, handleErrorResponse: true);
+            var result = await ProcessRequest(SubmitEnquiry, showErrorMessage: true);
 
             // The loader is hidden before navigating, whatever the result was.
             HideLoader(false);

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

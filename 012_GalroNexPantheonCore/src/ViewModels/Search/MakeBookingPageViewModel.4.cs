@@ -141,7 +141,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 // current Centre.
                 centreResponse =
                     await ProcessRequest(() =>
-                        _centresService.GetCentreAsync(CentreId, CancellationToken.None), isSilentRequest: true);
+                        _centresService.GetCentreAsync(CentreId, CancellationToken.None));
             }
 
             foreach (var discount in timeSlotDiscounts)
@@ -181,7 +181,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 ltoRequest.CentreNumber = centreNumber;
 
                 return await _timeSlotDiscountService.GetUserHasLtoAsync(cancellationToken);
-            }, isSilentRequest: true);
+            });
 
             if (ltoResponse.IsSuccessful)
             {

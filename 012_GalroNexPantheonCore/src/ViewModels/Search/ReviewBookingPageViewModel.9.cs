@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             ShowLoader(true, null, false);
             var response = await ProcessRequest(() =>
-                    _reservationService.SaveTempReservationAsync(TemporaryReservation, cancellationToken), isProduceResponse: UserContext.IsCompanySetupCompleted);
+                    _reservationService.SaveTempReservationAsync(TemporaryReservation, cancellationToken));
 
             if (response.IsSuccessful)
             {

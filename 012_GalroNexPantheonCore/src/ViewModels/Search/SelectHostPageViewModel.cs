@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // The loader is shown without blocking input. It is hidden after the first load in
             // OnNavigatedToAsync.
-            ShowLoader(shouldPreventUserInteraction: false);
+            ShowLoader();
             return base.InitializeAwareAsync(navigationParameters);
         }
 
@@ -200,7 +200,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // SelectedHost must be set before this load, because CreateFilterItem marks the
             // matching row as selected by comparing Ids.
             await LoadInitData(cancellationToken);
-            HideLoader(shouldResumeUserInteraction: false);
+            HideLoader();
         }
 
         public override async Task OnNavigatedFromAsync(INavigationParameters navigationParameters)
@@ -375,7 +375,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private async Task LoadDataCommandAction(CancellationToken cancellationToken = default)
         {
-            ShowLoader(shouldPreventUserInteraction: false);
+            ShowLoader();
 
             try
             {
@@ -384,7 +384,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             finally
             {
                 // The loader is hidden even if loading fails.
-                HideLoader(shouldResumeUserInteraction: false);
+                HideLoader();
             }
         }
 

@@ -2,6 +2,7 @@ using System.Windows.Input;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Core.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Team
 {

@@ -357,7 +357,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
             // Passing _email lets ProcessRequest apply the API rule added in SetupValidations, so
             // a 400 response appears as "e-mail already exists" on the e-mail field.
-            ResponseData result = await ProcessRequest(() => _invitationRemoteService.SendInvitation(request), validatablesList: new[] { _email });
+            ResponseData result = await ProcessRequest(() => _invitationRemoteService.SendInvitation(request), validatables: new[] { _email });
             HideLoader();
 
             if (result.IsSuccessful)
@@ -395,7 +395,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                               PrimaryPhoneNumber = PhoneNumberManager.PhoneSecondary.GetPhoneNumberForUpdate(_phoneNumberManager.PhoneSecondaryCountry)
                           };
 
-            ResponseData result = await ProcessRequest(() => _contactRemoteService.AddContact(request), validatablesList: new[] { _email });
+            ResponseData result = await ProcessRequest(() => _contactRemoteService.AddContact(request), validatables: new[] { _email });
 
             HideLoader();
 
@@ -445,7 +445,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
             ShowLoader();
 
-            ResponseData result = await ProcessRequest(() => _invitationRemoteService.ResendInvitation(request), validatablesList: new[] { _email });
+            ResponseData result = await ProcessRequest(() => _invitationRemoteService.ResendInvitation(request), validatables: new[] { _email });
 
             HideLoader();
 

@@ -94,7 +94,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 		{
 			// The loader is shown before the page appears and is hidden at the end of
 			// OnNavigatedToAsync, once loading has finished.
-			ShowLoader( isOpaque: false );
+			ShowLoader( );
 
 			return base.OnNavigatingToAsync( navigationParameters );
 		}

@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         public const string NameInterpolationVariable = nameof(NameInterpolationVariable);
         public const string NameSortValue = nameof(NameSortValue);
         public const string NotSubscribed = nameof(NotSubscribed);
-        public const string PageName = nameof(PageName);
+        public const string PageName = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Team;
         public const string Phone = nameof(Phone);
         public const string Regional = nameof(Regional);
         public const string RemoteUserNotFoundErrorMessage = nameof(RemoteUserNotFoundErrorMessage);

@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
             nameLabel.Triggers.Add(new DataTrigger(typeof(Label))
             {
                 Binding = new Binding(nameof(ConfigurableService.ConfigurableServiceType)),
-                Value = ConfigurableServiceType.MailForward,
+                Value = ConfigurableServiceType.MFA,
 
                 Setters =
                 {
@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
                         // Mail forwarding rows show their own translated description; every other
                         // service type keeps the greeting description set above.
                         Binding = new Binding(nameof(ConfigurableService.ConfigurableServiceType)),
-                        Value = ConfigurableServiceType.MailForward,
+                        Value = ConfigurableServiceType.MFA,
                         Setters =
                         {
                             new Setter

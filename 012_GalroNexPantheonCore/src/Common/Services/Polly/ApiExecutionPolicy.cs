@@ -214,6 +214,11 @@ namespace GalroNex.Pantheon.Core.Common.Services.Polly
             await ExecutePoliciesAfterError();
         }
 
+        private async Task ExecutePoliciesAfterError<T>(DelegateResult<ApiResponse<T>> response, int statusCode, Context context)
+        {
+            await ExecutePoliciesAfterError();
+        }
+
         private void TryRefreshTokenAfterError<T>(DelegateResult<ApiResponse<T>> response, TimeSpan timespan)
         {
             _exceptionHandler.HandleApiException(response.Exception, response.Result?.RequestMessage, response.Result?.ReasonPhrase);

@@ -132,7 +132,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
-            ShowLoader(isNavigationPriority: false);
+            ShowLoader();
 
             await base.InitializeAwareAsync(navigationParameters);
         }
@@ -256,7 +256,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         /// </summary>
         private async Task EditPaymentCard(PaymentItemViewModel itemViewModel)
         {
-            ShowLoader(isNavigationPriority: false);
+            ShowLoader();
 
             var navParams = new NavigationParameters
             {

@@ -550,7 +550,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         private async Task<ResponseData> GetMyAccountAsync(CancellationToken cancellationToken = default)
         {
-            ResponseData<Models.Models.Accounts.Account> account = await ProcessRequest(() => this.accountRemoteService.GetMyAccount(cancellationToken), showRetry: true);
+            ResponseData<Models.Models.Accounts.Account> account = await ProcessRequest(() => this.accountRemoteService.GetMyAccount(cancellationToken));
 
             // The company address country name is resolved from its ISO code on the main thread
             // because it is bound to the UI. If countries failed to load, Country becomes null.
@@ -653,12 +653,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // first country in the list. Each step runs only while no country is selected yet.
             if (this.UserContext.HasPermission(PermissionConstants.ViewMyContact))
             {
-                await ProcessRequest(() => this.GetMyContactAsync(cancellationToken), showRetry: true);
+                await ProcessRequest(() => this.GetMyContactAsync(cancellationToken));
             }
 
             if (this.SelectedCountry == null)
             {
-                await ProcessRequest(() => this.GetMyProfileAsync(cancellationToken), showRetry: true);
+                await ProcessRequest(() => this.GetMyProfileAsync(cancellationToken));
             }
 
             if (this.SelectedCountry == null)
@@ -762,8 +762,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             };
             ShowLoader();
             var response = await ProcessRequest(
-                () => paymentRemoteService.EditPaymentCard(editPaymentCardRequest),
-                showRetry: true);
+                () => paymentRemoteService.EditPaymentCard(editPaymentCardRequest));
 
             HideLoader();
 

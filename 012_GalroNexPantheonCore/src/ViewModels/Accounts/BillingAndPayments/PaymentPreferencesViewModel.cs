@@ -185,8 +185,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         private async Task GetDefaultCentresInformation(CancellationToken cancellationToken = default)
         {
             var resultDefaultCentresInformation = await ProcessRequest(
-                () => _paymentRemoteService.GetDefaultCentresPaymentMethods(cancellationToken),
-                preventParallelActionsOverlap: true);
+                () => _paymentRemoteService.GetDefaultCentresPaymentMethods(cancellationToken));
 
             if (resultDefaultCentresInformation?.IsSuccessful is true)
                 _defaultCentersResponse = resultDefaultCentresInformation.Data;
@@ -198,8 +197,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 () => _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest()
                 {
                     ListType = PaymentMethodsListType.AddedPayments
-                }, cancellationToken),
-                preventParallelActionsOverlap: true);
+                }, cancellationToken));
 
             if (resultGetPaymentMethodInformation?.IsSuccessful is true)
                 _getPaymentMethodResponse = resultGetPaymentMethodInformation.Data;
@@ -238,8 +236,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             string paymentMethodId, CancellationToken cancellationToken = default)
         {
             var resultGetPaymentMethodInformationById = await ProcessRequest(
-                () => _paymentRemoteService.GetPaymentMethod(paymentMethodType, paymentMethodId, cancellationToken),
-                    preventParallelActionsOverlap: true);
+                () => _paymentRemoteService.GetPaymentMethod(paymentMethodType, paymentMethodId, cancellationToken));
             
 
             if (resultGetPaymentMethodInformationById?.IsSuccessful is true)

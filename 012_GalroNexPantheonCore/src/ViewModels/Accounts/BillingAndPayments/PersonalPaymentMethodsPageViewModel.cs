@@ -109,8 +109,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
         {
             if (_shouldReloadFromApi)
             {
-                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.PAYMENTLOCATIONTYPE_PCC, null, token), 
-                    showLoader: true);
+                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.PAYMENTLOCATIONTYPE_PCC, null, token));
                 
                 if (methodTypeResponse.IsSuccessful)
                 {
@@ -221,8 +220,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
             if (_shouldReloadFromApi)
             {
                 var paymentMethodsResponsePayload = await ProcessRequest(
-                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.PAYMENTMETHODSLISTTYPE_VISIBLE }, token),
-                    showLoader: true);
+                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.PAYMENTMETHODSLISTTYPE_VISIBLE }, token));
                 
                 // On a failed or empty response, _cards keeps its previous contents.
                 if (paymentMethodsResponsePayload != null && paymentMethodsResponsePayload.IsSuccessful && paymentMethodsResponsePayload.Data != null)
@@ -283,7 +281,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
             var response = await ProcessRequest(() => _paymentRemoteService.SetPrimaryPaymentCard(new SetPrimaryPayment
             {
                 CardId = paymentItem.Id
-            }), showLoader: true);
+            }));
 
             HideLoader();
 

@@ -322,8 +322,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             {
                 ResponseData<IEnumerable<PaymentMethodType>> responsePersonalMethods =
                     await ProcessRequest(() => _paymentRemoteService.GetAvailablePersonalPaymentMethods(
-                            PaymentMethodsLocationType.AllLocations, _subLocationNumber, cancellationToken),
-                        executeClearCache: true, shouldRestrictConnectionStatus: false);
+                            PaymentMethodsLocationType.AllLocations, _subLocationNumber, cancellationToken));
 
                 if (responsePersonalMethods.IsSuccessful)
                 {
@@ -347,8 +346,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 ResponseData<IEnumerable<PaymentMethodType>> responseMethods =
                     await ProcessRequest(() => _paymentRemoteService.GetAvailableCompanyPaymentMethods(
                             PaymentMethodsLocationType.SubLocationNumber, null,
-                            cancellationToken),
-                        executeClearCache: true, shouldRestrictConnectionStatus: false);
+                            cancellationToken));
 
                 if (responseMethods.IsSuccessful && responseMethods.Data is not null)
                 {
@@ -381,7 +379,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                     {
                         _subLocationNumber ?? _defaultPaymentItem.SubLocationNumber
                     }
-                }, cancellationToken), executeClearCache: true, shouldRestrictConnectionStatus: false);
+                }, cancellationToken));
 
             if (response is not null && response.IsSuccessful && response.Data is not null)
             {

@@ -565,7 +565,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         // statuses response is returned for the shared group.
         requests.Add(async () => pagedBookingsResponse = await _service.GetPagedShortStayBookings(CreateSearchRequest(), cancellationToken));
 
-        await this.ProcessRequests(requests, showLoader: ShowFullScreenProgress);
+        await this.ProcessRequests(requests);
         OnPropertyChanged(nameof(ShowFullScreenProgress));
 
         // A failed or missing bookings response still marks the first load complete, so the

@@ -31,6 +31,7 @@ using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 {

@@ -7,6 +7,9 @@ using GalroNex.Pantheon.Models.Models.Accounts.CallLog;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 {
@@ -37,7 +40,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
-            ShowLoader(isModal: false);
+            ShowLoader();
 
             // When CallLogItem is missing or null, CallLogDetails and Title keep their previous
             // values.

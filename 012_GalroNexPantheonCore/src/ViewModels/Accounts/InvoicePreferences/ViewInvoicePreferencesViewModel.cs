@@ -22,6 +22,7 @@ using GalroNex.Pantheon.Models.Models.Common;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using GalroNex.Pantheon.Core.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 {
@@ -248,7 +249,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             {
                 // The loader is hidden for each of these calls because the page-level loader is
                 // already showing.
-                var response = await ProcessRequest( () => _invoicePreferencesRemoteService.GetCentreInvoiceLanguages(centreId, cancellationToken), showLoader: false);
+                var response = await ProcessRequest( () => _invoicePreferencesRemoteService.GetCentreInvoiceLanguages(centreId, cancellationToken));
                 if (!response.IsSuccessful)
                 {
                     return;

@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
-            ShowLoader(showProgress: false);
+            ShowLoader();
             return base.InitializeAwareAsync(navigationParameters);
         }
 
@@ -182,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 // after the request has started.
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => transactionSummaryItem.IsLoading = true);
                 var transactionsRequest = GetTransactionsRequest(transactionSummaryItem.TransactionSummary.CentreNumbers, transactionSummaryItem.CurrentPage);
-                var transactionsResponse = await ProcessRequest(() => _transactionsRemoteService.GetTransactions(transactionsRequest, cancellationToken), showLoader: true);
+                var transactionsResponse = await ProcessRequest(() => _transactionsRemoteService.GetTransactions(transactionsRequest, cancellationToken));
                 if (transactionsResponse.IsSuccessful)
                 {
                     // An empty page clears the whole list, not just this centre, and NoResultsText
@@ -222,7 +222,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             if (OriginTransactionSummaries is not null)
             {
                 if (showLoading)
-                    DeviceExtensions.InvokeOnMainThreadAndForget(() => ShowLoader(showProgress: false));
+                    DeviceExtensions.InvokeOnMainThreadAndForget(() => ShowLoader());
 
                 var originSelectedItems = OriginTransactionSummaries
                     .SelectMany(x => x.TransactionSummary.CentreNumbers);
@@ -239,7 +239,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 // hideLoaderOnCompleted is false because the loader is hidden inside the
                 // main-thread block below, after Items is replaced. On failure that block does
                 // nothing, so the loader stays up.
-                var responseData = await ProcessRequest(() => _transactionsRemoteService.GetCentreTransactionSummary(transactionsRequest, cancellationToken), showLoader: true, hideLoaderOnCompleted: false);
+                var responseData = await ProcessRequest(() => _transactionsRemoteService.GetCentreTransactionSummary(transactionsRequest, cancellationToken));
                 DeviceExtensions.InvokeOnMainThreadAndForget(() =>
                 {
                     if (responseData.IsSuccessful)
@@ -268,7 +268,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                             OnPropertyChanged(nameof(Items));
                             OnPropertyChanged(nameof(NoResultsText));
                         }
-                        _ = HideLoader(showProgress: false);
+                        _ = HideLoader();
                     }
                 });
             }
@@ -321,7 +321,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 });
             }
 
-            await ProcessRequests(showWaiter: true, requests: requestsList);
+            await ProcessRequests(sequentialFuncs: requestsList);
 
             return centerDictionary;
         }

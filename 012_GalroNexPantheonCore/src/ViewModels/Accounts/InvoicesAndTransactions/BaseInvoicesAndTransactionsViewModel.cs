@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     // Set in finally so a failed or cancelled load still ends the loader and lets
                     // the placeholder appear instead of a spinner that never clears.
                     InitialLoadComplete = true;
-                    HideLoader(animate: false);
+                    HideLoader();
                 }
             }
         }

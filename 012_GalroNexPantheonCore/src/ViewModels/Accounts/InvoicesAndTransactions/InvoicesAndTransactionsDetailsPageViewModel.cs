@@ -574,9 +574,9 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
         ShowLoader(false);
 
         var centerTransactionsTask = ProcessRequest(() => _transactionsRemoteService.GetMySummaryTransactions(centreDetails.Address.CountryIsoCode,
-                    cancellationToken), shouldMonitorErrorScenario: true);
+                    cancellationToken));
 
-        var countriesTask = ProcessRequest(() => _countriesRemoteService.GetCountries(cancellationToken), shouldMonitorErrorScenario: true);
+        var countriesTask = ProcessRequest(() => _countriesRemoteService.GetCountries(cancellationToken));
 
         // Both requests run in parallel; details are applied only if both succeed, otherwise the
         // loader is left as is.

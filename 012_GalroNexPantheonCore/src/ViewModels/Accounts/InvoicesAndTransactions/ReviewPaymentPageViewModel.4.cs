@@ -72,7 +72,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             }
             finally
             {
-                HideLoader(useBackgroundHub: false);
+                HideLoader();
             }
         }
 
@@ -164,7 +164,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 // directly.
                 paymentCardOptionsResponse = await ProcessRequest(GetCardAddressOptionsAsync);
 
-                HideLoader(useBackgroundHub: false);
+                HideLoader();
 
                 // On a failed response nothing further happens: no payment is made and no page
                 // opens.

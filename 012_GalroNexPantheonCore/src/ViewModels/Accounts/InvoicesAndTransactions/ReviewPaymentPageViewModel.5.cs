@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             // a single element.
             var invoiceIds = selectedInvoiceIds.Split(',').ToList();
 
-            var serviceResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetTransactionSummaryForSelectedCentreAsync(centreId, cancellationToken), shouldShowLoader: false, checkForConnectivity: false);
+            var serviceResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetTransactionSummaryForSelectedCentreAsync(centreId, cancellationToken));
 
             // GetValueOrDefault turns a null Data into false, so a missing list is treated like an
             // empty one.
@@ -150,7 +150,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the task</returns>
         private async Task GetSelectedCentreDetail(TransactionSummaryItemModel transactionSummaryItemModel)
         {
-            var centreCardDetailsResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetCentreOnlineBalanceAsync(CustomerId), checkForConnectivity: false);
+            var centreCardDetailsResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetCentreOnlineBalanceAsync(CustomerId));
 
             if (centreCardDetailsResponse.IsSuccessful && centreCardDetailsResponse.Data.Any())
             {
@@ -182,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the Task</returns>
         private async Task GetDefaultCentrePaymentMethods()
         {
-            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync(), shouldShowLoader: true, checkForConnectivity: false);
+            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync());
 
             if (centrePaymentMethodsResponse.IsSuccessful && centrePaymentMethodsResponse.Data != null)
             {
@@ -198,7 +198,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the Task</returns>
         private async Task GetCentreDefaultPaymentMethod()
         {
-            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync(), shouldShowLoader: true, checkForConnectivity: false);
+            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync());
 
             if (centrePaymentMethodsResponse?.IsSuccessful == true)
             {

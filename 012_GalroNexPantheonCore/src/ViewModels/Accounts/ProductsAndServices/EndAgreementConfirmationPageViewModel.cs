@@ -254,7 +254,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // only on forward arrival.
             if (navigationParameters.NavigationMode != NavigationMode.Back)
             {
-                ResponseData<bool> depositBalanceResponse = await ProcessRequest(() => retainersRemoteService.HasAnyAccountDepositBalances(cancellationToken), showLoadingIndicator: true);
+                ResponseData<bool> depositBalanceResponse = await ProcessRequest(() => retainersRemoteService.HasAnyAccountDepositBalances(cancellationToken));
 
                 // A failed request hides the deposit section rather than showing an error. Only a
                 // successful true result shows it.
@@ -369,7 +369,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             }
             else if (SelectedWorkspaceType == ContactWorkspaceTypes.PrivateOffice)
             {
-                var response = await ProcessRequest(() => contactRemoteService.GetUserMembershipEligibility(), showLoadingIndicator: true);
+                var response = await ProcessRequest(() => contactRemoteService.GetUserMembershipEligibility());
 
                 // When the eligibility request fails, no navigation happens and the member stays
                 // on this page.

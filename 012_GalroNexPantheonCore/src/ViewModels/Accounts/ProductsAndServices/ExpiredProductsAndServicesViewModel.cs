@@ -76,9 +76,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                     false, 
                     fromDate, 
                     toDate,
-                    cancellationToken), 
-                isListEmpty: true, 
-                notifyNoData: false);
+                    cancellationToken));
 
             if (response.IsSuccessful)
             {

@@ -14,6 +14,8 @@ using GalroNex.Pantheon.Models.Models.Documents;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Models.Models.Common.View;
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 
 public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Product>, IDeepLinkAware

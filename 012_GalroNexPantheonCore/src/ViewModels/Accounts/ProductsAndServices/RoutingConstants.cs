@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
     /// </summary>
     internal static class RoutingConstants
     {
-        public const string ManageYourAccount = nameof(ManageYourAccount);
+        public const string ManageYourAccount = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
     }
 }

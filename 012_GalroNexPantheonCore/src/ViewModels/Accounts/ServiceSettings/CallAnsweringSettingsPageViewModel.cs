@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         }
         private async Task LoadData(CancellationToken cancellationToken = default)
         {
-            ShowLoader(withDefaultMask: false);
+            ShowLoader();
 
             var getAccountSettingsResponse =
                 await ProcessRequest(() => _serviceSettingsRemoteService.GetCcaConfigurations(_userId, cancellationToken));
@@ -286,7 +286,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             {
                 // A forced loader covers the update request so the list cannot be acted on while
                 // it runs.
-                ShowLoader(force: true);
+                ShowLoader();
 
                 // The change is made on a clone so that the shown configuration and list stay
                 // untouched unless the server accepts the update.

@@ -22,6 +22,8 @@ using NavigationParameters = GalroNex.Pantheon.Core.Navigation.NavigationParamet
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {

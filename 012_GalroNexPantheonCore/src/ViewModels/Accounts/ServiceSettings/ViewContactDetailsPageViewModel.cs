@@ -5,6 +5,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {

@@ -189,7 +189,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         
         private async Task ExecuteChooseFilesCommand()
         {
-            ShowLoader(message: Translator[StringConstants.Processing]);
+            ShowLoader(text: Translator[StringConstants.Processing]);
             try
             {
                 var fileTypes = new List<string>

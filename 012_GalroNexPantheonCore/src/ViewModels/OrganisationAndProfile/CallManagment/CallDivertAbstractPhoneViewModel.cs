@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Core.Common.ViewModels;
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 {
 	using System;

@@ -10,6 +10,8 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Models;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using GalroNex.Pantheon.Core.Managers;
+using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Diagnostics.Services;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 {

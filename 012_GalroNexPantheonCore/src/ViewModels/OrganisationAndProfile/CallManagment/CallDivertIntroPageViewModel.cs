@@ -49,7 +49,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
         /// </summary>
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
-            ShowLoader(isCleanActiveContent:false);
+            ShowLoader();
             // If the parameter is missing, _centres stays null and is forwarded as null when
             // adding a divert.
             navigationParameters.TryGetValue(ParameterNames.CentreList, out _centres);

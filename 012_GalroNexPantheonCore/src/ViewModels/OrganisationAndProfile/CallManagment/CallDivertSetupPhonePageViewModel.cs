@@ -6,6 +6,7 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using InnerTextResources = GalroNex.Pantheon.Core.Abstractions.Properties.InnerText.Resources;
+using GalroNex.Pantheon.Diagnostics.Services;
 
 #nullable enable
 

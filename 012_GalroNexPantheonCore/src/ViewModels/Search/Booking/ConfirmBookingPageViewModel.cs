@@ -306,7 +306,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
             // This needs selectedHostContact, which is set only when the SelectedHost parameter
             // was passed in. Without it, this line throws.
-            var emailResponse = await ProcessRequest(() => contactRemoteService.GetContact(selectedHostContact.Id.ToString(), cancellationToken), showLoader: true);
+            var emailResponse = await ProcessRequest(() => contactRemoteService.GetContact(selectedHostContact.Id.ToString(), cancellationToken));
             if (emailResponse.IsSuccessful)
             {
                 SelectedHostEmail = emailResponse.Data.EmailAddress;

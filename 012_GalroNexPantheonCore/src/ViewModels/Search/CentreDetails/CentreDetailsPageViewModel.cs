@@ -302,7 +302,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
                 return false;
             }
 
-            ResponseData<bool> response = (await ProcessRequest(() => _bookingRemoteService.HasAnyLongTermBookings(Centre.CentreNumber, cancellationToken), isTopPriority: true));
+            ResponseData<bool> response = (await ProcessRequest(() => _bookingRemoteService.HasAnyLongTermBookings(Centre.CentreNumber, cancellationToken)));
 
             // A failed request also counts as no long-term bookings, which leaves the CTAs visible
             // rather than hiding them on error.
@@ -532,7 +532,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
                         errorMessages.Add(ResponseStatus.Conflict, Translator[I18NKeys.AddCentreToFavouritesAlreadyFavorited]);
                     }
 
-                    ResponseData response = await ProcessRequest(UpdateFavouriteStatus, errorMessages, canShowOfflinePopup: true);
+                    ResponseData response = await ProcessRequest(UpdateFavouriteStatus, errorMessages);
 
                     if (response.IsSuccessful)
                     {

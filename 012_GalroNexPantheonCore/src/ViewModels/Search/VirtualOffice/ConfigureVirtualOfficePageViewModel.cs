@@ -118,7 +118,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                         // agreements arrive. It is then replaced by the computed default.
                         _selectedAgreementType = _selectedProductPlan.AgreementType;
                         OnPropertyChanged(nameof(AgreementTypeString));
-                        ShowLoader(hasDelay: false);
+                        ShowLoader();
                         ResponseData<PlanAgreements> planAgreementsResponseData = await ProcessRequest(
                             async () =>
                             {
@@ -126,7 +126,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                     productPlanPricing.ProductUsageDays, _selectedProductPlan.ProductVariantId,
                                     ProductType.VirtualOffice, requestedStartDate,
                                     cancellationToken);
-                            }, refreshCache: true);
+                            });
 
                         if (planAgreementsResponseData.IsSuccessful && planAgreementsResponseData.Data != null)
                         {
@@ -265,7 +265,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             ResponseData<PlanPrice> planPriceResponseData = await ProcessRequest(
                 () => _productsRemoteService.GetProductPlanPricing(_planAgreements, ProductType.VirtualOffice,
-                    CreateProductPlanPricingRequest(), cancellationToken), refreshCache: true);
+                    CreateProductPlanPricingRequest(), cancellationToken));
 
             if (planPriceResponseData.IsSuccessful && planPriceResponseData.Data != null)
             {
@@ -321,7 +321,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         private async Task UpdateProductPricingWithLoader()
         {
-            ShowLoader(hasDelay: true);
+            ShowLoader();
             await UpdateProductPricing(CancellationToken.None);
             HideLoader();
         }

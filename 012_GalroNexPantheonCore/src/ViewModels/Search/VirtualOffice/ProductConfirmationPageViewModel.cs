@@ -221,7 +221,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
                 var contactResponse = await ProcessRequest(() =>
                     _contactRemoteService.GetContact(UserContext.ContactId, cancellationToken),
-                    showErrorMessages: true, optimistic: false);
+                    showErrorMessage: true);
 
                 // On failure _contactEmail stays null and the message is interpolated with no
                 // address; errors are already shown by ProcessRequest.

@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         async Task ExecuteNext()
         {
-            ShowLoader(title: Translator[StringConstants.Common.ConfirmingYourBooking]);
+            ShowLoader(text: Translator[StringConstants.Common.ConfirmingYourBooking]);
             // The details and centre number are written into the shared navigation parameters so
             // the purchase flow receives what the customer reviewed; _centre must be set by now.
             _navigationParameters.Update(StringConstants.Navigation.ProductDetails, DetailsItems);

@@ -422,7 +422,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         {
             // Guarantee failures are tolerated and leave GuaranteeHtml unset. That lets the early
             // return above fall through, so the load is retried on the next visit.
-            var response = await ProcessRequest(() => _directDebitService.GetGuarantee(_directDebitAccountCentre.CentreNumber, cancellationToken), failOnNetworkOrServerError: false);
+            var response = await ProcessRequest(() => _directDebitService.GetGuarantee(_directDebitAccountCentre.CentreNumber, cancellationToken));
 
             if (response.IsSuccessful && response.Data is not null)
             {
@@ -433,7 +433,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         private async Task LoadContactDetailsAsync(CancellationToken cancellationToken)
         {
             // A failed contact lookup is tolerated, and the contact section simply stays hidden.
-            var response = await ProcessRequest(() => _centreRemoteService.GetCentreByCentreNumber(_directDebitAccountCentre.CentreNumber, cancellationToken), failOnNetworkOrServerError: false);
+            var response = await ProcessRequest(() => _centreRemoteService.GetCentreByCentreNumber(_directDebitAccountCentre.CentreNumber, cancellationToken));
 
             if (response.IsSuccessful && response.Data is not null)
             {

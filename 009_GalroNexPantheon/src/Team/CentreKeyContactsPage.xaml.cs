@@ -1,15 +1,15 @@
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core;
 using GalroNex.Pantheon.Core.ViewModels.Team;
-using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Xamarin.Essentials;
-using Plugin.Calendars;
 
 namespace GalroNex.Pantheon.Team
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public sealed partial class InviteTeamMemberPage : BaseContentPage<InviteTeamMemberPageViewModel>
+    public sealed partial class CentreKeyContactsPage : BaseContentPage<CentreKeyContactsPageViewModel>
     {
+        public CentreKeyContactsPage()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -5,7 +5,11 @@ using Xamarin.Forms.Xaml;
 namespace GalroNex.Pantheon.OrganisationAndProfile
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    public sealed partial class MyProfilePage : BaseContentPage<MyProfilePageViewModel>
+    public sealed partial class ChangePasswordPage : BaseContentPage<ChangePasswordPageViewModel>
     {
+        public ChangePasswordPage()
+        {
+            InitializeComponent();
+        }
     }
 }
