@@ -32,6 +32,11 @@ namespace PantheonApi
             StartRoutes.Map(app);
             AuthRoutes.Map(app);
             TabRoutes.Map(authed);
+            OnboardingRoutes.Map(app, authed);
+            SearchRoutes.Map(app, authed);
+            AccountRoutes.Map(app, authed);
+            TeamRoutes.Map(app, authed);
+            ProfileRoutes.Map(app, authed);
             app.Run();
         }
 

@@ -24,7 +24,7 @@ namespace PantheonApi
             token = token.Value,
             expiresIn = (int)Math.Round((token.ExpiresUtc - DateTime.UtcNow).TotalSeconds),
             locale = store.Sessions[token.SessionId].Locale,
-            loginType = "Email",
+            loginType = "Customer",
             rememberMe = false,
             authenticationType = "Master",
             enterpriseActivationUrl = (string)null
@@ -188,7 +188,7 @@ namespace PantheonApi
                 paymentMethodId = (string)null,
                 canBeCancelled = !b.IsCancelled && b.StartUtc > DateTime.UtcNow,
                 canBeModified = !b.IsCancelled && b.StartUtc > DateTime.UtcNow,
-                services = (object)null,
+                services = ShapesSearch.BookingServices(store, b),
                 isComposite = false
             };
         }
