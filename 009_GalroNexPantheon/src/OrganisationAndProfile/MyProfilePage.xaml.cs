@@ -3,7 +3,6 @@ using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Constants;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile;
-using Essential.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

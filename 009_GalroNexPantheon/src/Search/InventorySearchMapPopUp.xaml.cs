@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Common.Event;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search;

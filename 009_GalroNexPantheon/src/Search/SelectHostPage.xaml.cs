@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search
 {
-    [SuppressMessage(category: "Major Code Smell", checkId: "S2094:Classes should not be empty", Justification = Constants.XamlClassAndConstructor)]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class SelectHostPage
     {

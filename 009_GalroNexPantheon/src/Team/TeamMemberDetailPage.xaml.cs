@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Core.ViewModels.Team;
 
 namespace GalroNex.Pantheon.Team
 {
+    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public sealed partial class TeamMemberDetailPage : BaseContentPage<TeamMemberDetailViewModel>
     {
         /// <summary>

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Api.Core;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
@@ -10,7 +9,6 @@ using System;
 using System.Windows.Input;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
-using GalroNex.Pantheon.Models.Models.Features;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;

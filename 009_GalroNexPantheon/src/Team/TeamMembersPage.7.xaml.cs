@@ -5,8 +5,6 @@ namespace GalroNex.Pantheon.Team
 	using GalroNex.Pantheon.Common.Utils;
 	using GalroNex.Pantheon.Core.Common.Enums;
 	using GalroNex.Pantheon.Core.ViewModels.Team;
-	using GalroNex.Pantheon.Models.Enums;
-	using GalroNex.Pantheon.Models.Enums.View;
 	using GalroNex.Pantheon.Models.Models.Common;
 	using GalroNex.Pantheon.Models.Models.Contacts;
 	using Xamarin.CommunityToolkit.ObjectModel;

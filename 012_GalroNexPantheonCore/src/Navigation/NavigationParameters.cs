@@ -11,6 +11,11 @@ namespace GalroNex.Pantheon.Core.Navigation
     /// </summary>
     public class NavigationParameters : INavigationParameters
     {
+        /// <summary>
+        /// Key of a bool parameter: show the loader while the target page first loads.
+        /// </summary>
+        public const string IsInitiallyLoading = nameof(IsInitiallyLoading);
+
         private readonly Dictionary<string, object> _entries = new Dictionary<string, object>();
 
         public object this[string key]

@@ -10,12 +10,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = nameof(CentreNumber);
         public const string DYNAMIC_TYPE = nameof(DYNAMIC_TYPE);
         public const string Email = nameof(Email);
-        public const string EmailAddress = nameof(EmailAddress);
         public const string Guest = nameof(Guest);
-        public const string LoginType = nameof(LoginType);
         public const string NAV_FROM = nameof(NAV_FROM);
         public const string Name = nameof(Name);
-        public const string Navigated = nameof(Navigated);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PolicyAccepted = nameof(PolicyAccepted);
         public const string PreserveOtpData = nameof(PreserveOtpData);

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 14 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 15 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class StringResources
@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Add_billing_address = nameof(Add_billing_address);
         public const string AgreementLength = nameof(AgreementLength);
         public const string AgreementLengthNumberWithMonths = nameof(AgreementLengthNumberWithMonths);
+        public const string BluetoothPermissionRationale = nameof(BluetoothPermissionRationale);
         public const string CanTransactonFor = nameof(CanTransactonFor);
         public const string Cancel = nameof(Cancel);
         public const string CardDeactivation = nameof(CardDeactivation);
@@ -51,6 +52,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LabelOK = nameof(LabelOK);
         public const string LabelSortCriteriaTitleStartingPoint = nameof(LabelSortCriteriaTitleStartingPoint);
         public const string LastVisitFreeVisitCurrentHomeCentre = nameof(LastVisitFreeVisitCurrentHomeCentre);
+        public const string LocationPermissionRationale = nameof(LocationPermissionRationale);
         public const string MakeBookingViewModel_CentreNameOrAddressLabel = nameof(MakeBookingViewModel_CentreNameOrAddressLabel);
         public const string MakeBookingViewModel_FreeAvailableInDaysFormat = nameof(MakeBookingViewModel_FreeAvailableInDaysFormat);
         public const string MakeBookingViewModel_FreeAvailableInHoursFormat = nameof(MakeBookingViewModel_FreeAvailableInHoursFormat);

@@ -30,7 +30,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PaymentMethodsCardAddedSuccessfully = nameof(PaymentMethodsCardAddedSuccessfully);
         public const string PaymentMethodsNeedHelp = nameof(PaymentMethodsNeedHelp);
         public const string PaymentPaymentFailed = nameof(PaymentPaymentFailed);
-        public const string PaymentProcessing = nameof(PaymentProcessing);
         public const string PaymentSucceded = nameof(PaymentSucceded);
         public const string PaymentTimeout = nameof(PaymentTimeout);
         public const string PaymentUserCancelled = nameof(PaymentUserCancelled);

@@ -14,7 +14,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CardNumberFormat = nameof(CardNumberFormat);
         public const string DefaultPayment = nameof(DefaultPayment);
         public const string Expired = nameof(Expired);
-        public const string GooglePay = nameof(GooglePay);
         public const string InvalidReferenceDetailsError = nameof(InvalidReferenceDetailsError);
         public const string InvalidReferenceSwitch = nameof(InvalidReferenceSwitch);
         public const string PayPal = nameof(PayPal);

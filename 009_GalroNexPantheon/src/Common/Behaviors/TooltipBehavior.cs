@@ -16,42 +16,42 @@ namespace GalroNex.Pantheon.Common.Behaviors
                 nameof(TooltipAware),
                 typeof(ITooltipAware),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         public static readonly BindableProperty TextProperty =
             BindableProperty.Create(
                 nameof(Text),
                 typeof(string),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         public static readonly BindableProperty IconImageSourceProperty =
             BindableProperty.Create(
                 nameof(IconImageSource),
                 typeof(ImageSource),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         public static readonly BindableProperty ToggledIconImageSourceProperty =
             BindableProperty.Create(
                 nameof(ToggledIconImageSource),
                 typeof(ImageSource),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         public static readonly BindableProperty TooltipSourceViewProperty =
             BindableProperty.Create(
                 nameof(TooltipSourceView),
                 typeof(View),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         public static readonly BindableProperty TrailingContentProperty =
             BindableProperty.Create(
                 nameof(TrailingContent),
                 typeof(View),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         /// <summary>
         /// Defaults to Fill.
@@ -62,7 +62,7 @@ namespace GalroNex.Pantheon.Common.Behaviors
                 typeof(LayoutOptions),
                 typeof(TooltipBehavior),
                 LayoutOptions.Fill,
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         /// <summary>
         /// Defaults to 0 and is passed unchanged with every toggle.
@@ -72,7 +72,7 @@ namespace GalroNex.Pantheon.Common.Behaviors
                 nameof(IconRotation),
                 typeof(double),
                 typeof(TooltipBehavior),
-                bindingMode: BindingMode.TwoWay);
+                defaultBindingMode: BindingMode.TwoWay);
 
         private IGestureRecognizer _gestureRecognizer;
 

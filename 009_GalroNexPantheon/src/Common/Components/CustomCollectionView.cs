@@ -31,5 +31,10 @@ namespace GalroNex.Pantheon.Common.Components
         public Action ScrollToDefaultPositionAction { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// Called by a page when content it shows again may have changed size: measures the items anew.
+        /// </summary>
+        public void VisibleNewContentLoaded() => InvalidateMeasure();
     }
 }

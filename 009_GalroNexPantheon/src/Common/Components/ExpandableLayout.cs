@@ -107,14 +107,12 @@ namespace GalroNex.Pantheon.Common.Components
             }
         }
 
-        private void OnIsExpandedChanged()
+        /// <summary>
+        /// Runs when this item expands: collapses its expanded siblings when only one open item is
+        /// allowed.
+        /// </summary>
+        protected virtual void CollapsOtherItems()
         {
-            if (!IsExpanded)
-            {
-                return;
-            }
-
-            // Expanding one item collapses its expanded siblings when they allow only one open item.
             if (OneItemExpandOnly && Parent is Layout<View> layout)
             {
                 foreach (var sibling in layout.Children.OfType<ExpandableLayout>().Where(s => s != this && s.IsExpanded))
@@ -122,6 +120,16 @@ namespace GalroNex.Pantheon.Common.Components
                     sibling.IsExpanded = false;
                 }
             }
+        }
+
+        private void OnIsExpandedChanged()
+        {
+            if (!IsExpanded)
+            {
+                return;
+            }
+
+            CollapsOtherItems();
 
             if (ExpandedCommand?.CanExecute(ExpandedCommandParameter) == true)
             {

@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create(nameof(SeparatorColor),
                 typeof(Color),
                 typeof(HorizontalSeparatorFilled),
-                defaultValue: Color.FromHex(IConstants.Color.OPACITY_2));
+                defaultValue: Color.FromRgba(0, 0, 0, 0.2));
 
         public bool IsLowerBorderVisible
         {

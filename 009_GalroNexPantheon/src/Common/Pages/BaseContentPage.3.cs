@@ -55,7 +55,7 @@ namespace GalroNex.Pantheon.Common.Pages
 
             this.Log().LogMethodStart(GetType().Name);
 
-            SetHasNavigationBar(this, false);
+            NavigationPage.SetHasNavigationBar(this, false);
 
             this.FlowDirection = FlowDirectionHelper.Instance.Direction;
 
@@ -247,6 +247,20 @@ namespace GalroNex.Pantheon.Common.Pages
 
                 _initialisationStopwatch = null;
             }
+        }
+
+        protected override void OnSizeAllocated(double width, double height)
+        {
+            base.OnSizeAllocated(width, height);
+
+            AssignResponsiveLayoutSizes();
+        }
+
+        /// <summary>
+        /// Pages that size parts of their layout from the screen size set them here.
+        /// </summary>
+        protected virtual void AssignResponsiveLayoutSizes()
+        {
         }
 
         protected override void OnDisappearing()

@@ -66,7 +66,7 @@ namespace GalroNex.Pantheon.Common.PopupPages
 		{
 			// Errors and warnings go to the collapsible list and return their item; every other
 			// type replaces the single notice.
-			if (type == ToastType.ERROR || type == ToastType.WARNING) return OnError(title, description, type);
+			if (type == ToastType.Error || type == ToastType.Warning) return OnError(title, description, type);
 
 			var toast = new ToastView
 			{

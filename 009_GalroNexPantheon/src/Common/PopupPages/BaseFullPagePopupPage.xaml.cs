@@ -28,9 +28,9 @@ namespace GalroNex.Pantheon.Common.PopupPages
             // These bindings use the page's BindingContext, so the view model must expose
             // IsLoading, IsLoaderTransparent and LoaderText by exactly these names; a missing
             // property leaves the defaults of false, false and an empty string.
-            SetBinding(IsPageLoaderVisibleProperty, "IsLoading");
-            SetBinding(IsLoaderTransparentProperty, "IsLoaderTransparent");
-            SetBinding(LoaderTextProperty, "LoaderText");
+            this.SetBinding(IsPageLoaderVisibleProperty, "IsLoading");
+            this.SetBinding(IsLoaderTransparentProperty, "IsLoaderTransparent");
+            this.SetBinding(LoaderTextProperty, "LoaderText");
             // The template is set after InitializeComponent; the XAML grid stays the page content
             // and BasePopupTemplate wraps it.
             ControlTemplate = new ControlTemplate(typeof(BasePopupTemplate));

@@ -77,12 +77,12 @@ namespace GalroNex.Pantheon.Common.Utils
 
             if (options.IconSize.HasValue)
             {
-                toastView.CustomIconSize = options.IconSize.Value;
+                toastView.CustomIconSize = (int)options.IconSize.Value;
             }
 
             if (options.CloseButtonSize.HasValue)
             {
-                toastView.CustomCloseButtonSize = options.CloseButtonSize.Value;
+                toastView.CustomCloseButtonSize = (int)options.CloseButtonSize.Value;
             }
 
             if (options.CloseButtonPosition.HasValue)

@@ -175,7 +175,7 @@ namespace GalroNex.Pantheon.Common.Utils
 
                 // Y is the element position minus the tooltip height, so the bottom of the tooltip
                 // lines up with the top of the element.
-                toolTip.ShowTooltip(associatedObject, TooltipOrientation.Up,
+                toolTip.ShowTooltip(associatedObject, TooltipOrientation.Top,
                     new Point(0, yPositionInRelationToTooltipParent - tooltipHeightRequest),
                     new Point(toolTipSizeRequest.Request.Width, tooltipHeightRequest));
             }
@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Common.Utils
                     toolTip.HeightRequest = maxSpaceDown - TooltipArrowHeight;
                 }
 
-                toolTip.ShowTooltip(associatedObject, TooltipOrientation.Down,
+                toolTip.ShowTooltip(associatedObject, TooltipOrientation.Bottom,
                     new Point(0, yPositionInRelationToTooltipParent));
             }
 

@@ -1,7 +1,5 @@
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Helpers.ToolboxHelpers;
 using GalroNex.Pantheon.Core.Managers;
-using GalroNex.Pantheon.Core.Validations;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

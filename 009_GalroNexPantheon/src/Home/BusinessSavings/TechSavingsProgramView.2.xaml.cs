@@ -1,11 +1,9 @@
-using Essential.Interfaces;
 using FFImageLoading.Forms;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Home.BusinessSavings;
-using GalroNex.Pantheon.Models.Extensions;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using System.Collections.Generic;
 using Xamarin.CommunityToolkit.Helpers;

@@ -2,7 +2,6 @@ using System;
 using FFImageLoading.Forms;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
-using GalroNex.Pantheon.Common.Helpers;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -25,44 +24,6 @@ namespace GalroNex.Pantheon.QuickAccess.ItemTemplates
 		/// Constructor for Membership item template.
 		/// </summary>
 		public MembershipItemTemplate() => InitializeComponent();
-
-        /// <summary>
-        /// Fire change to the membership name width requirements - this causes the expired pill
-        /// to expand into the appropriate width (height set, width binding)
-        /// </summary>
-        /// <param name="sender">Sender.</param>
-        /// <param name="e">E.</param>
-		protected void OnCardNumberSizeChanged(object sender, EventArgs e)
-        {
-            // Only Label senders are handled; any other sender returns without change.
-            var label = sender as Label;
-            if (label == null)
-                return;
-
-            // Setting the width to one more than the measured width and then back to NaN forces a
-            // new layout pass, after which the label sizes itself again.
-            label.WidthRequest = label.Width + 1;
-            label.WidthRequest = Double.NaN;
-        }
-
-		/// <summary>
-		/// Called when the membership type layout changes size.
-		/// </summary>
-		/// <param name="sender">The sender.</param>
-		/// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-		public void VisualElement_OnSizeChanged(object sender, System.EventArgs e)
-        {
-            if (sender is Grid grid)
-            {
-                // Replaces the column definitions with a star column and an auto column on every
-                // size change.
-                grid.ColumnDefinitions = new ColumnDefinitionCollection()
-                {
-                    new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) },
-                    new ColumnDefinition { Width = new GridLength(0, GridUnitType.Auto) },
-                };
-            }
-        }
 
 		/// <summary>
 		/// Builds the card in code. Bindings with source: this read properties of the template

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Common.Base.Interfaces;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
 using Xamarin.Essentials;

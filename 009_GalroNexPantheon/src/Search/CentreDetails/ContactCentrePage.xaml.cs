@@ -1,6 +1,5 @@
 using FFImageLoading.Forms;
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,4 +1,4 @@
-using GalroNex.Pantheon.Core.Common.Helpers;
+using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions;
@@ -12,5 +12,5 @@ public static class FlowDirectionExtensions
     /// Adds the point with the appropriate positioning depending on the flow direction.
     /// </summary>
     public static string WithPoint(this string s) =>
-        FlowDirectionHelper.Direction == FlowDirection.RightToLeft ? $@"{s}  •" : $@"•  {s}";
+        FlowDirectionHelper.Instance.Direction == FlowDirection.RightToLeft ? $@"{s}  •" : $@"•  {s}";
 }

@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
             var preferredVerificationMethod = translator[securityPreferences.PreferredVerificationMethod.GetDescription()];
             // A social account is shown with its provider name in brackets, but only when a linked
             // account is present.
-            if (securityPreferences.PreferredVerificationMethod == Models.Models.Enums.PreferredVerificationMethod.SocialAccount &&
+            if (securityPreferences.PreferredVerificationMethod == Models.Models.Enums.PreferredVerificationMethod.SocialProvider &&
                 securityPreferences.LinkedSocialAccount != null)
             {
                 return preferredVerificationMethod + PantheonResources.SpaceOpenRoundBracket +

@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Api.Abstractions;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
 using Xamarin.Essentials.Interfaces;
 
 namespace GalroNex.Pantheon.Core.Common.Helpers

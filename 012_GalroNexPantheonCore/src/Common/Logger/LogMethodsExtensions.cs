@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.Common.Logger
                 return;
 
             // Unlike the navigation entries, command entries pass isContextLogging as false.
-            loggingService.Info(string.Format(Constants.COMMAND_EXECUTING_WITH_TITLE, title), isContextLogging: false, logCategory: Constants.DEFAULT_LOGGER_PROPERTY);
+            loggingService.Info(string.Format(Constants.COMMAND_EXECUTING_WITH_TITLE, title), false, Constants.DEFAULT_LOGGER_PROPERTY);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace GalroNex.Pantheon.Core.Common.Logger
                 return;
 
             // Differs from the method above only in the format constant used.
-            loggingService.Info(string.Format(Constants.COMMAND_EXECUTING_WITHOUT_TITLE, title), isContextLogging: false, logCategory: Constants.DEFAULT_LOGGER_PROPERTY);
+            loggingService.Info(string.Format(Constants.COMMAND_EXECUTING_WITHOUT_TITLE, title), false, Constants.DEFAULT_LOGGER_PROPERTY);
         }
 
         #endregion

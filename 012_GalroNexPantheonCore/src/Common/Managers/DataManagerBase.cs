@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.Common.Managers
         /// Reads the body as TDto and maps it; a null mapper passes a TDto that is already a
         /// TResult through unchanged. Failures keep their status and message with no data.
         /// </summary>
-        protected async Task<ResponseData<TResult>> ExecuteAsync<TDto, TResult>(Func<Task<HttpResponseMessage>> action, Func<TDto, TResult> mapper, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+        protected async Task<ResponseData<TResult>> ExecuteAsync<TDto, TResult>(Func<Task<HttpResponseMessage>> action, Func<TDto, TResult> mapper = null, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
             => Map(await ExecuteCoreAsync<TDto>(action, ignoredStatus, Execution.None, true).ConfigureAwait(false), mapper);
 
         protected async Task<ResponseData<TResult>> ExecuteAsync<TDto, TResult>(Func<Task<HttpResponseMessage>> action, Func<TDto, TResult> mapper, Execution execution)
@@ -178,7 +178,7 @@ namespace GalroNex.Pantheon.Core.Common.Managers
 
         protected ResponseData<TResult> MapResponse<TDtoResult, TResult>(
             ResponseData<TDtoResult> responseData,
-            TResult mappedData)
+            TResult mappedData = default)
         {
             return new ResponseData<TResult>
             {

@@ -38,7 +38,7 @@ public class PriceDisplayService : IPriceDisplayService
     {
         // Without a country code, the value is formatted with the current culture and two
         // decimals.
-        if (countryIsoCode.IsNullOrEmpty())
+        if (string.IsNullOrEmpty(countryIsoCode))
         {
             return FormatValue(currency, price, formatValueOnly);
         }

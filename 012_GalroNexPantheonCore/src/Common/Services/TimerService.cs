@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             if (_timerResult != null)
             {
-                _timerResult.InvokeOnMainThreadAndForget();
+                DeviceExtensions.InvokeOnMainThreadAndForget(_timerResult);
             }
         }
 

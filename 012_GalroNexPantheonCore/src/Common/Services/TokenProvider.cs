@@ -58,14 +58,14 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     return Enum.TryParse(_secureStorage.GetAsync(StorageNames.AuthenticationType).Result, true,
                         out AuthenticationType result)
                         ? result
-                        : AuthenticationType.Unknown;
+                        : default(AuthenticationType);
                 }
                 catch (Exception exception)
                 {
                     _exceptionHandler.HandleException(exception);
                 }
 
-                return AuthenticationType.Unknown;
+                return default(AuthenticationType);
             }
         }
 

@@ -63,7 +63,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             if (_authService.IsAuthenticated)
             {
-                bool isPerformed = await _authService.RefreshToken(background: false);
+                bool isPerformed = await _authService.RefreshToken(false);
                 if (!isPerformed)
                 {
                     // A failed refresh or a lost session stops the timer until StartSilentRefresh

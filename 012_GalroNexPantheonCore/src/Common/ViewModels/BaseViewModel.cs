@@ -10,6 +10,7 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Logger;
+using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Managers.Managers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Diagnostics.Abstractions;

@@ -9,6 +9,7 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto.Invoices;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Configuration.Core;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
@@ -71,7 +72,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // The mapper runs only on the result of the API call. Unlike InitPayCentreBalance,
             // this path takes no cancellation token.
             return await this.ExecuteAsync(() => this._centreBalanceApi.PayCentreBalance(requestDto),
-                r => r.ToInvoicesPaymentResponse());
+                MapperFunctions.ToInvoicesPaymentResponse);
 
         }
 
@@ -105,7 +106,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 },
                 NewPaymentCard = new InvoiceCreateCardRequestDto
                 {
-                    PaymentProviderType = provider,
+                    PaymentProviderType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.PaymentProviderTypeDto)provider,
                     ReturnUrl = this._configuration.GetString(ConfigurationKeys.PantheonAccountPaymentReturnPageUrl),
                     ErrorUrl = this._configuration.GetString(ConfigurationKeys.PantheonAccountPaymentErrorPageUrl),
                     ExpiryUrl = this._configuration.GetString(ConfigurationKeys.PantheonAccountPaymentErrorNotificationUrl),
@@ -121,7 +122,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             };
 
             return await this.ExecuteAsync(() => this._centreBalanceApi.PayCentreBalance(request, cancellationToken),
-                r => r.ToInvoicesPaymentResponse());
+                MapperFunctions.ToInvoicesPaymentResponse);
 
         }
 
@@ -136,7 +137,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // The centres array goes to the API unchanged; nothing here checks it for null, empty
             // or duplicate entries.
             return await this.ExecuteAsync(() => this._centreBalanceApi.GetCentreOnlineBalance(centres, cancellationToken),
-                result => result.ToCentreOnlineBalanceResponse());
+                MapperFunctions.ToCentreOnlineBalanceResponse);
         }
 
         /// <summary>

@@ -131,7 +131,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return new ResponseData<CentreAvailabilitySearchDefaults>
             {
                 Data = searchDefaults,
-                StatusCode = Ok
+                StatusCode = 200
             };
         }
 

@@ -34,7 +34,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // The API delegate is a lambda so ExecuteAsync can invoke it again under the execution
             // policy; the mapper runs only on the API result.
-            var responseModel = await ExecuteAsync(() => _countriesApi.GetCountries(cancellationToken),
+            var responseModel = await ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Common.CountryDto>, IEnumerable<Country>>(() => _countriesApi.GetCountries(cancellationToken),
                                                     x => x.ToCountryList());
 
             return responseModel;
@@ -45,7 +45,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task<ResponseData<IEnumerable<State>>> GetStates(string countryIsoCode, CancellationToken cancellationToken = default)
         {
-            var responseModel = await ExecuteAsync(() => _countriesApi.GetStates(countryIsoCode, cancellationToken),
+            var responseModel = await ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Common.StateDto>, IEnumerable<State>>(() => _countriesApi.GetStates(countryIsoCode, cancellationToken),
                                                     x => x.ToStateList());
 
             return responseModel;
@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task<ResponseData<FiscalStatus>> GetFiscalStatus(string countryIsoCode)
         {
-            var responseModel = await ExecuteAsync(() => _countriesApi.GetFiscalStatus(countryIsoCode),
+            var responseModel = await ExecuteAsync<Api.PantheonApi.Dto.FiscalStatus.FiscalStatusDto, FiscalStatus>(() => _countriesApi.GetFiscalStatus(countryIsoCode),
                                                     x => x.ToFiscalStatus());
 
             return responseModel;
@@ -65,7 +65,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         public async Task<ResponseData<CountryFromIp>> GetCountryFromIp(CancellationToken cancellationToken = default)
         {
-            var responseModel = await ExecuteAsync(() => _countriesApi.GetCountryFromIp(cancellationToken),
+            var responseModel = await ExecuteAsync<Api.PantheonApi.Dto.Common.CountryFromIpDto, CountryFromIp>(() => _countriesApi.GetCountryFromIp(cancellationToken),
                                                     x => x.ToCountryFromIp());
 
             return responseModel;
@@ -76,7 +76,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // Unlike the other calls, this one passes ResponseStatus.TypedError to ExecuteAsync,
             // so its failure is reported with that status rather than the base class's default.
-            var responseModel = await ExecuteAsync(() => _countriesApi.GetFiscalStatusTypesConfiguration(countryIsoCode, cancellationToken),
+            var responseModel = await ExecuteAsync<Api.PantheonApi.Dto.FiscalStatus.FiscalStatusTypesConfigurationDto, FiscalStatusTypesConfiguration>(() => _countriesApi.GetFiscalStatusTypesConfiguration(countryIsoCode, cancellationToken),
                                                     x => x.ToFiscalStatusTypesConfiguration(),
                                                     ResponseStatus.TypedError);
 

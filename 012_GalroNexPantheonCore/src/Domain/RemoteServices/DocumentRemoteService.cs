@@ -35,7 +35,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // The continuation token from the previous page is passed as is; a null token asks for
             // the first page.
-            ResponseData<PantheonResultsDto> response = await ExecuteAsync(() => _documentsApi.GetDocuments(request.ToDocumentsRequestDto(), request.ContinuationToken, cancellationToken));
+            ResponseData<PantheonResultsDto> response = await ExecuteAsync<PantheonResultsDto>(() => _documentsApi.GetDocuments(request.ToDocumentsRequestDto(), request.ContinuationToken, cancellationToken));
             return MapResponse(response, new DocumentsResponse
             {
                 Documents = response.Data?.Results?.Select(DocumentsMapper.ToDocument).ToList(),
@@ -136,7 +136,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<IEnumerable<DocumentCentreFilter>>> GetDocumentFilters(CancellationToken cancellationToken = default)
         {
             ResponseData<Api.PantheonApi.Dto.Documents.DocumentFiltersDto> response =
-                await base.ExecuteAsync(() => _documentsApi.GetDocumentFilters(cancellationToken));
+                await base.ExecuteAsync<Api.PantheonApi.Dto.Documents.DocumentFiltersDto>(() => _documentsApi.GetDocumentFilters(cancellationToken));
 
             return MapResponse(response, response.Data?.DocumentCentreFilters?.ToDocumentCentreFilters());
         }

@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             ExecuteAsync(() => _financialDocumentationApi.UploadFinancialDocumentation(
                 new UploadFinancialDocumentationRequestDto
                 {
-                    FinancialDocumentType = financialDocumentTypeDto,
+                    FinancialDocumentType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions.FinancialDocumentTypeDto)financialDocumentTypeDto,
                     InvoiceId = invoiceReference,
                     SpecialInstructions = specialInstruction
                 },

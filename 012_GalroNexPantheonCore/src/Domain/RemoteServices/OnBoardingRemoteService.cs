@@ -96,7 +96,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // No caching here: every call goes to the server through the shared policy, and the
             // mapper turns the payload into titles.
-            return await this.ExecuteAsync(
+            return await this.ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Common.TitleDto>, IEnumerable<Title>>(
                    () => this.onBoardingApi.GetTitles(),
                    MapperFunctions.ToTitleList);
         }

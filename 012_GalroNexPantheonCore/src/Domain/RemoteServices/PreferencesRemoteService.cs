@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // The cancellation token reaches only the API call; the update methods take none.
             return await ExecuteAsync(
                 () => _preferencesApi.GetPreferences(cancellationToken),
-                response => response.ToPreferenceSettings());
+                MapperFunctions.ToPreferenceSettingList);
         }
 
         /// <inheritdoc cref="IPreferencesRemoteService"/>

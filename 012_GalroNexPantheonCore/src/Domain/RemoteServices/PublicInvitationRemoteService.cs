@@ -39,7 +39,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task<ResponseData<string>> AcceptInvitation(string token, string id)
         {
-            var response = await ExecuteAsync(() => _publicInvitationApi.AcceptInvitation(token, id));
+            var response = await ExecuteAsync<Api.PantheonApi.Dto.Accounts.AccountAccessResponseDto>(() => _publicInvitationApi.AcceptInvitation(token, id));
 
             // Only the contact id is kept from the accept result; a missing payload yields a null
             // id rather than an error.

@@ -75,12 +75,12 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<IEnumerable<GetPaymentMethodResponse>>>
             GetPaymentMethods(string token)
         {
-            // The list type is always MyAccount, so callers cannot ask for any other list through
-            // this method.
+            // The list type is always All (every method of the registering user's account), so
+            // callers cannot ask for any other list through this method.
             var response = await ExecuteAsync<IEnumerable<GetPaymentMethodResponseDto>, IEnumerable<GetPaymentMethodResponse>>(
                     () => _paymentApi.GetPaymentMethods(token, new GetPaymentMethodsRequestDto
                     {
-                        ListType = PaymentMethodsListTypeDto.MyAccount
+                        ListType = PaymentMethodsListTypeDto.All
                     }),
                     MapperFunctions.ToGetPaymentMethodList)
                 .ConfigureAwait(false);

@@ -54,7 +54,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // same value. A status string with no matching member, or a null Data, throws instead
             // of coming back as a failed ResponseData.
             return result.IsSuccessful
-                        ? new ResponseData<RegistrationStatus>((RegistrationStatus)System.Enum.Parse(typeof(RegistrationStatus), result.Data.RegistrationStatus, true), HttpStatusCode.OK)
+                        ? new ResponseData<RegistrationStatus>((RegistrationStatus)System.Enum.Parse(typeof(RegistrationStatus), result.Data.RegistrationStatus, true), (int)HttpStatusCode.OK)
                         : new ResponseData<RegistrationStatus>(result.StatusCode, result.Message);
         }
 

@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         public async Task<ResponseData<IEnumerable<FeedbackCategory>>> GetCategoriesAsync(CancellationToken cancellationToken = default)
         {
-            return await ExecuteAsync(() => reportIssueApi.GetCategoriesAsync(cancellationToken), MapperFunctions.ToFeedBackCategoryList);
+            return await ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Feedback.FeedbackCategoryDto>, IEnumerable<FeedbackCategory>>(() => reportIssueApi.GetCategoriesAsync(cancellationToken), MapperFunctions.ToFeedBackCategoryList);
         }
 
         public async Task<ResponseData> SubmitIssueAsync(Issue issue, IEnumerable<FileData> files)

@@ -25,15 +25,15 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         }
 
         public Task<ResponseData<IEnumerable<ConfigurableServiceCountry>>> GetConfigurableServices(CancellationToken cancellationToken = default) =>
-            ExecuteAsync(() => _agreementsApi.GetConfigurableServices(cancellationToken), MapperFunctions.ToConfigurableServiceCountryList);
+            ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.ServiceSettings.ConfigurableServiceCountryDto>, IEnumerable<ConfigurableServiceCountry>>(() => _agreementsApi.GetConfigurableServices(cancellationToken), MapperFunctions.ToConfigurableServiceCountryList);
 
         public Task<ResponseData<IEnumerable<CcaConfiguration>>> GetCcaConfigurations(int centreNumber, CancellationToken cancellationToken = default) =>
-            ExecuteAsync(()=>_agreementsApi.GetCcaConfigurations(centreNumber, cancellationToken), MapperFunctions.ToCcaConfigurationList);
+            ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.ServiceSettings.CcaConfigurationDto>, IEnumerable<CcaConfiguration>>(()=>_agreementsApi.GetCcaConfigurations(centreNumber, cancellationToken), MapperFunctions.ToCcaConfigurationList);
     
         public async Task<ResponseData<PagedList<CallLog>>> GetCallLogs(SearchCallLogsRequest searchCallLogsRequest, CancellationToken cancellationToken = default)
         {
             
-            var callLogs = await ExecuteAsync(()=> _agreementsApi.GetCallLogs(ServiceSettingsMapper.ToSearchCallLogsRequestDto(searchCallLogsRequest),CancellationToken.None));
+            var callLogs = await ExecuteAsync<Api.PantheonApi.Dto.Common.PagedListDto<Api.PantheonApi.Dto.Accounts.CallLog.CallLogDto>>(()=> _agreementsApi.GetCallLogs(ServiceSettingsMapper.ToSearchCallLogsRequestDto(searchCallLogsRequest),CancellationToken.None));
 
             // Data stays null when the API returned none. Message and status code are carried over
             // unchanged.
@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<IEnumerable<CallLogsContact>>> GetCallLogContacts(SearchCallLogsRequest searchCallLogsRequest, CancellationToken cancellationToken = default)
         {
 
-            var callLogs = await ExecuteAsync(() => _agreementsApi.GetCallLogContacts(ServiceSettingsMapper.ToSearchCallLogsRequestDto(searchCallLogsRequest), cancellationToken));
+            var callLogs = await ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Accounts.CallLog.CallLogsContactDto>>(() => _agreementsApi.GetCallLogContacts(ServiceSettingsMapper.ToSearchCallLogsRequestDto(searchCallLogsRequest), cancellationToken));
 
             // Same mapping as in GetCallLogs: null data stays null, and message and status code
             // pass through.
@@ -126,7 +126,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         }
 
         public Task<ResponseData<IEnumerable<Greeting>>> GetCcaGreetings(int languageId) =>
-            ExecuteAsync(()=> _agreementsApi.GetCcaGreetings(languageId),MapperFunctions.ToGreetingList);
+            ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.ServiceSettings.GreetingDto>, IEnumerable<Greeting>>(()=> _agreementsApi.GetCcaGreetings(languageId),MapperFunctions.ToGreetingList);
 
 
         public Task<ResponseData<ProvisionServiceResponse>> CreateSaleConfiguration(SaleConfigurationStatusRequest saleConfigurationStatusRequest) =>

@@ -38,36 +38,24 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
 		public async Task<ResponseData<IEnumerable<KeyReference>>> GetCustomerTypes()
 		{
-			return await ExecuteAsync(() => _staticReferencesApi.GetCustomerTypes(), 
-				customerTypes => customerTypes.Select(x => x.ToKeyReference()));
+			return await ExecuteAsync(() => _staticReferencesApi.GetCustomerTypes(), MapperFunctions.ToKeyReferenceList);
 		}
 
 		public async Task<ResponseData<IEnumerable<Product>>> GetProducts()
 		{
-			return await ExecuteAsync(() => _staticReferencesApi.GetProducts(), 
-				products => products.Select(x => x.ToProduct()));
+			return await ExecuteAsync(() => _staticReferencesApi.GetProducts(), MapperFunctions.ToProductList);
 		}
 
 		public async Task<ResponseData<IEnumerable<Currency>>> GetCurrencies()
 		{
-			// Currencies pass through unmapped here and are converted afterwards, so mapping runs
-			// outside ExecuteAsync's error handling; Data must be non-null even on failure or
-			// Select throws.
-			ResponseData<IEnumerable<Api.PantheonApi.Dto.Common.CurrencyDto>> response = await ExecuteAsync(
-				() => _staticReferencesApi.GetCurrencies(), 
-				currencies => currencies);
-
-			// The original Status is carried over so callers still see the outcome of the API
-			// call.
-			return new ResponseData<IEnumerable<Currency>>(
-				response.Data.Select(d => BookingMapper.ToCurrency(d)), 
-				response.Status);
+			return await ExecuteAsync<IEnumerable<Api.PantheonApi.Dto.Common.CurrencyDto>, IEnumerable<Currency>>(
+				() => _staticReferencesApi.GetCurrencies(),
+				currencies => currencies.Select(BookingMapper.ToCurrency).ToList());
 		}
 
 		public async Task<ResponseData<IEnumerable<TimeZone>>> GetTimeZones()
 		{
-			return await ExecuteAsync(() => _staticReferencesApi.GetTimeZones(), 
-				timeZone => timeZone.Select(x => x.ToTimeZone()));
+			return await ExecuteAsync(() => _staticReferencesApi.GetTimeZones(), MapperFunctions.ToTimeZone);
 		}
 		#endregion
 	}

@@ -100,7 +100,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 PaymentCardId = default,
                 NewPaymentCard = new InvoiceCreateCardRequestDto
                 {
-                    PaymentProviderType = provider,
+                    PaymentProviderType = (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.PaymentProviderTypeDto)provider,
                     ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl),
                     ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl),
                     ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl),

@@ -40,11 +40,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task UpdateSharedConfiguration()
         {
-            ResponseData<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto> uiConfigurationServiceResult = await ExecuteGetAsync<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto>(_uiConfigurationApi.GetSharedConfiguration, ResponseStatus.ConfigurationReceivedFromApi);
+            ResponseData<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto> uiConfigurationServiceResult = await ExecuteAsync<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto>(_uiConfigurationApi.GetSharedConfiguration, ResponseStatus.ConfigurationReceivedFromApi);
 
             if (uiConfigurationServiceResult is not null && uiConfigurationServiceResult.IsSuccessful && uiConfigurationServiceResult.Data is not null)
             {
-                UiConfiguration = GetDefaultUiConfiguration();
+                UiConfiguration = uiConfigurationServiceResult.Data.ToUiConfiguration();
             }
         }
 

@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<bool> CheckIsVersionSupported()
         {
             // The execution policy and exception handler of the base class wrap the call.
-            ResponseData<bool> result = await ExecuteGetRequestAsync(_mobileVersioningApi.IsSupported);
+            ResponseData<bool> result = await ExecuteAsync<bool>(_mobileVersioningApi.IsSupported);
 
             // Only a successful response whose value is true counts as supported; a null result or
             // failed call returns false.

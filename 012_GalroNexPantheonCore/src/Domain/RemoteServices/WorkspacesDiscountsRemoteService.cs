@@ -46,7 +46,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             int productTypeId, WeekDayType weekDay)
         {
             return await ExecuteAsync<LocationTimeSlotDiscountsDto, LocationTimeSlotDiscounts>(
-                () => _workspacesDiscountsApi.GetLocationTimeSlotsDiscounts(locationNumber, productTypeId, weekDay),
+                () => _workspacesDiscountsApi.GetLocationTimeSlotsDiscounts(locationNumber, productTypeId, (global::GalroNex.Pantheon.Api.PantheonApi.Dto.Discounts.WeekDayTypeDto)weekDay),
                 MapperFunctions.ToLocationTimeSlotDiscounts);
         }
     }

@@ -43,7 +43,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 		/// </summary>
 		public Task<ResponseData<WorldKeyPin>> GeneratePrinterPin()
 		{
-			return ExecuteAsync(() => _worldKeyPinApi.GeneratePrinterPin(),
+			return ExecuteAsync<PrinterPinDto, WorldKeyPin>(() => _worldKeyPinApi.GeneratePrinterPin(),
 				response => response.ToWorldKeyPin());
 		}
 	}

@@ -139,7 +139,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             base.OnUserContextPropertyChanged(sender, e);
 
-            if (e.PropertyName.Equals(nameof(UserContext.HasBookingsAccess), StringComparison.OrdinalIgnoreCase))
+            if (e.PropertyName.Equals(nameof(UserContext.Permissions), StringComparison.OrdinalIgnoreCase))
             {
                 // The access flag is computed once in the constructor and recomputed only when the
                 // bookings access property changes.
@@ -168,19 +168,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         private async Task LoadDocumentsModel()
         {
             await NavigateToDocuments(new DocumentCategory
-                { DocumentType = DocumentType.Membership, Title = Translator[UiText.MembershipMenuItem] });
+                { DocumentType = DocumentType.AgreementsMovesAndRenewals, Title = Translator[UiText.MembershipMenuItem] });
         }
 
         private async Task LoadInvoicesModel()
         {
             await NavigateToDocuments(new DocumentCategory
-                { DocumentType = DocumentType.Invoices, Title = Translator[UiText.InvoicesMenuItem] });
+                { DocumentType = DocumentType.InvoiceAndPayment, Title = Translator[UiText.InvoicesMenuItem] });
         }
 
         private async Task LoadContractSummaryModel()
         {
             await NavigateToDocuments(new DocumentCategory
-                { DocumentType = DocumentType.ContractSummary, Title = Translator[UiText.ContractSummaryMenuItem] });
+                { DocumentType = DocumentType.AgreementsAndTerminations, Title = Translator[UiText.ContractSummaryMenuItem] });
         }
 
         private async Task NavigateToDocuments(DocumentCategory category)
@@ -198,12 +198,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         private async Task LoadTenanciesModel()
         {
             await NavigateToDocuments(new DocumentCategory
-                { DocumentType = DocumentType.Tenancies, Title = Translator[UiText.TenanciesMenuItem] });
+                { DocumentType = DocumentType.AgreementsAndTerminations, Title = Translator[UiText.TenanciesMenuItem] });
         }
 
         private async Task LoadStatementsModel()
         {
-            await NavigateToDocuments(new DocumentCategory { DocumentType = DocumentType.Statements, Title = Translator[UiText.StatementsMenuItem] });
+            await NavigateToDocuments(new DocumentCategory { DocumentType = DocumentType.PaymentNotifications, Title = Translator[UiText.StatementsMenuItem] });
         }
 
         private async Task OpenDocumentsSettings()
@@ -361,7 +361,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { PageParameters.ManageBookingsTab.ManageBookingsType , ManageBookingsType.MyBookings }
+                { PageParameters.ManageBookingsTab.ManageBookingsType , ManageBookingsType.Upcoming }
             };
 
             await NavigationService.NavigateAsync<ManageBookingsPageViewModel>(navigationParameters);
@@ -381,7 +381,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { PageParameters.Base.Title , Translator.Translate(UiText.MailForwardingMenuItem, null, LetterCase.CapitalizeEachWord) },
+                { PageParameters.Base.Title , Translator.Translate(UiText.MailForwardingMenuItem, null, LetterCase.Default) },
                 { PageParameters.AccountMenu.ExternalDocumentUploadAvailability, true }
             };
 
@@ -446,8 +446,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
         private void OnMenuItemsChanged()
         {
-            OnPropertyChanged(nameof(MenuHeight));
+            OnPropertyChanged(nameof(MenuItems));
         }
+
+        private Task NavigateToPage<TViewModel>() where TViewModel : BaseViewModel => NavigationService.NavigateAsync<TViewModel>();
 
         bool HasNoAccess()
         {

@@ -420,7 +420,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             var navigationParameters = new NavigationParameters
             {
                 { NavigationParameterConstants.IsReplaceNavigationRequired, true },
-                { NavigationParameterConstants.LoginType, LoginType.User}
+                { NavigationParameterConstants.LoginType, LoginType.Regular}
             };
             await authCoordinator.NavigateAuthenticatedDeeplink<MakeAReferralPageViewModel>(navigationParameters);
         }

@@ -67,7 +67,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             membershipDataHelper = new MembershipDataHelper(baseService.Translator, flowDirectionHelper);
             this.settings = settings;
             // The base view model receives null for its second argument.
-            Title = Translator.Translate(LocalizationResourcesConstantsCommon.Membership, null, LetterCase.TitleCase);
+            Title = Translator.Translate(LocalizationResourcesConstantsCommon.Membership, null, LetterCase.Default);
             benefitsCommand = new CustomAsyncCommand(BenefitsCommandExecuteAsync);
             cancelMembershipCommand = new CustomAsyncCommand(CancelMembershipCommandExecuteAsync);
         }
@@ -124,7 +124,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
         public bool ShowBenefits => MembershipDetails != null && Enum.IsDefined(typeof(MembershipClassification), MembershipDetails.ClassificationId);
 
-        public bool ShowAgreementTerm => MembershipDetails != null && MembershipDetails.RenewalOption != RenewalOption.NOT_APPLICABLE;
+        public bool ShowAgreementTerm => MembershipDetails != null && MembershipDetails.RenewalOption != MembershipRenewalType.NotSet;
 
         /// <summary>
         /// The cancel button needs loaded details that allow termination and no termination already

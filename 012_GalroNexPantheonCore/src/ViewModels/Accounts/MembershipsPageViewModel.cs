@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             get
             {
-                return Translator.Translate(Labels.SignIn, letterCase: LetterCase.CamelCase);
+                return Translator.Translate(Labels.SignIn, letterCase: LetterCase.Default);
             }
         }
 
@@ -409,7 +409,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.Account }
+                { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.AccessCard }
             };
             await NavigationService.SelectTab(navigationParameters, defaultTab: Pages.QuickAccessPage);
         }

@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Navigation;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;

@@ -526,7 +526,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "covidtestrequired":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.CovidDocument,
+                        DocumentType = DocumentType.HouseRules,
                         Title = Translator[StringConstants.CovidLinkUpdates]
                     };
 
@@ -534,7 +534,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "sendanenquiry":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.Enquiries,
+                        DocumentType = DocumentType.CustomerCorrespondence,
                         Title = Translator[StringConstants.SendEnquiry]
                     };
 
@@ -542,7 +542,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "backtoworkguide":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.WorkSafeDocument,
+                        DocumentType = DocumentType.HouseRules,
                         Title = Translator[StringConstants.WorkSafeGuide]
                     };
 
@@ -550,7 +550,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "hygieneracheckli":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.HygieneChecklist,
+                        DocumentType = DocumentType.HouseRules,
                         Title = Translator[StringConstants.HouseRules]
                     };
 

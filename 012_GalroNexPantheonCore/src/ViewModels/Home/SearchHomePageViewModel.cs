@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
@@ -65,8 +66,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             NavigationBar = new NavigationBar(navigationService: baseService.NavigationService,
                                               authService: authService,
                                               userContext: baseService.UserContext,
-                                              authCoordinator: authCoordinator,
-                                              device: DeviceExtensions.GetDevice());
+                                              authCoordinator: authCoordinator);
             this.HasBottomNavigationBar = true;
             UpgradeMembershipCommand = new CustomAsyncCommand(ExecuteCloseMembershipCtaOptionCommand);
             CentreDetailsCommand = new CustomAsyncCommand(NavigateCentreDetailPage);
@@ -135,7 +135,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             this.LoggedUserAddressName = this.UserContext
                          .PersonalName
-                         .ToString(PersonName.PersonalNameFormat.GivenFamilyInformal, Translator.CurrentCultureInfo);
+                         .ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.ShortName, Translator.CurrentCultureInfo);
 
             await SearchService.LoadSuggestionsAsync(cancellationToken);
 
@@ -204,7 +204,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
         private async Task ExecuteCooworkingCommand()
         {
-            await this.EmitCtaAction(RoomType.Desk);
+            await this.EmitCtaAction(RoomType.CoWorkingDesk);
         }
 
         private async Task ExecuteOfficeCommand()
@@ -242,7 +242,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                     using (this.Loading())
                     {
                         await makeBookingCoordinator.NavigateToAddVirtualOffice(navigationParameters: parameters,
-                            isCompanySetupCompleted: isCompanySetupCompleted);
+                            canAddVirtualOffice: isCompanySetupCompleted);
                     }
 
                     break;
@@ -267,7 +267,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         /// </summary>
         private async Task<ResponseData<CmrEligibility>> GetCmrEligibilityAsync()
         {
-            return await reservationRemoteService.GetCmrEligibility(siteReference: this.selectedCentre
+            return await reservationRemoteService.GetCmrEligibility(centreNumber: this.selectedCentre
                                                                                         .CentreNumber);
         }
 
@@ -292,9 +292,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 // Only the first centre is used, so a page size of 2 is enough. When the request
                 // fails, the CTA list is left as it was.
-                var centreListResponse = await this.ProcessRequest(func: () => this.accountRemoteService.GetCentres(pageNumber: 1,
+                var centreListResponse = await this.ProcessRequest(func: () => this.accountRemoteService.GetCentres(page: 1,
                                                                                                                       pageSize: 2,
-                                                                                                                      availableForSearch: true,
                                                                                                                       cancellationToken: cancellationToken));
 
                 if (centreListResponse.IsSuccessful)
@@ -353,7 +352,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             // The lookup runs off the main thread, but the removal itself is marshalled like the
             // insertion.
-            var cmrItem = CtaItems.FirstOrDefault(item => item.Id == 5);
+            var cmrItem = CtaItems.FirstOrDefault(item => item.Id == CtaItemBuilder.CtaItemId.Cmr);
 
             if (cmrItem is not null)
             {
@@ -369,8 +368,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // Only CanUpgrade and CanBuyNew show it.
                 var membershipEligibility = await ProcessRequest(() => GetMembershipEligibility());
 
-                ShowUpgradeMembership = membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanUpgrade ||
-                                        membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanBuyNew;
+                ShowUpgradeMembership = membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.UpgradeExisting ||
+                                        membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.PurchaseNew;
             }
             else
             {
@@ -419,7 +418,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             // Id 5 marks the community meeting room item. The check keeps repeated navigations
             // from inserting it twice.
-            if (!this.CtaItems.Any(f => f.Id == 5))
+            if (!this.CtaItems.Any(f => f.Id == CtaItemBuilder.CtaItemId.Cmr))
             {
                 // Index 5 places it after the six items from BuildCtaItems, just before the event
                 // space item, assuming the list still holds at least five items. Insert throws if

@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             // shown as the owner.
             if (!HasAdminPermission)
             {
-                SelectedContactName = UserContext.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo);
+                SelectedContactName = UserContext.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
             }
         }
 
@@ -208,7 +208,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             {
                 AddNewDeviceSuccessful = true;
 
-                AnalyticsService.AddNetworkDeviceSuccessTelemetry(ActionType.Touch);
+                AnalyticsService.AddNetworkDeviceSuccessTelemetry(ActionType.Single);
 
                 // The flag tells the previous page that a device was added. The success toast is
                 // raised only after this navigation completes.
@@ -222,7 +222,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             else
             {
                 // A hash collision gets its own message; any other failure gets the generic one.
-                var toastMessage = result.Status == ResponseStatus.HashCollisionOccurred
+                var toastMessage = result.Status == ResponseStatus.Conflict
                     ? Translator[ErrorMessages.UpdateNetworkDeviceHashCollisionOccurredMessage]
                     : Translator[ErrorMessages.ActionExecutionFailedMessage];
 
@@ -394,7 +394,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 ItemsSourceFactory = GetItemsAsync,
                 ThresholdSourceLoadingFactory = ThresholdSourceLoadingFactory,
                 SearchFactory = SearchAsync,
-                TitleSelector = f => ((Contact)f).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo),
+                TitleSelector = f => ((Contact)f).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo),
                 IdSelector = f => (f as Contact).ContactId,
                 SelectedItems = new List<Contact>
                 {
@@ -434,7 +434,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
         private void OnSelectionChanged(object item, bool isSelected)
         {
             SelectedContact = item as Contact;
-            SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo);
+            SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
             AddNetworkDeviceCommand.RaiseCanExecuteChanged();
         }
 

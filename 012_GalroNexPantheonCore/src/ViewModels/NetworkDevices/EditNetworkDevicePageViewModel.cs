@@ -262,7 +262,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 ItemsSourceFactory = GetFirstPageAccountContacts,
                 ThresholdSourceLoadingFactory = GetNextPageAccountContacts,
                 SearchFactory = GetSearchContacts,
-                TitleSelector = p => ((Contact) p).PersonalName.ToString(PersonName.PersonalNameFormat.Initial, Translator.CurrentCultureInfo),
+                TitleSelector = p => ((Contact) p).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo),
                 IdSelector = p => (p as Contact).ContactId,
                 SelectedItems = new List<Contact> {SelectedContact},
                 ItemSelected = (contact, isSelected) =>
@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     // contact. The display name uses the same initial-based format as the picker
                     // titles.
                     SelectedContact = contact as Contact;
-                    SelectedContactName = SelectedContact.PersonalName.ToString(PersonName.PersonalNameFormat.Initial, Translator.CurrentCultureInfo);
+                    SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
                     ((AsyncCommand) EditNetworkDeviceCommand).RaiseCanExecuteChanged();
                 },
                 CheckIsSelectedFunc = item => item is Contact contact && SelectedContact != default && contact.ContactId == SelectedContact.ContactId
@@ -319,7 +319,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 await NavigationService.NavigateBackAsync(parameters);
                 // The success toast is shown after returning to the previous page, so it appears
                 // there.
-                ToastService.Toast(null, Translator[StringConstants.DeviceUpdateSuccessfully]);
+                ToastService.Toast(null, Translator[StringConstants.DeviceUpdateSuccessfully], ToastType.Success);
             }
             else
             {

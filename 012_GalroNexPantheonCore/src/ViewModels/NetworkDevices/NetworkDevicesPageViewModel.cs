@@ -169,7 +169,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 { NavigationParameterKeys.RestoreState, true },
                 {
                     NavigationParameterKeys.LoginType,
-                    LoginType.Manual
+                    LoginType.Regular
                 }
             };
             var deepLinkNavigationParameters = new NavigationParameters
@@ -182,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             await this.authCoordinator.NavigateAuthenticatedDeeplinkTab(
                 navigationParameterForLogin,
                 deepLinkNavigationParameters,
-                ((int)AppTabs.NetworkDevices).ToString());
+                GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account);
         }
 
         public NetworkDevicesViewModel NetworkDevicesViewModel

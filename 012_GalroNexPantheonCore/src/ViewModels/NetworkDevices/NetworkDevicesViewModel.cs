@@ -416,7 +416,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     {
                         Item = UserContext.ContactId,
                         Title =
-                            UserContext.PersonalName.ToString(PersonalNameFormat.LastNameThenFirstName,
+                            UserContext.PersonalName.ToString(PersonalNameFormat.FullName,
                                 Translator.CurrentCultureInfo),
                         IsSelected = true
                     }
@@ -426,7 +426,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             var filterItems = Contacts.Select(contact => new FilterItem
             {
                 Item = contact.ContactId,
-                Title = contact.PersonalName.ToString(PersonalNameFormat.LastNameThenFirstName, Translator.CurrentCultureInfo),
+                Title = contact.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo),
                 IsSelected = filterState.SelectedContactId == contact.ContactId
             }).ToList();
 
@@ -705,7 +705,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 };
             }
             
-            var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.All);
+            var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.AllLocations);
 
             if (response.IsSuccessful && response.Data is not null)
             {
@@ -841,7 +841,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     { NavigationConstants.IsModal, true },
                     { NavigationConstants.IsFromNetworkDevices, true }
                 };
-                await _addCardCoordinator.NavigateToAddCardPage(addCardParams, PaymentNavigationScenario.NetworkDevices, false, BillingAddressPageStatus.None);
+                await _addCardCoordinator.NavigateToAddCardPage(addCardParams, PaymentNavigationScenario.Payments, false, BillingAddressPageStatus.Unknown);
             }
         }
 
@@ -868,7 +868,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             
             ShowLoader(true);
             var success = false;
-            var actionType = ActionType.DeleteSelectedNetworkDevices;
+            var actionType = ActionType.Bulk;
             // Select-all with no MAC filter deletes through the account-wide call scoped to the
             // selected contact, which also covers devices on pages not loaded yet. With a MAC
             // filter, only the loaded, selected, non-expired rows are deleted by id.
@@ -876,7 +876,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             {
                 var response = await ProcessRequest(DeleteAllNetworkDevices);
                 success = response.IsSuccessful;
-                actionType = ActionType.DeleteSelectedNetworkDevices;
+                actionType = ActionType.Bulk;
             }
             else
             {
@@ -888,7 +888,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 // The telemetry action depends on how many ids were sent. Example: 1 id is a
                 // single delete, 3 ids are a selected delete.
                 actionType =
-                    devicesToDelete.Count > 1 ? ActionType.DeleteSelectedNetworkDevices : ActionType.DeleteSingleNetworkDevice;
+                    devicesToDelete.Count > 1 ? ActionType.Bulk : ActionType.Single;
             }
 
             if (!success)
@@ -931,7 +931,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 return;
             }
 
-            AnalyticsService.NetworkDeviceRemovedSucessTelemetry(ActionType.DeleteSingleNetworkDevice);
+            AnalyticsService.NetworkDeviceRemovedSucessTelemetry(ActionType.Single);
             _isPageToBeRefreshed = true;
             await GetNetworkDevicesAsync(false);
             HideLoader();

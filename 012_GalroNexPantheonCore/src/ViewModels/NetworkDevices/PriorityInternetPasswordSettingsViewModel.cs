@@ -303,7 +303,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
         if (responseData.IsSuccessful && responseData.Data is not null)
         {
             NetworkConfiguration = responseData.Data;
-            ToastService.Success(message: Translator[GeneralResources.NetworkConfigurationCreateSuccessfully]);
+            ToastService.Success(null, Translator[GeneralResources.NetworkConfigurationCreateSuccessfully]);
             IsCreateNetworkConfiguration = false;
             OnPropertyChanged(nameof(IsPreviewDetails));
             // The masked text and copy availability come from NetworkConfiguration, so they are
@@ -327,7 +327,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
         if (responseData.IsSuccessful && responseData.Data is not null)
         {
             NetworkConfiguration = responseData.Data;
-            ToastService.Success(message: Translator[GeneralResources.NetworkConfigurationUpdateSuccessfully]);
+            ToastService.Success(null, Translator[GeneralResources.NetworkConfigurationUpdateSuccessfully]);
             IsEditNetworkConfiguration = false;
             OnPropertyChanged(nameof(IsPreviewDetails));
         }
@@ -343,7 +343,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
     private async Task CopyCommandExecute()
     {
         await _clipboardService.SetTextAsync(NetworkConfiguration.Password);
-        ToastService.Success(message: Translator[GeneralResources.PasswordCopyMessage]);
+        ToastService.Success(null, Translator[GeneralResources.PasswordCopyMessage]);
     }
 
     private void EditDetailsCommandExecute()

@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         // This entity will be used for log in after registration
         private Validatable<string> _email;
 
-        private CaptchaProvider _captchaProvider = CaptchaProvider.NoCaptcha;
+        private CaptchaProvider _captchaProvider = CaptchaProvider.None;
 
         private RegistrationStatus _registrationStatus;
 
@@ -94,7 +94,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         public bool CanResendCode => !IsBusy && !IsCountdownStarted && Email.Validate();
 
-        private bool IsGenericMode => _captchaProvider != CaptchaProvider.NoCaptcha;
+        private bool IsGenericMode => _captchaProvider != CaptchaProvider.None;
 
         public Validatable<string> ConfirmationCode
         {
@@ -223,8 +223,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // loader.
             switch (_registrationStatus)
             {
-                case RegistrationStatus.CognitoAccount:
-                case RegistrationStatus.PantheonBssNoAccount:
+                case RegistrationStatus.Unknown:
+                case RegistrationStatus.ExistsWithoutLogin:
                 {
                     // The code is sent only for accounts that do not yet exist in the BSS. A
                     // failed send shows no success toast and leaves the login button unchanged.
@@ -241,7 +241,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                     break;
                 }
-                case RegistrationStatus.PantheonBssAccount:
+                case RegistrationStatus.HasLogin:
                 {
                     await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                     {

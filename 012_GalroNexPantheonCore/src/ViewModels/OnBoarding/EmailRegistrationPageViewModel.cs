@@ -183,7 +183,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             
             var errors = new Dictionary<ResponseStatus, string>
             {
-                { ResponseStatus.EmailMalformed, Translator[Strings.EmailMalformedAtricle] },
+                { ResponseStatus.BadRequest, Translator[Strings.EmailMalformedAtricle] },
             };
 
             ShowLoader();
@@ -207,11 +207,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // call HideLoader.
             switch (response.Data)
             {
-                case RegistrationStatus.Accepted:
-                case RegistrationStatus.NotActivated:
+                case RegistrationStatus.HasLogin:
+                case RegistrationStatus.ExistsWithoutLogin:
                     var otpErrors = new Dictionary<ResponseStatus, string>
                     {
-                        { ResponseStatus.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile, Translator[Strings.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
+                        { ResponseStatus.PreconditionFailed, Translator[Strings.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
                     };
                      
                     // The loader stays up across both requests and is hidden only after the
@@ -233,23 +233,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     }
                     break;
                 
-                case RegistrationStatus.AlreadyRegistered:
-                    HideLoader();
-                    // An already registered address replaces the navigation stack with the login
-                    // flow, prefilled for password login.
-                    await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, LoginWelcomePageViewModel>(new NavigationParameters
-                    {
-                        { Parameters.Navigated, true },
-                        { Parameters.EmailAddress, Email.Value },
-                        { Parameters.LoginType, LoginType.PasswordLogin }
-                    });
-                    break;
-                
-                case RegistrationStatus.PendingForApproval:
-                    HideLoader();
-                    // Pending approval only shows a message and stays on this page.
-                    ToastService.Error(null, Translator[Strings.RegistrationPendingApproval]);
-                    break;
             }
         }
         

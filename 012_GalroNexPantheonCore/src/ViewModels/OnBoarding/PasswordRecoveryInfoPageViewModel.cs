@@ -165,7 +165,7 @@ public sealed class PasswordRecoveryInfoPageViewModel
     {
       responseData = null!;
 
-      ToastService.Toast(message: Translator[StringConstants.EmailRecoverySuccessfulMessage]);
+      ToastService.Toast(null, Translator[StringConstants.EmailRecoverySuccessfulMessage], ToastType.Success);
     }
   }
 
@@ -174,7 +174,7 @@ public sealed class PasswordRecoveryInfoPageViewModel
     Dictionary<ResponseStatus, string> customResponseStatusActions =
       new Dictionary<ResponseStatus, string>
       {
-        {ResponseStatus.NotFoundHeaders, Translator[StringConstants.VerificationCodeFailedMessage]},
+        {ResponseStatus.NotFound, Translator[StringConstants.VerificationCodeFailedMessage]},
         {ResponseStatus.BadRequest, Translator[StringConstants.VerificationCodeFailedMessage]},
       };
 

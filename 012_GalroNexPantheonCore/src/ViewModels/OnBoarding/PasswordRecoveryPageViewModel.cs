@@ -116,7 +116,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 // Only a remote server error gets the "request not sent" text; other statuses keep
                 // the default messages.
                 var customMessages = new Dictionary<ResponseStatus, string>
-                    {{ResponseStatus.RemoteServerError, Translator[StringConstants.ErrorRequestNotSent]}};
+                    {{ResponseStatus.ServerError, Translator[StringConstants.ErrorRequestNotSent]}};
 
                 base.ShowLoader();
                 var responseData = await ProcessRequest(() => SendInstruction(), customMessages);
@@ -136,7 +136,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
 
         private bool ContinueCommandCanExecute() => CanContinue;
-        private Task<ResponseData> SendInstruction() => _loginRemoteService.SendPasswordResetInstruction(Email.Value);
+        private Task<ResponseData> SendInstruction() => _loginRemoteService.SendPasswordResetInstruction(Email.Value, false);
 
         /// <summary>
         /// The cast yields null for any command that is not an AsyncCommand, and then no refresh is

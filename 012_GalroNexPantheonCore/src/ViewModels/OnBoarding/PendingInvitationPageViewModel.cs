@@ -232,7 +232,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             if (isSuccess)
             {
-                AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.Unknown);
+                AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.User);
 
                 // An accepted invite tied to another linked account ends the session: the user is
                 // logged out and sent to login welcome, and the command states are not refreshed
@@ -281,7 +281,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // With no invitation accepted, and unless the status is CountryAvailable, the user
             // must first set up their own company account.
             if (!_invitationManager.InvitationAccepted
-                && _userRegistrationStatus != RegistrationStatus.CountryAvailable)
+                && _userRegistrationStatus != RegistrationStatus.Unknown)
             {
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync
                 <ApplicationNavigationPageViewModel, SetupCompanyAccountPageViewModel>(parameters);
@@ -299,9 +299,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 await _addCardCoordinator.NavigateToAddCardPage(
                     parameters,
-                    PaymentNavigationScenario.MainTabFlow,
+                    PaymentNavigationScenario.Payments,
                     true,
-                    BillingAddressPageStatus.CountryNotSupported);
+                    BillingAddressPageStatus.ShouldShow);
             }
             else
             {
@@ -358,7 +358,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             if (success)
             {
-                AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.Unknown);
+                AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.User);
             }
 
             CompleteProfileSetupCommand.RaiseCanExecuteChanged();
@@ -482,40 +482,30 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 var email = inviteeStatus.InviteeEmail;
                 // A logged-in user who already exists stays on this page, which is the only path
                 // that returns true.
-                if (_loginService.IsLoggedIn && accountLinkInviteeStatus == AccountLinkInviteeStatus.UserExists)
+                if (_loginService.IsLoggedIn && accountLinkInviteeStatus == AccountLinkInviteeStatus.ActiveProfile)
                 {
                     return true;
                 }
 
                 switch (accountLinkInviteeStatus)
                 {
-                    case AccountLinkInviteeStatus.Accepted:
+                    case AccountLinkInviteeStatus.ActiveProfile:
                         if (!isLoginInOnAutoLogin)
                         {
                             await LogoutIfLoggedIn();
                             await PreloadAfterDeeplinkData(deeplinkUrl, true);
                         }
                         break;
-                    case AccountLinkInviteeStatus.NotProvided:
+                    case AccountLinkInviteeStatus.NoProfile:
                         await LogoutIfLoggedIn();
                         await NavigateToAccountLinkPage(email);
                         break;
-                    case AccountLinkInviteeStatus.UserExists:
-                        // An existing user who is not logged in is sent to login with the invite
-                        // email filled in.
-                        if (!_loginService.IsLoggedIn) await NavigateToLoginPage(email);
-                        break;
-                    case AccountLinkInviteeStatus.AlreadyRejected:
+                    case AccountLinkInviteeStatus.InvalidInvite:
                         await LogoutIfLoggedIn();
                         await NavigateToLoginWelcomePage();
                         // The toast is raised after navigation so that it shows over the login
                         // welcome page.
                         ToastService.Error(string.Empty, Translator.YouHaveAlreadyRejectedToJoinTheAccount);
-                        break;
-                    case AccountLinkInviteeStatus.NoPendingInvitationFound:
-                        await LogoutIfLoggedIn();
-                        await NavigateToLoginWelcomePage();
-                        ToastService.Error(string.Empty, Translator.WeCouldNotFindYourInvitationToJoinTheAccount);
                         break;
                     default:
                         break;

@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     // plan.
                     _authCoordinator.ResumeUserFlow(new UserFlowState
                     {
-                        TabIndex = (int)MainAuthorizedTabs.Search,
+                        TabIndex = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Search,
                         NavigationSegments = new List<NavigationSegment>
 						{
 							new NavigationSegment

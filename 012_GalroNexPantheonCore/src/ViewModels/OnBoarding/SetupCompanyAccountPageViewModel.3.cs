@@ -136,12 +136,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private Task<ResponseData<IEnumerable<PaymentMethodType>>> GetRegistrationPaymentMethods()
         {
-            return mld.GetAvailablePaymentMethods(mln, PaymentMethodsLocationTypeDto.Online);
+            return mld.GetAvailablePaymentMethods(mln, PaymentMethodsLocationTypeDto.AllLocations);
         }
 
         private Task<ResponseData<IEnumerable<PaymentMethodType>>> GetCompanyPaymentMethods()
         {
-            return mle.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.Unknown);
+            return mle.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.DefaultCentre);
         }
 
         private Task<ResponseData<IEnumerable>> GetReferenceTypes()

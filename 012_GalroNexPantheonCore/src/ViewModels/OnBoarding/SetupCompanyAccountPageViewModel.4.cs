@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // Success alone is not enough; the card page is only reachable when the returned types
             // include CreditCard. On success the types are stored in the parameters so the next
             // page can reuse them.
-            if (paymentMethodsResult.IsSuccessful && paymentMethodsResult.Data.Contains(PaymentMethodType.CreditCard))
+            if (paymentMethodsResult.IsSuccessful && paymentMethodsResult.Data.Contains(PaymentMethodType.PaymentCard))
             {
                 navigationParameters?.Add(ParameterKeys.PaymentMethodTypes, paymentMethodsResult.Data);
                 return true;
@@ -123,7 +123,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                         }
                     }
 
-                    await NavigationService.NavigateToAddCardPage(navigationParameters, scenario: PaymentNavigationScenario.SignUp);
+                    await NavigationService.NavigateToAddCardPage(navigationParameters, scenario: PaymentNavigationScenario.Registration);
                 }
                 else
                 {

@@ -107,7 +107,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 }
 
                 await _paymentNavigationService.NavigateToAddCardPage(navParams,
-                    PaymentNavigationScenario.Onboarding, true, BillingAddressPageStatus.None);
+                    PaymentNavigationScenario.Registration, true, BillingAddressPageStatus.Unknown);
             }
             else
             {
@@ -185,15 +185,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             Dictionary<ResponseStatus, string> responseMessageOverride = new Dictionary<ResponseStatus, string>
             {
                 {
-                    ResponseStatus.membershipNumberInvalidResponse,
+                    ResponseStatus.BadRequest,
                     Translator[TranslationKeys.InvalidReferenceDetailsError]
                 },
                 {
-                    ResponseStatus.joinAccountInvalidSwitch,
+                    ResponseStatus.Conflict,
                     Translator[TranslationKeys.InvalidReferenceSwitch]
                 },
                 {
-                    ResponseStatus.invalidSubscriptionStatusCode,
+                    ResponseStatus.BadRequest,
                     Translator[TranslationKeys.BillingDetailsCannotBeLinkedToMembership]
                 }
             };

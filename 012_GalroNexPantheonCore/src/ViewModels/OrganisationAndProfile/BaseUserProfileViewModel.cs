@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 				{
 						// The async command lets OnCountrySelected await the state loading rather
 						// than fire it and forget.
-						var countrySelectedCommand=new CustomAsyncCommand<Country>(OnCountrySelected,null,null,false,false);
+						var countrySelectedCommand=new CustomAsyncCommand<Country>(OnCountrySelected);
 						await CompanyPickerService.SelectCountry(CountryManager,SelectedCountry,countrySelectedCommand,false,false,false);
 				}
 				/// <summary>

@@ -278,7 +278,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             // Settings may arrive as a navigation parameter, either restored from SaveState or
             // passed by the caller. When present, they spare the preferences request.
-            navigationParameters.TryGetValue(NavigationKeys.MyProfileSettings, out _settings);
+            navigationParameters.TryGetValue(NavigationKeyNames.MyProfileSettings, out _settings);
 
             if (_loginService.IsLoggedIn)
             {
@@ -286,7 +286,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 // session signed in through OpenID Connect.
                 IsSecurityPreferencesAccessible =
                     _uiConfigurationRemoteService.UiConfiguration.UseExternalRegistration &&
-                    _authService.AuthenticationType == AuthenticationType.OpenIdConnect;
+                    _authService.AuthenticationType == AuthenticationType.IdentityServer4Credentials;
 
                 // Requests are queued as factories, so none of them starts until ProcessRequests
                 // runs the batch.
@@ -363,8 +363,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             segment.ShouldInitialize = true;
             segment.NavigationParameters = new NavigationParameters
             {
-                [NavigationKeys.MyProfileLanguages] = _languages,
-                [NavigationKeys.MyProfileSettings] = _settings
+                [NavigationKeyNames.MyProfileLanguages] = _languages,
+                [NavigationKeyNames.MyProfileSettings] = _settings
             };
             return segment;
         }
@@ -373,7 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             // Only languages are read back here. Settings are read from the same parameters in
             // OnNavigatedToAsync.
-            navigationParameters.TryGetValue(NavigationKeys.MyProfileLanguages, out _languages);
+            navigationParameters.TryGetValue(NavigationKeyNames.MyProfileLanguages, out _languages);
             return base.Resume(navigationParameters);
         }
 
@@ -393,10 +393,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 
         private async Task<ResponseData> CheckPaymentMethodsEnabledRequestAsync(CancellationToken cancellationToken = default)
         {
-            var response = await _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.MyAccount, cancellationToken: cancellationToken);
+            var response = await _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.DefaultCentre, cancellationToken: cancellationToken);
             // The flag is only ever set to true here, never reset, so once cards have been seen
             // they stay available for this view model.
-            if (response != null && response.IsSuccessful && response.Data.Contains(PaymentMethodType.Card))
+            if (response != null && response.IsSuccessful && response.Data.Contains(PaymentMethodType.PaymentCard))
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(() => IsPaymentsAvailable = true);
             }
@@ -417,8 +417,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             if (response.IsSuccessful && response.Data != null)
             {
                 var contact = response.Data;
-                Name = contact.PersonalName.ToString(PersonName.PersonalNameFormat.FirstNameLastName, Translator.CurrentCultureInfo);
-                Badge = contact.PersonalName.ToString(PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+                Name = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+                Badge = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
                 
                 // Without an address, the address lines keep whatever values they had before.
                 if (response.Data.Address != null)
@@ -504,11 +504,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 Email = response.Data.Email;
                 if (string.IsNullOrEmpty(Name))
                 {
-                    Name = response.Data.PersonalName.ToString(PersonName.PersonalNameFormat.FirstNameLastName, Translator.CurrentCultureInfo);
+                    Name = response.Data.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
                 }
                 if (string.IsNullOrEmpty(Badge))
                 {
-                    Badge = response.Data.PersonalName.ToString(PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+                    Badge = response.Data.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
                 }
             }
 
@@ -573,7 +573,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 
             // This always reports status 200, so the batch treats the languages step as successful
             // once it returns.
-            return new ResponseData(200);
+            return new ResponseData(200, null);
         }
 
         private void UpdateSettingsText(IList<PreferenceSetting> settings)
@@ -584,7 +584,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 
             // The LocaleId value is compared with the language's Lcid as a string. When the
             // setting is absent, the match falls back to the translator's current culture name.
-            var localeIdSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.LocaleId);
+            var localeIdSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.Language);
             Language language;
             if (localeIdSetting?.Value != null)
             {
@@ -595,7 +595,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCulture);
             }
 
-            var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnit);
+            var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnits);
 
             // A missing or non-numeric value falls back to Miles. A parsed integer is cast without
             // a range check, so for example "1" becomes (DistanceUnit)1.
@@ -638,7 +638,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             // profile request has not succeeded.
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeys.ProfileEmailAddress, Email}
+                {NavigationKeyNames.ProfileEmailAddress, Email}
             };
 
             await NavigationService.NavigateAsync<ChangePasswordPageViewModel>(parameters);
@@ -648,7 +648,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeys.ProfileEmailAddress, Email}
+                {NavigationKeyNames.ProfileEmailAddress, Email}
             };
 
             await NavigationService.NavigateAsync<UpdateEmailPageViewModel>(parameters);
@@ -660,9 +660,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             // fetching them again.
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeys.ProfileExternalId, _profileId},
-                {NavigationKeys.MyProfileLanguages, _languages},
-                {NavigationKeys.MyProfileSettings, _settings}
+                {NavigationKeyNames.ProfileExternalId, _profileId},
+                {NavigationKeyNames.MyProfileLanguages, _languages},
+                {NavigationKeyNames.MyProfileSettings, _settings}
             };
 
             await NavigationService.NavigateAsync<SettingsAndPreferencesPageViewModel>(parameters);

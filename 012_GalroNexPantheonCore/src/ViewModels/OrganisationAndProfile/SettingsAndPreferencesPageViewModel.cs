@@ -77,14 +77,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 return;
             }
 
-            navigationParameters.TryGetValue(NavigationKeys.ProfileExternalId, out _profileId);
+            navigationParameters.TryGetValue(NavigationKeyNames.ProfileExternalId, out _profileId);
 
-            if (navigationParameters.TryGetValue(NavigationKeys.MyProfileLanguages, out IList<Language> languages) && languages != null)
+            if (navigationParameters.TryGetValue(NavigationKeyNames.MyProfileLanguages, out IList<Language> languages) && languages != null)
             {
                 _languages = languages;
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeys.MyProfileSettings, out List<PreferenceSetting> settings) && settings != null)
+            if (navigationParameters.TryGetValue(NavigationKeyNames.MyProfileSettings, out List<PreferenceSetting> settings) && settings != null)
             {
                 _settings = settings;
             }

@@ -79,7 +79,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters != null && navigationParameters.TryGetValue(NavigationKeys.ProfileEmailAddress, out string email))
+            if (navigationParameters != null && navigationParameters.TryGetValue(NavigationKeyNames.ProfileEmailAddress, out string email))
             {
                 OldEmail = email;
             }

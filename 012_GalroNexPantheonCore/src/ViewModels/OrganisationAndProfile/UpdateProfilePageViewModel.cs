@@ -246,7 +246,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 {
                     new PhoneNumber
                     {
-                        Type = PhoneNumberType.Fixed,
+                        Type = PhoneNumberType.Landline,
                         CountryIsoCode = PhoneNumberManager.PhoneSecondaryCountry?.IsoCodeThreeLetter,
                         TelephoneNumber = string.Format(CultureInfo.InvariantCulture, DefaultConstants.FullTelephoneNumberFormat, PhoneNumberManager.PhoneSecondaryCountry?.DialCode,
                             PhoneNumberManager.PhoneSecondary.Value)

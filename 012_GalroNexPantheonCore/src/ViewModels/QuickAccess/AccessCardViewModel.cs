@@ -75,7 +75,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             _toastWarningAccessCardNumberChanged = new ToastItem
             {
                 ShowCloseIcon = false,
-                Type = ToastType.Information,
+                Type = ToastType.Info,
                 ShouldDismissAutomatically = false,
                 IsVisible = true
             };
@@ -184,22 +184,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                     case AccessCardStatus.Active:
                         SetAccessCardRegionState(false, true, drtReceivedAccessCardNumber);
                         break;
-                    case AccessCardStatus.NoCard:
+                    case AccessCardStatus.Inactive:
                         SetAccessCardRegionState(true, false, string.Empty);
                         break;
-                    case AccessCardStatus.ReadyToActivate:
+                    case AccessCardStatus.ActivationFailed:
                         SetAccessCardRegionState(true,
                             false,
                             string.Empty,
                             Translator[StringResources.PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate]);
                         break;
-                    case AccessCardStatus.Deactivated:
+                    case AccessCardStatus.DeactivationFailed:
                         SetAccessCardRegionState(false,
                             true,
                             drtReceivedAccessCardNumber,
                             Translator[StringResources.AccessCardUpdatePending]);
                         break;
-                    case AccessCardStatus.PendingAssociation:
+                    case AccessCardStatus.PendingActivation:
                         SetAccessCardRegionState(drtReceivedAccessCardNumber,
                             Translator[StringResources.PleaseConfirmTheAccessCardForUsage]);
                         break;
@@ -297,7 +297,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
             if (response.IsSuccessful)
             {
-                AccessCardStatus = AccessCardStatus.PendingAssociation;
+                AccessCardStatus = AccessCardStatus.PendingActivation;
 
                 // Shows the number that was just submitted, since the server reply carries no card
                 // data.
@@ -306,7 +306,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             }
             else
             {
-                AccessCardStatus = AccessCardStatus.ReadyToActivate;
+                AccessCardStatus = AccessCardStatus.ActivationFailed;
 
                 // Set after any unsuccessful activation. Together with RaiseCanExecuteChanged
                 // below, it keeps Activate disabled until one of the two fields is edited.
@@ -376,7 +376,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 // On failure, only the status changes. The flags, field and toast keep their
                 // current values.
-                AccessCardStatus = AccessCardStatus.Deactivated;
+                AccessCardStatus = AccessCardStatus.DeactivationFailed;
             }
 
             HideLoader();

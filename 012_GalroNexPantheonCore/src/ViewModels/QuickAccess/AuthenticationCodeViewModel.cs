@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 };
 
                 await _addCardCoordinator.NavigateToAddCardPage
-                (request, PaymentNavigationScenario.BuyOTP);
+                (request, PaymentNavigationScenario.Payments);
             });
         }
 
@@ -370,7 +370,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             }
 
             var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods
-                (PaymentMethodsLocationType.OnlinePayment, cancellationToken: cancellationToken);
+                (PaymentMethodsLocationType.AllLocations, cancellationToken: cancellationToken);
 
             // If the call fails, _availablePaymentMethods stays null and AddPaymentMethodCommand
             // falls back to the add-card flow.

@@ -239,7 +239,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 { NavigationPropertiesConstants.AddBackButtonToNavigationBar, false },
             };
 
-            await NavigationService.NavigateAsync<CountryPickerViewModel>(navigationParameters);
+            await NavigationService.NavigateAsync<Common.ViewModels.Picker.CountryPickerViewModel>(navigationParameters);
         }
 
         /// <summary>

@@ -232,9 +232,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             // The upgrade entry is shown only for Purchase or Upgrade. A failed request or missing
             // data leaves it hidden.
             ShowUpgradeMembership = userMembershipEligibility?.Data?.MembershipPurchaseType ==
-                                    MembershipPurchaseType.Purchase ||
+                                    MembershipPurchaseType.PurchaseNew ||
                                     userMembershipEligibility?.Data?.MembershipPurchaseType ==
-                                          MembershipPurchaseType.Upgrade;
+                                          MembershipPurchaseType.UpgradeExisting;
             return userMembershipEligibility;
         }
 
@@ -262,7 +262,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             // value.
             int.TryParse(memberType, out int membershipDiscountId);
             var memberTypeStatus = await ProcessRequest(()
-                => _membershipRemoteService.GetMyMembershipDiscountAsync(membershipDiscountId:
+                => _membershipRemoteService.GetMyMembershipDiscountAsync(classificationId:
                     membershipDiscountId));
             // Benefits may be null when the request fails; the helper gets the id and the null
             // value.
@@ -336,8 +336,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             // A user who has the impersonate permission is reported as Admin, and anyone else as
             // Member.
             var memberAccessTypeId = UserContext.HasPermission(StringResources.WorkPass_ImpersonatePermissionId)
-                ? MemberAccessType.Admin
-                : MemberAccessType.Member;
+                ? MemberAccessType.Administrator
+                : MemberAccessType.NonAdmin;
 
             var membershipTelemetryModel = new MembershipTelemetryModel
             {

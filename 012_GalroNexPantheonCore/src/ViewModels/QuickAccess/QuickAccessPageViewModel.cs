@@ -414,7 +414,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             var authenticationParameters = new NavigationParameters
             {
                 { NavigationParametersKeys.IsDeeplinkKey, true },
-                { NavigationParametersKeys.LoginTypeKey, LoginType.Login }
+                { NavigationParametersKeys.LoginTypeKey, LoginType.Regular }
             };
             var deeplinkParameters = new NavigationParameters
             {

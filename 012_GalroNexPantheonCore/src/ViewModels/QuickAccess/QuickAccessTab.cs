@@ -1,17 +1,16 @@
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {
     /// <summary>
-    /// Keys used by QuickAccessPageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// The quick access tabs in the order QuickAccessPage shows them; the value is the tab index.
     /// </summary>
-    internal static class QuickAccessTab
+    internal enum QuickAccessTab
     {
-        public const string AccessCard = nameof(AccessCard);
-        public const string AuthenticationCode = nameof(AuthenticationCode);
-        public const string Benefits = nameof(Benefits);
-        public const string Memberships = nameof(Memberships);
-        public const string UnlockDoor = nameof(UnlockDoor);
-        public const string VirtualOffices = nameof(VirtualOffices);
-        public const string WorldkeyPin = nameof(WorldkeyPin);
+        UnlockDoor,
+        WorldkeyPin,
+        Memberships,
+        VirtualOffices,
+        Benefits,
+        AccessCard,
+        AuthenticationCode
     }
 }

@@ -8,7 +8,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Search.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.QuickAccess;
@@ -31,7 +30,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private readonly ITelemetryService _telemetryService;
         private readonly ILocationEnabledService _locationEnabledService;
 
-        private OpenDoorState _currentState;
+        private OpenDoorStates _currentState;
 
         public UnlockDoorViewModel(IBaseService baseService,
             IBluetoothProvider bluetoothProvider,
@@ -54,7 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         public IAsyncCommand NextCommand { get; }
 
-        public OpenDoorState CurrentState
+        public OpenDoorStates CurrentState
         {
             get => _currentState;
             set => SetProperty(ref _currentState, value);
@@ -85,7 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private async Task CheckAccessEligibility()
         {
             ShowLoader(false);
-            CurrentState = OpenDoorState.DescriptionState;
+            CurrentState = OpenDoorStates.None;
 
             // Location is checked only after Bluetooth is granted, and only on Android.
             if (await CheckBluetoothEligibilityAsync())
@@ -100,11 +99,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         private async Task<bool> CheckBluetoothEligibilityAsync()
         {
-            bool isGranted = await _bluetoothProvider.RequestPermission(SystemPermission.Bluetooth, this);
+            bool isGranted = await _bluetoothProvider.RequestPermission(SystemPermission.Bluetooth, Translator[StringResources.BluetoothPermissionRationale], stateHandler: this);
             // A refused permission is shown as the Bluetooth turn-on state, not as a separate
             // denied state.
-            CurrentState = isGranted ? OpenDoorState.DescriptionState : OpenDoorState.BluetoothTurnOn;
-            _telemetryService.TrackEvent("Bluetooth permissions", new Dictionary<string, string>
+            CurrentState = isGranted ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            _telemetryService.TrackAnalyticsEvent("Bluetooth permissions", new Dictionary<string, string>
             {
                 {"Granted", isGranted.ToString()}
             });
@@ -114,7 +113,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         private async Task<bool> CheckLocationPermissions()
         {
-            bool isGranted = await _permissionsService.Request(SystemPermission.Location);
+            bool isGranted = await _permissionsService.Request(SystemPermission.Location, Translator[StringResources.LocationPermissionRationale]);
             if (isGranted)
             {
                 if (!_locationEnabledService.IsLocationEnabled())
@@ -122,13 +121,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                     // The settings prompt is UI, so it runs on the main thread.
                     await DeviceExtensions.InvokeOnMainThreadAsync(async () =>
                     {
-                        await _locationEnabledService.SuggestOpenLocationSettings();
+                        await _locationEnabledService.SuggestOpenLocationSettings(Translator[StringResources.LocationPermissionRationale]);
                     });
 
                 }
             }
 
-            _telemetryService.TrackEvent("Location permissions", new Dictionary<string, string>
+            _telemetryService.TrackAnalyticsEvent("Location permissions", new Dictionary<string, string>
             {
                 {"Granted", isGranted.ToString()}
             });
@@ -144,7 +143,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         }
         public void ShowError(string message)
         {
-            _telemetryService.TrackEvent("Device bluetooth error",
+            _telemetryService.TrackAnalyticsEvent("Device bluetooth error",
                 new Dictionary<string, string>()
                 {
                     {"ErrorMessage", message}
@@ -155,9 +154,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         /// The Bluetooth provider calls this when the adapter state changes, keeping the view in
         /// step with the device.
         /// </summary>
-        public void StateChanged(bool bluetoothEnabled)
+        public Task StateChanged(bool bluetoothEnabled)
         {
-            CurrentState = bluetoothEnabled ? OpenDoorState.DescriptionState : OpenDoorState.BluetoothTurnOn;
+            CurrentState = bluetoothEnabled ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            return Task.CompletedTask;
         }
         #endregion
     }

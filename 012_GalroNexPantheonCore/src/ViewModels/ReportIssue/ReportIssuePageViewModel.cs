@@ -55,9 +55,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.ReportIssue
             FilePickerService.ResetManager();
             
             IssueTypePickerCommand = new CustomAsyncCommand(ExecuteIssueTypePickerCommand, 
-                CanExecuteTypePickerCommand);
+                () => CanExecuteTypePickerCommand);
             SubmitIssueCommand = new CustomAsyncCommand(ExecuteSubmitIssueCommand, 
-                CanExecuteSubmitCommand);
+                () => CanExecuteSubmitCommand);
 
             // The picker's loading state drives this page's loader while files are being picked.
             FilePickerService.LoadingCommand = new Command<bool>(OnFilePickerLoaderChanged);
@@ -101,7 +101,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.ReportIssue
 
         public bool CanExecuteTypePickerCommand => !IsBusy;
 
-        public string Location => centre?.Address.ToFullAddressString();
+        public string Location => centre?.Address.ToFullAddressString(null);
         public IMultiFilePickerService FilePickerService { get; private set; }
         
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)

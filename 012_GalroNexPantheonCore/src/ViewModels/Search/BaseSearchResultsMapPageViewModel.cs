@@ -357,7 +357,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // Only checks the permission, it never prompts. Prompting happens through
             // UserLocationCommand.
-            var locationPermissionGranted = await _permissionsService.HasPermission(SystemPermission.LocationWhenInUse);
+            var locationPermissionGranted = await _permissionsService.HasPermission(SystemPermission.Location);
             if (locationPermissionGranted)
             {
                 await ExecuteRequestLocationData();
@@ -369,7 +369,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var requestLocation = Translator[TranslationConsts.LocationMsg];
             // The same translated message is reused as the permission rationale and as the
             // settings prompt.
-            var status = await _permissionsService.Request(SystemPermission.LocationWhenInUse, requestLocation);
+            var status = await _permissionsService.Request(SystemPermission.Location, requestLocation);
 
             if (status)
             {

@@ -151,11 +151,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (navigationParameters.TryGetValue(StringConstants.CityName, out string cityName))
             {
-                Title = Translator.Translate(cityName, null, LetterCase.Sentence);
+                Title = Translator.Translate(cityName, null, LetterCase.Default);
             }
             else
             {
-                Title = Translator.Translate(StringConstants.SearchResultsPageTitle, null, LetterCase.Sentence);
+                Title = Translator.Translate(StringConstants.SearchResultsPageTitle, null, LetterCase.Default);
             }
 
             if (navigationParameters.TryGetValue(StringConstants.Request, out CentreAvailabilityRequest centreAvailabilityRequest))
@@ -707,7 +707,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             // There is no error to show when the selection has no discount type, or when the
             // centre returned at least one discount for this product and weekday.
-            if (_selectedDiscount.DiscountType == PriceModifierType.None ||
+            if (_selectedDiscount.DiscountType == PriceModifierType.Unknown ||
                 !_locationTimeSlotDiscounts.IsNullOrEmpty())
             {
                 return;
@@ -717,8 +717,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var navParamsSecond = new NavigationParameters
             {
                 {StringConstants.ExpirationMessageList, subMessagesSecond},
-                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Sentence) },
-                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton2, null, LetterCase.Sentence) }
+                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Default) },
+                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton2, null, LetterCase.Default) }
             };
 
             var userResponse = await PopupService.ShowPopupWithResult<DiscountConfirmationPopupPageViewModel,
@@ -848,8 +848,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 { StringConstants.ExpirationMessageList, subMessages },
                 { StringConstants.LocationTimeSlotDiscount, true },
-                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupPositiveButton, null, LetterCase.Sentence) },
-                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Sentence) }
+                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupPositiveButton, null, LetterCase.Default) },
+                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Default) }
             };
 
             var userResponse = await PopupService.ShowPopupWithResult<DiscountConfirmationPopupPageViewModel,

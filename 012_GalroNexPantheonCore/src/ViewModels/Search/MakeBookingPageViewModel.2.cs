@@ -141,9 +141,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // A board room returns its own RoomType value as the configuration id, a training room
             // returns exd, and every other type returns 0.
-            if (exc == RoomType.BoardRoom)
+            if (exc == RoomType.MeetingRoom)
             {
-                return (int)RoomType.BoardRoom;
+                return (int)RoomType.MeetingRoom;
             }
 
             if (exc == RoomType.TrainingRoom)
@@ -212,8 +212,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private void UpdateRoomPickerVisibility()
         {
             IsRoomPickerVisible = (exi != null || HasLto)
-                && exc != RoomType.Workspace
-                && exc != RoomType.BusinessLounge;
+                && exc != RoomType.CoWorkingDesk
+                && exc != RoomType.CoWorkingDesk;
         }
 
         private void ResetRoomSelection()
@@ -273,7 +273,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private void SetRoomType()
         {
-            if (exc == RoomType.Other
+            if (exc == RoomType.None
                 && exk != null)
             {
                 exc = RoomTypeExtensions.ToRoomTypeFromId(exc, exk.WorkspaceTypeId, 0);
@@ -295,8 +295,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private void SetRoomPicker()
         {
             if (exi != null &&
-                   exc != RoomType.Workspace
-                && exc != RoomType.BusinessLounge)
+                   exc != RoomType.CoWorkingDesk
+                && exc != RoomType.CoWorkingDesk)
             {
                 IsRoomPickerVisible = true;
             }
@@ -349,8 +349,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     switch ((ProductType)exi.ProductTypeId)
                     {
                         case ProductType.MeetingRoom:
-                        case ProductType.VivaSuite:
-                        case ProductType.BoardRoom:
+                        case ProductType.Office:
                             availableFrom = exi.StartDate.AddMinutes(-30);
                             availableTo = exi.EndDate.AddMinutes(30);
                             break;
@@ -424,7 +423,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private string GetTimeSlotDiscountAppliedTo(Models.Models.Workspace.TimeSlotDiscount timeSlotDiscount)
         {
-            string discountHoursRange = Translator.Translate("MakeBookingPage_Presets_DiscountLabel_DiscountAppliesBetween", null, Core.Abstractions.Base.LetterCase.UpperFirst) + " " + timeSlotDiscount.DiscountAppliedFromDate.ToShortTimeFormat(Translator.CurrentCultureInfo) + " " + Translator.Translate("MakeBookingPage_Presets_DiscountLabel_And", null, Core.Abstractions.Base.LetterCase.UpperFirst) + " " + timeSlotDiscount.DiscountAppliedToDate.ToShortTimeFormat(Translator.CurrentCultureInfo);
+            string discountHoursRange = Translator.Translate("MakeBookingPage_Presets_DiscountLabel_DiscountAppliesBetween", null, Core.Abstractions.Base.LetterCase.Default) + " " + timeSlotDiscount.DiscountAppliedFromDate.ToShortTimeFormat(Translator.CurrentCultureInfo) + " " + Translator.Translate("MakeBookingPage_Presets_DiscountLabel_And", null, Core.Abstractions.Base.LetterCase.Default) + " " + timeSlotDiscount.DiscountAppliedToDate.ToShortTimeFormat(Translator.CurrentCultureInfo);
 
             // The trailing full stop is added only when the discounts banner is shown.
             if (ShouldShowDiscountsBanner)

@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             //set predefined table value for training room by default
             if (exc == RoomType.TrainingRoom)
             {
-                exd = TrainingRoomConfigurationType.TablesOnly;
+                exd = TrainingRoomConfigurationType.Data;
                 OnPropertyChanged(nameof(IsShowTrainingOptions));
             }
 

@@ -87,7 +87,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     // The room type from the defaults is used only while none has been chosen.
                     // Setting the backing field skips the property setter, so the dependent flag
                     // is raised by hand.
-                    if (RoomType == RoomType.Unknown)
+                    if (RoomType == RoomType.None)
                     {
                         _roomType = RoomType.ToRoomTypeFromId(_defaults.WorkspaceTypeId);
                         OnPropertyChanged(nameof(ShouldShowTrainingRoomTypes));
@@ -101,7 +101,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 NumberOfPeople = _deepBooking.Seats;
             }
 
-            if (RoomType == RoomType.Training)
+            if (RoomType == RoomType.TrainingRoom)
             {
                 // With no deep-linked booking, configuration id 0 is passed, so the training-room
                 // configuration comes from that default id.
@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 x.Tier != LeadSourceCodeType.Unknown &&
                 (x.MaxNumberOfPeople == null || NumberOfPeople <= x.MaxNumberOfPeople));
             // Community rooms never get free-trial discounted slots.
-            if (RoomType != RoomType.CommunityRoom && freeVisit != null &&
+            if (RoomType != RoomType.EventSpace && freeVisit != null &&
                 (NumberOfPeople <= freeVisit.MaxNumberOfPeople))
             {
                 ShouldShowDiscountsBanner = true;
@@ -189,7 +189,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var freeVisit = _discountsToApply.Find(x =>
                 x.Tier != LeadSourceCodeType.Unknown &&
                 (x.MaxNumberOfPeople == null || NumberOfPeople <= x.MaxNumberOfPeople));
-            if (RoomType != RoomType.CommunityRoom && freeVisit != null &&
+            if (RoomType != RoomType.EventSpace && freeVisit != null &&
                 (NumberOfPeople <= freeVisit.MaxNumberOfPeople))
             {
                 ShouldShowDiscountsBanner = false;

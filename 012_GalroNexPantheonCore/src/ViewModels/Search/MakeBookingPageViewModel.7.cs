@@ -54,7 +54,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {            
             // Benefit room types have no add-ons, so null is returned instead of an empty list;
             // callers must handle null.
-            if (_roomType == RoomType.Benefit || _roomType == RoomType.OutOfOfficeBenefit)
+            if (_roomType == RoomType.None || _roomType == RoomType.None)
             {
                 return null;
             }

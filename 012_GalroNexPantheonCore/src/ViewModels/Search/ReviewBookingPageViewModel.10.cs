@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 paymentMethods.Add(new GetPaymentMethodResponse
                 {
                     PaymentCard = confirmedCard,
-                    PaymentMethodType = PaymentMethodType.MasterCard
+                    PaymentMethodType = PaymentMethodType.PaymentCard
                 });
 
                 _paymentMethodList = paymentMethods;
@@ -297,7 +297,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                 // Only a method whose type is Card is used; a card added on this page is stored as
                 // MasterCard and is therefore not picked up here.
-                var paymentCard = _paymentMethodList?.FirstOrDefault(pm => pm.PaymentMethodType == PaymentMethodType.Card);
+                var paymentCard = _paymentMethodList?.FirstOrDefault(pm => pm.PaymentMethodType == PaymentMethodType.PaymentCard);
 
                 if (paymentCard != null)
                 {

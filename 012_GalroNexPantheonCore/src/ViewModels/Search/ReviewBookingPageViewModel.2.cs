@@ -217,9 +217,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
         }
 
-        public string HostContact => SelectedHost?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+        public string HostContact => SelectedHost?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
 
-        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
 
         /// <summary>
         /// Needs amending allowed, a reservation, the fix flag clear and no pending availability

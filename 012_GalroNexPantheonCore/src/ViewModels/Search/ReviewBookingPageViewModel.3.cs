@@ -102,7 +102,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (response.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
                 }
                 IsLoading = false;
                 return;
@@ -114,7 +114,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             if (response.Response?.Warnings?.Length > 0)
             {
-                SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
+                SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
 
                 // The warning toast stays for half a second, then is hidden, with another half
                 // second so it disappears before loading ends.
@@ -172,7 +172,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                     if (response.Response.Warnings?.Length > 0)
                     {
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
 
                         await Task.Delay(500);
 
@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                         await Task.Delay(500);
                         SetAlertStatus(false);
                         await Task.Delay(500);
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
                     }
                 }
 
@@ -212,11 +212,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (updateResponse.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
                 }
                 else
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, theUpdateTimeOrServices);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, theUpdateTimeOrServices);
                 }
                 await InvokeOnUIThreadAsync(() => IsBookingButtonActive = false);
             }
@@ -256,7 +256,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     if (response.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                     {
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
                     }
                     return;
                 }
@@ -265,7 +265,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 // response with no message would fail on this access.
                 if (response.Response.Warnings?.Length > 0)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
 
                     await Task.Delay(500);
 
@@ -279,11 +279,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (updateResponse.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
                 }
                 else
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeYield, Title, theUpdateTimeOrServices);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, theUpdateTimeOrServices);
                 }
             }
         }

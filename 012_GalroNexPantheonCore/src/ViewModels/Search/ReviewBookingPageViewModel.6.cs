@@ -5,7 +5,6 @@ using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Domain.Mappers;
-using GalroNex.Pantheon.Core.Domain.Models;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
@@ -88,7 +87,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 Reservations = PrepareBookingRecords(),
                 Notes = bookingNotes,
                 PaymentMethodId = selectedPaymentMethodId,
-                PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.Invoice
+                PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.OnAccount
             };
 
             var confirmTemporaryReservationResponseData = await ProcessRequest(
@@ -117,7 +116,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 if (PaymentMethod != null)
                 {
                     paymentMethod = PaymentMethod.Title;
-                    if (PaymentMethod.PaymentType == PaymentMethodType.Card)
+                    if (PaymentMethod.PaymentType == PaymentMethodType.PaymentCard)
                     {
                         // For a card the summary reads "number - holder", or just the number when
                         // no holder name is stored; other types use the method title.

@@ -95,9 +95,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     new NavigationParameters
                     {
                         { NavigationKeys.Title, Translator.Translate(i18n.Keys.ChangeRoomReview, null, LetterCase.Upper) },
-                        { NavigationKeys.Parameters, parameters },
-                        { NavigationKeys.IsContentScrollable, false },
-                        { NavigationKeys.ButtonTitle, Translator.Translate(i18n.Keys.Confirm, null, LetterCase.Upper) }
+                        { NavigationKeyNames.Parameters, parameters },
+                        { NavigationKeyNames.IsContentScrollable, false },
+                        { NavigationKeyNames.ButtonTitle, Translator.Translate(i18n.Keys.Confirm, null, LetterCase.Upper) }
                     });
             }
         }
@@ -120,7 +120,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var parameters = new NavigationParameters
             {
-                { NavigationKeys.Parameters, headCount },
+                { NavigationKeyNames.Parameters, headCount },
                 { NavigationKeys.Title, Translator.Translate(i18n.Keys.ChangeRoomReview, null, LetterCase.Upper) }
             };
 
@@ -147,11 +147,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 var parameters = new NavigationParameters
                 {
-                    { NavigationKeys.HasInaccuracies, true },
-                    {NavigationKeys.CountryCode, centre?.Address?.CountryIsoCode},
-                    { NavigationKeys.CompanySetupParameters, CompanySetupParameters },
-                    { NavigationKeys.FiscalCode, CompanyFiscalCode },
-                    { NavigationKeys.FiscalStatuses, FiscalStatuses },
+                    { NavigationKeyNames.HasInaccuracies, true },
+                    {NavigationKeyNames.CountryCode, centre?.Address?.CountryIsoCode},
+                    { NavigationKeyNames.CompanySetupParameters, CompanySetupParameters },
+                    { NavigationKeyNames.FiscalCode, CompanyFiscalCode },
+                    { NavigationKeyNames.FiscalStatuses, FiscalStatuses },
                     { NavigationKeys.FiscalStatus, FiscalStatuses?.Types.Find(type => type.Id == CompanySetupParameters.VatCode) }
                 };
 
@@ -162,9 +162,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             await NavigationService.NavigateAsync<SetupCompanyAccountPageViewModel>(new NavigationParameters
             {
-                { NavigationKeys.HasInaccuracies, true },
-                {NavigationKeys.CountryCode, centre?.Address?.CountryIsoCode},
-                { NavigationKeys.CentreId, ReservationCentreNumber },
+                { NavigationKeyNames.HasInaccuracies, true },
+                {NavigationKeyNames.CountryCode, centre?.Address?.CountryIsoCode},
+                { NavigationKeyNames.CentreId, ReservationCentreNumber },
                 { NavigationKeys.Title, Translator.Translate(i18n.Keys.CreateAccount).ToUpper() }
             });
         }
@@ -173,13 +173,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             var parameters = new NavigationParameters
             {
-                { NavigationKeys.IsNonePaymentMethodAvailable, true },
-                { NavigationKeys.IsReviewPaymentMethodAvailable, true },
-                { NavigationKeys.IsOnlyAddNewCardOptionAvailable, PaymentCards.IsNullOrEmpty() || PaymentCards.All(c=>c.HasValidMandate == false) },
-                { NavigationKeys.CentreId, ReservationCentreNumber }
+                { NavigationKeyNames.IsNonePaymentMethodAvailable, true },
+                { NavigationKeyNames.IsReviewPaymentMethodAvailable, true },
+                { NavigationKeyNames.IsOnlyAddNewCardOptionAvailable, PaymentCards.IsNullOrEmpty() || PaymentCards.All(c=>c.HasValidMandate == false) },
+                { NavigationKeyNames.CentreId, ReservationCentreNumber }
             };
 
-            await PaymentService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.ReviewBooking, false, BillingAddressPageStatus.None);
+            await PaymentService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.Booking, false, BillingAddressPageStatus.Unknown);
         }
 
         private async Task CheckTimeSlotAvailabilityAsync(TimeSlot timeSlot)
@@ -219,7 +219,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     UpdateTimeSlot(timeSlot, false);
                     AnalyticsService.BookingLocationSearchTimeslotAddedTelemetry(Reservation, SearchParameters, timeSlot);
                 }
-                else if (response.Status == ResponseStatus.Unavailable)
+                else if (response.Status == ResponseStatus.BadGateway)
                 {
                     timeSlot.IsUnavailable = true;
                     timeSlot.IsOutOfHours = false;

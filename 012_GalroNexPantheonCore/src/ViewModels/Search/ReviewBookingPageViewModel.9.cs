@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Helpers;
-using GalroNex.Pantheon.Core.Common.Models;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -68,7 +67,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     DiscountAppliedFrom = Reservation.StartDate.TimeOfDay,
                     DiscountAppliedTo = Reservation.EndDate.TimeOfDay,
-                    DiscountType = PriceModifierType.None,
+                    DiscountType = PriceModifierType.Unknown,
                     DiscountTypeLabel = Translator[ResourceKeys.Custom],
                     IsCustomTimeRange = true,
                     IsSelected = true

@@ -169,7 +169,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     SelectedHost = new FilterItem()
                     {
                         Item = selectedHost,
-                        Title = selectedHost.PersonalName.ToString(PersonName.PersonalNameFormat.MR_LAST_NAME,
+                        Title = selectedHost.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName,
                                                                     Translator.CurrentCultureInfo),
                         IsSelected = true,
                     };
@@ -419,7 +419,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     ContactName = _inputText,
                     SortBy = nameof(TeamMemberModel.PersonalName),
-                    SortDirection = SortDirectionType.Ascending,
+                    SortDirection = SortDirectionType.Asc,
                     PageSize = PageSize,
                     Page = _currentPage + 1
                 };
@@ -449,7 +449,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             return new FilterItem()
             {
                 Item = model,
-                Title = model.PersonalName.ToString(PersonName.PersonalNameFormat.MR_LAST_NAME,
+                Title = model.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName,
                                                     Translator.CurrentCultureInfo),
                 IsSelected = model.Id == (SelectedHost?.Item as TeamMemberModel)?.Id
             };

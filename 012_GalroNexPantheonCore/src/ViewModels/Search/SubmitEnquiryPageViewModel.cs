@@ -347,7 +347,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// NotSet yields null so that no duration text is shown. An enquiry may be sent without a
         /// duration.
         /// </summary>
-        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.NotSet ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
+        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.None ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
 
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
@@ -355,12 +355,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.CentreResult, out Centre centreResult))
+            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.CentreResult, out Centre centreResult))
             {
                 centre = centreResult;
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
+            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
             {
                 selectedWorkspace = workspaceType;
                 OnPropertyChanged(nameof(Type));
@@ -373,7 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeys.SharedKeys.SuggestionSelected, out string suggestionSelected))
+            if (navigationParameters.TryGetValue(NavigationKeyNames.SharedKeys.SuggestionSelected, out string suggestionSelected))
             {
                 SearchWithSuggestionsContext.Text = suggestionSelected;
                 SearchWithSuggestionsContext.SuggestionsVisible = false;
@@ -486,7 +486,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     var parameters = new NavigationParameters();
                     var displayMsg = Translator[LanguageKeys.SubmittingAnEnquiryFormMessage];
 
-                    parameters.Add(NavigationKeys.SharedKeys.ContextualHeaderTextKey, displayMsg);
+                    parameters.Add(NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, displayMsg);
 
                     // The popup result is returned as is, so false keeps the user on the page.
                     var result = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(parameters);
@@ -573,7 +573,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadContactWorkspaceTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, ResponseStatus.SuccessOk));
+            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, ResponseStatus.Ok));
         }
 
         private string GetContactWorkspaceTypes(object objType)
@@ -595,13 +595,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             contactWorkspaceTypes = new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.TraditionalOffice,
-                ContactWorkspaceTypes.Hotdesk,
+                ContactWorkspaceTypes.OfficeSpace,
+                ContactWorkspaceTypes.CoWorkingSpace,
                 ContactWorkspaceTypes.MeetingRoom,
-                ContactWorkspaceTypes.BreakoutSpace,
+                ContactWorkspaceTypes.CoWorkingSpace,
                 ContactWorkspaceTypes.VirtualOffice,
                 ContactWorkspaceTypes.Membership,
-                ContactWorkspaceTypes.NotSet
+                ContactWorkspaceTypes.NoN
             };
             OnPropertyChanged(nameof(Type));
         }
@@ -610,9 +610,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             bookingDurationTypes = new List<BookingDurationType>()
             {
-                BookingDurationType.Hourly,
-                BookingDurationType.Monthly,
-                BookingDurationType.Yearly
+                BookingDurationType.LessThanAMonth,
+                BookingDurationType.UpToAYear,
+                BookingDurationType.MoreThanAYear
             };
 
             // Hourly is at index 0, so RemoveAt(0) leaves only Monthly and Yearly for these
@@ -627,8 +627,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             return new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.TraditionalOffice,
-                ContactWorkspaceTypes.BreakoutSpace,
+                ContactWorkspaceTypes.OfficeSpace,
+                ContactWorkspaceTypes.CoWorkingSpace,
                 ContactWorkspaceTypes.VirtualOffice
             };
         }
@@ -650,14 +650,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             PopulateBookingDurationTypes(selectedWorkspace);
 
-            selectedBookingDuration = BookingDurationType.NotSet;
+            selectedBookingDuration = BookingDurationType.None;
 
             OnPropertyChanged(nameof(SelectedBookingDurationText));
         }
 
         private Task<ResponseData<IEnumerable>> LoadBookingDurationTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, ResponseStatus.SuccessOk));
+            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, ResponseStatus.Ok));
         }
 
         private string GetBookingDurationType(object objType)
@@ -700,8 +700,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeys.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
-                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
+                { NavigationKeyNames.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
+                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
             };
 
             await NavigationService.NavigateAsync<QuantityPickerPageViewModel>(singleSelectionNavigationParams);
@@ -719,9 +719,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
-                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
+                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);
@@ -739,9 +739,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
-                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
+                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);
@@ -798,7 +798,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            return new ResponseData(ResponseStatus.SuccessOk, string.Empty);
+            return new ResponseData(ResponseStatus.Ok, string.Empty);
         }
 
         private async Task NavigateToPrivacyPolicy()
@@ -827,10 +827,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 Email = Email.Value,
                 ProductOfInterest = selectedWorkspace,
                 MessageText = CommentsText,
-                RequestType = ContactRequestType.Enquiry,
+                RequestType = ContactRequestType.SubmitEnquiry,
                 AgreesToReceiveOffersAndCommunications = IsOffersCheckboxChecked,
                 NumberOfPeople = NumberOfPeople,
-                BookingDuration = selectedBookingDuration == BookingDurationType.NotSet ? null : (BookingDurationType?)selectedBookingDuration,
+                BookingDuration = selectedBookingDuration == BookingDurationType.None ? null : (BookingDurationType?)selectedBookingDuration,
                 CompanyName = CompanyName
             };
 

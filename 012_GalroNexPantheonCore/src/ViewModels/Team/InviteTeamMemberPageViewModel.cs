@@ -422,7 +422,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             InvitationSuccessful = true;
 
-            AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, _isAdmin, UploadType.Automatic);
+            AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, _isAdmin, UploadType.Bulk);
             await NavigationService.NavigateBackAsync();
 
             ToastService.Success(string.Empty, toastSuccessfulMessage);

@@ -101,9 +101,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             allCentreRoles = new List<CentreRole>();
             memberCentreRoles = new List<CentreRole>();
 
-            acceptPermissionsCommand = new CustomAsyncCommand(UpdateRoles, null, null, false, false);
+            acceptPermissionsCommand = new CustomAsyncCommand(UpdateRoles);
 
-            expandTextCommand = new CustomAsyncCommand(DisplayMessage, null, null, false, false);
+            expandTextCommand = new CustomAsyncCommand(DisplayMessage);
         }
 
         /// <summary>

@@ -205,7 +205,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 				List<CompanyKeyContactModel> modifiedList = result.Where( keyContactModel => keyContactModel.ContactId == contact.ContactId ).ToList();
 
 				foreach ( CompanyKeyContactModel companyKeyContactModel in modifiedList )
-					companyKeyContactModel.FullName = contact.PersonalName.ToString( PersonName.PersonalNameFormat.TitleFirstLast, Translator.CurrentCultureInfo );
+					companyKeyContactModel.FullName = contact.PersonalName.ToString( GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo );
 			}
 
 			return result;

@@ -33,7 +33,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         public const string LinkTeamMemberConflictErrorMessage = nameof(LinkTeamMemberConflictErrorMessage);
         public const string LinkTeamMemberSuccess = nameof(LinkTeamMemberSuccess);
         public const string MailShot = nameof(MailShot);
+        public const string MemberDevicesFilter = nameof(MemberDevicesFilter);
+        public const string MemberSubscriptionsFilter = nameof(MemberSubscriptionsFilter);
         public const string MembersNavigationPermission = nameof(MembersNavigationPermission);
+        public const string MemeberRolesFilter = nameof(MemeberRolesFilter);
         public const string NameAscending = nameof(NameAscending);
         public const string NameInterpolationVariable = nameof(NameInterpolationVariable);
         public const string NameSortValue = nameof(NameSortValue);

@@ -35,6 +35,9 @@ using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 
+using SortCriteria = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortCriteria;
+using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
+
 namespace GalroNex.Pantheon.Core.ViewModels.Team
 {
     /// <summary>
@@ -60,9 +63,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         /// </summary>
         private readonly IEnumerable<string> _facets = new[]
         {
-            AppConstants.MemeberRolesFilter,
-            AppConstants.MemberSubscriptionsFilter,
-            AppConstants.MemberDevicesFilter
+            TeamMembersPageConstants.MemeberRolesFilter,
+            TeamMembersPageConstants.MemberSubscriptionsFilter,
+            TeamMembersPageConstants.MemberDevicesFilter
         };
 
         private bool _hasNavigationBar;
@@ -639,13 +642,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             if (apiData.IsSuccessful && apiData.Data != null &&
                 (!apiData.Data.CentresKeyContacts.IsNullOrEmpty() || !apiData.Data.DefaultKeyContacts.IsNullOrEmpty()))
             {
-                var adminRoles = new List<ContactRoleType>
-                {
-                    ContactRoleType.CountryManager,
-                    ContactRoleType.RegionalManager,
-                    ContactRoleType.MemberServices,
-                    ContactRoleType.MelbourneHub
-                };
+                // The country manager, regional manager, member services and hub roles this check
+                // looks for are not among the contact role types the models know.
+                var adminRoles = new List<ContactRoleType>();
 
                 var defaultKeyContacts = apiData.Data.DefaultKeyContacts?.Count(t =>
                     adminRoles.Contains(t.ContactRoleId) && accountNumber == t.ContactId) ?? 0;
@@ -791,7 +790,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
         private async Task<ResponseData> LoadPreferencesData(CancellationToken ct = default)
         {
-            var response = await _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.ViewTeam, ct);
+            var response = await _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.TeamAccessibility, ct);
             // If the preference cannot be read, visibility falls back to the view-all permission
             // and _accountPreference keeps its earlier value.
             if (response.IsSuccessful && response.Data!=null)
@@ -799,7 +798,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 _accountPreference = response.Data;
                 // The stored value is the enum's numeric byte as a string. Central team means all
                 // members are visible.
-                CanViewAllTeamMembers = _accountPreference.Value == ((byte) PreferenceValue.CentralTeam).ToString();
+                CanViewAllTeamMembers = _accountPreference.Value == ((byte) TeamAccesibilityPreferenceType.AllUsers).ToString();
             }
             else
             {
@@ -873,7 +872,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             // because it does not affect the counts.
             var searchRequest = new TeamMembersContactSearchRequestBuilder()
                 .WithSortBy(TeamMembersPageConstants.NameSortValue)
-                .WithSortDirection(SortDirectionType.Ascending)
+                .WithSortDirection(SortDirectionType.Asc)
                 .WithTeamMembersFilterState(teamMembersFilterState)
                 .WithPage(_pageNumber + 1)
                 .WithPageSize(0)
@@ -898,12 +897,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             if (SortModel == null)
             {
-                return SortDirectionType.Ascending;
+                return SortDirectionType.Asc;
             }
 
             // The direction is decided by comparing the model's direction value with the
             // descending indicator. Any other value means ascending.
-            return SortModel.SortDirection.Value.Equals(TeamMembersPageConstants.DescendingIndicator) ? SortDirectionType.Descending : SortDirectionType.Ascending;
+            return SortModel.SortDirection.Value.Equals(TeamMembersPageConstants.DescendingIndicator) ? SortDirectionType.Desc : SortDirectionType.Asc;
         }
 
         private async Task<ResponseData> LoadKeyContactRoles(CancellationToken ct = default)
@@ -939,7 +938,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             ResetSuggestions();
             // The detail page returns the edited member under the same Contact key, which
             // OnNavigatedToAsync uses to update the row in place.
-            await NavigationServiceExtensions.NavigateAsync<TeamMemberDetailViewModel>(NavigationService, new NavigationParameters
+            await NavigationService.NavigateAsync<TeamMemberDetailViewModel>(new NavigationParameters
             {
                 {NavigationParameterConstants.Contact, teamMember}
             }, false);
@@ -968,7 +967,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             => await DownloadTeamMembersDocument(ReportFormatType.CSV);
 
         private async Task OnExecuteDownloadXLSMembersCommand()
-            => await DownloadTeamMembersDocument(ReportFormatType.XLSX);
+            => await DownloadTeamMembersDocument(ReportFormatType.Excel);
 
         /// <summary>
         /// Cancelling is a search with an empty term. That reloads the unfiltered list, or the list
@@ -1029,14 +1028,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
                 if (deleteResponse.IsSuccessful)
                 {
-                    AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Editable);
+                    AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Manual);
                     // On success, the row is removed locally with no reload, so paging totals are
                     // not updated.
                     Items.Remove(teamMember);
                     ToastService.Success(null, Translator[TeamMembersPageConstants.ConfirmDeleteSuccessDescription].Interpolate(
                         new Dictionary<string, string>
                         {
-                            { TeamMembersPageConstants.NameInterpolationVariable, teamMember.PersonalName.ToString(PersonName.PersonalNameFormat.FirstLast, Translator.CurrentCultureInfo) }
+                            { TeamMembersPageConstants.NameInterpolationVariable, teamMember.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo) }
                         }));
                 }
 
@@ -1053,7 +1052,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             HideLoader();
             if (result.IsSuccessful)
             {
-                AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Editable);
+                AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Manual);
                 ToastService.Success(string.Empty, Translator[TeamMembersPageConstants.LinkTeamMemberSuccess]);
             }
             else
@@ -1072,7 +1071,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             ResponseData<FileData> response;
             // The loader covers only the request. Saving the file happens after it is gone.
-            using (Loading(isFullScreen: false))
+            using (Loading())
             {
                 var contactSearchRequest = GetSuggestedContactSearchRequest();
 

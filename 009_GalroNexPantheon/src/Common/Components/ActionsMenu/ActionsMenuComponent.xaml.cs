@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 using Point = Xamarin.Forms.Point;
 using GalroNex.Pantheon.Common.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Common.Components.ActionsMenu
 {
@@ -46,7 +47,7 @@ namespace GalroNex.Pantheon.Common.Components.ActionsMenu
             {
                 _viewPositionService = scope.Resolve<IViewPositionService>();
 
-                OpenMenuCommand = new CustomAsyncCommand(OpenMenuItems, null, null, false, false);
+                OpenMenuCommand = new CustomAsyncCommand(OpenMenuItems, (Func<object, bool>)null, null, false, false);
             }
         }
 

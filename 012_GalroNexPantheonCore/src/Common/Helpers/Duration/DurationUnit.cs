@@ -27,17 +27,17 @@ public sealed class DurationUnit
     /// </summary>
     public static DurationUnit Day { get; } = new()
     {
-        Title = Translator.Instance.Translate(Base64Decode("SFJfRGF5cw=="), default, LetterCase.None)
+        Title = Translator.Instance.Translate(Base64Decode("SFJfRGF5cw=="), default, LetterCase.Default)
     };
 
     public static DurationUnit Week { get; } = new()
     {
-        Title = Translator.Instance.Translate(Base64Decode("SFJfV2Vla3M="), default, LetterCase.None)
+        Title = Translator.Instance.Translate(Base64Decode("SFJfV2Vla3M="), default, LetterCase.Default)
     };
 
     public static DurationUnit Month { get; } = new()
     {
-        Title = Translator.Instance.Translate(Base64Decode("SFJfTW9udGhz"), default, LetterCase.None)
+        Title = Translator.Instance.Translate(Base64Decode("SFJfTW9udGhz"), default, LetterCase.Default)
     };
 
     public string Title { get; set; }

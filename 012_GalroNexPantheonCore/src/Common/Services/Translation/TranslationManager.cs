@@ -275,7 +275,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Translation
             var responseData = await _preferencesRemoteService.GetMyPreferences(cancellationToken);
             if (responseData.IsSuccessful && responseData.Data != null)
             {
-                var cultureSetting = responseData.Data.FirstOrDefault(x => x.PreferenceSettingType == PreferenceSettingType.Culture);
+                var cultureSetting = responseData.Data.FirstOrDefault(x => x.PreferenceSettingType == PreferenceSettingType.Language);
                 if (cultureSetting != null)
                 {
                     // The preference value is expected to be a numeric culture identifier; a

@@ -27,7 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.AccountsFilter
 							// ArgumentException for any other state type.
 							if (currentState is AccountsFilterState accountsFilterState == false)
 							{
-								throw new ArgumentException(Resources.Strings.AccountsFilterState_InvalidTypeCast);
+								throw new ArgumentException(FilterMessages.AccountsFilterState_InvalidTypeCast);
 							}
 
 							// With locations already picked, or with no current facets yet, the
@@ -72,7 +72,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.AccountsFilter
 						{
 							if (currentState is AccountsFilterState accountsFilterState == false)
 							{
-								throw new ArgumentException(Resources.Strings.AccountsFilterState_InvalidTypeCast);
+								throw new ArgumentException(FilterMessages.AccountsFilterState_InvalidTypeCast);
 							}
 
 							// Same rule as for locations: existing product picks keep the initial

@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.AccountsFilter
 		{
 			if (oldState is AccountsFilterState == false)
 			{
-				throw new ArgumentException(Resources.Strings.AccountsFilterState_InvalidTypeCast);
+				throw new ArgumentException(FilterMessages.AccountsFilterState_InvalidTypeCast);
 			}
 
 			// Works on a copy rather than on oldState.

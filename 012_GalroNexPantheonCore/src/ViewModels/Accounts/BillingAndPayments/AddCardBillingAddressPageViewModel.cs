@@ -119,8 +119,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         #region Visuals
         public string PageTitle => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator.Translate(Strings.CreatePersonalCardPageTitle, casing: LetterCase.Title)
-            : Translator.Translate(Strings.CreateCompanyCardPageTitle, casing: LetterCase.Title);
+            ? Translator.Translate(Strings.CreatePersonalCardPageTitle, casing: LetterCase.Default)
+            : Translator.Translate(Strings.CreateCompanyCardPageTitle, casing: LetterCase.Default);
 
         public string PageHeader => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
             ? Translator[Strings.CreatePersonalCardPageTitle]
@@ -417,7 +417,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // Credit review applies to a first company payment with credit, or when the
             // registration status parses to PendingCreditReview; an absent or unparsable status
             // parses to the enum default.
-            bool isCreditReview = (isCompanyPayment && companyHasCredit) || parsedRegistrationStatus == RegistrationStatus.PendingCreditReview;
+            bool isCreditReview = (isCompanyPayment && companyHasCredit) || parsedRegistrationStatus == RegistrationStatus.ExistsWithoutLogin;
 
             _paymentManager.UpdateCompanySetupStepper(IsRegistrationJourney, isCreditReview);
         }
@@ -453,7 +453,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                         }
                         break;
                     case DomainModelsPaymentMethodsEnum.Ingenico:
-                    case DomainModelsPaymentMethodsEnum.CyberSource:
                     case DomainModelsPaymentMethodsEnum.WorldPay:
                     default:
                         break;

@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         public bool IsRegistrationJourney => _registerJourney;
 
-        public string PageTitle => Translator.Translate(_headerTitleKey, null, LetterCase.Sentence);
+        public string PageTitle => Translator.Translate(_headerTitleKey, null, LetterCase.Default);
 
         public string PageHeader => Translator[_headerTitleKey];
 
@@ -164,7 +164,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // session is opened directly, unless the provider is unsupported.
             if (PaymentManager.HasCardBillingInfo)
             {
-                if (PaymentManager.PaymentProvider != PaymentProviderType.NotSupported)
+                if (PaymentManager.PaymentProvider != PaymentProviderType.Unknown)
                 {
                     using (BusyLoading())
                     {
@@ -360,7 +360,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
             // A primary card is not required when editing details in company setup, or once
             // registration is complete. && binds tighter than ||.
-            var isNotRequiredPrimaryPaymentCard = value && isUpdate || registrationStatus == RegistrationStatus.Complete;
+            var isNotRequiredPrimaryPaymentCard = value && isUpdate || registrationStatus == RegistrationStatus.HasLogin;
 
             PaymentManager.UpdateCompanySetupStepper(IsRegistrationJourney, isNotRequiredPrimaryPaymentCard);
         }
@@ -378,7 +378,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 PaymentManager.RaisePaymentMethodDependedPropertiesChanged();
 
                 // An unsupported provider gets no session and shows a generic error.
-                if (PaymentManager.PaymentProvider != PaymentProviderType.NotSupported)
+                if (PaymentManager.PaymentProvider != PaymentProviderType.Unknown)
                 {
                     await OnCreateHccSessionAsync(cancellationToken);
                 }
@@ -417,7 +417,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             _navigationParameters.Update(NavigationServiceParameters.MerchantReference, PaymentManager.MerchantReference);
             _navigationParameters.Update(NavigationServiceParameters.TransactionId, PaymentManager.TransactionId);
 
-            await _productCoordinator.PurchaseProduct(_navigationParameters, ProductType.Time2Play, true);
+            await _productCoordinator.PurchaseProduct(_navigationParameters, ProductType.None, true);
 
             HideLoader();
         }
@@ -426,7 +426,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationServiceParameters.ProductType, ProductType.Time2Play },
+                { NavigationServiceParameters.ProductType, ProductType.None },
                 { NavigationServiceParameters.ConsumerId, _customerId }
             };
 
@@ -535,7 +535,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                             transaction.TransactionReference,
                             transaction.TransactionDate,
                             transaction.Price.Amount.GetValueOrDefault(),
-                            PaymentMethodType.WorldpayTokenInput,
+                            PaymentMethodType.PaymentCard,
                             transaction.Price.Currency.Id
                             );
                     }
@@ -593,23 +593,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                     ToastService.Success(null, Translator[TranslationKey.PaymentSucceded]);
                     break;
 
-                case PaymentResponseCode.PaymentFailed:
+                case PaymentResponseCode.RejectedByBank:
                     ToastService.Error(null, Translator[TranslationKey.PaymentPaymentFailed]);
                     break;
 
-                case PaymentResponseCode.UserCancelled:
+                case PaymentResponseCode.CanceledByUser:
                     ToastService.Error(null, Translator[TranslationKey.PaymentUserCancelled]);
                     break;
 
-                case PaymentResponseCode.Timeout:
+                case PaymentResponseCode.CurrentlyUnable:
                     ToastService.Error(null, Translator[TranslationKey.PaymentTimeout]);
                     break;
 
-                case PaymentResponseCode.Processing:
-                    ToastService.Error(null, Translator[TranslationKey.PaymentProcessing]);
-                    break;
-
-                case PaymentResponseCode.GenericError:
+                case PaymentResponseCode.UnknownError:
                     ToastService.Error(null, Translator[TranslationKey.PaymentGenericError]);
                     break;
             }
@@ -638,7 +634,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 if (isCardAdded)
                 {
                     AnalyticsService.PaymentMethodAddedSuccessTelemetry(GetEntityType(),
-                        PaymentMethodType.WorldpayTokenInput);
+                        PaymentMethodType.PaymentCard);
 
                     await OnAddCardCompletedAsync();
                 }
@@ -709,14 +705,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 // Needs _planPrice, which is only read in SetWebViewStartUrl when an invoice or
                 // membership change flag was passed. Without it this line throws
                 // NullReferenceException. The decimal total is cast to double for the session.
-                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.ProductPayment,
+                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.PreAuth,
                     (double)_planPrice.InitialTotalPrice.TotalPrice, captchaAnswer, cancellationToken);
             }
             else
             {
                 // Neither registration nor a product payment: the session is opened for a zero
                 // amount.
-                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.MembershipPayment,
+                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.PreAuth,
                     0, captchaAnswer, cancellationToken);
             }
 
@@ -792,11 +788,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
                 case 1:
                     // A status message with no known result is reported as a generic error.
-                    await OnHandlePaymentResultStatusAsync(paymentResult ?? PaymentResponseCode.GenericError);
+                    await OnHandlePaymentResultStatusAsync(paymentResult ?? PaymentResponseCode.UnknownError);
                     break;
 
                 case 2:
-                    await OnHandlePaymentResultStatusAsync(PaymentResponseCode.Processing);
+                    await OnHandlePaymentResultStatusAsync(PaymentResponseCode.CurrentlyUnable);
                     break;
 
                 // An unknown urlType takes no action beyond removing the loader.
@@ -1041,8 +1037,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         private EntityType GetEntityType()
         {
             return PaymentManager.IsPersonalPaymentMethod
-                ? EntityType.Consumer
-                : EntityType.Agreement;
+                ? EntityType.User
+                : EntityType.Company;
         }
 
         private void RemovePagesFromStack(bool shouldNavigateToInvoices)

@@ -487,7 +487,7 @@ public class AddMissingCardBillingAddressPageViewModel : BaseViewModel
             {NavigationParametersKeys.SearchBarPlaceholder, Translator[TextResource.Pantheon_PickerSelectionMode_Single]},
             {NavigationParametersKeys.CanChangeCountry, hasAny}
         };
-        await NavigationService.NavigateAsync<CountryPickerViewModel>(navigationParameters);
+        await NavigationService.NavigateAsync<Common.ViewModels.Picker.CountryPickerViewModel>(navigationParameters);
     }
     
     private async Task StatePicker()

@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         /// When no supported list was passed, both options stay unavailable; the "is true" check
         /// turns a null list into false.
         /// </summary>
-        public bool IsCreditCardMethodAvailable => _supportedPaymentMethodTypes?.Contains(PaymentMethodType.CreditCard) is true;
+        public bool IsCreditCardMethodAvailable => _supportedPaymentMethodTypes?.Contains(PaymentMethodType.PaymentCard) is true;
         public bool IsDirectDebitMethodAvailable => _supportedPaymentMethodTypes?.Contains(PaymentMethodType.DirectDebit) is true;
 
         #endregion

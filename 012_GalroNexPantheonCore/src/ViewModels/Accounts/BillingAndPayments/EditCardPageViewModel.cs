@@ -740,7 +740,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 this.ValidatePhoneNumberCommand.Execute(this.PhoneNumberManager.PhonePrimary.Value);
                 return Task.CompletedTask;
             });
-            await this.companyPickerService.SelectCountry(this.countryManager, this.PhoneNumberManager.PhonePrimaryCountry, command, phoneNumberCountry: true);
+            await this.companyPickerService.SelectCountry(this.countryManager, this.PhoneNumberManager.PhonePrimaryCountry, command, showDialCodes: true);
         }
 
         private void UpdatePrimaryAgreementText()

@@ -252,7 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
 			// A synthetic 200 response lets the request batch treat the step as successful when
 			// the countries are already cached.
-			return new ResponseData(200);
+			return new ResponseData(200, null);
 		}
 
 		private async Task<ResponseData> GetDefaultCentrePaymentMethodsAsync(CancellationToken token = default)
@@ -270,7 +270,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 			}
 
 			// Skipped calls report 200 so the batch does not count them as failures.
-			return new ResponseData(200);
+			return new ResponseData(200, null);
 		}
 
 		private async Task<ResponseData> GetAvailablePaymentMethodsAsync(CancellationToken token = default)
@@ -302,11 +302,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 		{
 			if (!_shouldReloadFromApi)
 			{
-				return new ResponseData(200);
+				return new ResponseData(200, null);
 			}
 
 			var request = new GetPaymentMethodsRequest()
-				{ ListType = PaymentMethodsListType.AvailableUserPaymentMethods };
+				{ ListType = PaymentMethodsListType.Personal };
 
 			var response =
 				await _paymentRemoteService.GetPaymentMethods(request, token);
@@ -604,12 +604,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
 			// Statuses are checked in a fixed order: last payment first, then pending processing,
 			// then default method. Only the first match shows a popup.
-			if ((responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastRentPayment)
-				|| responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastAdditionalChargePayment)))
+			if ((responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastPaymentMethodWithActiveMembership)
+				|| responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastAndDefaultPaymentMethod)))
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotDeleteAsLastPayment] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[PagePaymentMethods.lblReplace] },
 					{ CommonStrings.ePopupCancelButtonText, Translator[CommonStrings.btnCancel] },
@@ -627,11 +627,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 				return false;
 			}
 
-			if (responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PendingPaymentMethodProcessing))
+			if (responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking))
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotRemovePendingProcessing] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[CommonStrings.btnOK] },
 					{ CommonStrings.ePopupResult, Translator[CommonStrings.btnClose] }
@@ -646,7 +646,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotDeleteAsLastPayment] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[CommonStrings.btnConfirm] },
 					{ CommonStrings.ePopupCancelButtonText, Translator[CommonStrings.btnCancel] },

@@ -60,7 +60,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 	/// </summary>
 	public bool HasAvailablePaymentMethods => _availablePaymentMethods != null &&
 	                                          (_availablePaymentMethods.Contains(
-		                                           PaymentMethodType.CreditDebitCard) || _availablePaymentMethods.Contains(
+		                                           PaymentMethodType.PaymentCard) || _availablePaymentMethods.Contains(
 		                                           PaymentMethodType.DirectDebit));
 
 	public bool InitialLoadComplete
@@ -170,7 +170,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 		
 		var responseDataAvailablePaymentMethods = await _paymentRemoteService
 		                                                .GetAvailableCompanyPaymentMethods(
-			                                                PaymentMethodsLocationType.WithMyCompanyList, null, ct);
+			                                                PaymentMethodsLocationType.AllLocations, null, ct);
 
 		if (responseDataAvailablePaymentMethods.IsSuccessful && responseDataAvailablePaymentMethods.Data != null)
 		{
@@ -211,7 +211,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 
 		ResponseData<IEnumerable<GetPaymentMethodResponse>> paymentMethodResults = await _paymentRemoteService
 																			  .GetPaymentMethods(
-																				  new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.PaymentCardType },
+																				  new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.All },
 																				  ct);
 
 		if (paymentMethodResults != null && paymentMethodResults.IsSuccessful)
@@ -333,7 +333,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			{
 				directDebits.RemoveAll(o => !o.IsPending);
 			}
-			if (!FilterState.Statuses.Contains(PaymentMethodStatus.InProcess))
+			if (!FilterState.Statuses.Contains(PaymentMethodStatus.Pending))
 			{
 				directDebits.RemoveAll(o => o.IsPending);
 			}
@@ -419,7 +419,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			EditCommand = _editCardCommand,
 		};
 
-		var listOfCentres = GetListOfAllDefaultPayments(iPaymentItem.Id, PaymentMethodType.CreditDebitCard).ToList();
+		var listOfCentres = GetListOfAllDefaultPayments(iPaymentItem.Id, PaymentMethodType.PaymentCard).ToList();
 		itemViewModel.DefaultPaymentsText = listOfCentres.Any() ? string.Join(Environment.NewLine, listOfCentres) : string.Empty;
 
 		return itemViewModel;
@@ -439,9 +439,9 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 
 		// Direct debits cannot be removed from this screen, so they are rejected without calling
 		// the API.
-		if (itemViewModel.PaymentType == PaymentMethodType.CreditDebitCard)
+		if (itemViewModel.PaymentType == PaymentMethodType.PaymentCard)
 		{
-			apiResult = await _paymentRemoteService.DeletePaymentCard(paymentCardId: itemViewModel.Id);
+			apiResult = await _paymentRemoteService.DeletePaymentCard(cardId: itemViewModel.Id);
 		}
 		else if (itemViewModel.PaymentType == PaymentMethodType.DirectDebit)
 		{
@@ -456,7 +456,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 		// If it is successful and the card be deleted
 		if (apiResult is null || !apiResult.IsSuccessful)
 		{
-			ToastService.Error(message: Translator[AppResources.AnErrorOccurredDuringDeletion]);
+			ToastService.Error(null, Translator[AppResources.AnErrorOccurredDuringDeletion]);
 
 			// Can't delete the card
 			result = false;
@@ -465,8 +465,8 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 		{
 			result = true;
 		}
-		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.TransactionHappening) ||
-		         apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.HasPendingTransactions))
+		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking) ||
+		         apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking))
 		{
 			// Can't delete the card, but can go to an flow to try to solve
 			var navigationParameters = new NavigationParameters
@@ -491,7 +491,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			// Can't delete the card
 			return false;
 		}
-		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.ContractRelated))
+		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastPaymentMethodAndUsedByNotCompletedLongTermBooking))
 		{
 			// Can't delete the card, but can go to an flow to try to solve
 			var navigationParameters = new NavigationParameters
@@ -507,7 +507,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			if (await PopupService.ShowPopupWithResult<ConfirmationPopupPageViewModel, bool>(navigationParameters))
 			{
 				// Change to the folder tab
-				await ChangeTab(ManagePaymentPages.Folders, null);
+				await ChangeTab(ManagePaymentPages.ManageCompanyPaymentMethods, null);
 			}
 
 			// Can't delete the card

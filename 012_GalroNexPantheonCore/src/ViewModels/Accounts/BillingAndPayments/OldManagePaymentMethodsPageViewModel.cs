@@ -41,7 +41,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // is alive does not switch between the tabs and the no-access view.
             NoAccess = !UserContext.HasPermission(MsalConstants.SERDInfo.Permissions.ManagePaymentMethods);
 
-            SelectedIndex = (int)ManagePaymentPages.ManagePayments;
+            SelectedIndex = (int)ManagePaymentPages.ManageCompanyPaymentMethods;
 
             // Returning here leaves both child view model properties null; every later member that
             // touches them checks NoAccess first or uses a null-conditional call.
@@ -112,7 +112,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // An index that matches neither page refreshes nothing.
             switch (currentIndex)
             {
-                case (int)ManagePaymentPages.ManagePayments:
+                case (int)ManagePaymentPages.ManageCompanyPaymentMethods:
                     await ManagePaymentMethodsViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
                     break;
                 case (int)ManagePaymentPages.PaymentPreferences:
@@ -139,7 +139,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
             switch (managePaymentPages)
             {
-                case ManagePaymentPages.ManagePayments:
+                case ManagePaymentPages.ManageCompanyPaymentMethods:
                     // The target tab is refreshed before SelectedIndex changes, so the tab appears
                     // only after its refresh finishes; an exception here leaves the previous tab
                     // selected.

@@ -32,8 +32,8 @@ private bool _isCreditCardMethodAvailable;
         {
             _addCardCoordinator = addCardCoordinator;
 
-            AddCreditDebitCardCommand = new CustomAsyncCommand(AddCreditDebitCardAsync, null, null, false, false);
-            SetAsDefaultCommand = new CustomAsyncCommand<PaymentItemViewModel>(SetAsDefaultPaymentMethodAsync, null, null, false, false);
+            AddCreditDebitCardCommand = new CustomAsyncCommand(AddCreditDebitCardAsync);
+            SetAsDefaultCommand = new CustomAsyncCommand<PaymentItemViewModel>(SetAsDefaultPaymentMethodAsync);
         }
 
         public IAsyncCommand AddCreditDebitCardCommand { get; }
@@ -109,13 +109,13 @@ private async Task GetMethodTypes(CancellationToken token = default)
         {
             if (_shouldReloadFromApi)
             {
-                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.PAYMENTLOCATIONTYPE_PCC, null, token));
+                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.ByLocationNumber, null, token));
                 
                 if (methodTypeResponse.IsSuccessful)
                 {
                     // The card method counts as available only if the response lists the credit
                     // method type. A failed response leaves the previous value unchanged.
-                    IsCreditCardMethodAvailable = methodTypeResponse.Data is not null && methodTypeResponse.Data.Contains(PaymentMethodType.METHODTYPE_CREDIT);
+                    IsCreditCardMethodAvailable = methodTypeResponse.Data is not null && methodTypeResponse.Data.Contains(PaymentMethodType.PaymentCard);
                 }
             }
         }
@@ -172,7 +172,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
                         [nameof(IsCardAdded)] = true,
                         [nameof(IsAddCard)] = Items.IsNullOrEmpty(),
                         [nameof(IsPageContainCards)] = true
-                    }, PaymentNavigationScenario.PAYMENTSCENARIO_DASHBOARD);
+                    }, PaymentNavigationScenario.Payments);
         }
 
         protected override Task<bool> CanBeRemoved(PaymentItemViewModel itemViewModel) => Task.FromResult(true);
@@ -220,7 +220,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
             if (_shouldReloadFromApi)
             {
                 var paymentMethodsResponsePayload = await ProcessRequest(
-                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.PAYMENTMETHODSLISTTYPE_VISIBLE }, token));
+                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.All }, token));
                 
                 // On a failed or empty response, _cards keeps its previous contents.
                 if (paymentMethodsResponsePayload != null && paymentMethodsResponsePayload.IsSuccessful && paymentMethodsResponsePayload.Data != null)

@@ -120,8 +120,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Bookings
       var newFromDate = await _dateTimePickerDialog.PickDate(
         Translator["SelectDate"],
         Translator["Done"],
-        maximumDate: ToDate,
-        currentlySelectedDate: FromDate);
+        maxDate: ToDate,
+        currentDate: FromDate);
 
       // A null result means the dialog was cancelled, and the current date is kept.
       if (newFromDate.HasValue)
@@ -136,8 +136,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Bookings
       var newToDate = await _dateTimePickerDialog.PickDate(
         Translator["SelectDate"],
         Translator["Done"],
-        minimumDate: FromDate,
-        currentlySelectedDate: ToDate);
+        minDate: FromDate,
+        currentDate: ToDate);
 
       if (newToDate.HasValue)
       {

@@ -159,7 +159,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         ShowLoader(false);
         await base.InitializeAwareAsync(navigationParameters);
 
-        ManageBookingsType bookingType = ManageBookingsType.ShowFutureBookings;
+        ManageBookingsType bookingType = ManageBookingsType.Upcoming;
         if (navigationParameters.TryGetValue<Centre>(CENTRE, out var centre) && centre is not null)
         {
             FilterState.Centres.Add(new CentreFilter
@@ -175,7 +175,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         if (navigationParameters.TryGetValue<string>(BOOKINGS_TYPE, out var type))
             bookingType = Enum.Parse<ManageBookingsType>(type);
 
-        if (bookingType == ManageBookingsType.ShowPastBookings)
+        if (bookingType == ManageBookingsType.Past)
         {
             // Past bookings cover the last six months up to today. Future bookings start today and
             // have no end date.
@@ -183,7 +183,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             FilterState.To = DateTime.Today;
             OnPropertyChanged(nameof(CentresFilter));
         }
-        else if (bookingType == ManageBookingsType.ShowFutureBookings)
+        else if (bookingType == ManageBookingsType.Upcoming)
         {
             FilterState.From = DateTime.Today;
             FilterState.To = null;
@@ -269,7 +269,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         }
 
         // Past bookings sort by arrival date, newest first. Any other type sorts oldest first.
-        SortModel = bookingsType == ManageBookingsType.ShowPastBookings ? currentSort : historySort;
+        SortModel = bookingsType == ManageBookingsType.Past ? currentSort : historySort;
     }
 
     public override async Task ExecuteRefreshCommand()
@@ -315,7 +315,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             {
                 ManageBookingsFilter.ManageBookingsFilterFolders.CountriesFilter(Translator["Filter by Country"], CountriesFilter?.OrderBy(m => m.CountryName)),
                 ManageBookingsFilter.ManageBookingsFilterFolders.CentresFilter(Translator["Filter by Centre"], bookingIsoCodes.OrderBy(m => m.CentreName)),
-                ManageBookingsFilter.ManageBookingsFilterFolders.BookersFilter(Translator["Filter by Booker"], ContactsFilter?.OrderBy(m => m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo)), LoadMoreContactsForFilter, SearchContactsForFilter),
+                ManageBookingsFilter.ManageBookingsFilterFolders.BookersFilter(Translator["Filter by Booker"], ContactsFilter?.OrderBy(m => m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo)), LoadMoreContactsForFilter, SearchContactsForFilter),
                 ManageBookingsFilter.ManageBookingsFilterFolders.DateRangeFilter(Translator["Filter by Dates"]),
                 ManageBookingsFilter.ManageBookingsFilterFolders.ShowCanceledFilter(Translator["Filter out Cancelled Bookings"], bookingFilterState.ShowCanceled),
                 ManageBookingsFilter.ManageBookingsFilterFolders.OnlyMyBookingsFilter(Translator["Filter by my bookings"], bookingFilterState.ShowOnlyMyBookings),
@@ -406,7 +406,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
 
             return contactFilters.Select(m => new FilterItem
             {
-                Title = m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo),
+                Title = m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo),
                 Item = m,
                 IsSelected = bookingFilterState.Contacts.Select(m => m.ContactId).Contains(m.ContactId),
             });
@@ -453,7 +453,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
 
             return contactFilters.Select(m => new FilterItem
             {
-                Title = m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo),
+                Title = m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo),
                 Item = m,
                 IsSelected = bookingFilterState.Contacts.Select(m => m.ContactId).Contains(m.ContactId),
             });

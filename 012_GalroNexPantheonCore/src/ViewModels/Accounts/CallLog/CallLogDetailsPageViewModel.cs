@@ -1,6 +1,5 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Accounts.CallLog;

@@ -339,7 +339,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
             TimeRangeFilter = new List<TimeRangeFilter>
             {
                 new TimeRangeFilter { Id = TimeRange.Today.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Dashboard.Today) },
-                new TimeRangeFilter { Id = TimeRange.Yesterday.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.Yesterday) },
+                new TimeRangeFilter { Id = TimeRange.Today.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.Yesterday) },
                 new TimeRangeFilter { Id = TimeRange.ThisWeek.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.ThisWeek) },
                 new TimeRangeFilter { Id = TimeRange.ThisMonth.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.ThisMonth) }
             };
@@ -421,7 +421,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 ContactLastName = FilterState.SelectedContact?.PersonalName.LastName,
                 SearchText = _searchText?.Trim(),
                 SortBy = SortModel?.SortCriteria?.Value,
-                SortDirection = SortModel?.SortDirection?.Value?.Equals(I18NLanguageConstants.Common.Descending) ?? false ? Models.Models.Common.SortDirectionType.Descending : Models.Models.Common.SortDirectionType.Ascending
+                SortDirection = SortModel?.SortDirection?.Value?.Equals(I18NLanguageConstants.Common.Descending) ?? false ? Models.Models.Common.SortDirectionType.Desc : Models.Models.Common.SortDirectionType.Asc
             };
 
             ResponseData<Models.Models.Common.PagedList<Models.Models.Accounts.CallLogs.CallLog>> responseData = await ProcessRequest(() => _remoteServices.GetCallLogs(request, cancellationToken));
@@ -448,7 +448,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
         private async Task InitContactFilterAsync(CallLogsFilterState filterState)
         {
             var contacts = await _callLogManager.GetCallLogsContactsAsync(SelectedCcaConfiguration.Id, _currentPage, SearchText, filterState.From, filterState.To, SortModel?.SortCriteria?.Value,
-                (SortModel?.SortDirection?.Value.Equals(I18NLanguageConstants.Common.Descending) ?? false) ? Models.Models.Common.SortDirectionType.Descending : Models.Models.Common.SortDirectionType.Ascending);
+                (SortModel?.SortDirection?.Value.Equals(I18NLanguageConstants.Common.Descending) ?? false) ? Models.Models.Common.SortDirectionType.Desc : Models.Models.Common.SortDirectionType.Asc);
 
             // The list instance is kept and refilled, because the contact filter folder is built
             // over this same list.

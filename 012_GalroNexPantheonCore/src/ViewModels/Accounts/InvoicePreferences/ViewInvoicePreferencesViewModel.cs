@@ -294,33 +294,33 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             {
                 switch (splitInvoicingType)
                 {
-                    case SplitInvoicingType.Single:
+                    case SplitInvoicingType.Standard:
                         // A single split has one shared group, so the first entry is labelled
                         // whatever its GroupId is.
                         var poNumber = poNumbers.FirstOrDefault();
-                        SetGroupDescription(poNumber, PoNumberGroups.SharedGroup);
+                        SetGroupDescription(poNumber, PoNumberGroups.Standard);
                         break;
-                    case SplitInvoicingType.Double:
+                    case SplitInvoicingType.Option1:
                         var poNumberDouble = poNumbers.Find(number => number.GroupId == 1);
-                        SetGroupDescription(poNumberDouble, PoNumberGroups.Ecommerce);
+                        SetGroupDescription(poNumberDouble, PoNumberGroups.Standard);
                         var poNumberDoubleTwo = poNumbers.Find(number => number.GroupId == 2);
-                        SetGroupDescription(poNumberDoubleTwo, PoNumberGroups.SalesPartner);
+                        SetGroupDescription(poNumberDoubleTwo, PoNumberGroups.Standard);
                         break;
                     // Three splits label only groups 1 and 2.
-                    case SplitInvoicingType.Three:
+                    case SplitInvoicingType.Option2:
                         var poNumberThree = poNumbers.Find(number => number.GroupId == 1); 
-                        SetGroupDescription(poNumberThree, PoNumberGroups.SubTotal);
+                        SetGroupDescription(poNumberThree, PoNumberGroups.Standard);
                         var poNumberThreeTwo = poNumbers.Find(number => number.GroupId == 2);
-                        SetGroupDescription(poNumberThreeTwo, PoNumberGroups.Other);
+                        SetGroupDescription(poNumberThreeTwo, PoNumberGroups.AllOtherRecurringAndOneOffCharges);
                         break;
                     // Four splits label only groups 1 to 3.
-                    case SplitInvoicingType.Four:
+                    case SplitInvoicingType.Option3:
                         var poNumberFour = poNumbers.Find(number => number.GroupId == 1);
-                        SetGroupDescription(poNumberFour, PoNumberGroups.Ecommerce);
+                        SetGroupDescription(poNumberFour, PoNumberGroups.Standard);
                         var poNumberFourTwo = poNumbers.Find(number => number.GroupId == 2);
-                        SetGroupDescription(poNumberFourTwo, PoNumberGroups.Business);
+                        SetGroupDescription(poNumberFourTwo, PoNumberGroups.Standard);
                         var poNumberFourThree = poNumbers.Find(number => number.GroupId == 3);
-                        SetGroupDescription(poNumberFourThree, PoNumberGroups.SalesPartner);
+                        SetGroupDescription(poNumberFourThree, PoNumberGroups.Standard);
                         break;
                 }
             }

@@ -679,13 +679,13 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
                     {
                         Title = Translator[TranslationConstants.DownloadInvoiceEnglishFileButtonText],
                         ButtonCode = (int)ReportTypeOption.English,
-                        ButtonStyle = ActionPopupButtonStyle.RegularWhite
+                        ButtonStyle = ActionPopupButtonStyle.SecondaryButtonStyle
                     },
                     new()
                     {
                         Title = Translator[TranslationConstants.DownloadInvoiceOriginalFileButtonText],
                         ButtonCode = (int)ReportTypeOption.Original,
-                        ButtonStyle = ActionPopupButtonStyle.LightOrange
+                        ButtonStyle = ActionPopupButtonStyle.PrimaryButtonStyle
                     }
                 }
             },

@@ -96,8 +96,8 @@ public sealed partial class ReviewPaymentPageViewModel : BaseViewModel, IDeepLin
         {
             PaymentStatuses = new List<InvoicePaymentStatus>
             {
-                InvoicePaymentStatus.UnPaid,
-                InvoicePaymentStatus.WaitingForPayment
+                InvoicePaymentStatus.Unpaid,
+                InvoicePaymentStatus.Unpaid
             },
             FromDate = DateTime.UtcNow.AddMonths(-6),
             ToDate = DateTime.UtcNow,
@@ -127,11 +127,11 @@ public sealed partial class ReviewPaymentPageViewModel : BaseViewModel, IDeepLin
             filteredList = response.Data.Results.Where(transaction =>
                     paymentReference.Contains(transaction.TransactionReference) 
                     &&
-                    transaction.PaymentStatus == InvoicePaymentStatus.UnPaid
+                    transaction.PaymentStatus == InvoicePaymentStatus.Unpaid
                     ||
                     paymentReference.Contains(transaction.TransactionReference) 
                     &&
-                    transaction.PaymentStatus == InvoicePaymentStatus.WaitingForPayment)
+                    transaction.PaymentStatus == InvoicePaymentStatus.Unpaid)
                 .Select(transaction => new CentreTransactionItemModel
                 {
                     CentreTransaction = transaction,

@@ -77,7 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         private async Task<ResponseData<IEnumerable<GetPaymentMethodResponse>>> GetPaymentMethods(CancellationToken cancellationToken)
         {
             // Requests only the Cim payment methods for the single selected centre.
-            return await _paymentsManager.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Cim, CentreNumbers = new List<int> { SelectedCenterOrTransactions.CentreTransactionsCenterNumber } }, cancellationToken);
+            return await _paymentsManager.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Company, CentreNumbers = new List<int> { SelectedCenterOrTransactions.CentreTransactionsCenterNumber } }, cancellationToken);
         }
 
         async Task<ResponseData<IEnumerable<PaymentResponse>>> PayInvoices(CancellationToken cancellationToken)

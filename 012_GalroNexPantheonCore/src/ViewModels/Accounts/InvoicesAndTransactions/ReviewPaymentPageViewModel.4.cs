@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                                                 _paymentMethods.All(method => method.PaymentType != PaymentType.CreditCard)
                     };
 
-                    await _paymentNavigationService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.MakePayment, false, BillingAddressPageStatus.None);
+                    await _paymentNavigationService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.Payments, false, BillingAddressPageStatus.Unknown);
                     return;
                 }
 
@@ -178,8 +178,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                         await NavigationService.NavigateAsync<AddMissingCardBillingAddressPageViewModel>(new NavigationParameters
                         {
                             {Screens.TransactionsInDraft, _transactionInDraftId},
-                            {Screens.PageTitle, IsCenterSelected ? Translator.Translate(StringConstants.AddBillingAddress,letterCase: LetterCase.Sentence) :
-                            Translator.Translate(StringConstants.AddBillingAddressForAllCenters, letterCase: LetterCase.Sentence) }
+                            {Screens.PageTitle, IsCenterSelected ? Translator.Translate(StringConstants.AddBillingAddress,letterCase: LetterCase.Default) :
+                            Translator.Translate(StringConstants.AddBillingAddressForAllCenters, letterCase: LetterCase.Default) }
                         });
                     }
                     else
@@ -220,7 +220,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     {Screens.IsReplaceCard, true},
                     {Screens.ShowLoader, false},
                     {Screens.CentreNumber, SelectedCenterOrTransactions.CentreTransactionsCenterNumber},
-                    {Screens.PaymentListType, PaymentMethodsListType.AllSubLocations},
+                    {Screens.PaymentListType, PaymentMethodsListType.All},
                     {Screens.IsSameCentreDifferentPaymentMethods,hasAddedSameCentre }
                 };
 

@@ -138,7 +138,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             if (!paymentResult.IsSuccessful)
             {
-                return PaymentResponseCode.Failed;
+                return PaymentResponseCode.UnknownError;
             }
 
             // Only the first response with a valid status counts. Any other entries are ignored,
@@ -146,7 +146,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             var paymentResponse = paymentResult.Data.FirstOrDefault(response => response.Status == TransactionStatus.Valid);
             if (paymentResponse is null)
             {
-                return PaymentResponseCode.Failed;
+                return PaymentResponseCode.UnknownError;
             }
 
             PaymentResponseCode paymentResponseCode;
@@ -183,7 +183,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     return SelectPaymentCode(IsConfirmed, paymentValidationCode);
                 }
 
-                paymentResponseCode = PaymentResponseCode.Approved;
+                paymentResponseCode = PaymentResponseCode.Success;
             }
             else
             {
@@ -192,7 +192,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
             // Only an approved payment returns to the previous screen. The popup fills the
             // parameters first, so it must run before the back navigation.
-            if (paymentResponseCode == PaymentResponseCode.Approved)
+            if (paymentResponseCode == PaymentResponseCode.Success)
             {
                 NavigationParameters navigationParams = new();
                 await ShowNavigationPopUp(amountsCenter, navigationParams);

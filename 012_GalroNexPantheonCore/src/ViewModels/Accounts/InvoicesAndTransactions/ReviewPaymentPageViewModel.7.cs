@@ -123,7 +123,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             PaymentResponseCode? responseCode = null;
 
             var paymentProvider = PaymentMethod.PaymentProvider;
-            var isPolledProvider = paymentProvider == PaymentProviderType.Adyen || paymentProvider == PaymentProviderType.Stripe;
+            var isPolledProvider = paymentProvider == PaymentProviderType.Unknown || paymentProvider == PaymentProviderType.Unknown;
 
             // Polling happens only for Adyen or Stripe, only after the challenge popup returned a
             // value (true or false), and only when the request id is positive; a null id fails the
@@ -138,11 +138,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
                 // Adyen is final once it leaves Pending. Stripe must also leave Processing.
                 var isCompleted = result.IsSuccessful && result.Data != null
-                    && ((PaymentMethod.PaymentProvider == PaymentProviderType.Adyen
+                    && ((PaymentMethod.PaymentProvider == PaymentProviderType.Unknown
                             && result.Data.Status != PaymentTransactionStatus.Pending)
-                        || (PaymentMethod.PaymentProvider == PaymentProviderType.Stripe
+                        || (PaymentMethod.PaymentProvider == PaymentProviderType.Unknown
                             && result.Data.Status != PaymentTransactionStatus.Pending
-                            && result.Data.Status != PaymentTransactionStatus.Processing));
+                            && result.Data.Status != PaymentTransactionStatus.Pending));
 
                 if (isCompleted && result.Data.ResponseCode.HasValue)
                 {

@@ -256,10 +256,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             if (!challengeResult.HasValue)
             {
-                return PaymentResponseCode.Cancelled;
+                return PaymentResponseCode.CanceledByUser;
             }
 
-            return paymentResponseCode ?? PaymentResponseCode.HttpError;
+            return paymentResponseCode ?? PaymentResponseCode.ServerError;
         }
 
         private decimal? GetTotalPaymentAmount()
@@ -333,18 +333,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 case PaymentResponseCode.Success:
                     this.ToastService.Success(title: null, message: this.Translator[LocalizedKeys.PaymentSuccessful]);
                     break;
-                case PaymentResponseCode.Failure:
+                case PaymentResponseCode.UnknownError:
                     this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.PaymentFailed]);
                     break;
-                case PaymentResponseCode.PaymentProviderTimeout:
+                case PaymentResponseCode.CurrentlyUnable:
                     this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.PaymentTimeout]);
                     break;
                 case PaymentResponseCode.ServerError:
                     this.ToastService.Error(title: null,
                         message: this.Translator[LocalizedKeys.PaymentInternalError]);
-                    break;
-                case PaymentResponseCode.HttpError:
-                    this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.TryAgain]);
                     break;
             }
         }

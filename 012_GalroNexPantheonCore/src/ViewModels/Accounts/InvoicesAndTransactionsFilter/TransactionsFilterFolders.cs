@@ -1,7 +1,4 @@
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Filters;
-using GalroNex.Pantheon.Core.Common.Filters.DateRange;
-using GalroNex.Pantheon.Core.Common.Filters.MultiSelect;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Transactions;

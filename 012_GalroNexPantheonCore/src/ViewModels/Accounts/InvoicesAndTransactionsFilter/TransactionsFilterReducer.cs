@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using GalroNex.Pantheon.Core.Common.Extensions;
-using GalroNex.Pantheon.Core.Common.Filters;
-using GalroNex.Pantheon.Core.Common.Filters.DateRange;
-using GalroNex.Pantheon.Core.Common.Filters.MultiSelect;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;

@@ -83,7 +83,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ManageBookingsFilter
 					// ContactId.
 					var result = contacts.Select(d => new FilterItem
 					{
-						Title = d.PersonalName.ToString(PersonName.PersonalNameFormat.FirstNameLastName, GalroNex.Pantheon.Core.Common.Utils.Translator.Instance.CurrentCultureInfo),
+						Title = d.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, GalroNex.Pantheon.Core.Common.Utils.Translator.Instance.CurrentCultureInfo),
 						Item = d,
 						IsSelected = bookingFilterState.Contacts.Select(c => c.ContactId).Contains(d.ContactId)
 					});

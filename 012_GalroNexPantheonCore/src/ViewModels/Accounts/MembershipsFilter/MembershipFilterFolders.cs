@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.MembershipsFilter
 
                     // Names are shown first name then last name, formatted with the translator's
                     // current culture. Selection is matched by ContactId.
-                    return contacts.Select(f => new FilterItem() { Title = f.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.FirstLast, Core.Common.Utils.Translator.Instance.CurrentCultureInfo), Item = f, IsSelected = membershipState.Contacts.Select((f) => f.ContactId).Contains(f.ContactId) });
+                    return contacts.Select(f => new FilterItem() { Title = f.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.FullName, Core.Common.Utils.Translator.Instance.CurrentCultureInfo), Item = f, IsSelected = membershipState.Contacts.Select((f) => f.ContactId).Contains(f.ContactId) });
                 },
                 IsReadOnlyFetcher = (f) =>
                 {

@@ -42,7 +42,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             
             // The account state is checked without redirecting, so the user stays on this screen
             // whatever the result.
-            await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(shouldUserBeRedirected: false, cancellationToken: cancellationToken);
+            await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(showPopup: false, cancellationToken: cancellationToken);
             
             HideLoader();
         }
@@ -59,7 +59,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
         protected override async Task<bool> GetProductAndServiceSummary(CancellationToken cancellationToken = default)
         {
             // On failure, ProductsAndServices keeps its previous value, and the caller gets false.
-            var response = await ProcessRequest(() => ProductsAndServicesRemoteService.GetProductAndServiceSummary(cancellationToken: cancellationToken));
+            var response = await ProcessRequest(() => ProductsAndServicesRemoteService.GetProductAndServiceSummary(includeServiceCategory: false, cancellationToken: cancellationToken));
 
             if (response.IsSuccessful)
             {

@@ -158,7 +158,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 {
                     TranslationConstants.DocumentCategories, new DocumentCategory
                     {
-                        DocumentType = DocumentType.Agreements,
+                        DocumentType = DocumentType.AgreementsAndTerminations,
                         Title = Translator[TranslationConstants.Agreements]
                     }
                 }

@@ -106,7 +106,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             
             // When the account is suspended or blocked this returns without HideLoader, so the
             // loader stays visible and nothing is loaded.
-            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked())
+            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(showPopup: true))
                 return;
             
             // Returning from a page pushed on top keeps the catalogue, selections and edited
@@ -217,7 +217,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             
             Task<ResponseData> SubmitEnquiry()
             {
-                return _orderServicesRemoteService.SubmitServicesEnquiry(request);
+                return _orderServicesRemoteService.SubmitServicesEnquiry(request, default);
             }
         }
 

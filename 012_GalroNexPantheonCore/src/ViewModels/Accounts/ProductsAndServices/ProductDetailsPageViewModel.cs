@@ -336,7 +336,7 @@ public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Produ
         var navigationParameters = new NavigationParameters
         {
             { AppStrings.CategoryName, new DocumentCategory {
-                DocumentType = DocumentType.Agreements,
+                DocumentType = DocumentType.AgreementsAndTerminations,
                 Title = Translator[AppStrings.AgreementCategoryDetailsTitle]
             } }
         };
@@ -358,16 +358,16 @@ public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Produ
             // as it was.
             switch (createResponse)
             {
-                case SaleConfigurationStatus.Active:
-                    product.VoSaleStatus = SaleConfigurationStatus.Active;
+                case SaleConfigurationStatus.Activated:
+                    product.VoSaleStatus = SaleConfigurationStatus.Activated;
                     // Navigation happens before the success toast, so the toast appears over the
                     // settings page.
                     await NavigationService.NavigateAsync<ServiceSettingsPageViewModel>();
                     ToastService.Success(null, Translator[AppStrings.ToastMessageCallAnsweringActivated]);
                     break;
 
-                case SaleConfigurationStatus.InProgress:
-                    product.VoSaleStatus = SaleConfigurationStatus.InProgress;
+                case SaleConfigurationStatus.Processing:
+                    product.VoSaleStatus = SaleConfigurationStatus.Processing;
                     await ShowActivationInProgressToastAsync();
                     break;
             }

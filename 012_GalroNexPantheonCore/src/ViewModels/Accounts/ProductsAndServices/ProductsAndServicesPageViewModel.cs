@@ -39,7 +39,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
       IBaseService baseService,
       ActiveProductsAndServicesViewModel activeProductsAndServicesViewModel,
       ExpiredProductsAndServicesViewModel expiredProductsAndServicesViewModel)
-      : base(baseService, (INavigationParameters) null)
+      : base(baseService)
     {
       this.HasBottomNavigationBar = true;
       // Checked once at construction, so a permission change later does not show or hide the tabs.

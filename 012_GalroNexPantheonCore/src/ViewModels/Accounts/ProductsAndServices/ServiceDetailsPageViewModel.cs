@@ -75,7 +75,7 @@ public class ServiceDetailsPageViewModel : BaseDetailsPageViewModel<Service>, ID
         // int. Otherwise this returns false and nothing is loaded.
         if (navigationParameters.TryGetValue<string>(LocalizationConstants.ServiceCenterNumberTag, out var centreNumberString) && int.TryParse(centreNumberString, out var centreNumber))
         {
-            var response = await ProcessRequest(() => _agreementsRemoteService.GetProductAndServiceSummary(includeItems: true, true), null, true);
+            var response = await ProcessRequest(() => _agreementsRemoteService.GetProductAndServiceSummary(includeServiceCategory: true, true), null, true);
 
             if (response.IsSuccessful && !response.Data.IsNullOrEmpty())
             {

@@ -8,12 +8,10 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Data;
-using GalroNex.Pantheon.Core.Common.Data.Validation;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Domain.Managers;
-using GalroNex.Pantheon.Core.Domain.RemoteServices.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Validation;
@@ -571,7 +569,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             {
                 // The toast is shown after navigating back, so it appears over the previous page.
                 await NavigationService.NavigateBackAsync();
-                ToastService.Success(message: Translator[
+                ToastService.Success(null, Translator[
                     "ACCOUNT.SERVICE_SETTINGS.EDIT_CALL_ANSWERING_CONTACT_DETAILS_PAGE.UPDATED_MESSAGE"]);
             }
 

@@ -191,14 +191,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 
             // Call answering also gets the service name. Any other service type besides these two
             // causes no navigation.
-            if (configurableService.ConfigurableServiceType == ConfigurableServiceType.CallAnswering)
+            if (configurableService.ConfigurableServiceType == ConfigurableServiceType.CCA)
             {
                 navigationParameters.Add(Parameters.Name, configurableService.Name);
 
                 await NavigationService.NavigateAsync<CallAnsweringSettingsPageViewModel>(navigationParameters);
             }
 
-            if (configurableService.ConfigurableServiceType == ConfigurableServiceType.MailForwarding)
+            if (configurableService.ConfigurableServiceType == ConfigurableServiceType.MFA)
             {
                 await NavigationService.NavigateAsync<MailForwardingAddressDetailsPageViewModel>(navigationParameters);
             }

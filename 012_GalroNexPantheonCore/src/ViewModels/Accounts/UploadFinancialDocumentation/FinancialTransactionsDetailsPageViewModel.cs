@@ -57,7 +57,7 @@ public sealed class FinancialTransactionsDetailsPageViewModel : BaseInvoicesAndT
 
             // Forces a network request so the summary reflects current data rather than a cached
             // copy.
-            await LoadTransactionSummary(forceNetworkRequest: true, cancellationToken);
+            await LoadTransactionSummary(true, cancellationToken);
         }
 
         // With exactly one location there is nothing to choose, so its centre transactions load
@@ -144,7 +144,7 @@ public sealed class FinancialTransactionsDetailsPageViewModel : BaseInvoicesAndT
         return new TransactionsRequest
         {
             CentreNumbers = centreNumbers,
-            TransactionTypes = new List<string>{ TransactionTypes.Invoice.ToString() },
+            TransactionTypes = new List<string>{ TransactionTypes.IDR.ToString() },
             PaymentStatuses = FilterState.Statuses,
             FromDate = FilterState.From,
             ToDate = FilterState.To,

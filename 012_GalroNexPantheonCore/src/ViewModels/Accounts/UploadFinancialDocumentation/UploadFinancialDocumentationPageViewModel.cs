@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         private FileData selectedFile;
         private string specialInstructions;
         private bool canChangeFinDocumentationType;
-        private FinancialDocumentType documentationType = FinancialDocumentType.NotSet;
+        private FinancialDocumentType documentationType = FinancialDocumentType.Unknown;
         private string transactionNumber;
         private CentreTransaction centreTransaction;
         
@@ -108,7 +108,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
                 else 
                 {
                     CanChangeFinDocumentationType = true;
-                    DocumentationType = FinancialDocumentType.NotSet;
+                    DocumentationType = FinancialDocumentType.Unknown;
                 }
                 // SelectedDocumentTypeTitle is computed from documentationType, so it must be
                 // raised by hand after the type changes.
@@ -149,10 +149,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         {
             switch (type)
             {
-                case FinancialDocumentType.Invoice:
+                case FinancialDocumentType.ProofOfPayment:
                     return Translator[StringConstants.Invoice];
-                case FinancialDocumentType.CreditNote:
-                    return Translator[StringConstants.CreditNote];
                 // NotSet and any other value show an empty title.
                 default:
                     return string.Empty;
@@ -168,8 +166,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
                     // allows.
                     return Task.FromResult(new ResponseData<IEnumerable>(new []
                     {
-                        FinancialDocumentType.Invoice,
-                        FinancialDocumentType.CreditNote
+                        FinancialDocumentType.ProofOfPayment,
+                        FinancialDocumentType.ProofOfPayment
                     }));
                 },
                 TitleSelector = type => GetDocumentTitle((FinancialDocumentType) type),

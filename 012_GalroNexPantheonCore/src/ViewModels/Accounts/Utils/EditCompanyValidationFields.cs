@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using GalroNex.Pantheon.Core.Abstractions.Base;
-using GalroNex.Pantheon.Core.Common.Data.Validation;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Domain.Models.Accounts;
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using ExtendedDataField = GalroNex.Pantheon.Core.Domain.Models.Common.ExtendedData;
 using GalroNex.Pantheon.Core.Managers.Helpers;
@@ -203,12 +200,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                     IsMandatory = field.IsMandatory.GetValueOrDefault()
                 };
 
-                if (field.ExtendedDataControlType == ExtendedDataControlType.PickerSelector)
+                if (field.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
                 {
                     fiscalData.FieldOptions = field.FieldOptions;
                     fiscalData.IsPicker = true;
                 }
-                else if (field.ExtendedDataControlType == ExtendedDataControlType.TextFieldInput)
+                else if (field.ExtendedDataControlType == ExtendedDataControlType.TextBox)
                 {
                     // A missing pattern becomes an empty regex rather than a null argument.
                     fiscalData.ValidatableValue.AddRule(new RegExValidationRule<string>(field.RegExp ?? "", RegexOptions.None) { ValidationMessage = _translator["ACCOUNT.EDIT_COMPANY_DETAILS_PAGE.VALIDATORS." + field.FieldName.ToUpperInvariant()] });

@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                 item.MembershipTitle = this.GetMembershipTitle(item);
                 item.ContactFullName = contacts
                     .Find(tmp => tmp.ContactId == item.ContactId)?
-                    .PersonalName.ToString(PersonName.PersonalNameFormat.Full, Translator.Instance.CurrentCultureInfo) ?? item.NameOnCard;
+                    .PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.Instance.CurrentCultureInfo) ?? item.NameOnCard;
             }
         }
 
@@ -103,22 +103,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             // A null classificationId matches none of these checks, so every flag is false. Only
             // the benefits enabled regardless of plan type then apply: the non-Key benefit and the
             // app benefit.
-            var isKey = classificationId.Equals((int)MembershipClassification.KeyRoyalDesks) ||
-                classificationId.Equals((int)MembershipClassification.KeyRoyalOffices);
+            var isKey = classificationId.Equals((int)MembershipClassification.COWORKING_252) ||
+                classificationId.Equals((int)MembershipClassification.OFFICE_233);
 
-            var isFlex = classificationId.Equals((int)MembershipClassification.FlexRoyalDesks) ||
-                classificationId.Equals((int)MembershipClassification.FlexRoyalOffices);
+            var isFlex = classificationId.Equals((int)MembershipClassification.COWORKING_252) ||
+                classificationId.Equals((int)MembershipClassification.OFFICE_233);
 
-            var isAccess = classificationId.Equals((int)MembershipClassification.AccessOpenDesks) ||
-                classificationId.Equals((int)MembershipClassification.AccessPrivateOffices);
+            var isAccess = classificationId.Equals((int)MembershipClassification.COWORKING_251) ||
+                classificationId.Equals((int)MembershipClassification.OFFICE_232);
 
-            var isSignature = classificationId.Equals((int)MembershipClassification.SignatureOpenDesks) ||
-                               classificationId.Equals((int)MembershipClassification.SignaturePrivateOffices);
+            var isSignature = classificationId.Equals((int)MembershipClassification.LOUNGE_234) ||
+                               classificationId.Equals((int)MembershipClassification.LOUNGE_235);
 
-            var isEFlex = classificationId.Equals((int)MembershipClassification.TopFloorMembership);
+            var isEFlex = classificationId.Equals((int)MembershipClassification.ENTERPRISE_SOLUTIONS_269);
 
-            var isPlus = classificationId.Equals((int)MembershipClassification.PlusOpenDeskMembership) ||
-                         classificationId.Equals((int)MembershipClassification.PartnerOpenDeskMembership);
+            var isPlus = classificationId.Equals((int)MembershipClassification.MEMBER_237) ||
+                         classificationId.Equals((int)MembershipClassification.MEMBER_236);
 
             // The order here is the display order. The discount entry below is inserted by index,
             // so adding or removing entries above the app benefit moves where it lands.
@@ -277,7 +277,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             // or a partner sale type, then an end date unless the renewal is default. When none
             // match, the result is an empty string.
             if (includeStartDate
-                && membership.EndSaleType == SaleType.Contract
+                && membership.EndSaleType == SaleType.NewSale
                 && membership.ValidFromDate.GetValueOrDefault().Date > DateTime.Today)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageStart],
@@ -285,12 +285,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             }
             else if (!membership.IsExpired
                      && membership.AutoRenewalDate.HasValue &&
-                     (membership.EndSaleType != SaleType.Partner1Year && membership.EndSaleType != SaleType.Partner2Year) &&
-                     membership.RenewalOption == MembershipRenewalType.Auto)
+                     (membership.EndSaleType != SaleType.NewSale && membership.EndSaleType != SaleType.NewSale) &&
+                     membership.RenewalOption == MembershipRenewalType.AutoRenewing)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageRenewDate], membership.AutoRenewalDate.Value.ToShortDateFormat(cultureInfo));
             }
-            else if (membership.RenewalOption != MembershipRenewalType.Default
+            else if (membership.RenewalOption != MembershipRenewalType.NotSet
                      && membership.ExpiryDate.HasValue)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageEndDate], membership.ExpiryDate.Value.ToShortDateFormat(cultureInfo));
@@ -370,15 +370,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             {
                 return this.translator[
                     membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited ||
-                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Sellable
+                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Limited
                         ? TranslationConstants.MyAccountPageiWGRoyalMembership
                             : TranslationConstants.MyAccountPageWalletADialDayuse];
             }
 
-            if (membership.ClassificationId == (int)MembershipClassification.AccessOpenDesks
-                || membership.ClassificationId == (int)MembershipClassification.AccessPrivateOffices
-                || membership.ClassificationId == (int)MembershipClassification.SignatureOpenDesks
-                || membership.ClassificationId == (int)MembershipClassification.SignaturePrivateOffices)
+            if (membership.ClassificationId == (int)MembershipClassification.COWORKING_251
+                || membership.ClassificationId == (int)MembershipClassification.OFFICE_232
+                || membership.ClassificationId == (int)MembershipClassification.LOUNGE_234
+                || membership.ClassificationId == (int)MembershipClassification.LOUNGE_235)
             {
                 // A null or zero entitlement falls back to the plain classification plan name,
                 // since there is no day count to fill in.
@@ -391,7 +391,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                 // needs its own wallet and plan entries.
                 string result = this.translator[
                     membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited ||
-                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Sellable
+                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Limited
                         ? string.Format(TranslationConstants.MyAccountPageListMembershipsWallet, membership.ClassificationId)
                             : string.Format(TranslationConstants.MyAccountPageListMembershipsPlan, membership.ClassificationId)];
 
@@ -470,13 +470,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             if (membership.EntitlementPerMonthType != MembershipEntitlementPerMonthType.Unlimited
                 && !membership.Unlimited && membership.EntitlementPerMonth > 0)
             {
-                if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
-                    || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
+                if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_251
+                    || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_232)
                 {
                     memberSince = this.translator[TranslationConstants.MembershipPageMemberSince] + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.SignatureOpenDesks
-                        || membership.ClassificationId.Value == (int)MembershipClassification.SignaturePrivateOffices)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_234
+                        || membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_235)
                 {
                     memberSince = this.translator[TranslationConstants.MembershipPageFlexSince] + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
@@ -494,18 +494,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             {
                 // These branches read ClassificationId.Value, so unlimited memberships are
                 // expected to carry a classification id.
-                if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
-                    || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
+                if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_251
+                    || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_232)
                 {
                     result = $"{this.translator[TranslationConstants.MyAccountPageListWalletBrand]}" + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.SignatureOpenDesks
-                        || membership.ClassificationId.Value == (int)MembershipClassification.SignaturePrivateOffices)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_234
+                        || membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_235)
                 {
                     result = $"{this.translator[TranslationConstants.MyAccountPageListPlusBrand]}" + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.FlexRoyalDesks
-                        || membership.ClassificationId.Value == (int)MembershipClassification.FlexRoyalOffices)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_252
+                        || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_233)
                 {
                     result = this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }

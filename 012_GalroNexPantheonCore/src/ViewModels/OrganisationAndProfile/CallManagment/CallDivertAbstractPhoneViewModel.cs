@@ -174,7 +174,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 				// New entries start with nothing chosen, which leaves every entry without rules.
 				InvokeOnMainThreadAndForget(() =>
 				{
-					PhoneRadio.SetPhoneType(CallDivertPhoneType.NoSelection);
+					PhoneRadio.SetPhoneType(CallDivertPhoneType.NoCallDivert);
 				});
 			}
 			else if (navigationParameters.TryGetValue(KnownNavigationParameters.CallDivertSelectedName, out CallDivertPhones phones))
@@ -183,7 +183,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 				{
 					// When the divert is inactive Selected is not read, so it may be null there;
 					// when active it must have a value or this throws.
-					PhoneRadio.SetPhoneType(phones.IsActive ? phones.Selected.Value :  CallDivertPhoneType.NoSelection);
+					PhoneRadio.SetPhoneType(phones.IsActive ? phones.Selected.Value :  CallDivertPhoneType.NoCallDivert);
 					// Recorded after SetPhoneType so IsInitialPhoneSelectedStateChanged compares
 					// against the loaded choice, not the default.
 					_initialSelectedState = PhoneRadio.PhoneType;
@@ -277,7 +277,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 			return new CallDivertPhones
 			{
 				Diverts = GetSelectedPhones(),
-				IsActive = PhoneRadio.PhoneType != CallDivertPhoneType.NoSelection,
+				IsActive = PhoneRadio.PhoneType != CallDivertPhoneType.NoCallDivert,
 				Selected = PhoneRadio.PhoneType,
 				CentreNumber = _centreData.CentreNumber,
 				Name = _centreData.Name,

@@ -204,7 +204,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                     // failures are handled by ProcessRequest.
                     var popupErrorStatus = new Dictionary<ResponseStatus, string>
                     {
-                        [ResponseStatus.UnprocessableContent] =
+                        [ResponseStatus.BadRequest] =
                             Translator[CallManagementResource.UnableToSubmitCallDivertRequest]
                     };
                     

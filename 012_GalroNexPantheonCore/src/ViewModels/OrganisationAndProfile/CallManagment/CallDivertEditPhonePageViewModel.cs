@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                     var diverts = callDiverModel.Diverts.Select(_ => Regex.Replace(_.Value, RegexUtils.PhoneNumbersPattern, string.Empty)).Except(_initialPhoneValues).ToList();
                     // Skips the phone save when nothing new was typed or the originally selected
                     // type was Voice.
-                    if (_initialSelectedState != CallDivertPhoneType.Voice && diverts.Count > 0)
+                    if (_initialSelectedState != CallDivertPhoneType.Voicemail && diverts.Count > 0)
                     {
                         var clone = callDiverModel.Clone;
                         // Keeps the originally selected type if that divert still exists, else
@@ -93,7 +93,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
             if (response.IsSuccessful)
             {
                 await NavigationService.NavigateBackAsync();
-                ToastService.Success(message: Translator[nameof(PhraseNames.UpdateSuccess)]);
+                ToastService.Success(null, Translator[nameof(PhraseNames.UpdateSuccess)]);
                 // Selected.Value throws if Selected is null.
                 AnalyticsService.CallDivertConfiguredSuccessTelemetry(callDiverModel.CentreNumber, callDiverModel.Name, callDiverModel.Selected.Value);
             }

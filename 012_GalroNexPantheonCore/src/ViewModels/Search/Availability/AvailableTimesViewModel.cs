@@ -339,7 +339,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             // assignment below then dereferences null, and no catch handles it in this method.
             if (SelectedTimeRange?.TimeSlotDiscount == null)
             {
-                SelectedTimeRange.TimeSlotDiscount = new TimeSlotDiscount { DiscountType = PriceModifierType.Undefined };
+                SelectedTimeRange.TimeSlotDiscount = new TimeSlotDiscount { DiscountType = PriceModifierType.Unknown };
             }
 
             // The discount window is rewritten to match the selected range exactly.
@@ -370,7 +370,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
 
                 // A NoContent response is not treated as an error. It simply produces an empty
                 // slot list.
-                if (result.Status != ResponseStatus.NoContent)
+                if (result.Status != ResponseStatus.Ok)
                 {
                     HandleRequestError(result, new Dictionary<ResponseStatus, string>());
                 }
@@ -678,7 +678,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
         {
             SelectedTimeRange.TimeSlotDiscount.DiscountPercentage = 0;
             SelectedTimeRange.TimeSlotDiscount.IsSelected = false;
-            SelectedTimeRange.TimeSlotDiscount.DiscountType = PriceModifierType.Undefined;
+            SelectedTimeRange.TimeSlotDiscount.DiscountType = PriceModifierType.Unknown;
 
             foreach (var discount in TimeSlotDiscounts.Discounts)
             {

@@ -555,7 +555,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
         private string GetAttendeeName(ContactLanguage contactLanguage)
         {
-            string name = contactLanguage.Contact.PersonalName.ToString(PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            string name = contactLanguage.Contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
             // Falls back to the email when the formatted name is blank.
             return !string.IsNullOrWhiteSpace(name) ? name : contactLanguage.Contact.EmailAddress;
         }
@@ -579,7 +579,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
                     GetAttendees();
                 }
-                else if (response.Status != ResponseStatus.Timeout)
+                else if (response.Status != ResponseStatus.NotSuccessfulRequest)
                 {
                     // A timeout is left silent here; other failures go through the shared error
                     // handling.
@@ -716,9 +716,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
             AssignViewModelProperties((SaleStatus)BookingModel.SaleStatus);
             SetActionsExpression();
 
-            BookerName = BookingModel.Contact?.PersonalName.ToString(PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
-            MeetingHost = BookingModel.HostContact?.PersonalName.ToString(PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
-            InvoiceContact = BookingModel.BillingContact?.PersonalName.ToString(PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            BookerName = BookingModel.Contact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            MeetingHost = BookingModel.HostContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            InvoiceContact = BookingModel.BillingContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
         }
 
         /// <summary>

@@ -209,7 +209,7 @@ public sealed class CancelBookingPageViewModel : BaseViewModel
 
             var navigationParameters = new NavigationParameters
             {
-                {NavigationConstants.BookingSaleStatusParam, SaleStatus.ConfirmedCancellation},
+                {NavigationConstants.BookingSaleStatusParam, SaleStatus.Cancelled},
                 {NavigationConstants.BookingCancellationPriceParam, CancellationPrice}
             };
 

@@ -218,7 +218,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
             if (navigationParameters.TryGetValue(NavigationParameterConstants.SelectedHost, out ContactSimple selectedHost))
             {
-                SelectedHost = selectedHost.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo);
+                SelectedHost = selectedHost.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo);
                 selectedHostContact = selectedHost;
             }
 
@@ -289,7 +289,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 {
                     // Each attendee is shown by formal name, or by e-mail address when the
                     // formatted name is blank, one per line.
-                    Attendees = string.Join(Environment.NewLine, contacts.Select(contact => !string.IsNullOrWhiteSpace(contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo)) ? contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo) : contact.Contact.EmailAddress));
+                    Attendees = string.Join(Environment.NewLine, contacts.Select(contact => !string.IsNullOrWhiteSpace(contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo)) ? contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo) : contact.Contact.EmailAddress));
                     // The shared list is refilled in place rather than replaced, because it is
                     // readonly and is copied with ToList when passed to the invite screen.
                     contactLanguages.Clear();

@@ -214,7 +214,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         private async Task OnUserLocationExecuteAsync()
         {
             var message = Translator[TranslationTag.LocationPermissionMessage];
-            var requestPermission = await _permissionsService.Request(SystemPermission.LocationWhenInUse, message);
+            var requestPermission = await _permissionsService.Request(SystemPermission.Location, message);
 
             if (requestPermission)
             {
@@ -234,7 +234,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task HasPermission()
         {
-            if (await _permissionsService.HasPermission(SystemPermission.LocationWhenInUse))
+            if (await _permissionsService.HasPermission(SystemPermission.Location))
             {
                 await UpdateUserLocationAsync();
             }

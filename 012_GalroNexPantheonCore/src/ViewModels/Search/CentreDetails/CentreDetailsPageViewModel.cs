@@ -77,7 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
             _makeBookingCoordinator = dependencyWrapper.Get<IMakeBookingCoordinator>();
             _bookingRemoteService = dependencyWrapper.Get<IBookingRemoteService>();
-            Title = Translator.Translate(I18NKeys.CentreDetailsTitle, textCase: LetterCase.Sentence);
+            Title = Translator.Translate(I18NKeys.CentreDetailsTitle, textCase: LetterCase.Default);
             GetDirectionsCommand = new CustomAsyncCommand(GetDirections);
             CallCentreCommand = new CustomAsyncCommand(CallCentre);
             Images = new ObservableCollection<string>();
@@ -558,7 +558,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookMeetingRoom()
         {
-            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.Meeting, [Constant.CENTRE] = this.Centre };
+            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.MeetingRoom, [Constant.CENTRE] = this.Centre };
             ShowLoader();
             await _makeBookingCoordinator.NavigateToMakeBooking(parameters);
             HideLoader();
@@ -566,7 +566,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookCoWorkingDesk()
         {
-            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.Coworking, [Constant.CENTRE] = this.Centre };
+            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.CoWorkingDesk, [Constant.CENTRE] = this.Centre };
             ShowLoader();
             await _makeBookingCoordinator.NavigateToMakeBooking(parameters);
             HideLoader();
@@ -588,7 +588,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookTrainingRoom()
         {
-            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.Training, [Constant.CENTRE] = this.Centre };
+            var parameters = new NavigationParameters { [Constant.ROOM_TYPE] = RoomType.TrainingRoom, [Constant.CENTRE] = this.Centre };
             ShowLoader();
             await _makeBookingCoordinator.NavigateToMakeBooking(parameters);
             HideLoader();

@@ -696,7 +696,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             INavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.Package },
+                { StringResources.NavigationParameterRoomType, RoomType.None },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -723,7 +723,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             INavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.WorkStation },
+                { StringResources.NavigationParameterRoomType, RoomType.CoWorkingDesk },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -780,7 +780,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             INavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterCentre, Centre },
-                { StringResources.NavigationParameterManageBookingsType, ManageBookingsType.Recent }
+                { StringResources.NavigationParameterManageBookingsType, ManageBookingsType.Past }
             };
             
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(parameters, StringResources.NavigationParameterTabRoutePrefix);
@@ -897,7 +897,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             Dictionary<ResponseStatus, string> customErrorMessages = !IsFavourite
                 ? new Dictionary<ResponseStatus, string>
                 {
-                    { ResponseStatus.TooManyRequests, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
+                    { ResponseStatus.NotAcceptable, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
                 }
                 : default;
 

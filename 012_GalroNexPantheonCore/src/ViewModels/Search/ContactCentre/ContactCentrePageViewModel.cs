@@ -293,7 +293,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
         // The toast is shown after the page has been popped so that it appears over the previous
         // screen.
         await NavigationService.NavigateBackAsync();
-        ToastService.Success(message: Translator[StringResources.Enquiry_ToastEnquirySuccessfully]);
+        ToastService.Success(null, Translator[StringResources.Enquiry_ToastEnquirySuccessfully]);
       }
     }
 
@@ -304,7 +304,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
 
     private async Task SelectPhoneCountryAsync()
     {
-      var countrySelectedCommand = new CustomAsyncCommand<Country>(PopulateCountryCurrencyDefaultAsync, null, null, false, false);
+      var countrySelectedCommand = new CustomAsyncCommand<Country>(PopulateCountryCurrencyDefaultAsync);
       await _companyPickerService.SelectCountry(_countryManager, PhoneNumberManager.PhonePrimaryCountry, countrySelectedCommand, true, false, false);
     }
 
@@ -327,7 +327,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
                         centreNumber: _centre.CentreNumber,
                         enquiry: new Enquiry
                         {
-                          RequestType = ContactRequestType.Enquiry,
+                          RequestType = ContactRequestType.SubmitEnquiry,
                           Email = Email.Value,
                           FirstName = FirstName.Value,
                           LastName = LastName.Value,
@@ -335,7 +335,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
                           Phone = PhoneNumberManager.PhonePrimary.Value,
                           PhoneDialingCode = PhoneNumberManager.PhonePrimaryCountry.DialCode,
                           PreferredApptDateTime = DateTime.UtcNow,
-                          ProductOfInterest = ContactWorkspaceTypes.Unknown
+                          ProductOfInterest = ContactWorkspaceTypes.NoN
                         });
 
       return response;

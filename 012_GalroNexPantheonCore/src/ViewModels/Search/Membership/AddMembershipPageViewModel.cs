@@ -146,8 +146,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                     
                     // A missing purchase type (no data) does not count as ineligible here. A
                     // failed response is still caught by the IsSuccessful check below.
-                    var isEligibleToBuy = purchaseType != MembershipPurchaseType.None &&
-                                          purchaseType != MembershipPurchaseType.AlreadyMember;
+                    var isEligibleToBuy = purchaseType != MembershipPurchaseType.NotAvailable &&
+                                          purchaseType != MembershipPurchaseType.NotAvailable;
                     
                     if (!response.IsSuccessful 
                         || !isEligibleToBuy)
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
                     // A paused payment goes straight to plan selection with PaymentPaused,
                     // whatever the country and even when a plan was passed in.
-                    if (purchaseType == MembershipPurchaseType.PaymentPaused)
+                    if (purchaseType == MembershipPurchaseType.NotAvailable)
                     {
                         await BuyWithUnpause();
                     }
@@ -217,7 +217,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             var parameters = new NavigationParameters
             {
                 {Parameter.ProductType, ProductType.VirtualOffice},
-                {Parameter.MembershipPurchaseType, MembershipPurchaseType.PaymentIncomplete},
+                {Parameter.MembershipPurchaseType, MembershipPurchaseType.NotAvailable},
                 {Parameter.ProductPlan, _selectedProductPlan}
             };
 
@@ -254,7 +254,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             var parameters = new NavigationParameters
             {
                 {Parameter.ProductType, ProductType.VirtualOffice},
-                {Parameter.MembershipPurchaseType, MembershipPurchaseType.PaymentPaused},
+                {Parameter.MembershipPurchaseType, MembershipPurchaseType.NotAvailable},
                 {Parameter.ProductPlan, _selectedProductPlan}
             };
             

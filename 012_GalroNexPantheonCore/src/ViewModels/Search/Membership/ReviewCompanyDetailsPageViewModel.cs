@@ -176,7 +176,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         {
             var navigationParameters = new NavigationParameters
             {
-                { PropConstants.ProductType, ProductType.Core },
+                { PropConstants.ProductType, ProductType.Membership },
                 { PropConstants.NewProductId, _newProductId }
             };
 
@@ -220,7 +220,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
             await _addCardCoordinator.NavigateToAddCardPage(
                 navigationParameters,
-                paymentScenario: PaymentNavigationScenario.FromMembershipTypeSelectionPageToCompanyDetailsPage,
+                paymentScenario: PaymentNavigationScenario.Membership,
                 refreshNetworkSubscribedPlans: false);
         }
 

@@ -111,7 +111,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		protected override int CentreNumber => this.centreNumber;
 
 		/// <inheritdoc />
-		protected override ProductType ProductType => this.initialTotalPrice?.ProductType ?? ProductType.Unknown;
+		protected override ProductType ProductType => this.initialTotalPrice?.ProductType ?? ProductType.None;
 
 		/// <summary>
 		/// Gets the formatted price.
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		/// </value>
 		public bool IsMembershipUpgradeExisting
 		{
-			get { return this.purchaseType == MembershipPurchaseType.MembershipUpgradeExisting; }
+			get { return this.purchaseType == MembershipPurchaseType.UpgradeExisting; }
 		}
 
 		/// <inheritdoc />
@@ -231,7 +231,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 			await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
 
 			// user haven't added new card but still select membership upgrade so we don't have anything to show
-			if (this.purchaseType == MembershipPurchaseType.MembershipUpgradeExisting && this.paymentCard == null)
+			if (this.purchaseType == MembershipPurchaseType.UpgradeExisting && this.paymentCard == null)
 			{
 				this.ToastService.Error(null, this.Translator[TranslationConstants.VIRTUALOFFICE_MEMBERSHIP_UPGRADE_PAYMENT_METHOD_NOT_NULL]);
 			}
@@ -279,7 +279,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
 			// A new membership goes on to company details and nothing is confirmed on this page.
 			// Every other purchase type is confirmed right here through the upgrade call.
-			if (this.purchaseType == MembershipPurchaseType.MembershipUpgradeNew)
+			if (this.purchaseType == MembershipPurchaseType.PurchaseNew)
 			{
 				var navigationParameters = new NavigationParameters
 				{
@@ -408,13 +408,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 			foreach (var lineItem in this.initialTotalPrice.LineItems)
 			{
 				// the membership fee is not shown when upgrading an existing membership
-				if (lineItem.Type == LineItemPriceType.InformationFeeVirtual && this.IsMembershipUpgradeExisting)
+				if (lineItem.Type == LineItemPriceType.ActivationFee && this.IsMembershipUpgradeExisting)
 				{
 					continue;
 				}
 
 				// line items other than the membership fee get the plan name in their title
-				lineItem.Title = lineItem.Type == LineItemPriceType.InformationFeeVirtual
+				lineItem.Title = lineItem.Type == LineItemPriceType.ActivationFee
 					? this.Translator[TranslationConstants.PRODUCT_PRICE_LINE_ITEM_TITLE_PREFIX + lineItem.Type.ToString().ToUpperInvariant() + TranslationConstants.PRODUCT_PRICE_LINE_ITEM_TITLE_SUFFIX]
 					: this.Translator[TranslationConstants.PRODUCT_PRICE_LINE_ITEM_TITLE_PREFIX + lineItem.Type.ToString().ToUpperInvariant() + TranslationConstants.PRODUCT_PRICE_LINE_ITEM_TITLE_SUFFIX]
 						.Interpolate(new Dictionary<string, string>
@@ -425,7 +425,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 				// The description uses the same key scheme with the description suffix, so every
 				// line type needs both a title and a description entry.
 				lineItem.Description = this.Translator[TranslationConstants.PRODUCT_PRICE_LINE_ITEM_TITLE_PREFIX + lineItem.Type.ToString().ToUpperInvariant() + TranslationConstants.PRODUCT_PRICE_LINE_ITEM_DESCRIPTION_SUFFIX];
-				lineItem.Tooltip = lineItem.Type == LineItemPriceType.InformationFeeVirtual
+				lineItem.Tooltip = lineItem.Type == LineItemPriceType.ActivationFee
 					? this.Translator[TranslationConstants.PRODUCT_PRICE_LINE_ITEM_MEMBERSHIP_FEE_EXPLANATION]
 					: null;
 				// Line prices are shown excluding tax, matching the exVAT disclaimer text.
@@ -465,7 +465,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		{
 			var request = new GetPaymentMethodsRequest
 			{
-				ListType = PaymentMethodsListType.Customer,
+				ListType = PaymentMethodsListType.Company,
 			};
 
 			// The last argument is false here, while ConfirmUpgradePlan passes true. Payment

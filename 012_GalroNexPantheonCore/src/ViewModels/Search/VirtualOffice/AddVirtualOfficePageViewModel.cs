@@ -199,7 +199,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             {
                 From = DateTime.UtcNow,
                 To = DateTime.UtcNow,
-                ProductTypeId = ProductType.VirtualOffices
+                ProductTypeId = ProductType.VirtualOffice
             };
 
             // Resolve a centre picked from the suggestions by number before building the request,
@@ -214,7 +214,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 { PreviousNavigationKey, PreviousNavigation.Search },
                 { CentreAvailabilityRequestKey, request },
                 { CentreKey, _centre },
-                { SelectedProductType, ProductType.VirtualOffices },
+                { SelectedProductType, ProductType.VirtualOffice },
             };
 
             // _centre is set only when the screen was opened with a centre or a centre suggestion

@@ -55,9 +55,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
 
-            navigationParameters.TryGetValue(NavigationKeys.ListOfProductIds, out List<int> idList);
+            navigationParameters.TryGetValue(NavigationKeyNames.ListOfProductIds, out List<int> idList);
             navigationParameters.TryGetValue(NavigationKeys.ProductType, out ProductType productType);
-            navigationParameters.TryGetValue(NavigationKeys.ProductsSearchQuery, out string searchQueryType);
+            navigationParameters.TryGetValue(NavigationKeyNames.ProductsSearchQuery, out string searchQueryType);
 
             // Headers are built before the benefits request is awaited, so icons and titles appear
             // while the loader is still up.

@@ -50,7 +50,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             _productsRemoteService = productsRemoteService;
             _dateTimePickerDialog = dateTimePickerDialog;
-            _selectedAgreementType = AgreementTypeRange.Undefined;
+            _selectedAgreementType = AgreementTypeRange.MonthToMonth;
 
             ContinueCommand = new CustomAsyncCommand(ExecuteContinueCommand);
             SelectAgreementLengthCommand = new CustomAsyncCommand(ExecuteSelectAgreementLengthCommand);
@@ -139,7 +139,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                 // In this mode only the long-term agreement is offered as the
                                 // starting choice, and the flag is also sent to pricing as
                                 // IsBusinessContinuity.
-                                _selectedAgreementType = AgreementTypeRange.LongTermAgreement;
+                                _selectedAgreementType = AgreementTypeRange.BiAnnualRange;
                             }
                             else
                             {
@@ -148,7 +148,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                 // values. Max throws if no agreement has such a type, so the
                                 // service must return at least one.
                                 _selectedAgreementType = (AgreementTypeRange)_planAgreements
-                                    .Agreements.Where(x => x.AgreementType.HasValue && x.AgreementType.Value < AgreementTypeRange.LongTermAgreement)
+                                    .Agreements.Where(x => x.AgreementType.HasValue && x.AgreementType.Value < AgreementTypeRange.BiAnnualRange)
                                     .Max(x => (int)x.AgreementType!.Value);
                             }
                             OnPropertyChanged(nameof(AgreementTypeString));
@@ -250,7 +250,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 { I18NStrings.RequestedStartDate, StartDate },
                 { I18NStrings.AgreementType, _selectedAgreementType },
                 { I18NStrings.IsVirtualOffice, true },
-                { I18NStrings.NextButtonTitle, Translator.Translate(I18NStrings.ContinueToCheckout, null, LetterCase.Sentence) }
+                { I18NStrings.NextButtonTitle, Translator.Translate(I18NStrings.ContinueToCheckout, null, LetterCase.Default) }
             };
             
             // The page stays in a loading state for the whole push to company account setup. This
@@ -287,7 +287,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 // Both branches look up the same key, VirtualOffice + upper-cased type +
                 // TitleToken. Only non-product lines have the product name token filled in. For
                 // example, a Product line looks up VirtualOffice + "PRODUCT" + TitleToken.
-                lineItem.Title = lineItem.Type == LineItemPriceType.Product ? 
+                lineItem.Title = lineItem.Type == LineItemPriceType.ProRateFee ? 
                     Translator[I18NProductPlan.VirtualOffice + lineItem.Type.ToString().ToUpperInvariant() + I18NCommon.TitleToken] :
                     Translator[I18NProductPlan.VirtualOffice + lineItem.Type.ToString().ToUpperInvariant() + I18NCommon.TitleToken]
                         .Interpolate(new Dictionary<string, string>
@@ -299,7 +299,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                                   I18NCommon.DescriptionToken];
                 // Only the product line gets a tooltip, which combines the general text with the
                 // tax text. Every other line type gets null.
-                lineItem.Tooltip = lineItem.Type == LineItemPriceType.Product ? Translator[I18NProductPlan.VirtualOfficeProductTooltip] + Environment.NewLine +
+                lineItem.Tooltip = lineItem.Type == LineItemPriceType.ProRateFee ? Translator[I18NProductPlan.VirtualOfficeProductTooltip] + Environment.NewLine +
                     Translator[I18NProductPlan.VirtualOfficeProductTaxTooltip].Interpolate(
                         new Dictionary<string, string> {{ I18NProductPlan.TaxTypeToken, lineItem.Price.Currency.Id }}) : null;
                 lineItem.PriceFormatted = lineItem.Price.AmountExTax.ToPriceFormat(lineItem.Price.Currency);
@@ -330,7 +330,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             // Defined terms are shown by their numeric enum value. For example, a type whose value
             // is 12 fills NumberToken with "12".
-            return agreementTypeRange == AgreementTypeRange.LongTermAgreement ? 
+            return agreementTypeRange == AgreementTypeRange.BiAnnualRange ? 
                 Translator[I18NProductPlan.VirtualOfficeLongTermAgreement] :
                 Translator[I18NProductPlan.VirtualOfficeDefinedTermAgreement].Interpolate(
                     new Dictionary<string, string>{{ I18NStrings.NumberToken, ((int)agreementTypeRange).ToString("D") }});
@@ -354,7 +354,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             // The picker only lists agreements with a non-null type, so the Undefined fallback
             // applies only to other callers.
-            AgreementTypeRange agreementTypeRange = ((PlanAgreement)obj).AgreementType  ?? AgreementTypeRange.Undefined;
+            AgreementTypeRange agreementTypeRange = ((PlanAgreement)obj).AgreementType  ?? AgreementTypeRange.MonthToMonth;
             return AgreementTypeToString(agreementTypeRange);
         }
 
@@ -365,7 +365,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         private void SelectedPickerAgreementTypeRange(PlanAgreement agreement)
         {
-            _selectedAgreementType = agreement.AgreementType ?? AgreementTypeRange.Undefined;
+            _selectedAgreementType = agreement.AgreementType ?? AgreementTypeRange.MonthToMonth;
             OnPropertyChanged(nameof(AgreementTypeString));
             // The picker confirmation is a synchronous Command, so pricing runs without being
             // awaited. The new label is raised before the price arrives.

@@ -103,7 +103,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             => _productType == ProductType.VirtualOffice;
 
         public bool IsUpgradeMembership
-            => _productType == ProductType.Membership && _membershipPurchaseType == MembershipPurchaseType.Upgrade;
+            => _productType == ProductType.Membership && _membershipPurchaseType == MembershipPurchaseType.UpgradeExisting;
 
         /// <summary>
         /// Any product type other than VirtualOffice gets the membership title.
@@ -251,7 +251,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // A missing purchase type counts as a new purchase, so only explicit upgrades skip the
             // success toast.
             if (_productType == ProductType.Membership
-                && (_membershipPurchaseType ?? MembershipPurchaseType.New) == MembershipPurchaseType.New)
+                && (_membershipPurchaseType ?? MembershipPurchaseType.PurchaseNew) == MembershipPurchaseType.PurchaseNew)
             {
                 ToastService.Toast(null, Translator[ProductConfirmationPage.MessageMembershipPurchasedToast], ToastType.Success,
                     new ToastOptions

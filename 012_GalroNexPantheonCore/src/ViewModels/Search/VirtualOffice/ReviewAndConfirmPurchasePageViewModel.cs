@@ -91,7 +91,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         /// <summary>
         /// UNKNOWN stands for no plan price received.
         /// </summary>
-        protected override ProductType ProductType => _planPrice?.ProductType ?? ProductType.UNKNOWN;
+        protected override ProductType ProductType => _planPrice?.ProductType ?? ProductType.None;
 
         #endregion
 

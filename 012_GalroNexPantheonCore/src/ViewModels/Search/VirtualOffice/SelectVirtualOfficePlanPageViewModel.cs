@@ -87,7 +87,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             ShowLoader();
 
             var productPlansResponse = await ProcessRequest(async () =>
-                await _productsRemoteService.GetAvailablePlans(_centre.CentreNumber, ProductType.VirtualOfficePublic, cancellationToken: cancellationToken));
+                await _productsRemoteService.GetAvailablePlans(_centre.CentreNumber, ProductType.VirtualOffice, cancellationToken: cancellationToken));
 
             var plans = productPlansResponse.Data?.Plans;
 
@@ -194,7 +194,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                     NavigationParameterKey.ProductIds,
                     Items.Select(x => x.ProductVariantId).ToList()
                 },
-                { NavigationParameterKey.ProductType, ProductType.VirtualOfficePublic },
+                { NavigationParameterKey.ProductType, ProductType.VirtualOffice },
                 { NavigationParameterKey.CountryCode, _centre.Address.CountryIsoCode }
             };
 

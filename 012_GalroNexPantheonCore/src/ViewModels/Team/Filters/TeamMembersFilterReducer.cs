@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
 
             // The action key decides which field changes; an unknown key returns an unchanged
             // copy.
-            if (action.Key is TeamMembersFilterState.CentresFacetField)
+            if (action.Key is nameof(TeamMembersFilterState.Centres))
             {
                 var centres = action as MultiSelectFilterAction;
                 // A multi select action replaces the whole centre list, so an empty selection
@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 newState.Centres = centres.SelectedItems.Select(x => x.Item).Cast<int>().ToList();
             }
 
-            if (action.Key is TeamMembersFilterState.AccessPermissionsField)
+            if (action.Key is nameof(TeamMembersFilterState.AdminPermissions))
             {
                 var accessPermission = action as SingleSelectFilterAction;
 
@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 }
             }
 
-            if (action.Key is TeamMembersFilterState.MembershipSubscriptionField)
+            if (action.Key is nameof(TeamMembersFilterState.MembershipSubscriptions))
             {
                 var membershipSubscription = action as SingleSelectFilterAction;
 
@@ -58,7 +58,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 }
             }
 
-            if (action.Key is TeamMembersFilterState.ContactTypeField)
+            if (action.Key is nameof(TeamMembersFilterState.ContactTypes))
             {
                 var contactType = action as MultiSelectFilterAction;
                 // Items are cast straight to ContactType, so the items in this folder must hold
@@ -66,7 +66,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 newState.ContactTypes = contactType.SelectedItems.Select(x => x.Item).Cast<ContactType>().ToList();
             }
 
-            if (action.Key is TeamMembersFilterState.NetworkDevicesField)
+            if (action.Key is nameof(TeamMembersFilterState.NetworkDevices))
             {
                 var networkDevice = action as SingleSelectFilterAction;
 

@@ -125,15 +125,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
             PaymentType = type;
             switch (type)
             {
-                case PaymentMethodType.Apple:
+                case PaymentMethodType.PaymentCard:
                     Title = this.translator[TranslationKeys.ApplePay];
                     break;
 
-                case PaymentMethodType.Google:
-                    Title = this.translator[TranslationKeys.GooglePay];
-                    break;
-
-                case PaymentMethodType.PayPal:
+                case PaymentMethodType.Other:
                     Title = this.translator[TranslationKeys.PayPal];
                     break;
             }
@@ -265,7 +261,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
         /// <summary>
         /// Bank direct debits cannot be deleted from this item; every other type can.
         /// </summary>
-        public bool CanDelete => PaymentType != PaymentMethodType.Bacs;
+        public bool CanDelete => PaymentType != PaymentMethodType.DirectDebit;
 
         public bool IsPrimary
         {
@@ -306,9 +302,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
         /// </summary>
         void HandleDirectDebit(DirectDebitModel model)
         {
-            const DirectDebitCategory iban = DirectDebitCategory.UkDc;
+            const DirectDebitCategory iban = DirectDebitCategory.DirectDebit;
             Id = model.Id;
-            PaymentType = PaymentMethodType.Bacs;
+            PaymentType = PaymentMethodType.DirectDebit;
             CardHolderName = model.BankAccountName;
             BankName = model.BankName;
             IsPending = model.IsPending;
@@ -324,10 +320,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
                         : string.Format(CultureInfo.CurrentCulture, "•••• •••• •••• {0}", model.Iban.Substring(Math.Max(0, model.Iban.Length - 4)));
                     break;
                 case null:
-                case DirectDebitCategory.CanPad:
-                case DirectDebitCategory.Eft:
-                case DirectDebitCategory.Checque:
-                case DirectDebitCategory.HandsIn:
+                case DirectDebitCategory.PAD:
+                case DirectDebitCategory.ACH:
+                case DirectDebitCategory.Simple:
                     Title = model.BankAccountNumber == null
                         ? string.Empty
                         : string.Format(CultureInfo.CurrentCulture, "•••• •••• •••• {0}", model.BankAccountNumber.Substring(Math.Max(0, model.BankAccountNumber.Length - 4)));

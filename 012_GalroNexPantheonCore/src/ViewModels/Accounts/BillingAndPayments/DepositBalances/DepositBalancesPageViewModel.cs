@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // step, so the already loaded list is updated locally instead of being fetched again.
             if (!NoAccess && AccountHasDepositBalances)
             {
-                if (navigationParameters.TryGetValue(NavigationKeys.SELECTED_DEPOSIT_BALANCE_LOCATION, out DepositBalanceLocation selectedDepositBalanceLocation))
+                if (navigationParameters.TryGetValue(NavigationKeyNames.SELECTED_DEPOSIT_BALANCE_LOCATION, out DepositBalanceLocation selectedDepositBalanceLocation))
                 {
                     await PersistDepositReturnData(selectedDepositBalanceLocation);
                 }
@@ -145,7 +145,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             }
 
             // Coming from an account switch, trims the back stack down to the account menu.
-            if (navigationParameters.ContainsKey(NavigationKeys.SELECTED_ACCOUNT))
+            if (navigationParameters.ContainsKey(NavigationKeyNames.SELECTED_ACCOUNT))
             {
                 NavigationService.RemoveFromStackTill<AccountMenuPageViewModel>();
             }
@@ -228,12 +228,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // Marks the location as having a request made now, so the page reflects it without
             // reloading balances from the service. Actions other than RETURN and PARTIAL_REFUND
             // leave the location unchanged.
-            if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RETURN))
+            if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RequestDepositReturn))
             {
                 depositBalanceLocation.LastReturnOfRetainerRequest =
                     new LastReturnOfRetainerRequest { CreateDate = DateTime.Now, IsPartial = false };
             }
-            else if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.PARTIAL_REFUND))
+            else if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RequestPartialDepositReturn))
             {
                 depositBalanceLocation.LastReturnOfRetainerRequest =
                     new LastReturnOfRetainerRequest { CreateDate = DateTime.Now, IsPartial = true };
@@ -251,13 +251,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // parameter and keeps the UK and Irish texts on return.
             var navParams = new NavigationParameters
             {
-                { NavigationKeys.SELECTED_DEPOSIT_BALANCE_LOCATION, selectedDepositBalanceLocation },
+                { NavigationKeyNames.SELECTED_DEPOSIT_BALANCE_LOCATION, selectedDepositBalanceLocation },
                 { PagedRequest.PAGE_QUERY_PARAM_NAME, principalAccountCountryIsoCode }
             };
 
             AnalyticsService.DepositReturnClickTelemetry(selectedDepositBalanceLocation.Number, selectedDepositBalanceLocation.Name);
 
-            if (selectedDepositBalanceLocation.DepositAction is DepositBalanceAction.RETURN or DepositBalanceAction.PARTIAL_REFUND)
+            if (selectedDepositBalanceLocation.DepositAction is DepositBalanceAction.RequestDepositReturn or DepositBalanceAction.RequestPartialDepositReturn)
             {
                 ShowLoader(false);
 
@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
                 // request page directly.
                 if (bankAccountsResponse.IsSuccessful && bankAccountsResponse.Data.TotalCount > 0)
                 {
-                    navParams.Add(NavigationKeys.BANK_ACCOUNTS, bankAccountsResponse.Data);
+                    navParams.Add(NavigationKeyNames.BANK_ACCOUNTS, bankAccountsResponse.Data);
 
                     await NavigationService.NavigateAsync<SelectReturnBankAccountPageViewModel>(navParams);
 

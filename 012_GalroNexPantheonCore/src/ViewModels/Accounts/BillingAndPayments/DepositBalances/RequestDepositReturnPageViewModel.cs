@@ -349,21 +349,21 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
 
     private void SetTitle(DepositBalanceLocation depositBalanceLocation)
     {
-        if (depositBalanceLocation.DepositAction == DepositBalanceAction.Return)
+        if (depositBalanceLocation.DepositAction == DepositBalanceAction.RequestDepositReturn)
         {
             this.Title = this.IsGBR
-                ? this.Translator.Translate(nameof(AppResources.tK), null, LetterCase.UpperCase)
-                : this.Translator.Translate(nameof(AppResources.tj), null, LetterCase.UpperCase);
+                ? this.Translator.Translate(nameof(AppResources.tK), null, LetterCase.Upper)
+                : this.Translator.Translate(nameof(AppResources.tj), null, LetterCase.Upper);
         }
-        else if (depositBalanceLocation.DepositAction == DepositBalanceAction.Amend)
+        else if (depositBalanceLocation.DepositAction == DepositBalanceAction.AmendBankDetailsForFullDepositReturn)
         {
             this.Title = this.IsGBR
-                ? this.Translator.Translate(nameof(AppResources.tL), null, LetterCase.UpperCase)
-                : this.Translator.Translate(nameof(AppResources.tk), null, LetterCase.UpperCase);
+                ? this.Translator.Translate(nameof(AppResources.tL), null, LetterCase.Upper)
+                : this.Translator.Translate(nameof(AppResources.tk), null, LetterCase.Upper);
         }
         else
         {
-            this.Title = this.Translator.Translate(nameof(AppResources.tl), null, LetterCase.UpperCase);
+            this.Title = this.Translator.Translate(nameof(AppResources.tl), null, LetterCase.Upper);
         }
     }
 
@@ -513,7 +513,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
         requestData.Add(nameof(this.IsNewRequest).ToCamelCase(), this.IsNewRequest);
         requestData.Add(nameof(StringExtensions.cT).ToCamelCase(), this.DepositBalanceLocation.Number);
         requestData.Add(nameof(StringExtensions.SL).ToCamelCase(), this.selectedRegion);
-        requestData.Add(nameof(StringExtensions.aaa).ToCamelCase(), AvailableBankAccountType.Retainer);
+        requestData.Add(nameof(StringExtensions.aaa).ToCamelCase(), AvailableBankAccountType.RequestOfReturn);
 
         var response = await this.retainersRemoteService.CreateRetainer(requestData);
 
@@ -770,7 +770,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
         {
             Fields = fieldsList,
             CountryIsoCode = retainerConfiguration.CountryIsoCode,
-            ValidationType = ValidationRequestPaymentType.Retainer,
+            ValidationType = ValidationRequestPaymentType.ReturnOfRetainer,
             PaymentOrigin = this.DomesticBankSelected ? BankRulesPaymentOrigin.Domestic : BankRulesPaymentOrigin.International
         };
 
@@ -903,7 +903,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
 
         if (bankData.BankAddress != null && bankAddressField != null && !fieldsList.Exists(f => f.Name == bankAddressField.FieldName))
         {
-            var bankAddress = bankData.BankAddress.ToFullAddressString();
+            var bankAddress = bankData.BankAddress.ToFullAddressString(null);
             if (!string.IsNullOrEmpty(bankAddress))
             {
                 bankAddressField.ValidatableValue.Value = bankAddress;

@@ -67,7 +67,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
         {
             var bankAccount = selectedBankAccount as AvailableBankAccount;
 
-            return bankAccount?.TypeId == AvailableBankAccountType.PreLinked;
+            return bankAccount?.TypeId == AvailableBankAccountType.DirectDebitMandate;
         }
 
         public ICommand RadioButtonStateChangedCommand { get; }

@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             await NavigationService.NavigateAsync<DirectDebitPageViewModel>(new NavigationParameters
             {
                 { NavigationParameterConstants.ACCOUNT_CENTRE, accountCentre },
-                { NavigationParameterConstants.ACCOUNT_CENTRE_TYPE,  PersonalSelected == true ? DirectDebitAccountType.PersonalAccount : DirectDebitAccountType.CompanyAccount },
+                { NavigationParameterConstants.ACCOUNT_CENTRE_TYPE,  PersonalSelected == true ? DirectDebitAccountType.Personal : DirectDebitAccountType.Business },
                 { NavigationParameterConstants.PAYMENT_PAGE_TYPE, paymentPageType }
             });
         }

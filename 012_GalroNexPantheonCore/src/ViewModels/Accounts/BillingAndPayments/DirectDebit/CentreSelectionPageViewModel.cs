@@ -167,7 +167,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             await NavigationService.NavigateAsync<DirectDebitPageViewModel>(new NavigationParameters
             {
                 { Parameters.SELECTED_ITEM, centre },
-                { Parameters.DYNAMIC_TYPE, DirectDebitAccountType.New },
+                { Parameters.DYNAMIC_TYPE, DirectDebitAccountType.Business },
                 { Parameters.NAV_FROM, _navigationFromType }
             });
         }

@@ -119,7 +119,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                 DirectDebitAccountCentre = directDebitAccountCentre;
                 // Assumes a centre passed here always has an Address. A null one would throw
                 // instead of leaving the address blank.
-                CentreFormattedAddress = DirectDebitAccountCentre.Address.ToFullAddressString();
+                CentreFormattedAddress = DirectDebitAccountCentre.Address.ToFullAddressString(null);
             }
 
             // If no target page was passed, the value stays null and is handed to the popup as it

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GalroNex.Pantheon.Core.Common.Filters;
-using GalroNex.Pantheon.Core.Common.Filters.SingleSelect;
 using GalroNex.Pantheon.Models.Models.Accounts.CallLog;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Core.ViewModels.Filters.SingleSelect;

@@ -35,7 +35,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs.CallLogsFilter
                     return contacts.Select(
                         c => new FilterItem() 
                         { 
-                            Title = c.PersonalName.ToString(PersonName.PersonalNameFormat.FirstnameLastname, Translator.Instance.CurrentCultureInfo), 
+                            Title = c.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.Instance.CurrentCultureInfo), 
                             Item = c, 
                             IsSelected = state.SelectedContact?.ContactId == c.ContactId 
                         }

@@ -70,9 +70,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs.CallLogsFilter
                         newState.To = lastMonday.Date.AddDays(7).AddTicks(-1); //-1 tick = 23:59:59.9999999
                     }
                     //Current Month
-                    else if (timeRange.Id == TimeRange.CurrentMonth.ToString())
+                    else if (timeRange.Id == TimeRange.ThisMonth.ToString())
                     {
-                        newState.TimeRange = TimeRange.CurrentMonth;
+                        newState.TimeRange = TimeRange.ThisMonth;
                         DateTime today = DateTime.Today;
                         newState.From = new DateTime(today.Year, today.Month, 1);
                         // AddMonths clamps the day to the month's length, so Jan 31 gives Feb 28

@@ -128,7 +128,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
 
             // Check if the user has a sale active and coupon has been applied.
             // We then need to show the discount.
-            if (bookingPrice.PriceModifiers != null && bookingPrice.PriceModifiers.Any() && saleStatus != SaleStatus.Historical)
+            if (bookingPrice.PriceModifiers != null && bookingPrice.PriceModifiers.Any() && saleStatus != SaleStatus.CheckedOut)
             {
                 SetAdditionalPrices(bookingPrice.PriceModifiers, translator, additionalPrices, bookingPrice.Currency);
             }

@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             // A missing MeetingRoomTypeId is passed as 0.
             var roomType = RoomType.None.ToRoomTypeFromId(reservation.MeetingRoomTypeId.GetValueOrDefault(), reservation.RoomConfigurationId);
 
-            if (roomType != RoomType.Boardroom && roomType != RoomType.Classroom)
+            if (roomType != RoomType.MeetingRoom && roomType != RoomType.TrainingRoom)
             {
                 return null;
             }
@@ -43,14 +43,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
 
             // Private offices show the floor type label followed by the people count, even when
             // capacity is 1.
-            if (roomType == RoomType.PrivateOffice)
+            if (roomType == RoomType.Office)
             {
                 var capacityString = translator[CapacityLiterals.CapacityRangePeopleCountTemplateLiteral].Interpolate(new Dictionary<string, string> { { CapacityLiterals.PeopleCount, capacity.ToString() } });
                 var floorTypeName = translator[DeskLiterals.FloorTypeLiteral] + CommonLiterals.TemplatePlaceholderSeparator + capacityString;
 
                 return floorTypeName;
             }
-            else if (roomType != RoomType.Boardroom && roomType != RoomType.Classroom)
+            else if (roomType != RoomType.MeetingRoom && roomType != RoomType.TrainingRoom)
             {
                 // Other non-meeting types cast the workspace type id to ProductType and translate
                 // its description.
@@ -62,27 +62,27 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
                 // roomTypeId must have a value here; a null id throws InvalidOperationException.
                 var meetingRoomType = (MeetingRoomType)roomTypeId.Value;
 
-                if (roomType == RoomType.Boardroom)
+                if (roomType == RoomType.MeetingRoom)
                 {
                     // Unmatched meeting room types fall back to the high-table boardroom literal.
                     var literal = meetingRoomType switch
                     {
-                        MeetingRoomType.HighTable => CommonLiterals.BoardroomWithHighTable,
-                        MeetingRoomType.LowTable => CommonLiterals.BoardroomAUCoLounge,
-                        MeetingRoomType.Conference => CommonLiterals.BoardRoomConference,
+                        MeetingRoomType.Interior => CommonLiterals.BoardroomWithHighTable,
+                        MeetingRoomType.Interior => CommonLiterals.BoardroomAUCoLounge,
+                        MeetingRoomType.Interior => CommonLiterals.BoardRoomConference,
                         _ => CommonLiterals.BoardroomHighTableLiteral
                     };
 
                     result.Append(translator[literal]);
                 }
-                else if (roomType == RoomType.Classroom)
+                else if (roomType == RoomType.TrainingRoom)
                 {
                     // Unmatched meeting room types fall back to the high-table classroom literal.
                     var literal = meetingRoomType switch
                     {
-                        MeetingRoomType.HighTable => CommonLiterals.ClassRoomWithHighTable,
-                        MeetingRoomType.LowTable => CommonLiterals.ClassRoomLowTable,
-                        MeetingRoomType.Conference => CommonLiterals.ClassRoomConferenceTable,
+                        MeetingRoomType.Interior => CommonLiterals.ClassRoomWithHighTable,
+                        MeetingRoomType.Interior => CommonLiterals.ClassRoomLowTable,
+                        MeetingRoomType.Interior => CommonLiterals.ClassRoomConferenceTable,
                         _ => CommonLiterals.ClassroomHighTableLiteral
                     };
 

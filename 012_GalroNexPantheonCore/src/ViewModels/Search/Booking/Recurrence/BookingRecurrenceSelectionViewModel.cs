@@ -116,7 +116,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence
             {
                 // Options of type none never expand, so ignoring the value here keeps them
                 // collapsed even when selected.
-                if (BookingRecurrenceType != BookingRecurrenceType.none)
+                if (BookingRecurrenceType != BookingRecurrenceType.Never)
                     SetProperty(ref hasExpansion, value);
             }
         }

@@ -71,9 +71,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 {
                     default:
                         return false;
-                    case BookingRecurrenceType.DoesNotRepeat:
+                    case BookingRecurrenceType.Never:
                         return true;
-                    case BookingRecurrenceType.EveryWeekday:
                     case BookingRecurrenceType.Daily:
                     case BookingRecurrenceType.Weekly:
                         // A repeating type needs both an end and an interval before it can be
@@ -157,15 +156,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 new BookingRecurrenceTypeItem
                 {
                     Title = base.Translator[aba.cpo.OR()],
-                    BookingRecurrenceType = BookingRecurrenceType.DoesNotRepeat,
-                    BookingRecurrenceEndType = BookingRecurrenceEndType.Never,
+                    BookingRecurrenceType = BookingRecurrenceType.Never,
+                    BookingRecurrenceEndType = BookingRecurrenceEndType.None,
                     BookingRecurrenceStartDate = _bookingStartDate
                 },
                 new BookingRecurrenceTypeItem
                 {
                     Title = base.Translator[aba.cpo.Or()],
-                    BookingRecurrenceType = BookingRecurrenceType.EveryWeekday,
-                    BookingRecurrenceEndType = BookingRecurrenceEndType.Never,
+                    BookingRecurrenceType = BookingRecurrenceType.Daily,
+                    BookingRecurrenceEndType = BookingRecurrenceEndType.None,
                     BookingRecurrenceEndTitle = base.Translator[aba.cpo.OS()],
                     BookingRecurrenceStartDate = _bookingStartDate
                 },
@@ -173,7 +172,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 {
                     Title = base.Translator[aba.cpo.Os()],
                     BookingRecurrenceType = BookingRecurrenceType.Daily,
-                    BookingRecurrenceEndType = BookingRecurrenceEndType.Never,
+                    BookingRecurrenceEndType = BookingRecurrenceEndType.None,
                     BookingRecurrenceEndTitle = base.Translator[aba.cpo.OS()],
                     BookingRecurrenceStartDate = _bookingStartDate
                 },
@@ -181,7 +180,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 {
                     Title = base.Translator[aba.cpo.OT()],
                     BookingRecurrenceType = BookingRecurrenceType.Weekly,
-                    BookingRecurrenceEndType = BookingRecurrenceEndType.Never,
+                    BookingRecurrenceEndType = BookingRecurrenceEndType.None,
                     BookingRecurrenceEndTitle = base.Translator[aba.cpo.OS()],
                     BookingRecurrenceStartDate = _bookingStartDate
                 }
@@ -334,7 +333,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             {
                 bookingRecurrenceTypeItem.RecursEveryContent = null;
                 bookingRecurrenceTypeItem.BookingRecurrenceEndContent = null;
-                bookingRecurrenceTypeItem.BookingRecurrenceEndType = BookingRecurrenceEndType.Never;
+                bookingRecurrenceTypeItem.BookingRecurrenceEndType = BookingRecurrenceEndType.None;
                 bookingRecurrenceTypeItem.BookingRecurrenceEveryItem = null;
             }
         }

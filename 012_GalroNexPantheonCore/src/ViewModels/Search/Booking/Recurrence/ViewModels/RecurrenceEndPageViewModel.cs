@@ -137,7 +137,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
 
             switch (option)
             {
-                case BookingRecurrenceEndType.NoOfInstance:
+                case BookingRecurrenceEndType.SpecifiNoOfInstances:
                     {
                         var navigationParams = new NavigationParameters();
 
@@ -160,7 +160,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                         break;
                     }
 
-                case BookingRecurrenceEndType.SpecificDateTime:
+                case BookingRecurrenceEndType.SpecificDate:
                     {
                         // Defaults the picker to the day after the booking when no end date has
                         // been chosen yet.
@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                         break;
                     }
 
-                case BookingRecurrenceEndType.NoEndDate:
+                case BookingRecurrenceEndType.None:
                     {
                         // This item is cleared and deselected, and no other item is changed.
                         selectedItem.BookingRecurrenceEndContent = string.Empty;
@@ -211,9 +211,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             SpecificDateRecurrence = new BookingRecurrenceTypeItem
             {
                 Title = Translator[TranslationConstants.SpecificDate],
-                IsSelected = recurrenceEndType == BookingRecurrenceEndType.SpecificDateTime,
-                BookingRecurrenceEndType = BookingRecurrenceEndType.SpecificDateTime,
-                BookingRecurrenceEndContent = recurrenceEndType == BookingRecurrenceEndType.SpecificDateTime
+                IsSelected = recurrenceEndType == BookingRecurrenceEndType.SpecificDate,
+                BookingRecurrenceEndType = BookingRecurrenceEndType.SpecificDate,
+                BookingRecurrenceEndContent = recurrenceEndType == BookingRecurrenceEndType.SpecificDate
                                                 ? endDate!
                                                 : string.Empty
             };
@@ -221,9 +221,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             SpecificNumberRecurrence = new BookingRecurrenceTypeItem
             {
                 Title = Translator[TranslationConstants.NumberOfInstances],
-                IsSelected = recurrenceEndType == BookingRecurrenceEndType.NoOfInstance,
-                BookingRecurrenceEndType = BookingRecurrenceEndType.NoOfInstance,
-                BookingRecurrenceEndContent = recurrenceEndType == BookingRecurrenceEndType.NoOfInstance
+                IsSelected = recurrenceEndType == BookingRecurrenceEndType.SpecifiNoOfInstances,
+                BookingRecurrenceEndType = BookingRecurrenceEndType.SpecifiNoOfInstances,
+                BookingRecurrenceEndContent = recurrenceEndType == BookingRecurrenceEndType.SpecifiNoOfInstances
                                                 ? endDate!
                                                 : string.Empty
             };

@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             }
             else
             {
-                BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Undefined;
+                BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.None;
             }
 
             if (navigationParameters.TryGetValue(RecursEveryPage.SelectedDayRecurrenceKey, out int? selectedDay))
@@ -201,10 +201,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                     // picks a row.
                     switch (BookingRecurrenceEveryItem.RecurrenceSubType)
                     {
-                        case BookingRecurrenceSubType.Daily:
+                        case BookingRecurrenceSubType.Everyday:
                             IsFirstRowSelected = true;
                             break;
-                        case BookingRecurrenceSubType.RecursOnMondayToFriday:
+                        case BookingRecurrenceSubType.EveryWeekday:
                             IsSecondRowSelected = true;
                             break;
                     }
@@ -336,7 +336,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                     // The two daily rows are mutually exclusive, so choosing one clears the other
                     // row's description and its selected state.
                     SecondRowDescription = string.Empty;
-                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Daily;
+                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Everyday;
                     FirstRowDescription = (Translator[Translations.DayRecurrenceString_x] ?? "").Interpolate(new Dictionary<string, string> { { Translations.DayString, Convert.ToString(duration.Value) }, });
                     BookingRecurrenceEveryItem.SelectedDay = duration.Value;
                     BookingRecurrenceEveryItem.RecursEveryContent = FirstRowDescription;
@@ -347,7 +347,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 IsFirstRowSelected = false;
                 IsSecondRowSelected = true;
                 FirstRowDescription = string.Empty;
-                BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.RecursOnMondayToFriday;
+                BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.EveryWeekday;
                 BookingRecurrenceEveryItem.RecursEveryContent = Translator[Translations.MondayToFriday];
                 // Weekdays-only has no interval, so SelectedDay is cleared. This keeps the first
                 // branch of CanExecuteConfirmCommand from counting a stale day.
@@ -370,7 +370,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                     okKey, cancelKey);
                 if (duration != null)
                 {
-                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Weekly;
+                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.EveryWeek;
                     FirstRowDescription = (Translator[Translations.WeekRecurrenceString_x] ?? "").Interpolate(new Dictionary<string, string>
                         {{Translations.WeekString, Convert.ToString(duration.Value)}});
                     BookingRecurrenceEveryItem.SelectedWeek = duration.Value;
@@ -392,7 +392,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 // cannot be enabled with no days.
                 if (selectedWeekDays?.Any() == true)
                 {
-                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Weekly;
+                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.EveryWeek;
                     BookingRecurrenceEveryItem.RecursOnDays = selectedWeekDays.ToList();
                     SecondRowDescription = string.Join(Translations.Comma, selectedWeekDays.Select(item => item.Title));
                 }
@@ -420,7 +420,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                     okKey, cancelKey);
                 if (duration != null)
                 {
-                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Monthly;
+                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.EveryMonth;
                     FirstRowDescription = (Translator[Translations.DayRecurrenceString_x] ?? "").Interpolate(new Dictionary<string, string>
                         {{Translations.DayString, Convert.ToString(duration.Value)}});
                     BookingRecurrenceEveryItem.SelectedDay = duration.Value;
@@ -435,7 +435,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                     okKey, cancelKey);
                 if (duration != null)
                 {
-                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.Monthly;
+                    BookingRecurrenceEveryItem.RecurrenceSubType = BookingRecurrenceSubType.EveryMonth;
                     SecondRowDescription = (Translator[Translations.MonthRecurrenceString_x] ?? "").Interpolate(new Dictionary<string, string>
                         {{Translations.MonthString, Convert.ToString(duration.Value)}});
                     BookingRecurrenceEveryItem.SelectedMonth = duration.Value;

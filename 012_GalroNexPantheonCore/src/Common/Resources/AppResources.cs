@@ -1,0 +1,25 @@
+namespace GalroNex.Pantheon.Core.Common.Resources
+{
+    /// <summary>
+    /// Translation keys of the common view model texts, and the storage and configuration keys of
+    /// the door-lock service.
+    /// </summary>
+    public static class AppResources
+    {
+        public const string Common_MsgUnathorized = "COMMON.MSG_UNAUTHORIZED";
+        public const string Common_Processing = "COMMON.PROCESSING";
+        public const string Common_Loading = "COMMON.LOADING";
+
+        /// <summary>
+        /// Secure-storage keys of the lock SDK's installation id, mobile key and device id.
+        /// </summary>
+        public const string CaltetoSdkInstallationIdKey = "CaltetoSdkInstallationId";
+        public const string CaltetoMobileKey = "CaltetoMobileKey";
+        public const string DeviceIdKey = "CaltetoDeviceId";
+
+        /// <summary>
+        /// Configuration key of the lock SDK's API key.
+        /// </summary>
+        public const string SdkInstallationKey = "Calteto_SdkInstallationKey";
+    }
+}

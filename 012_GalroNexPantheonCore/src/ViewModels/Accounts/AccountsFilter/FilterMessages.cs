@@ -1,0 +1,11 @@
+namespace GalroNex.Pantheon.Core.ViewModels.Accounts.AccountsFilter
+{
+    /// <summary>
+    /// Keys used by AccountsFilterFolders and AccountsFilterReducer: translation keys and navigation parameter names.
+    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// </summary>
+    internal static class FilterMessages
+    {
+        public const string AccountsFilterState_InvalidTypeCast = nameof(AccountsFilterState_InvalidTypeCast);
+    }
+}
