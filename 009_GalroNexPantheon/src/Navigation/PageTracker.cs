@@ -7,6 +7,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Navigation
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Reads the visible page by walking down from Application.Current.MainPage through flyout, tab
     /// and navigation containers.

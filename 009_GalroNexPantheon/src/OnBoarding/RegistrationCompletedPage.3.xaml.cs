@@ -7,6 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OnBoarding
 {
+	using Application = Xamarin.Forms.Application;
+
 	public sealed partial class RegistrationCompletedPage : BaseContentPage<RegistrationCompletedPageViewModel>
 	{
 		private View CreatePlanItemView()

@@ -30,8 +30,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ContactLanguages = nameof(ContactLanguages);
         public const string Country = nameof(Country);
         public const string CurrentViewModel = nameof(CurrentViewModel);
-        public const string DirectDebitAccountCentre = nameof(DirectDebitAccountCentre);
-        public const string DirectDebitAccountType = nameof(DirectDebitAccountType);
+        public const string DirectDebitAccountCentre = "DirectDebitCentre";
+        public const string DirectDebitAccountType = "DirectDebitAccountType";
         public const string FiltersIsChanged = nameof(FiltersIsChanged);
         public const string IsApplyToAllSlotsVisible = nameof(IsApplyToAllSlotsVisible);
         public const string IsAuthCodeFlow = nameof(IsAuthCodeFlow);
@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string TemporaryReservation = nameof(TemporaryReservation);
         public const string Title = nameof(Title);
         public const string TitleToDisplay = nameof(TitleToDisplay);
-        public const string Type = nameof(Type);
+        public const string Type = "PushPage";
         public const string UpdateInformationCallback = nameof(UpdateInformationCallback);
         public const string UserId = nameof(UserId);
         public const string WithoutHeader = nameof(WithoutHeader);

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class NavigationParameterConstants
     {
-        public const string ACCOUNT_CENTRE = nameof(ACCOUNT_CENTRE);
-        public const string ACCOUNT_CENTRE_TYPE = nameof(ACCOUNT_CENTRE_TYPE);
+        public const string ACCOUNT_CENTRE = "DirectDebitCentre";
+        public const string ACCOUNT_CENTRE_TYPE = "DirectDebitAccountType";
         public const string ActionPopupButtons = nameof(ActionPopupButtons);
         public const string AdditionalDataKey = nameof(AdditionalDataKey);
         public const string AdditionalPrices = nameof(AdditionalPrices);
@@ -47,7 +47,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MacAddressKey = nameof(MacAddressKey);
         public const string Message = nameof(Message);
         public const string OvernightCheckout = nameof(OvernightCheckout);
-        public const string PAYMENT_PAGE_TYPE = nameof(PAYMENT_PAGE_TYPE);
+        public const string PAYMENT_PAGE_TYPE = "PushPage";
         public const string PaymentItemViewModel = nameof(PaymentItemViewModel);
         public const string PaymentResponse = nameof(PaymentResponse);
         public const string PreferenceSelected = nameof(PreferenceSelected);

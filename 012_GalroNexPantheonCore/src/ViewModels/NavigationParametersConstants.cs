@@ -12,9 +12,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Countries = nameof(Countries);
         public const string Country = nameof(Country);
         public const string DeeplinkUrl = nameof(DeeplinkUrl);
-        public const string DirectDebitAccountCenter = nameof(DirectDebitAccountCenter);
+        public const string DirectDebitAccountCenter = "DirectDebitCentre";
         public const string EmailAddress = nameof(EmailAddress);
-        public const string GoToPageType = nameof(GoToPageType);
+        public const string GoToPageType = "PushPage";
         public const string InviteeEmail = nameof(InviteeEmail);
         public const string IsAccountLinkInvitation = nameof(IsAccountLinkInvitation);
         public const string IsInvitationAccepted = nameof(IsInvitationAccepted);

@@ -8,16 +8,16 @@ namespace GalroNex.Pantheon.Core.ViewModels
     {
         public const string CaptchaProvider = nameof(CaptchaProvider);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string DYNAMIC_TYPE = nameof(DYNAMIC_TYPE);
+        public const string DYNAMIC_TYPE = "DirectDebitAccountType";
         public const string Email = nameof(Email);
         public const string Guest = nameof(Guest);
-        public const string NAV_FROM = nameof(NAV_FROM);
+        public const string NAV_FROM = "PushPage";
         public const string Name = nameof(Name);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PolicyAccepted = nameof(PolicyAccepted);
         public const string PreserveOtpData = nameof(PreserveOtpData);
         public const string RegistrationStatus = nameof(RegistrationStatus);
-        public const string SELECTED_ITEM = nameof(SELECTED_ITEM);
+        public const string SELECTED_ITEM = "DirectDebitCentre";
         internal static class Account
         {
             public const string AccountSettings = nameof(AccountSettings);

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by AddCreditDebitCardPageViewModel and CentreDetailsPageViewModel: translation keys and navigation parameter names.
+    /// Keys used by 4 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class PermissionKeys
@@ -11,5 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string HideFavouriteCentres = nameof(HideFavouriteCentres);
         public const string MakeVirtualOfficeRenewal = nameof(MakeVirtualOfficeRenewal);
         public const string ShowDirectionsCta = nameof(ShowDirectionsCta);
+        public const string ViewContactSearchComponent = nameof(ViewContactSearchComponent);
+        public const string ViewPurchaseOrder = nameof(ViewPurchaseOrder);
     }
 }

@@ -5,6 +5,8 @@ using Xamarin.Forms.Internals;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Implements a collapsible view that can be used to show toasts.
     /// </summary>

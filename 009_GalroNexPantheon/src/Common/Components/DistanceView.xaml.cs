@@ -5,6 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class DistanceView : Xamarin.Forms.StackLayout
     {

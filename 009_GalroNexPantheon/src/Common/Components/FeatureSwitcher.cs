@@ -4,10 +4,11 @@ using GalroNex.Pantheon.Common.Components.CustomTabs;
 using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using Xamarin.Forms;
-using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = GalroNex.Pantheon.Core.Abstractions.Application;
+
     /// <summary>
     /// Child elements written directly inside the tag in XAML become FeatureEnabledContent.
     /// </summary>

@@ -40,6 +40,47 @@ namespace GalroNex.Pantheon.Common.Components
                 typeof(HorizontalSeparatorFilled),
                 defaultValue: Color.FromRgba(0, 0, 0, 0.2));
 
+        /// <summary>
+        /// The height of the filled band; -1 leaves it to the layout, as with FillAndExpand.
+        /// </summary>
+        public static readonly BindableProperty SeparatorHeightProperty =
+            BindableProperty.Create(nameof(SeparatorHeight),
+                typeof(double),
+                typeof(HorizontalSeparatorFilled),
+                defaultValue: -1d,
+                propertyChanged: (bindable, oldValue, newValue) => ((HorizontalSeparatorFilled)bindable).HeightRequest = (double)newValue);
+
+        public static readonly BindableProperty SeparatorVerticalOptionsProperty =
+            BindableProperty.Create(nameof(SeparatorVerticalOptions),
+                typeof(LayoutOptions),
+                typeof(HorizontalSeparatorFilled),
+                defaultValue: LayoutOptions.Start,
+                propertyChanged: (bindable, oldValue, newValue) => ((HorizontalSeparatorFilled)bindable).VerticalOptions = (LayoutOptions)newValue);
+
+        public static readonly BindableProperty LineColorProperty =
+            BindableProperty.Create(nameof(LineColor),
+                typeof(Color),
+                typeof(HorizontalSeparatorFilled),
+                defaultValue: Color.Default);
+
+        public double SeparatorHeight
+        {
+            get => (double)GetValue(SeparatorHeightProperty);
+            set => SetValue(SeparatorHeightProperty, value);
+        }
+
+        public LayoutOptions SeparatorVerticalOptions
+        {
+            get => (LayoutOptions)GetValue(SeparatorVerticalOptionsProperty);
+            set => SetValue(SeparatorVerticalOptionsProperty, value);
+        }
+
+        public Color LineColor
+        {
+            get => (Color)GetValue(LineColorProperty);
+            set => SetValue(LineColorProperty, value);
+        }
+
         public bool IsLowerBorderVisible
         {
             // Returns the declared default until SetValue, a style or a binding supplies a value.

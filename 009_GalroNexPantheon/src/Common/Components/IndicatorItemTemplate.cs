@@ -2,6 +2,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public class IndicatorItemTemplate : Frame
     {
         public IndicatorItemTemplate()

@@ -8,6 +8,8 @@ using Xamarin.Forms.Internals;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class MultilineTextField : BaseTextField
     {
         private MultilineTextField MultilineTextFieldRootView;

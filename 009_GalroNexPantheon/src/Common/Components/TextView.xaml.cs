@@ -6,6 +6,8 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class TextView : Grid
     {
         public static readonly BindableProperty TitleProperty =

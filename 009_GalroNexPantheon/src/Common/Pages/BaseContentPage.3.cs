@@ -24,6 +24,8 @@ using ToolbarItem = GalroNex.Pantheon.Common.Components.NavigationBar.ToolbarIte
 
 namespace GalroNex.Pantheon.Common.Pages
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Base for pages bound to a view model of type T. It binds title, loading and access state to
     /// that view model, and it owns the navigation bar, the success toast, the warning/error stack,

@@ -3,6 +3,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Resources
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed class ResourceManager : IResourcesManager
     {
         public string[] LatoFallbackLanguagesArray => FallbackFontLanguages.LatoFallbackLanguagesArray;

@@ -3,6 +3,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Utils
 {
+    using Application = Xamarin.Forms.Application;
+
     public static class ApplicationResources
     {
         /// <summary>

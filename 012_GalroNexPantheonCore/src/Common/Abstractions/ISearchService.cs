@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
 
         IEnumerable Suggestions { get; }
 
-        bool SuggestionsVisible { get; }
+        bool SuggestionsVisible { get; set; }
 
         string Placeholder { get; set; }
 

@@ -39,7 +39,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// <param name="result">The result.</param>
         protected virtual void TrySetResult(TResult result)
         {
-            this.Log().Info($"Setting result of {typeof(TResult).Name} for {GetType().Name}", secure: false);
+            this.Log().Info($"Setting result of {typeof(TResult).Name} for {GetType().Name}");
 
             // Once a result is set, later dismiss or cancel calls have no effect.
             _result.TrySetResult(result);
@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// <returns>A void task</returns>
         protected override Task Dismiss()
         {
-            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}", secure: false);
+            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}");
 
             _result.TrySetResult(DefaultResult);
 
@@ -61,7 +61,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// <inheritdoc />
         public override void TrySetCanceled()
         {
-            this.Log().Info($"Attempts to cancelling {GetType().Name}", secure: false);
+            this.Log().Info($"Attempts to cancelling {GetType().Name}");
 
             _result.TrySetCanceled();
         }

@@ -1,11 +1,8 @@
 using System.Threading.Tasks;
 using System.Windows.Input;
-using GalroNex.Pantheon.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Logger;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.Services;
-using GalroNex.Pantheon.Core.ViewModels.Popups;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Core.Common.ViewModels
@@ -57,7 +54,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// <returns>A void task</returns>
         protected virtual Task Dismiss()
         {
-            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}", secure: false);
+            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}");
 
             // DefaultResult is read at dismiss time, so setting it any time before closing changes
             // what callers receive.
@@ -71,7 +68,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// </summary>
         public virtual void TrySetCanceled()
         {
-            this.Log().Info($"Attempts to cancelling {GetType().Name}", secure: false);
+            this.Log().Info($"Attempts to cancelling {GetType().Name}");
 
             // Awaiting Result after cancellation throws TaskCanceledException, so callers must
             // expect that instead of a value.

@@ -95,7 +95,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Bookings
             var navigationParameters = new NavigationParameters
             {
                 { Parameters.PickerParameters, pickerParameters },
-                { Parameters.Title, Translator[PromptLanguages] },
+                { GalroNex.Pantheon.Core.Consts.NavigationKeys.Title, Translator[PromptLanguages] },
                 { IsTitleColonRequired, true },
                 { PlaceholderValue, Translator[SearchForLanguage] },
             };

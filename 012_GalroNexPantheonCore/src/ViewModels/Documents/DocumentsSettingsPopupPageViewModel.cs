@@ -20,6 +20,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
     /// </summary>
     public sealed class DocumentsSettingsPopupPageViewModel : BasePopupViewModel<bool>
     {
+        // The app's own website pattern is not in the repository: an optional http(s) scheme, a dotted host, an optional path.
+        private const string WebsiteRegex = @"^(https?://)?([\w-]+\.)+[\w-]{2,}(/\S*)?$";
+
         private readonly IPreferencesRemoteService _preferencesRemoteService;
         private readonly IInputModeService _inputModeService;
 
@@ -35,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
             _inputModeService = inputModeService;
 
             Website.AddRules(new[] {
-                new RegExValidationRule<string>(Helpers.Constants.AbcApi.Validation.DOCUMENT_WEBSITE_VALIDATION_REGEX, System.Text.RegularExpressions.RegexOptions.None)
+                new RegExValidationRule<string>(WebsiteRegex, System.Text.RegularExpressions.RegexOptions.None)
                 {
                     ValidationMessage = Translator[LanguageConstants.Preferences.Validation.DOCUMENT_WEBSITE_INVALID]
                 }

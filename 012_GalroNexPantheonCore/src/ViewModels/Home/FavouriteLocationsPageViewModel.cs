@@ -330,7 +330,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 Items = new ObservableRangeCollection<CentreItemModel>(locationList.OrderBy(c => c.Name)
                                                                                    .Select(c => c.ToCentreItem(c.CentreNumber == UserContext.HomeLocation, true, true)));
 
-                this.OnPropertyChanged(nameof(NoItemsText));
+                this.OnPropertyChanged(nameof(NoResultsText));
             });
         }
 

@@ -105,7 +105,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             set => SetProperty(ref _addNewDeviceSuccessful, value);
         }
 
-        public bool HasAdminPermission => UserContext.HasPermission(Permission.ViewContactSearchComponent);
+        public bool HasAdminPermission => UserContext.HasPermission(PermissionKeys.ViewContactSearchComponent);
 
         #endregion Public Properties
 

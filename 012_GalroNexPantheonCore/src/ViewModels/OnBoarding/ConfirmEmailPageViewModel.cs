@@ -351,7 +351,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel,
                 LoginWelcomePageViewModel>(
                 new NavigationParameters { { StringConstants.NavigateToLoginPage, true }, 
-                    {StringConstants.Email, Email.Value }, { StringConstants.LoginType, LoginType.Otp} });
+                    {StringConstants.Email, Email.Value }, { StringConstants.LoginType, GalroNex.Pantheon.Models.Models.Common.LoginType.Regular} });
         }
 
         private void OnEmailValueChanged(object sender, EventArgs e)

@@ -164,10 +164,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             await _countryManager.LoadCountries(cToken);
 
-            // Notifies the view of CountriesList after loading, before a saved country is picked
-            // from the new list.
-            OnPropertyChanged(nameof(CountriesList));
-
             // Must run after loading, since the saved country is looked up in the loaded Countries
             // list.
             await UpdateSelectedCountryFromPreviousPage(cToken);

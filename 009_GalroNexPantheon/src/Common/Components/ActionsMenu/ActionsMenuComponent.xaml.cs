@@ -12,13 +12,14 @@ using System.Runtime.CompilerServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Core.Common.Utils;
-using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 using Point = Xamarin.Forms.Point;
 using GalroNex.Pantheon.Common.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Common.Components.ActionsMenu
 {
+    using Application = GalroNex.Pantheon.Core.Abstractions.Application;
+
     /// <summary>
     /// ActionsMenu component
     /// </summary>

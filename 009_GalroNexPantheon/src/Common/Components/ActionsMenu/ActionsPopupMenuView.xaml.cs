@@ -18,6 +18,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components.ActionsMenu
 {
+	using Application = Xamarin.Forms.Application;
+
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public sealed partial class ActionsPopupMenuView : Rg.Plugins.Popup.Pages.PopupPage, IEnableLogger
 	{

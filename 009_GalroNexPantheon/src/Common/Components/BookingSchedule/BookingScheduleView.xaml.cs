@@ -14,6 +14,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components.BookingSchedule
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class BookingScheduleView : Grid, IEnableLogger
     {

@@ -6,6 +6,8 @@ using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Common.Components.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Defines the Centre item to use in any collectionView
     /// </summary>

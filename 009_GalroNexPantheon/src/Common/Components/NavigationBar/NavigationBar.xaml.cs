@@ -11,6 +11,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components.NavigationBar
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class NavigationBar : Grid
     {
         private NavigationBar navigationBar;

@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string AddingDifferentCardVisibility = nameof(AddingDifferentCardVisibility);
         public const string BillingAddressPageStatus = nameof(BillingAddressPageStatus);
         public const string IsFromMyAccount = nameof(IsFromMyAccount);
-        public const string ParentPage = nameof(ParentPage);
+        public const string ParentPage = "PushPage";
         public const string ShowSaveAddressCheckBox = nameof(ShowSaveAddressCheckBox);
         public const string SupportedPaymentMethods = nameof(SupportedPaymentMethods);
     }

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
-using static GalroNex.Pantheon.Core.Constants.NavigationParameters;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 {

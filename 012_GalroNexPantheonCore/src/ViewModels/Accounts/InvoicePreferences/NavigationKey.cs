@@ -9,14 +9,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
         public const string AcceptUIAppearanceKey = nameof(AcceptUIAppearanceKey);
         public const string AcceptUICommandKey = nameof(AcceptUICommandKey);
         public const string AvailableLanguagesKey = nameof(AvailableLanguagesKey);
-        public const string CanChangeDeliveryMethodKey = nameof(CanChangeDeliveryMethodKey);
+        public const string CanChangeDeliveryMethodKey = "IsDeliveryMethodVisible";
         public const string CancelUIAppearanceKey = nameof(CancelUIAppearanceKey);
         public const string CancelUICommandKey = nameof(CancelUICommandKey);
         public const string CentreIdKey = nameof(CentreIdKey);
         public const string CentreNameKey = nameof(CentreNameKey);
         public const string PickerParametersKey = nameof(PickerParametersKey);
         public const string Title = nameof(Title);
-        public const string TooltipIsVisibleKey = nameof(TooltipIsVisibleKey);
+        public const string TooltipIsVisibleKey = "IsBillingFrequencyVisible";
         public const string UpdatedInvoiceDetailsKey = nameof(UpdatedInvoiceDetailsKey);
     }
 }

@@ -90,7 +90,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             // false.
             if (navigationParameters.TryGetValue(Parameters.Guest, out bool isGuest)) guest = isGuest;
 
-            if (navigationParameters.TryGetValue(Parameters.Title, out string title)) Title = title;
+            if (navigationParameters.TryGetValue(GalroNex.Pantheon.Core.Consts.NavigationKeys.Title, out string title)) Title = title;
 
             // Set no access
             NoAccess = !guest && !UserContext.HasPermission(Permissions.ServiceSettingsRead);

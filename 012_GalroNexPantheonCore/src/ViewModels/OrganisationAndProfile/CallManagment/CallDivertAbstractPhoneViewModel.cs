@@ -19,7 +19,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 	using Pantheon.Models.Validation;
 	using Xamarin.CommunityToolkit.ObjectModel;
 	using Xamarin.Forms;
-	using static DI.Ioc;
 	using static Core.Abstractions.Application.DeviceExtensions;
 
 	/// <summary>

@@ -254,7 +254,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
             {
                 { PopupViewModelParameters.Title, Translator[CallManagementResource.SelectCentre] },
                 { nameof(PickerParameters), pickerParameters },
-                { nameof(PickerParameters.MultiSelectionEnabled), false }
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(navigationParameters);

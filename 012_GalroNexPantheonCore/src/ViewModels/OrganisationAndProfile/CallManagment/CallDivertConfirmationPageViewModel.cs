@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                     : Translator[CallManagementResource.CallDivertWasSuccessfulWithDestination].Interpolate(new Dictionary<string, string>()
                     {
                         {nameof(phoneDescription), phoneDescription},
-                        {nameof(divert.SubType), string.Empty},
+                        {"SubType", string.Empty},
                         {nameof(divert.Value), divert.Value}
                     });
 

@@ -5,7 +5,6 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
-using InnerTextResources = GalroNex.Pantheon.Core.Abstractions.Properties.InnerText.Resources;
 using GalroNex.Pantheon.Diagnostics.Services;
 
 #nullable enable
@@ -55,7 +54,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                 var divertPhone = model.Diverts.FirstOrDefault(x => x.Type == model.Selected!.Value);
                 var navigationParam = new NavigationParameters
                 {
-                    { InnerTextResources.cpo.pf(), divertPhone },
+                    { nameof(GalroNex.Pantheon.Models.Models.CallDivert.Divert), divertPhone },
                 };
                 await NavigationService.NavigateAsync<CallDivertConfirmationPageViewModel>(navigationParam);
             }
@@ -77,10 +76,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                 }
                 
                 NavigationService.RemoveFromStackTill<MyProfilePageViewModel>();
-                await NavigationService.NavigateBackAsync(new NavigationParameters
-                {
-                    { InnerTextResources.cpo.Jr(), true },
-                });
+                // The profile page reads no parameter on return.
+                await NavigationService.NavigateBackAsync();
             }
 
             // Reads model.Selected!.Value, so an inactive model with no selection throws here

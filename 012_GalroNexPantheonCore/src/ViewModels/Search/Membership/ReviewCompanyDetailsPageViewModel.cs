@@ -220,8 +220,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
             await _addCardCoordinator.NavigateToAddCardPage(
                 navigationParameters,
-                paymentScenario: PaymentNavigationScenario.Membership,
-                refreshNetworkSubscribedPlans: false);
+                paymentNavigationScenario: PaymentNavigationScenario.Membership);
         }
 
         /// <summary>

@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
             // Users without the view purchase order permission are shown the popup and then sent
             // back to the root page.
-            if (!UserContext.HasPermission(Permission.ViewPurchaseOrder))
+            if (!UserContext.HasPermission(PermissionKeys.ViewPurchaseOrder))
             {
                 await PopupService.ShowPopup<PurchaseVirtualOfficePopupPageViewModel>();
                 await NavigationService.NavigateBackToRootAsync();
@@ -281,7 +281,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         private async Task CheckAccountAccessAsync()
         {
             var isAccountSuspendedOrBlocked = await _accountCoordinator.IsAccountSuspendedOrBlocked();
-            var hasPermission = UserContext.HasPermission(Permission.ViewPurchaseOrder);
+            var hasPermission = UserContext.HasPermission(PermissionKeys.ViewPurchaseOrder);
 
             // Leave the page when the account is suspended or blocked, or when the permission has
             // been lost while away from it.

@@ -142,9 +142,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         {
             var centre = Centres.FirstOrDefault(e => e.IsSelected);
 
-            // CustType goes to account choice and Direct to the simple form; every other type
+            // Simple goes to account choice and SEPA to the simple form; every other type
             // falls through to a new direct debit form.
-            if (centre?.DirectDebitType is DirectDebitType.CustType)
+            if (centre?.DirectDebitType is DirectDebitType.Simple)
             {
                 await NavigationService.NavigateAsync<AccountSelectionPageViewModel>(
                     new NavigationParameters
@@ -153,7 +153,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                 return;
             }
 
-            if (centre?.DirectDebitType is DirectDebitType.Direct)
+            if (centre?.DirectDebitType is DirectDebitType.SEPA)
             {
                 await NavigationService.NavigateAsync<SimpleDirectDebitPageViewModel>(
                     new NavigationParameters

@@ -144,7 +144,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.Product
             return new DateRangeFilterFolder
             {
                 Title = title,
-                Key = nameof(ProductsAndServicesFilterState.DateRange),
+                Key = "DateRange",
                 ToDateSelector = filterState => filterState is ProductsAndServicesFilterState state
                     ? state.To
                     : throw new ArgumentException(nameof(filterState)),

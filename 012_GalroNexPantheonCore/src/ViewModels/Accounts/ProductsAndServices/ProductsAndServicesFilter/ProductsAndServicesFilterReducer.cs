@@ -55,7 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.Product
 
             // DateRange is only applied when the action really is a DateRangeFilterAction;
             // otherwise From and To are left unchanged.
-            if (action.Key == nameof(ProductsAndServicesFilterState.DateRange)
+            if (action.Key == "DateRange"
                 && action is DateRangeFilterAction dra)
             {
                 state.From = dra.FromDate;

@@ -1,0 +1,13 @@
+using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
+
+namespace GalroNex.Pantheon.OnBoarding
+{
+    public sealed partial class LoginWelcomePage : BaseContentPage<LoginWelcomePageViewModel>
+    {
+        public LoginWelcomePage()
+        {
+            InitializeComponent();
+        }
+    }
+}
