@@ -19,10 +19,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ConfiguredCallAnsweringNotificationMessage = nameof(ConfiguredCallAnsweringNotificationMessage);
         public const string DirectDebitCentre = nameof(DirectDebitCentre);
         public const string FinancialAccountTitle = nameof(FinancialAccountTitle);
-        public const string MessagePopupParameterName = nameof(MessagePopupParameterName);
-        public const string NegitiveButtonTextPopupParameterName = nameof(NegitiveButtonTextPopupParameterName);
+        public const string MessagePopupParameterName = "Message";
+        public const string NegitiveButtonTextPopupParameterName = "CancelButtonText";
         public const string PleaseWaitMessage = nameof(PleaseWaitMessage);
-        public const string PositiveButtonTextPopupParameterName = nameof(PositiveButtonTextPopupParameterName);
+        public const string PositiveButtonTextPopupParameterName = "ConfirmButtonText";
         public const string ProductCountViolationStatus = nameof(ProductCountViolationStatus);
         public const string ProductTypeIdParameterName = nameof(ProductTypeIdParameterName);
         public const string SelectedCentreParameterName = nameof(SelectedCentreParameterName);
@@ -37,7 +37,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string TerminationPopupPositiveButton = nameof(TerminationPopupPositiveButton);
         public const string TerminationPopupTitle = nameof(TerminationPopupTitle);
         public const string ThektimeReservationInterruptedDueToAgeWarning = nameof(ThektimeReservationInterruptedDueToAgeWarning);
-        public const string TitlePopupParameterName = nameof(TitlePopupParameterName);
+        public const string TitlePopupParameterName = "Title";
         public const string ToastMessageCallAnsweringActivated = nameof(ToastMessageCallAnsweringActivated);
     }
 }

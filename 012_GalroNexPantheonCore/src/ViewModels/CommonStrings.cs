@@ -11,11 +11,11 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string btnClose = nameof(btnClose);
         public const string btnConfirm = nameof(btnConfirm);
         public const string btnOK = nameof(btnOK);
-        public const string ePopupCancelButtonText = nameof(ePopupCancelButtonText);
-        public const string ePopupConfirmButtonText = nameof(ePopupConfirmButtonText);
-        public const string ePopupMessage = nameof(ePopupMessage);
+        public const string ePopupCancelButtonText = "CancelButtonText";
+        public const string ePopupConfirmButtonText = "ConfirmButtonText";
+        public const string ePopupMessage = "Message";
         public const string ePopupResult = nameof(ePopupResult);
-        public const string ePopupTitle = nameof(ePopupTitle);
+        public const string ePopupTitle = "Title";
         public const string lblCannotRemove = nameof(lblCannotRemove);
         public const string lblSomethingWentWrongTryLater = nameof(lblSomethingWentWrongTryLater);
     }

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 29 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 28 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class Constants
@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IncludePersonalPaymentConfirmation = nameof(IncludePersonalPaymentConfirmation);
         public const string IsClweInvoice = nameof(IsClweInvoice);
         public const string IsReplaceOnBoarding = nameof(IsReplaceOnBoarding);
-        public const string LeaveConfirmationMessage = nameof(LeaveConfirmationMessage);
+        public const string LeaveConfirmationMessage = "Message";
         public const string LongDateFormat = nameof(LongDateFormat);
         public const string MailForwardingConfigurationNavParam = nameof(MailForwardingConfigurationNavParam);
         public const string NamedArg1 = nameof(NamedArg1);
@@ -56,12 +56,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class Common
         {
             public const string DataContext = nameof(DataContext);
-            public const string MessageContent = nameof(MessageContent);
+            public const string MessageContent = "Message";
             public const string Price = nameof(Price);
         }
         internal static class DialogParameters
         {
-            public const string Message = nameof(Message);
+            public const string Message = "Message";
             public const string Title = nameof(Title);
         }
         internal static class ExceptionMessages
@@ -109,7 +109,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
                 public const string IsRegistrationJourneyKey = nameof(IsRegistrationJourneyKey);
                 public const string IsShowAdditionalAgreementsKey = nameof(IsShowAdditionalAgreementsKey);
                 public const string IsShowFAQKey = nameof(IsShowFAQKey);
-                public const string LeaveConfirmationTitleKey = nameof(LeaveConfirmationTitleKey);
+                public const string LeaveConfirmationTitleKey = "Title";
                 public const string MembershipWithPriceKey = nameof(MembershipWithPriceKey);
                 public const string MigrationToken = nameof(MigrationToken);
                 public const string MultiplePaymentCardsRedirecting = nameof(MultiplePaymentCardsRedirecting);
@@ -139,13 +139,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string ExternalUrl = nameof(ExternalUrl);
             public const string GetStartingPointFunc = nameof(GetStartingPointFunc);
             public const string IntentSearchText = nameof(IntentSearchText);
-            public const string Message = nameof(Message);
-            public const string MessageTextResourceKey = nameof(MessageTextResourceKey);
+            public const string Message = "Message";
+            public const string MessageTextResourceKey = "Message";
             public const string NavigateCommand = nameof(NavigateCommand);
-            public const string OpenHomeScreen = nameof(OpenHomeScreen);
             public const string PickerData = nameof(PickerData);
             public const string PickerParameter = nameof(PickerParameter);
-            public const string PositiveButtonTextResourceKey = nameof(PositiveButtonTextResourceKey);
+            public const string PositiveButtonTextResourceKey = "ConfirmButtonText";
             public const string Question = nameof(Question);
             public const string SavedCentres = nameof(SavedCentres);
             public const string SearchForCentreFilterOptions = nameof(SearchForCentreFilterOptions);
@@ -156,7 +155,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string SortModel = nameof(SortModel);
             public const string StartingPointDetails = nameof(StartingPointDetails);
             public const string Title = nameof(Title);
-            public const string TitleTextResourceKey = nameof(TitleTextResourceKey);
+            public const string TitleTextResourceKey = "Title";
             public const string UpdateSearchResultsPageDataFunc = nameof(UpdateSearchResultsPageDataFunc);
             public const string VerificationMethodUpdateSuccessful = nameof(VerificationMethodUpdateSuccessful);
             public const string WeekDays = nameof(WeekDays);

@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ExitNetworkConfigurationConfirmationMessage = nameof(ExitNetworkConfigurationConfirmationMessage);
         public const string NetworkConfigurationCreateSuccessfully = nameof(NetworkConfigurationCreateSuccessfully);
         public const string NetworkConfigurationUpdateSuccessfully = nameof(NetworkConfigurationUpdateSuccessfully);
+        public const string OperationCouldNotBeCompleted = nameof(OperationCouldNotBeCompleted);
         public const string PasswordCopyMessage = nameof(PasswordCopyMessage);
         public const string PasswordDoesNotMeetMinCaseLettersUsage = nameof(PasswordDoesNotMeetMinCaseLettersUsage);
         public const string PasswordNotContainMinSmallCharacter = nameof(PasswordNotContainMinSmallCharacter);

@@ -8,17 +8,17 @@ namespace GalroNex.Pantheon.Core.ViewModels
     {
         public const string BlockHubTabNavigation = nameof(BlockHubTabNavigation);
         public const string ContactCentreTag = nameof(ContactCentreTag);
-        public const string Description = nameof(Description);
+        public const string Description = "Message";
         public const string FavouritesLocationsAddingLimit = nameof(FavouritesLocationsAddingLimit);
-        public const string FirstButtonText = nameof(FirstButtonText);
+        public const string FirstButtonText = "ConfirmButtonText";
         public const string LinkEndPatternSingleSpace = nameof(LinkEndPatternSingleSpace);
         public const string LinkStartPatternSingleSpace = nameof(LinkStartPatternSingleSpace);
         public const string NewLocationHasAddedAsFavourite = nameof(NewLocationHasAddedAsFavourite);
         public const string ParameterNavigationBack = nameof(ParameterNavigationBack);
-        public const string SecondButtonText = nameof(SecondButtonText);
-        public const string SecondaryDescription = nameof(SecondaryDescription);
+        public const string SecondButtonText = "CancelButtonText";
+        public const string SecondaryDescription = "SubMessage";
         public const string ServiceCenterNumberTag = nameof(ServiceCenterNumberTag);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
         internal static class Auth
         {
             public const string AuthPageTitle = nameof(AuthPageTitle);

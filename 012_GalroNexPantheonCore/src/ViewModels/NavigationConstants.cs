@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 16 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 17 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class NavigationConstants
@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AdditionalPrices = nameof(AdditionalPrices);
         public const string AvailabilityBreakdownRequest = nameof(AvailabilityBreakdownRequest);
         public const string AvailablePaymentMethods = nameof(AvailablePaymentMethods);
-        public const string BackButtonLabel = nameof(BackButtonLabel);
+        public const string BackButtonLabel = "CancelButtonText";
         public const string Basket = nameof(Basket);
         public const string BillingContact = nameof(BillingContact);
         public const string Booking = nameof(Booking);
@@ -23,7 +23,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CategoryItem = nameof(CategoryItem);
         public const string CentreAvailabilityRequest = nameof(CentreAvailabilityRequest);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string ConfirmationDialogMessage = nameof(ConfirmationDialogMessage);
+        public const string ConfirmationDialogMessage = "Message";
         public const string ContactCentre = nameof(ContactCentre);
         public const string ContactCentreEnquire = nameof(ContactCentreEnquire);
         public const string ContactId = nameof(ContactId);
@@ -50,10 +50,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigateToAvailabilityCallback = nameof(NavigateToAvailabilityCallback);
         public const string NavigateToDetailsCallback = nameof(NavigateToDetailsCallback);
         public const string NetworkDevice = nameof(NetworkDevice);
-        public const string NextButtonLabel = nameof(NextButtonLabel);
+        public const string NextButtonLabel = "ConfirmButtonText";
         public const string Notes = nameof(Notes);
         public const string Option = nameof(Option);
-        public const string PageTitle = nameof(PageTitle);
+        public const string PageTitle = "Title";
         public const string PageTitleText = nameof(PageTitleText);
         public const string PaymentMethodSummary = nameof(PaymentMethodSummary);
         public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
@@ -74,14 +74,14 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SourcePage = nameof(SourcePage);
         public const string StarAndEndDateTimePickerParameters = nameof(StarAndEndDateTimePickerParameters);
         public const string StartAndEndTimePickerParameters = nameof(StartAndEndTimePickerParameters);
-        public const string SubTitle = nameof(SubTitle);
+        public const string SubTitle = "SubMessage";
         public const string SubTitleText = nameof(SubTitleText);
         public const string TempOpenDeskSelectedCentre = nameof(TempOpenDeskSelectedCentre);
         public const string TemporaryReservation = nameof(TemporaryReservation);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
         public const string TitleToDisplay = nameof(TitleToDisplay);
         public const string Type = "PushPage";
-        public const string UpdateInformationCallback = nameof(UpdateInformationCallback);
+        public const string UpdateInformationCallback = "UpdateDetailsInformationOnCentrePopUp";
         public const string UserId = nameof(UserId);
         public const string WithoutHeader = nameof(WithoutHeader);
         internal static class CallLogDetailsNavigationParameters

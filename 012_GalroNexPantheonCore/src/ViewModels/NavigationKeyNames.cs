@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class SharedKeys
         {
-            public const string ContextualHeaderTextKey = nameof(ContextualHeaderTextKey);
+            public const string ContextualHeaderTextKey = "Title";
             public const string SuggestionSelected = nameof(SuggestionSelected);
         }
     }

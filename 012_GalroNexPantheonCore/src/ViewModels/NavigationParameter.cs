@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class NavigationParameter
     {
-        public const string AcceptButtonText = nameof(AcceptButtonText);
+        public const string AcceptButtonText = "ConfirmButtonText";
         public const string Account = nameof(Account);
         public const string AccountKeyContacts = nameof(AccountKeyContacts);
         public const string AgreementsAndMemberships = nameof(AgreementsAndMemberships);
@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CENTRE_NUMBER = nameof(CENTRE_NUMBER);
         public const string COUNTRY = nameof(COUNTRY);
         public const string CallLog = nameof(CallLog);
-        public const string CancelButtonText = nameof(CancelButtonText);
+        public const string CancelButtonText = "CancelButtonText";
         public const string Centre = nameof(Centre);
         public const string CentreDetails = nameof(CentreDetails);
         public const string CentreInfo = nameof(CentreInfo);
@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ConversationId = nameof(ConversationId);
         public const string Countries = nameof(Countries);
         public const string CountryIsoCodeThreeLetter = nameof(CountryIsoCodeThreeLetter);
-        public const string DataTitle = nameof(DataTitle);
+        public const string DataTitle = "Title";
         public const string DateTimeLatestEndDate = nameof(DateTimeLatestEndDate);
         public const string Description = nameof(Description);
         public const string Explanations = nameof(Explanations);
@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string FinancialAccountId = nameof(FinancialAccountId);
         public const string FiscalStatus = nameof(FiscalStatus);
         public const string FiscalStatusType = nameof(FiscalStatusType);
-        public const string HideCancelButton = nameof(HideCancelButton);
+        public const string HideCancelButton = "HideCancelButton";
         public const string Host = nameof(Host);
         public const string IS_NEW_MEMBERSHIP = nameof(IS_NEW_MEMBERSHIP);
         public const string Id = nameof(Id);
@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MEMBERSHIP_PURCHASE_TYPE = nameof(MEMBERSHIP_PURCHASE_TYPE);
         public const string ManageBookingType = nameof(ManageBookingType);
         public const string Memberships = nameof(Memberships);
-        public const string Message = nameof(Message);
+        public const string Message = "Message";
         public const string NEW_MEMBERSHIP_TYPE_DEAL_CODE = nameof(NEW_MEMBERSHIP_TYPE_DEAL_CODE);
         public const string NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME = nameof(NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME);
         public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = nameof(NEW_MEMBERSHIP_TYPE_MEMBER_ID);
@@ -67,9 +67,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PRODUCT_PRICE_RATES = nameof(PRODUCT_PRICE_RATES);
         public const string PRODUCT_TYPE = nameof(PRODUCT_TYPE);
         public const string PageName = nameof(PageName);
-        public const string PopupDescription = nameof(PopupDescription);
-        public const string PopupMessage = nameof(PopupMessage);
-        public const string PopupTitle = nameof(PopupTitle);
+        public const string PopupDescription = "Message";
+        public const string PopupMessage = "Message";
+        public const string PopupTitle = "Title";
         public const string Price = nameof(Price);
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
@@ -88,7 +88,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Services = nameof(Services);
         public const string StartDate = nameof(StartDate);
         public const string StatusCode = nameof(StatusCode);
-        public const string Subtitle = nameof(Subtitle);
+        public const string Subtitle = "SubMessage";
         public const string TENANT_ISO_CODE = nameof(TENANT_ISO_CODE);
         public const string TaxNumberSetting = nameof(TaxNumberSetting);
         public const string TerminationEnquiryResponse = nameof(TerminationEnquiryResponse);

@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     {
         public const string ACCOUNT_CENTRE = "DirectDebitCentre";
         public const string ACCOUNT_CENTRE_TYPE = "DirectDebitAccountType";
-        public const string ActionPopupButtons = nameof(ActionPopupButtons);
+        public const string ActionPopupButtons = "PopupOtherButtons";
         public const string AdditionalDataKey = nameof(AdditionalDataKey);
         public const string AdditionalPrices = nameof(AdditionalPrices);
         public const string AlreadySelectedContacts = nameof(AlreadySelectedContacts);
@@ -16,14 +16,14 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Booking = nameof(Booking);
         public const string BookingId = nameof(BookingId);
         public const string BookingPrice = nameof(BookingPrice);
-        public const string ButtonAcceptText = nameof(ButtonAcceptText);
-        public const string ButtonCancelText = nameof(ButtonCancelText);
+        public const string ButtonAcceptText = "ConfirmButtonText";
+        public const string ButtonCancelText = "CancelButtonText";
         public const string Centre = nameof(Centre);
         public const string CentreLanguageList = nameof(CentreLanguageList);
         public const string CentreName = nameof(CentreName);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string ConfirmationDescription = nameof(ConfirmationDescription);
-        public const string ConfirmationTitle = nameof(ConfirmationTitle);
+        public const string ConfirmationDescription = "Message";
+        public const string ConfirmationTitle = "Title";
         public const string Contact = nameof(Contact);
         public const string CountryIsoCode = nameof(CountryIsoCode);
         public const string Data = nameof(Data);
@@ -36,8 +36,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string FilterReducerKey = nameof(FilterReducerKey);
         public const string ForceReloadData = nameof(ForceReloadData);
         public const string HideBackButton = nameof(HideBackButton);
-        public const string InformationPopupMessageLabel = nameof(InformationPopupMessageLabel);
-        public const string InformationPopupTitleLabel = nameof(InformationPopupTitleLabel);
+        public const string InformationPopupMessageLabel = "Message";
+        public const string InformationPopupTitleLabel = "Title";
         public const string InstructionsPdfFileData = nameof(InstructionsPdfFileData);
         public const string InvoiceOrCreditTransactionDetails = nameof(InvoiceOrCreditTransactionDetails);
         public const string IsBottomBarNavigation = nameof(IsBottomBarNavigation);
@@ -45,7 +45,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsReplaceNavigationRequired = nameof(IsReplaceNavigationRequired);
         public const string LoginType = nameof(LoginType);
         public const string MacAddressKey = nameof(MacAddressKey);
-        public const string Message = nameof(Message);
+        public const string Message = "Message";
         public const string OvernightCheckout = nameof(OvernightCheckout);
         public const string PAYMENT_PAGE_TYPE = "PushPage";
         public const string PaymentItemViewModel = nameof(PaymentItemViewModel);

@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LoginType = nameof(LoginType);
         public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
         public const string MembershipSelectedStartDate = nameof(MembershipSelectedStartDate);
-        public const string Message = nameof(Message);
+        public const string Message = "Message";
         public const string NavigationSource = nameof(NavigationSource);
         public const string OnboardingPageCurrentPosition = nameof(OnboardingPageCurrentPosition);
         public const string OrderId = nameof(OrderId);
@@ -38,10 +38,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class Confirmation
         {
-            public const string CancelButtonText = nameof(CancelButtonText);
-            public const string ConfirmButtonText = nameof(ConfirmButtonText);
-            public const string HeaderText = nameof(HeaderText);
-            public const string MessageText = nameof(MessageText);
+            public const string CancelButtonText = "CancelButtonText";
+            public const string ConfirmButtonText = "ConfirmButtonText";
+            public const string HeaderText = "Title";
+            public const string MessageText = "Message";
         }
         internal static class DepositBalances
         {

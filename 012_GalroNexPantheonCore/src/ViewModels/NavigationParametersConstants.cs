@@ -1,13 +1,13 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 4 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 5 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class NavigationParametersConstants
     {
         public const string AuditId = nameof(AuditId);
-        public const string CenterNumber = nameof(CenterNumber);
+        public const string CenterNumber = "CentreNumber";
         public const string ClosingPopupAction = nameof(ClosingPopupAction);
         public const string Countries = nameof(Countries);
         public const string Country = nameof(Country);
@@ -25,11 +25,11 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
         public const string PendingInvitations = nameof(PendingInvitations);
         public const string PickerParameters = nameof(PickerParameters);
-        public const string PopupDescriptionText = nameof(PopupDescriptionText);
+        public const string PopupDescriptionText = "Message";
         public const string RegistrationId = nameof(RegistrationId);
         public const string RegistrationStatus = nameof(RegistrationStatus);
         public const string Title = nameof(Title);
         public const string TransactionItem = nameof(TransactionItem);
-        public const string UpdateOverviewSearchResult = nameof(UpdateOverviewSearchResult);
+        public const string UpdateOverviewSearchResult = "UpdateDetailsInformationOnCentrePopUp";
     }
 }

@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CanChangeCountry = nameof(CanChangeCountry);
         public const string CanRequestNewPin = nameof(CanRequestNewPin);
         public const string CardAddressIsUpdated = nameof(CardAddressIsUpdated);
-        public const string ContentTitleKey = nameof(ContentTitleKey);
+        public const string ContentTitleKey = "Title";
         public const string DeeplinkPath = nameof(DeeplinkPath);
         public const string FirstNavigationKey = nameof(FirstNavigationKey);
         public const string IsDeeplinkKey = nameof(IsDeeplinkKey);

@@ -6,17 +6,17 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class PantheonConstants
     {
-        public const string AcceptButtonText = nameof(AcceptButtonText);
+        public const string AcceptButtonText = "ConfirmButtonText";
         public const string CentreRoles = nameof(CentreRoles);
         public const string FavouriteLocations = nameof(FavouriteLocations);
         public const string FreeText = nameof(FreeText);
-        public const string MessageHeading = nameof(MessageHeading);
-        public const string MessageText = nameof(MessageText);
+        public const string MessageHeading = "Title";
+        public const string MessageText = "Message";
         public const string PerMonth = nameof(PerMonth);
         public const string PerMonthPlaceholder = nameof(PerMonthPlaceholder);
         public const string PricePlaceholder = nameof(PricePlaceholder);
-        public const string RejectButtonText = nameof(RejectButtonText);
+        public const string RejectButtonText = "CancelButtonText";
         public const string TeamMemberModel = nameof(TeamMemberModel);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
     }
 }

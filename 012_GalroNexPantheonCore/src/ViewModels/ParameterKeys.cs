@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Centre = nameof(Centre);
         public const string CentreAvailabilityRequest = nameof(CentreAvailabilityRequest);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string ConfirmationText = nameof(ConfirmationText);
+        public const string ConfirmationText = "Message";
         public const string ContactId = nameof(ContactId);
         public const string ForceLogin = nameof(ForceLogin);
         public const string FromPage = nameof(FromPage);
@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PlaceholderSearchBarText = nameof(PlaceholderSearchBarText);
-        public const string PopUpMessage = nameof(PopUpMessage);
+        public const string PopUpMessage = "Message";
         public const string SearchText = nameof(SearchText);
         public const string SecurityPreferences = nameof(SecurityPreferences);
         public const string SelectedRoom = nameof(SelectedRoom);

@@ -9,23 +9,23 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AvailablePaymentMethods = nameof(AvailablePaymentMethods);
         public const string CentreList = nameof(CentreList);
         public const string Id = nameof(Id);
-        public const string ListDataKey = nameof(ListDataKey);
+        public const string ListDataKey = "MembershipBenefits";
         public const string MembershipDate = nameof(MembershipDate);
         public const string MembershipName = nameof(MembershipName);
-        public const string Message1 = nameof(Message1);
-        public const string Message2 = nameof(Message2);
+        public const string Message1 = "Message";
+        public const string Message2 = "SubMessage";
         public const string NewCardAdded = nameof(NewCardAdded);
-        public const string NoKey = nameof(NoKey);
+        public const string NoKey = "CancelButtonText";
         public const string OkButtonKey = nameof(OkButtonKey);
-        public const string PopupAcceptButtonText = nameof(PopupAcceptButtonText);
-        public const string PopupCancelButtonText = nameof(PopupCancelButtonText);
-        public const string PopupMessage = nameof(PopupMessage);
-        public const string PopupSubtitle = nameof(PopupSubtitle);
-        public const string PopupTitle = nameof(PopupTitle);
+        public const string PopupAcceptButtonText = "ConfirmButtonText";
+        public const string PopupCancelButtonText = "CancelButtonText";
+        public const string PopupMessage = "Message";
+        public const string PopupSubtitle = "SubMessage";
+        public const string PopupTitle = "Title";
         public const string ShouldResetList = nameof(ShouldResetList);
-        public const string Title = nameof(Title);
-        public const string TitleKey = nameof(TitleKey);
+        public const string Title = "Title";
+        public const string TitleKey = "Title";
         public const string UsedFromProfilePage = nameof(UsedFromProfilePage);
-        public const string YesKey = nameof(YesKey);
+        public const string YesKey = "ConfirmButtonText";
     }
 }

@@ -42,7 +42,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class Title
         {
-            public const string ScreenTitle = nameof(ScreenTitle);
+            public const string ScreenTitle = "Title";
         }
     }
 }

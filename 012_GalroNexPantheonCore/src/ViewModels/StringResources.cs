@@ -41,7 +41,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Ibg_Yes = nameof(Ibg_Yes);
         public const string Impossible_Reservation_Info_Messages = nameof(Impossible_Reservation_Info_Messages);
         public const string IncludedTimeslotFormat = nameof(IncludedTimeslotFormat);
-        public const string Key_BenefitsList = nameof(Key_BenefitsList);
+        public const string Key_BenefitsList = "MembershipBenefits";
         public const string Key_HasShadow = nameof(Key_HasShadow);
         public const string Key_QRImageData = nameof(Key_QRImageData);
         public const string Key_ShowClickIndicator = nameof(Key_ShowClickIndicator);
@@ -99,8 +99,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Terms = nameof(Terms);
         public const string Text_Benefits = nameof(Text_Benefits);
         public const string Text_Benefits_Correspond = nameof(Text_Benefits_Correspond);
-        public const string Text_Key_Message = nameof(Text_Key_Message);
-        public const string Text_Key_Title = nameof(Text_Key_Title);
+        public const string Text_Key_Message = "Message";
+        public const string Text_Key_Title = "Title";
         public const string Text_Membership_QR = nameof(Text_Membership_QR);
         public const string Text_Memberships = nameof(Text_Memberships);
         public const string TimePickerTitle = nameof(TimePickerTitle);

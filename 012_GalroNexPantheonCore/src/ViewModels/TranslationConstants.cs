@@ -180,7 +180,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SupercedePaymentMethodDescription = nameof(SupercedePaymentMethodDescription);
         public const string SupercedePaymentMethodTitle = nameof(SupercedePaymentMethodTitle);
         public const string TestCentre = nameof(TestCentre);
-        public const string TitleText = nameof(TitleText);
+        public const string TitleText = "Title";
         public const string ToDate = nameof(ToDate);
         public const string TransactionTypeLabel = nameof(TransactionTypeLabel);
         public const string Type = nameof(Type);

@@ -5,7 +5,6 @@ namespace GalroNex.Pantheon.Core.Common.Services
     using System.Threading.Tasks;
     using Core.Abstractions.Base;
     using Common.Abstractions;
-    using Core.Abstractions.Constants;
     using Core.Abstractions.Contracts.RemoteServices;
     using Core.Abstractions.Data;
     using Core.Navigation;

@@ -1,10 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Configuration.Constants;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Configurations;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Main;

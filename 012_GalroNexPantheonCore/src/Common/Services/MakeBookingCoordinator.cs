@@ -3,7 +3,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Extensions.Extensions.AsyncAwait;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
@@ -28,7 +27,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
     public class MakeBookingCoordinator : Abstractions.IMakeBookingCoordinator
     {
         private readonly INavigationService navigationService;
-        private readonly IAuthCoordinator authCoordinator;
+        private readonly Abstractions.IAuthCoordinator authCoordinator;
         private readonly ITemporaryReservationRemoteService temporaryReservationRemoteService;
         private readonly Abstractions.IAuthService authService;
         private readonly IPopupService popupService;
@@ -46,7 +45,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             Translator = dependencyWrapper.Get<CoreAbstractions.ITranslator>();
 
-            authCoordinator = dependencyWrapper.Get<IAuthCoordinator>();
+            authCoordinator = dependencyWrapper.Get<Abstractions.IAuthCoordinator>();
             navigationService = dependencyWrapper.Get<INavigationService>();
             popupService = dependencyWrapper.Get<IPopupService>();
             authService = dependencyWrapper.Get<Abstractions.IAuthService>();

@@ -8,6 +8,8 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Consts;
+using GalroNex.Pantheon.Core.ViewModels.Filters.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.ViewModels;
 
@@ -58,14 +60,17 @@ public abstract class BaseListViewModel<T> : BaseListViewModel
 
     public override async Task ExecuteOpenSortCommand(bool setSortModel = true)
     {
-        // Captured before the pop-up opens. This is the first enabled entry, or null when none is
-        // enabled.
-        var sortModel = SortModels.FirstOrDefault(x => x.IsEnabled == true);
-        var navParams = NavigationParameters.Create();
-        await NavigationService.OpenFilterSortingPopUpAsync(SortModels, navParams);
+        // The sort popup lists the choices with the current one ticked and returns the one
+        // picked, or null when closed without a choice.
+        var sortModel = await PopupService.ShowPopupWithResult<SortPopupPageViewModel, SortModel>(new NavigationParameters
+        {
+            { NavigationKeys.SortCriterias, SortModels },
+            { NavigationKeys.SelectedSort, SortModel },
+        });
         if (sortModel != null)
         {
-            SortModel.IsDescending = sortModel.IsDescending;
+            SortModel = sortModel;
+            await ExecuteApplySortCommand(sortModel);
         }
     }
 
@@ -75,9 +80,11 @@ public abstract class BaseListViewModel<T> : BaseListViewModel
         var filter = ResetFilter();
         if (filter != null)
         {
-            var navParams = NavigationParameters.Create();
-            navParams.Set(NavigationKey.FilterConfig, filter);
-            await NavigationService.OpenFilterPopUpAsync(NavigationKey.FilterConfig, navParams);
+            // The popup applies the chosen filter through the config's ApplyFilterCommand.
+            await PopupService.ShowPopupWithResult<FilterFoldersPopupPageViewModel, FilterState>(new NavigationParameters
+            {
+                { NavigationKeys.FilterConfig, filter },
+            });
         }
     }
 

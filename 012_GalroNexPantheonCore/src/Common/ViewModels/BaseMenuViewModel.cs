@@ -5,7 +5,6 @@ using DryIoc;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
-using GalroNex.Pantheon.Core.Extensions.Extensions.ExceptionHandling;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
@@ -197,7 +196,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
                 return flowDirectionHelper.IsRightToLeft ? ChevronType.Left : ChevronType.Right;
             }
 
-            return ChevronType.RightArrow;
+            return ChevronType.Right;
         }
 
         /// <inheritdoc />

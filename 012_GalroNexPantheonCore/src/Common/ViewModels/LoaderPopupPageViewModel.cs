@@ -1,7 +1,5 @@
 using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Common.Abstractions;
-using GalroNex.Pantheon.Core.Common.Messaging;
-using GalroNex.Pantheon.Core.Common.Models.DI;
 using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.ViewModels

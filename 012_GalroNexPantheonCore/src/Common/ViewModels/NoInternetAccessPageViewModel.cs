@@ -57,7 +57,7 @@ public sealed class NoInternetAccessPageViewModel : BaseNoInternetAccessViewMode
     {
         // Reinitialises the whole application and returns to the entry page rather than going
         // back, so the previous navigation stack is not resumed.
-        await _initializator.InitializeApplicationAsync(goToEntryPage: true).ConfigureAwait(false);
+        await _initializator.InitializeApplicationAsync(needInitialize: true).ConfigureAwait(false);
     }
 
     #endregion Methods

@@ -1,6 +1,5 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers.View;
-using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Navigation;
 using System.Collections.Generic;
 using System.Threading;
@@ -12,7 +11,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
     /// Hosts a web page whose address is passed as the Url navigation parameter, with optional URL
     /// catch actions.
     /// </summary>
-    public class WebViewPageViewModel : Core.ViewModels.BaseViewModel
+    public class WebViewPageViewModel : BaseViewModel
     {
         private string _url;
 

@@ -204,6 +204,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static Func<Api.PantheonApi.Dto.Centres.CentreBaseDto, Models.Models.Centres.CentreBase> ToCentreBase => CentreMapper.ToCentreBase;
 
+        public static Func<IEnumerable<Api.PantheonApi.Dto.Centres.CentreBaseDto>, IEnumerable<Models.Models.Centres.CentreBase>> ToCentreBaseModels => dtos => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(dtos, CentreMapper.ToCentreBase));
+
         public static Func<CentreWorkingScheduleDto, Models.Models.Centres.CentreWorkingSchedule> ToCentreWorkingSchedule => CentreMapper.ToCentreWorkingSchedule;
 
         public static Func<IEnumerable<CentreGeoInfoDto>, IEnumerable<Models.Models.Centres.CentreGeoInfo>> ToCentreGeoInfo => CentreMapper.ToCentreGeoInfo;

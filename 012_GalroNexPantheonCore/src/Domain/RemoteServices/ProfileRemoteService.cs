@@ -174,7 +174,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // The serviceUpdateType is passed straight to the API, and the mapper extracts the URL
             // string from the result.
-            var response = await ExecuteAsync(() => _ProfilesApi.GetSecurityPreferenceExternalUrl(serviceUpdateType), 
+            var response = await ExecuteAsync(() => _ProfilesApi.GetSecurityPreferenceExternalUrl((global::GalroNex.Pantheon.Api.PantheonApi.Dto.Profiles.ServiceUpdateTypeDto)serviceUpdateType), 
                 MapperFunctions.ToSecurityPreferenceUrl,
                 ResponseStatus.Success).ConfigureAwait(false);
 

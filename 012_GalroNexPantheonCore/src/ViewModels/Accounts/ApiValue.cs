@@ -9,8 +9,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         public const string AccountIdKey = nameof(AccountIdKey);
         public const string AccountTypeMusik = nameof(AccountTypeMusik);
         public const string AccountTypePartner = nameof(AccountTypePartner);
-        public const string MessageKey = nameof(MessageKey);
-        public const string TitleKey = nameof(TitleKey);
+        public const string MessageKey = "Message";
+        public const string TitleKey = "Title";
         public const string YearKey = nameof(YearKey);
     }
 }

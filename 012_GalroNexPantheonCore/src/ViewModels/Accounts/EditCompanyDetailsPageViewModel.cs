@@ -191,7 +191,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
                 this.StateManager.SetCountyBasedOnCountryCode(this.selectedCountryField, this.ProfileCountryIsoCode);
 
-                _ = this.CountryManager.SetPostCodeValidation(this.SelectedCountry, this.BillingAddressManager.Postcode);
+                this.CountryManager.SetPostCodeValidation(this.SelectedCountry, this.BillingAddressManager.Postcode);
 
                 this.TaxManager.SetTaxVatLabels(this.ProfileCountryIsoCode);
 
@@ -374,14 +374,24 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             DeviceExtensions.InvokeOnMainThreadAsync(() => this.SaveCommand.RaiseCanExecuteChanged()).FireAndForgetSafeAsync();
         }
 
+        /// <summary>
+        /// The stored number carries its dial code; the phone field shows the number without it.
+        /// </summary>
+        private static string WithoutDialCode(string number, string dialCode)
+        {
+            return !string.IsNullOrEmpty(number) && !string.IsNullOrEmpty(dialCode) && number.StartsWith(dialCode, System.StringComparison.Ordinal)
+                ? number.Substring(dialCode.Length)
+                : number;
+        }
+
         private void PopulateBillingInfoFields()
         {
             var billingInfo = this.billingInfoField;
 
-            this.PhoneNumberManager.PhonePrimary.Value = billingInfo.PrimaryPhoneNumber.TelephoneNumber.GetPhoneWithoutCode();
+            this.PhoneNumberManager.PhonePrimary.Value = WithoutDialCode(billingInfo.PrimaryPhoneNumber.TelephoneNumber, this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode)?.DialCode);
             this.PhoneNumberManager.PhonePrimaryCountry = this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode);
 
-            this.PhoneNumberManager.PhoneSecondary.Value = billingInfo.SecondaryPhoneNumber.TelephoneNumber.GetPhoneWithoutCode();
+            this.PhoneNumberManager.PhoneSecondary.Value = WithoutDialCode(billingInfo.SecondaryPhoneNumber.TelephoneNumber, this.FindCountryByIsoCodeThreeLetter(billingInfo.SecondaryPhoneNumber.CountryIsoCode ?? billingInfo.PrimaryPhoneNumber.CountryIsoCode)?.DialCode);
             // When the secondary phone has no country, it falls back to the primary phone's
             // country.
             this.PhoneNumberManager.PhoneSecondaryCountry = string.IsNullOrWhiteSpace(billingInfo.SecondaryPhoneNumber.CountryIsoCode) ? this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode) : this.FindCountryByIsoCodeThreeLetter(billingInfo.SecondaryPhoneNumber.CountryIsoCode);

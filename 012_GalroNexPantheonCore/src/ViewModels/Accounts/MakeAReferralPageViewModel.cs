@@ -357,7 +357,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 // The default dial country comes from the ISO code on the member's own contact
                 // address, not from the device.
-                await PhoneNumberManager.SetPhonePrimary(isoToSet: response.Data.Address.CountryIsoCode, countriesList: countryManager.Countries,
+                await PhoneNumberManager.SetPhonePrimary(null, null, response.Data.Address.CountryIsoCode, countryManager.Countries,
                     cancellationToken: cancellationToken);
             }
         }
@@ -422,7 +422,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                 { NavigationParameterConstants.IsReplaceNavigationRequired, true },
                 { NavigationParameterConstants.LoginType, LoginType.Regular}
             };
-            await authCoordinator.NavigateAuthenticatedDeeplink<MakeAReferralPageViewModel>(navigationParameters);
+            await authCoordinator.NavigateAuthenticatedDeeplink<MakeAReferralPageViewModel>(navigationParameters, null);
         }
 
         private void ExecuteNotifyCanExecuteSubmitReferralCommand()

@@ -411,7 +411,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.AccessCard }
             };
-            await NavigationService.SelectTab(navigationParameters, defaultTab: Pages.QuickAccessPage);
+            await NavigationService.SelectTab(navigationParameters, GalroNex.Pantheon.Core.Consts.TabNavigationKeys.QuickAccess);
         }
 
         private void SetupSortModels()
@@ -422,7 +422,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                 new SortCriteria
                 {
                     Title = Translator.Translate(Labels.Newest),
-                    Value = $"{nameof(MembershipModel.MembershipId).ToCamelCase()}{Labels.Desc}"
+                    Value = $"membershipId{Labels.Desc}"
                 },
                 SortDirection.Descending);
 
@@ -432,7 +432,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                     new SortCriteria
                     {
                         Title = Translator.Translate(Labels.Newest),
-                        Value = $"{nameof(MembershipModel.MembershipId).ToCamelCase()}{Labels.Asc}"
+                        Value = $"membershipId{Labels.Asc}"
                     },
                     SortDirection.Ascending),
                 newestSortModel

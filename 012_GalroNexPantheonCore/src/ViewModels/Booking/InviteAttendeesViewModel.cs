@@ -24,7 +24,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
-using static GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Booking
@@ -473,7 +472,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                 new Dictionary<string, string>
                 {
                     { StringLiterals.CentreName, _centre.Name },
-                    { StringLiterals.BookingDate, DateTimeExtensions.ToLongDayAndDateFormat(_bookingDate,Translator.CurrentCultureInfo) },
+                    { StringLiterals.BookingDate, _bookingDate.ToLongDayAndDateFormat(Translator.CurrentCultureInfo) },
                 });
         }
 

@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
         {
             internal static class LeaveConfirmationPopup
             {
-                public const string NAVIGATION_MESSAGE = nameof(NAVIGATION_MESSAGE);
+                public const string NAVIGATION_MESSAGE = "Message";
             }
         }
         internal static class Preferences

@@ -182,7 +182,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
             var navigationParameters = new NavigationParameters
             {
                 {
-                    nameof(LeaveConfirmationPopupPageViewModel.PopupMessage),
+                    LeaveConfirmationPopupPageViewModel.MessageParameterKey,
                     Translator[GeneralResources.ExitNetworkConfigurationConfirmationMessage]
                 }
             };
@@ -252,7 +252,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
                     // leave-confirmation popup is open, so it does not appear over another screen.
                     if (_isTabActive && !IsPopupOpen)
                     {
-                        ToastService.Error(string.Empty, Translator[Models.Resources.GeneralResources.OperationCouldNotBeCompleted]);
+                        ToastService.Error(string.Empty, Translator[GeneralResources.OperationCouldNotBeCompleted]);
                     }
 
                     // A failed or empty response counts as "not available", which keeps confirm

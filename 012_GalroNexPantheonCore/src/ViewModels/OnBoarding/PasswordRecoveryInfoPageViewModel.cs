@@ -1,6 +1,6 @@
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 
-using Constants;
+using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;

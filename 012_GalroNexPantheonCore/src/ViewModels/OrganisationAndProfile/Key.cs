@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     internal static class Key
     {
         public const string CancelOperationConfirmation = nameof(CancelOperationConfirmation);
-        public const string Description = nameof(Description);
+        public const string Description = "Message";
         public const string EmailConfirmationResult = nameof(EmailConfirmationResult);
         public const string EmailHasBeenResent = nameof(EmailHasBeenResent);
         public const string EmailPlaceholder = nameof(EmailPlaceholder);

@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     /// </summary>
     internal static class NavigationParameterKeyLibrary
     {
-        public const string MessageData = nameof(MessageData);
+        public const string MessageData = "Message";
         public const string UpdatedContactData = nameof(UpdatedContactData);
     }
 }

@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
     /// </summary>
     internal static class BasePopupPageViewModel
     {
-        public const string PopupDisplayTitleParameterKey = nameof(PopupDisplayTitleParameterKey);
+        public const string PopupDisplayTitleParameterKey = "Title";
     }
 }

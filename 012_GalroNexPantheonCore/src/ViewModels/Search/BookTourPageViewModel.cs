@@ -69,8 +69,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             if (PhoneNumberManager.PhonePrimaryCountry is null)
             {
                 var countryIsoCode = await PhoneNumberManager.SetPhonePrimary(_myContact?.PrimaryPhoneNumber,
-                    _myContact?.Address.CountryIsoCode, countries: _countryManager.Countries, manuallyTriggered: true,
-                    token: token);
+                    _myContact?.Address.CountryIsoCode, null, _countryManager.Countries, true,
+                    token);
                 if (countryIsoCode is not null)
                 {
                     // The value returned here is stored as the prefilled phone number. The leave
@@ -689,7 +689,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // show a stale error.
             ToastService.HideWarningErrorMessage(_lastToast);
             var newDate = await _dataTimePickerDialog.PickDate(Translator[TranslationConstants.Select],
-                Translator[TranslationConstants.Cancel], date: StartTime, mindate: _companyStart, maxdate: lastDate);
+                Translator[TranslationConstants.Cancel], currentDate: StartTime, minDate: _companyStart, maxDate: lastDate);
 
             if (newDate.HasValue)
             {

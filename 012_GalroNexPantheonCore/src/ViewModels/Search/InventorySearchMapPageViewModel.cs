@@ -142,11 +142,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             if (response is { IsSuccessful: true })
             {
                 _selectedCentre = response.Data;
-                // The item is built in day mode only when the request's product type is Day; this
+                // Virtual office results hide the provisional pill, as in the results list; this
                 // dereferences _centreAvailabilityRequest, so the page expects that parameter on
                 // navigation.
                 return _selectedCentre.ToCentreItem(
-                    _centreAvailabilityRequest.ProductTypeId == ProductTypeEnum.Day,
+                    _centreAvailabilityRequest.ProductTypeId == GalroNex.Pantheon.Models.Models.Common.ProductType.VirtualOffice,
                     _centreAvailabilityRequest.From);
             }
 

@@ -84,13 +84,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // A callback is stored only when the matching key holds a Func<Task>; otherwise the
             // field stays null and running that action's command would fail.
-            if (navigationParameters.TryGetValue(Api.CentreDetailsPopup.AVAILABILITY_ACTION, out Func<Task> availabilityCallback))
+            if (navigationParameters.TryGetValue(NavigationConstants.NavigateToAvailabilityCallback, out Func<Task> availabilityCallback))
             {
 
                 _onAvailabilitySelectedCallback = availabilityCallback;
             }
 
-            if (navigationParameters.TryGetValue(Api.CentreDetailsPopup.VIEW_CENTRE_DETAILS_ACTION, out Func<Task> viewCentreDetailsCallback))
+            if (navigationParameters.TryGetValue(NavigationConstants.NavigateToDetailsCallback, out Func<Task> viewCentreDetailsCallback))
             {
                 _onCentreDetailsSelectedCallback = viewCentreDetailsCallback;
             }

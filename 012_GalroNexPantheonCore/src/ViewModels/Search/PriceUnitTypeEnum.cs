@@ -1,12 +1,12 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     /// <summary>
-    /// Keys used by AddServicePageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// Price unit ids of a service (Price.Unit.Id): 1000 is the per-hour unit the add-service
+    /// template selector tests, 1009 the unit BookingDetailsPageViewModel scales by occupants.
     /// </summary>
-    internal static class PriceUnitTypeEnum
+    internal enum PriceUnitTypeEnum
     {
-        public const string Hour = nameof(Hour);
-        public const string UnitPerHour = nameof(UnitPerHour);
+        Hour = 1000,
+        UnitPerHour = 1009
     }
 }

@@ -624,7 +624,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Title = this.Translator.Translate(StringResources.LabelSortCriteriaTitleStartingPoint),
                     Value = SortConstants.StartingPoint.ToCamelCase()
                 },
-                SortDirection.Ascending.WithTitle());
+                GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection.Ascending);
             this.SortModels = new List<SortModel> { sortModel };
             this.SortModel = sortModel;
         }

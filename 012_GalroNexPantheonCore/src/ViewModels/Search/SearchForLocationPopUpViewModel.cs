@@ -33,7 +33,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // The action is stored only when the parameter is present with type Func<Task>.
             // Otherwise the field keeps its earlier value.
             if (navigationParameters.TryGetValue(
-                Constants.NavigationParameters.OpenHomeScreen,
+                NavigationParametersConstants.ClosingPopupAction,
                 out Func<Task> openHomeScreenWith))
             { _openHomeScreenWith = openHomeScreenWith; }
 

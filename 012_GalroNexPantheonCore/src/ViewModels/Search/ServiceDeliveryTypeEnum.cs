@@ -1,13 +1,14 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     /// <summary>
-    /// Keys used by AddServicePageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// Delivery type ids of a bookable service, as the server sends them in ServiceDeliveryType.Id:
+    /// the ids BookingDetailsPageViewModel tests literally and the order of the add-service templates
+    /// (none, single, multiple).
     /// </summary>
-    internal static class ServiceDeliveryTypeEnum
+    internal enum ServiceDeliveryTypeEnum
     {
-        public const string PerBooking = nameof(PerBooking);
-        public const string PerDuration = nameof(PerDuration);
-        public const string PerOccupant = nameof(PerOccupant);
+        PerBooking = 0,
+        PerDuration = 1,
+        PerOccupant = 2
     }
 }

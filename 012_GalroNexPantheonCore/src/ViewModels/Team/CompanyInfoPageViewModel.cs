@@ -22,9 +22,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         public CompanyInfoPageViewModel(IBaseService baseService)
             : base(baseService)
         {
-            // The name is read once at construction, so later changes to GlobalSetting are not
+            // The name is read once at construction, so later changes to the user context are not
             // shown until a new instance is created.
-            this.CompanyName = GlobalSetting.Instance.CompanyName;
+            this.CompanyName = UserContext.CompanyName;
             DoneCommand = new Command(Done);
         }
 

@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
     /// </summary>
     internal static class ConstantsCore
     {
-        public const string ContentNavigationKey = nameof(ContentNavigationKey);
+        public const string ContentNavigationKey = "Message";
         public const string CreatedContactNavigationKey = nameof(CreatedContactNavigationKey);
     }
 }

@@ -131,7 +131,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 {ParameterKeys.IsChangeAccount, true},
                 {ParameterKeys.LoginType, LoginType.Regular}
 
-            });
+            }, navigationParameters);
             // False stops preloading until sign-in has completed.
             return false;
         }

@@ -6,10 +6,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
     /// </summary>
     internal static class PopupPageParameter
     {
-        public const string CancelButtonText = nameof(CancelButtonText);
-        public const string ConfirmationButtonText = nameof(ConfirmationButtonText);
-        public const string Description = nameof(Description);
-        public const string Message = nameof(Message);
-        public const string Title = nameof(Title);
+        public const string CancelButtonText = "CancelButtonText";
+        public const string ConfirmationButtonText = "ConfirmButtonText";
+        public const string Description = "Message";
+        public const string Message = "Message";
+        public const string Title = "Title";
     }
 }

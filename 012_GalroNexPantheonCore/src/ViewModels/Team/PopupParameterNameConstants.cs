@@ -6,10 +6,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
     /// </summary>
     internal static class PopupParameterNameConstants
     {
-        public const string LeftButtonText = nameof(LeftButtonText);
-        public const string PopupDescription = nameof(PopupDescription);
-        public const string PopupSubDescription = nameof(PopupSubDescription);
-        public const string PopupTitle = nameof(PopupTitle);
-        public const string RightButtonText = nameof(RightButtonText);
+        public const string LeftButtonText = "CancelButtonText";
+        public const string PopupDescription = "Message";
+        public const string PopupSubDescription = "SubMessage";
+        public const string PopupTitle = "Title";
+        public const string RightButtonText = "ConfirmButtonText";
     }
 }

@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
             IDebounceDispatcher debounceDispatcher)
             : base(baseService, debounceDispatcher)
         {
-            ButtonText = Translator.Translate(Constants.ResourceKeys.Next, default, LetterCase.Sentence);
+            ButtonText = Translator.Translate(Constants.ResourceKeys.Next, default, LetterCase.Default);
         }
     }
 }

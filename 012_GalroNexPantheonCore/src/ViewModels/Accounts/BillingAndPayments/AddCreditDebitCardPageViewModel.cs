@@ -166,7 +166,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             {
                 if (PaymentManager.PaymentProvider != PaymentProviderType.Unknown)
                 {
-                    using (BusyLoading())
+                    using (BusyLoading(true))
                     {
                         await OnCreateHccSessionAsync(cancellationToken);
                     }

@@ -10,14 +10,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string BookingId = nameof(BookingId);
         public const string BookingInvoices = nameof(BookingInvoices);
         public const string BookingTransactionReferences = nameof(BookingTransactionReferences);
-        public const string CancelButtonText = nameof(CancelButtonText);
+        public const string CancelButtonText = "CancelButtonText";
         public const string CaptchaProvider = nameof(CaptchaProvider);
-        public const string ConfirmButtonText = nameof(ConfirmButtonText);
+        public const string ConfirmButtonText = "ConfirmButtonText";
         public const string ConsumerId = nameof(ConsumerId);
-        public const string Description = nameof(Description);
+        public const string Description = "Message";
         public const string ExtendedBillingAddress = nameof(ExtendedBillingAddress);
         public const string FindNeedUpdateButtonValue = nameof(FindNeedUpdateButtonValue);
-        public const string HeaderTitle = nameof(HeaderTitle);
+        public const string HeaderTitle = "Title";
         public const string IsChangeMembershipPayment = nameof(IsChangeMembershipPayment);
         public const string IsCompanyDetailsUpdate = nameof(IsCompanyDetailsUpdate);
         public const string IsCompanySetupJourney = nameof(IsCompanySetupJourney);
@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string ShouldNavigateToInvoices = nameof(ShouldNavigateToInvoices);
         public const string ShouldShowMembershipPaymentDetails = nameof(ShouldShowMembershipPaymentDetails);
         public const string TermsAndConditionsUrl = nameof(TermsAndConditionsUrl);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
         public const string TransactionId = nameof(TransactionId);
     }
 }

@@ -92,7 +92,7 @@ public bool InitialLoadComplete
 
                 // If neither a card nor a true IsCardAdded flag is passed, a back navigation keeps
                 // the current list as it is, with no reload.
-                navigationParameters.TryGetValue(nameof(IsCardAdded), out bool isCardAdded);
+                navigationParameters.TryGetValue("IsCardAdded", out bool isCardAdded);
 
                 if (!isCardAdded)
                     return;
@@ -169,9 +169,9 @@ private async Task GetMethodTypes(CancellationToken token = default)
             // to trigger a reload.
             await _addCardCoordinator.NavigateToAddCardPage(new NavigationParameters
                     {
-                        [nameof(IsCardAdded)] = true,
-                        [nameof(IsAddCard)] = Items.IsNullOrEmpty(),
-                        [nameof(IsPageContainCards)] = true
+                        ["IsCardAdded"] = true,
+                        ["IsAddCard"] = Items.IsNullOrEmpty(),
+                        ["IsPageContainCards"] = true
                     }, PaymentNavigationScenario.Payments);
         }
 

@@ -434,7 +434,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 // _totalPages, so ExecuteLoadMoreCommand stops fetching.
                 _currentPage = responseData.Data.Page + 1;
                 _numberOfCallLogs = responseData.Data.TotalCount;
-                OnPropertyChanged(nameof(ShowTabs));
                 OnPropertyChanged(nameof(NoResultsText));
                 OnPropertyChanged(nameof(ShouldShowNumberOfCallLogsAndDownload));
 
@@ -462,7 +461,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 filterState.SelectedContact = null;
             }
 
-            OnPropertyChanged(nameof(ShowFilter));
         }
 
         protected override FilterConfig ResetFilter(bool clearState = false)

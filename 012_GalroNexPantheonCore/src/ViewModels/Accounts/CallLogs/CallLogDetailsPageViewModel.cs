@@ -19,8 +19,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
             set => SetProperty(ref isPremium, value);
         }
 
-        private CallLog callLogDetails;
-        public CallLog CallLogDetails
+        private Models.Models.Accounts.CallLogs.CallLog callLogDetails;
+        public Models.Models.Accounts.CallLogs.CallLog CallLogDetails
         {
             get => callLogDetails;
             set => SetProperty(ref callLogDetails, value);
@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
             ShowLoader();
 
             //Check and set CallLog
-            if (navigationParameters.TryGetValue(NavigationParameter.CallLog, out CallLog callLog) && callLog != null)
+            if (navigationParameters.TryGetValue(NavigationParameter.CallLog, out Models.Models.Accounts.CallLogs.CallLog callLog) && callLog != null)
             {
                 CallLogDetails = callLog;
 

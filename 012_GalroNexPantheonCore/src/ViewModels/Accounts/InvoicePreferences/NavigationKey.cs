@@ -6,16 +6,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
     /// </summary>
     internal static class NavigationKey
     {
-        public const string AcceptUIAppearanceKey = nameof(AcceptUIAppearanceKey);
-        public const string AcceptUICommandKey = nameof(AcceptUICommandKey);
+        public const string AcceptUIAppearanceKey = "ConfirmButtonText";
+        public const string AcceptUICommandKey = "ConfirmButtonText";
         public const string AvailableLanguagesKey = nameof(AvailableLanguagesKey);
         public const string CanChangeDeliveryMethodKey = "IsDeliveryMethodVisible";
-        public const string CancelUIAppearanceKey = nameof(CancelUIAppearanceKey);
-        public const string CancelUICommandKey = nameof(CancelUICommandKey);
+        public const string CancelUIAppearanceKey = "CancelButtonText";
+        public const string CancelUICommandKey = "CancelButtonText";
         public const string CentreIdKey = nameof(CentreIdKey);
         public const string CentreNameKey = nameof(CentreNameKey);
         public const string PickerParametersKey = nameof(PickerParametersKey);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
         public const string TooltipIsVisibleKey = "IsBillingFrequencyVisible";
         public const string UpdatedInvoiceDetailsKey = nameof(UpdatedInvoiceDetailsKey);
     }

@@ -56,8 +56,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// a search term is set.
         /// </summary>
         public string NoResultsText => (FiltersCount > 0 && _isFilterApplied) || !string.IsNullOrWhiteSpace(SearchTerm)
-                                                ? Translator[GetCommonTranslation("NoResultsSearch")]
-                                                : Translator[GetCommonTranslation("NoResults")];
+                                                ? Translator["NoResultsSearch"]
+                                                : Translator["NoResults"];
 
         public int FiltersCount => FilterState.FiltersApplied;
 
@@ -268,7 +268,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                             OnPropertyChanged(nameof(Items));
                             OnPropertyChanged(nameof(NoResultsText));
                         }
-                        _ = HideLoader();
+                        HideLoader();
                     }
                 });
             }

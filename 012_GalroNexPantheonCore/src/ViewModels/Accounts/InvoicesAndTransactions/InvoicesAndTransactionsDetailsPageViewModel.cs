@@ -605,7 +605,6 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
 
                 FilterState.Locations = new List<int> { centreDetails.CentreNumber };
 
-                OnPropertyChanged(nameof(Locations));
                 OnPropertyChanged(nameof(IsPayBalance));
             }
 

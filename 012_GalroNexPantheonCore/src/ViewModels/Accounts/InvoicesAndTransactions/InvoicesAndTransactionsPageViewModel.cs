@@ -27,16 +27,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             // The permission is read once, when the view model is built, so a change later in the
             // session does not update NoAccess.
-            NoAccess = !UserContext.HasPermission(Models.Authorisation.Permissions.ReadInvoices);
+            NoAccess = !UserContext.HasPermission(PermissionKeys.ReadInvoices);
         }
 
         protected override async Task ExecuteCountryTransactionsDetailsCommand(Transaction selectedTransaction)
         {
-            // The details screen receives the selected Transaction under the
-            // Navigation.Transaction key.
+            // The details screen receives the selected Transaction under its
+            // transaction-details key.
             var navigationParameters = new NavigationParameters
             {
-                { Models.Constants.Navigation.Transaction, selectedTransaction }
+                { NavigationParameterConstants.InvoiceOrCreditTransactionDetails, selectedTransaction }
             };
 
             await NavigationService.NavigateAsync<InvoicesAndTransactionsDetailsPageViewModel>(navigationParameters);
@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 {
                     // The result is assigned inside the lambda so LoadData can read the typed data
                     // once ProcessRequests finishes.
-                    return transactionsResponse = await TransactionsRemoteService.GetMySummaryTransactions(ct: cancellationToken);
+                    return transactionsResponse = await TransactionsRemoteService.GetMySummaryTransactions(cancellationToken: cancellationToken);
                 },
                 async () =>
                 {

@@ -1,12 +1,12 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 {
     /// <summary>
-    /// Keys used by InvoicesAndTransactionsDetailsPageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// Button codes of the invoice-language popup, as the download switch reads them: 1 keeps the
+    /// original document, 2 asks for English.
     /// </summary>
-    internal static class ReportTypeOption
+    internal enum ReportTypeOption
     {
-        public const string English = nameof(English);
-        public const string Original = nameof(Original);
+        Original = 1,
+        English = 2
     }
 }

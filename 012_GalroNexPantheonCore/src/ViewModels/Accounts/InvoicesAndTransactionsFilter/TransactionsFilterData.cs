@@ -5,6 +5,7 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilter
 {

@@ -8,6 +8,7 @@ using System.Linq;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
 using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilter
 {

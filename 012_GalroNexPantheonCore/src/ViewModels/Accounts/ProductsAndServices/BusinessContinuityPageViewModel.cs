@@ -36,8 +36,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
         private readonly IAgreementsRemoteService agreementsRemoteService;
         private readonly ICentreRemoteService centreRemoteService;
 
-        private IEnumerable<Product> agreements;
-        private IEnumerable<Product> memberships;
+        private IEnumerable<GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices.Product> agreements;
+        private IEnumerable<GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices.Product> memberships;
         private TerminationEnquiryResponse terminationEnquiry;
         private ProductCentreInfo currentCentreInfo;
         private string conversationId;

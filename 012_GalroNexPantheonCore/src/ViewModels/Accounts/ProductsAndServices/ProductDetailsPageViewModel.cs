@@ -16,6 +16,7 @@ using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Models.Models.Common.View;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 
 public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Product>, IDeepLinkAware

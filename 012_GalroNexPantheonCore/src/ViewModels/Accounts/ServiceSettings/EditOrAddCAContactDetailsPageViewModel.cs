@@ -22,6 +22,7 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {

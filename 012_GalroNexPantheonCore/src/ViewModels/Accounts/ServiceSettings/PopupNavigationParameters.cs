@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
     /// </summary>
     internal static class PopupNavigationParameters
     {
-        public const string PopupTitle = nameof(PopupTitle);
+        public const string PopupTitle = "Title";
     }
 }

@@ -192,7 +192,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
             {
                 var fileTypes = new List<string>
                 {
-                    FileData.ContentType_DOC, FileData.ContentType_DOCX, FileData.ContentType_PDF
+                    // Word (.doc, .docx) and PDF, as MIME types the platform pickers filter on.
+                    "application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document", "application/pdf"
                 };
 
                 SelectedFile = await filePickerService.PickFile(maxFileSize, fileTypes);

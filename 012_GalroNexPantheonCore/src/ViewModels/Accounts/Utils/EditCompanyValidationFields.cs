@@ -12,6 +12,7 @@ using GalroNex.Pantheon.Core.Managers.Helpers;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Validation;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 {

@@ -7,6 +7,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
     internal static class PopupViewModelParameters
     {
         public const string Dismiss = nameof(Dismiss);
-        public const string Title = nameof(Title);
+        public const string Title = "Title";
     }
 }

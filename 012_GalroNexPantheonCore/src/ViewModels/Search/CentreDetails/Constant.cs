@@ -11,10 +11,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         public const string IMAGES = nameof(IMAGES);
         public const string IS_CTA_VISIBLE = nameof(IS_CTA_VISIBLE);
         public const string IS_FAVOURITE = nameof(IS_FAVOURITE);
-        public const string MESSAGE_PARAMETER = nameof(MESSAGE_PARAMETER);
+        public const string MESSAGE_PARAMETER = "Message";
         public const string PRIMARY_IMAGE = nameof(PRIMARY_IMAGE);
         public const string ROOM_TYPE = nameof(ROOM_TYPE);
-        public const string SUB_TITLE_PARAMETER = nameof(SUB_TITLE_PARAMETER);
-        public const string TITLE_PARAMETER = nameof(TITLE_PARAMETER);
+        public const string SUB_TITLE_PARAMETER = "SubMessage";
+        public const string TITLE_PARAMETER = "Title";
     }
 }

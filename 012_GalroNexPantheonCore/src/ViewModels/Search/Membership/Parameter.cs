@@ -7,12 +7,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
     internal static class Parameter
     {
         public const string AdditionalMessage = nameof(AdditionalMessage);
-        public const string CancelText = nameof(CancelText);
+        public const string CancelText = "CancelButtonText";
         public const string CentreId = nameof(CentreId);
-        public const string ConfirmText = nameof(ConfirmText);
+        public const string ConfirmText = "ConfirmButtonText";
         public const string IsAssignUserToAccountRelatedDependencies = nameof(IsAssignUserToAccountRelatedDependencies);
         public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
-        public const string Message = nameof(Message);
+        public const string Message = "Message";
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
         public const string VoCountry = nameof(VoCountry);

@@ -104,7 +104,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // the purchase flow receives what the customer reviewed; _centre must be set by now.
             _navigationParameters.Update(StringConstants.Navigation.ProductDetails, DetailsItems);
             _navigationParameters.Update(StringConstants.Common.CentreNumber, _centre.CentreNumber);
-            await _productCoordinator.PurchaseProduct(_navigationParameters);
+            await _productCoordinator.PurchaseProduct(_navigationParameters, ProductType, false);
             // Reached only if PurchaseProduct returns normally; an exception leaves the loader
             // shown.
             HideLoader();

@@ -26,6 +26,9 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePic
     /// </summary>
     public sealed class StartAndEndTimePickerPageViewModel : BaseViewModel
     {
+        // Translation key of a text in a translation group; the group is not part of the key.
+        private static string _(string key, string group) => key;
+
         private readonly IDateTimePickerDialog dateTimePickerDialog;
         private ObservableCollection<TimeSlotDiscount> discountTimeSlots;
         private bool isMultiDate;
@@ -264,7 +267,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePic
                     StartDateTime = this.StartDateTime.ToUnspecifiedDatetimeKind(),
                     EndDateTime = this.EndDateTime.ToUnspecifiedDatetimeKind(),
                     DiscountTimeSlot = this.DiscountTimeSlots?.FirstOrDefault(d => d.IsSelected) ??
-                        new TimeSlotDiscount { DiscountType = PriceModifierType.None, DiscountAppliedFrom = this.StartDateTime.TimeOfDay, DiscountAppliedTo = this.EndDateTime.TimeOfDay },
+                        new TimeSlotDiscount { DiscountType = PriceModifierType.Unknown, DiscountAppliedFrom = this.StartDateTime.TimeOfDay, DiscountAppliedTo = this.EndDateTime.TimeOfDay },
                 });
 
                 await this.NavigationService.NavigateBackAsync();

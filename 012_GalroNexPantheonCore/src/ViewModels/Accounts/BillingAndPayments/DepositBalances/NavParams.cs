@@ -8,10 +8,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
     {
         public const string AvailableBankAccounts = nameof(AvailableBankAccounts);
         public const string Deposit = nameof(Deposit);
-        public const string PopupApproveButtonText = nameof(PopupApproveButtonText);
-        public const string PopupCancelButtonText = nameof(PopupCancelButtonText);
-        public const string PopupMessage = nameof(PopupMessage);
-        public const string PopupTitle = nameof(PopupTitle);
+        public const string PopupApproveButtonText = "ConfirmButtonText";
+        public const string PopupCancelButtonText = "CancelButtonText";
+        public const string PopupMessage = "Message";
+        public const string PopupTitle = "Title";
         public const string RetainerLocationCostCenter = nameof(RetainerLocationCostCenter);
     }
 }

@@ -104,9 +104,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             foreach (var service in additionalPriceServices)
             {
                 string serviceName = service.Name;
-                // A Decides service shows its quantity in the name only when more than one is
+                // A per-occupant service shows its quantity in the name only when more than one is
                 // ordered.
-                if (service.DeliveryTypeId == (int)DeliveryType.Decides && service.Quantity > 1)
+                if (service.DeliveryTypeId == (int)ServiceDeliveryTypeEnum.PerOccupant && service.Quantity > 1)
                 {
                     serviceName = string.Format(Constants.AdditionalCostDecidesTextFormat, serviceName,
                         service.Quantity);
@@ -194,7 +194,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             foreach (var service in selectedServices)
             {
                 var serviceName = service.Name;
-                if (service.ServiceDeliveryType.Id == (int)DeliveryType.Decides && service.Quantity > 1)
+                if (service.ServiceDeliveryType.Id == (int)ServiceDeliveryTypeEnum.PerOccupant && service.Quantity > 1)
                 {
                     serviceName = string.Format(Constants.AdditionalCostDecidesTextFormat, serviceName,
                         service.Quantity);

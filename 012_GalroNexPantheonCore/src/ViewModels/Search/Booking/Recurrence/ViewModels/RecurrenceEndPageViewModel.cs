@@ -117,7 +117,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             var lastSlot = temporaryReservation?.Slots?.FirstOrDefault();
             if (lastSlot?.EndTime is not null)
             {
-                TimeSpan lastSlotEndTime = lastSlot.EndTime.Value;
+                TimeSpan lastSlotEndTime = lastSlot.EndTime.Value.TimeOfDay;
                 pickedDateTimeOffset = pickedDateTimeOffset.Value.WithTime(lastSlotEndTime);
             }
 
@@ -172,7 +172,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                         var pickedResult = await dateTimePickerDialog.PickDate(
                             Translator[TranslationConstants.Select],
                             Translator[TranslationConstants.SpecificDate],
-                            defaultDate: date,
+                            currentDate: date,
                             minDate: minDate,
                             maxDate: maxDate);
 

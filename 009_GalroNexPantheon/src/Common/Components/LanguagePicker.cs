@@ -1,0 +1,19 @@
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Common.Components
+{
+    /// <summary>
+    /// The language picker row: a Picker that may show the language's flag.
+    /// </summary>
+    public class LanguagePicker : Picker
+    {
+        public static readonly BindableProperty IsFlagVisibleProperty =
+            BindableProperty.Create(nameof(IsFlagVisible), typeof(bool), typeof(LanguagePicker), false);
+
+        public bool IsFlagVisible
+        {
+            get => (bool)GetValue(IsFlagVisibleProperty);
+            set => SetValue(IsFlagVisibleProperty, value);
+        }
+    }
+}
