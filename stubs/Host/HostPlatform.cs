@@ -157,14 +157,21 @@ namespace Host
                 _ => (null, 14.0, 40.0),
             };
             if (text == null) return new SizeRequest(new Size(40, 40));
+            var size = MeasureText(text, font, widthConstraint);
+            return new SizeRequest(new Size(size.Width, Math.Max(minHeight, size.Height)));
+        }
+
+        /// <summary>Text's size at a font size, wrapped to the width when one is given.</summary>
+        internal static Size MeasureText(string text, double font, double widthConstraint)
+        {
             if (font <= 0) font = 14;
-            double width = text.Length * font * 0.55, lines = Math.Max(1, text.Split('\n').Length);
+            double width = (text ?? "").Length * font * 0.55, lines = Math.Max(1, (text ?? "").Split('\n').Length);
             if (!double.IsInfinity(widthConstraint) && widthConstraint > 0 && width > widthConstraint)
             {
                 lines = Math.Ceiling(width / widthConstraint);
                 width = widthConstraint;
             }
-            return new SizeRequest(new Size(width, Math.Max(minHeight, lines * font * 1.3)));
+            return new Size(width, lines * font * 1.3);
         }
     }
 
@@ -203,10 +210,10 @@ namespace Host
         }
     }
 
-    /// <summary>The app's private storage: a folder under the temp directory.</summary>
+    /// <summary>The app's private storage: a folder under the app's data folder (the temp folder before Head.Prepare).</summary>
     sealed class UserStore : IIsolatedStorageFile
     {
-        static readonly string root = Path.Combine(Path.GetTempPath(), "host-user-store");
+        static string root => Path.Combine(Head.DataDirectory ?? Path.GetTempPath(), "host-user-store");
         static string Full(string path) => Path.Combine(root, path);
 
         public Task CreateDirectoryAsync(string path) { Directory.CreateDirectory(Full(path)); return Task.CompletedTask; }

@@ -6,18 +6,24 @@ using Xamarin.Forms;
 
 namespace Host
 {
-    public static class Program
+    public static partial class Program
     {
         const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | pick <n> <index> | toggle <n> | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | screen | quit";
 
+        /// <summary>Starts the app through the head (AppStart.cs); leaves screen null while that file is out of the build.</summary>
+        static partial void StartApp(ref string screen);
+
         public static int Main(string[] args)
         {
-            if (Array.IndexOf(args, "--demo") < 0)
+            string first = null;
+            if (Array.IndexOf(args, "--demo") >= 0) first = Screen.Start(() => new DemoApp());
+            else StartApp(ref first);
+            if (first == null)
             {
-                Console.Error.WriteLine("usage: Host --demo   (the app itself is not wired in yet)\n" + Usage);
+                Console.Error.WriteLine("usage: Host [--demo]   (the app itself is not wired in yet: waits for 009 App/AppSetup)\n" + Usage);
                 return 2;
             }
-            Console.WriteLine(Screen.Start(() => new DemoApp()));
+            Console.WriteLine(first);
             for (string line; !HostPlatform.QuitRequested && (line = Console.ReadLine()) != null;)
             {
                 line = line.Trim();

@@ -31,8 +31,9 @@ namespace Host
         static bool numbering, started;
         static string note;
 
-        /// <summary>What the head does on back instead of the default (popup, navigation page, page); set by the app's wiring.</summary>
-        public static Action BackHandler;
+        /// <summary>What the head does on back instead of the default (popup, navigation page, page); set by the app's wiring.
+        /// False: nothing in the app took it.</summary>
+        public static Func<bool> BackHandler;
 
         static MainLoop Loop => HostPlatform.Loop;
 
@@ -91,7 +92,11 @@ namespace Host
         /// <summary>The phone's back key: the top popup, else a modal page, else the main page handles it.</summary>
         public static string Back() => Run(() =>
         {
-            if (BackHandler != null) { BackHandler(); return; }
+            if (BackHandler != null)
+            {
+                if (!BackHandler()) note = "(back at the root: the phone would close the app)";
+                return;
+            }
             var popups = PopupNavigation.Instance.PopupStack;
             if (popups.Count > 0)
             {

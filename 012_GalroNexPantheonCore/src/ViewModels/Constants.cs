@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 28 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 27 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class Constants
@@ -67,11 +67,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class ExceptionMessages
         {
             public const string IncompatableStateWithFilterError = nameof(IncompatableStateWithFilterError);
-        }
-        internal static class FilterKeys
-        {
-            public const string Statuses = nameof(Statuses);
-            public const string Types = nameof(Types);
         }
         internal static class I18NStrings
         {

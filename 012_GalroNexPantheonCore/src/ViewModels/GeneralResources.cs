@@ -7,10 +7,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class GeneralResources
     {
         public const string AddServicePage_ConfirmationPopup_Message = nameof(AddServicePage_ConfirmationPopup_Message);
-        public const string AddServicePage_TimePickerDialog_InitialTitle = nameof(AddServicePage_TimePickerDialog_InitialTitle);
         public const string AddServicePage_TimePickerDialog_Title = nameof(AddServicePage_TimePickerDialog_Title);
         public const string BookingSummaryPage_Item_PriceUnitFormat = nameof(BookingSummaryPage_Item_PriceUnitFormat);
         public const string BookingSummaryPage_Item_ServingName = nameof(BookingSummaryPage_Item_ServingName);
+        public const string Cancel = nameof(Cancel);
         public const string ConfirmationPasswordMatchError = nameof(ConfirmationPasswordMatchError);
         public const string ExitNetworkConfigurationConfirmationMessage = nameof(ExitNetworkConfigurationConfirmationMessage);
         public const string NetworkConfigurationCreateSuccessfully = nameof(NetworkConfigurationCreateSuccessfully);
@@ -19,6 +19,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PasswordCopyMessage = nameof(PasswordCopyMessage);
         public const string PasswordDoesNotMeetMinCaseLettersUsage = nameof(PasswordDoesNotMeetMinCaseLettersUsage);
         public const string PasswordNotContainMinSmallCharacter = nameof(PasswordNotContainMinSmallCharacter);
+        public const string Select = nameof(Select);
         public const string UserInputNullMessage = nameof(UserInputNullMessage);
         public const string UsernameDoesNotMeetCharacterRequirements = nameof(UsernameDoesNotMeetCharacterRequirements);
         public const string UsernameNotValidRange = nameof(UsernameNotValidRange);

@@ -1,15 +1,17 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 4 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 6 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class PermissionKeys
     {
         public const string AgreementPaymentAllow = nameof(AgreementPaymentAllow);
         public const string CheckForLongTermBookings = nameof(CheckForLongTermBookings);
+        public const string Finance = nameof(Finance);
         public const string HideFavouriteCentres = nameof(HideFavouriteCentres);
         public const string MakeVirtualOfficeRenewal = nameof(MakeVirtualOfficeRenewal);
+        public const string ReadInvoices = nameof(ReadInvoices);
         public const string ShowDirectionsCta = nameof(ShowDirectionsCta);
         public const string ViewContactSearchComponent = nameof(ViewContactSearchComponent);
         public const string ViewPurchaseOrder = nameof(ViewPurchaseOrder);

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 {
     /// <summary>
-    /// Keys used by EditCASettingsDetailsPageViewModel, FinancialTransactionsPageViewModel and InvoicePreferencesTooltipPageViewModel: translation keys and navigation parameter names.
+    /// Keys used by EditCASettingsDetailsPageViewModel and InvoicePreferencesTooltipPageViewModel: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class Keys
@@ -15,6 +15,5 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         public const string RefreshParentPage = nameof(RefreshParentPage);
         public const string RefreshWebSite = nameof(RefreshWebSite);
         public const string Title = nameof(Title);
-        public const string Transaction = nameof(Transaction);
     }
 }

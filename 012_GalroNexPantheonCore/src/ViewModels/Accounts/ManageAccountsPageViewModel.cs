@@ -364,9 +364,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 var popupNavigationParameters = new NavigationParameters
                 {
-                    [ApiValue.TitleKey] = Translator[Strings.UnlinkCompanyTitle],
-                    [ApiValue.MessageKey] = Translator[Strings.UnlinkCompanyMessage],
-                    [ApiValue.YearKey] = Translator[Strings.UnlinkText]
+                    [ApiValue.TitleKey] = Translator[StringKeys.UnlinkCompanyTitle],
+                    [ApiValue.MessageKey] = Translator[StringKeys.UnlinkCompanyMessage],
+                    [ApiValue.YearKey] = Translator[StringKeys.UnlinkText]
                 };
 
                 // The loader stays up while the confirmation popup is open and is hidden in
@@ -381,7 +381,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                     // accounts cannot be unlinked.
                     Dictionary<ResponseStatus, string> errorDictionary = new()
                     {
-                        [ResponseStatus.Forbidden] = Translator[Strings.CannotUnlinkCompanyOrPersonAccountMessage]
+                        [ResponseStatus.Forbidden] = Translator[StringKeys.CannotUnlinkCompanyOrPersonAccountMessage]
                     };
 
                     ResponseData result =
@@ -403,7 +403,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                         await DeviceExtensions.InvokeOnMainThreadAsync(
                             () =>
                             {
-                                ToastService.Success(null, Translator[Strings.AccountUnlinked]);
+                                ToastService.Success(null, Translator[StringKeys.AccountUnlinked]);
                             });
                     }
                 }

@@ -229,7 +229,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     // The code is sent only for accounts that do not yet exist in the BSS. A
                     // failed send shows no success toast and leaves the login button unchanged.
                     var otpResponse = await ProcessRequest(async () =>
-                        await _registrationRemoteService.VerifyCustomersEmail(Email.Value, true, OtpModes.Email));
+                        await _registrationRemoteService.VerifyCustomersEmail(Email.Value, true));
                     if (otpResponse.IsSuccessful)
                     {
                         await DeviceExtensions.InvokeOnMainThreadAsync(() =>

@@ -20,7 +20,6 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
-using LocalizationResourceManager = GalroNex.Pantheon.Core.Localization.LocalizationResourceManager;
 using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
@@ -49,13 +48,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             _registrationRemoteService = registrationRemoteService;
             _captchaRemoteService = captchaRemoteService;
-            Title = Translator[Strings.EmailRegistrationTitle];
+            Title = Translator[StringKeys.EmailRegistrationTitle];
             
             Email = new Validatable<string>();
             // Both rules must pass for Validate to succeed; the pattern comes from the remote UI
             // configuration read at construction time.
-            Email.AddRule(new EmailValidationRule<string>(uiConfigurationRemoteService.UiConfiguration.EmailRegex) { ValidationMessage = Translator[Strings.InvalidEmailMessage]});
-            Email.AddRule(new RequiredValidationRule<string> { ValidationMessage = Translator[Strings.EmailRequiredMessage] });
+            Email.AddRule(new EmailValidationRule<string>(uiConfigurationRemoteService.UiConfiguration.EmailRegex) { ValidationMessage = Translator[StringKeys.InvalidEmailMessage]});
+            Email.AddRule(new RequiredValidationRule<string> { ValidationMessage = Translator[StringKeys.EmailRequiredMessage] });
             
             // Unsubscribed in Destroy so the validatable does not keep this view model alive.
             Email.ValueChanged += OnEmailValueChanged;
@@ -183,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             
             var errors = new Dictionary<ResponseStatus, string>
             {
-                { ResponseStatus.BadRequest, Translator[Strings.EmailMalformedAtricle] },
+                { ResponseStatus.BadRequest, Translator[StringKeys.EmailMalformedAtricle] },
             };
 
             ShowLoader();
@@ -211,12 +210,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 case RegistrationStatus.ExistsWithoutLogin:
                     var otpErrors = new Dictionary<ResponseStatus, string>
                     {
-                        { ResponseStatus.PreconditionFailed, Translator[Strings.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
+                        { ResponseStatus.PreconditionFailed, Translator[StringKeys.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
                     };
                      
                     // The loader stays up across both requests and is hidden only after the
                     // confirmation code request returns, whatever its outcome.
-                    var otpResponse = await ProcessRequest(() => _registrationRemoteService.VerifyCustomersEmail(Email.Value, false, LocalizationResourceManager.CurrentCulture.ToCultureString()), otpErrors);
+                    var otpResponse = await ProcessRequest(() => _registrationRemoteService.VerifyCustomersEmail(Email.Value, false), otpErrors);
                     
                     HideLoader();
                     

@@ -24,6 +24,7 @@ using GalroNex.Pantheon.Models.Models.CallDivert;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Preferences;
+using DistanceUnit = GalroNex.Pantheon.Models.Models.Preferences.DistanceUnit;
 using GalroNex.Pantheon.Models.Models.Profile;
 using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
@@ -592,14 +593,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             }
             else
             {
-                language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCulture);
+                language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCultureInfo?.Name);
             }
 
             var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnits);
 
             // A missing or non-numeric value falls back to Miles. A parsed integer is cast without
             // a range check, so for example "1" becomes (DistanceUnit)1.
-            DistanceUnit distanceUnit = distanceSetting != null && int.TryParse(distanceSetting.Value, out int v) ? (DistanceUnit)v : DistanceUnit.Miles;
+            DistanceUnit distanceUnit = distanceSetting != null && int.TryParse(distanceSetting.Value, out int v) ? (DistanceUnit)v : DistanceUnit.Mi;
 
             if (!string.IsNullOrWhiteSpace(language?.DisplayName))
             {

@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Preferences;
+using DistanceUnit = GalroNex.Pantheon.Models.Models.Preferences.DistanceUnit;
 using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile

@@ -282,13 +282,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private async Task StartTimePickerCommandExecute(ServiceModel service)
         {
             var time = await _dateTimePickerDialog.PickTime(
+                okButton: Translator[GeneralResources.Select],
+                cancelButton: Translator[GeneralResources.Cancel],
                 title: Translator[GeneralResources.AddServicePage_TimePickerDialog_Title],
-                initialTitle: Translator[GeneralResources.AddServicePage_TimePickerDialog_InitialTitle],
-                timeFormat: null,
-                initialTime: service.StartDateTime,
+                currentTime: service.StartDateTime,
                 minTime: Booking.StartDate,
                 maxTime: Booking.EndDate.AddHours(-1),
-                minuteInterval: 60);
+                intervalInMinutes: 60);
 
             if (time != null)
             {
@@ -302,13 +302,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private async Task EndTimePickerCommandExecute(ServiceModel service)
         {
             var time = await _dateTimePickerDialog.PickTime(
+                okButton: Translator[GeneralResources.Select],
+                cancelButton: Translator[GeneralResources.Cancel],
                 title: Translator[GeneralResources.AddServicePage_TimePickerDialog_Title],
-                initialTitle: Translator[GeneralResources.AddServicePage_TimePickerDialog_InitialTitle],
-                timeFormat: null,
-                initialTime: service.EndDateTime,
+                currentTime: service.EndDateTime,
                 minTime: Booking.StartDate.AddHours(1),
                 maxTime: Booking.EndDate,
-                minuteInterval: 60);
+                intervalInMinutes: 60);
 
             if (time != null)
             {

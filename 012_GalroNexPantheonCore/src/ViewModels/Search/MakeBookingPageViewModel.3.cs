@@ -61,7 +61,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var target = (Dictionary<RoomType, string>)x;
             // Falls back to the meeting-room selection text when the dictionary has no value or a
             // null value.
-            var defaultText = target.Values.FirstOrDefault() ?? Strings.PickerMeetingRoomSelection;
+            var defaultText = target.Values.FirstOrDefault() ?? StringKeys.PickerMeetingRoomSelection;
 
             var result = Translator[defaultText];
 
@@ -146,7 +146,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var inv = (InventoryAvailability)x;
             // The placeholder entry shows its name alone, without the capacity suffix.
             var result = inv.InventoryId != -1
-                ? string.Format(Strings.PickerDisplayStringTitleForMeetingRoom, inv.Name, Translator[Strings.DisplayRoomCapcity].Interpolate(new Dictionary<string, string> { { Constants.CAPACITY, inv.Capacity.ToString() } }))
+                ? string.Format(StringKeys.PickerDisplayStringTitleForMeetingRoom, inv.Name, Translator[StringKeys.DisplayRoomCapcity].Interpolate(new Dictionary<string, string> { { Constants.CAPACITY, inv.Capacity.ToString() } }))
                 : inv.Name;
 
             return result;

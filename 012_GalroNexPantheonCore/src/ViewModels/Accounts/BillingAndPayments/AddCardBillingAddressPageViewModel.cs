@@ -119,15 +119,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         #region Visuals
         public string PageTitle => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator.Translate(Strings.CreatePersonalCardPageTitle, casing: LetterCase.Default)
-            : Translator.Translate(Strings.CreateCompanyCardPageTitle, casing: LetterCase.Default);
+            ? Translator.Translate(StringKeys.CreatePersonalCardPageTitle, casing: LetterCase.Default)
+            : Translator.Translate(StringKeys.CreateCompanyCardPageTitle, casing: LetterCase.Default);
 
         public string PageHeader => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator[Strings.CreatePersonalCardPageTitle]
-            : Translator[Strings.CreateCompanyCardPageTitle];
+            ? Translator[StringKeys.CreatePersonalCardPageTitle]
+            : Translator[StringKeys.CreateCompanyCardPageTitle];
 
         public string? PageSubtitle => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator[Strings.CreatePersonalCardPageSubtitle]
+            ? Translator[StringKeys.CreatePersonalCardPageSubtitle]
             : null;
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                     case DomainModelsPaymentMethodsEnum.Unknown:
                         {
                             HideLoader();
-                            ToastService.Error(null, Translator[Strings.ErrorPaymentProviders]);
+                            ToastService.Error(null, Translator[StringKeys.ErrorPaymentProviders]);
                         }
                         break;
                     case DomainModelsPaymentMethodsEnum.Ingenico:
@@ -554,7 +554,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 {
                     BillingAddressManager.Postcode.AddRule(new GalroNex.Pantheon.Models.Validation.RequiredValidationRule<string>
                     {
-                        ValidationMessage = Translator[Strings.PostcodeRequiredValidation],
+                        ValidationMessage = Translator[StringKeys.PostcodeRequiredValidation],
                     });
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -12,7 +13,6 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using Xamarin.Forms;
-using Keys = GalroNex.Pantheon.Core.Definitions.Keys;
 using GalroNex.Pantheon.Models.Models.Permissions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentation
@@ -26,7 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         {
             // The flag is set once at construction, so a permission change takes effect only when
             // a new view model is created.
-            NoAccess = !UserContext.HasPermission(Permission.Finance);
+            NoAccess = !UserContext.HasPermission(PermissionKeys.Finance);
         }
 
         protected override async Task LoadData(CancellationToken cancellationToken = default)
@@ -35,14 +35,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
             // stay readable afterwards; they stay null if a request is never made.
             ResponseData<IEnumerable<Transaction>> invoicesResponse = default;
             ResponseData<IEnumerable<Country>> countriesResponse = default;
-            await ProcessRequests(null, async() =>
+            await ProcessRequests(null, new Func<Task<ResponseData>>[]
             {
-                invoicesResponse = await TransactionsRemoteService.GetTransactionCountryCodes(cancellationToken);
-                return invoicesResponse;
-            }, async() =>
-            {
-                countriesResponse = await CountriesRemoteService.GetCountries(cancellationToken);
-                return countriesResponse;
+                async () =>
+                {
+                    invoicesResponse = await TransactionsRemoteService.GetTransactionCountryCodes(cancellationToken);
+                    return invoicesResponse;
+                },
+                async () =>
+                {
+                    countriesResponse = await CountriesRemoteService.GetCountries(cancellationToken);
+                    return countriesResponse;
+                }
             });
             // Both requests must succeed and at least one transaction country must come back;
             // otherwise Transactions keeps its previous value rather than being cleared.
@@ -66,10 +70,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
 
         protected override async Task ExecuteCountryTransactionsDetailsCommand(Transaction selectedTransaction)
         {
-           // The details page reads the selected transaction under Keys.Transaction.
+           // The details page reads the selected transaction under its transaction-summary key.
            var navigationParameters = new NavigationParameters
               {
-                  { Keys.Transaction, selectedTransaction }
+                  { InvoicesAndTransactionsNavigationKeys.TransactionSummaryItem, selectedTransaction }
               };
            await NavigationService.NavigateAsync<FinancialTransactionsDetailsPageViewModel>(navigationParameters);
         }

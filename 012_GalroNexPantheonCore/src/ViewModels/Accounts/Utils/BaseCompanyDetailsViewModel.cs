@@ -18,7 +18,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
-using static GalroNex.Pantheon.Core.Common.Utils.GlobalDefines;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 {
@@ -175,7 +174,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 
                 NavigationParameters leaveConfirmationNavigationParameters = new NavigationParameters()
                 {
-                    [POPUP_MESSAGE_KEY_NAME] = Translator[MSG_UNSAVED_CHANGES_LEAVE_CONFIRMATION]
+                    [LeaveConfirmationPopupPageViewModel.MessageParameterKey] = Translator[GlobalDefines.MSG_UNSAVED_CHANGES_LEAVE_CONFIRMATION]
                 };
 
                 bool result = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(leaveConfirmationNavigationParameters);
@@ -312,7 +311,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             if (navigationParameters.TryGetValue(nameof(IsBookingJourney), out bool isBookingJourney))
                 IsBookingJourney = isBookingJourney;
 
-            if (navigationParameters.TryGetValue(BOOKING_LOCATION_ISO_CODE_KEY, out string countryIsoCode))
+            if (navigationParameters.TryGetValue(nameof(BookingLocationIsoCode), out string countryIsoCode))
                 BookingLocationIsoCode = countryIsoCode;
         }
 

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter
 {
     /// <summary>
-    /// Keys used by TransactionsFilterFolders: translation keys and navigation parameter names.
+    /// Keys used by TransactionsFilterFolders and TransactionsFilterReducer: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class TabFilterKeys
