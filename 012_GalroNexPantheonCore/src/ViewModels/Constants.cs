@@ -114,7 +114,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
                 public const string ScheduledTransactionsSpecificToCentreCredit = nameof(ScheduledTransactionsSpecificToCentreCredit);
                 public const string SelectedCountryKey = nameof(SelectedCountryKey);
                 public const string ShowAdditionalAgreementsKey = nameof(ShowAdditionalAgreementsKey);
-                public const string TypeOfProduct = nameof(TypeOfProduct);
             }
         }
         internal static class NavigationParameterKeys

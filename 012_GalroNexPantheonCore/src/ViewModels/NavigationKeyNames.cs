@@ -21,6 +21,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ListOfProductIds = nameof(ListOfProductIds);
         public const string MyProfileLanguages = nameof(MyProfileLanguages);
         public const string MyProfileSettings = nameof(MyProfileSettings);
+        public const string PAGE_QUERY_PARAM_NAME = nameof(PAGE_QUERY_PARAM_NAME);
         public const string Parameters = nameof(Parameters);
         public const string ProductsSearchQuery = nameof(ProductsSearchQuery);
         public const string ProfileEmailAddress = nameof(ProfileEmailAddress);

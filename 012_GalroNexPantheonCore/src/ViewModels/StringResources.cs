@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Add_billing_address = nameof(Add_billing_address);
         public const string AgreementLength = nameof(AgreementLength);
         public const string AgreementLengthNumberWithMonths = nameof(AgreementLengthNumberWithMonths);
+        public const string AutomationIdLoadPriceButton = "LoadPriceButton_{0}_{1}";
         public const string BluetoothPermissionRationale = nameof(BluetoothPermissionRationale);
         public const string CanTransactonFor = nameof(CanTransactonFor);
         public const string Cancel = nameof(Cancel);
@@ -94,6 +95,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ResultsNotAvailable = nameof(ResultsNotAvailable);
         public const string ResultsNotAvailableFilterApplied = nameof(ResultsNotAvailableFilterApplied);
         public const string ReviewBookingPage_PopupChangeTimeTitle = nameof(ReviewBookingPage_PopupChangeTimeTitle);
+        public const string Select = nameof(Select);
         public const string StartTimeMust30MinutesFromNow = nameof(StartTimeMust30MinutesFromNow);
         public const string StartTimeMustBeAtLeast30Minutes = nameof(StartTimeMustBeAtLeast30Minutes);
         public const string Terms = nameof(Terms);

@@ -41,6 +41,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.ProductsAndServices
         public DateTime? OfficeFeesEndedOn { get; set; }
         public DateTime? ServicesEndedOn { get; set; }
         public RenewalInfoDto RenewalInfo { get; set; }
+        public TermConfigurationTypeDto TermConfigurationType { get; set; }
         public BaseServiceSaleDto VoSale { get; set; }
 
         /// <summary>

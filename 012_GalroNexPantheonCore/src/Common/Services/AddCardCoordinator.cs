@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             switch (scenario)
             {
-                case PaymentNavigationScenario.RegistrationAddCard:
+                case PaymentNavigationScenario.Registration:
                 {
                     // A missing token leaves null, which sends the lookup to the account payment
                     // service instead of the registration one.
@@ -48,12 +48,12 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
                     return billingAddressPageStatus;
                 }
-                case PaymentNavigationScenario.AccountOverviewAddCard:
-                case PaymentNavigationScenario.PaymentScheduleAddCard:
-                case PaymentNavigationScenario.PaymentsHistoryAddCard:
-                case PaymentNavigationScenario.RequestPaymentAddCard:
-                case PaymentNavigationScenario.DashboardAddCard:
-                case PaymentNavigationScenario.ManagePaymentsAddCard:
+                case PaymentNavigationScenario.Payments:
+                case PaymentNavigationScenario.Invoices:
+                case PaymentNavigationScenario.Booking:
+                case PaymentNavigationScenario.PersonalPayment:
+                case PaymentNavigationScenario.VirtualOffice:
+                case PaymentNavigationScenario.Membership:
                 {
                     parameters.TryGetValue(NavigationConstants.InitiateAdditionScenario, out bool isInitiateAdditionScenario);
                     parameters.TryGetValue(NavigationConstants.ReactivationScenario, out bool isReactivationScenario);
@@ -81,7 +81,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // Scenarios not listed, including None, never query the service and go straight to
                 // card entry.
                 default:
-                    return BillingAddressPageStatus.Skip;
+                    return BillingAddressPageStatus.ShouldNotShow;
             }
         }
 
@@ -90,13 +90,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
         /// </summary>
         public async Task NavigateToAddCardPage(
             NavigationParameters navigationParameters,
-            PaymentNavigationScenario paymentNavigationScenario = PaymentNavigationScenario.None,
+            PaymentNavigationScenario paymentNavigationScenario = default,
             bool replaceMainPage = false,
-            BillingAddressPageStatus billingAddressPageStatus = BillingAddressPageStatus.InProgress)
+            BillingAddressPageStatus billingAddressPageStatus = default)
         {
             // Callers that already know the status pass Required or Skip to avoid a second remote
             // call; only the default InProgress triggers the lookup.
-            if (billingAddressPageStatus == BillingAddressPageStatus.InProgress)
+            if (billingAddressPageStatus == BillingAddressPageStatus.Unknown)
             {
                 billingAddressPageStatus = await IsBillingAddressPageRequired(
                     navigationParameters,
@@ -106,10 +106,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // Registration always opens the billing address page, even when the status is Skip;
             // there the page gets CardTypeRequired so it can show card type selection instead of
             // the address form.
-            if (billingAddressPageStatus == BillingAddressPageStatus.Required ||
-                paymentNavigationScenario == PaymentNavigationScenario.RegistrationAddCard)
+            if (billingAddressPageStatus == BillingAddressPageStatus.ShouldShow ||
+                paymentNavigationScenario == PaymentNavigationScenario.Registration)
             {
-                if (billingAddressPageStatus == BillingAddressPageStatus.Skip)
+                if (billingAddressPageStatus == BillingAddressPageStatus.ShouldNotShow)
                 {
                     navigationParameters.Add(NavigationConstants.CardTypeRequired, true);
                 }
@@ -154,8 +154,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // never block card entry.
             var billingAddressPageStatus =
                 result.IsSuccessful && result.Data is not null && result.Data.IsBillingAddressInfoRequired
-                    ? BillingAddressPageStatus.Required
-                    : BillingAddressPageStatus.Skip;
+                    ? BillingAddressPageStatus.ShouldShow
+                    : BillingAddressPageStatus.ShouldNotShow;
 
             return billingAddressPageStatus;
         }

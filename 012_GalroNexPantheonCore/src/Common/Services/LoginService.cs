@@ -18,6 +18,7 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {
@@ -56,7 +57,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
         public async Task<bool> TryLoginAsync(
             string email = null,
-            LoginType loginType = LoginType.Login,
+            LoginType loginType = LoginType.Regular,
             string toast = null,
             CancellationToken cancellationToken = default)
         {
@@ -197,7 +198,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 else
                 {
                     // Start login but as a sign-up this time
-                    var logonUrl = await GetAuthorizationUrl(clearCookies: true, email: model.Email, loginType: LoginType.SignUp);
+                    var logonUrl = await GetAuthorizationUrl(clearCookies: true, email: model.Email, loginType: LoginType.SecureLinkExpired);
 
                     return (logonUrl, true);
                 }
@@ -214,7 +215,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
         }
 
-        public async Task<string> GetAuthorizationUrl(bool clearCookies = false, string email = null, LoginType loginType = LoginType.Login)
+        public async Task<string> GetAuthorizationUrl(bool clearCookies = false, string email = null, LoginType loginType = LoginType.Regular)
         {
             this.LogMethodStart();
 

@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 {
     /// <summary>
-    /// Each method passes the raw API call, a mapper from DTO to model and ResponseStatus.Complete
+    /// Each method passes the raw API call, a mapper from DTO to model and ResponseStatus.Ok
     /// to ExecuteAsync, so execution and error handling stay with the shared policy and handler
     /// given to the base class.
     /// </summary>
@@ -35,7 +35,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetPartnerOffers(countryThreeLettersCode, cancellationToken),
                 MapperFunctions.ToPartnerOffersList,
-                ResponseStatus.Complete
+                ResponseStatus.Ok
             );
 
         public async Task<ResponseData<IEnumerable<FreeVisit>>> GetFreeVisits(CancellationToken cancellationToken = default) =>
@@ -43,7 +43,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetFreeVisits(cancellationToken),
                 MapperFunctions.ToFreeVisitList,
-                ResponseStatus.Complete
+                ResponseStatus.Ok
             );
 
         public async Task<ResponseData<InternetAccessEntitlement>> GetInternetAccessEntitlement(CancellationToken cancellationToken = default) =>
@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetInternetAccessEntitlement(cancellationToken),
                 MapperFunctions.ToInternetAccessEntitlement,
-                ResponseStatus.Complete
+                ResponseStatus.Ok
             );
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetBusinessSavings(cancellationToken),
                 onlyHero ? MapperFunctions.ToBusinessSavingsHero : MapperFunctions.ToBusinessSavings,                
-                ResponseStatus.Complete
+                ResponseStatus.Ok
             );        
     }
 }

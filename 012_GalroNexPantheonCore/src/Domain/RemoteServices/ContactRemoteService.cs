@@ -176,9 +176,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             }
 
             // Failures on this path are reported here by hand, since ExecuteAsync is not used; the
-            // retry flag passed on is true only when the status maps to FailAllowRetry.
+            // retry flag passed on is true only when the status maps to Canceled (code 0).
             if (!responseData.IsSuccessful)
-                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.FailAllowRetry);
+                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Canceled);
 
             return responseData;
         }

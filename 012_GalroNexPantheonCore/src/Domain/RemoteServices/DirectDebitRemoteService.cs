@@ -118,7 +118,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 			// Failures are handled here by hand because this method bypasses ExecuteAsync; the
 			// unauthorised flag lets the handler treat an expired session apart from other errors.
 			if (!result.IsSuccessful)
-				ExceptionHandler?.HandleError(result.Message, result.Status == ServiceResponseStatus.Unauthorised);
+				ExceptionHandler?.HandleError(result.Message, result.Status == ResponseStatus.Unauthorized);
 
 			return result;
 		}
@@ -184,7 +184,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
 			// Only failures reach the handler; a successful download returns without side effects.
 			if (!responseData.IsSuccessful)
-				ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ServiceResponseStatus.Unauthorised);
+				ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Unauthorized);
 
 			return responseData;
 		}

@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // ExecuteAsync under the shared policy rather than before it; a null deviceInfo throws
             // there too. The API's MobileKeyInfoDto is mapped to MobileKeyInfo by
             // MapperFunctions.ToMobileKeyInfo.
-            return await ExecuteAsync<MobileKeyInfoDto, MobileKeyInfo>(() => _lockProviderApi.ObtainMobileKey(deviceInfo.ToDeviceInfoDto()), MapperFunctions.ToMobileKeyInfo, ResponseStatus.LightOperation);
+            return await ExecuteAsync<MobileKeyInfoDto, MobileKeyInfo>(() => _lockProviderApi.ObtainMobileKey(deviceInfo.ToDeviceInfoDto()), MapperFunctions.ToMobileKeyInfo, ResponseStatus.Canceled);
         }
     }
 }

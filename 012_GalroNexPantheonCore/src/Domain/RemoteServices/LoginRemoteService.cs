@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<string>> GetLoginUrl(string codeChallenge,
                                                             string state,
                                                             string email = null,
-                                                            LoginType loginType = LoginType.Normal,
+                                                            LoginType loginType = LoginType.Regular,
                                                             string toast = null,
                                                             CancellationToken cancellationToken = default)
         {
@@ -60,20 +60,20 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 CodeChallengeMethod = CodeChallengeMethod.S256,
                 IsEmployee = false,
                 CallbackUrl = _configuration.GetString(AppSetting.AUTHORISATION_POLICY_LOGIN_CALLBACK_URI),
-                RedirectUrl = _configuration.GetString(loginType == LoginType.Onboarding? AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_BASKET_REDIRECT_URI : AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_REDIRECT_URI),
+                RedirectUrl = _configuration.GetString(loginType == LoginType.RegistrationProcessFinished? AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_BASKET_REDIRECT_URI : AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_REDIRECT_URI),
                 LoginHint = email,
                 Language = Translator.Instance.CurrentCultureInfo.Name,
                 PasswordlessSupported = true
             };
 
-            // Onboarding and ForgotPassword use configured message ids and ignore toast; any other
-            // login type shows the caller's toast, which may be null.
+            // RegistrationProcessFinished and AttemptToRegisterExisting use configured message ids
+            // and ignore toast; any other login type shows the caller's toast, which may be null.
             switch (loginType)
             {
-                case LoginType.Onboarding:
+                case LoginType.RegistrationProcessFinished:
                     request.LoginMessageId = _configuration.GetString(AppSetting.AUTHORISATION_ONBOARDING_MESSAGE_ID);
                     break;
-                case LoginType.ForgotPassword:
+                case LoginType.AttemptToRegisterExisting:
                     request.LoginMessageId = _configuration.GetString(AppSetting.AUTHORISATION_RESET_MESSAGE_ID);
                     break;
                 default:
@@ -108,10 +108,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         public async Task<ResponseData<TokenResponse>> RefreshToken()
         {
-            // Sends the stored refresh token without adding the access token, because the access
-            // token may already be expired; the refresh token is read when the call runs.
+            // Asks the login API to renew the current token (PUT /login/token/refresh).
             var response = await ExecuteAsync<TokenResponseDto>(
-                    () => _onBoardingApi.RefreshToken(_tokenProvider.TokenPayload.RefreshToken),
+                    () => _loginApi.RefreshToken(),
                     Execution.AuthIgnoreTokenAdd);
 
             // A failed refresh maps to a null TokenResponse while keeping the status of the call.
@@ -186,7 +185,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
             // All three checks are needed: a Success status can still carry null Data or an
             // invalid token, and storing such a token would leave the user signed out mid-switch.
-            if (tokenResponse.Status == ResponseStatus.Success && tokenResponse.Data != null && tokenResponse.Data.Token.IsValid())
+            if (tokenResponse.Status == ResponseStatus.Ok && tokenResponse.Data != null && tokenResponse.Data.Token.IsValid())
             {
                 // Stores the authentication token : Should not be able to convert to a anonymous token.
                 await _tokenProvider.SwitchToken(tokenResponse.Data.Token).ConfigureAwait(false);

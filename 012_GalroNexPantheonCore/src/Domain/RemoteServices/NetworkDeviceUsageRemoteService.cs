@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 // The flag passed to the handler is derived from the result's Status, which comes
                 // from the status code stored on the ResponseData.
                 ExceptionHandler?.HandleError(result.Message,
-                                              result.Status == ResponseStatus.TimeoutError);
+                                              result.Status == ResponseStatus.Canceled);
             }
 
             return result;

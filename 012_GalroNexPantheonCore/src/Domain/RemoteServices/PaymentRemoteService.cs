@@ -6,6 +6,7 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Domain.Mappers;
+using GalroNex.Pantheon.Core.PantheonResources.Constants;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using System.Collections.Generic;
 using System.Threading;
@@ -50,9 +51,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public Task<ResponseData<HccSession>> CreateHccSession(CreateHccSessionRequest requestContent, CancellationToken cancellationToken = default)
         {
-            requestContent.ReturnUrl = configuration.GetString(CentresKeys.HccAddCardReturnUrl);
-            requestContent.ErrorUrl = configuration.GetString(CentresKeys.HccAddCardErrorUrl);
-            requestContent.ExpiryUrl = configuration.GetString(CentresKeys.HccAddCardExpiryUrl);
+            requestContent.ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl);
+            requestContent.ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl);
+            requestContent.ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl);
 
             return ExecuteAsync(() => paymentApi.CreateHccSession(PaymentMapper.ToHccSessionRequestDto(requestContent), cancellationToken), MapperFunctions.ToHccSession);
         }
@@ -76,12 +77,12 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // Personal and company lookups share one endpoint and differ only in the leading flag:
             // false here, true in the company variant.
-            return ExecuteAsync<IEnumerable<PaymentMethodType>>(() => paymentApi.GetAvailablePaymentMethods(false, paymentMethodsLocationType, centreNumber, cancellationToken));
+            return ExecuteAsync<IEnumerable<PaymentMethodType>>(() => paymentApi.GetAvailablePaymentMethods(false, (DtoModels.Accounts.BillingAndPayments.PaymentMethodsLocationTypeDto)paymentMethodsLocationType, centreNumber, cancellationToken));
         }
 
         public Task<ResponseData<IEnumerable<PaymentMethodType>>> GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType paymentMethodsLocationType, int? centreNumber = null, CancellationToken cancellationToken = default)
         {
-            return ExecuteAsync<IEnumerable<PaymentMethodType>>(() => paymentApi.GetAvailablePaymentMethods(true, paymentMethodsLocationType, centreNumber, cancellationToken));
+            return ExecuteAsync<IEnumerable<PaymentMethodType>>(() => paymentApi.GetAvailablePaymentMethods(true, (DtoModels.Accounts.BillingAndPayments.PaymentMethodsLocationTypeDto)paymentMethodsLocationType, centreNumber, cancellationToken));
         }
 
         public Task<ResponseData> SetPrimaryPaymentCard(SetPrimaryPayment content)
@@ -95,8 +96,8 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         }
 
         /// <summary>
-        /// With personal cards enabled only requestDto.PaymentRequest is sent, wrapped in a
-        /// one-item list; otherwise the whole mapped requestDto is sent as is.
+        /// requestDto.PaymentRequest is sent, wrapped in a one-item list (the endpoint takes only
+        /// that list, so the account id of requestDto is not sent).
         /// </summary>
         public async Task<ResponseData> SetDefaultCentresPaymentMethods(string accountId, SetDefaultCentresPaymentMethodRequest request, bool isPersonalPaymentCardsEnabled)
         {
@@ -107,7 +108,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             }
             else
             {
-                return await ExecuteAsync(() => paymentApi.SetDefaultCentresPaymentMethods(requestDto)).ConfigureAwait(false);
+                return await ExecuteAsync(() => paymentApi.SetDefaultCentresPaymentMethods(new[] { requestDto.PaymentRequest })).ConfigureAwait(false);
             }
         }
 
@@ -122,7 +123,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         public Task<ResponseData<GetPaymentMethodResponse>> GetPaymentMethod(PaymentMethodType type, string id, CancellationToken cancellationToken = default)
         {
-            return ExecuteAsync(() => paymentApi.GetPaymentMethod(type, id, cancellationToken), MapperFunctions.ToGetPaymentMethodResponse);
+            return ExecuteAsync(() => paymentApi.GetPaymentMethod(type.ToDto(), id, cancellationToken), MapperFunctions.ToGetPaymentMethodResponse);
         }
 
         public Task<ResponseData<GetPaymentMethodResponse>> GetPrimaryPersonalPaymentMethod(CancellationToken cancellationToken = default)

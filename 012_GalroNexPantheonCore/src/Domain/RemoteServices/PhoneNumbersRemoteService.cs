@@ -42,7 +42,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<FormattedPhoneNumber>> ValidatePhoneNumber(string phoneNumber, string isoCode, CancellationToken cancellationToken = default)
         {
             // The API call is passed as a lambda so ExecuteAsync can invoke it again under the
-            // shared execution policy. Both calls fall back to ResponseStatus.InvalidPhoneNumber
+            // shared execution policy. Both calls fall back to ResponseStatus.BadRequest
             // when the request fails. Even the sales number lookup reports that status, so callers
             // cannot tell the two failures apart by status.
             return await ExecuteAsync<FormattedPhoneNumberDto, FormattedPhoneNumber>(
@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
                 }, cancellationToken),
                 MapperFunctions.ToFormattedPhoneNumber,
-                ResponseStatus.InvalidPhoneNumber);
+                ResponseStatus.BadRequest);
         }
 
         /// <inheritdoc />
@@ -66,7 +66,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync<FormattedPhoneNumberDto, FormattedPhoneNumber>(
                 () => _phoneNumbersApi.GetFormattedSalePhoneNumber((int) purposeType, countryIsoCode),
                 MapperFunctions.ToFormattedPhoneNumber,
-                ResponseStatus.InvalidPhoneNumber);
+                ResponseStatus.BadRequest);
         }
     }
 }

@@ -36,20 +36,20 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             await ExecuteAsync<AccountDto, Account>(
                 () =>
                     _registrationAccountApi.GetAccount(token, id, cancellationToken),
-                MapperFunctions.ToAccount, ResponseStatus.NoDataFound);
+                MapperFunctions.ToAccount, ResponseStatus.NotFound);
 
         public async Task<ResponseData<CreateAccountResponse>> CreateCompanyAccount(string token,
             Account companyAccount) =>
             await ExecuteAsync<CreateAccountResponseDto, CreateAccountResponse>(
                 () =>
                     _registrationAccountApi.CreateCompanyAccount(token, companyAccount.ToAccountDto()),
-                MapperFunctions.ToCreateAccountResponse, ResponseStatus.NoDataFound);
+                MapperFunctions.ToCreateAccountResponse, ResponseStatus.NotFound);
 
         public async Task<ResponseData<AccountAccessRequest>> SendJoinAccountRequest(string token,
             JoinAccountRequest request) =>
             await ExecuteAsync<AccountAccessRequestDto, AccountAccessRequest>(
                 () =>
                     _registrationAccountApi.SendJoinAccountRequest(token, request.ToJoinAccountRequestDto()),
-                MapperFunctions.ToAccountAccessRequest, ResponseStatus.NoDataFound);
+                MapperFunctions.ToAccountAccessRequest, ResponseStatus.NotFound);
     }
 }

@@ -47,8 +47,8 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         public async Task<ResponseData<RegistrationStatus>> CheckEmail(string email, string token)
         {
-            var result = await ExecuteAsync(() => _api.GetRegistrationStatus(email, token),
-                                       ResponseStatus.ServiceResultRegistrationStatus);
+            var result = await ExecuteAsync<RegistrationStatusDto>(() => _api.GetRegistrationStatus(email, token),
+                                       ResponseStatus.Ok);
 
             // Enum.Parse is case-insensitive here, so "registered" and "Registered" map to the
             // same value. A status string with no matching member, or a null Data, throws instead
@@ -63,25 +63,25 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // With no auth token the request goes out anonymously and leaves OtpLinkType unset.
             // With a token, the overload that carries it also asks for a verification code. Both
             // null and empty count as no token.
-            return await ExecuteAsync(() => string.IsNullOrEmpty(authToken)
+            return await ExecuteAsync<OtpSettingsDto>(() => string.IsNullOrEmpty(authToken)
                         ? _api.VerifyCustomersEmail(new SendEmailVerificationRequestDto() { Email = email, ResendEmail = resendEmail })
                         : _api.VerifyCustomersEmail(authToken, new SendEmailVerificationRequestDto()
                         {
                             Email = email,
                             ResendEmail = resendEmail,
                             OtpLinkType = OtpLinkTypeDto.VerificationCode
-                        }), ResponseStatus.ServiceResultVerifyEmail);
+                        }), ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<RegistrationTokenResponseDto>> CheckVerificationCode(string email, string verificationCode)
         {
             // This reports under the same ResponseStatus as VerifyCustomersEmail, so a failure
             // here surfaces with the same status as a failed send.
-            return await ExecuteAsync(() => _api.CheckVerificationCode(new VerificationCodeDto
+            return await ExecuteAsync<RegistrationTokenResponseDto>(() => _api.CheckVerificationCode(new VerificationCodeDto
             {
                 Email = email,
                 VerificationCode = verificationCode
-            }), ResponseStatus.ServiceResultVerifyEmail);
+            }), ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<TokenResponse>> RegisterProfile(RegistrationProfile profile, string token)
@@ -90,28 +90,28 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // policy maps it again from the current profile state.
             return await ExecuteAsync(() => _api.RegisterProfile(token, profile.ToRegistrationProfileDto()),
                                     MapperFunctions.ToTokenResponse,
-                                    ResponseStatus.ServiceResultGeneric);
+                                    ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<RegistrationProfile>> GetProfile(string token, CancellationToken cancellationToken = default)
         {
             return await ExecuteAsync(() => _api.GetProfile(token, cancellationToken),
                                       MapperFunctions.ToRegistrationProfile,
-                                      ResponseStatus.ServiceResultGetProfile);
+                                      ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<RegistrationProfile>> UpdateProfile(RegistrationProfile profile, string token)
         {
             return await ExecuteAsync(() => _api.UpdateProfile(token, profile.ToRegistrationProfileDto()),
                                       MapperFunctions.ToRegistrationProfile,
-                                      ResponseStatus.ServiceResultUpdateProfile);
+                                      ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<CreateAccountResponse>> GetUserContactInfo(string token)
         {
             return await ExecuteAsync(() => _api.UserHasContact(token),
                                       MapperFunctions.ToCreateAccountResponse,
-                                      ResponseStatus.ServiceResultGeneric);
+                                      ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<TokenResponse>> RefreshToken(string token, string accountId, string contactId)
@@ -121,7 +121,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync(() => _api.RefreshToken(token, new CreateAccountResponseDto()
                                             { AccountId = accountId, ContactId = contactId }),
                                       MapperFunctions.ToTokenResponse,
-                                      ResponseStatus.ServiceResultGeneric);
+                                      ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<ProductPlanResponse>> GetRegistrationProductPlans(string token,
@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                                                                              productType.ToProductTypeDto(),
                                                                              cancellationToken),
                                       MapperFunctions.ToProductPlanResponse,
-                                      ResponseStatus.ServiceResultGeneric);
+                                      ResponseStatus.Ok);
         }
 
         public async Task<ResponseData<string>> GetRegistrationExternalUrl(string codeChallenge, string state, CancellationToken cancellationToken = default)
@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // The code challenge is sent with the Plain method, so the caller's verifier must be
             // passed unchanged as the challenge. A hashed challenge would not match the verifier
             // at token exchange.
-            var response = await ExecuteAsync(() => _api.GetRegistrationExternalUrl(new RegistrationParamsRequestDto()
+            var response = await ExecuteAsync<RegistrationUrlDto>(() => _api.GetRegistrationExternalUrl(new RegistrationParamsRequestDto()
             {
                 CodeChallenge = codeChallenge,
                 State = state,
@@ -150,7 +150,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 CallbackUrl = _configuration.GetString("authorization.callback"),
                 RedirectUrl = _configuration.GetString("authorization.callback"),
                 Language = Translator.Instance.CurrentCultureInfo.Name
-            }, cancellationToken), ResponseStatus.ServiceResultGeneric);
+            }, cancellationToken), ResponseStatus.Ok);
 
             // A successful call whose Data is null still yields a null URL, so callers must check
             // the string as well as the success flag.
@@ -162,7 +162,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync(() => _api.SetProfileCountry(token, new CountryRequestDto()
             {
                 CountryIsoCode = countryIsoCode
-            }, cancellationToken), MapperFunctions.ToProfile, ResponseStatus.ServiceResultGeneric);
+            }, cancellationToken), MapperFunctions.ToProfile, ResponseStatus.Ok);
         }
     }
 }

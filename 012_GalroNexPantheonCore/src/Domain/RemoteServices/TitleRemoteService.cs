@@ -31,10 +31,10 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <summary>
         /// The API call is wrapped in a lambda so the base class's execution policy can invoke it,
         /// and retry it if the policy does so, with the token reaching every attempt. Only a
-        /// successful call gets mapped and tagged ServiceCallSuccessWithItemsFromService.
+        /// successful call gets mapped and tagged Ok.
         /// </summary>
         public async Task<ResponseData<IList<Title>>> GetTitles(CancellationToken cancellationToken = default) =>
             await ExecuteAsync<IEnumerable<TitleDto>, IList<Title>>(() => _titleApi.GetTitles(cancellationToken), MapperFunctions.ToTitleList,
-                ResponseStatus.ServiceCallSuccessWithItemsFromService);
+                ResponseStatus.Ok);
     }
 }

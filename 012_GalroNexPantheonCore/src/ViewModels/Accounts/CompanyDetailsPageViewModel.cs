@@ -18,7 +18,6 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
-using static GalroNex.Pantheon.Core.Common.Constants.NavigationParameters;
 using Constants = GalroNex.Pantheon.Core.Common.Constants.Constants;
 using NavigationParameters = GalroNex.Pantheon.Core.Navigation.NavigationParameters;
 
@@ -99,7 +98,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
             // Get account number from navigation param if it exists
             navigationParameters.TryGetValue(nameof(Account), out string accountNumber);
-            bool isAnEditRequest = navigationParameters.ContainsKey(IS_AN_EDIT_REQUEST);
+            bool isAnEditRequest = navigationParameters.ContainsKey(NavigationParameter.IsCompanyUpdated);
             // A back navigation keeps the data already loaded, unless the edit screen flagged an
             // edit request, in which case the account is reloaded and a warning shown.
             if ((navigationParameters.NavigationMode != NavigationMode.Back) || isAnEditRequest)
@@ -138,13 +137,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             NavigationParameters navigationParameters = new NavigationParameters
             {
-                {nameof(Account), CompanyManager.Account},
-                {nameof(FiscalStatus), FiscalDataManager.FiscalStatus},
-                {nameof(SelectedFiscalStatusType), FiscalDataManager.SelectedFiscalStatusType},
-                {nameof(TaxNumberSettingOverrideId), _taxNumberSetting},
-                {nameof(Countries), _countryManager.Countries},
-                {nameof(SelectedExtendedDataFieldOption), FiscalDataManager.SelectedExtendedDataFieldOption},
-                {nameof(SelectedExtendedDataSuggestOption), FiscalDataManager.SelectedExtendedDataSuggestOption}
+                {NavigationParameter.Account, CompanyManager.Account},
+                {NavigationParameter.FiscalStatus, FiscalDataManager.FiscalStatus},
+                {NavigationParameter.FiscalStatusType, FiscalDataManager.SelectedFiscalStatusType},
+                {NavigationParameter.TaxNumberSetting, _taxNumberSetting.ToString()},
+                {NavigationParameter.Countries, _countryManager.Countries},
+                {NavigationParameter.SelectedExtendedDataFieldOption, FiscalDataManager.SelectedExtendedDataFieldOption},
+                {NavigationParameter.SelectedExtendedSuggestOption, FiscalDataManager.SelectedExtendedDataSuggestOption}
             };
 
             await NavigationService.NavigateAsyncWithLoggedParameters<EditCompanyDetailsPageViewModel>(navigationParameters);
@@ -191,7 +190,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 // A missing or non-integer parameter leaves success at 0, which falls to the
                 // default pending-acceptance notice.
-                navigationParameters.TryGetValue(IS_A_SUCCESFUL_UPDATE, out int success);
+                navigationParameters.TryGetValue(NavigationParameter.StatusCode, out int success);
 
                 switch (success)
                 {
@@ -213,7 +212,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             });
 
             // Check/Set the updated fiscal status
-            if (navigationParameters.TryGetValue(Common.Constants.NavigationParameters.FiscalStatus, out FiscalStatus fiscalStatus))
+            if (navigationParameters.TryGetValue(NavigationParameter.FiscalStatus, out FiscalStatus fiscalStatus))
                 FiscalDataManager.FiscalStatus = fiscalStatus;
 
             // Runs after the account swap above, so the read-only fiscal data is built from the

@@ -30,6 +30,7 @@ using GalroNex.Pantheon.Models.Models.NetworkDevice;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
+using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
 
 namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 {
@@ -779,7 +780,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
         private async Task ExecuteEditCommand(NetworkDevice data)
         {
-            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked())
+            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(true))
             {
                 return;
             }
@@ -794,7 +795,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
         private async Task ExecuteAddCommand()
         {
             // Add, edit and delete all stop first when the account is suspended or blocked.
-            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked())
+            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(true))
             {
                 return;
             }
@@ -847,7 +848,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
         private async Task ExecuteDeleteNetworkDevicesCommand()
         {
-            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked())
+            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(true))
             {
                 return;
             }
@@ -909,7 +910,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
         private async Task ExecuteDeleteNetworkDeviceCommand(NetworkDevice data)
         {
-            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked())
+            if (await _accountCoordinator.CheckIsAccountSuspendedOrBlocked(true))
             {
                 return;
             }

@@ -21,6 +21,7 @@ using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Invitation;
+using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {

@@ -32,6 +32,8 @@ using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.Search;
 using GalroNex.Pantheon.Models.Models.Workspace;
+using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
+using SortCriteria = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortCriteria;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -169,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 _bookingItemModel = bookingItemModel;
             }
 
-            if (navigationParameters.TryGetValue(nameof(SelectedContactLanguages), out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
+            if (navigationParameters.TryGetValue("SelectedContactLanguages", out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
             {
                 _selectedContactLanguages = selectedContactLanguages;
             }
@@ -268,7 +270,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 _bookingItemModel = bookingItemModel;
             }
 
-            if (navigationParameters.TryGetValue(nameof(SelectedContactLanguages), out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
+            if (navigationParameters.TryGetValue("SelectedContactLanguages", out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
             {
                 _selectedContactLanguages = selectedContactLanguages;
             }
@@ -293,7 +295,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     { StringConstants.Request, Request },
                     { StringConstants.BookingItemModel, _bookingItemModel },
-                    { nameof(SelectedContactLanguages), _selectedContactLanguages }
+                    { "SelectedContactLanguages", _selectedContactLanguages }
                 }
             };
         }
@@ -629,7 +631,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 Title = Translator.Translate(StringConstants.Recommended),
                 Value = StringConstants.RecommendedCriteria.ToCamelCase()
-            }, SortDirection.Ascending.WithTitle());
+            }, SortDirection.Ascending);
 
             SortModels = new List<SortModel> { recommendedSortModel };
             SortModel = recommendedSortModel;
@@ -677,7 +679,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 { StringConstants.CentreLocationSelectedCommand, new Func<SearchLocation, Task<StartingPointDetails>>(LoadResultsWithNewLocation) },
                 { StringConstants.ChangeFavouriteItem, ChangeFavoriteStatusCommand},
                 { StringConstants.StartingPoint, _startingPointDetails},
-                { nameof(SelectedContactLanguages), _selectedContactLanguages },
+                { "SelectedContactLanguages", _selectedContactLanguages },
                 { StringConstants.BookingItemModel, _bookingItemModel },
                 { nameof(StartingPointDetails.FormattedAddress), _startingPointDetails?.FormattedAddress }
             };

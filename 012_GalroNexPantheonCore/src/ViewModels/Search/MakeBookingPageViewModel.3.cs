@@ -22,6 +22,7 @@ using GalroNex.Pantheon.Models.Models.Search;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Models.Resources;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

@@ -17,6 +17,7 @@ using GalroNex.Pantheon.Models.Models.Workspace;
 using Microsoft.Extensions.Options;
 using MoneyFormatter;
 using Xamarin.Forms;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

@@ -25,6 +25,7 @@ using Location = Xamarin.Essentials.Location;
 using Plugin.Calendars.Abstractions;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using Xamarin.Forms;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 using static GalroNex.Pantheon.Core.Abstractions.Common.DeepLinkingConstants;
 using static GalroNex.Pantheon.Core.Abstractions.Roaming.Keys.CacheKeys;
 using static GalroNex.Pantheon.Core.ViewModels.Search.ParameterName;

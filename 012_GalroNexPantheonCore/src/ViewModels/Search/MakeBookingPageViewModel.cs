@@ -22,6 +22,7 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.Workspace;
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

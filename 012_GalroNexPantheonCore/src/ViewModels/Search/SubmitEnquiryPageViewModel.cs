@@ -508,7 +508,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// </summary>
         public async Task<bool> CanPreloadDeeplinkData(INavigationParameters navigationParameters)
         {
-            if (navigationParameters.TryGetValue(NavigationKeys.CentreList.Identifier, out string id) && int.TryParse(id, out var centreNumber))
+            if (navigationParameters.TryGetValue("CentreNumber", out string id) && int.TryParse(id, out var centreNumber))
             {
                 var result = await centreRemoteService.GetCentreByCentreNumber(centreNumber);
 
@@ -573,7 +573,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadContactWorkspaceTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, (int)ResponseStatus.Ok));
         }
 
         private string GetContactWorkspaceTypes(object objType)
@@ -657,7 +657,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadBookingDurationTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, (int)ResponseStatus.Ok));
         }
 
         private string GetBookingDurationType(object objType)
@@ -798,7 +798,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            return new ResponseData(ResponseStatus.Ok, string.Empty);
+            return new ResponseData((int)ResponseStatus.Ok, string.Empty);
         }
 
         private async Task NavigateToPrivacyPolicy()

@@ -406,15 +406,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                     this.PrimaryContactSelected = companyKeyContactModel;
                     this.PrimaryContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.InvoiceAdditionalContact:
+                case ContactRoleType.InvoiceAdditional:
                     this.InvoiceAdditionalContactSelected = companyKeyContactModel;
                     this.InvoiceAdditionalContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.InvoicePrimaryContact:
+                case ContactRoleType.InvoicePrimary:
                     this.InvoicePrimaryContactSelected = companyKeyContactModel;
                     this.InvoicePrimaryContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.AccountPayableContact:
+                case ContactRoleType.AccountsPayable:
                     this.AccountsPayableContactSelected = companyKeyContactModel;
                     this.AccountsPayableContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
@@ -433,13 +433,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 case ContactRoleType.Primary:
                     model = this.PrimaryContactSelected;
                     break;
-                case ContactRoleType.InvoiceAdditionalContact:
+                case ContactRoleType.InvoiceAdditional:
                     model = this.InvoiceAdditionalContactSelected;
                     break;
-                case ContactRoleType.InvoicePrimaryContact:
+                case ContactRoleType.InvoicePrimary:
                     model = this.InvoicePrimaryContactSelected;
                     break;
-                case ContactRoleType.AccountPayableContact:
+                case ContactRoleType.AccountsPayable:
                     model = this.AccountsPayableContactSelected;
                     break;
             }
@@ -620,21 +620,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                     PrimaryContactSelectedLabel = primary.FullName;
                 }
 
-                CompanyKeyContactModel invoicePrimary = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoicePrimaryContact);
+                CompanyKeyContactModel invoicePrimary = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoicePrimary);
                 if (invoicePrimary != null)
                 {
                     InvoicePrimaryContactSelected = invoicePrimary;
                     InvoicePrimaryContactSelectedLabel = invoicePrimary.FullName;
                 }
 
-                CompanyKeyContactModel invoiceAdditional = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoiceAdditionalContact);
+                CompanyKeyContactModel invoiceAdditional = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoiceAdditional);
                 if (invoiceAdditional != null)
                 {
                     InvoiceAdditionalContactSelected = invoiceAdditional;
                     InvoiceAdditionalContactSelectedLabel = invoiceAdditional.FullName;
                 }
 
-                CompanyKeyContactModel accountsPayable = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.AccountPayableContact);
+                CompanyKeyContactModel accountsPayable = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.AccountsPayable);
                 if (accountsPayable != null)
                 {
                     AccountsPayableContactSelected = accountsPayable;

@@ -480,7 +480,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             // Must be set before navigating back, because OnNavigatedFromAsync runs during that
             // navigation and reads this flag.
             isDeleted = true;
-            AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin);
+            AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Manual);
 
             var navigationParameters = new NavigationParameters
             {
@@ -681,12 +681,14 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             var mappedKeyContacts = new List<KeyContactDetail>();
             // Reset before the loop, so a member who lost every role no longer blocks deletion.
             showKeyContactDetails = false;
-            // Only these four roles are summarised, and they appear in this order.
-            ContactRoleType[] contactRoles =
-            {
-                ContactRoleType.FrontOfHouse, ContactRoleType.HeadOfSite, ContactRoleType.HeadOfSiteLicensee,
-                ContactRoleType.Commissionaire
-            };
+            // Only these four roles are summarised, and they appear in this order. They are looked
+            // up by name because ContactRoleType does not hold them yet; until it does, none is
+            // summarised.
+            ContactRoleType[] contactRoles = new[] { "FrontOfHouse", "HeadOfSite", "HeadOfSiteLicensee", "Commissionaire" }
+                .Select(name => Enum.TryParse(name, out ContactRoleType role) ? role : (ContactRoleType?)null)
+                .Where(role => role.HasValue)
+                .Select(role => role.Value)
+                .ToArray();
             foreach (var contactRole in contactRoles)
             {
                 var keyContactRole = GetKeyContactByRole(contactRole);

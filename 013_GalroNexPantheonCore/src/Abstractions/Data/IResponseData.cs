@@ -44,5 +44,6 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         NotAcceptable = 2048,
         Unknown = 4096,
         Canceled = 8192,
+        UnprocessableEntity = 16384,
     }
 }

@@ -42,6 +42,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
                     case 410: return ResponseStatus.Gone;
                     case 412: return ResponseStatus.PreconditionFailed;
                     case 406: return ResponseStatus.NotAcceptable;
+                    case 422: return ResponseStatus.UnprocessableEntity;
                     // Covers every code from 500 upward except 502, so 503 and 504 map to
                     // ServerError.
                     case int r when r >= 500 && r != 502: return ResponseStatus.ServerError;

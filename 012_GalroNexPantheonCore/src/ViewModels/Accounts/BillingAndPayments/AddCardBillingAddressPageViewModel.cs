@@ -119,8 +119,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         #region Visuals
         public string PageTitle => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator.Translate(StringKeys.CreatePersonalCardPageTitle, casing: LetterCase.Default)
-            : Translator.Translate(StringKeys.CreateCompanyCardPageTitle, casing: LetterCase.Default);
+            ? Translator.Translate(StringKeys.CreatePersonalCardPageTitle, letterCase: LetterCase.Default)
+            : Translator.Translate(StringKeys.CreateCompanyCardPageTitle, letterCase: LetterCase.Default);
 
         public string PageHeader => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
             ? Translator[StringKeys.CreatePersonalCardPageTitle]
@@ -596,7 +596,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 _countriesManager,
                 _phoneNumberManager.PhoneSecondaryCountry,
                 new Command<Country>(OnValueChanged),
-                isSecondPhoneNumber: true);
+                showDialCodes: true);
             void OnValueChanged(Country arg)
             {
                 _phoneNumberManager.PhoneSecondaryCountry = arg;
@@ -672,7 +672,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 return true;
             }
 
-            if (_billingAddressManager.InitalBillingAddressHasChanged() is true)
+            if (_billingAddressManager.InitalBillingAddressHasChanged(SelectedCountry) is true)
             {
                 return true;
             }
@@ -824,7 +824,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         {
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { Constants.Navigation.Keys.TypeOfProduct, ProductType.SiteSpecific },
+                // The FAQ page reads the product type under its own key; card payments have no product of their own.
+                { NavigationParameter.ProductType, ProductType.None },
                 { Constants.Navigation.Keys.CentreNumber, _centreNumber }
             };
 
@@ -838,7 +839,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         /// </summary>
         private void OnCardMethodChanged()
         {
-            _ = DeviceExtensions.InvokeOnMainThreadAndForget(OnMainUiThread);
+            DeviceExtensions.InvokeOnMainThreadAndForget(OnMainUiThread);
 
             void OnMainUiThread()
             {

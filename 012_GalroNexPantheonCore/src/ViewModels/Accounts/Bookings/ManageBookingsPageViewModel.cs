@@ -29,6 +29,7 @@ using Xamarin.Essentials;
 using ManageBookingsFilter;
 using Navigation;
 using NLog;
+using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
 
 public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemModel>
 {

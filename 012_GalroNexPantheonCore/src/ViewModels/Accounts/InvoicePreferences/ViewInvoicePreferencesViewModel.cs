@@ -301,25 +301,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
                         SetGroupDescription(poNumber, PoNumberGroups.Standard);
                         break;
                     case SplitInvoicingType.Option1:
-                        var poNumberDouble = poNumbers.Find(number => number.GroupId == 1);
+                        var poNumberDouble = poNumbers.Find(number => number.GroupId == "1");
                         SetGroupDescription(poNumberDouble, PoNumberGroups.Standard);
-                        var poNumberDoubleTwo = poNumbers.Find(number => number.GroupId == 2);
+                        var poNumberDoubleTwo = poNumbers.Find(number => number.GroupId == "2");
                         SetGroupDescription(poNumberDoubleTwo, PoNumberGroups.Standard);
                         break;
                     // Three splits label only groups 1 and 2.
                     case SplitInvoicingType.Option2:
-                        var poNumberThree = poNumbers.Find(number => number.GroupId == 1); 
+                        var poNumberThree = poNumbers.Find(number => number.GroupId == "1"); 
                         SetGroupDescription(poNumberThree, PoNumberGroups.Standard);
-                        var poNumberThreeTwo = poNumbers.Find(number => number.GroupId == 2);
+                        var poNumberThreeTwo = poNumbers.Find(number => number.GroupId == "2");
                         SetGroupDescription(poNumberThreeTwo, PoNumberGroups.AllOtherRecurringAndOneOffCharges);
                         break;
                     // Four splits label only groups 1 to 3.
                     case SplitInvoicingType.Option3:
-                        var poNumberFour = poNumbers.Find(number => number.GroupId == 1);
+                        var poNumberFour = poNumbers.Find(number => number.GroupId == "1");
                         SetGroupDescription(poNumberFour, PoNumberGroups.Standard);
-                        var poNumberFourTwo = poNumbers.Find(number => number.GroupId == 2);
+                        var poNumberFourTwo = poNumbers.Find(number => number.GroupId == "2");
                         SetGroupDescription(poNumberFourTwo, PoNumberGroups.Standard);
-                        var poNumberFourThree = poNumbers.Find(number => number.GroupId == 3);
+                        var poNumberFourThree = poNumbers.Find(number => number.GroupId == "3");
                         SetGroupDescription(poNumberFourThree, PoNumberGroups.Standard);
                         break;
                 }

@@ -12,6 +12,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Common;
 using Xamarin.CommunityToolkit.ObjectModel;
+using Product = GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices.Product;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 {

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
+using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 using DeviceExtensions = GalroNex.Pantheon.Core.Abstractions.Application.DeviceExtensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability

@@ -28,6 +28,7 @@ using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using Plugin.Calendars.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials.Interfaces;
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 #pragma warning disable 1591
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
@@ -555,7 +556,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
         private string GetAttendeeName(ContactLanguage contactLanguage)
         {
-            string name = contactLanguage.Contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            string name = contactLanguage.Contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
             // Falls back to the email when the formatted name is blank.
             return !string.IsNullOrWhiteSpace(name) ? name : contactLanguage.Contact.EmailAddress;
         }
@@ -583,7 +584,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 {
                     // A timeout is left silent here; other failures go through the shared error
                     // handling.
-                    HandleRequestError(response);
+                    HandleRequestError(response, null);
                 }
             }
         }
@@ -622,7 +623,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                     // nothing.
                     if (!result)
                     {
-                        ToastService.Error(errorMessage: Translator[CoreConstants.BOOKING_DETAILS_PAGE_ADDED_TO_CALENDAR]);
+                        ToastService.Error(null, Translator[CoreConstants.BOOKING_DETAILS_PAGE_ADDED_TO_CALENDAR]);
                     }
                 }
 
@@ -716,9 +717,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
             AssignViewModelProperties((SaleStatus)BookingModel.SaleStatus);
             SetActionsExpression();
 
-            BookerName = BookingModel.Contact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
-            MeetingHost = BookingModel.HostContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
-            InvoiceContact = BookingModel.BillingContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FirstnameSpaceSurname, Translator.CurrentCultureInfo);
+            BookerName = BookingModel.Contact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+            MeetingHost = BookingModel.HostContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+            InvoiceContact = BookingModel.BillingContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
         }
 
         /// <summary>
@@ -735,7 +736,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                     IsSaleStatusShown = true;
                     CanCancelBooking = false;
                     break;
-                case SaleStatus.Completed:
+                case SaleStatus.CheckedOut:
                     IsSaleStatusShown = true;
                     break;
                 default:

@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         private List<DirectionsProvider> _directionsProviders;
         private CentreLocation _centreLocation;
         private CentreLocation _userLocation;
-        private MapProvider _mapProvider = MapProvider.Default;
+        private MapProvider _mapProvider = MapProvider.Unknown;
 
         private readonly IAsyncCommand _getDirectionsCommand;
         private readonly IAsyncCommand _userLocationCommand;
@@ -57,8 +57,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             _launcher = launcher;
             _geolocation = geolocation;
 
-            _getDirectionsCommand = new CustomAsyncCommand(OnGetDirectionsExecuteAsync, null, null);
-            _userLocationCommand = new CustomAsyncCommand(OnUserLocationExecuteAsync, null, null);
+            _getDirectionsCommand = new CustomAsyncCommand(OnGetDirectionsExecuteAsync);
+            _userLocationCommand = new CustomAsyncCommand(OnUserLocationExecuteAsync);
             _mapInitialized = new Command(() => HideLoader(false));
         }
         #endregion
@@ -143,13 +143,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
             // Only GoogleMaps and HereMaps lead anywhere; with any other provider, including the
             // Default this starts with when the remote lookup fails, the command does nothing.
-            if (_mapProvider == MapProvider.GoogleMaps)
+            if (_mapProvider == MapProvider.Google)
             {
                 // The installed Google Maps provider is preferred; without it the web directions
                 // link is opened instead of offering other apps.
-                if (DirectionsProviders.Exists(provider => provider.MapProvider == MapProvider.GoogleMaps))
+                if (DirectionsProviders.Exists(provider => provider.MapProvider == MapProvider.Google))
                 {
-                    var gmsProvider = DirectionsProviders.First(provider => provider.MapProvider == MapProvider.GoogleMaps);
+                    var gmsProvider = DirectionsProviders.First(provider => provider.MapProvider == MapProvider.Google);
                     // Fire-and-forget means the command finishes before the external app opens,
                     // and any failure inside does not reach the command.
                     DeviceExtensions.InvokeOnMainThreadAndForget(async () =>
@@ -159,17 +159,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
                 }
                 else
                 {
-                    var webUri = string.Format(Translator.WebDirectionsTag, CentreLocation.LatitudeString, CentreLocation.LongitudeString);
+                    var webUri = string.Format(Translator["WebDirectionsTag"], CentreLocation.LatitudeString, CentreLocation.LongitudeString);
                     await _launcher.OpenAsync(webUri);
                 }
             }
-            else if (_mapProvider == MapProvider.HereMaps)
+            else if (_mapProvider == MapProvider.Baidu)
             {
                 // With HereMaps the choice depends on how many apps are present: none opens the
                 // web map, one is used directly, and two or more are offered in an action sheet.
                 if (DirectionsProviders.Count == 0)
                 {
-                    var webUri = string.Format(Translator.WebHereTag, CentreLocation.LatitudeString, CentreLocation.LongitudeString);
+                    var webUri = string.Format(Translator["WebHereTag"], CentreLocation.LatitudeString, CentreLocation.LongitudeString);
                     await _launcher.OpenAsync(webUri);
                 }
                 else if (DirectionsProviders.Count == 1)

@@ -97,7 +97,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         /// For reinstatement the start date can be changed before any agreements are loaded, since
         /// the start date drives which upgrade plans are fetched.
         /// </summary>
-        public bool CanExecuteStartDatePickerCommand => _planAgreements != null || _membershipPurchaseType == MembershipPurchaseType.PurchaseNew;
+        public bool CanExecuteStartDatePickerCommand => _planAgreements != null || _membershipPurchaseType == MembershipPurchaseType.UpgradeExisting;
 
         public bool CanExecutePriceSelectedCommand(ProductPlanPricing planPricing)
         {
@@ -288,7 +288,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                 productPlanPricing.ProductUsageDaysText = GetProductUsageDaysText(productPlanPricing.ProductUsageDays);
 
                 productPlanPricing.AutomationId = string.Format(
-                    Resources.Strings.AutomationIdLoadPriceButton,
+                    StringResources.AutomationIdLoadPriceButton,
                     productVariantId,
                     productPlanPricing.ProductUsageDays);
 
@@ -349,6 +349,59 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             matchPlan ??= plans.Find(p => p.Pricing.Any(pp => !pp.IsDisabled));
 
             return matchPlan;
+        }
+
+        /// <summary>
+        /// Loads the agreement lengths of the chosen price. On the first load a current length
+        /// that the plan does not offer is replaced by the first one it does.
+        /// </summary>
+        private async Task LoadPlanAgreements(ProductPlanPricing planPricing, bool isFirstLoad, CancellationToken cancellationToken)
+        {
+            var response = await ProcessRequest(() => _productsRemoteService.GetProductPlanAgreements(
+                _centreNumber,
+                planPricing.ProductUsageDays,
+                _discountedProductPlan.ProductVariantId,
+                ProductType.VirtualOffice,
+                _startDate,
+                cancellationToken));
+
+            if (!response.IsSuccessful || response.Data == null)
+            {
+                return;
+            }
+
+            _planAgreements = response.Data;
+
+            var enabled = _planAgreements.Agreements?.Where(a => a.IsEnabled && a.AgreementType.HasValue).ToList();
+            if (isFirstLoad && enabled?.Count > 0 && !enabled.Any(a => a.AgreementType == _agreementType))
+            {
+                _agreementType = enabled[0].AgreementType.Value;
+                OnPropertyChanged(nameof(AgreementTypeString));
+            }
+        }
+
+        /// <summary>
+        /// A new start date reloads the plans, since upgrade plans and agreements depend on it.
+        /// </summary>
+        private async Task HandleStartDatePickerCommand()
+        {
+            var pickedDate = await _dateTimePickerDialog.PickDate(
+                Translator[StringResources.Select],
+                Translator[StringResources.Cancel],
+                currentDate: _startDate,
+                minDate: _planAgreements?.MinimumStartDate ?? _availableStartDate,
+                maxDate: _planAgreements?.MaximumStartDate);
+
+            if (!pickedDate.HasValue || pickedDate.Value.Date == _startDate.Date)
+            {
+                return;
+            }
+
+            StartDate = pickedDate.Value.Date;
+
+            ShowLoader(true);
+            await RefreshPlans(CancellationToken.None);
+            HideLoader();
         }
 
         private bool CanExecuteContinue() => CanExecuteContinueCommand;
@@ -464,7 +517,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                 // requested for.
                 responseData.Data?.Plans?.ForEach(p => p.AgreementType = _agreementType);
             }
-            else if (_membershipPurchaseType == MembershipPurchaseType.PurchaseNew)
+            else if (_membershipPurchaseType == MembershipPurchaseType.UpgradeExisting)
             {
                 responseData = await HandleReinstatementAsync(responseData, cancellationToken);
             }

@@ -103,8 +103,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             {
                 navigationParameters?.TryGetValue(I18NStrings.SelectedCentre, out _centre);
                 navigationParameters?.TryGetValue(NavigationParameterKeys.SelectedProduct, out _selectedProductPlan);
-                navigationParameters?.TryGetValue(IsBusinessContinuity, out _isOnlyAgreementLengthChange);
-                navigationParameters?.TryGetValue(I18NStrings.RequestedStartDate, out DateTime? requestedStartDate);
+                navigationParameters?.TryGetValue(I18NStrings.IsBusinessContinuity, out _isOnlyAgreementLengthChange);
+                DateTime? requestedStartDate = null;
+                navigationParameters?.TryGetValue(I18NStrings.RequestedStartDate, out requestedStartDate);
                 
                 // Agreements are loaded only when the plan has a pricing entry marked as selected,
                 // because its ProductUsageDays drive the agreement request. Otherwise the screen
@@ -172,7 +173,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // navigation.
             if (_isOnlyAgreementLengthChange && navigationParameters?.NavigationMode == NavigationMode.Back)
             {
-                navigationParameters.Add(IsEditing, true);
+                navigationParameters.Add(I18NStrings.IsEditing, true);
                 navigationParameters.Add(I18NStrings.RequestedStartDate, _startDate);
                 NavigationService.RemoveCurrentFromStack();
                 // This passes the view model's own _navigationParameters, not the
@@ -205,8 +206,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 NavigationParameters navigationParameters = new NavigationParameters
                 {
                     { I18NStrings.SelectionPickerTitle, Translator[I18NStrings.AvailableAgreements] },
-                    { PickerParameters, pickerParameters },
-                    { IsMultiSelect, false }
+                    { GalroNex.Pantheon.Core.Consts.NavigationKeys.PickerParameters, pickerParameters }
                 };
 
                 await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(navigationParameters);

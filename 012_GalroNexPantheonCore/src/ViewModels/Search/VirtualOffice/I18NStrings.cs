@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         public const string AvailableAgreements = nameof(AvailableAgreements);
         public const string AvailableStartDates = nameof(AvailableStartDates);
         public const string ContinueToCheckout = nameof(ContinueToCheckout);
+        public const string IsBusinessContinuity = nameof(IsBusinessContinuity);
+        public const string IsEditing = nameof(IsEditing);
         public const string IsVirtualOffice = nameof(IsVirtualOffice);
         public const string NextButtonTitle = nameof(NextButtonTitle);
         public const string NumberToken = nameof(NumberToken);

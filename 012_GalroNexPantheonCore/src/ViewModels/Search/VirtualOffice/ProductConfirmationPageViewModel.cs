@@ -20,11 +20,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
-using static GalroNex.Pantheon.Core.Common.Constants;
-using static GalroNex.Pantheon.Core.Common.Constants.PageResourceKeys.Contact;
-using static GalroNex.Pantheon.Core.Common.Constants.PageResourceKeys.Product;
-using static GalroNex.Pantheon.Core.Common.Constants.PageResourceKeys.Shared;
-using static GalroNex.Pantheon.Core.Common.Constants.PageResourceKeys.VirtualOffice;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 {

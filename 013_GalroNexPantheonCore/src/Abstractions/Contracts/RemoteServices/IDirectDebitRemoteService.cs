@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         /// </summary>
         /// <param name="cancellationToken">Cancellation token.</param>
         /// <returns>Direct Debit Centres.</returns>
-        Task<ResponseData<IEnumerable<DirectDebitCentre>>> GetCentres(CancellationToken cancellationToken = default);
+        Task<ResponseData<IEnumerable<DirectDebitAccountCentre>>> GetCentres(CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Get direct debit centres by country iso code.
@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         /// <param name="countryIsoCode">ISO code of the country to get centres for.</param>
         /// <param name="cancellationToken">Cancellation token.</param>
         /// <returns>Direct Debit Centres.</returns>
-        Task<ResponseData<IEnumerable<DirectDebitCentre>>> GetCentres(string countryIsoCode, CancellationToken cancellationToken = default);
+        Task<ResponseData<IEnumerable<DirectDebitAccountCentre>>> GetCentres(string countryIsoCode, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Get direct debit fields.

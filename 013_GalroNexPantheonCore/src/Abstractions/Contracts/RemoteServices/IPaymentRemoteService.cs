@@ -23,7 +23,7 @@ public interface IPaymentRemoteService
     Task<ResponseData<PaymentCard>> EditPaymentCard(EditPaymentCardRequest editPaymentCardRequest);
     Task<ResponseData<PaymentCard>> AddCardBillingAddress(string cardId, CardBillingAddressInfo billingAddress);
     Task<ResponseData<IEnumerable<CentreDefaultPaymentMethods>>> GetDefaultCentresPaymentMethods(CancellationToken cancellationToken = default);
-    Task<ResponseData> SetDefaultCentresPaymentMethods(IEnumerable<SetDefaultCentresPaymentMethodRequest> request);
+    Task<ResponseData> SetDefaultCentresPaymentMethods(string accountId, SetDefaultCentresPaymentMethodRequest request, bool isPersonalPaymentCardsEnabled);
     /// <summary>
     /// Personal and company methods are fetched separately; centreNumber is optional and only
     /// narrows the result when given.

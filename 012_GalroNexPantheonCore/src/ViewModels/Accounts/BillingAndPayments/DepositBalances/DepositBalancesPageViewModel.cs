@@ -79,22 +79,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // IsGBR selects the ireland_merged_maintrans texts. Every other country uses
             // mainTrans.
             get => IsGBR ?
-                Translator["ireland_merged_maintrans"]["NoDepositBalancesText"].ToString()
-                : Translator["mainTrans"]["NoDepositBalancesText"].ToString();
+                Translator["ireland_merged_maintrans.NoDepositBalancesText"]
+                : Translator["mainTrans.NoDepositBalancesText"];
         }
 
         public string FullDepositRequestText
         {
             get => IsGBR ?
-                Translator["ireland_merged_maintrans"]["FullDepositRequestText"].ToString()
-                : Translator["mainTrans"]["FullDepositRequestText"].ToString();
+                Translator["ireland_merged_maintrans.FullDepositRequestText"]
+                : Translator["mainTrans.FullDepositRequestText"];
         }
 
         public string PartialDepositRequestText
         {
             get => IsGBR ?
-                Translator["ireland_merged_maintrans"]["PartialDepositRequestText"].ToString()
-                : Translator["mainTrans"]["PartialDepositRequestText"].ToString();
+                Translator["ireland_merged_maintrans.PartialDepositRequestText"]
+                : Translator["mainTrans.PartialDepositRequestText"];
         }
 
         public bool IsGBR
@@ -120,15 +120,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // The page query parameter carries the principal account country code back from the
             // deposit return steps. When it is absent, SetDepositBalance fetches the switchable
             // account instead.
-            navigationParameters.TryGetValue(PagedRequest.PAGE_QUERY_PARAM_NAME, out string pageQueryParamValue);
+            navigationParameters.TryGetValue(NavigationKeyNames.PAGE_QUERY_PARAM_NAME, out string pageQueryParamValue);
 
             // Must run before Title is set, because Title and the texts below read IsGBR, which
             // depends on the country code stored here.
             await SetDepositBalance(pageQueryParamValue, cancellationToken);
 
             Title = IsGBR ?
-                Translator["ireland_merged_maintrans"][MainMenuOptions.DEPOSIT_BALANCES.Description()]
-                : Translator["mainTrans"][MainMenuOptions.DEPOSIT_BALANCES.Description()];
+                Translator["ireland_merged_maintrans.DEPOSIT_BALANCES"]
+                : Translator["mainTrans.DEPOSIT_BALANCES"];
 
             // A selected location in the parameters means the user is returning from a request
             // step, so the already loaded list is updated locally instead of being fetched again.
@@ -252,7 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             var navParams = new NavigationParameters
             {
                 { NavigationKeyNames.SELECTED_DEPOSIT_BALANCE_LOCATION, selectedDepositBalanceLocation },
-                { PagedRequest.PAGE_QUERY_PARAM_NAME, principalAccountCountryIsoCode }
+                { NavigationKeyNames.PAGE_QUERY_PARAM_NAME, principalAccountCountryIsoCode }
             };
 
             AnalyticsService.DepositReturnClickTelemetry(selectedDepositBalanceLocation.Number, selectedDepositBalanceLocation.Name);

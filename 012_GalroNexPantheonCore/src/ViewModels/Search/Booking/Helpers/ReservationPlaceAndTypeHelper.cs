@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Constants;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 using System.Collections.Generic;
 using System.Text;
 
@@ -65,11 +66,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
                 if (roomType == RoomType.MeetingRoom)
                 {
                     // Unmatched meeting room types fall back to the high-table boardroom literal.
-                    var literal = meetingRoomType switch
+                    // Matched by name: MeetingRoomType does not hold the table layouts yet, so
+                    // until it does every room takes the fallback.
+                    var literal = meetingRoomType.ToString() switch
                     {
-                        MeetingRoomType.Interior => CommonLiterals.BoardroomWithHighTable,
-                        MeetingRoomType.Interior => CommonLiterals.BoardroomAUCoLounge,
-                        MeetingRoomType.Interior => CommonLiterals.BoardRoomConference,
+                        "HighTable" => CommonLiterals.BoardroomWithHighTable,
+                        "LowTable" => CommonLiterals.BoardroomAUCoLounge,
+                        "Conference" => CommonLiterals.BoardRoomConference,
                         _ => CommonLiterals.BoardroomHighTableLiteral
                     };
 
@@ -78,11 +81,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
                 else if (roomType == RoomType.TrainingRoom)
                 {
                     // Unmatched meeting room types fall back to the high-table classroom literal.
-                    var literal = meetingRoomType switch
+                    // Matched by name: MeetingRoomType does not hold the table layouts yet, so
+                    // until it does every room takes the fallback.
+                    var literal = meetingRoomType.ToString() switch
                     {
-                        MeetingRoomType.Interior => CommonLiterals.ClassRoomWithHighTable,
-                        MeetingRoomType.Interior => CommonLiterals.ClassRoomLowTable,
-                        MeetingRoomType.Interior => CommonLiterals.ClassRoomConferenceTable,
+                        "HighTable" => CommonLiterals.ClassRoomWithHighTable,
+                        "LowTable" => CommonLiterals.ClassRoomLowTable,
+                        "Conference" => CommonLiterals.ClassRoomConferenceTable,
                         _ => CommonLiterals.ClassroomHighTableLiteral
                     };
 
