@@ -84,7 +84,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigationParameterRoomType = nameof(NavigationParameterRoomType);
         public const string NavigationParameterTabRoutePrefix = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
         public const string NavigationParameterTeamMember = nameof(NavigationParameterTeamMember);
-        public const string Ok = nameof(Ok);
         public const string PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate = nameof(PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate);
         public const string PleaseConfirmTheAccessCardDeactivation = nameof(PleaseConfirmTheAccessCardDeactivation);
         public const string PleaseConfirmTheAccessCardForUsage = nameof(PleaseConfirmTheAccessCardForUsage);

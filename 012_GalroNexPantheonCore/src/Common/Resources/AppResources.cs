@@ -21,5 +21,16 @@ namespace GalroNex.Pantheon.Core.Common.Resources
         /// Configuration key of the lock SDK's API key.
         /// </summary>
         public const string SdkInstallationKey = "Calteto_SdkInstallationKey";
+
+        /// <summary>
+        /// Messages of the lock SDK failures reported to telemetry.
+        /// </summary>
+        public const string AnErrorHas = "An error has occurred in the lock SDK";
+        public const string Intervene = "The lock did not open: ";
+        public const string NoAccess = "No access: the lock did not find the mobile key";
+        public const string ProblemBleCommunication = "Problem in the BLE communication with the lock";
+        public const string BleIssue = "Bluetooth error";
+        public const string BleIssueTimeout = "Bluetooth timeout";
+        public const string BleIssueRunning = "A lock operation is already running";
     }
 }

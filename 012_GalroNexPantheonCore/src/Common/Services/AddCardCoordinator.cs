@@ -78,8 +78,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
                     return availablePaymentCardResult;
                 }
-                // Scenarios not listed, including None, never query the service and go straight to
-                // card entry.
+                // Values outside the enum never query the service and go straight to card entry.
                 default:
                     return BillingAddressPageStatus.ShouldNotShow;
             }
@@ -94,8 +93,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
             bool replaceMainPage = false,
             BillingAddressPageStatus billingAddressPageStatus = default)
         {
-            // Callers that already know the status pass Required or Skip to avoid a second remote
-            // call; only the default InProgress triggers the lookup.
+            // Callers that already know the status pass ShouldShow or ShouldNotShow to avoid a
+            // second remote call; only the default Unknown triggers the lookup.
             if (billingAddressPageStatus == BillingAddressPageStatus.Unknown)
             {
                 billingAddressPageStatus = await IsBillingAddressPageRequired(
@@ -103,9 +102,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     paymentNavigationScenario);
             }
 
-            // Registration always opens the billing address page, even when the status is Skip;
-            // there the page gets CardTypeRequired so it can show card type selection instead of
-            // the address form.
+            // Registration always opens the billing address page, even when the status is
+            // ShouldNotShow; there the page gets CardTypeRequired so it can show card type selection
+            // instead of the address form.
             if (billingAddressPageStatus == BillingAddressPageStatus.ShouldShow ||
                 paymentNavigationScenario == PaymentNavigationScenario.Registration)
             {
@@ -150,7 +149,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                ? await _paymentApi.GetAvailableCardTypes(paymentAccountId)
                : await _registrationPaymentApi.GetAvailableCardTypes(signupToken);
 
-            // A failed call, missing data or a false flag all fall back to Skip, so service errors
+            // A failed call, missing data or a false flag all fall back to ShouldNotShow, so service errors
             // never block card entry.
             var billingAddressPageStatus =
                 result.IsSuccessful && result.Data is not null && result.Data.IsBillingAddressInfoRequired

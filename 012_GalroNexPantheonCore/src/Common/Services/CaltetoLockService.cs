@@ -7,6 +7,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Exceptions;
 using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Diagnostics;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using System.Collections.Generic;
 using GalroNex.Pantheon.Core.Abstractions.Base;
@@ -138,7 +139,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
         public void OpenLock()
         {
-            // Without a key the SDK is not called, and the app gets ErrorCaltetoLockSdk straight
+            // Without a key the SDK is not called, and the app gets Error straight
             // away.
             if (!_mobileKey.IsNullOrEmpty())
             {
@@ -146,7 +147,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             else
             {
-                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
+                StateChanged?.Invoke(this, OpenDoorStates.Error);
             }
         }
 
@@ -167,7 +168,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 Initialised = false;
                 InitialisationError?.Invoke(this, EventArgs.Empty);
-                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
+                StateChanged?.Invoke(this, OpenDoorStates.Error);
                 // Thrown and caught at once so telemetry receives an exception object. The catch
                 // also swallows anything thrown by the event handlers above, so nothing reaches
                 // the caller.
@@ -191,9 +192,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                // DoorOpened is raised for every result. A result other than Success is then
+                // Success is raised for every result. A result other than Success is then
                 // reported to telemetry as an error.
-                StateChanged?.Invoke(this, OpenDoorStates.DoorOpened); //send event to app that door is open
+                StateChanged?.Invoke(this, OpenDoorStates.Success); //send event to app that door is open
                 if (result != ClayOperationResult.Success)
                 {
                     throw new CaltetoLockException(Intervene + message);
@@ -236,8 +237,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     throw new CaltetoLockException(NoAccess);
                 }
                 // Any other error, and any repeated "not found", ends the attempt with
-                // ErrorCaltetoLockSdk.
-                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk); // this is used when we getting error like mobilekey not ready
+                // Error.
+                StateChanged?.Invoke(this, OpenDoorStates.Error); // this is used when we getting error like mobilekey not ready
                 throw new CaltetoLockException(ProblemBleCommunication);
             }
             catch (Exception exception)
@@ -258,7 +259,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
+                StateChanged?.Invoke(this, OpenDoorStates.Error);
                 throw new CaltetoLockException(BleIssue);
             }
             catch (Exception exception)
@@ -279,7 +280,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
+                StateChanged?.Invoke(this, OpenDoorStates.Error);
                 throw new CaltetoLockException(BleIssueTimeout);
             }
             catch (Exception exception)

@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // The server can still refuse with its own limit status, for example when the
                 // passed list was stale, and that case gets the same limit message as the local
                 // check.
-                var message = result.Status == ResponseStatus.MaximumFavouriteLocational
+                var message = result.Status == ResponseStatus.Conflict
                         ? _translator[TextConstants.FavouriteCEntreAlertMessage]
                         : _translator[TextConstants.SomethingWentWrongMessage];
                 _toastService.Error(null, message);

@@ -9,7 +9,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         public const string Invoice = nameof(Invoice);
         public const string PageTitle = nameof(PageTitle);
         public const string Picker = nameof(Picker);
-        public const string RecurrenceRequest = nameof(RecurrenceRequest);
         public const string Reservation = nameof(Reservation);
         public const string The_identification = nameof(The_identification);
         public const string Title = nameof(Title);

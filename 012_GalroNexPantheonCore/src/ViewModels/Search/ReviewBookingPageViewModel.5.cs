@@ -83,28 +83,33 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             void Callback() { OnPropertyChanged(nameof(IsStartTimeValid)); OnPropertyChanged(nameof(IsAnyTimeValid)); }
 
-            // If the workspace has no availability bounds, the picker is limited to the
-            // reservation's start day. That runs from midnight to one tick before the next
-            // midnight, so 10 March 00:00 to 10 March 23:59:59.9999999.
-            await NavigationService.NavigateToPopupWithResult<StartAndEndDateTimePickerPopupViewModel, StarAndEndTimePickerResult>(new StartAndEndTimePickerParameters(Reservation.Workspace.EarliestAvailableReservation ?? Reservation.StartDate.Date, Reservation.Workspace.LatestReservation ?? Reservation.StartDate.Date.AddDays(1).AddTicks(-1))
+            // If the workspace has no availability bounds, the picker starts from the
+            // reservation's start day.
+            var pickerParameters = new StarAndEndDateTimePickerParameters
             {
-                Title = Translator[StringResources.ReviewBookingPage_PopupChangeTimeTitle],
-                InitialStartDate = SelectedTimeSlotForNavigate.StartTime,
-                InitialEndDate = SelectedTimeSlotForNavigate.EndTime,
-                AreControlsVisible = true
-            }, async result =>
-            {
-                SelectedTimeSlotForNavigate.EndTime = result.EndDateTime;
-                SelectedTimeSlotForNavigate.StartTime = result.StartDateTime;
-                
-                // This uses the picked times and the tapped slot, not only the shared selected
-                // slot.
-                SetIsRoomDifferentSelectedTimeSlotIsFirstIndex(result.StartDateTime, result.EndDateTime, timeSlot);
+                StarDateTime = SelectedTimeSlotForNavigate.StartTime ?? Reservation.StartDate,
+                EndDateTime = SelectedTimeSlotForNavigate.EndTime ?? Reservation.StartDate,
+                MinDateTime = Reservation.Workspace.EarliestAvailableReservation ?? Reservation.StartDate.Date,
+                DataSelectionConfirmed = new CustomAsyncCommand<StarAndEndDateTimePickerResult>(async result =>
+                {
+                    SelectedTimeSlotForNavigate.EndTime = result.EndDateTime;
+                    SelectedTimeSlotForNavigate.StartTime = result.StarDateTime;
 
-                // The validity properties are raised on the main thread without waiting, so the
-                // save below does not wait on the UI update.
-                DeviceExtensions.InvokeOnMainThreadAndForget(Callback);
-                await SaveTimeSlot(SelectedTimeSlotForNavigate);
+                    // This uses the picked times and the tapped slot, not only the shared selected
+                    // slot.
+                    SetIsRoomDifferentSelectedTimeSlotIsFirstIndex(result.StarDateTime, result.EndDateTime, timeSlot);
+
+                    // The validity properties are raised on the main thread without waiting, so the
+                    // save below does not wait on the UI update.
+                    DeviceExtensions.InvokeOnMainThreadAndForget(Callback);
+                    await UpdateTimeSlot(SelectedTimeSlotForNavigate);
+                })
+            };
+
+            await NavigationService.NavigateAsync<StartAndEndDateTimePickerViewModel>(new NavigationParameters
+            {
+                { GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.START_AND_END_DATETIME_PICKER_PARAMETER, pickerParameters },
+                { GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.TITLE_PARAMETER, Translator[StringResources.ReviewBookingPage_PopupChangeTimeTitle] }
             });
         }
 

@@ -71,27 +71,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
 		public async Task PickStartEndDateTime(TimeSlot timeSlot)
 		{
-			var meetingSettings = new StarAndEndTimePickerParameters
+			// The shared start and end picker changes the slot's times, then the slot is saved.
+			var pickerParameters = new StarAndEndDateTimePickerParameters
 			{
-				Settings = new DateTimePickerSettings
+				StarDateTime = timeSlot.StartTime ?? Reservation.StartDate,
+				EndDateTime = timeSlot.EndTime ?? Reservation.StartDate,
+				MinDateTime = Reservation.StartDate.Date,
+				DataSelectionConfirmed = new CustomAsyncCommand<StarAndEndDateTimePickerResult>(async result =>
 				{
-					Title = Translator[StringResources.EnterTimeTitle], OkButtonTitle = Translator[StringResources.Ok]
-				},
-				TimeSlot = timeSlot,
-				BookingType = Reservation.BookingType,
-				MeetingHasAvailabilityWindows = Reservation.MeetingHasAvailabilityWindows,
-				ReservationContext = Reservation.ReservationContext,
-				Centre = Reservation.Centre,
+					timeSlot.StartTime = result.StarDateTime;
+					timeSlot.EndTime = result.EndDateTime;
+					await UpdateTimeSlot(timeSlot);
+				})
 			};
 
-			var parameters = new NavigationParameters
+			await NavigationService.NavigateAsync<StartAndEndDateTimePickerViewModel>(new NavigationParameters
 			{
-				{CommonParameterNames.RecurrenceRequest, meetingSettings},
-				{nameof(TemporaryReservation), TemporaryReservation},
-				{nameof(Reservation), Reservation},
-			};
-
-			await NavigationService.NavigateAsync<PickStartEndDateTimePageViewModel>(parameters);
+				{ GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.START_AND_END_DATETIME_PICKER_PARAMETER, pickerParameters },
+				{ GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.TITLE_PARAMETER, Translator[StringResources.EnterTimeTitle] }
+			});
 		}
 
 		public async Task PickDateMeeting(TimeSlot timeSlot)
