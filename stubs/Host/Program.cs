@@ -1,8 +1,5 @@
 // Part of the host stand-in (the phone and its Android head): the command line, reading the user's acts from stdin.
 using System;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms;
 
 namespace Host
 {
@@ -16,11 +13,10 @@ namespace Host
         public static int Main(string[] args)
         {
             string first = null;
-            if (Array.IndexOf(args, "--demo") >= 0) first = Screen.Start(() => new DemoApp());
-            else StartApp(ref first);
+            StartApp(ref first);
             if (first == null)
             {
-                Console.Error.WriteLine("usage: Host [--demo]   (the app itself is not wired in yet: waits for 009 App/AppSetup)\n" + Usage);
+                Console.Error.WriteLine("the app is not wired in yet: it waits for 009 App/AppSetup\n" + Usage);
                 return 2;
             }
             Console.WriteLine(first);
@@ -56,56 +52,6 @@ namespace Host
                 catch (Exception e) { Console.WriteLine("!! " + e.Message); }
             }
             return 0;
-        }
-    }
-
-    /// <summary>A tiny app to try the host with: a page with an entry, a pushed page with a list, a popup.</summary>
-    sealed class DemoApp : Application
-    {
-        public DemoApp()
-        {
-            var name = new Entry { Placeholder = "Name" };
-            var greeting = new Label { Text = "Welcome" };
-            var home = new ContentPage
-            {
-                Title = "Home",
-                Content = new StackLayout
-                {
-                    Children =
-                    {
-                        greeting, name,
-                        new Button { Text = "Greet", Command = new Command(() => greeting.Text = "Hello, " + name.Text) },
-                        new Button { Text = "Next", Command = new Command(async () => await MainPage.Navigation.PushAsync(Details())) },
-                    },
-                },
-            };
-            MainPage = new NavigationPage(home);
-        }
-
-        static Page Details()
-        {
-            var chosen = new Label { Text = "nothing chosen" };
-            var list = new CollectionView
-            {
-                ItemsSource = new[] { "Apples", "Pears", "Plums" },
-                SelectionMode = SelectionMode.Single,
-                ItemTemplate = new DataTemplate(() =>
-                {
-                    var label = new Label();
-                    label.SetBinding(Label.TextProperty, ".");
-                    return label;
-                }),
-            };
-            list.SelectionChanged += (s, e) => chosen.Text = "chose " + list.SelectedItem;
-            var more = new Label { Text = "More..." };
-            more.GestureRecognizers.Add(new TapGestureRecognizer
-            {
-                Command = new Command(async () => await PopupNavigation.Instance.PushAsync(new PopupPage
-                {
-                    Content = new StackLayout { Children = { new Label { Text = "A popup" }, new Button { Text = "Close", Command = new Command(async () => await PopupNavigation.Instance.PopAsync()) } } },
-                })),
-            });
-            return new ContentPage { Title = "Details", Content = new StackLayout { Children = { chosen, list, more } } };
         }
     }
 }
