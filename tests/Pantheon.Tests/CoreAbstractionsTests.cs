@@ -29,6 +29,7 @@ namespace Pantheon.Tests {
         [InlineData(409, ResponseStatus.Conflict)]
         [InlineData(410, ResponseStatus.Gone)]
         [InlineData(412, ResponseStatus.PreconditionFailed)]
+        [InlineData(422, ResponseStatus.UnprocessableEntity)]
         [InlineData(500, ResponseStatus.ServerError)]
         [InlineData(502, ResponseStatus.BadGateway)]
         [InlineData(503, ResponseStatus.ServerError)]

@@ -25,7 +25,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PDF_FILE = nameof(PDF_FILE);
         public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
         public const string PRODUCT_TYPE_KEY = nameof(PRODUCT_TYPE_KEY);
-        public const string PageHeader = nameof(PageHeader);
         public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
         public const string Plus = nameof(Plus);
         public const string PolicyFile = nameof(PolicyFile);
@@ -162,9 +161,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
             {
                 public const string BookingItem = nameof(BookingItem);
                 public const string CanManageTimeOnServicedOffice = nameof(CanManageTimeOnServicedOffice);
-            }
-            internal static class StartAndEndTimePickerParameters
-            {
             }
         }
         internal static class PageNavigationKeyConstants

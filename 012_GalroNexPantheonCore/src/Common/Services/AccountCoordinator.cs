@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
     using Core.ViewModels.Help;
     using Core.ViewModels.OnBoarding;
     using Core.ViewModels.Search.Membership;
+    using Core.ViewModels;
 
     public sealed class AccountCoordinator : IAccountCoordinator
     {

@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

@@ -6,6 +6,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Main;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

@@ -19,6 +19,7 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

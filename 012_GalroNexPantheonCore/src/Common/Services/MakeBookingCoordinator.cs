@@ -21,6 +21,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using Abstractions = GalroNex.Pantheon.Core.Common.Abstractions;
 using CoreAbstractions = GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

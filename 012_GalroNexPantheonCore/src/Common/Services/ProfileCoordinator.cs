@@ -8,6 +8,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Models.Models.Authentication;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

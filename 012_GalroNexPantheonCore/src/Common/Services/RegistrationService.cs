@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.Common;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {

@@ -20,7 +20,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
-using static GalroNex.Pantheon.Core.Common.Constants.KeyConstants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 {
@@ -94,7 +93,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
             // Set before InitialiseFilters because that method uses UsageType to decide which
             // usage-type item starts selected.
-            UsageType = UsageType.Appstream;
+            UsageType = UsageType.DailyUse;
 
             InitialiseFilters();
 
@@ -261,8 +260,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
         public ChartType ChartType => UsageType switch
         {
-            UsageType.Cbs => ChartType.Scatter,
-            _ => ChartType.Pie
+            UsageType.RunningTotal => ChartType.Area,
+            _ => ChartType.VerticalBar
         };
 
         public IEnumerable<ChartSerieItem> ChartItems
@@ -314,10 +313,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
             // Both lookups run through ProcessRequests. The responses are captured into locals so
             // each result can be checked on its own afterwards.
-            await ProcessRequests(
+            await ProcessRequests(null, new Func<Task<ResponseData>>[]
+            {
                 async () =>
                 {
-                    centresResponse = await _accountRemoteService.GetCentres(onlyActive: true, cancellationToken: cancellationToken);
+                    centresResponse = await _accountRemoteService.GetCentres(includeExpired: false, cancellationToken: cancellationToken);
                     return centresResponse;
                 },
                 async () =>
@@ -325,7 +325,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     dateTimeOptionsResponse = await _networkDeviceUsageRemoteService.GetAvailbleTimePeriods(cancellationToken: cancellationToken);
                     return dateTimeOptionsResponse;
                 }
-            );
+            });
 
             // The first available period becomes the default month. If the lookup fails,
             // TimePeriod stays default(DateTime), and the month-based charts are sized from that.
@@ -410,21 +410,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 {
                     // This list is built once, so IsSelected reflects only the starting UsageType
                     // and is not refreshed when the selection changes.
-                    Item = UsageType.Appstream,
-                    Title = Translator[UsageType.Appstream.GetDescription()],
-                    IsSelected = UsageType == UsageType.Appstream
+                    Item = UsageType.DailyUse,
+                    Title = Translator[UsageType.DailyUse.GetDescription()],
+                    IsSelected = UsageType == UsageType.DailyUse
                 },
                 new FilterItem
                 {
-                    Item = UsageType.Cbs,
-                    Title = Translator[UsageType.Cbs.GetDescription()],
-                    IsSelected = UsageType == UsageType.Cbs
+                    Item = UsageType.RunningTotal,
+                    Title = Translator[UsageType.RunningTotal.GetDescription()],
+                    IsSelected = UsageType == UsageType.RunningTotal
                 },
                 new FilterItem
                 {
-                    Item = UsageType.Vm,
-                    Title = Translator[UsageType.Vm.GetDescription()],
-                    IsSelected = UsageType == UsageType.Vm
+                    Item = UsageType.AverageDailyUse,
+                    Title = Translator[UsageType.AverageDailyUse.GetDescription()],
+                    IsSelected = UsageType == UsageType.AverageDailyUse
                 },
             };
 
@@ -538,13 +538,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             // Scatter and everything else as Pie.
             switch (UsageType)
             {
-                case UsageType.Cbs:
+                case UsageType.RunningTotal:
                     await SetRunningTotalUsage(_useContactId);
                     break;
-                case UsageType.Vm:
+                case UsageType.AverageDailyUse:
                     await SetAverageDailyUsage(_useContactId);
                     break;
-                case UsageType.Appstream:
+                case UsageType.DailyUse:
                     await SetDailyUsage(_useContactId);
                     break;
             }

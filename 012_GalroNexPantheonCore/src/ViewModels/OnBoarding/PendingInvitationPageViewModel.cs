@@ -64,7 +64,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             _authService = authService;
 
             _invitationManager.Init(this);
-            Title = Translator.SetupYourAccount;
+            Title = Translator["SetupYourAccount"];
 
             _acceptInvitationCommand = new CustomAsyncCommand<object>(AcceptInvitation, _ => CanExecuteAcceptInvitationCommand());
             _rejectInvitationCommand = new CustomAsyncCommand<object>(RejectInvitation, _ => CanExecuteRejectInvitationCommand());
@@ -111,12 +111,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 _invitationManager.Token = token;
             }
 
-            if (navigationParameters.TryGetValue(nameof(TokenResponse.AccountId), out string accountId))
+            if (navigationParameters.TryGetValue("AccountId", out string accountId))
             {
                 _invitationManager.AccountId = accountId;
             }
 
-            if (navigationParameters.TryGetValue(nameof(TokenResponse.ContactId), out string contactId))
+            if (navigationParameters.TryGetValue("ContactId", out string contactId))
             {
                 _invitationManager.ContactId = contactId;
             }
@@ -266,8 +266,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 { NavigationParametersConstants.Country, _userCountry },
                 { NavigationParametersConstants.RegistrationStatus, _userRegistrationStatus },
                 { NavigationParametersConstants.Countries, _userChosenCountriesDuringRegistration },
-                { nameof(TokenResponse.ContactId), _invitationManager.ContactId },
-                { nameof(TokenResponse.AccountId), _invitationManager.AccountId  },
+                { "ContactId", _invitationManager.ContactId },
+                { "AccountId", _invitationManager.AccountId  },
                 { NavigationParametersConstants.AuditId, _auditId },
                 { nameof(IsRegistrationJourney), true }
             };
@@ -391,7 +391,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 { NavigationParametersConstants.IsInvitationAccepted, true },
                 { NavigationParametersConstants.EmailAddress, email },
-                { NavigationParametersConstants.LoginType, LoginType.Credentials }
+                { NavigationParametersConstants.LoginType, LoginType.Regular }
             };
 
             await _authCoordinator.NavigateAuthenticatedDeeplink<PendingInvitationPageViewModel>(parameters, null);
@@ -506,7 +506,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                         await NavigateToLoginWelcomePage();
                         // The toast is raised after navigation so that it shows over the login
                         // welcome page.
-                        ToastService.Error(string.Empty, Translator.YouHaveAlreadyRejectedToJoinTheAccount);
+                        ToastService.Error(string.Empty, Translator["YouHaveAlreadyRejectedToJoinTheAccount"]);
                         break;
                     default:
                         break;
@@ -517,7 +517,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             // A null status means the invite could not be resolved, so the user is told no
             // invitation was found but stays where they are.
-            ToastService.Error(string.Empty, Translator.WeCouldNotFindYourInvitationToJoinTheAccount);
+            ToastService.Error(string.Empty, Translator["WeCouldNotFindYourInvitationToJoinTheAccount"]);
 
             return false;
         }

@@ -67,28 +67,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             _countryManager.Init(this);
             _titleManager.Init(this);
             _profileManager.Init(this);
-            Title = Translator[Resources.Resources.RegPageTitle];
+            Title = Translator[RegistrationResources.RegPageTitle];
             RegistrationProfile = new RegistrationProfile();
             RegistrationProfile.FirstName.AddRule(new RequiredValidationRule<string>
             {
-                ValidationMessage = Translator[Resources.Resources.RegFirstNameValidation]
+                ValidationMessage = Translator[RegistrationResources.RegFirstNameValidation]
             });
             RegistrationProfile.FirstName.ValueChanged += ValidatableObject_ValueChanged;
             RegistrationProfile.Surname.AddRule(new RequiredValidationRule<string>
             {
-                ValidationMessage = Translator[Resources.Resources.RegSurnameValidation]
+                ValidationMessage = Translator[RegistrationResources.RegSurnameValidation]
             });
             RegistrationProfile.Surname.ValueChanged += ValidatableObject_ValueChanged;
 
-            var regexMessage = Translator[Resources.Resources.PasswordMessageRegex].Interpolate(new Dictionary<string, string>
+            var regexMessage = Translator[RegistrationResources.PasswordMessageRegex].Interpolate(new Dictionary<string, string>
             {
                 {
-                    Resources.Resources.PasswordMinLength,
+                    RegistrationResources.PasswordMinLength,
                     _uiConfigurationRemoteService.UiConfiguration.PasswordPolicy.MinimumLength?.ToString() ?? 8.ToString()
                 }
             });
 
-            var notEmptyMessage = Translator[Resources.Resources.PasswordValidationNotEmpty];
+            var notEmptyMessage = Translator[RegistrationResources.PasswordValidationNotEmpty];
 
             RegistrationProfile.Password.AddRules
             (
@@ -116,7 +116,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 new EqualValuesRule<string>
                 {
                     CompareValueFactory = () => RegistrationProfile.Password.Value,
-                    ValidationMessage = Translator[Resources.Resources.RegConfirmPasswordValidation]
+                    ValidationMessage = Translator[RegistrationResources.RegConfirmPasswordValidation]
                 }
             );
 
@@ -190,28 +190,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // Any that are missing keep their defaults.
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters.TryGetValue(Resources.Resources.Token, out string token))
+            if (navigationParameters.TryGetValue(RegistrationResources.Token, out string token))
             {
                 _profileManager.Token = token;
             }
 
-            if (navigationParameters.TryGetValue(Resources.Resources.Email, out string email))
+            if (navigationParameters.TryGetValue(RegistrationResources.Email, out string email))
             {
                 RegistrationProfile.Email = email;
             }
 
-            if (navigationParameters.TryGetValue(Resources.Resources.VerificationCode, out string verificationCode))
+            if (navigationParameters.TryGetValue(RegistrationResources.VerificationCode, out string verificationCode))
             {
                 RegistrationProfile.VerificationCode = verificationCode;
             }
 
-            if (navigationParameters.TryGetValue(Resources.Resources.RegistrationStatus, out string status))
+            if (navigationParameters.TryGetValue(RegistrationResources.RegistrationStatus, out string status))
             {
                 // Throws if the status string does not name a RegistrationStatus value.
                 _registrationStatus = Enum.Parse<RegistrationStatus>(status);
             }
 
-            if (navigationParameters.TryGetValue(Resources.Resources.ProfileSetupCompleted, out bool profileSetupCompleted))
+            if (navigationParameters.TryGetValue(RegistrationResources.ProfileSetupCompleted, out bool profileSetupCompleted))
             {
                 _profileSetupCompleted = profileSetupCompleted;
             }
@@ -425,10 +425,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // them, so each key can be added only once per run.
             var parameters = new NavigationParameters
             {
-                { Resources.Resources.Email, RegistrationProfile.Email },
-                { Resources.Resources.Countries, _countryManager.Countries },
-                { Resources.Resources.RegistrationStatus, _registrationStatus },
-                { Resources.Resources.SelectedCountry, RegistrationProfile.SelectedCountry }
+                { RegistrationResources.Email, RegistrationProfile.Email },
+                { RegistrationResources.Countries, _countryManager.Countries },
+                { RegistrationResources.RegistrationStatus, _registrationStatus },
+                { RegistrationResources.SelectedCountry, RegistrationProfile.SelectedCountry }
             };
 
             ShowLoader();
@@ -459,7 +459,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 var registerProfileResponse = await _profileManager.RegisterProfile(RegistrationProfile,
                     _settings.CurrentCultureInfo.LCID.ToString());
 
-                if (registerProfileResponse.isSuccessful)
+                if (registerProfileResponse.Success)
                 {
                     _profileSaved = true;
 
@@ -477,9 +477,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             // When fetching invitations fails there is no navigation and no message. The profile
             // stays saved, so a retry only repeats this call.
-            if (invitationsResponse.isSuccessful)
+            if (invitationsResponse.Success)
             {
-                await PopulateProfileNavigationParam(parameters, invitationsResponse.invitations);
+                await PopulateProfileNavigationParam(parameters, invitationsResponse.Inivitations);
             }
         }
 
@@ -492,10 +492,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 var updateProfileResponse = await _profileManager.UpdateProfile(RegistrationProfile,
                     _settings.CurrentCultureInfo.LCID.ToString());
 
-                if (updateProfileResponse.isSuccessful)
+                if (updateProfileResponse.Success)
                 {
                     _profileSaved = true;
-                    parameters.Add(Resources.Resources.SetNewPasswordToken, updateProfileResponse.token);
+                    parameters.Add(RegistrationResources.SetNewPasswordToken, updateProfileResponse.ContactId);
                 }
                 else
                 {
@@ -529,16 +529,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            parameters.Add(Resources.Resources.Token, _profileManager.Token);
-            parameters.Add(Resources.Resources.AccountId, _profileManager.AccountId);
-            parameters.Add(Resources.Resources.ContactId, _profileManager.ContactId);
-            parameters.Add(Resources.Resources.FromRegistration, true);
+            parameters.Add(RegistrationResources.Token, _profileManager.Token);
+            parameters.Add(RegistrationResources.AccountId, _profileManager.AccountId);
+            parameters.Add(RegistrationResources.ContactId, _profileManager.ContactId);
+            parameters.Add(RegistrationResources.FromRegistration, true);
 
             // Pending invitations take priority over the payment card and profile completion
             // steps.
             if (!invitations.IsNullOrEmpty())
             {
-                parameters.Add(Resources.Resources.Invites, invitations);
+                parameters.Add(RegistrationResources.Invites, invitations);
 
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, PendingInvitationPageViewModel>(parameters);
             }
@@ -552,7 +552,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 if (isPaymentCardAdded)
                 {
                     await _addCardCoordinator.NavigateToAddCardPage(
-                        parameters, PaymentNavigationScenario.Registration, addressPageStatus: BillingAddressPageStatus.ShouldShow);
+                        parameters, PaymentNavigationScenario.Registration, billingAddressPageStatus: BillingAddressPageStatus.ShouldShow);
                 }
                 else
                 {
@@ -565,22 +565,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             NavigationParameters parameters,
             IList<Invite> invitations)
         {
-            parameters.Add(Resources.Resources.Token, _profileManager.Token);
-            parameters.Add(Resources.Resources.FromRegistration, true);
+            parameters.Add(RegistrationResources.Token, _profileManager.Token);
+            parameters.Add(RegistrationResources.FromRegistration, true);
 
             // Sets if we have pending invites for the user
             if (invitations.IsNullOrEmpty())
             {
                 if (_profileSetupCompleted)
                 {
-                    parameters.Add(Resources.Resources.ProfileSetupCompleted, _profileSetupCompleted);
+                    parameters.Add(RegistrationResources.ProfileSetupCompleted, _profileSetupCompleted);
                 }
 
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, SetupCompanyAccountPageViewModel>(parameters);
             }
             else
             {
-                parameters.Add(Resources.Resources.Invites, invitations);
+                parameters.Add(RegistrationResources.Invites, invitations);
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, PendingInvitationPageViewModel>(parameters);
             }
         }
@@ -590,7 +590,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             var paymentMethods = await _profileManager.GetPaymentMethods();
             if (paymentMethods != null)
             {
-                parameters.Add(Resources.Resources.PaymentMethods, paymentMethods);
+                parameters.Add(RegistrationResources.PaymentMethods, paymentMethods);
 
                 return true;
             }

@@ -531,7 +531,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 new()
                 {
                     ContactId = item.Id,
-                    ContactRoleId = roleType
+                    ContactRoleId = (ContactRoleTypeDto)roleType
                 }
             };
 

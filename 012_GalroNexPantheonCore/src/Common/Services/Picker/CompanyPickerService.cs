@@ -11,6 +11,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services.Picker
 {

@@ -18,6 +18,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
     using ViewModels.Picker;
     using Xamarin.Forms;
     using Account = Models.Models.Accounts.Account;
+    using Core.ViewModels;
 
     /// <summary>
     /// Service to show the popup with the field options for the given field.

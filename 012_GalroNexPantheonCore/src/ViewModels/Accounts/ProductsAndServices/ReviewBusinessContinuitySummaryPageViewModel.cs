@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
     private readonly IAsyncCommand nextCommand;
 
     public ReviewBusinessContinuitySummaryPageViewModel(IBaseService baseService, IAgreementsRemoteService agreementsRemoteService)
-      : base(baseService, (INavigationParameters) null)
+      : base(baseService)
     {
       this._agreementsRemoteService = agreementsRemoteService;
       // The command can run only while ArePoliciesChecked is true.
@@ -63,7 +63,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
     /// </summary>
     protected override int CentreNumber => this.CentreInfo?.CentreNumber ?? 0;
 
-    protected override ProductType ProductType => ProductType.BusinessContinuityV2;
+    // Business continuity is sold as a virtual office plan.
+    protected override ProductType ProductType => ProductType.VirtualOffice;
 
     public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
     {

@@ -229,7 +229,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             }
             catch (Exception exception)
             {
-                await HandleExceptionAsync(exception);
+                await HandleException(exception);
             }
         }
 
@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             }
             catch (Exception exception)
             {
-                await HandleExceptionAsync(exception);
+                await HandleException(exception);
             }
         }
 
@@ -322,15 +322,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                 };
 
                 var navigationParameters = new NavigationParameters {
-                    [Constants.PageHeader] = Translator.Translate(StringResources.Translations.SelectTime),
-                    [Constants.NavigationParameters.StartAndEndTimePickerParameters.StartAndEndTimePickerParameters] = starAndEndTimePickerParameters
+                    [GalroNex.Pantheon.Core.Common.NavigationConstants.NavigationKeys.TitleParameter] = Translator.Translate(StringResources.Translations.SelectTime),
+                    [GalroNex.Pantheon.Core.Common.NavigationConstants.NavigationKeys.StarAndEndTimePickerParameter] = starAndEndTimePickerParameters
                 };
 
                 await NavigationService.NavigateAsync<StartAndEndTimePickerPageViewModel>(navigationParameters);
             }
             catch (Exception exception)
             {
-                await HandleExceptionAsync(exception);
+                await HandleException(exception);
             }
         }
 
@@ -434,7 +434,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             }
             catch (Exception exception)
             {
-                await HandleExceptionAsync(exception);
+                await HandleException(exception);
             }
         }
 
@@ -590,7 +590,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                 }
 
                 SelectedTimeRange = null;
-                PopupMessagingManager.ShowFeedbackPopup(Translator[StringResources.Translations.TimeNotAvailable], Translator[StringResources.Translations.TimeNotAvailableExtraInfo]);
+                ToastService.Error(Translator[StringResources.Translations.TimeNotAvailable], Translator[StringResources.Translations.TimeNotAvailableExtraInfo]);
             });
 
             // BookingTimeRanges is replaced on every pick, rebuilding the slot list from the

@@ -15,7 +15,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
-using static GalroNex.Pantheon.Core.Common.Enums.Translations.TranslationKeys;
 using GalroNex.Pantheon.Models.Models.Permissions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
@@ -50,7 +49,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             _centreRemoteService = centreRemoteService;
             _makeBookingCoordinator = makeBookingCoordinator;
 
-            SearchWithSuggestionsContext.Placeholder = Translator[SearchPageLocationEnterLabel];
+            SearchWithSuggestionsContext.Placeholder = Translator[TranslationKeys.SearchPageLocationEnterLabel];
 
             SearchWithSuggestionsContext.ValueObtainedCommand = new CustomAsyncCommand<object>(SearchWithSuggestionsValueChangedExecute);
             SearchWithSuggestionsContext.TextChangedCommand = new CustomAsyncCommand(SearchWithSuggestionsTextChangedExecute);
@@ -60,33 +59,33 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             {
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelLPI],
-                    Icon = ItemsIconLPI
+                    Label = Translator[TranslationKeys.ItemsLabelLPI],
+                    Icon = TranslationKeys.ItemsIconLPI
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelMobileOffice],
-                    Icon = ItemsIconMobileOffice
+                    Label = Translator[TranslationKeys.ItemsLabelMobileOffice],
+                    Icon = TranslationKeys.ItemsIconMobileOffice
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelPrinting],
-                    Icon = ItemsIconPrinting
+                    Label = Translator[TranslationKeys.ItemsLabelPrinting],
+                    Icon = TranslationKeys.ItemsIconPrinting
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelMailHandling],
-                    Icon = ItemsIconMailHandling
+                    Label = Translator[TranslationKeys.ItemsLabelMailHandling],
+                    Icon = TranslationKeys.ItemsIconMailHandling
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelPhoneAnswering],
-                    Icon = ItemsIconPhoneAnswering
+                    Label = Translator[TranslationKeys.ItemsLabelPhoneAnswering],
+                    Icon = TranslationKeys.ItemsIconPhoneAnswering
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[ItemsLabelReceptionServices],
-                    Icon = ItemsIconReceptionServices
+                    Label = Translator[TranslationKeys.ItemsLabelReceptionServices],
+                    Icon = TranslationKeys.ItemsIconReceptionServices
                 }
             };
         }
@@ -165,7 +164,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // When a centre arrives as a parameter, the search field is hidden and the name and
             // address come from that centre. Otherwise the name may still be set from an earlier
             // selection.
-            if (navigationParameters.TryGetValue(CentreKey, out Centre selectedCentre))
+            if (navigationParameters.TryGetValue(TranslationKeys.CentreKey, out Centre selectedCentre))
             {
                 _centre = selectedCentre;
                 CentreName = _centre.Name;
@@ -211,10 +210,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
             var navigationParameters = new NavigationParameters
             {
-                { PreviousNavigationKey, PreviousNavigation.Search },
-                { CentreAvailabilityRequestKey, request },
-                { CentreKey, _centre },
-                { SelectedProductType, ProductType.VirtualOffice },
+                { TranslationKeys.PreviousNavigationKey, PreviousNavigation.Search },
+                { TranslationKeys.CentreAvailabilityRequestKey, request },
+                { TranslationKeys.CentreKey, _centre },
+                { TranslationKeys.SelectedProductType, ProductType.VirtualOffice },
             };
 
             // _centre is set only when the screen was opened with a centre or a centre suggestion
@@ -229,8 +228,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 if (!isCentreAvailableForVoPurchase)
                 {
                     // The not-available page receives the centre's country ISO code under
-                    // VOCentre, added only on this route.
-                    navigationParameters.Add(VOCentre, _centre.Address.CountryIsoCode);
+                    // TranslationKeys.VOCentre, added only on this route.
+                    navigationParameters.Add(TranslationKeys.VOCentre, _centre.Address.CountryIsoCode);
 
                     await NavigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
 
@@ -273,7 +272,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // back to the root page.
             if (!UserContext.HasPermission(PermissionKeys.ViewPurchaseOrder))
             {
-                await PopupService.ShowPopup<PurchaseVirtualOfficePopupPageViewModel>();
+                await PopupService.ShowPopup<PurchaseVirtualOfficePopupPageViewModel>(new NavigationParameters());
                 await NavigationService.NavigateBackToRootAsync();
             }
         }

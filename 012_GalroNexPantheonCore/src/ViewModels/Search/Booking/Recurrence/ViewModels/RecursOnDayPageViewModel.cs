@@ -86,25 +86,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
         {
             var results = new List<WeekDayItem>();
 
-            var weekDayItem = new WeekDayItem(DayOfWeek.Monday.Translate(), DayOfWeek.Monday);
+            var weekDayItem = new WeekDayItem(DayOfWeek.Monday.Translate(), DayOfWeek.Monday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Tuesday.Translate(), DayOfWeek.Tuesday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Tuesday.Translate(), DayOfWeek.Tuesday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Wednesday.Translate(), DayOfWeek.Wednesday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Wednesday.Translate(), DayOfWeek.Wednesday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Thursday.Translate(), DayOfWeek.Thursday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Thursday.Translate(), DayOfWeek.Thursday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Friday.Translate(), DayOfWeek.Friday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Friday.Translate(), DayOfWeek.Friday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Saturday.Translate(), DayOfWeek.Saturday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Saturday.Translate(), DayOfWeek.Saturday, false);
             results.Add(weekDayItem);
 
-            weekDayItem = new WeekDayItem(DayOfWeek.Sunday.Translate(), DayOfWeek.Sunday);
+            weekDayItem = new WeekDayItem(DayOfWeek.Sunday.Translate(), DayOfWeek.Sunday, false);
             results.Add(weekDayItem);
 
             if (_initialWeekDayItems != null)

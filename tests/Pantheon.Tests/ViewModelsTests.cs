@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
+using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
+using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
+using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
+using GalroNex.Pantheon.Models.Models.Invoices;
+using GalroNex.Pantheon.Models.Models.Transactions;
+using Xunit;
+
+namespace Pantheon.Tests
+{
+    /// <summary>
+    /// Invoices and transactions filter (the transactions list): a choice made in a folder must reach
+    /// the state through the reducer, and the folder must show it again.
+    /// </summary>
+    public class TransactionsFilterTests
+    {
+        [Fact]
+        public void A_status_chosen_in_the_status_folder_is_applied_and_shown_selected_again()
+        {
+            var statuses = new List<TransactionsFilterOption>
+            {
+                new TransactionsFilterOption { Title = "Unpaid", Value = InvoicePaymentStatus.Unpaid },
+                new TransactionsFilterOption { Title = "PartiallyPaid", Value = InvoicePaymentStatus.PartiallyPaid }
+            };
+            var folder = (MultiSelectFilterFolder)TransactionsFilterFolders.Status("Status", statuses);
+            var all = folder.ItemSourceFetcher(new TransactionsFilterState()).ToList();
+
+            var state = TransactionsFilterReducer.Reduce(new TransactionsFilterState(), new MultiSelectFilterAction
+            {
+                Key = folder.Key,
+                SelectedItems = new[] { all[0] },
+                AllItems = all
+            });
+
+            Assert.Equal(new[] { InvoicePaymentStatus.Unpaid }, state.Statuses);
+            // With a status chosen, the folder lists the options the reducer kept for it.
+            Assert.Same(all[1], folder.ItemSourceFetcher(state).ElementAt(1));
+        }
+
+        [Fact]
+        public void The_expiry_date_folder_key_sets_the_state_dates()
+        {
+            var folder = TransactionsFilterFolders.ExpiryDateRange("Expiry");
+            var from = new DateTime(2024, 1, 1);
+            var to = new DateTime(2024, 2, 1);
+
+            var state = TransactionsFilterReducer.Reduce(new TransactionsFilterState(),
+                new DateRangeFilterAction { Key = folder.Key, FromDate = from, ToDate = to });
+
+            Assert.Equal(from, state.From);
+            Assert.Equal(to, state.To);
+        }
+
+        [Fact]
+        public void An_action_of_another_folder_leaves_the_statuses_alone()
+        {
+            var start = new TransactionsFilterState { Statuses = new List<InvoicePaymentStatus> { InvoicePaymentStatus.Unpaid } };
+            var folder = TransactionsFilterFolders.ExpiryDateRange("Expiry");
+
+            var state = TransactionsFilterReducer.Reduce(start, new DateRangeFilterAction { Key = folder.Key });
+
+            Assert.Equal(new[] { InvoicePaymentStatus.Unpaid }, state.Statuses);
+            Assert.NotSame(start, state);
+        }
+
+        [Fact]
+        public void Another_state_type_is_rejected()
+        {
+            Assert.Throws<ArgumentException>(() =>
+                TransactionsFilterReducer.Reduce(new ProductsAndServicesFilterState(), new DateRangeFilterAction()));
+        }
+    }
+
+    /// <summary>
+    /// Products and services filter: the date folder and its reducer, and the five-year bound on
+    /// the earliest date.
+    /// </summary>
+    public class ProductsAndServicesFilterTests
+    {
+        [Fact]
+        public void The_date_folder_key_sets_the_state_dates()
+        {
+            var folder = ProductsAndServicesFilterFolders.DateRange("Dates", null);
+            var from = DateTime.Today.AddMonths(-2);
+            var to = DateTime.Today;
+
+            var state = ProductsAndServicesFilterReducer.Reduce(new ProductsAndServicesFilterState(),
+                new DateRangeFilterAction { Key = folder.Key, FromDate = from, ToDate = to });
+
+            Assert.Equal(from, state.From);
+            Assert.Equal(to, state.To);
+        }
+
+        [Fact]
+        public void The_earliest_date_is_never_more_than_five_years_back()
+        {
+            var bound = DateTime.Today.AddYears(-5);
+
+            Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(null));
+            Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(-1)));
+            Assert.Equal(bound.AddDays(1), ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(1)));
+        }
+    }
+}
