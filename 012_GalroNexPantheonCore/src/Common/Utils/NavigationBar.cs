@@ -83,7 +83,7 @@ namespace GalroNex.Pantheon.Core.Common.Utils
         private async Task OpenHomePage()
         {
             // The logo always selects the Recognitions tab, whatever tab is current.
-            await _navigationService.SelectTab(null, Constants.Recognitions);
+            await _navigationService.SelectTab(null, GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Home);
         }
 
         private async Task OpenMyProfilePage()

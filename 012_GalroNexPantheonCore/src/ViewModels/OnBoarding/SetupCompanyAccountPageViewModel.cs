@@ -137,23 +137,23 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // the constructor finishes.
             LastName.ValueChanged += (_, _) => NextCommand.RaiseCanExecuteChanged();
             FirstName.ValueChanged += (_, _) => NextCommand.RaiseCanExecuteChanged();
-            NextCommand = new CustomAsyncCommand(ExecuteNext, CanExecuteNext);
+            NextCommand = new CustomAsyncCommand(ExecuteContinueCommand, CanNext);
             SkipCommand = new CustomAsyncCommand(ExecuteSkipCommand, () => !IsBusy);
-            CountryPickerCommand = new CustomAsyncCommand(ExecuteCountryPickerCommand, () => CanExecuteCountryPickerCommand);
+            CountryPickerCommand = new CustomAsyncCommand(ExecuteSelectCountryCommand, () => CanExecuteCountryPickerCommand);
             SelectStateCommand = new CustomAsyncCommand(ExecuteSelectState, () => !IsBusy);
-            ReferenceTypePickerCommand = new CustomAsyncCommand(ExecuteReferenceTypePickerCommand, () => CanExecuteReferenceTypePickerCommand);
-            SelectFiscalStatusTypeCommand = new CustomAsyncCommand(ExecuteSelectFiscalStatusType);
+            ReferenceTypePickerCommand = new CustomAsyncCommand(ExecuteSelectReferenceTypeCommand, () => CanExecuteReferenceTypePickerCommand);
+            SelectFiscalStatusTypeCommand = new CustomAsyncCommand(ExecuteSelectFiscalStatusTypeCommand);
             FiscalStatusDataChangedCommand = new Command(ExecuteFiscalStatusDataChanged);
             VatSelectionChangedCommand = new Command(ExecuteVatSelectionChanged);
             ValidateTaxVatNumberCommand = new CustomAsyncCommand(ExecuteValidateTaxVatNumber, () => !IsBusy);
             ValidatePrimaryPhoneNumberCommand =
-                new CustomAsyncCommand<string>(ExecuteValidatePrimaryPhoneNumberCommand, CanExecuteValidatePhoneNumberCommand);
+                new CustomAsyncCommand<string>(ExecuteValidateTelephonePrimaryNumber, CanExecuteValidatePhoneNumberCommand);
             ValidateSecondaryPhoneNumberCommand =
-                new CustomAsyncCommand<string>(ExecuteValidateSecondaryPhoneNumberCommand, CanExecuteValidatePhoneNumberCommand);
-            SelectInvoicingOperatorCommand = new CustomAsyncCommand(ExecuteSelectInvoicingOperator);
+                new CustomAsyncCommand<string>(ExecuteValidateTelephoneSecondaryNumber, CanExecuteValidatePhoneNumberCommand);
+            SelectInvoicingOperatorCommand = new CustomAsyncCommand(ExecuteSelectInvoiceOperator);
             SelectSuggestOptionCommand =
-                new CustomAsyncCommand<IList<ExtendedDataFieldOption>>(ExecuteSelectSuggestOption);
-            OpenFAQCommand = new CustomAsyncCommand(ExecuteOpenFAQCommand);
+                new CustomAsyncCommand<IList<ExtendedDataFieldOption>>(ExecuteSelectExtendedDataSuggestOptionCommand);
+            OpenFAQCommand = new CustomAsyncCommand(ExecuteFrequentlyAskedQuestionsCommand);
         }
 
         /// <summary>

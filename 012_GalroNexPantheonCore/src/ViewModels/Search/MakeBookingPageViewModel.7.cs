@@ -17,7 +17,6 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Home;
 using Xamarin.Forms.GoogleMaps;
-using static GalroNex.Pantheon.Core.Navigation.NavigationServiceExtensions;
 using NLog;
 using Xamarin.Essentials;
 using Centre = GalroNex.Pantheon.Models.Models.Centres.Centre;
@@ -26,10 +25,7 @@ using Plugin.Calendars.Abstractions;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using Xamarin.Forms;
 using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
-using static GalroNex.Pantheon.Core.Abstractions.Common.DeepLinkingConstants;
-using static GalroNex.Pantheon.Core.Abstractions.Roaming.Keys.CacheKeys;
 using static GalroNex.Pantheon.Core.ViewModels.Search.ParameterName;
-using DeviceLocation = GalroNex.Pantheon.Core.Services.Location.DeviceLocation;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

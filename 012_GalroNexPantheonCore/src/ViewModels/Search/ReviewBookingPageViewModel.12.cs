@@ -16,7 +16,6 @@ using MoneyFormatter;
 using Xamarin.Essentials;
 using Refit;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using Settings = GalroNex.Pantheon.Configuration.Core.Settings;
 using Xamarin.Forms;
 using EnumerableExtensions = Xamarin.Forms.Internals.EnumerableExtensions;
 using System.Runtime.ExceptionServices;

@@ -19,7 +19,6 @@ using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Shapes;
-using IStorageManager = GalroNex.Pantheon.Core.Managers.Abstractions.IStorageManager;
 using GalroNex.Pantheon.Core.Common.Utils;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search

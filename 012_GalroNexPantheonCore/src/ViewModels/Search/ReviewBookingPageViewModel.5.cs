@@ -31,8 +31,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using CommonResource = GalroNex.Pantheon.Core.Resources.Common;
-using CommunityToolkit = Xamarin.CommunityToolkit.Effects.CommunityToolkit;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
 using TimeSlot = GalroNex.Pantheon.Models.Models.TemporaryReservation.TimeSlot;

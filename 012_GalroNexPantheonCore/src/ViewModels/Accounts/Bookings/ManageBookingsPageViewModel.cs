@@ -17,6 +17,7 @@ using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Permissions;
 using Rg.Plugins.Popup.Extensions;
 using Filters.Sort;
 using System;
@@ -34,6 +35,8 @@ using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirecti
 public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemModel>
 {
     private const int ContactPageSize = 30;
+    private const string SEMICOLON = ";";
+    private const string ORDER_BY = nameof(ORDER_BY);
     private readonly int perPage = 10;
     private readonly IContactRemoteService _contactService;
     private readonly IBookingRemoteService _service;
@@ -82,8 +85,8 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         OpenMakeBookingPageCommand = new CustomAsyncCommand(NavigateToMakeBooking);
         SelectBookingCommand = new CustomAsyncCommand<BookingItemModel>(ExecuteTapBookingCommand);
         CreateReportCommand = new CustomAsyncCommand(ExecuteDownloadBookingsUtilisationReport, CanExecuteDownloadBookingsUtilisationReport);
-        CanDownloadBookingsUtilisationReport = UserContext.HasAnyPermission(Models.Security.SecurityPermissions.DownloadBookingsUtilisationReport);
-        _isAdmin = UserContext.HasPermission(Models.Security.SecurityPermissions.AccessAdministrationSectionInApp);
+        CanDownloadBookingsUtilisationReport = UserContext.HasAnyPermission(PermissionsKeys.CanDownloadBookingsUtilisationReport);
+        _isAdmin = UserContext.HasPermission(PermissionsKeys.CanSearchAccountBookings);
     }
     public Xamarin.CommunityToolkit.ObjectModel.IAsyncCommand OpenMakeBookingPageCommand { get; }
     public CustomAsyncCommand<BookingItemModel> SelectBookingCommand { get; }
@@ -94,6 +97,8 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
     /// This is actually an IEnumerable<CountryFilter>, which is used in the UI control.
     /// </summary>
     public IEnumerable<CountryFilter> CountriesFilter { get; set; }
+
+    public List<CentreFilter> CentresFilter => FilterState.Centres;
 
     /// <summary>
     /// This is actually an ObservableCollection<ContactFilter>, which is used in the UI control.
@@ -161,7 +166,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         await base.InitializeAwareAsync(navigationParameters);
 
         ManageBookingsType bookingType = ManageBookingsType.Upcoming;
-        if (navigationParameters.TryGetValue<Centre>(CENTRE, out var centre) && centre is not null)
+        if (navigationParameters.TryGetValue<Centre>(StringResources.NavigationParameterCentre, out var centre) && centre is not null)
         {
             FilterState.Centres.Add(new CentreFilter
             {
@@ -173,7 +178,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         }
 
         // A value that is not a ManageBookingsType name makes Enum.Parse throw here.
-        if (navigationParameters.TryGetValue<string>(BOOKINGS_TYPE, out var type))
+        if (navigationParameters.TryGetValue<string>(StringResources.NavigationParameterManageBookingsType, out var type))
             bookingType = Enum.Parse<ManageBookingsType>(type);
 
         if (bookingType == ManageBookingsType.Past)
@@ -240,13 +245,13 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         var currentSort = new SortModel(new SortCriteria()
         {
             Title = Translator["Current Check-In Dates First"],
-            Value = nameof(BookingModel.ArrivalDate).ToCamelCase()
+            Value = "arrivalDate"
         }, SortDirection.Descending);
 
         var historySort = new SortModel(new SortCriteria()
         {
             Title = Translator["Current Check-In Dates First"],
-            Value = nameof(BookingModel.ArrivalDate).ToCamelCase()
+            Value = "arrivalDate"
         }, SortDirection.Ascending);
 
         SortModels = new List<SortModel>()
@@ -485,7 +490,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                 {
-                    Items.AddRange(response.ToList().ToBookingItemViewModels());
+                    Items.AddRange(HomeMapper.ToBookingItemViewModels(response));
                     InitialLoadComplete = true;
                     // Paging stays open while the next page number is within the total. For
                     // example, it is open at 5 of 5 and closed at 6 of 5.
@@ -527,7 +532,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
                     // This skips a pointless collection reset when both are empty.
                     if (Items.Any() || response.Any())
                     {
-                        Items.ReplaceRange(response.ToBookingItemViewModels());
+                        Items.ReplaceRange(HomeMapper.ToBookingItemViewModels(response));
                     }
 
                     InitialLoadComplete = true;
@@ -634,7 +639,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
     {
         var parameters = new NavigationParameters
         {
-            [BOOKING_ID] = booking.Id
+            [NavigationParameter.BookingId] = booking.Id
         };
 
         await this.NavigationService.NavigateAsync<Search.Booking.BookingDetailsPageViewModel>(parameters);

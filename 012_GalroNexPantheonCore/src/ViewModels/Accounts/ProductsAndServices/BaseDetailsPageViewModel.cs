@@ -7,11 +7,16 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Documents;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Documents;
+using Newtonsoft.Json;
 using JetBrains.Annotations;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.CommunityToolkit.ObjectModel;
@@ -223,13 +228,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // Otherwise they keep their earlier values.
             if (jsonCategoryItem != null)
             {
-                var categoryItemInfo = jsonCategoryItem.ParseJson<CategoryItem>();
+                var categoryItemInfo = JsonConvert.DeserializeObject<CategoryItem>(jsonCategoryItem);
 
                 CategoryItemInfo = categoryItemInfo;
-                CategoryName = GetCategoryName(categoryItemInfo.CategoryType);
+                CategoryName = categoryItemInfo.Name;
             }
 
-            bool isActive = navigationParameters.GetValue(NavigationConstant.IsActive, true);
+            bool isActive = !navigationParameters.TryGetValue(NavigationConstant.IsActive, out bool active) || active;
             IsActive = isActive;
 
             var fromDate = navigationParameters.GetValue<DateTime?>(NavigationConstant.FromDate);
@@ -237,7 +242,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             FromDate = fromDate;
             ToDate = toDate;
             
-            string centreName = navigationParameters.GetValue(NavigationConstant.CentreName, string.Empty);
+            string centreName = navigationParameters.GetValue<string>(NavigationConstant.CentreName) ?? string.Empty;
             CentreName = centreName;
         }
 
@@ -317,6 +322,40 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             LoadMoreCommand.RaiseCanExecuteChanged();
         }
         
+        private void OnItemSelectionChanged(object sender, EventArgs e)
+        {
+            OnPropertyChanged(nameof(IsAnyItemSelected));
+            BottomButtonCommand.RaiseCanExecuteChanged();
+        }
+
+        private void SetFirstAgreementDateText()
+        {
+            // The text names the start of the date range passed in, if any.
+            FirstAgreementDateText = FromDate == null
+                ? null
+                : Translator[TranslationConstants.AccountsProductAndServiceFirstAgreementDateString].Interpolate(new Dictionary<string, string>
+                {
+                    { TranslationConstants.Date, FromDate.Value.ToLongDateFormat(Translator.CurrentCultureInfo, true) }
+                });
+        }
+
+        private async Task OpenDocuments()
+        {
+            // Opens the documents page on the agreements category.
+            var navigationParameters = new NavigationParameters
+            {
+                {
+                    TranslationConstants.DocumentCategories, new DocumentCategory
+                    {
+                        DocumentType = DocumentType.AgreementsAndTerminations,
+                        Title = Translator[TranslationConstants.Agreements]
+                    }
+                }
+            };
+
+            await NavigationService.NavigateAsync<DocumentsPageViewModel>(navigationParameters);
+        }
+
         private bool CanExecuteBottomButtonCommand()
         {
             return IsAnyItemSelected;

@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers;
@@ -17,6 +20,7 @@ using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using static GalroNex.Pantheon.Core.Abstractions.Application.DeviceExtensions;
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 
 public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Product>, IDeepLinkAware

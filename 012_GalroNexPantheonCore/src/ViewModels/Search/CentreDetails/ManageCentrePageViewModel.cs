@@ -490,7 +490,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
                 return new ResponseData();
             }
             
-            ResponseData<IEnumerable<string>> responseData = await _centreRemoteService.GetCentreImagesByCentreNumber(Centre.CentreNumber, _deviceWidth, cancellationToken: cancellationToken);
+            ResponseData<IEnumerable<string>> responseData = await _centreRemoteService.GetCentreImagesByCentreNumber(Centre.CentreNumber, _deviceWidth, null, cancellationToken);
 
             // Only the first image is used, as the page's primary image.
             if (responseData.IsSuccessful && responseData.Data?.Any() == true)
@@ -505,14 +505,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             BookingSearchRequest searchRequest = GetBookingSearchRequest(true);
 
-            ResponseData<IList<BookingModel>> responseData = await _bookingRemoteService.GetUpcomingShortStayBookings(searchRequest: searchRequest, cancellationToken: cancellationToken);
+            ResponseData<IList<BookingModel>> responseData = await _bookingRemoteService.GetUpcomingShortStayBookings(searchRequest, cancellationToken: cancellationToken);
 
             // Both lists fetch a page of 4, but the UI shows at most 3. A fourth result only
             // signals that more exist, which turns on the view-all or manage link. For example, 4
             // results give 3 shown plus the link, and 3 results give 3 shown and no link.
             if (responseData.IsSuccessful && responseData.Data != null && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
+                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
                 
                 // The result is published on the main thread without waiting, so the loader may
                 // finish before these properties change.
@@ -533,11 +533,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             BookingSearchRequest searchRequest = GetBookingSearchRequest(false);
 
-            ResponseData<IList<BookingModel>> responseData = await _bookingRemoteService.GetPastShortStayBookings(searchRequest: searchRequest, cancellationToken: cancellationToken);
+            ResponseData<IList<BookingModel>> responseData = await _bookingRemoteService.GetPastShortStayBookings(searchRequest, cancellationToken: cancellationToken);
 
             if (responseData.IsSuccessful && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
+                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
                 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() =>
                 {
@@ -643,7 +643,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookMeetingRoomCommandExecute(DateTime? meetingStartDate = null)
         {
-            INavigationParameters parameters = new NavigationParameters
+            NavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterRoomType, RoomType.MeetingRoom },
                 { StringResources.NavigationParameterCentre, Centre },
@@ -664,7 +664,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookOfficeCommandExecute()
         {
-            INavigationParameters parameters = new NavigationParameters
+            NavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterRoomType, RoomType.Office },
                 { StringResources.NavigationParameterCentre, Centre }
@@ -679,7 +679,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task CtaBookTrainingRoomCommandExecute()
         {
-            INavigationParameters parameters = new NavigationParameters
+            NavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterRoomType, RoomType.TrainingRoom },
                 { StringResources.NavigationParameterCentre, Centre }
@@ -694,7 +694,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         
         private async Task CtaVirtualOfficeCommandExecute()
         {
-            INavigationParameters parameters = new NavigationParameters
+            NavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterRoomType, RoomType.None },
                 { StringResources.NavigationParameterCentre, Centre }
@@ -721,7 +721,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         
         private async Task CtaBookCoWorkingDeskCommandExecute()
         {
-            INavigationParameters parameters = new NavigationParameters
+            NavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterRoomType, RoomType.CoWorkingDesk },
                 { StringResources.NavigationParameterCentre, Centre }
@@ -828,7 +828,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             {
                 // Any other rebook reopens the booking flow in resume mode with the old booking
                 // item. It uses the booking's own centre rather than the page centre.
-                INavigationParameters navigationParameters = new NavigationParameters
+                NavigationParameters navigationParameters = new NavigationParameters
                 {
                     { StringResources.NavigationParameterRecentBookingItemModel, bookingItem },
                     { StringResources.NavigationParameterCentre, bookingItem.Centre },

@@ -22,6 +22,8 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.Managers
         /// </summary>
         string MerchantReference { get; }
 
+        int TransactionId { get; }
+
         bool HasCardBillingInfo { get; }
 
         bool HasCardBillingPhoneNumber { get; }

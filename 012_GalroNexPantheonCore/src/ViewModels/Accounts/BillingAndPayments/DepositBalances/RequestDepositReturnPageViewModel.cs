@@ -425,7 +425,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
             { PageNavigationParameters.PickerNavigationParameters, pickerParameters },
             { nameof(Title), this.Translator[nameof(AppResources.Currency)] },
             { nameof(GenericPickerPageViewModel.HeaderMessage), this.Translator[nameof(AppResources.PickerRequired)] },
-            { nameof(SingleSelectionPickerViewModel.HideCloseButton), true },
+            { "HideCloseButton", true },
         };
 
         await this.NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(parameters);
@@ -473,7 +473,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
             { PageNavigationParameters.PickerNavigationParameters, pickerParameters },
             { nameof(Title), this.Translator[nameof(AppResources.Key_) + this.bankCodesSuggestionSippName.Replace(' ', '_')] },
             { nameof(GenericPickerPageViewModel.HeaderMessage), this.Translator[nameof(AppResources.PickerRequired)] },
-            { nameof(SingleSelectionPickerViewModel.HideCloseButton), true },
+            { "HideCloseButton", true },
         };
 
         await this.NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(parameters);
@@ -1084,4 +1084,13 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
     }
 
     #endregion
+
+    /// <summary>
+    /// Names of hidden strings (see aba.cpo) that this class passes through nameof: blank
+    /// placeholders, nothing decoded.
+    /// </summary>
+    private static class StringExtensions
+    {
+        public const string SL = "", TJ = "", XC1 = "", XC4 = "", XC5 = "", XC8 = "", XF1 = "", Xc5 = "", Xg = "", a = "", aAE = "", aAd = "", aAe = "", aAy = "", aaA = "", aaa = "", az = "", cE = "", cT = "", l = "";
+    }
 }
