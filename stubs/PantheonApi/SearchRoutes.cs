@@ -210,7 +210,7 @@ namespace PantheonApi
                     {
                         if (user.FavouriteCentres.Count >= Math.Max(store.UiConfiguration.FavouriteLocationsMaxNumber, 1))
                         {
-                            return Results.BadRequest(new { error = "favourite locations limit reached" });
+                            return Results.Conflict(new { error = "favourite locations limit reached" });
                         }
 
                         user.FavouriteCentres.Add(centreNumber);
