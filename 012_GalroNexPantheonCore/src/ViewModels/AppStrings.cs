@@ -39,5 +39,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ThektimeReservationInterruptedDueToAgeWarning = nameof(ThektimeReservationInterruptedDueToAgeWarning);
         public const string TitlePopupParameterName = "Title";
         public const string ToastMessageCallAnsweringActivated = nameof(ToastMessageCallAnsweringActivated);
+        public const string ErrorMessage = nameof(ErrorMessage);
+        public const string ProductPurchaseFailedAlreadyBooked = nameof(ProductPurchaseFailedAlreadyBooked);
     }
 }

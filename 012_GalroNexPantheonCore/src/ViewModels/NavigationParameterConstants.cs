@@ -63,5 +63,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ShouldClearHistory = nameof(ShouldClearHistory);
         public const string TemporaryReservation = nameof(TemporaryReservation);
         public const string TransactionSummaryItems = nameof(TransactionSummaryItems);
+        // StartupPageViewModel reads this flag under its show-popup key
+        public const string NeedInitialize = Constants.ShowPopupNavigationParameterKey;
     }
 }

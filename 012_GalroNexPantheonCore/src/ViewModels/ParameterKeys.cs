@@ -47,5 +47,21 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string UserName = nameof(UserName);
         public const string ViewTitle = nameof(ViewTitle);
         public const string selectedLocationType = nameof(selectedLocationType);
+        public const string Account = nameof(Account);
+        // read by ProductConfirmationPageViewModel under its own property name
+        public const string AdditionalProductLineItems = "PriceLineItems";
+        public const string AdditionalProductsForPrices = NavigationParameterKeys.VirtualOfficeBenefits;
+        public const string AgreementTypeRange = nameof(AgreementTypeRange);
+        public const string CountryInternationalCallingCode = nameof(CountryInternationalCallingCode);
+        public const string MoveInDate = NavigationParameterKeys.MembershipSelectedStartDate;
+        public const string PaymentCard = nameof(PaymentCard);
+        public const string PersonalName = nameof(PersonalName);
+        public const string PersonalPaymentCardReference = nameof(PersonalPaymentCardReference);
+        public const string ProductPlan = NavigationParameterKeys.SelectedMembershipPlan;
+        public const string RecoverVat = nameof(RecoverVat);
+        // ProductCoordinator passes the Centre on under this key to ProductConfirmationPageViewModel
+        public const string SelectedLanguage = NavigationParameterKeys.Centre;
+        public const string SelectedProductPrice = NavigationParameterKeys.PlanPrice;
+        public const string SelectedProductType = NavigationParameterKeys.ProductType;
     }
 }

@@ -44,5 +44,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         {
             public const string ScreenTitle = "Title";
         }
+        public const string CanSelectMultipleEntries = nameof(CanSelectMultipleEntries);
+        public const string Subtitle = nameof(Subtitle);
     }
 }

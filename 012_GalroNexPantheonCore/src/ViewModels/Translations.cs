@@ -62,5 +62,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
                 public const string SinglePicker = nameof(SinglePicker);
             }
         }
+        public const string PickerCountry = nameof(PickerCountry);
+        public const string PickerXSelected = nameof(PickerXSelected);
     }
 }

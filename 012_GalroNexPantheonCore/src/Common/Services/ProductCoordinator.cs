@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                         
                         // For membership plans the page under the confirmation is removed, so back
                         // navigation skips it.
-                        if (productType == ProductType.MembershipPlan)
+                        if (productType == ProductType.Membership)
                         {
                             _navigationService.RemovePreviousFromStack();
                         }
@@ -167,9 +167,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // error.
             _toastService.Error(string.Empty, statusCode == 422 ? _translator[nameof(AppStrings.ProductPurchaseFailedAlreadyBooked)] : _translator[nameof(AppStrings.ErrorMessage)]);
             
-            if (productType == ProductType.MembershipPlan)
+            if (productType == ProductType.Membership)
             {
-                _analyticsService.NewMembershipStep4PurchaseFail(NewMembershipTelemetryModel.Build(productPlan: productPlan, centreNumber: centreNumber, countryInternationalCallingCode: countryInternationalCallingCode, moveInDate: imagoMoveInDate));
+                _analyticsService.NewMembershipStep4PurchaseFail(NewMembershipTelemetryModel.Build(productPlan, null, centreNumber, countryInternationalCallingCode, imagoMoveInDate));
             }
         }
     }

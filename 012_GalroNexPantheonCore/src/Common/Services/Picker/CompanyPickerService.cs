@@ -70,11 +70,11 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
 
             var navParameters = new NavigationParameters
             {
-                {Constants.Parameters.Data, pickerParameters},
-                {Constants.Parameters.Title, translationSource[Constants.Pages.Picker.Country]},
-                {Constants.Parameters.CanSelectMultipleEntries, true},
-                {Constants.Parameters.Subtitle, translationSource[Constants.Pages.Picker.XSelected]},
-                {Constants.Parameters.ShowDialCodes, showDialCodes }
+                {Consts.NavigationKeys.PickerParameters, pickerParameters},
+                {Consts.NavigationKeys.Title, translationSource[Translations.PickerCountry]},
+                {Parameters.CanSelectMultipleEntries, true},
+                {Parameters.Subtitle, translationSource[Translations.PickerXSelected]},
+                {Consts.NavigationKeys.CountryPickerShowDialCodes, showDialCodes }
 			};
 
             await navigationService.NavigateAsync<CountryPickerViewModel>(navParameters);
@@ -106,10 +106,10 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
 
             var navParameters = new NavigationParameters
             {
-                {Constants.Parameters.Title, pickerLabel?.TrimEnd('*')},
-                {Constants.Parameters.Data, pickerParameters},
-                {Constants.Parameters.CanSelectMultipleEntries, true},
-                {Constants.Parameters.Subtitle, translationSource[Constants.Pages.Picker.XSelected]}
+                {Consts.NavigationKeys.Title, pickerLabel?.TrimEnd('*')},
+                {Consts.NavigationKeys.PickerParameters, pickerParameters},
+                {Parameters.CanSelectMultipleEntries, true},
+                {Parameters.Subtitle, translationSource[Translations.PickerXSelected]}
             };
 
             await navigationService.NavigateAsync<SingleSelectionPickerViewModel>(navParameters);
