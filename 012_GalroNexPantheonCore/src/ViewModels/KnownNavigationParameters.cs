@@ -11,5 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PickerParameters = nameof(PickerParameters);
         public const string PickerSelectedItems = nameof(PickerSelectedItems);
         public const string UpdateData = nameof(UpdateData);
+        // WebAuthenticationPageViewModel reads the login URL under this key
+        public const string Url = NavigationConstants.LoginAuthUrl;
     }
 }

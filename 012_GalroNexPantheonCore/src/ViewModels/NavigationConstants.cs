@@ -109,5 +109,13 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string NavigationParameters = nameof(NavigationParameters);
             public const string ShowSearchBar = nameof(ShowSearchBar);
         }
+        public const string AddCardDebitOnlyScenario = nameof(AddCardDebitOnlyScenario);
+        public const string CardTypeRequired = nameof(CardTypeRequired);
+        public const string InitiateAdditionScenario = nameof(InitiateAdditionScenario);
+        public const string LeakedAccPopupReplaceCard = nameof(LeakedAccPopupReplaceCard);
+        public const string PaymentAccountId = nameof(PaymentAccountId);
+        public const string ReactivationScenario = nameof(ReactivationScenario);
+        // AddCardCoordinator reads the registration token that AddCardBillingAddressPageViewModel also reads
+        public const string SignupToken = Constants.Navigation.Keys.RegistrationToken;
     }
 }

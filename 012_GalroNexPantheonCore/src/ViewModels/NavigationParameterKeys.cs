@@ -65,5 +65,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         {
             public const string SelectionPickerParametersKeys = nameof(SelectionPickerParametersKeys);
         }
+        // WebAuthenticationPageViewModel reads these two under its own keys
+        public const string CallbackUrl = OnBoarding.WebAuthenticationParameterConstants.CallbackUrl;
+        public const string IsRegistrationFlow = NavigationConstants.IsRegistrationLogin;
     }
 }

@@ -46,5 +46,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         public const string CanSelectMultipleEntries = nameof(CanSelectMultipleEntries);
         public const string Subtitle = nameof(Subtitle);
+        // the keys AccountCoordinator sends: ReviewCompanyDetailsPageViewModel and ConfirmationPopupPageViewModel read them under their own keys
+        public const string BODY = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.MessageParameterKey;
+        public const string BUTTON_TEXT = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey;
+        public const string COUNTRY_ISO_CODE = nameof(COUNTRY_ISO_CODE);
+        public const string NAVIGATION_TITLE = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.TitleParameterKey;
+        public const string PERSONAL_INFORMATION = Search.Membership.PropConstants.OriginalCompanyDetails;
+        public const string SECONDARY_BUTTON_TEXT = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.CancelButtonTextParameterKey;
     }
 }

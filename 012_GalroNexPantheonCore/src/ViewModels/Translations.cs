@@ -64,5 +64,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         public const string PickerCountry = nameof(PickerCountry);
         public const string PickerXSelected = nameof(PickerXSelected);
+        public const string BOTTOM_SHEET_BUTTON_CONTACT_US = nameof(BOTTOM_SHEET_BUTTON_CONTACT_US);
+        public const string BOTTOM_SHEET_BUTTON_INVOICE_TRANSACTIONS = nameof(BOTTOM_SHEET_BUTTON_INVOICE_TRANSACTIONS);
+        public const string BOTTOM_SHEET_SECONDARY_BUTTON_DEFAULT = nameof(BOTTOM_SHEET_SECONDARY_BUTTON_DEFAULT);
+        public const string BOTTOM_SHEET_SECONDARY_BUTTON_HCC = nameof(BOTTOM_SHEET_SECONDARY_BUTTON_HCC);
+        public const string UNLOCK_ACCOUNT_BOTTOM_SHEET_BODY = nameof(UNLOCK_ACCOUNT_BOTTOM_SHEET_BODY);
+        public const string UNLOCK_ACCOUNT_BOTTOM_SHEET_TITLE = nameof(UNLOCK_ACCOUNT_BOTTOM_SHEET_TITLE);
+        public const string UPDATE_ACCOUNT_PAGE_TITLE = nameof(UPDATE_ACCOUNT_PAGE_TITLE);
     }
 }

@@ -39,5 +39,11 @@ namespace aba
         public static string vX() => aeon[0xb2e] ?? aeoo(0xb2e, 85003, 30);
         public static string vh() => aeon[0xb2f] ?? aeoo(0xb2f, 85033, 31);
         public static string vs() => aeon[0xb30] ?? aeoo(0xb30, 85064, 32);
+        public static string fe() => aeon[0xb31] ?? aeoo(0xb31, 85096, 33);
+        public static string Hw() => aeon[0xb32] ?? aeoo(0xb32, 85129, 34);
+        public static string HZ() => aeon[0xb33] ?? aeoo(0xb33, 85163, 35);
+        public static string HX() => aeon[0xb34] ?? aeoo(0xb34, 85198, 36);
+        public static string Hy() => aeon[0xb35] ?? aeoo(0xb35, 85234, 37);
+        public static string uX() => aeon[0xb36] ?? aeoo(0xb36, 85271, 38);
     }
 }

@@ -9,6 +9,8 @@ using System.Threading.Tasks;
 
 namespace GalroNex.Pantheon.Core.Common.Services
 {
+    using NavigationConstants = GalroNex.Pantheon.Core.ViewModels.NavigationConstants;
+
     /// <summary>
     /// Chooses between the billing address page and the card entry page when a card is added, using
     /// the available card types returned by the payment service.

@@ -62,7 +62,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             string toast = null,
             CancellationToken cancellationToken = default)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             try
             {
@@ -96,7 +96,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 
@@ -107,7 +107,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             Func<Task> onRestartLoginFlow,
             Action onLoginStarted)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             // There is no catch here, unlike the other entry points, so exceptions reach the
             // caller after the end is logged.
@@ -148,7 +148,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 
@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         /// </summary>
         public async Task<(string, bool)> GetAutoLoginUrl(string authSecureLinkInfo)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             try
             {
@@ -212,13 +212,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 
         public async Task<string> GetAuthorizationUrl(bool clearCookies = false, string email = null, LoginType loginType = LoginType.Regular)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             try
             {
@@ -243,13 +243,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 
         public async Task LogoutAsync(CancellationToken cancellationToken = default)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             try
             {
@@ -281,13 +281,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 
         public async Task<bool> TryRefreshTokenOrLogOut(bool bypassLastRefresh = false)
         {
-            this.LogMethodStart();
+            this.Log().LogMethodStart();
 
             try
             {
@@ -321,7 +321,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.LogMethodEnd();
+                this.Log().LogMethodEnd();
             }
         }
 

@@ -48,14 +48,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             bool isVatRegistered = VatYesSelection;
 
-            parameters.Add(cpo.eZ(), mls);
-            parameters.Add(cpo.NF(), mlu);
-            parameters.Add(cpo.hB(), mlt);
-            parameters.Add(cpo.fe(), mlp);
-            parameters.Add(cpo.Hw(), mlw);
-            parameters.Add(cpo.HZ(), mly);
-            parameters.Add(cpo.HX(), mlx);
-            parameters.Add(cpo.Hy(), mlz);
+            parameters.Add(cpo.eZ(), _account);
+            parameters.Add(cpo.NF(), _productPriceLineItems);
+            parameters.Add(cpo.hB(), _planPrice);
+            parameters.Add(cpo.fe(), _fromCentre);
+            parameters.Add(cpo.Hw(), _productPlan);
+            parameters.Add(cpo.HZ(), _tcVersion);
+            parameters.Add(cpo.HX(), _actualStart);
+            parameters.Add(cpo.Hy(), _selectedSession);
             parameters.Add(cpo.uX(), isVatRegistered);
         }
 
@@ -209,7 +209,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // translated description.
             foreach (AccountAccessRequestReferenceType accountAccessRequestReferenceType in Enum.GetValues(typeof(AccountAccessRequestReferenceType)))
             {
-                mll.Add(new ReferenceTypePickerModel
+                _referenceTypes.Add(new ReferenceTypePickerModel
                 {
                     ReferenceType = accountAccessRequestReferenceType,
                     Title = Translator[accountAccessRequestReferenceType.GetDescription()],
@@ -267,11 +267,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // only when nothing was restored.
             RestoreSelectedFiscalStatusType();
 
-            if (mmb != null)
+            if (_selectedVoCountry != null)
             {
-                // The default is the first type that is not an alternative option; it stays null
+                // The default is the first type marked as the country default; it stays null
                 // when the status or its types are missing.
-                var defaultFiscalType = FiscalDataManager.FiscalStatus?.Types?.Find(f => !f.IsAlternativeOption);
+                var defaultFiscalType = FiscalDataManager.FiscalStatus?.Types?.Find(f => f.IsDefaultForCountry);
 
                 if (FiscalDataManager.SelectedFiscalStatusType == null && defaultFiscalType != null)
                 {
@@ -280,7 +280,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                 string leadJourneyCountry = UpdateFiscalTypeCountry();
 
-                if (mmb != null)
+                if (_selectedVoCountry != null)
                 {
                     FiscalDataManager.SetUpFiscalDataStaticProperties(leadJourneyCountry);
 
@@ -293,14 +293,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private void RestoreSelectedFiscalStatusType()
         {
-            if (mmj)
+            if (_isInitialLoad)
             {
-                mmk = FiscalDataManager.FiscalStatus?.Types?.Find(MatchesStoredFiscalStatusType);
+                _fiscalStatusType = FiscalDataManager.FiscalStatus?.Types?.Find(MatchesStoredFiscalStatusType);
             }
 
-            if (mmk != null)
+            if (_fiscalStatusType != null)
             {
-                AssignSelectedFiscalStatusType(mmk);
+                AssignSelectedFiscalStatusType(_fiscalStatusType);
             }
         }
 
@@ -313,7 +313,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             FiscalDataManager.SelectedFiscalStatusType = selectedFiscalStatusType;
 
             // Keeping the selection here lets a later reload restore it.
-            mmk = selectedFiscalStatusType;
+            _fiscalStatusType = selectedFiscalStatusType;
 
             TaxManager.TaxNumberSetting = selectedFiscalStatusType.TaxNumberSettingOverrideId;
             TaxManager.SkipTaxNumberValidation = selectedFiscalStatusType.SkipTaxNumberValidation;
@@ -329,14 +329,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // These journeys always use the stored country code, whatever country is selected on
             // screen.
             if (IsVOJourney || IsMembershipJourney)
-                return mma;
+                return _minStartDate;
 
             // Registration, or a company setup not yet completed, falls back to the profile
             // country when no other country is set; otherwise the on-screen selection is used and
             // may be null.
             return IsRegistrationJourney ||
                             !UserContext.IsCompanySetupCompleted
-                                ? (mmc?.IsoCodeThreeLetter ?? ProfileCountryIsoCode)
+                                ? (_selectedPhoneCountry?.IsoCodeThreeLetter ?? ProfileCountryIsoCode)
                                 : SelectedCountry?.IsoCodeThreeLetter;
         }
     }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
@@ -10,6 +12,9 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
+using GalroNex.Pantheon.Core.ViewModels.Search.Membership;
+using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
@@ -109,7 +114,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             CompanyManager.Init(this);
             // Phone number edits route into the same handler as the reference number so one change
             // path refreshes the form state.
-            PhoneNumberManager.SetGeneralValidationAction(ExecuteFieldValueChanged);
+            PhoneNumberManager.SetGeneralValidationAction(() => ExecuteFieldValueChanged(null, null));
             _referenceTypes = new List<ReferenceTypePickerModel>();
             // New-account mode is the default; the reference-number fields below only matter when
             // the user switches to joining an existing account.
@@ -140,7 +145,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             NextCommand = new CustomAsyncCommand(ExecuteContinueCommand, CanNext);
             SkipCommand = new CustomAsyncCommand(ExecuteSkipCommand, () => !IsBusy);
             CountryPickerCommand = new CustomAsyncCommand(ExecuteSelectCountryCommand, () => CanExecuteCountryPickerCommand);
-            SelectStateCommand = new CustomAsyncCommand(ExecuteSelectState, () => !IsBusy);
+            SelectStateCommand = new CustomAsyncCommand(ExecuteSelectStateCommand, () => !IsBusy);
             ReferenceTypePickerCommand = new CustomAsyncCommand(ExecuteSelectReferenceTypeCommand, () => CanExecuteReferenceTypePickerCommand);
             SelectFiscalStatusTypeCommand = new CustomAsyncCommand(ExecuteSelectFiscalStatusTypeCommand);
             FiscalStatusDataChangedCommand = new Command(ExecuteFiscalStatusDataChanged);
@@ -213,6 +218,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             set
             {
                 SetProperty(ref _createNewAccount, value);
+                OnPropertyChanged(nameof(CountrySpecificForm));
             }
         }
 
@@ -470,6 +476,329 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                         _account = account;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// The toolbar is hidden in the registration journey, which shows its step progress instead.
+        /// </summary>
+        public bool ShowToolbar => !IsRegistrationJourney;
+
+        public bool IsCountrySelected => SelectedCountry != null;
+
+        /// <summary>
+        /// The address, phone and tax part of the form depends on the country and applies only when
+        /// a new account is created.
+        /// </summary>
+        public bool CountrySpecificForm => IsCountrySelected && CreateNewAccount;
+
+        public FiscalStatus FiscalStatus => FiscalDataManager.FiscalStatus;
+
+        public FiscalStatusType FiscalStatusType => FiscalDataManager.SelectedFiscalStatusType;
+
+        private string IsoCountryCode => SelectedCountry?.IsoCodeThreeLetter;
+
+        public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
+        {
+            await base.InitializeAwareAsync(navigationParameters);
+
+            ShowLoader(false);
+            LoadInformationFromNavigationParametersVO(navigationParameters);
+            if (!CountryManager.HasCountries)
+            {
+                await CountryManager.LoadCountries();
+                OnPropertyChanged(nameof(CanChangeCountry));
+            }
+            await GetProfileCountryIsoCode();
+            LoadInformationFromNavigationParameters(navigationParameters);
+            // A booking that found inaccurate company details passes the centre's country code.
+            if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
+                GetCountryModel(countryCode) is Country bookingCountry)
+            {
+                SelectedCountry = bookingCountry;
+            }
+            if (SelectedCountry == null)
+            {
+                SelectedCountry = GetCountryModel(ProfileCountryIsoCode) ?? CountryManager.Countries?.FirstOrDefault();
+            }
+            if (SelectedCountry != null)
+            {
+                await StateManager.LoadStates(SelectedCountry);
+            }
+            await UpdateFiscalDataAsync();
+            HideLoader(false);
+        }
+
+        public override void Destroy()
+        {
+            base.Destroy();
+            ReferenceNumber.ValueChanged -= ExecuteFieldValueChanged;
+        }
+
+        private bool CanNext() => CanExecuteNextCommand;
+
+        private bool IsInputFieldValidOnFormAvailableAndNotBusySetupCompanyState() => IsNextButtonEnabled();
+
+        private void UpdateProgressBar()
+        {
+            NextCommand?.RaiseCanExecuteChanged();
+            SkipCommand?.RaiseCanExecuteChanged();
+        }
+
+        private void ValidateMandatoryVat()
+        {
+            TaxManager.ValidateTaxNumberWithExistingRules(TaxManager.TaxNumberSetting);
+            OnPropertyChanged(nameof(ShouldShowVatSection));
+        }
+
+        private void GetReferenceTypes()
+        {
+            _referenceTypes.Clear();
+            SetupAccountAccessRequestReferenceOptions();
+        }
+
+        private async Task UpdateFiscalDataAsync()
+        {
+            string countryIsoCode = UpdateFiscalTypeCountry();
+            if (!string.IsNullOrEmpty(countryIsoCode) && FiscalDataManager.FiscalStatus?.CountryIsoCode != countryIsoCode)
+            {
+                await FiscalDataManager.LoadFiscalStatus(new Account
+                {
+                    BillingAddress = new Address { CountryIsoCode = countryIsoCode },
+                });
+            }
+
+            UpdateFiscalData(_account);
+            OnPropertyChanged(nameof(ShouldShowVatSection));
+            NextCommand.RaiseCanExecuteChanged();
+        }
+
+        private bool MatchesStoredFiscalStatusType(FiscalStatusType fiscalStatusType) =>
+            _account?.FiscalStatus?.FiscalStatusTypeId == fiscalStatusType.Id;
+
+        private void FiscalDataFieldValueChanged(object sender, EventArgs args)
+        {
+            EnableFiscalValidation(sender);
+            FiscalDataManager.SetIsOptionalWithVATForFiscalStatusData(TaxManager.TaxVatNumber, TaxManager.IsNotVatRegistered, sender);
+            NextCommand.RaiseCanExecuteChanged();
+        }
+
+        private void EInvoicingFieldValueChanged(object sender, EventArgs args) => FiscalDataFieldValueChanged(sender, args);
+
+        private void ExecuteFiscalStatusDataChanged() => FiscalDataFieldValueChanged(null, null);
+
+        private void ExecuteVatSelectionChanged()
+        {
+            TaxManager.IsNotVatRegistered = VatNoSelection;
+            VATSelectionChanged(TaxManager.TaxVatNumber, EventArgs.Empty);
+            NextCommand.RaiseCanExecuteChanged();
+        }
+
+        private async Task ExecuteValidateTaxVatNumber()
+        {
+            string countryIsoCode = FiscalDataManager.FiscalStatus?.CountryIsoCode ?? IsoCountryCode;
+            await TaxManager.ValidateTaxNumber(
+                countryIsoCode,
+                TaxManager.TaxVatNumber.Value,
+                StateManager.GetApiTaxVatValidationStateId(countryIsoCode),
+                FiscalDataManager.SelectedFiscalStatusType?.Id);
+            NextCommand.RaiseCanExecuteChanged();
+        }
+
+        private async Task ExecuteValidateTelephonePrimaryNumber(string phoneNumber)
+        {
+            await PhoneNumberManager.ValidatePhonePrimaryNumber(phoneNumber);
+            ExecuteFieldValueChanged(null, null);
+        }
+
+        private async Task ExecuteValidateTelephoneSecondaryNumber(string phoneNumber)
+        {
+            await PhoneNumberManager.ValidatePhoneSecondaryNumber(phoneNumber);
+            ExecuteFieldValueChanged(null, null);
+        }
+
+        private async Task ExecuteSelectCountryCommand()
+        {
+            var command = new CustomAsyncCommand<Country>(SelectCountryAsync);
+            await CompanyPickerService.SelectCountry(CountryManager, SelectedCountry, command);
+        }
+
+        private async Task SelectCountryAsync(Country country)
+        {
+            SelectedCountry = country;
+            ShowLoader(false);
+            TaxManager.ResetIsNotVatRegistered(TaxManager.TaxNumberSetting);
+            await StateManager.LoadStates(SelectedCountry);
+            await UpdateFiscalDataAsync();
+            HideLoader(false);
+            FiscalDataManager.ValidateFiscalStatusTypeForCountry(BookingLocationIsoCode, SelectedCountry, true, false);
+        }
+
+        private async Task ExecuteSelectStateCommand() =>
+            await ExecuteSelectState(OnStateSelected, SelectedCountry);
+
+        private async void OnStateSelected()
+        {
+            await ExecuteValidateTaxVatNumber();
+            ExecuteFieldValueChanged(null, null);
+        }
+
+        private async Task ExecuteSelectReferenceTypeCommand()
+        {
+            var pickerParameters = new PickerParameters
+            {
+                ItemsSourceFactory = () => Task.FromResult(new GalroNex.Pantheon.Core.Abstractions.Data.ResponseData<System.Collections.IEnumerable>(_referenceTypes, 200)),
+                TitleSelector = item => ((ReferenceTypePickerModel)item).Title,
+                SelectedItems = new List<ReferenceTypePickerModel> { SelectedReferenceType },
+                CheckIsSelectedFunc = item => item == SelectedReferenceType,
+                DataSelectionConfirmed = new Command<ReferenceTypePickerModel>(referenceType =>
+                {
+                    SelectedReferenceType = referenceType;
+                    NextCommand.RaiseCanExecuteChanged();
+                }),
+            };
+
+            await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(new NavigationParameters
+            {
+                { Constants.NavigationParameters.PickerParameter, pickerParameters },
+            });
+        }
+
+        private async Task ExecuteSelectFiscalStatusTypeCommand()
+        {
+            var command = new Command<FiscalStatusType>(OnFiscalStatusTypeSelected);
+            await FiscalDataPickerService.ExecuteSelectFiscalStatusType(
+                FiscalDataManager,
+                FiscalDataManager.FiscalStatus?.CountryIsoCode,
+                command);
+
+            FiscalDataManager.UpdateFiscalStatusTypeWarning(true);
+        }
+
+        private async void OnFiscalStatusTypeSelected(FiscalStatusType fiscalStatusType)
+        {
+            AssignSelectedFiscalStatusType(fiscalStatusType);
+            await ExecuteValidateTaxVatNumber();
+            FiscalDataManager.ValidateFiscalStatusTypeForCountry(BookingLocationIsoCode, SelectedCountry, true, true);
+            FiscalDataManager.SetSelectedFiscalStatusTypeLabel(FiscalDataConstants.DefaultCompanyFiscalTypeLabel, UpdateFiscalTypeCountry());
+            FiscalDataManager.UpdateFiscalDataFields(
+                fiscalStatusType,
+                TaxManager.TaxVatNumber,
+                TaxManager.IsNotVatRegistered,
+                FiscalDataFieldValueChanged,
+                _account);
+            FiscalDataManager.UpdateFiscalStatusSuggestOptionValue();
+            OnPropertyChanged(nameof(FiscalStatusType));
+            NextCommand.RaiseCanExecuteChanged();
+        }
+
+        private async Task ExecuteSelectInvoiceOperator()
+        {
+            await FiscalDataPickerService.ExecuteSelectInvoicingOperator(
+                FiscalDataManager,
+                EInvoicingFieldValueChanged,
+                TaxManager.TaxVatNumber,
+                TaxManager.IsNotVatRegistered,
+                _account);
+        }
+
+        private async Task ExecuteSelectExtendedDataSuggestOptionCommand(IList<ExtendedDataFieldOption> options)
+        {
+            await FiscalDataPickerService.ExecuteSelectExtendedDataSuggestOption(
+                FiscalDataManager,
+                options,
+                _ => ExecuteFieldValueChanged(null, null));
+        }
+
+        private async Task ExecuteFrequentlyAskedQuestionsCommand()
+        {
+            await NavigationService.NavigateAsync<FrequentlyAskedQuestionsPageViewModel>(new NavigationParameters
+            {
+                { PropConstants.ProductType, ProductType.Membership },
+            });
+        }
+
+        /// <summary>
+        /// Skipping leaves the page without creating or joining a company account.
+        /// </summary>
+        private async Task ExecuteSkipCommand()
+        {
+            await NavigationService.NavigateBackAsync();
+        }
+
+        /// <summary>
+        /// Creates the company account from the form, or sends a request to join the account the
+        /// reference identifies, then returns to the previous page.
+        /// </summary>
+        private async Task ExecuteContinueCommand()
+        {
+            if (!CreateNewAccount)
+            {
+                await SendJoinAccountRequestAsync();
+                return;
+            }
+
+            var account = new Account
+            {
+                Name = CompanyManager.CompanyName.Value,
+                BillingAddress = ReturnSetupAddressModel(),
+                TaxVat = new TaxVat
+                {
+                    Number = TaxManager.IsNotVatRegistered ? string.Empty : TaxManager.TaxVatNumber.Value,
+                },
+                PrimaryPhoneNumber = new PhoneNumber
+                {
+                    Type = PhoneNumberType.Mobile,
+                    TelephoneNumber = PhoneNumberManager.PhonePrimaryCountry?.DialCode + " " + PhoneNumberManager.PhonePrimary.Value,
+                    CountryIsoCode = PhoneNumberManager.PhonePrimaryCountry?.IsoCodeThreeLetter,
+                },
+            };
+            SetSecondaryPhoneNumber(account);
+            if (FiscalDataManager.IsEInvoicing)
+            {
+                SetEInvoicingFiscalStatus(account);
+            }
+            else
+            {
+                SetSelectedFiscalStatusAndDescription(account);
+            }
+
+            ShowLoader(false);
+            var response = await _accountRemoteService.CreateCompanyAccount(account);
+            HideLoader(false);
+            if (!response.IsSuccessful)
+            {
+                return;
+            }
+
+            UserContext.CompanyName = account.Name;
+            _account = account;
+            var parameters = new NavigationParameters
+            {
+                { NavigationParameterNames.AccountId, response.Data.AccountId },
+                { NavigationParameterNames.ContactId, response.Data.ContactId },
+                { NavigationParameterNames.IsBookingJourney, IsBookingJourney },
+            };
+            if (IsVOJourney || IsMembershipJourney)
+            {
+                AddSetupParameters(parameters);
+            }
+
+            await NavigationService.NavigateBackAsync(parameters);
+        }
+
+        private async Task SendJoinAccountRequestAsync()
+        {
+            ShowLoader(false);
+            var response = await _accountRemoteService.SendJoinAccountRequest(new JoinAccountRequest
+            {
+                ReferenceNumber = ReferenceNumber.Value,
+                ReferenceType = SelectedReferenceType.ReferenceType,
+            });
+            HideLoader(false);
+            if (response.IsSuccessful)
+            {
+                await NavigationService.NavigateBackAsync();
             }
         }
     }
