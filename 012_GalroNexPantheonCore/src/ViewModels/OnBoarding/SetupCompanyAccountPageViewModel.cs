@@ -509,7 +509,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 await CountryManager.LoadCountries();
                 OnPropertyChanged(nameof(CanChangeCountry));
             }
+            // The profile country is preselected; a country passed in navigation replaces it, and
+            // with neither the first loaded country is used.
             await GetProfileCountryIsoCode();
+            if (GetCountryModel(ProfileCountryIsoCode) is Country profileCountry)
+            {
+                SelectedCountry = profileCountry;
+            }
             LoadInformationFromNavigationParameters(navigationParameters);
             // A booking that found inaccurate company details passes the centre's country code.
             if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
@@ -517,12 +523,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 SelectedCountry = bookingCountry;
             }
-            if (SelectedCountry == null)
-            {
-                SelectedCountry = GetCountryModel(ProfileCountryIsoCode) ?? CountryManager.Countries?.FirstOrDefault();
-            }
             if (SelectedCountry != null)
             {
+                // Phone pickers without a country start on the company country.
+                PhoneNumberManager.PhonePrimaryCountry ??= SelectedCountry;
+                PhoneNumberManager.PhoneSecondaryCountry ??= SelectedCountry;
                 await StateManager.LoadStates(SelectedCountry);
             }
             await UpdateFiscalDataAsync();
