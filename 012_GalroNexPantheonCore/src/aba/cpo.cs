@@ -13,15 +13,15 @@ namespace aba
         /// 0x0320F (12815) bytes, the end of the last slice (0x0320A + 5).
         /// </summary>
         // Here a blank placeholder: the real table is not in the repository, so it is zero-filled
-        // and sized to the end of the last slice any accessor reads (85096 bytes).
-        static internal byte[] aeom = new byte[85096];
+        // and sized to the end of the last slice any accessor reads (85309 bytes).
+        static internal byte[] aeom = new byte[85309];
         /// <summary>
         /// Cache of decoded values, one slot per accessor, indexed 0 to 408, so it needs at least
         /// 409 elements. A null slot means "not decoded yet". Once a slot is filled, its accessor
         /// never reads the byte table again.
         /// </summary>
-        // Here sized for every slot any accessor uses (0 to 0xb30).
-        static internal string[] aeon = new string[0xb31];
+        // Here sized for every slot any accessor uses (0 to 0xb36).
+        static internal string[] aeon = new string[0xb37];
 
 
         /// <summary>
