@@ -1162,17 +1162,7 @@ namespace PantheonApi
                     .Where(m => q.QueryBool("isActive") == null || !(bool)m["isExpired"] == q.QueryBool("isActive"))
                     .ToList();
                 var page = int.TryParse(q.Headers["X-Continuation"], out var p) ? p : q.QueryInt(1, "page");
-                var size = q.QueryInt(20, "maxPageSize");
-                return new
-                {
-                    page,
-                    pageSize = size,
-                    totalPages = (list.Count + size - 1) / size,
-                    totalCount = list.Count,
-                    results = list.Skip((page - 1) * size).Take(size).ToList(),
-                    continuationToken = page * size < list.Count ? (page + 1).ToString() : null,
-                    facetResults = new Dictionary<string, List<string>>()
-                };
+                return Shapes.Paged(list, page, q.QueryInt(20, "maxPageSize"));
             }));
 
             authed.MapGet("/memberships/{membershipId}", (string membershipId, HttpContext http, Store store) => Serve.Do(store, () =>

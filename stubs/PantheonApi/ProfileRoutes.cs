@@ -180,17 +180,7 @@ namespace PantheonApi
                 var all = (string.Equals(q.Query("sortDirection"), "Desc", StringComparison.OrdinalIgnoreCase) ? list.OrderByDescending(key) : list.OrderBy(key))
                     .Select(d => ShapesAccounts.NetworkDevice(store, d)).ToList();
                 var page = int.TryParse(q.Headers["X-Continuation"], out var p) ? p : q.QueryInt(1, "page");
-                var size = q.QueryInt(20, "pageSize");
-                return new
-                {
-                    page,
-                    pageSize = size,
-                    totalPages = (all.Count + size - 1) / size,
-                    totalCount = all.Count,
-                    results = all.Skip((page - 1) * size).Take(size).ToList(),
-                    continuationToken = page * size < all.Count ? (page + 1).ToString() : null,
-                    facetResults = new Dictionary<string, List<string>>()
-                };
+                return Shapes.Paged(all, page, q.QueryInt(20, "pageSize"));
             }));
 
             authed.MapGet("/NetworkDevices/{id}", (string id, HttpContext http, Store store) => Serve.Do(store, () =>

@@ -105,7 +105,7 @@ namespace PantheonApi
             }
         };
 
-        /// <summary>PagedListDto&lt;T&gt;: page numbers start at 1.</summary>
+        /// <summary>PagedListDto&lt;T&gt;: page numbers start at 1; the continuation token names the next page.</summary>
         public static object Paged<T>(IReadOnlyCollection<T> all, int page, int pageSize, Dictionary<string, List<string>> facets = null)
         {
             page = Math.Max(page, 1);
@@ -117,7 +117,7 @@ namespace PantheonApi
                 totalPages = (all.Count + pageSize - 1) / pageSize,
                 totalCount = all.Count,
                 results = all.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
-                continuationToken = (string)null,
+                continuationToken = page * pageSize < all.Count ? (page + 1).ToString() : null,
                 facetResults = facets ?? new Dictionary<string, List<string>>()
             };
         }
