@@ -1,22 +1,9 @@
-using System;
-using System.Globalization;
-using Xamarin.Forms;
-
 namespace GalroNex.Pantheon.Common.Converters
 {
     /// <summary>
-    /// The opposite of a boolean value.
+    /// The name some pages use for <see cref="InverseBoolConverter"/>.
     /// </summary>
-    public class BooleanNegationConverter : IValueConverter
+    public class BooleanNegationConverter : InverseBoolConverter
     {
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return !(value is bool flag && flag);
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return !(value is bool flag && flag);
-        }
     }
 }

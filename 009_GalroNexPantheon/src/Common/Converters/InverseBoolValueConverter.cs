@@ -1,24 +1,10 @@
-using System;
-using System.Globalization;
-using Xamarin.Forms;
-
 namespace GalroNex.Pantheon.Common.Converters
 {
     /// <summary>
-    /// The opposite of a boolean value, through the shared Instance.
+    /// The name some views use for <see cref="InverseBoolConverter"/>, with a shared instance.
     /// </summary>
-    public sealed class InverseBoolValueConverter : IValueConverter
+    public sealed class InverseBoolValueConverter : InverseBoolConverter
     {
         public static InverseBoolValueConverter Instance { get; } = new InverseBoolValueConverter();
-
-        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return !(value is bool flag && flag);
-        }
-
-        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
-        {
-            return !(value is bool flag && flag);
-        }
     }
 }
