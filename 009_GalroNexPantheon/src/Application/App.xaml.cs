@@ -346,7 +346,7 @@ namespace GalroNex.Pantheon.Application
             using (var scope = AppContainer.Instance.OpenScope())
             {
                 var translationManager = scope.Resolve<ITranslationManager>();
-                translationManager.UpdateStyles();
+                translationManager.UpdateStyles(null, appInitialisation: true);
             }
         }
 

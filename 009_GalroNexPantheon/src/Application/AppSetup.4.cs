@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Application
             container.Register<IBrowser, BrowserImplementation>(Reuse.Singleton);
             container.Register<IAppInfo, AppInfoImplementation>(Reuse.Singleton);
             container.Register<ISecureStorage, SecureStorageImplementation>(Reuse.Singleton);
-            container.Register<IPreferences, PreferencesImplementation>(Reuse.Singleton);
+            container.Register<Xamarin.Essentials.Interfaces.IPreferences, PreferencesImplementation>(Reuse.Singleton);
             container.Register<IDeviceInfo, DeviceInfoImplementation>(Reuse.Singleton);
             container.Register<IEmail, EmailImplementation>(Reuse.Singleton);
             container.Register<IMainThread, MainThreadImplementation>(Reuse.Singleton);

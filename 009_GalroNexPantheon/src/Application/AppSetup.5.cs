@@ -3,7 +3,6 @@ using GalroNex.Pantheon.Api;
 using GalroNex.Pantheon.Api.Abstractions;
 using GalroNex.Pantheon.Brands;
 using GalroNex.Pantheon.Common.Services;
-using GalroNex.Pantheon.Configuration.Core.Abstractions;
 using GalroNex.Pantheon.Core;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Helpers;
@@ -18,7 +17,6 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Help.Utils;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Diagnostics.Providers;
 using GalroNex.Pantheon.Diagnostics.Services;
@@ -127,9 +125,9 @@ public partial class AppSetup
         container.Register<ICentreLocationService, CentreLocationService>(Reuse.Transient);
 
         // Runs on every resolution of ICentresSearchService, and because that service is
-        // transient, each new instance gets InitializeCentres called once before the caller
+        // transient, each new instance gets InitializeAsync called once before the caller
         // receives it.
-        container.RegisterInitializer<ICentresSearchService>((context, resolver) => context.InitializeCentres());
+        container.RegisterInitializer<ICentresSearchService>((context, resolver) => context.InitializeAsync());
 
         container.Register<IRegistrationService, RegistrationService>(Reuse.Singleton);
     }

@@ -16,6 +16,7 @@ using GalroNex.Pantheon.Common.Extensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Common.Visuals;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Navigation
 {

@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class Permissions
     {
         public const string Bookings = nameof(Bookings);
+        public const string CanMakeBookings = nameof(CanMakeBookings);
         public const string BusinessSavingsBenefitsView = nameof(BusinessSavingsBenefitsView);
         public const string CUSTOMER_PRODUCTS = nameof(CUSTOMER_PRODUCTS);
         public const string Contacts = nameof(Contacts);

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Authentication
         Undefined = 0,
         IdentityServerCredentials = 1,
         IdentityServer4Credentials = 2,
-        ForgeRockCredentials = 3
+        ForgeRockCredentials = 3,
+        RegisteredUser = 4
     }
 }
