@@ -10,6 +10,7 @@ using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
+using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
@@ -25,21 +26,35 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     public sealed partial class ReviewBookingPageViewModel : BaseViewModel
     {
+        private bool fiw;
+        private bool fiy;
+        private bool fiz;
+        private bool fix;
+        private bool fja;
+        private bool fjb;
+        private bool fjd;
+        private bool fjn;
+        private string fjp;
+        private string fjq;
+        private decimal fjr;
+        private string fjs;
+        private List<TimeSlotDiscount> fjt;
+
         /// <summary>
         /// Setting this also syncs the workspace name, the Slots collection and every property
         /// derived from the reservation, so it should be the only way the reservation is replaced.
         /// </summary>
         public TemporaryReservation TemporaryReservation
         {
-            get { return fif; }
+            get { return _temporaryReservation; }
             set
             {
-                SetProperty(ref fif, value);
+                SetProperty(ref _temporaryReservation, value);
                 // Only fills a blank workspace name, taking the first slot's inventory
                 // description; a name already set is kept.
-                if (Reservation != null && string.IsNullOrEmpty(Reservation.Workspace.Name) && fif?.Slots.FirstOrDefault() != null)
+                if (Reservation != null && string.IsNullOrEmpty(Reservation.Workspace.Name) && _temporaryReservation?.Slots.FirstOrDefault() != null)
                 {
-                    Reservation.Workspace.Name = fif?.Slots.FirstOrDefault()?.InventoryDescription;
+                    Reservation.Workspace.Name = _temporaryReservation?.Slots.FirstOrDefault()?.InventoryDescription;
                     OnPropertyChanged(nameof(Reservation));
                 }
 
@@ -58,12 +73,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public ObservableCollection<TimeSlot> Slots
         {
-            get { return fiu; }
+            get { return _timeSlots; }
             set
             {
                 // IsMultipleSlotsAdded is only re-raised when the collection instance changes;
                 // adding to the same collection does not refresh it.
-                if (SetProperty(ref fiu, value))
+                if (SetProperty(ref _timeSlots, value))
                 {
                     OnPropertyChanged(nameof(IsMultipleSlotsAdded));
                 }
@@ -90,8 +105,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public TimeSlot SelectedTimeSlotForNavigate
         {
-            get { return fio; }
-            set { SetProperty(ref fio, value); }
+            get { return _selectedTimeSlot; }
+            set { SetProperty(ref _selectedTimeSlot, value); }
         }
 
         public string RoomName
@@ -120,23 +135,23 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public BookingItemModel Booking
         {
-            get { return fih; }
+            get { return _booking; }
             set
             {
-                SetProperty(ref fih, value);
+                SetProperty(ref _booking, value);
             }
         }
 
-        public string SelectedServices => BookingPriceCalculator.GetDisplayServiceText(fil);
+        public string SelectedServices => BookingPriceCalculator.GetDisplayServiceText(_selectedServiceList);
 
         public PaymentItemViewModel PaymentMethod
         {
-            get => fjf;
+            get => _selectedPaymentItemViewModel;
             set
             {
                 // Changing the payment method can change the price, so the price is recalculated
                 // before the dependent flags are raised.
-                if (SetProperty(ref fjf, value))
+                if (SetProperty(ref _selectedPaymentItemViewModel, value))
                 {
                     CalculateBookingPrice();
                     OnPropertyChanged(nameof(PaymentMethodTitle));
@@ -151,14 +166,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// <summary>
         /// Throws if Slots is null, so it must only be read after a reservation has set Slots.
         /// </summary>
-        public bool IsPaymentMethodExpire => Slots.Any(x => x.IsPaymentMethodExpire) && CanChangePaymentMethod;
+        public bool IsPaymentMethodExpire => Slots.Any(x => x.WillPaymentMethodExpire) && CanChangePaymentMethod;
 
         /// <summary>
         /// Changing payment is only offered for a priced booking; a zero or unknown price keeps it
         /// off.
         /// </summary>
         public bool CanChangePaymentMethod =>
-            fjj && BookingPrice?.AmountExTax > 0;
+            _showPaymentMethods && BookingPrice?.AmountExTax > 0;
 
         public bool AddPaymentMethodAvailable
         {
@@ -167,11 +182,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 // Adding a payment method is offered either when the method cannot be changed but
                 // a card centre and a positive price exist and company details are not being
                 // requested, or whenever the chosen method is of unknown type.
-                if ((!fjj &&
+                if ((!_showPaymentMethods &&
                     TemporaryReservation?.CardCentreNumber != null &&
                     BookingPrice?.AmountExTax > 0 &&
                     !AddCompanyDetailsVisible) ||
-                    PaymentMethod?.PaymentType == PaymentType.Unknown)
+                    PaymentMethod?.PaymentType == PaymentMethodType.Unknown)
                 {
                     return true;
                 }
@@ -203,7 +218,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                 // Cards show as the translated card label followed by " ..." and the card number,
                 // e.g. "Card ...1234"; other types show their own title.
-                return PaymentMethod.PaymentType == PaymentType.CreditCard ? Translator[TranslationKeys.Card] + " ..." + PaymentMethod.CardNumber : PaymentMethod.Title;
+                return PaymentMethod.PaymentType == PaymentMethodType.PaymentCard ? Translator[TranslationKeys.Card] + " ..." + PaymentMethod.CardNumber : PaymentMethod.Title;
             }
         }
 
@@ -216,9 +231,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
         }
 
-        public string HostContact => SelectedHost?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+        public string HostContact => SelectedHost?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
 
-        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
+        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
 
         /// <summary>
         /// Needs amending allowed, a reservation, the fix flag clear and no pending availability
@@ -230,7 +245,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             TemporaryReservation != null &&
             !fix &&
             !ShouldCheckAvailability &&
-            ((PaymentMethod == null || PaymentMethod.PaymentType == PaymentType.Unknown) &&
+            ((PaymentMethod == null || PaymentMethod.PaymentType == PaymentMethodType.Unknown) &&
              BookingPrice?.AmountExTax == 0 || !IsPaymentMethodExpire);
 
         public bool CanExecuteSlotButton => true;
@@ -280,8 +295,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public List<BookingInfoMessages> InfoMessages
         {
-            get => fin;
-            set => SetProperty(ref fin, value);
+            get => _infoMessages;
+            set => SetProperty(ref _infoMessages, value);
         }
 
         /// <summary>
@@ -297,25 +312,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private void InitializeProductServicesTimer()
         {
-            fhp.Init(() => { });
+            _timerService.Init(() => { });
         }
 
         /// <summary>
-        /// Builds the request from the current search state in fip; roomConfigurationId is passed
+        /// Builds the request from the current search state in _reservation; roomConfigurationId is passed
         /// through as given, null included.
         /// </summary>
         private MakeTemporaryReservationRequest CreateMakeTemporaryReservationRequest(int? roomConfigurationId)
         {
             var request = new MakeTemporaryReservationRequest
             {
-                CentreNumber = fip.Centre.CentreNumber,
-                WorkspaceTypeId = fip.MeetingRoomTypeId.GetValueOrDefault(),
+                CentreNumber = _reservation.Centre.CentreNumber,
+                WorkspaceTypeId = _reservation.MeetingRoomTypeId.GetValueOrDefault(),
                 RoomConfigurationId = roomConfigurationId,
-                NumberOfPeople = fip.NumberOfPeople,
-                From = fip.StartDate.WithTime(fip.StartDate),
-                To = fip.EndDate.WithTime(fip.EndDate),
-                SpacePriceRefToken = !fip.InventoryId.HasValue ? fip.Workspace.WorkspacePriceReferenceToken : null,
-                InventoryId = fip.InventoryId
+                NumberOfPeople = _reservation.NumberOfPeople,
+                From = _reservation.StartDate.WithTime(_reservation.StartDate),
+                To = _reservation.EndDate.WithTime(_reservation.EndDate),
+                SpacePriceRefToken = !_reservation.InventoryId.HasValue ? _reservation.Workspace.WorkspacePriceReferenceToken : null,
+                InventoryId = _reservation.InventoryId
             };
             // Booking.Id goes through Convert.ToInt32, which throws if the id cannot be converted
             // or is out of int range; no Booking means a new reservation with no booking id.

@@ -1,0 +1,443 @@
+// ReviewBookingPageViewModel: the command handlers and derived properties that the main file wires and no buildable piece holds.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
+using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
+using GalroNex.Pantheon.Core.Consts;
+using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels;
+using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Booking;
+using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.Workspace;
+using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
+using Xamarin.Forms;
+using PickerKeys = GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys;
+using QuantityKeys = GalroNex.Pantheon.Core.Common.ViewModels.Picker.Constants.NavigationConstants;
+
+namespace GalroNex.Pantheon.Core.ViewModels.Search
+{
+    public sealed partial class ReviewBookingPageViewModel
+    {
+        /// <summary>
+        /// A host is always needed; the invoice contact only when the invoice contact section is shown.
+        /// </summary>
+        public bool IsMandatoryFieldsSet =>
+            SelectedHost != null && (!_canViewInvoiceContactSection || SelectedInvoiceContact != null);
+
+        public bool IsCompleteButtonEnabled => IsMandatoryFieldsSet && CanExecuteCompleteBookingCommand;
+
+        public bool ShowPrice => BookingPrice != null;
+
+        public string DisplayBookingTotalPrice => BookingPrice == null
+            ? string.Empty
+            : $"{BookingPrice.Currency} {BookingPrice.TotalPrice:N2}".Trim();
+
+        private bool CanCompleteCommand() => CanExecuteCompleteBookingCommand;
+
+        /// <summary>
+        /// The total shown is the booking price's total; the additional prices are display rows.
+        /// </summary>
+        private void CalculateBookingPrice()
+        {
+            if (BookingPrice == null)
+            {
+                return;
+            }
+
+            TotalPrice = BookingPrice.TotalPrice;
+            TotalPriceFormatted = DisplayBookingTotalPrice;
+        }
+
+        private Task OnSelectMeetingHostTapped() => NavigateToSelectHostAsync(SelectedHost, NavigationConstants.SelectedHost);
+
+        private Task OnSelectInvoiceContactTapped() => NavigateToSelectHostAsync(SelectedInvoiceContact, NavigationConstants.BillingContact);
+
+        private async Task NavigateToSelectHostAsync(object current, string returnKey)
+        {
+            await NavigationService.NavigateAsync<SelectHostPageViewModel>(new NavigationParameters
+            {
+                { NavigationParameter.Host, current },
+                { NavigationParameter.ReturnKey, returnKey }
+            });
+        }
+
+        private Task OnSelectServicesTapped() => NavigateToAddServiceAsync(_selectedServiceList);
+
+        private Task OnChooseServicesTapped(TimeSlot timeSlot)
+        {
+            SelectedTimeSlotForNavigate = timeSlot;
+            return NavigateToAddServiceAsync(_selectedServiceList);
+        }
+
+        private async Task NavigateToAddServiceAsync(List<ServiceModel> services)
+        {
+            await NavigationService.NavigateAsync<AddServicePageViewModel>(new NavigationParameters
+            {
+                { NavigationConstants.Services, services },
+                { NavigationConstants.IsApplyToAllSlotsVisible, IsMultipleSlotsAdded }
+            });
+        }
+
+        private async Task OnSelectReccurenceTapped()
+        {
+            var firstSlot = Slots?.FirstOrDefault();
+
+            var parameters = new NavigationParameters
+            {
+                { aba.cpo.mF(), TemporaryReservation }
+            };
+
+            if (firstSlot?.StartTime != null)
+            {
+                parameters.Add(aba.cpo.vX(), firstSlot.StartTime.Value);
+            }
+
+            await NavigationService.NavigateAsync<PickRecurrenceBookingPageViewModel>(parameters);
+        }
+
+        /// <summary>
+        /// With a recurrence picked, its slots are added to the hold; without one the recurrence
+        /// picker opens first.
+        /// </summary>
+        private async Task OnAddAnotherTimeSlotTapped()
+        {
+            if (TemporaryReservation == null || SelectedReccurenceItem == null)
+            {
+                await OnSelectReccurenceTapped();
+                return;
+            }
+
+            var response = await ProcessRequest(() => _temporaryReservationService.AddReservationSlots(TemporaryReservation.Id, SelectedReccurenceItem));
+
+            if (response.IsSuccessful && response.Data != null)
+            {
+                TemporaryReservation.Slots.AddRange(response.Data);
+                TemporaryReservation = TemporaryReservation;
+                ShowRecurringSlots = Slots.Count > 1;
+            }
+        }
+
+        private async Task OnSelectPaymentMethodTapped()
+        {
+            var pickerParameters = new PickerParameters
+            {
+                ItemsSourceFactory = LoadPaymentMethodsAsync,
+                TitleSelector = item => ToPaymentItem(item)?.Title,
+                DataSelectionConfirmed = new Command<object>(item =>
+                {
+                    var selected = ToPaymentItem(item);
+
+                    if (selected != null)
+                    {
+                        PaymentMethod = selected;
+                    }
+                })
+            };
+
+            await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(new NavigationParameters
+            {
+                { NavigationKeys.PickerParameters, pickerParameters }
+            });
+        }
+
+        private async Task<ResponseData<IEnumerable>> LoadPaymentMethodsAsync()
+        {
+            var response = await _paymentService.GetPaymentMethods(new GetPaymentMethodsRequest
+            {
+                CentreNumbers = new[] { ReservationCentreNumber }
+            });
+
+            if (response.IsSuccessful)
+            {
+                _paymentMethods = response.Data;
+            }
+
+            return new ResponseData<IEnumerable>(_paymentMethods?.ToList() ?? new List<GetPaymentMethodResponse>(), response.IsSuccessful ? 200 : 500);
+        }
+
+        private PaymentItemViewModel ToPaymentItem(object item)
+        {
+            if (item is not GetPaymentMethodResponse method)
+            {
+                return null;
+            }
+
+            return method.PaymentCard != null
+                ? new PaymentItemViewModel(method.PaymentCard, Translator)
+                : new PaymentItemViewModel(method.PaymentMethodType, Translator);
+        }
+
+        private async Task OnAddCompanyDetailsTapped()
+        {
+            await _accountCoordinator.NavigateToCompanyDetails(new NavigationParameters(), Reservation?.Centre?.Address?.CountryIsoCode);
+        }
+
+        private async Task OnAddPaymentMethodTapped()
+        {
+            await _addCardCoordinator.NavigateToAddCardPage(new NavigationParameters());
+        }
+
+        private async Task OnNavigateToHelpWebsiteTapped()
+        {
+            var policy = await _policiesService.GetBookingTermsLink();
+
+            if (!string.IsNullOrEmpty(policy?.href))
+            {
+                await _browser.OpenAsync(policy.href);
+            }
+        }
+
+        /// <summary>
+        /// Confirms the hold with the chosen host, invoice contact, payment method and services,
+        /// then opens the confirmation page.
+        /// </summary>
+        private async Task OnCompleteBookingTapped()
+        {
+            if (TemporaryReservation == null)
+            {
+                return;
+            }
+
+            var request = new ConfirmTemporaryReservationRequest
+            {
+                Reservations = Slots.Select(s => new SlotReservation { TemporaryReservationSlotId = s.Id }).ToList(),
+                HostContactId = SelectedHost?.Id,
+                BillingContactId = SelectedInvoiceContact?.Id,
+                PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.Unknown,
+                PurchaseOrderReference = PurchaseOrderReference
+            };
+
+            var response = await ProcessRequest(() => _temporaryReservationService.ConfirmReservation(TemporaryReservation.Id, request));
+
+            if (!response.IsSuccessful)
+            {
+                return;
+            }
+
+            await NavigationService.NavigateAsync<ConfirmBookingPageViewModel>(new NavigationParameters
+            {
+                { NavigationParameterConstants.Reservation, Reservation },
+                { NavigationParameterConstants.TemporaryReservation, response.Data ?? TemporaryReservation },
+                { NavigationParameterConstants.SelectedHost, SelectedHost },
+                { NavigationParameterConstants.BillingHost, BillingContact },
+                { NavigationParameterConstants.AdditionalPrices, AdditionalPrices },
+                { NavigationParameterConstants.Services, _selectedServiceList },
+                { NavigationParameterConstants.Recurrence, SelectedReccurenceText },
+                { NavigationParameterConstants.PurchaseOrderReference, PurchaseOrderReference }
+            });
+        }
+
+        private async Task OnRemoveSlotTapped(TimeSlot timeSlot)
+        {
+            if (TemporaryReservation == null || timeSlot == null)
+            {
+                return;
+            }
+
+            var response = await ProcessRequest(() => _temporaryReservationService.ReleaseSlot(TemporaryReservation.Id, timeSlot.Id));
+
+            if (response.IsSuccessful)
+            {
+                TemporaryReservation.Slots.Remove(timeSlot);
+                TemporaryReservation = TemporaryReservation;
+                ShowRecurringSlots = Slots.Count > 1;
+                CalculateBookingPrice();
+            }
+        }
+
+        private async Task OnCheckAvailabilityTapped(TimeSlot timeSlot)
+        {
+            if (TemporaryReservation == null || timeSlot?.StartTime == null || timeSlot.EndTime == null)
+            {
+                return;
+            }
+
+            var request = new AvailabilityCheckRequest
+            {
+                InventoryId = Reservation?.InventoryId ?? default,
+                InventoryConfigurationTypeId = timeSlot.RoomConfigurationId,
+                ProductTypeId = timeSlot.WorkspaceTypeId,
+                SlotId = timeSlot.Id,
+                NumberOfPeople = timeSlot.NumberOfPeople,
+                From = timeSlot.StartTime.Value,
+                To = timeSlot.EndTime.Value
+            };
+
+            var response = await ProcessRequest(() => _temporaryReservationService.GetAvailability(TemporaryReservation.Id, request));
+
+            if (response.IsSuccessful && response.Data != null)
+            {
+                var index = TemporaryReservation.Slots.IndexOf(timeSlot);
+
+                if (index >= 0)
+                {
+                    TemporaryReservation.Slots[index] = response.Data;
+                    TemporaryReservation = TemporaryReservation;
+                }
+            }
+
+            ShouldCheckAvailability = Slots.Any(s => s.ShouldCheckAvailability);
+        }
+
+        private async Task OnChooseNumberOfPeopleTapped(TimeSlot timeSlot)
+        {
+            if (timeSlot == null)
+            {
+                return;
+            }
+
+            var parameters = new QuantityPickerParameters
+            {
+                Value = timeSlot.NumberOfPeople,
+                MinValue = 1,
+                MaxValue = Math.Max(timeSlot.SelectedRoomCapacity, timeSlot.NumberOfPeople),
+                DataSelectionConfirmed = new Command<int>(value =>
+                {
+                    timeSlot.NumberOfPeople = value;
+                    MarkSlotForAvailabilityCheck(timeSlot);
+                })
+            };
+
+            await NavigationService.NavigateAsync<QuantityPickerPageViewModel>(new NavigationParameters
+            {
+                { QuantityKeys.QuantityPickerParameters, parameters }
+            });
+        }
+
+        private async Task OnSelectStartAndEndTimeTapped(TimeSlot timeSlot)
+        {
+            if (timeSlot?.StartTime == null || timeSlot.EndTime == null)
+            {
+                return;
+            }
+
+            var pickerParameters = new StarAndEndDateTimePickerParameters
+            {
+                StarDateTime = timeSlot.StartTime.Value,
+                EndDateTime = timeSlot.EndTime.Value,
+                MinDateTime = DateTime.Now,
+                DataSelectionConfirmed = new Command<StarAndEndDateTimePickerResult>(result =>
+                {
+                    timeSlot.StartTime = result.StarDateTime;
+                    timeSlot.EndTime = result.EndDateTime;
+                    MarkSlotForAvailabilityCheck(timeSlot);
+                })
+            };
+
+            await NavigationService.NavigateAsync<StartAndEndDateTimePickerViewModel>(new NavigationParameters
+            {
+                { PickerKeys.START_AND_END_DATETIME_PICKER_PARAMETER, pickerParameters },
+                { PickerKeys.TITLE_PARAMETER, RoomName }
+            });
+        }
+
+        /// <summary>
+        /// Moves the slot to the picked day, keeping its start and end times.
+        /// </summary>
+        private async Task OnSelectDateCommand(TimeSlot timeSlot)
+        {
+            if (timeSlot?.StartTime == null || timeSlot.EndTime == null)
+            {
+                return;
+            }
+
+            var pickedDate = await _dateTimePickerDialog.PickDate(
+                Translator[StringResources.LabelOK],
+                Translator[StringResources.Cancel],
+                currentDate: timeSlot.StartTime,
+                minDate: DateTime.Today);
+
+            if (pickedDate == null)
+            {
+                return;
+            }
+
+            var dayShift = pickedDate.Value.Date - timeSlot.StartTime.Value.Date;
+            timeSlot.StartTime = timeSlot.StartTime.Value + dayShift;
+            timeSlot.EndTime = timeSlot.EndTime.Value + dayShift;
+            MarkSlotForAvailabilityCheck(timeSlot);
+        }
+
+        /// <summary>
+        /// Sets the slot's end to its start plus the picked duration.
+        /// </summary>
+        private async Task OnSelectDurationCommand(TimeSlot timeSlot)
+        {
+            if (timeSlot?.StartTime == null || Durations == null || !Durations.Any())
+            {
+                return;
+            }
+
+            var pickerParameters = new PickerParameters
+            {
+                ItemsSourceFactory = () => Task.FromResult(new ResponseData<IEnumerable>(Durations, 200)),
+                TitleSelector = item => (item as TimeSlotDiscount)?.ToString(),
+                DataSelectionConfirmed = new Command<object>(item =>
+                {
+                    if (item is TimeSlotDiscount duration)
+                    {
+                        timeSlot.SelectedDuration = duration;
+                        MarkSlotForAvailabilityCheck(timeSlot);
+                    }
+                })
+            };
+
+            await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(new NavigationParameters
+            {
+                { NavigationKeys.PickerParameters, pickerParameters }
+            });
+        }
+
+        /// <summary>
+        /// Opens the workspace choice of the reservation's centre for this slot's times and headcount.
+        /// </summary>
+        private async Task OnChooseMeetingRoomTapped(TimeSlot timeSlot)
+        {
+            if (timeSlot?.StartTime == null || timeSlot.EndTime == null || Reservation?.Centre == null)
+            {
+                return;
+            }
+
+            SelectedTimeSlotForNavigate = timeSlot;
+
+            var request = new CentreAvailabilityRequest
+            {
+                ProductTypeId = (ProductType)Reservation.MeetingRoomTypeId.GetValueOrDefault(),
+                NumberOfPeople = timeSlot.NumberOfPeople,
+                From = timeSlot.StartTime.Value,
+                To = timeSlot.EndTime.Value
+            };
+
+            await NavigationService.NavigateAsync<SelectWorkspaceViewModel>(new NavigationParameters
+            {
+                { KeyConstants.Centre, Reservation.Centre },
+                { KeyConstants.AvailabilityRequest, request },
+                { KeyConstants.BookingItem, Booking }
+            });
+        }
+
+        private void OnExpanderHeaderTapped(TimeSlot timeSlot)
+        {
+            if (timeSlot != null)
+            {
+                timeSlot.IsExpanded = !timeSlot.IsExpanded;
+            }
+        }
+
+        private void MarkSlotForAvailabilityCheck(TimeSlot timeSlot)
+        {
+            timeSlot.ShouldCheckAvailability = true;
+            ShouldCheckAvailability = true;
+            OnPropertyChanged(nameof(IsCompleteButtonEnabled));
+        }
+    }
+}
