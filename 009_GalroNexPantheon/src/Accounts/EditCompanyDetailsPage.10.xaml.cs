@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class EditCompanyDetailsPage : BaseContentPage<EditCompanyDetailsPageViewModel>
     {
     }

@@ -1,4 +1,3 @@
-using GalroNex.Pantheon.Common.Helper;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
 using Xamarin.Forms;

@@ -1,7 +1,6 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
-using GalroNex.Pantheon.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -11,7 +11,6 @@ using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Bookings;
 using Xamarin.CommunityToolkit.ObjectModel;
-using Xamarin.CommunityToolkit.MarkupExtensions;
 
 namespace GalroNex.Pantheon.Accounts.Bookings
 {

@@ -1,4 +1,5 @@
 using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
 using System;

@@ -70,7 +70,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 
             var serviceGroupsLayout = new StackLayout { Spacing = 0 };
             serviceGroupsLayout.SetBinding(BindableLayout.ItemsSourceProperty, "ServiceGroups");
-            BindableLayout.SetItemTemplate(serviceGroupsLayout, new DataTemplate(LoadServiceGroupTemplate));
+            BindableLayout.SetItemTemplate(serviceGroupsLayout, CreateOrderServicesGroupTemplate());
             mainLayout.Children.Add(serviceGroupsLayout);
 
             yourDetailsExpandable = new ExpandableLayout();
@@ -257,6 +257,12 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices
             mainLayout.Children.Add(footerLayout);
 
             Content = new ScrollView { Content = mainLayout };
+        }
+
+        private object LoadExpandableHeaderTemplate()
+        {
+            // The header loader resolves its static resources from this page outward.
+            return new GroupHeaderTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
         }
 
         private static string Translate(StaticTranslateExtension extension)

@@ -11,11 +11,6 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices
     public partial class OrderServicesPage : BaseContentPage<OrderServicesViewModel>
     {
 
-        public OrderServicesPage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateOrderServicesGroupTemplate()
         {
             // A fresh layout, header and service list are built for every group item.

@@ -9,17 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderServicesPage : BaseContentPage<OrderServicesViewModel>
     {
-        public OrderServicesPage()
-        {
-            InitializeComponent();
-            // Runs after InitializeComponent because orderServices exists only once the XAML has
-            // been loaded.
-            ViewModel.OrderServices = orderServices;
-        }
-
         private DataTemplate CreateOrderServiceTemplate()
         {
             return new DataTemplate(() =>

@@ -11,6 +11,8 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
 
         private sealed partial class GroupHeaderTemplate {
 
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 var headerGrid = new Grid();
                 var nameScope = new NameScope();

@@ -1,6 +1,4 @@
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Common.Templates;
-using GalroNex.Pantheon.Common.ViewModels;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings;
 using GalroNex.Pantheon.Models;
 using Plugin.Calendars;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
@@ -46,9 +47,9 @@ namespace GalroNex.Pantheon.Common.Pages
             }
         }
 
-        private async System.Threading.Tasks.Task ExecuteProceedUrl(AsyncCommand command)
+        private async System.Threading.Tasks.Task ExecuteProceedUrl(CustomAsyncCommand command)
         {
-            await command.ExecuteAsync(default);
+            await command.ExecuteAsync();
             // Clearing the flag only after the await reopens browsing once the action finishes.
             _pageShouldLoad = true;
         }

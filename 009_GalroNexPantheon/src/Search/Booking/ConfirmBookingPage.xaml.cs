@@ -16,7 +16,7 @@ namespace GalroNex.Pantheon.Search.Booking
         protected override bool OnBackButtonPressed()
         {
             // With no binding context, back does nothing.
-            BindingContext?.ExecuteOnBackButtonTapped();
+            ViewModel?.ExecuteOnBackButtonTapped();
             // Returning true stops the default back navigation, so leaving the page is left to the
             // view model.
             return true;

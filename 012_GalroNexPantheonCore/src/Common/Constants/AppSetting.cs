@@ -13,5 +13,6 @@ namespace GalroNex.Pantheon.Core.Common.Constants
         public const string AUTHORISATION_POLICY_LOGIN_AUTOLOGIN_REDIRECT_URI = "Authorisation_Policy_Login_AutoLoginRedirectUri";
         public const string AUTHORISATION_ONBOARDING_MESSAGE_ID = "Authorisation_Onboarding_MessageId";
         public const string AUTHORISATION_RESET_MESSAGE_ID = "Authorisation_Reset_MessageId";
+        public const string PAGE_HOME_KEY = "Page_Home";
     }
 }

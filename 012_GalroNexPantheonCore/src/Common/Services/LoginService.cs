@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 // Reaching the configured home page path means the browser left the sign-in flow.
                 // The forgot-password callback handles it, and no code is exchanged.
-                var isHome = uri.AbsolutePath.StartsWith(_configuration.GetString(Abstractions.Constants.ConfigurationKeys.PAGE_HOME_KEY));
+                var isHome = uri.AbsolutePath.StartsWith(_configuration.GetString(Constants.AppSetting.PAGE_HOME_KEY));
 
                 // Handle navigation
                 if (isHome)

@@ -1,12 +1,9 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
-using GalroNex.Pantheon.Common.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Common.ViewModelLocatorUtils;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
-using GalroNex.Pantheon.Models.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances

@@ -2,7 +2,7 @@ using System;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.PopupPages;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using Xamarin.Forms;
@@ -160,7 +160,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
             /// </summary>
             private static TextAlignment GetStartAlignment()
             {
-                return (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.Start }).ProvideValue(null);
+                return (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment }).ProvideValue(null);
             }
 
             /// <summary>

@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
     using Core.Abstractions.Base;
     using Core.Abstractions.Contracts.Managers;
     using Core.Abstractions.Data;
+    using Consts;
     using Core.Extensions.Extensions;
     using Core.Managers.Helpers;
     using Models.Models.Common;
@@ -108,9 +109,9 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             // Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationParameter.ItemParameters, pickerParameters },
-                { NavigationParameter.AcceptButtonTitle, _translator[DictResources.PickerTitlePrefix + selectedTypeExtDataFieldName] },
-                { NavigationParameter.DisableSearch, true },
+                { NavigationKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.ButtonText, _translator[DictResources.PickerTitlePrefix + selectedTypeExtDataFieldName] },
+                { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // Opens the single selection picker. The user's pick comes back through
@@ -143,9 +144,9 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             //Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationParameter.ItemParameters, pickerParameters },
-                { NavigationParameter.AcceptButtonTitle, fiscalDataManager.FiscalStatusTranslationKey?.TrimEnd('*') },
-                { NavigationParameter.DisableSearch, true },
+                { NavigationKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.ButtonText, fiscalDataManager.FiscalStatusTranslationKey?.TrimEnd('*') },
+                { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // The accept button title is the fiscal status translation key with any trailing
@@ -198,9 +199,9 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             //Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationParameter.ItemParameters, pickerParameters },
-                { NavigationParameter.AcceptButtonTitle, _translator[DictResources.RegistrationPickerOperatorTitle] },
-                { NavigationParameter.DisableSearch, true },
+                { NavigationKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.ButtonText, _translator[DictResources.RegistrationPickerOperatorTitle] },
+                { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // The option list comes from the first extended data field of the fiscal status only.

@@ -1,0 +1,14 @@
+// Status codes a locally built ResponseData is given (written from FiscalDataPickerService, its only caller).
+namespace GalroNex.Pantheon.Core.Common
+{
+    /// <summary>
+    /// Status codes of results made in the app rather than received from the server.
+    /// </summary>
+    public static class ResponseReasons
+    {
+        /// <summary>
+        /// A successful result.
+        /// </summary>
+        public const int Success = 200;
+    }
+}

@@ -1,0 +1,11 @@
+// What a raise-an-issue deep link carries (written from DeepLinkRouteKeys, its only caller).
+namespace GalroNex.Pantheon.Core.Consts
+{
+    /// <summary>
+    /// The data a deep link to the report issue page carries.
+    /// </summary>
+    public sealed class ReportIssueData
+    {
+        public string CaseType { get; set; }
+    }
+}
