@@ -22,6 +22,10 @@ using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Common;
 using NLog;
 using MoneyFormatter;
+using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
+using ThreeDsParameterNames = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ParameterNames;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 {
@@ -233,17 +237,288 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
         private async Task PopulateDataViewModelAsync(INavigationParameters navigationParameters)
         {
-            try
+            // Busy is reset on dispose so a failed refresh does not leave the confirm command
+            // permanently disabled.
+            using (this.Busy())
             {
-                this.IsBusy = true;
                 await this.RefreshPageAsync(navigationParameters, CancellationToken.None).ConfigureAwait(false);
             }
-            finally
+        }
+
+        /// <summary>
+        /// The first navigation passes the invoices page's summaries: a whole selected centre pays
+        /// its balance, otherwise the ticked charges of one centre are paid. Later refreshes (back
+        /// from adding or changing a card) reload the balance and the cards for that selection.
+        /// </summary>
+        private async Task RefreshPageAsync(INavigationParameters navigationParameters = null,
+            CancellationToken cancellationToken = default)
+        {
+            if (navigationParameters != null)
             {
-                // Busy is reset in finally so a failed refresh does not leave the confirm command
-                // permanently disabled.
-                this.IsBusy = false;
+                this.ApplySelection(navigationParameters);
             }
+
+            if (this.SelectedCenterOrTransactions == null)
+            {
+                return;
+            }
+
+            await Task.WhenAll(this.LoadCentreBalanceAsync(cancellationToken),
+                this.LoadPaymentMethodsAsync(cancellationToken)).ConfigureAwait(false);
+
+            await DeviceExtensions.InvokeOnMainThreadAsync(() =>
+            {
+                this.UpdatePrices();
+                this.ConfirmPayCommand.RaiseCanExecuteChanged();
+                return Task.CompletedTask;
+            }).ConfigureAwait(false);
+        }
+
+        private void ApplySelection(INavigationParameters navigationParameters)
+        {
+            if (navigationParameters.TryGetValue(NavigationParameterConstants.CountryIsoCode, out string isoCode))
+            {
+                this.CountryIsoCode = isoCode;
+            }
+
+            if (!navigationParameters.TryGetValue(NavigationParameterConstants.TransactionSummaryItems,
+                    out IEnumerable<TransactionSummaryItemModel> summaries) || summaries == null)
+            {
+                return;
+            }
+
+            // A whole-centre selection wins over individually ticked charges, as on the invoices page.
+            TransactionSummaryItemModel selectedCentre = summaries.FirstOrDefault(s => s.IsSelected);
+            TransactionSummaryItemModel selection = selectedCentre ??
+                summaries.FirstOrDefault(s => s.CentreTransactions?.Any(t => t.IsSelected) == true);
+
+            if (selection == null)
+            {
+                return;
+            }
+
+            this.IsCenterSelected = selectedCentre != null;
+            this.centreTransactions.Clear();
+
+            if (!this.IsCenterSelected)
+            {
+                foreach (CentreTransactionItemModel item in selection.CentreTransactions.Where(t => t.IsSelected))
+                {
+                    this.centreTransactions.Add(item.CentreTransaction);
+                }
+            }
+
+            this.SelectedCenterOrTransactions = selection;
+            this.CentreName = selection.CentreName ?? selection.TransactionSummary?.CentreName;
+        }
+
+        private async Task LoadCentreBalanceAsync(CancellationToken cancellationToken)
+        {
+            int[] centreNumbers = this.SelectedCenterOrTransactions.TransactionSummary.CentreNumbers.ToArray();
+            ResponseData<IEnumerable<CentreOnlineBalance>> response = await this.ProcessRequest(() =>
+                this.centreBalanceRemoteService.GetCentreOnlineBalance(centreNumbers, cancellationToken)).ConfigureAwait(false);
+
+            if (!response.IsSuccessful)
+            {
+                return;
+            }
+
+            // Only the first centre balance returned is used; a local currency means the centre
+            // balance is paid in it.
+            CentreOnlineBalance centreBalance = response.Data?.FirstOrDefault();
+            this.localisedCurrency = centreBalance?.LocalCentreCurrency;
+            this.isPayingLocalisedCurrency = this.IsCenterSelected && this.localisedCurrency != null;
+            this.CenterSelectedFetched = centreBalance;
+            this.OnPropertyChanged(nameof(this.TotalTitle));
+        }
+
+        private async Task LoadPaymentMethodsAsync(CancellationToken cancellationToken)
+        {
+            int centreNumber = this.SelectedCenterOrTransactions.CentreTransactionsCenterNumber;
+            var request = new GetPaymentMethodsRequest
+            {
+                ListType = this.isPersonalPaymentCardsEnabled ? PaymentMethodsListType.All : PaymentMethodsListType.Company,
+                CentreNumbers = new List<int> { centreNumber }
+            };
+
+            Task<ResponseData<IEnumerable<GetPaymentMethodResponse>>> methodsTask =
+                this.ProcessRequest(() => this.paymentRemoteService.GetPaymentMethods(request, cancellationToken));
+            Task<ResponseData<IEnumerable<CentreDefaultPaymentMethods>>> defaultsTask =
+                this.ProcessRequest(() => this.paymentRemoteService.GetDefaultCentresPaymentMethods(cancellationToken));
+            await Task.WhenAll(methodsTask, defaultsTask).ConfigureAwait(false);
+
+            if (methodsTask.Result.IsSuccessful)
+            {
+                this.paymentMethods = methodsTask.Result.Data?.Where(m => m.PaymentCard != null).ToList()
+                    ?? new List<GetPaymentMethodResponse>();
+            }
+
+            if (defaultsTask.Result.IsSuccessful)
+            {
+                this.centreDefaultPaymentMethod = defaultsTask.Result.Data?.FirstOrDefault(d =>
+                    d.CentreNumber?.Contains(centreNumber.ToString()) == true);
+            }
+
+            // The centre's default card comes first, so a card just made default on the replace
+            // page is picked up; then the card already shown, then the first card offered.
+            string defaultId = this.centreDefaultPaymentMethod?.DefaultPaymentMethod?.PaymentMethodId;
+            GetPaymentMethodResponse chosen = this.paymentMethods?.FirstOrDefault(m => defaultId != null && m.PaymentCard.Id == defaultId)
+                ?? this.paymentMethods?.FirstOrDefault(m => m.PaymentCard.Id == this.PaymentMethod?.Id)
+                ?? this.paymentMethods?.FirstOrDefault();
+
+            await DeviceExtensions.InvokeOnMainThreadAsync(() =>
+            {
+                this.PaymentMethod = chosen == null ? null : new PaymentItemViewModel(chosen.PaymentCard, this.Translator);
+                this.OnPropertyChanged(nameof(this.DefaultNoCardPlaceholder));
+                return Task.CompletedTask;
+            }).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Pays the centre balance or the selected charges with the chosen card, runs the 3-D
+        /// Secure challenge when the bank asks for one, shows the outcome and, on success, goes back
+        /// to the invoices page with the paid charges.
+        /// </summary>
+        private async Task ConfirmPayAsync()
+        {
+            if (!this.CanExecuteCompletePaymentCommand)
+            {
+                return;
+            }
+
+            PaymentResponseCode responseCode;
+
+            using (this.Busy())
+            {
+                this.ShowLoader(true);
+
+                try
+                {
+                    ResponseData<IEnumerable<PaymentResponse>> result = this.IsCenterSelected
+                        ? await this.ProcessRequest(() => this.centreBalanceRemoteService.PayCentreBalance(this.CreatePayCentreBalanceRequest()))
+                        : await this.ProcessRequest(() => this.transactionsRemoteService.PayInvoices(this.CreatePayInvoicesRequest()));
+
+                    responseCode = await this.GetPaymentResultAsync(result);
+                }
+                finally
+                {
+                    this.HideLoader();
+                }
+            }
+
+            this.telemetryService.TrackAnalyticsEvent("ReviewPayment", new Dictionary<string, string>
+            {
+                ["Flow"] = this.IsCenterSelected ? "Centre" : "Transactions",
+                ["Result"] = responseCode.ToString()
+            });
+
+            this.ShowResultToast(responseCode);
+
+            if (responseCode == PaymentResponseCode.Success)
+            {
+                await this.NavigationService.NavigateBackAsync(new NavigationParameters
+                {
+                    [NavigationParameterConstants.ReopenPopup] = this.SelectedCenterTransactions.ToList()
+                });
+            }
+        }
+
+        private PayCentreBalanceRequest CreatePayCentreBalanceRequest()
+        {
+            return new PayCentreBalanceRequest
+            {
+                CentreNumber = this.SelectedCenterOrTransactions.CentreTransactionsCenterNumber,
+                PaymentCardId = int.TryParse(this.PaymentMethod.Id, out int cardId) ? cardId : (int?)null,
+                FinancialAccountId = this.SelectedCenterOrTransactions.CentreTransactions?.FirstOrDefault()
+                    ?.CentreTransaction?.FinancialAccount?.FinancialAccountId ?? 0
+            };
+        }
+
+        private PayInvoicesRequest CreatePayInvoicesRequest()
+        {
+            return new PayInvoicesRequest
+            {
+                InvoiceIds = this.SelectedCenterTransactions
+                    .Select(t => int.TryParse(t.Id, out int id) ? id : (int?)null)
+                    .Where(id => id.HasValue).Select(id => id.Value).ToList(),
+                InvoiceNumbers = this.SelectedCenterTransactions.Select(t => t.DisplayReference).ToList(),
+                CentreNumber = this.SelectedCenterOrTransactions.CentreTransactionsCenterNumber,
+                PaymentCardId = int.TryParse(this.PaymentMethod.Id, out int cardId) ? cardId : (int?)null
+            };
+        }
+
+        private async Task<PaymentResponseCode> GetPaymentResultAsync(ResponseData<IEnumerable<PaymentResponse>> result)
+        {
+            PaymentResponse paymentResponse = result.IsSuccessful ? result.Data?.FirstOrDefault() : null;
+            if (paymentResponse == null)
+            {
+                return PaymentResponseCode.UnknownError;
+            }
+
+            if (string.IsNullOrWhiteSpace(paymentResponse.ConfirmationUrl))
+            {
+                return paymentResponse.ResponseCode;
+            }
+
+            // The bank asks for a 3-D Secure check: the popup answers true or false when finished
+            // and null when the user leaves it; the final code is then read back by request id.
+            var challengeParameters = new NavigationParameters
+            {
+                [ThreeDsParameterNames.ThreeDSChallengeUrlParameter] = paymentResponse.ConfirmationUrl
+            };
+            bool? challengeResult = await this.PopupService
+                .ShowPopupWithResult<ThreeDsChallengePopupPageViewModel, bool?>(challengeParameters);
+
+            PaymentResponseCode? responseCode = null;
+            if (challengeResult.HasValue && paymentResponse.PaymentRequestId > 0)
+            {
+                ResponseData<TransactionDetailsResponse> details = await this.ProcessRequest(() =>
+                    this.transactionsRemoteService.GetTransactionDetails(paymentResponse.PaymentRequestId.Value), null, false);
+                responseCode = details.IsSuccessful ? details.Data?.ResponseCode : null;
+            }
+
+            return GetPaymentResponseCode(challengeResult, responseCode);
+        }
+
+        /// <summary>
+        /// Without a card to pay with, the add-card flow opens; otherwise the replace page lets the
+        /// user pick another card, which it makes the centre's default, and the refresh on coming
+        /// back shows it.
+        /// </summary>
+        private async Task AddOrChangePaymentCardAsync()
+        {
+            if (this.SelectedCenterOrTransactions == null)
+            {
+                return;
+            }
+
+            int centreNumber = this.SelectedCenterOrTransactions.CentreTransactionsCenterNumber;
+
+            if (this.paymentMethods == null || !this.paymentMethods.Any() || this.PaymentMethod == null)
+            {
+                await this.addCardCoordinator.NavigateToAddCardPage(new NavigationParameters(), PaymentNavigationScenario.Payments);
+                return;
+            }
+
+            this.PaymentMethod.SubLocationName = this.CentreName;
+            this.PaymentMethod.SubLocationNumber = centreNumber;
+
+            await this.NavigationService.NavigateAsync<ReplacePaymentPageViewModel>(new NavigationParameters
+            {
+                [Constants.DefaultPaymentMethodParameter] = this.PaymentMethod,
+                [Constants.AvailablePaymentMethodsParameter] = this.paymentMethods,
+                [Constants.SubLocationNumberParameter] = centreNumber,
+                [Constants.ReplacePaymentMethodsListTypeParameter] = PaymentMethodsListType.Company
+            });
+        }
+
+        private void UpdatePrices()
+        {
+            // Recomputes all three displayed totals together so they stay in step after the
+            // selection or the price source changes.
+            this.FormatedCenterBalancePrice = this.GetFormatedUsdCenterBalancePrice();
+            this.FormatedLocalCenterBalancePrice = this.GetFormatedLocalCenterBalancePrice();
+            this.FormatedTotalPaymentPrice = this.GetFormatedTotalPaymentAmount();
         }
 
         /// <summary>
@@ -269,7 +544,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             // summed, so an empty selection gives 0 rather than null.
             return this.isCenterSelected
                 ? this.CenterSelectedFetched?.OnlineBalances.FirstOrDefault()?.PayableAmount.Amount ?? null
-                : this.SelectedCenterTransactions.Sum(x => x.Balance);
+                : this.SelectedCenterTransactions.Sum(x => x.RemainingBalance?.Amount);
         }
 
         private string GetDefaultCardPlaceholder()
@@ -305,7 +580,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 return decimal.Zero.ToPriceFormat(currency, this.Translator);
             }
 
-            return this.CenterSelectedFetched.OnlineBalances.Sum(x => x.Balance)
+            return this.CenterSelectedFetched.OnlineBalances.Sum(x => x.Balance?.Amount)
                 .ToPriceFormat(this.localisedCurrency, this.Translator);
         }
 
