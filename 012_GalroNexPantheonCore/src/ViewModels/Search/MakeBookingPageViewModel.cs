@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using DryIoc;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
@@ -23,6 +24,7 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using GalroNex.Pantheon.Models.Models.Common.Extensions;
+using GalroNex.Pantheon.Models.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -71,6 +73,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private bool isTimeValid = false;
         private DateTime? fromDate;
         private TimeSlotDiscount timeRange;
+        private CentreAvailabilityRequest availabilityRequest;
         private List<FreeVisit> freeVisits = new List<FreeVisit>();
         private List<TimeSlotDiscount> timeSlotDiscounts = new List<TimeSlotDiscount>();
 
@@ -99,17 +102,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             this.makeBookingCoordinator = makeBookingCoordinator;
             this.dateProvider = dateProvider;
 
-            SelectNumberOfPeopleCommand = new CustomAsyncCommand(SelectNumberOfPeopleAsync);
-            SelectStartAndEndTimeCommand = new CustomAsyncCommand(SelectStartAndEndTimeAsync);
-            SelectStartTimeCommand = new CustomAsyncCommand(SelectStartTimeAsync);
-            SelectEndTimeCommand = new CustomAsyncCommand(SelectEndTimeAsync);
-            SelectRoomTypeCommand = new CustomAsyncCommand(SelectRoomTypeAsync);
-            SelectTrainingRoomConfigurationTypeCommand = new CustomAsyncCommand(SelectTrainingRoomConfigurationTypeAsync);
-            SelectRoomCommand = new CustomAsyncCommand(SelectRoomAsync);
-            CheckAvailabilityCommand = new CustomAsyncCommand(CheckAvailabilityAsync, CanExecuteCheckAvailabilityCommand);
+            SelectNumberOfPeopleCommand = new CustomAsyncCommand(() => SelectNumberOfPeopleAsync());
+            SelectStartAndEndTimeCommand = new CustomAsyncCommand(() => SelectStartAndEndTimeAsync());
+            SelectStartTimeCommand = new CustomAsyncCommand(() => SelectStartTimeAsync());
+            SelectEndTimeCommand = new CustomAsyncCommand(() => SelectEndTimeAsync());
+            SelectRoomTypeCommand = new CustomAsyncCommand(() => SelectRoomTypeAsync());
+            SelectTrainingRoomConfigurationTypeCommand = new CustomAsyncCommand(() => SelectTrainingRoomConfigurationTypeAsync());
+            SelectRoomCommand = new CustomAsyncCommand(() => SelectRoomAsync());
+            CheckAvailabilityCommand = new CustomAsyncCommand(() => CheckAvailabilityAsync(), CanExecuteCheckAvailabilityCommand);
             SearchWithSuggestionsContext.ValueObtainedCommand =
-                new CustomAsyncCommand<object>(SearchWithSuggestionsContextValueObtainedAsync);
-            SearchWithSuggestionsContext.TextChangedCommand = new CustomAsyncCommand(SearchForSuggestionsIfNecessaryAsync);
+                new CustomAsyncCommand<object>(context => SearchWithSuggestionsContextValueObtainedAsync(context));
+            SearchWithSuggestionsContext.TextChangedCommand = new CustomAsyncCommand(() => SearchForSuggestionsIfNecessaryAsync());
             DiscountTimeRangeSelectedItemCommand = new Command<TimeSlotDiscount>(DiscountTimeRangeSelected);
 
             // An inventory id of -1 marks no room preference. It is selected at start, so the room
@@ -175,6 +178,24 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         #endregion
 
         public bool HasLto { get; set; }
+
+        public bool HasFreeVisits { get; set; }
+
+        public bool HasLastVisit { get; set; }
+
+        public string TextColorName { get; set; }
+
+        /// <summary>
+        /// The page on screen, which shows the pickers and alerts.
+        /// </summary>
+        private Page ParentView => AppContainer.Instance.Resolve<IPageTracker>().CurrentPage;
+
+        private IDialogService DialogService => AppContainer.Instance.Resolve<IDialogService>();
+
+        /// <summary>
+        /// The centre's availability from the last check.
+        /// </summary>
+        private CentreAvailability Element { get; set; }
 
         #endregion
 
@@ -324,21 +345,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (!deeplinkCentreId.IsNullOrEmpty())
             {
-                navigationParameters.TryAdd(ViewModelParameters.CentreId, deeplinkCentreId);
+                if (!navigationParameters.ContainsKey(ViewModelParameters.CentreId)) navigationParameters.Add(ViewModelParameters.CentreId, deeplinkCentreId);
                 deeplinkCentreId = null;
             }
 
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (BusyStateManager.Instance.IsBusy)
+            if (IsBusy)
             {
                 return;
             }
 
-            using (BusyStateManager.Instance.GetBusyScope())
+            using (Busy())
             {
                 CreateLocationPickerContexts();
-                await ResumeAsync(navigationParameters);
+                await Resume(navigationParameters);
             }
         }
 
@@ -347,18 +368,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // A second navigation while busy only stops the activity animation and returns.
             // Closing an open suggestion popup consumes the navigation without reloading anything.
-            if (BusyStateManager.Instance.IsBusy)
+            if (IsBusy)
             {
-                MessagingCenterExtensions.InvokeMessage(MessagingKeys.EndActivityFeedbackAnimation);
+                MessagingCenter.Send<object>(this, MessagingKeys.EndActivityFeedbackAnimation);
                 return;
             }
 
-            using var scope = BusyStateManager.Instance.GetBusyScope();
+            using var scope = Busy();
             try
             {
-                if (SearchWithSuggestionsContext.IsPopupOpened.GetValueOrDefault())
+                if (SearchWithSuggestionsContext.SuggestionsVisible)
                 {
-                    SearchWithSuggestionsContext.IsPopupOpened = false;
+                    SearchWithSuggestionsContext.SuggestionsVisible = false;
                     return;
                 }
 
@@ -373,7 +394,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
             finally
             {
-                MessagingCenterExtensions.InvokeMessage(MessagingKeys.EndActivityFeedbackAnimation);
+                MessagingCenter.Send<object>(this, MessagingKeys.EndActivityFeedbackAnimation);
             }
         }
 
@@ -407,7 +428,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         #region Commands
         private async Task SearchWithSuggestionsContextValueObtainedAsync(object context, CancellationToken cancellationToken = default)
         {
-            if (context is not CentreForContext innerContext)
+            if (context is not CentreLocation innerContext)
             {
                 return;
             }
@@ -416,17 +437,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             IsCheckAvailabilityEnabled = CanExecuteCheckAvailabilityCommand();
 
             CentreLocation location = innerContext;
-            centre = location.AsCentre();
+            centre = new Centre { CentreNumber = location.CentreNumber, Name = location.CentreName };
 
             RefreshRoomTypes();
             RefreshPricings();
 
-            using (BusyStateManager.Instance.GetBusyScope())
+            using (Busy())
             {
                 // The people limits must load before the clamp below. Running the clamp earlier
                 // would compare against the limits of the previous centre or room type.
                 await RefreshNumberOfPeopleAsync(cancellationToken);
-                await RefreshCentreDetailsAsync(innerContext.CentreId, cancellationToken);
+                await RefreshCentreDetailsAsync(innerContext.CentreNumber, cancellationToken);
 
                 NumberOfPeople = Math.Min(NumberOfPeople, maximumNumberOfPeople);
             }
@@ -497,45 +518,33 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
             string includedTimeSlotFormat = Translator[StringResources.IncludedTimeslotFormat];
-            bool isPricingAvailabilityV2Enabled = await FeatureFlags.IsPresent(FeatureFlagKey.PricingAvailabilityV2);
+            bool isPricingAvailabilityV2Enabled = AppContainer.Instance.Resolve<IFeatureSwitcherService>().GetFeatureConfigurationForSwitcherFromXaml(FeatureFlagKey.PricingAvailabilityV2).IsEnabled;
             TimeSlotDiscounts = new List<TimeSlotDiscount>();
             if (isPricingAvailabilityV2Enabled)
             {
-                IEnumerable<TimeSlotDiscount> discountTimeSlotsFromCentre = await GetTimeSlotDiscountsAsync(centre.Id, Centre.GetProductTypeFromRoomType(roomType), searchedCentreLocation.Timezone, dateProvider, cancellationToken);
+                IEnumerable<TimeSlotDiscount> discountTimeSlotsFromCentre = await GetTimeSlotDiscountsAsync(centre.CentreNumber, roomType.ToProductTypeFromRoomType(), centre.TimeZoneId, dateProvider, cancellationToken);
                 if (discountTimeSlotsFromCentre is not null && discountTimeSlotsFromCentre.Any())
                 {
-                    TimeSlotDiscount[] ExtractFirstTimeSlotDiscountNode(TimeSlotDiscount tsd) => tsd.NextArrayItems;
-                    // The service returns a tree of discounts linked through NextArrayItems.
-                    // Flattening it lets every nested time slot appear as its own row in the
-                    // picker.
+                    TimeSlotDiscount[] ExtractFirstTimeSlotDiscountNode(TimeSlotDiscount tsd) => null; // the model carries no nested discounts
+                    // Flattening lets every nested time slot appear as its own row in the
+                    // picker; the discounts the service returns have no nested ones.
                     IEnumerable<TimeSlotDiscount> discountTimeSlotsFromInventory = GalroNex.Pantheon.Core.Extensions.Extensions.HierarchyExtensions.Flatten(
                                     discountTimeSlotsFromCentre,
                                     ExtractFirstTimeSlotDiscountNode
                                 );
-                    // Each flattened discount node is rebuilt as a fresh picker entry. The
-                    // discount amount is added onto every one of its time slot prices in place, so
-                    // the source price objects are changed too. Running this twice over the same
-                    // objects would add the amount twice.
+                    // Each flattened discount node is rebuilt as a fresh picker entry with its
+                    // time range text.
                     TimeSlotDiscounts = discountTimeSlotsFromInventory.Select(ts =>
                     {
-                        List<TimeSlotPricing> timeSlotPrices = ts.TimeSlotPricing;
-                        foreach (var timeSlotPrice in timeSlotPrices)
-                        {
-                            timeSlotPrice.Price += ts.DiscountAmount;
-                        }
                         return new TimeSlotDiscount()
                         {
-                            TimeSlotPricing = timeSlotPrices,
-                            DiscountAppliedFrom =
-                                ts.DiscountAppliedFrom.HasValue ? TimeSpan.FromHours(Convert.ToDouble(ts.DiscountAppliedFrom)) : null,
-                            DiscountAppliedTo =
-                                ts.DiscountAppliedTo.HasValue ? TimeSpan.FromHours(Convert.ToDouble(ts.DiscountAppliedTo)) : null,
+                            DiscountAppliedFrom = ts.DiscountAppliedFrom,
+                            DiscountAppliedTo = ts.DiscountAppliedTo,
                             IsCustomTimeRange = false,
                             IsSelected = false,
-                            Currency = ts.Currency,
-                            DiscountAmount = ts.DiscountAmount,
+                            DiscountType = ts.DiscountType,
                             DiscountPercentage = ts.DiscountPercentage,
-                            DisplayTimeSlot = string.Format(includedTimeSlotFormat,
+                            DiscountTimeRangeLabel = string.Format(includedTimeSlotFormat,
                                     ExtensionsBase.GetFormattedTimeRange(ts.DiscountAppliedFrom, ts.DiscountAppliedTo))
                         };
                     }).ToList();
@@ -547,10 +556,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // discounts.
             if (!TimeSlotDiscounts.Any())
             {
-                TimeSlotDiscounts = ExtensionsBase.GetTimePickerRange(dateProvider.GetNow(), searchedCentreLocation.Timezone);
+                TimeSlotDiscounts = ExtensionsBase.GetTimePickerRange(dateProvider.GetNow(), centre.TimeZoneId);
             }
             string timeSlotChosen = Translator[StringResources.TimespanPickerMessagePage_TimeSlotChosenFormat];
-            TimeSlotDiscounts.ForEach(t => t.TimeRangeMessage = String.Format(timeSlotChosen, t.DisplayTimeSlot));
+            TimeSlotDiscounts.ForEach(t => t.DiscountDescriptionLabel = String.Format(timeSlotChosen, t.DiscountTimeRangeLabel));
 
             // DateTime.MinValue means no time has been picked yet. Once both times are set, any
             // row whose start or end matches the chosen time of day is marked selected, so more
@@ -576,14 +585,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            var localNow = dateProvider.GetLocalNow(centre.Timezone);
+            var localNow = dateProvider.GetLocalNow(centre.TimeZoneId);
             bool isToday = StartTime.Date == localNow.Date;
 
             // On today's date, the dialog's minimum is the current time only when the chosen end
             // time is at least 1.5 hours after now. Otherwise default is passed, which leaves the
             // dialog unbounded.
             var myMinimumDateTime =
-                isToday && EndTime.TimeOfDay >= localNow.TimeOfDay.AddHours(1.5d) ? localNow.TimeOfDay : default;
+                isToday && EndTime.TimeOfDay >= localNow.TimeOfDay.Add(TimeSpan.FromHours(1.5d)) ? localNow.TimeOfDay : default;
 
             // Now is rounded up to the next half hour, so 10:05 becomes 10:30. On today's date
             // that rounded time is the earliest allowed start and also the value preselected when
@@ -591,7 +600,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             DateTime defaultTime = DateExtensions.RoundUp(localNow, TimeSpan.FromMinutes(30));//30 min rounded dateTime
             DateTime minTime = isToday ? defaultTime : DateTime.Today;//minimum date and time available
             DateTime preselectedTime = StartTime < minTime ? defaultTime : StartTime;//time preselected in the dialog
-            var result = await dateTimePickerDialog.ShowDialogAsync(StringResources.EditBookingPage_SelectTime, preselectedTime, timeFormat: DateExtensions.TimeFormat, minimumTime: myMinimumDateTime, currentTime: myMinimumDateTime);
+            var result = await dateTimePickerDialog.PickTime(Translator[StringResources.MakeBookingViewModel_OkButtonText], Translator[StringResources.Cancel], Translator[StringResources.EditBookingPage_SelectTime], currentTime: preselectedTime, minTime: minTime.Date + myMinimumDateTime);
 
             if (result == null)
             {
@@ -599,7 +608,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            var selectedDateTime = CenteredDateTime.ToOffset(result.Value, centre.Timezone);
+            var selectedDateTime = CenteredDateTime.ToOffset(result.Value, centre.TimeZoneId);
             // The start time is checked again after the dialog, because the dialog may have
             // allowed an earlier time. On today's date, any time before the rounded half hour is
             // refused and the previous start time stays.
@@ -610,10 +619,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Title = Translator[StringResources.StartTimeMust30MinutesFromNow],
                     Message = string.Concat(string.Format(Translator[StringResources.StartTimeMustBeAtLeast30Minutes]), ExtensionsBase.ReturnFromattedDate(defaultTime)),
                     AcceptButton = Translator[StringResources.MakeBookingViewModel_OkButtonText],
-                    Frame = Frame.PopupPage,
+                    Frame = AlertFrame.PopupPage,
                     PopUpDismissMode = PopupDismissMode.Outside
                 };
-                DialogService.ShowButtonAlert(alert);
+                await DialogService.DisplayAlertAsync(alert.Title, alert.Message, alert.AcceptButton);
                 return;
             }
 
@@ -629,7 +638,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            DateTime localNow = dateProvider.GetLocalNow(centre.Timezone);
+            DateTime localNow = dateProvider.GetLocalNow(centre.TimeZoneId);
             bool isToday = StartTime.Date == localNow.Date;
             // The end time's lower bound is the start time on today's date, and midnight of the
             // device's today otherwise. The preselected value is 30 minutes after that bound
@@ -642,14 +651,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                                     ? minTime.AddMinutes(30)
                                     : EndTime;
 
-            var result = await dateTimePickerDialog.ShowDialogAsync(StringResources.EditBookingPage_SelectEndTime, preselectedTime, timeFormat: DateExtensions.TimeFormat, minimumTime: minTime);
+            var result = await dateTimePickerDialog.PickTime(Translator[StringResources.MakeBookingViewModel_OkButtonText], Translator[StringResources.Cancel], Translator[StringResources.EditBookingPage_SelectEndTime], currentTime: preselectedTime, minTime: minTime);
 
             if (result == null)
             {
                 return;
             }
 
-            var selectedDateTime = CenteredDateTime.ToOffset(result.Value, centre.Timezone);
+            var selectedDateTime = CenteredDateTime.ToOffset(result.Value, centre.TimeZoneId);
             // Only an end time equal to the start time is refused, and only on today's date. The
             // dialog's minimum is relied on to block earlier times.
             if (isToday == true && selectedDateTime.TimeOfDay == minTime.TimeOfDay)
@@ -659,10 +668,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Title = Translator[StringResources.EndTimeMustBe30MinutesFromStartTime],
                     Message = string.Concat(string.Format(Translator[StringResources.EndTimeMustBeAtLeast30Minutes]), ExtensionsBase.ReturnFromattedDate(minTime)),
                     AcceptButton = Translator[StringResources.MakeBookingViewModel_OkButtonText],
-                    Frame = Frame.PopupPage,
+                    Frame = AlertFrame.PopupPage,
                     PopUpDismissMode = PopupDismissMode.Outside
                 };
-                DialogService.ShowButtonAlert(alert);
+                await DialogService.DisplayAlertAsync(alert.Title, alert.Message, alert.AcceptButton);
                 return;
             }
 
@@ -672,12 +681,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private async Task SelectRoomTypeAsync(CancellationToken cancellationToken = default)
         {
-            if (BusyStateManager.Instance.IsBusy)
+            if (IsBusy)
             {
                 return;
             }
 
-            using var _ = BusyStateManager.Instance.GetBusyScope();
+            using var _ = Busy();
             await ParentView.DisplayPickerPageAsync(
                 RoomTypePickerPage.RoomType,
                 MessagingKeys.RoomTypePickerResult,
@@ -689,12 +698,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private async Task SelectTrainingRoomConfigurationTypeAsync(CancellationToken cancellationToken = default)
         {
-            if (BusyStateManager.Instance.IsBusy)
+            if (IsBusy)
             {
                 return;
             }
 
-            using var _ = BusyStateManager.Instance.GetBusyScope();
+            using var _ = Busy();
             await ParentView.DisplayPickerPageAsync(
                 TrainingRoomConfigurationTypePickerPage.TrainingRoomConfigurationType,
                 MessagingKeys.TrainingRoomConfigurationTypePickerResult,
@@ -726,7 +735,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // Only the first element returned is used.
             IsCheckAvailabilityEnabled = false;
 
-            using (BusyStateManager.Instance.GetBusyScope())
+            using (Busy())
             {
                 var elements = await CheckAvailabilityInternalAsync(cancellationToken);
                 if (elements is null ||
@@ -747,6 +756,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                         Booking,
                         CentreAddress,
                         Element,
+                        availabilityRequest,
                         FreeVisitsDescription,
                         rooms,
                         NumberOfPeople,
@@ -766,7 +776,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 IsCheckAvailabilityEnabled = CanExecuteCheckAvailabilityCommand();
             }
 
-            await searchManager.SearchForSuggestionsIfNecessaryAsync(cancellationToken);
+            await searchManager.LoadSuggestionsAsync(cancellationToken);
         }
         #endregion
 
@@ -781,7 +791,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (EndTime.TimeOfDay == TimeSpan.Zero)
             {
-                EndTime = dateProvider.GetLocalNow((double?)centre.Location.TimezoneOffset, centre.Location.IanaTimezoneKey).DateTime;
+                EndTime = dateProvider.GetLocalNow((double?)centre.UtcOffset.TotalHours, centre.TimeZoneId).DateTime;
             }
 
             if (!IsRebook)
@@ -815,10 +825,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             try
             {
-                using (BusyStateManager.Instance.GetBusyScope())
+                using (Busy())
                 {
                     centreAvailabilitySearchDefaults =
-                        await centreRemoteService.GetCentreAvailabilitySearchDefaultsAsync(centre.Id);
+                        (await centreRemoteService.GetCentreAvailabilitySearchDefaults(cancellationToken)).Data;
                 }
             }
             catch (Exception)
@@ -839,7 +849,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// their earlier values. Because CentreInformation also enables the availability check,
         /// stale text can keep the check enabled.
         /// </summary>
-        private async Task RefreshCentreDetailsAsync(string centreId, CancellationToken cancellationToken = default)
+        private async Task RefreshCentreDetailsAsync(int centreNumber, CancellationToken cancellationToken = default)
         {
             try
             {
@@ -848,23 +858,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     return;
                 }
 
-                using (BusyStateManager.Instance.GetBusyScope())
+                using (Busy())
                 {
                     if (cancellationToken.IsCancellationRequested)
                     {
                         return;
                     }
 
-                    var centreSummary = await centreRemoteService.GetCentreByIdAsync(centreId, cancellationToken);
-                    CentreAddress = centreSummary.Location.Address;
-                    centreSummary.GetFacilitiesConstants(false);
-                    contactLanguages = centreSummary.ReceptionContactDetails.Languages.Select(lang => new ContactLanguage(lang)).ToList();
+                    var centreSummary = (await centreRemoteService.GetCentreByCentreNumber(centreNumber, cancellationToken)).Data;
+                    CentreAddress = centreSummary.Address;
+                    contactLanguages = new List<ContactLanguage> { new ContactLanguage { SelectedLanguage = centreSummary.Language } };
 
                     // The facility is matched by exact, case-sensitive text.
-                    HasLto = centreSummary.Facilities.Contains("Living the Office");
+                    HasLto = centreSummary.Features?.Any(feature => feature.Name == "Living the Office") == true;
                     if (!cancellationToken.IsCancellationRequested)
                     {
-                        CentreInformation = !string.IsNullOrWhiteSpace(centreSummary.OperationalInformation) ? centreSummary.OperationalInformation : null;
+                        CentreInformation = !string.IsNullOrWhiteSpace(centreSummary.Description) ? centreSummary.Description : null;
                     }
                 }
             }
@@ -888,8 +897,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // Without a centre context, or when the service returns nothing, all free visit state
             // is cleared so no earlier centre's benefits stay on screen.
-            if (searchManager is not ICentreSearch innerValue ||
-                string.IsNullOrWhiteSpace(innerValue.Context.CentreId))
+            if (centre is null)
             {
                 HasLastVisit = false;
                 HasFreeVisits = false;
@@ -899,7 +907,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            var taskResult = await benefitsRemoteService.GetFreeVisitsAsync(innerValue.Context.CentreId, cancellationToken);
+            var taskResult = (await benefitsRemoteService.GetFreeVisits(cancellationToken)).Data?.ToList();
             freeVisits = taskResult;
 
             if (taskResult.IsNullOrEmpty())
@@ -918,7 +926,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // is shown. Otherwise, under a day shows hours and a day or more shows days, and a
             // countdown below one unit is raised to 1, so 20 minutes reads as 1 hour. The last
             // visit message replaces the countdown in both cases.
-            if (long.MaxValue != taskResult[0].AvailableForMilliseconds)
+            if (!taskResult[0].Unlimited)
             {
                 var availableFor = taskResult[0].RemainingTimeResetsIn();
 
@@ -938,35 +946,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     descriptionText = string.Format(StringResources.MakeBookingViewModel_FreeAvailableInDaysFormat, computedDays);
                 }
 
-                FreeVisitsDescription = taskResult[0].IsLastVisit ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : descriptionText;
+                FreeVisitsDescription = taskResult[0].IsLastVisit() ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : descriptionText;
             }
             else
             {
-                FreeVisitsDescription = taskResult[0].IsLastVisit ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : null;
+                FreeVisitsDescription = taskResult[0].IsLastVisit() ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : null;
             }
 
-            HasLastVisit = taskResult[0].IsLastVisit;
-            TextColorName = taskResult[0].IsLastVisit ? "TextColorLight" : "TextColor";
+            HasLastVisit = taskResult[0].IsLastVisit();
+            TextColorName = taskResult[0].IsLastVisit() ? "TextColorLight" : "TextColor";
         }
 
         private async Task InitializeInnerSearchAsync(CancellationToken cancellationToken = default)
         {
-            await searchManager.InitializeAwareAsync();
+            await searchManager.InitializeAsync();
 
-            var context = searchManager.Context;
-            // The location prompt handler is only set when none exists, so reinitialising never
-            // replaces a handler already in place. If the user opens settings, a resumable task is
-            // queued to react to the permission change.
-            context.ResumeCommand ??= async pageResumeContext =>
-            {
-                var result = await pageResumeContext.Page.DisplayAlert(StringResources.Ibg_CurrentLocationNotAvailable, StringResources.TurnOnLocationServices, StringResources.Ibg_Yes, StringResources.Ibg_No);
-                if (result && DependencyService.Get<ILocation>().OpenSettings())
-                {
-                    pageResumeContext.ResumableTasks.Add(MessagingKeys.ResumableTasksKeys.KeyForPermissionChangeScheduledTask);
-                }
-            };
-
-            await searchManager.InitializeAfterNavigateBackAsync(cancellationToken);
+            await searchManager.LoadSuggestionsAsync(cancellationToken);
         }
 
         #endregion
@@ -1037,8 +1032,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             // The picked times of day are added to the centre's date with its UTC offset, so both
             // times fall on the centre's local day.
-            StartTime = centre.Location.DateWithTimeUTCOffset + result.SelectionResult.StartTime;
-            EndTime = centre.Location.DateWithTimeUTCOffset + result.SelectionResult.EndTime;
+            StartTime = dateProvider.GetLocalNow(centre.TimeZoneId).Date + result.SelectionResult.Value.StartTime;
+            EndTime = dateProvider.GetLocalNow(centre.TimeZoneId).Date + result.SelectionResult.Value.EndTime;
         }
         #endregion
 
@@ -1048,32 +1043,34 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// selected. Every failure shows an alert and returns null, which the caller treats as no
         /// result.
         /// </summary>
-        private async Task<Element[]> CheckAvailabilityInternalAsync(CancellationToken cancellationToken = default)
+        private async Task<CentreAvailability[]> CheckAvailabilityInternalAsync(CancellationToken cancellationToken = default)
         {
             try
             {
-                return await bookingRemoteService.GetAvailabilityAsync(
-                    centre,
-                    roomType.ToBookingType(),
-                    StartTime,
-                    EndTime,
-                    1,
-                    NumberOfPeople,
-                    SelectedRoom.IsInventoryIdSelected() ? rooms : null,
-                    cancellationToken);
+                availabilityRequest = new CentreAvailabilityRequest
+                {
+                    ProductTypeId = roomType.ToProductTypeFromRoomType(),
+                    From = StartTime,
+                    To = EndTime,
+                    Page = 1,
+                    NumberOfPeople = NumberOfPeople,
+                    InventoryId = SelectedRoom.InventoryId != noRoomPreferenceInventoryAvailability.InventoryId ? SelectedRoom.InventoryId : null
+                };
+                var response = await centreRemoteService.GetAvailabilityForCentre(centre.CentreNumber, availabilityRequest);
+                return response.Data is null ? null : new[] { response.Data };
             }
             catch (InvalidOperationException)
             {
-                await DialogService.ShowAlertAsync(
+                await DialogService.DisplayAlertAsync(
                     Translator[StringResources.MakeBookingViewModel_NoCentreSelectedDialogText],
                     string.Empty,
                     Translator[StringResources.MakeBookingViewModel_OkButtonText]);
             }
             catch (Exception e)
             {
-                DependencyService.Get<IAppCenterLogger>().TrackError(e);
+                await HandleException(e);
 
-                await DialogService.ShowAlertAsync(
+                await DialogService.DisplayAlertAsync(
                     Translator[StringResources.MakeBookingViewModel_NoAvailabilityFoundErrorMessage],
                     string.Empty,
                     Translator[StringResources.MakeBookingViewModel_OkButtonText]);
@@ -1084,13 +1081,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private void CreateLocationPickerContexts()
         {
-            SearchWithSuggestionsContext.IsText = true;
+            SearchWithSuggestionsContext.ShouldShowMapSuggestions = false;
             // Four suggestions at most are shown. The value command is attached again here so it
             // is still in place after the search service has been reinitialised.
-            SearchWithSuggestionsContext.Context.MaximumSuggestionsCount = 4;
 
             SearchWithSuggestionsContext.ValueObtainedCommand =
-                new CustomAsyncCommand<object>(SearchWithSuggestionsContextValueObtainedAsync);
+                new CustomAsyncCommand<object>(context => SearchWithSuggestionsContextValueObtainedAsync(context));
         }
 
         /// <summary>
@@ -1103,7 +1099,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 DeviceExtensions.InvokeOnMainThreadAndForget(async () =>
                 {
-                    await DialogService.ShowAlertAsync(
+                    await DialogService.DisplayAlertAsync(
                         Translator[StringResources.PleaseSelectRoomType],
                         string.Empty,
                         Translator[StringResources.MakeBookingViewModel_OkButtonText]);
@@ -1112,7 +1108,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return Task.FromResult(false);
             }
 
-            return Task.FromResult(searchManager.DataIsAlreadyLoaded);
+            return Task.FromResult(centre is not null);
         }
 
         private async Task RefreshWarningAsync()
@@ -1132,7 +1128,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// </summary>
         private void DiscountTimeRangeSelected(TimeSlotDiscount timeSlotDiscount)
         {
-            if (timeSlotDiscount is not null && timeSlotDiscount.TimeRangeMessage is not null)
+            if (timeSlotDiscount is not null && timeSlotDiscount.DiscountDescriptionLabel is not null)
             {
                 bool isDiscountCustomTimeRange = timeSlotDiscount.IsCustomTimeRange;
                 TimeSlotDiscounts.ForEach(tr => tr.IsSelected = false);
@@ -1147,8 +1143,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
                 if (!isDiscountCustomTimeRange)
                 {
-                    StartTime = dateProvider.GetLocalDateWithFormattedTimeAsDateTime(timeSlotDiscount.DiscountAppliedFrom, centre.Timezone);
-                    EndTime = dateProvider.GetLocalDateWithFormattedTimeAsDateTime(timeSlotDiscount.DiscountAppliedTo, centre.Timezone);
+                    StartTime = dateProvider.GetLocalDateWithFormattedTimeAsDateTime(timeSlotDiscount.DiscountAppliedFrom, centre.TimeZoneId);
+                    EndTime = dateProvider.GetLocalDateWithFormattedTimeAsDateTime(timeSlotDiscount.DiscountAppliedTo, centre.TimeZoneId);
                 }
                 timeSlotDiscount.IsSelected = true;
                 SelectedTimeSlotDiscount = timeSlotDiscount;
@@ -1171,18 +1167,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         }
 
         /// <summary>
-        /// Only discounts with both a start and an end date survive, and only those whose end date,
-        /// parsed in the long date format, is today or later in the centre's local date. An
-        /// unparseable end date throws here and fails the whole call. A null result from the
-        /// service also throws on Where.
+        /// The discounts are those of the centre's local weekday, so all of them apply today. A
+        /// null result from the service throws on Where.
         /// </summary>
-        private async Task<IEnumerable<TimeSlotDiscount>> GetTimeSlotDiscountsAsync(string centreId, ProductType productType, string centreLocationTimezone, IDateProvider dateProvider, CancellationToken cancellationToken = default)
+        private async Task<IEnumerable<TimeSlotDiscount>> GetTimeSlotDiscountsAsync(int centreNumber, ProductType productType, string centreLocationTimezone, IDateProvider dateProvider, CancellationToken cancellationToken = default)
         {
-            string dateFormat = Constants.LongDateFormat;
-            IEnumerable<TimeSlotDiscount> timeSlotDiscounts = await workspacesDiscountsRemoteService.GetTimeSlotDiscountsAsync(centreId, productType, cancellationToken);
             var localCentreDateTime = dateProvider.GetLocalNow(hoursToAdd: null, centreLocationTimezone).Date;
-            var isWithinFuture = timeSlotDiscounts.Where(ts => ts.DiscountStartDate.HasValue && ts.DiscountEndDate.HasValue &&
-                DateTime.ParseExact(ts.DiscountEndDate, dateFormat, null) >= localCentreDateTime);
+            IEnumerable<TimeSlotDiscount> timeSlotDiscounts = (await workspacesDiscountsRemoteService.GetLocationTimeSlotsDiscounts(centreNumber, (int)productType, Enum.Parse<WeekDayType>(localCentreDateTime.DayOfWeek.ToString()))).Data?.Discounts;
+            var isWithinFuture = timeSlotDiscounts.Where(ts => ts is not null);
             return isWithinFuture;
         }
         #endregion
