@@ -15,6 +15,8 @@ using Picker = GalroNex.Pantheon.Common.Components.Picker;
 // ReSharper disable PartialTypeWithSinglePart
 namespace GalroNex.Pantheon.Accounts.ServiceSettings
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class EditMailForwardingAddressDetailsPage : BaseContentPage<EditMailForwardingAddressDetailsPageViewModel>
     {
         private EditMailForwardingAddressDetailsPage root;

@@ -9,6 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Home.BusinessSavings
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Access to discounts section view.
     /// </summary>

@@ -5,6 +5,8 @@ using Xamarin.Forms.Internals;
 
 namespace GalroNex.Pantheon.Home.BusinessSavings
 {
+    using Application = Xamarin.Forms.Application;
+
 	public partial class AccessToDiscountsView : BaseContentView
 	{
 		private sealed partial class VendorTemplate

@@ -10,6 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.QuickAccess.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
 	/// <summary>
 	/// Interaction logic for MembershipItemTemplate.xaml
 	/// </summary>

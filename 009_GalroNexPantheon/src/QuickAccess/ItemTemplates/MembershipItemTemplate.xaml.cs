@@ -8,6 +8,8 @@ using GalroNex.Pantheon.Common.Components;
 
 namespace GalroNex.Pantheon.QuickAccess.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
   public partial class MembershipItemTemplate : Grid
   {
     /// <summary>

@@ -10,6 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class DirectDebitSuccessfulPopup : BaseFullPagePopupPage, IPopupView<DirectDebitSuccessfulPopupViewModel>
     {
         private DirectDebitSuccessfulPopup root;

@@ -4,6 +4,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ServiceSettingsItemTemplate : Grid {
         private sealed partial class CentreTemplate {
             /// <summary>

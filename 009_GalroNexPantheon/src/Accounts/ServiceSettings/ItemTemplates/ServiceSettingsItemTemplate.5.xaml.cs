@@ -6,6 +6,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ServiceSettingsItemTemplate : Xamarin.Forms.Grid
     {
         /// <summary>

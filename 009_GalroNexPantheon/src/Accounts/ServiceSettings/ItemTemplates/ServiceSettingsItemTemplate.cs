@@ -6,6 +6,8 @@ using Xamarin.Forms.Internals;
 
 namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class ServiceSettingsItemTemplate : Grid
 	{
 		private ServiceSettingsItemTemplate itemRoot;
