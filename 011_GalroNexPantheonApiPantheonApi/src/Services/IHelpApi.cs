@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Api.PantheonApi.Dto.Help;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.ReportIssue;
 using Refit;
 
@@ -27,5 +28,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         Task<HttpResponseMessage> RaiseQuestionRequestAsync(
             [AliasAs("questionInfo")] QuestionRequestDto questionRequestDto,
             [AliasAs("attachments")] IEnumerable<StreamPart> attachments);
+
+        [Post("/help/feedback")]
+        Task<HttpResponseMessage> SendFeedback([Body] FeedbackDto feedback);
     }
 }

@@ -212,6 +212,11 @@ namespace GalroNex.Pantheon.Diagnostics.Abstractions
         void GeneralEnquirySubmittedSuccessTelemetry();
 
         /// <summary>
+        /// Request to track when a user sends a feature suggestion
+        /// </summary>
+        void MakeSuggestionTelemetry();
+
+        /// <summary>
         /// Request to track when a user accept a company or the admin of user accepts
         /// </summary>
         /// <param name="entityType"></param>

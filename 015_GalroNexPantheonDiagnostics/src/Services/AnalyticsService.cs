@@ -475,6 +475,19 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             });
         }
 
+        public void MakeSuggestionTelemetry()
+        {
+            TryCatchHandlerInvoke(() =>
+            {
+                string eventName = EventName.MakeSuggestionSubmitSuccess;
+                telemetryService.TrackAnalyticsEvent(eventName,
+                    new Dictionary<string, string>
+                    {
+                        { MonitoringResources.EventAction, eventName }
+                    });
+            });
+        }
+
         public void AccountInvitationAcceptedSuccessTelemetry(EntityType entityType)
         {
             TryCatchHandlerInvoke(() =>

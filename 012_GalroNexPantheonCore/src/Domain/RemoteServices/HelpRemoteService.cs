@@ -72,5 +72,10 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             }
             return result; 
         }
+
+        public async Task<ResponseData> SendFeedback(Feedback feedback)
+        {
+            return await ExecuteAsync(() => _helpApi.SendFeedback(feedback.ToFeedbackDto()));
+        }
     }
 }

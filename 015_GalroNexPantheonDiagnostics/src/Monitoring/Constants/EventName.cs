@@ -56,6 +56,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Constants
         public const string LocationSearchSlotAdded = GoogleAnalyticsEventsNames.BookingLocationSearchStep5d;
         public const string LocationUnFavourite = GoogleAnalyticsEventsNames.BookingLocationUnfavouriteSelected;
         public const string Login = GoogleAnalyticsEventsNames.LoginSuccess;
+        public const string MakeSuggestionSubmitSuccess = GoogleAnalyticsEventsNames.MakeSuggestionSubmittedSuccess;
         public const string MemberRemove = GoogleAnalyticsEventsNames.MemberDeletionSuccess;
         public const string MembershipNewVariantStep1CountryNotAvailable = GoogleAnalyticsEventsNames.NewMembershipStep1CountryNotAvailable;
         public const string MembershipNewVariantStep1Next = GoogleAnalyticsEventsNames.NewMembershipStep1CountrySelected;

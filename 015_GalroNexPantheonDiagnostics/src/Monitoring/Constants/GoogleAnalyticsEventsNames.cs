@@ -57,6 +57,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Constants
         public const string CallDivertConfiguredSuccess = "call_divert_configured_success";
         public const string IssueSubmittedSuccess = "issue_submitted_success";
         public const string GeneralEnquirySubmittedSuccess = "general_enquiry_submitted_success";
+        public const string MakeSuggestionSubmittedSuccess = "make_suggestion_submitted_success";
         public const string AccountInvitationAcceptedSuccess = "account_invitation_accepted_success";
         public const string AccountInvitationRejectedSuccess = "account_invitation_rejected_success";
         public const string NetworkDeviceAddedSuccess = "network_device_added_success";

@@ -114,6 +114,18 @@ namespace GalroNex.Pantheon.Models.Resources
 
         public static string Step => nameof(Step);
 
+        public static string Step1 => nameof(Step1);
+
+        public static string Step1_EU => nameof(Step1_EU);
+
+        public static string Step1_Partial => nameof(Step1_Partial);
+
+        public static string Step1_Partial_EU => nameof(Step1_Partial_EU);
+
+        public static string Step3 => nameof(Step3);
+
+        public static string Step3_EU => nameof(Step3_EU);
+
         public static string Suspended => nameof(Suspended);
 
         public static string Tax => nameof(Tax);

@@ -19,5 +19,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         Task<ResponseData<IEnumerable<FreeVisit>>> GetFreeVisits(CancellationToken cancellationToken = default);
         
         Task<ResponseData<InternetAccessEntitlement>> GetInternetAccessEntitlement(CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// With onlyHero set, only the hero part of the business savings reaches the model.
+        /// </summary>
+        Task<ResponseData<BusinessSavings>> GetBusinessSavings(bool onlyHero, CancellationToken cancellationToken = default);
     }
 }

@@ -36,5 +36,12 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         /// <param name="files">Attached file(s)</param>
         /// <returns>responsedata</returns>
         Task<ResponseData> RaiseQuestionAsync(RaiseQuestionRequest raiseQuestionRequest, IEnumerable<FileData> files);
+
+        /// <summary>
+        /// Send a product suggestion
+        /// </summary>
+        /// <param name="feedback">Suggestion text and contact consent</param>
+        /// <returns>responsedata</returns>
+        Task<ResponseData> SendFeedback(Feedback feedback);
     }
 }
