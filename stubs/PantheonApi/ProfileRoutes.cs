@@ -675,7 +675,7 @@ namespace PantheonApi
             }));
         }
 
-        // J69, J70, J72: help questions, raising a question, reporting an issue, policies.
+        // J69, J70, J72: help questions, raising a question, a suggestion, reporting an issue, policies.
         private static void MapHelp(RouteGroupBuilder authed)
         {
             authed.MapGet("/help/questions", (Store store) => Serve.Json(store, () => new { questionNodes = store.HelpQuestions }));
@@ -699,6 +699,18 @@ namespace PantheonApi
                     return Results.NoContent();
                 });
             }).DisableAntiforgery();
+
+            // A suggestion (FeedbackDto): kept with the others the user sent in.
+            authed.MapPost("/help/feedback", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
+            {
+                if (string.IsNullOrWhiteSpace(body.Str("text")))
+                {
+                    return Serve.Error("A text is needed.");
+                }
+
+                store.Submissions.Add(new Submission { Id = store.NextNumber().ToString(), Kind = "Feedback", ContactId = http.SessionOf().ContactId, Body = Wire.Node(body), CreatedUtc = DateTime.UtcNow });
+                return Results.NoContent();
+            }));
 
             authed.MapGet("/feedback/categories", (Store store) => Serve.Json(store, () => store.FeedbackCategories));
 
