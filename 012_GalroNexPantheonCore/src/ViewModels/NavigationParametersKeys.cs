@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class NavigationParametersKeys
     {
+        public const string AmendBooking = nameof(AmendBooking);
+        public const string AnyAvailableInventory = nameof(AnyAvailableInventory);
         public const string BankCardOperationType = nameof(BankCardOperationType);
         public const string ButtonText = nameof(ButtonText);
         public const string CanChangeCountry = nameof(CanChangeCountry);
@@ -16,6 +18,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string FirstNavigationKey = nameof(FirstNavigationKey);
         public const string IsDeeplinkKey = nameof(IsDeeplinkKey);
         public const string IsFromPopup = nameof(IsFromPopup);
+        public const string IsPlaceHoldReservation = nameof(IsPlaceHoldReservation);
         public const string LoginTypeKey = nameof(LoginTypeKey);
         public const string Message = nameof(Message);
         public const string ObjectInstanceKey = nameof(ObjectInstanceKey);

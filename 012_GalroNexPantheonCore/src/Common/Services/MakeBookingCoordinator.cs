@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
@@ -13,6 +14,7 @@ using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Common.Extensions;
 using GalroNex.Pantheon.Models.Models.Home;
 using System;
 using System.Collections.Generic;
@@ -92,7 +94,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             bool canAddVirtualOffice)
         {
             SetLoaderVisible(true);
-            navigationParameters.TryGetValue(NavigationParametersKeys.Centre, out Centre centre);
+            navigationParameters.TryGetValue(NavigationParameterKey.Centre, out Centre centre);
             var canNavigate = await CanNavigateToVo(canAddVirtualOffice, centre);
 
             if (!canNavigate)
@@ -112,7 +114,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             else
             {
-                navigationParameters = new NavigationParameters { { NavigationParametersKeys.Centre, centre } };
+                navigationParameters = new NavigationParameters { { NavigationParameterKey.Centre, centre } };
                 await authCoordinator.NavigateAuthenticated<SelectVirtualOfficePlanPageViewModel>(navigationParameters);
             }
 
@@ -152,7 +154,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // The room type is derived from the product type id together with the room
             // configuration id. A missing configuration counts as 0. Room types not listed below
             // fall out of the switch without navigating.
-            var roomType = RoomTypeExtensions.ToRoomTypeFromId(Models.Models.Common.RoomType.Undefined, (int)availabilityRequest.ProductTypeId, availabilityRequest.RoomConfigurationId.GetValueOrDefault());
+            var roomType = RoomTypeExtensions.ToRoomTypeFromId(Models.Models.Common.RoomType.None, (int)availabilityRequest.ProductTypeId, availabilityRequest.RoomConfigurationId.GetValueOrDefault());
 
             switch (roomType)
             {
@@ -182,9 +184,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     {
                         var navigationParameters = new NavigationParameters
                         {
-                            { NavigationParametersKeys.Centre, centre },
-                            { NavigationParametersKeys.CountryISOCode, centre.Address.CountryIsoCode },
-                            { NavigationParametersKeys.ProductType, ProductType.VirtualOffice }
+                            { NavigationParameter.Centre, centre },
+                            { NavigationParameter.CountryIsoCodeThreeLetter, centre.Address.CountryIsoCode },
+                            { NavigationParameter.ProductType, ProductType.VirtualOffice }
                         };
 
                         await navigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
@@ -192,7 +194,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     }
                     var vontavailabilityNavigationParameters = new NavigationParameters
                     {
-                        { NavigationParametersKeys.Centre, centre }
+                        { NavigationParameterKey.Centre, centre }
                     };
 
                     await navigationService.NavigateAsync<SelectVirtualOfficePlanPageViewModel>(vontavailabilityNavigationParameters);
@@ -220,7 +222,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         public async Task<bool> CanNavigate()
         {
             return authService.IsAuthenticated
-                ? !await accountCoordinator.CheckIsAccountSuspendedOrBlocked()
+                ? !await accountCoordinator.CheckIsAccountSuspendedOrBlocked(true)
                 : true;
         }
 
@@ -238,7 +240,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 return true;
             }
 
-            var isAccountSuspendedOrBlocked = await accountCoordinator.CheckIsAccountSuspendedOrBlocked();
+            var isAccountSuspendedOrBlocked = await accountCoordinator.CheckIsAccountSuspendedOrBlocked(true);
 
             if (isAccountSuspendedOrBlocked)
             {
@@ -262,9 +264,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 var navigationParameters = new NavigationParameters
                 {
-                    { NavigationParametersKeys.Centre, centre },
-                    { NavigationParametersKeys.CountryISOCode, centre.Address.CountryIsoCode },
-                    { NavigationParametersKeys.ProductType, ProductType.VirtualOffice }
+                    { NavigationParameter.Centre, centre },
+                    { NavigationParameter.CountryIsoCodeThreeLetter, centre.Address.CountryIsoCode },
+                    { NavigationParameter.ProductType, ProductType.VirtualOffice }
                 };
 
                 await navigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
@@ -311,7 +313,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // offset of +2, the window covers the following local day from midnight to midnight.
             var response = await reservationRemoteService.GetCMRInventoriesAvailabilityBreakdown(
                 bookingModel.Centre.CentreNumber,
-                new InventoryAvailability
+                new Models.Models.Booking.InventoryAvailability
                 {
                     From = DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(bookingModel.Centre.UtcOffset).Date,
                     To = DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(bookingModel.Centre.UtcOffset).Date.AddDays(1),
@@ -324,9 +326,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParametersKeys.CentreNumber, bookingModel.Centre.CentreNumber },
-                { NavigationParametersKeys.Centre, bookingModel.Centre },
-                { NavigationParametersKeys.SearchLocation, new SearchLocation(bookingModel.Centre.Name) },
+                { NavigationParameter.CentreNumber, bookingModel.Centre.CentreNumber },
+                { NavigationParameter.Centre, bookingModel.Centre },
                 { NavigationParametersKeys.AnyAvailableInventory, availableInventories },
                 { NavigationParametersKeys.AmendBooking, bookingModel }
             };
@@ -398,7 +399,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 SetLoaderVisible(false);
                 var navigationParameters = new NavigationParameters
                 {
-                    { NavigationParametersKeys.Heading, Translator[StringResources.Availability_MakeABooking_Text] }
+                    { ConfirmationPopupPageViewModel.TitleParameterKey, Translator[StringResources.Availability_MakeABooking_Text] }
                 };
 
                 // The message and close button are added only for web-bookable centres. A null
@@ -406,7 +407,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 if (centre.CentreOptions is not null && centre.CentreOptions.WebBookable)
                 {
                     navigationParameters.Add(NavigationParametersKeys.Message, Translator[StringResources.EventSpaceNotAvailable_Text]);
-                    navigationParameters.Add(NavigationParametersKeys.ButtonText, Translator.Translate(StringResources.Global_Close_Button, letterCase: CoreAbstractions.LetterCase.ToUpper));
+                    navigationParameters.Add(ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringResources.Global_Close_Button, letterCase: CoreAbstractions.LetterCase.Upper));
                 }
 
                 // Confirming the popup moves the user to the meeting room booking page for the
@@ -427,7 +428,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 var response = await reservationRemoteService.GetCMRInventoriesAvailabilityBreakdown(
                         centre.CentreNumber,
-                        new InventoryAvailability
+                        new Models.Models.Booking.InventoryAvailability
                         {
                             From = DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date,
                             To = DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date.AddDays(1),
@@ -447,13 +448,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParametersKeys.Heading, Translator[StringResources.Availability_MakeABooking_Text] },
+                { ConfirmationPopupPageViewModel.TitleParameterKey, Translator[StringResources.Availability_MakeABooking_Text] },
             };
 
             if (centre.CentreOptions is not null && centre.CentreOptions.WebBookable)
             {
                 navigationParameters.Add(NavigationParametersKeys.Message, Translator[StringResources.LocalDateEventSpaceNotAvailable_Text]);
-                navigationParameters.Add(NavigationParametersKeys.ButtonText, Translator.Translate(StringResources.Global_Close_Button, letterCase: CoreAbstractions.LetterCase.ToUpper));
+                navigationParameters.Add(ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringResources.Global_Close_Button, letterCase: CoreAbstractions.LetterCase.Upper));
             }
 
             var onEventSpacePopup = await popupService.ShowPopupWithResult<ConfirmationPopupPageViewModel, bool>(navigationParameters);
@@ -487,9 +488,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParametersKeys.RoomType, Models.Models.Common.RoomType.CommunityMeetingRoomUKAndRestOfWorld },
-                { NavigationParametersKeys.Centre, centre },
-                { NavigationParametersKeys.SelectedDate, DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date }
+                { ViewModelParameters.RoomType, Models.Models.Common.RoomType.CommunityMeetingRoomUKAndRestOfWorld },
+                { NavigationParameter.Centre, centre },
+                { NavigationParameterKey.SelectedDate, DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date }
             };
 
             await navigationService.NavigateAsyncWithLoggedParameters<MakeBookingPageViewModel>(navigationParameters);
@@ -507,8 +508,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 var parameters = new NavigationParameters
                 {
                     { NavigationParametersKeys.Message, message },
-                    { NavigationParametersKeys.ButtonText, Translator[StringResources.Chn_Eventspace_Popup_Close_Button_Text] },
-                    { NavigationParametersKeys.IsForGenericError, false }
+                    { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator[StringResources.Chn_Eventspace_Popup_Close_Button_Text] }
                 };
 
                 // Telemetry is recorded before the popup is awaited, so the click is logged even
@@ -536,9 +536,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 var navigationParameters = new NavigationParameters
                 {
-                    { NavigationParametersKeys.CentreNumber, centre.CentreNumber },
-                    { NavigationParametersKeys.Centre, centre },
-                    { NavigationParametersKeys.SearchLocation, new SearchLocation(centre.Name) },
+                    { NavigationParameter.CentreNumber, centre.CentreNumber },
+                    { NavigationParameter.Centre, centre },
                     { NavigationParametersKeys.AnyAvailableInventory, availableInventories }
                 };
 
@@ -562,10 +561,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParametersKeys.Centre, centre },
-                { NavigationParametersKeys.AvailabilityRequest, availabilityRequest },
-                { NavigationParametersKeys.Contacts, contacts },
-                { NavigationParametersKeys.BookingItem, booking }
+                { KeyConstants.Centre, centre },
+                { KeyConstants.AvailabilityRequest, availabilityRequest },
+                { KeyConstants.ContactLanguages, contacts },
+                { KeyConstants.BookingItem, booking }
             };
 
             await navigationService.NavigateAsync<SelectWorkspaceViewModel>(navigationParameters);
@@ -604,9 +603,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParametersKeys.Reservation, reservation },
-                { NavigationParametersKeys.Contacts, contacts },
-                { NavigationParametersKeys.BookingItem, booking }
+                { NavigationParameterConstants.Reservation, reservation },
+                { NavigationParameter.Contacts, contacts },
+                { NavigationParameter.BookingItem, booking }
             };
 
             // Guests get a temporary hold on the space before review, so it is not lost while they
@@ -631,7 +630,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // page sees a guest flow either way.
                 if (temporaryReservation.IsSuccessful)
                 {
-                    navigationParameters.Add(NavigationParametersKeys.TemporaryReservation, temporaryReservation.Data);
+                    navigationParameters.Add(NavigationParameterConstants.TemporaryReservation, temporaryReservation.Data);
                 }
 
                 navigationParameters.Add(NavigationParametersKeys.IsPlaceHoldReservation, true);
@@ -641,8 +640,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // along with the parameters. The review page is reached through the auth coordinator
             // rather than directly, so a guest can be routed through sign-in first.
             await authCoordinator.NavigateAuthenticated<ReviewBookingPageViewModel>(navigationParameters, null,
-                typeof(ManageCentrePageViewModel),
-                typeof(CentreDetailsPageViewModel));
+                new[] { typeof(ManageCentrePageViewModel),
+                typeof(CentreDetailsPageViewModel) });
         }
 
         /// <summary>

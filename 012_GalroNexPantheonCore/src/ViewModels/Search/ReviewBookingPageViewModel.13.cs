@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using GalroNex.Pantheon.Models.Models.Common;
@@ -27,6 +28,47 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     public sealed partial class ReviewBookingPageViewModel
     {
+        /// <summary>
+        /// Takes what MakeBookingCoordinator.NavigateToReviewPage passes. A guest arrives with the
+        /// hold made before sign-in (none if that failed); a signed-in user's hold is made here.
+        /// </summary>
+        public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
+        {
+            await base.InitializeAwareAsync(navigationParameters);
+
+            if (navigationParameters == null
+                || !navigationParameters.TryGetValue(NavigationParameterConstants.Reservation, out ReservationModel reservation))
+            {
+                return;
+            }
+
+            navigationParameters.TryGetValue(NavigationParameter.Contacts, out _languages);
+            navigationParameters.TryGetValue(NavigationParameter.BookingItem, out BookingItemModel booking);
+            navigationParameters.TryGetValue(NavigationParameterConstants.TemporaryReservation, out TemporaryReservation temporaryReservation);
+            navigationParameters.TryGetValue(NavigationParametersKeys.IsPlaceHoldReservation, out bool isPlaceHoldReservation);
+
+            reservation.Workspace ??= new WorkspaceAvailability();
+            Reservation = reservation;
+            Booking = booking;
+
+            if (temporaryReservation == null && !isPlaceHoldReservation)
+            {
+                var response = await ProcessRequest(() => _temporaryReservationService.MakeReservation(CreateMakeTemporaryReservationRequest(reservation.RoomConfigurationId)));
+                temporaryReservation = response.IsSuccessful ? response.Data : null;
+            }
+
+            if (temporaryReservation == null)
+            {
+                return;
+            }
+
+            TemporaryReservation = temporaryReservation;
+            RoomName = Slots.FirstOrDefault()?.RoomName;
+            InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
+            BookingPrice = Slots.FirstOrDefault()?.Price;
+            CalculateBookingPrice();
+        }
+
         /// <summary>
         /// A host is always needed; the invoice contact only when the invoice contact section is shown.
         /// </summary>

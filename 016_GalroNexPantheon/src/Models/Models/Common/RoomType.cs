@@ -13,5 +13,12 @@ namespace GalroNex.Pantheon.Models.Models.Common
         TrainingRoom = 10500,
         EventSpace = 10800,
         CoWorkingDesk = 14000,
+
+        // The booking coordinator's room types. PrivateOffice takes the office product id (1000);
+        // no product id maps to the other three.
+        PrivateOffice = 1000,
+        ManagedOffice = 14001,
+        CommunityMeetingRoomUKAndRestOfWorld = 14002,
+        CommunityMeetingRoomCHN = 14003,
     }
 }
