@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.QuickAccess
             if (e.PropertyName == ToastView.TypeProperty.PropertyName)
             {
                 var toastView = sender as ToastView;
-                if (toastView?.Type == ToastType.Generic)
+                if (toastView?.Type == ToastType.Info)
                 {
                     await ScrollView.ScrollToAsync(0,0,true);
                 }

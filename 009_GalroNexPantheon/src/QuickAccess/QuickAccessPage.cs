@@ -6,6 +6,7 @@ using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.QuickAccess;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using Xamarin.Forms;
@@ -98,7 +99,7 @@ namespace GalroNex.Pantheon.QuickAccess
             Grid.SetRow(tabHostView, 1);
             tabHostView.SetValue(Element.AutomationIdProperty, "TabHostView");
             tabHostView.BackgroundColor = (Color)FindResource("LightBackgroundColor");
-            tabHostView.FlowDirection = (FlowDirection)ProvideValue(new FlowDirectionExtension { Key = FlowDirectionType.LeftToRight });
+            tabHostView.FlowDirection = (FlowDirection)ProvideValue(new FlowDirectionExtension { Key = FlowDirectionType.Direction });
             tabHostView.SetBinding(VisualElement.IsVisibleProperty, "IsAuthenticated");
             tabHostView.SetBinding(TabHostView.SelectedIndexProperty, new Binding("SelectedIndex", BindingMode.TwoWay, source: switcher));
             tabHostView.SetValue(TabHostView.TabTypeProperty, TabType.Scrollable);

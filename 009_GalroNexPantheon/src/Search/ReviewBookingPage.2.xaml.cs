@@ -132,7 +132,7 @@ namespace GalroNex.Pantheon.Search
             termsLabel.Margin = new Thickness(16, 0, 16, 20);
             termsLabel.FontSize = 14;
             termsLabel.HorizontalTextAlignment = (TextAlignment)ProvideMarkupValue(
-                new FlowDirectionExtension { Key = FlowDirectionType.Start },
+                new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment },
                 Label.HorizontalTextAlignmentProperty, termsLabel, taxLayout, contentLayout, scrollView, this);
             termsLabel.LineHeight = 1.357;
             termsLabel.SetBinding(LinkableLabel.LinkCommandProperty, new Binding("NavigateToHelpWebsiteCommand"));

@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Common.TemplateSelectors;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Team;
 using System;
 using System.Windows.Input;
@@ -200,7 +201,7 @@ namespace GalroNex.Pantheon.Team
             {
                 AutomationId = "AddNewTeamMemberButton",
                 Style = (Style)appResources["FloatingAddButton"],
-                TranslationX = (double)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.FloatingButtonTranslationX }).ProvideValue(null),
+                TranslationX = (double)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.PlusButtonTranslationX }).ProvideValue(null),
                 TranslationY = -20d
             };
             AbsoluteLayout.SetLayoutBounds(addButton, new Rectangle(1d, 1d, 50d, 50d));

@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Common.View;
     
@@ -98,7 +99,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 
             filterGrid.Padding = new Thickness(0.0);
             filterGrid.BackgroundColor = GetStaticResource<Color>("PageBackgroundColor");
-            filterGrid.FlowDirection = (FlowDirection)ProvideMarkupValue(new FlowDirectionExtension { Key = FlowDirectionType.RightToLeftThenLeftToRight }, filterGrid, VisualElement.FlowDirectionProperty);
+            filterGrid.FlowDirection = (FlowDirection)ProvideMarkupValue(new FlowDirectionExtension { Key = FlowDirectionType.Direction }, filterGrid, VisualElement.FlowDirectionProperty);
             sortFilterComponent.Margin = new Thickness(16.0, 20.0);
             sortFilterComponent.AutomationId = "PaymentMethodsFilter";
             sortFilterComponent.SetBinding(SortFilterComponent.FilterCommandProperty, nameof(ManagePaymentMethodsPageViewModel.OpenFilterCommand));
@@ -207,7 +208,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
             addNewCardButton.HorizontalOptions = LayoutOptions.End;
             addNewCardButton.SetBinding(VisualElement.IsVisibleProperty, nameof(ManagePaymentMethodsPageViewModel.HasAvailablePaymentMethods));
             addNewCardButton.Style = GetStaticResource<Style>("FloatingAddButton");
-            addNewCardButton.TranslationX = (double)ProvideMarkupValue(new FlowDirectionExtension { Key = FlowDirectionType.RightToLeftTranslationX }, addNewCardButton, VisualElement.TranslationXProperty);
+            addNewCardButton.TranslationX = (double)ProvideMarkupValue(new FlowDirectionExtension { Key = FlowDirectionType.PlusButtonTranslationX }, addNewCardButton, VisualElement.TranslationXProperty);
             addNewCardButton.TranslationY = -20.0;
             addNewCardButton.VerticalOptions = LayoutOptions.End;
             rootGrid.Children.Add(addNewCardButton);

@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Accounts.Components
                 BasedOn = (Style)FindResource("BodyTextGray")
             };
             bodyTextGraySingleLineStyle.Setters.Add(new Setter { Property = Label.LineHeightProperty, Value = 1d });
-            bodyTextGraySingleLineStyle.Setters.Add(new Setter { Property = Label.HorizontalTextAlignmentProperty, Value = FlowDirectionHelper.StartTextAlignment });
+            bodyTextGraySingleLineStyle.Setters.Add(new Setter { Property = Label.HorizontalTextAlignmentProperty, Value = Core.Common.Helpers.Direction.FlowDirectionHelper.Instance.StartTextAlignment });
             Resources.Add("BodyTextGraySingleLine", bodyTextGraySingleLineStyle);
 
             AutomationId = "RootLayout";

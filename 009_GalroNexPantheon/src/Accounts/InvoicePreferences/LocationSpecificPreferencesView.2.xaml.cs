@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
@@ -42,7 +43,7 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 				{
 					Margin = new Thickness(16, 18, 16, 26),
 					AutomationId = "HeaderLabel",
-					HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.Start }).ProvideValue(null),
+					HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment }).ProvideValue(null),
 					Style = (Style)FindResourceValue("BodyTextGray")
 				};
 				Grid.SetRow(headerLabel, 1);

@@ -1,6 +1,7 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Models.Models.Enums;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -97,7 +98,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
             Grid.SetColumn(priceLabel, 2);
             priceLabel.Margin = FlowDirectionThickness(8d, 0d, 20d, 0d);
             priceLabel.AutomationId = "TransactionPrice";
-            priceLabel.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.Start }).ProvideValue(null);
+            priceLabel.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment }).ProvideValue(null);
             priceLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsFormatedPriceVisible", source: this));
             priceLabel.Style = (Style)GetResource("BodyTextBlack");
             priceLabel.SetBinding(Label.TextProperty, new Binding("Price", source: this));

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Input;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components
@@ -44,6 +45,12 @@ namespace GalroNex.Pantheon.Common.Components
 
         public static readonly BindableProperty TrailingContentProperty =
             BindableProperty.Create(nameof(TrailingContent), typeof(View), typeof(BaseTextField));
+
+        /// <summary>
+        /// Run with the field itself when the user completes the entry (return key).
+        /// </summary>
+        public static readonly BindableProperty OnCompleteCommandProperty =
+            BindableProperty.Create(nameof(OnCompleteCommand), typeof(ICommand), typeof(BaseTextField));
 
         public string Text
         {
@@ -109,6 +116,12 @@ namespace GalroNex.Pantheon.Common.Components
         {
             get => (bool)GetValue(IsBottomBorderVisibleProperty);
             set => SetValue(IsBottomBorderVisibleProperty, value);
+        }
+
+        public ICommand OnCompleteCommand
+        {
+            get => (ICommand)GetValue(OnCompleteCommandProperty);
+            set => SetValue(OnCompleteCommandProperty, value);
         }
 
         public View TrailingContent

@@ -46,9 +46,6 @@ namespace GalroNex.Pantheon.Common.Components
         public static readonly BindableProperty TrailingImageCommandProperty =
             BindableProperty.Create(nameof(TrailingImageCommand), typeof(ICommand), typeof(TextField));
 
-        public static readonly BindableProperty OnCompleteCommandProperty =
-            BindableProperty.Create(nameof(OnCompleteCommand), typeof(ICommand), typeof(TextField));
-
         public static readonly BindableProperty OnFocusChangedCommandProperty =
             BindableProperty.Create(nameof(OnFocusChangedCommand), typeof(ICommand), typeof(TextField));
 
@@ -187,12 +184,6 @@ namespace GalroNex.Pantheon.Common.Components
         {
             get => (ICommand)GetValue(TrailingImageCommandProperty);
             set => SetValue(TrailingImageCommandProperty, value);
-        }
-
-        public ICommand OnCompleteCommand
-        {
-            get => (ICommand)GetValue(OnCompleteCommandProperty);
-            set => SetValue(OnCompleteCommandProperty, value);
         }
 
         public ICommand OnFocusChangedCommand

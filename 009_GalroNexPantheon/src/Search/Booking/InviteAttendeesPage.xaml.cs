@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Search.Booking
     using GalroNex.Pantheon.Common.MarkupExtensions;
     using GalroNex.Pantheon.Common.Pages;
     using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+    using GalroNex.Pantheon.Core.Common.Helpers;
     using GalroNex.Pantheon.Core.ViewModels.Booking;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
@@ -83,7 +84,7 @@ namespace GalroNex.Pantheon.Search.Booking
                 BackgroundColor = StaticResource<Color>("LightBackgroundColor")
             };
             selectedAttendeesLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("SelectedAttendees"));
-            selectedAttendeesLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
+            selectedAttendeesLayout.Direction = GetFlexDirection(FlowDirectionType.FlexRowDirection);
             selectedAttendeesLayout.JustifyContent = FlexJustify.Start;
             selectedAttendeesLayout.Wrap = FlexWrap.Wrap;
             BindableLayout.SetItemTemplate(selectedAttendeesLayout, CreateAttendeePillTemplate());
@@ -152,7 +153,7 @@ namespace GalroNex.Pantheon.Search.Booking
                 BackgroundColor = StaticResource<Color>("LightBackgroundColor")
             };
             emailsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Emails"));
-            emailsLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
+            emailsLayout.Direction = GetFlexDirection(FlowDirectionType.FlexRowDirection);
             emailsLayout.JustifyContent = FlexJustify.Start;
             emailsLayout.Wrap = FlexWrap.Wrap;
             BindableLayout.SetItemTemplate(emailsLayout, new DataTemplate(LoadDataTemplate));

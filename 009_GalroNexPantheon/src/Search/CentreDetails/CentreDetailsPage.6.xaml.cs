@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Models.Models.Centres;
 using Xamarin.Forms;
@@ -24,7 +25,7 @@ namespace GalroNex.Pantheon.Search.CentreDetails
             // keeps its start side if the reading direction changes later.
             label.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension
             {
-                Key = FlowDirectionType.Alignment_Start
+                Key = FlowDirectionType.StartTextAlignment
             }).ProvideValue(null);
             label.Style = FindStyle("BodyTextGray");
             label.SetBinding(Label.TextProperty, new Binding(nameof(CentreFeature.Name), stringFormat: "•  {0}"));

@@ -3,6 +3,7 @@ using GalroNex.Pantheon.Common.Effects;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre;
 using GalroNex.Pantheon.Search.Components;
 using Xamarin.Forms;
@@ -38,7 +39,7 @@ namespace GalroNex.Pantheon.Search.CentreDetails
                 Margin = new Thickness(16, 29, 16, 20),
                 AutomationId = "DescriptionLabel",
                 HorizontalOptions = LayoutOptions.Fill,
-                HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.Start }).ProvideValue(null),
+                HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment }).ProvideValue(null),
                 LineHeight = 1.2,
                 Style = GetResource<Style>("TextGray"),
                 Text = Translate("CENTRE_DETAILS.CONTACT_CENTRE.DESCRIPTION")
@@ -47,7 +48,7 @@ namespace GalroNex.Pantheon.Search.CentreDetails
             stackLayout.Children.Add(new HorizontalSeparatorFilled());
 
             var centerTitleView = new CenterTitleView { AutomationId = "CenterTitleComponent" };
-            centerTitleView.SetValue(Layout.PaddingProperty, new Thickness(16));
+            centerTitleView.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16));
             centerTitleView.SetBinding(CenterTitleView.CenterNameProperty, new Binding("CentreName"));
             centerTitleView.IsEnabled = false;
             centerTitleView.SetBinding(CenterTitleView.LocationProperty, new Binding("Location"));

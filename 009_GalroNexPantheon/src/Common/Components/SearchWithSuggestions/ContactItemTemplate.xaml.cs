@@ -1,10 +1,10 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using GalroNex.Pantheon.Core.Domain.Models.Contacts;
-using GalroNex.Pantheon.Models.Models.Common.PersonalName;
+using GalroNex.Pantheon.Models.Models.Contacts;
+using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
-namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
+namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions.ItemTemplates
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ContactItemTemplate : Grid

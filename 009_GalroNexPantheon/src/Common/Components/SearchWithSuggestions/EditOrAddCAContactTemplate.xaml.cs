@@ -1,4 +1,5 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Common.Components.SearchWithSuggestions.ItemTemplates;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using IAsyncCommand = Xamarin.CommunityToolkit.ObjectModel.IAsyncCommand<object>;

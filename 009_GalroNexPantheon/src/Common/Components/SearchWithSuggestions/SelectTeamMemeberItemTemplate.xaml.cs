@@ -2,9 +2,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Core.Domain.Models.Contacts;
+using GalroNex.Pantheon.Models.Models.Contacts;
 
-namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
+namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions.ItemTemplates
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectTeamMemeberItemTemplate : StackLayout

@@ -1,0 +1,14 @@
+// ServiceDeliveryTypeEnum: delivery type ids of a bookable service as ServiceDataTemplateSelector names them (012's internal Core.ViewModels.Search.ServiceDeliveryTypeEnum gives the same ids: PerBooking, PerDuration, PerOccupant).
+namespace GalroNex.Pantheon.Models.Enums
+{
+    /// <summary>
+    /// Id of ServiceDeliveryType: None (once per booking), Single (per duration), Multiple (per
+    /// occupant).
+    /// </summary>
+    public enum ServiceDeliveryTypeEnum
+    {
+        None = 0,
+        Single = 1,
+        Multiple = 2
+    }
+}
