@@ -15,6 +15,8 @@ using NavigationToolbarItem = GalroNex.Pantheon.Common.Components.NavigationBar.
 
 namespace GalroNex.Pantheon.QuickAccess
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class QuickAccessPage : BaseContentPage<QuickAccessPageViewModel>
     {

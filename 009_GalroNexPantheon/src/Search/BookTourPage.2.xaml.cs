@@ -11,6 +11,8 @@ using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
 namespace GalroNex.Pantheon.Search
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class BookTourPage : BaseContentPage<BookTourPageViewModel>
     {
         /// <summary>

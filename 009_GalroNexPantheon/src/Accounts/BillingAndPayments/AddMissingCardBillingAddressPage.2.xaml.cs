@@ -11,6 +11,8 @@ using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class AddMissingCardBillingAddressPage : BaseContentPage<AddMissingCardBillingAddressPageViewModel>
     {
         #region Fields

@@ -8,6 +8,8 @@ using GalroNex.Pantheon.Core.Common.Helpers;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class LocationSpecificPreferencesView : Grid
 	{
 		private DataTemplate CreateExpandableGroupTemplate()

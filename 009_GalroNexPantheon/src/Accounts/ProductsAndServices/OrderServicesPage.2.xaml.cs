@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class OrderServicesPage : GalroNex.Pantheon.Common.Pages.BaseContentPage<OrderServicesViewModel>
     {
         /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OrderServicesPage : BaseContentPage<OrderServicesViewModel>
     {

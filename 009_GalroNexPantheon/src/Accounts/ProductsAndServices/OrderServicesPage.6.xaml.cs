@@ -9,6 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class OrderServicesPage : BaseContentPage<OrderServicesViewModel>
     {
         private DataTemplate CreateOrderServiceTemplate()

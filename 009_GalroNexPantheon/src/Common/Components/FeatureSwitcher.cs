@@ -7,6 +7,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 
     /// <summary>

@@ -13,6 +13,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Home.BusinessSavings
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class TechSavingsProgramView : BaseContentView
     {
         private const string BoldPatternStart = "ConsumerInput_Bold_Start";

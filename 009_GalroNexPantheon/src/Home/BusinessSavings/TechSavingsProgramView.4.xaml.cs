@@ -5,6 +5,8 @@ using FFImageLoading.Forms;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Home.BusinessSavings {
+    using Application = Xamarin.Forms.Application;
+
     public partial class TechSavingsProgramView  : BaseContentView {
 
         /// <summary>

@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class CentreDetailsPage : global::GalroNex.Pantheon.Common.Pages.BaseContentPage<CentreDetailsPageViewModel>
     {
         // Item template for a centre feature: a grey bullet line bound to the feature's name.

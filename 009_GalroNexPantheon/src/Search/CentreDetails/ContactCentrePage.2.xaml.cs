@@ -11,6 +11,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class ContactCentrePage : BaseContentPage<ContactCentrePageViewModel>
     {
