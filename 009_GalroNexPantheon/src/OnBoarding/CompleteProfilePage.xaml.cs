@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OnBoarding;
 
-[global::Xamarin.Forms.Xaml.XamlFilePathAttribute("OnBoarding\\CompleteProfilePage.xaml")]
 public sealed partial class CompleteProfilePage : BaseContentPage<CompleteProfilePageViewModel>
 {
     public ICommand CompletedCommand { get; }

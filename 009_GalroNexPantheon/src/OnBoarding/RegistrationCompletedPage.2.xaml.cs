@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.OnBoarding
             {
                 RotationY = (double)((IMarkupExtension)new FlowDirectionExtension
                 {
-                    Key = GalroNex.Pantheon.Core.Common.Helpers.Direction.FlowDirectionType.RotationY
+                    Key = GalroNex.Pantheon.Core.Common.Helpers.FlowDirectionType.Rotation
                 }).ProvideValue(null),
                 Source = new FontImageSource
                 {

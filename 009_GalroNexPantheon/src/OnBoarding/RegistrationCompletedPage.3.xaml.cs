@@ -111,6 +111,41 @@ namespace GalroNex.Pantheon.OnBoarding
 		}
 
 		/// <summary>
+		/// One feature row of a plan card: the feature's icon in a 20-wide box beside its
+		/// wrapping description (the row the compiled template in .5 builds).
+		/// </summary>
+		private View CreatePlanFeatureItemView()
+		{
+			var icon = new FontImageSource
+			{
+				FontFamily = GetResource<string>("PantheonIcons"),
+				Size = 16,
+				Color = GetResource<Color>("DarkTextColor")
+			};
+			icon.SetBinding(FontImageSource.GlyphProperty, new Binding("IconCode"));
+
+			var iconBox = new ContentView
+			{
+				WidthRequest = 20,
+				Content = new Image { HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center, Source = icon }
+			};
+
+			var descriptionLabel = new Label
+			{
+				LineBreakMode = LineBreakMode.WordWrap,
+				Style = GetResource<Style>("BodyDarkLabel")
+			};
+			descriptionLabel.SetBinding(Label.TextProperty, new Binding("Description"));
+
+			return new StackLayout
+			{
+				Orientation = StackOrientation.Horizontal,
+				Spacing = 16,
+				Children = { iconBox, descriptionLabel }
+			};
+		}
+
+		/// <summary>
 		/// Page resources take precedence over application resources; a key found in neither makes
 		/// the application lookup throw, and a value of another type makes the cast throw.
 		/// </summary>

@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.OrganisationAndProfile
             };
             var flowDirection = new FlowDirectionExtension
             {
-                Key = GalroNex.Pantheon.Core.Common.Helpers.Direction.FlowDirectionType.Start
+                Key = GalroNex.Pantheon.Core.Common.Helpers.FlowDirectionType.StartTextAlignment
             };
             descriptionLabel.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)flowDirection).ProvideValue(null);
             descriptionLabel.SetBinding(VisualElement.IsVisibleProperty, "OtpInputRequired");
@@ -111,7 +111,7 @@ namespace GalroNex.Pantheon.OrganisationAndProfile
             confirmationCodeTextField.SetValue(BaseTextField.IsValidationEnabledProperty, true);
             confirmationCodeTextField.SetBinding(VisualElement.IsVisibleProperty, "OtpInputRequired");
             confirmationCodeTextField.SetValue(TextField.MaxLengthProperty, 100);
-            confirmationCodeTextField.SetBinding(BaseTextField.OnCompleteCommandProperty, "UpdateCommand");
+            confirmationCodeTextField.SetBinding(TextField.OnCompleteCommandProperty, "UpdateCommand");
             confirmationCodeTextField.Placeholder = Translate("ORGANISATION_AND_PROFILE.VERIFY_EMAIL_PAGE.VERIFICATION_CODE");
             confirmationCodeTextField.SetValue(TextField.ReturnTypeProperty, ReturnType.Done);
             confirmationCodeTextField.SetBinding(BaseTextField.TextProperty, "ConfirmationCode.Value");

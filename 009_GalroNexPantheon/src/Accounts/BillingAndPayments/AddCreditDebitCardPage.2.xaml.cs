@@ -4,7 +4,6 @@ using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.Effects;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Diagnostics.Logging;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -6,8 +6,12 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.InvoicesAndTransactions
 {
-    [XamlFilePath("Accounts\\InvoicesAndTransactions\\InvoicesAndTransactionsDetailsPage.xaml")]
     public sealed partial class InvoicesAndTransactionsDetailsPage : BaseContentPage<InvoicesAndTransactionsDetailsPageViewModel>
     {
+        public InvoicesAndTransactionsDetailsPage()
+        {
+            InitializeComponent();
+            transactionsList.ItemTemplate = CreateTransactionDetailsItemTemplate();
+        }
     }
 }

@@ -60,5 +60,18 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
         public static readonly BindableProperty IsSuccessIconVisibleProperty = BindableProperty
             .Create(nameof(IsSuccessIconVisible), typeof(bool), typeof(SimplePaymentItemTemplate), false, BindingMode.OneWay);
         #endregion
+
+        public string ImageSource { get => (string)GetValue(ImageSourceProperty); set => SetValue(ImageSourceProperty, value); }
+        public string Line1Text { get => (string)GetValue(Line1TextProperty); set => SetValue(Line1TextProperty, value); }
+        public string CardHolder { get => (string)GetValue(CardHolderProperty); set => SetValue(CardHolderProperty, value); }
+        public string BankName { get => (string)GetValue(BankNameProperty); set => SetValue(BankNameProperty, value); }
+        public string ExpiredPillText { get => (string)GetValue(ExpiredPillTextProperty); set => SetValue(ExpiredPillTextProperty, value); }
+        public string PersonalPillText { get => (string)GetValue(PersonalPillTextProperty); set => SetValue(PersonalPillTextProperty, value); }
+        public string Placeholder { get => (string)GetValue(PlaceholderProperty); set => SetValue(PlaceholderProperty, value); }
+        public bool IsExpired { get => (bool)GetValue(IsExpiredProperty); set => SetValue(IsExpiredProperty, value); }
+        public bool IsPersonal { get => (bool)GetValue(IsPersonalProperty); set => SetValue(IsPersonalProperty, value); }
+        public PaymentMethodType PaymentMethodType { get => (PaymentMethodType)GetValue(PaymentMethodTypeProperty); set => SetValue(PaymentMethodTypeProperty, value); }
+        public bool IsChevronVisible { get => (bool)GetValue(IsChevronVisibleProperty); set => SetValue(IsChevronVisibleProperty, value); }
+        public bool IsSuccessIconVisible { get => (bool)GetValue(IsSuccessIconVisibleProperty); set => SetValue(IsSuccessIconVisibleProperty, value); }
     }
 }

@@ -1,6 +1,6 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
@@ -13,6 +13,8 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class SimplePaymentItemTemplate : Grid
     {
+        private Grid root;
+
         /// <summary>
         /// Builds the row in code; "root" must be registered in the name scope before
         /// ProvideMarkupValue runs, since that reads the scope.
@@ -144,7 +146,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
             cardHolderTrigger.Conditions.Add(new BindingCondition
             {
                 Binding = new Binding("PaymentMethodType", source: this),
-                Value = PaymentMethodType.Card
+                Value = PaymentMethodType.PaymentCard
             });
             cardHolderTrigger.Conditions.Add(new BindingCondition
             {
@@ -168,7 +170,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
             var bankNameTrigger = new DataTrigger(typeof(Label))
             {
                 Binding = new Binding("PaymentMethodType", source: this),
-                Value = PaymentMethodType.BankAccount
+                Value = PaymentMethodType.DirectDebit
             };
             bankNameTrigger.Setters.Add(new Setter { Property = IsVisibleProperty, Value = true });
             bankNameLabel.Triggers.Add(bankNameTrigger);

@@ -8,6 +8,9 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
     {
         private sealed partial class od
         {
+            internal object[] parentValues;
+            internal TransactionDetailsItemTemplate root;
+
             internal object LoadDataTemplate()
             {
                 var invoiceDetails = new TransactionInvoiceDetailsItemTemplate();

@@ -12,6 +12,9 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class TransactionDetailsItemTemplate : Grid
     {
+        private TransactionDetailsItemTemplate invoiceDetailsItemRoot;
+        private Checkbox selectTransaction;
+
         /// <summary>
         /// Built in code rather than loaded from XAML, so every resource key used here must already
         /// exist in Application.Current.Resources when the row is created.

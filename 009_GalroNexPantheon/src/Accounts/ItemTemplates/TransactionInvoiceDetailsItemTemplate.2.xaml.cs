@@ -218,7 +218,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
                                                                                          nameof(Status),
                                                                                          typeof(InvoicePaymentStatus),
                                                                                          typeof(TransactionInvoiceDetailsItemTemplate),
-                                                                                         InvoicePaymentStatus.None,
+                                                                                         InvoicePaymentStatus.Unknown,
                                                                                          BindingMode.OneWay
                                                                                         );
 

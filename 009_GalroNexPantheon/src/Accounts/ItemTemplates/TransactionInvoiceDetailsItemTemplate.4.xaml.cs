@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
         {
             private const string RootName = "invoiceDetailsExpandedItemRoot";
 
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var customRadioButton = new CustomRadioButton();

@@ -5,22 +5,32 @@ using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ItemTemplates {
     public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid {
+        private TransactionInvoiceDetailsItemTemplate invoiceDetailsExpandedItemRoot;
+
+        public TransactionInvoiceDetailsItemTemplate() {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Seven auto rows hold separator, header, date, type, status, and the two download links;
         /// column 1 is a fixed 10-unit gap.
         /// </summary>
         private void InitializeComponent() {
             var resources = new ResourceDictionary {
-                { "CheckboxTemplate", new DataTemplate(LoadCheckboxTemplate) },
-                { "RadiobuttonTemplate", new DataTemplate(LoadRadiobuttonTemplate) },
+                { "CheckboxTemplate", new DataTemplate(CreateSelectInvoiceCheckbox) },
+                { "RadiobuttonTemplate", new DataTemplate(new of { parentValues = new object[] { this } }.LoadDataTemplate) },
                 { "NotNullOrEmptyConverter", new IsNotNullOrEmptyConverter() }
             };
 
             invoiceDetailsExpandedItemRoot = this;
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName(nameof(invoiceDetailsExpandedItemRoot), this);
             Resources = resources;
             Padding = new Thickness(36, 0, 0, 0);
             CompressedLayout.SetIsHeadless(this, true);
@@ -101,7 +111,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
             Grid.SetColumn(exchangePriceLabel, 3);
             exchangePriceLabel.Margin = FlowDirectionMargin(0, 0, 36, 0);
             exchangePriceLabel.AutomationId = "ExchangePrice";
-            exchangePriceLabel.HorizontalTextAlignment = FlowDirectionAlignment(FlowDirectionType.RIGHT_TO_LEFT);
+            exchangePriceLabel.HorizontalTextAlignment = FlowDirectionAlignment(FlowDirectionType.EndTextAlignment);
             exchangePriceLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("ExchangePrice", source: this) {
                 Converter = (IValueConverter)FindStaticResource("NotNullOrEmptyConverter"),
                 FallbackValue = "False"
@@ -132,7 +142,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var paidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.PAID
+                Value = InvoicePaymentStatus.Paid
             };
             paidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = true });
             paidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillPaidColor") });
@@ -142,7 +152,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var unpaidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.UNPAID
+                Value = InvoicePaymentStatus.Unpaid
             };
             unpaidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = false });
             unpaidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillUnpaidColor") });
@@ -152,7 +162,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var partiallyPaidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.PARTIALLY_PAID
+                Value = InvoicePaymentStatus.PartiallyPaid
             };
             partiallyPaidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = false });
             partiallyPaidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillPartiallyPaidColor") });
@@ -162,7 +172,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var uninitiatedTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.UNINITIATED
+                Value = InvoicePaymentStatus.Unknown
             };
             uninitiatedTrigger.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = false });
             statusPill.Triggers.Add(uninitiatedTrigger);

@@ -34,7 +34,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 
             // Title binds to the view model's Title through the converter, so it always shows in
             // upper case.
-            SetBinding(TitleProperty, "Title", BindingMode.Default, new TextCaseConverter { Type = TextCaseType.Upper }, null);
+            this.SetBinding(TitleProperty, "Title", BindingMode.Default, new TextCaseConverter { Type = TextCaseType.Upper }, null);
             // No source is set, so Toast resolves against the inherited binding context, the view
             // model.
             content.SetBinding(BaseDetailsPageContent.ToastProperty, "Toast");

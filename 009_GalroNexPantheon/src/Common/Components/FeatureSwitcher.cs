@@ -7,8 +7,6 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components
 {
-    using Application = Xamarin.Forms.Application;
-
     using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 
     /// <summary>

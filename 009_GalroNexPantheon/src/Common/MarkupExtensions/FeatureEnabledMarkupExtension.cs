@@ -6,8 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.MarkupExtensions
 {
-    using Application = Xamarin.Forms.Application;
-
     using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 
     /// <summary>

@@ -6,7 +6,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Effects;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 
@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 			{
 				Margin = new Thickness(29d),
 				HorizontalOptions = LayoutOptions.Fill,
-				RotationY = (double)new FlowDirectionExtension { Key = FlowDirectionType.RotationY }.ProvideValue(null),
+				RotationY = (double)new FlowDirectionExtension { Key = FlowDirectionType.Rotation }.ProvideValue(null),
 				VerticalOptions = LayoutOptions.Fill,
 				Source = iconSource
 			};

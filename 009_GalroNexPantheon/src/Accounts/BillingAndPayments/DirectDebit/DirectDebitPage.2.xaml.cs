@@ -5,7 +5,6 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Common.Converters;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Models.Models.Modals;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {

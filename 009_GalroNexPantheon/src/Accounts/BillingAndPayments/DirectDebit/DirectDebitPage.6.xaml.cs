@@ -1,8 +1,6 @@
 using GalroNex.Pantheon.Common;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Common.Services;
-using GalroNex.Pantheon.Common.ViewModels;
-using GalroNex.Pantheon.Core.Abstractions.Services;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 using Xamarin.Forms;

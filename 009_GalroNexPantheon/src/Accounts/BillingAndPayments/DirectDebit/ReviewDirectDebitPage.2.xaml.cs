@@ -1,6 +1,4 @@
 using System;
-using Essential.Abstractions;
-using GalroNex.Pantheon.Accounts.Abstractions;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
@@ -8,15 +6,10 @@ using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core;
 using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Common;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
-using GalroNex.Pantheon.Core.Common.Interfaces;
-using GalroNex.Pantheon.Core.Common.Messages;
-using GalroNex.Pantheon.Core.Rest;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common.View;
-using GalroNex.Pantheon.Models.Models.Forms.Common;
-using GalroNex.Pantheon.UI.Resources;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -185,14 +178,15 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 			guaranteeDescriptionLabel.Text = Translate(TranslationPrefix + "DIRECT_DEBIT_GUARANTEE_DESCRIPTION");
 			mainLayout.Children.Add(guaranteeDescriptionLabel);
 
-			var guaranteeHtmlLabel = new HtmlLabel
+			var guaranteeHtmlLabel = new Label
 			{
+				TextType = TextType.Html,
 				Margin = new Thickness(16d, 0d, 16d, 0d),
 				AutomationId = "DescriptionHtml"
 			};
 			guaranteeHtmlLabel.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension
 			{
-				Key = FlowDirectionType.Start
+				Key = FlowDirectionType.StartTextAlignment
 			}).ProvideValue(null);
 			guaranteeHtmlLabel.SetBinding(VisualElement.IsVisibleProperty, CreateGuaranteeVisibilityBinding());
 			guaranteeHtmlLabel.Style = (Style)FindResource("TextGray");

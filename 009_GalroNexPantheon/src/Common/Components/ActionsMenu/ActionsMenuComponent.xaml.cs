@@ -18,8 +18,6 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Common.Components.ActionsMenu
 {
-    using Application = Xamarin.Forms.Application;
-
     using Application = GalroNex.Pantheon.Core.Abstractions.Application;
 
     /// <summary>

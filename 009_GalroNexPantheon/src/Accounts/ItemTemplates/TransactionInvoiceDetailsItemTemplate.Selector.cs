@@ -1,0 +1,27 @@
+// TransactionInvoiceDetailsItemTemplate selector: adds the row's selection control (radio button or checkbox) when the row gets its item, as Components/TransactionInvoiceDetailsItem does; no piece of this class had it.
+using System;
+using Xamarin.Forms;
+
+namespace GalroNex.Pantheon.Accounts.ItemTemplates
+{
+    public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid
+    {
+        private void RootViewOnBindingContextChanged(object sender, EventArgs e)
+        {
+            if (BindingContext == null)
+            {
+                return;
+            }
+
+            var key = IsSingleSelection ? "RadiobuttonTemplate" : "CheckboxTemplate";
+            if (Resources.TryGetValue(key, out var value) && value is DataTemplate template)
+            {
+                var selector = (View)template.CreateContent();
+                Grid.SetRow(selector, 1);
+                Grid.SetColumn(selector, 0);
+                Grid.SetRowSpan(selector, 6);
+                invoiceDetailsExpandedItemRoot.Children.Add(selector);
+            }
+        }
+    }
+}
