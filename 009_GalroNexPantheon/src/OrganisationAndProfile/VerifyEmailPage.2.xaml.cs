@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OrganisationAndProfile
 {
+    using Application = Xamarin.Forms.Application;
+
     using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile;
 
     public sealed partial class VerifyEmailPage : BaseContentPage<VerifyEmailPageViewModel>

@@ -11,6 +11,8 @@ using NavigationToolbarItem = GalroNex.Pantheon.Common.Components.NavigationBar.
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class AddCreditDebitCardPage : BaseContentPage<AddCreditDebitCardPageViewModel>
     {
         private ScrollView ScrollView;

@@ -13,6 +13,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ManagePaymentMethodsPage : BaseContentPage<ManagePaymentMethodsPageViewModel>
     {
         private BaseContentPage<ManagePaymentMethodsPageViewModel> RootView;

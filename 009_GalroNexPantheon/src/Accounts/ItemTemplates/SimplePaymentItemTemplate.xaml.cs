@@ -10,6 +10,8 @@ using Xamarin.Forms.Xaml.Internals;
 
 namespace GalroNex.Pantheon.Accounts.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class SimplePaymentItemTemplate : Grid
     {

@@ -2,6 +2,8 @@ using Xamarin.Forms;
 using GalroNex.Pantheon.Common.Components;
 namespace GalroNex.Pantheon.Accounts.ItemTemplates;
 
+using Application = Xamarin.Forms.Application;
+
 public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid
 {
 	private Checkbox CreateSelectInvoiceCheckbox()

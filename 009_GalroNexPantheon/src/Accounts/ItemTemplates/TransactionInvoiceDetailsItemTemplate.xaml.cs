@@ -9,6 +9,8 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ItemTemplates {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid {
         private TransactionInvoiceDetailsItemTemplate invoiceDetailsExpandedItemRoot;
 

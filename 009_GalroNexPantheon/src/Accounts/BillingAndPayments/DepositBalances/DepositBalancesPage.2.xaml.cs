@@ -12,6 +12,8 @@ using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalance
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class DepositBalancesPage : BaseContentPage<DepositBalancesPageViewModel>
 	{
 		private DepositBalancesPage depositBalancesPage;

@@ -8,6 +8,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class DepositBalancesPage : BaseContentPage<DepositBalancesPageViewModel>
     {
         private DataTemplate CreateDepositBalanceCountryTemplate()

@@ -16,6 +16,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class ReviewDirectDebitPage : BaseContentPage<ReviewDirectDebitPageViewModel>
 	{
 		private BaseContentPage<ReviewDirectDebitPageViewModel> root;
