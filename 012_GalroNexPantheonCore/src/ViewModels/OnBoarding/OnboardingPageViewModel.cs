@@ -60,9 +60,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 // does.
                 OnboardingItems = new List<OnboardingItem>
                 {
-                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as OnPlatform<string>, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.Yelp}, Title = Translator[TextConstants.WHAT_TITL], Description = Translator[TextConstants.WHAT_BODY]},
-                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as OnPlatform<string>, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.Search}, Title = Translator[TextConstants.FIND_TITL], Description = Translator[TextConstants.FIND_BODY]},
-                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as OnPlatform<string>, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.SchreddersInjury }, Title = Translator[TextConstants.BOOK_TITL], Description = Translator[TextConstants.BOOK_BODY] }
+                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as string, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.Yelp}, Title = Translator[TextConstants.WHAT_TITL], Description = Translator[TextConstants.WHAT_BODY]},
+                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as string, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.Search}, Title = Translator[TextConstants.FIND_TITL], Description = Translator[TextConstants.FIND_BODY]},
+                    new OnboardingItem { Icon = new FontImageSource { FontFamily = fontAwesomeSolid as string, Size = 250, Color = (Color)secondaryColor, Glyph = FontAwesomeIcons.SchreddersInjury }, Title = Translator[TextConstants.BOOK_TITL], Description = Translator[TextConstants.BOOK_BODY] }
                 };
             }
 
