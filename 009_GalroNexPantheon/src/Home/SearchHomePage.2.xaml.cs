@@ -8,6 +8,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Home
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class SearchHomePage : BaseContentPage<SearchHomePageViewModel>, IScrollToTopAware
     {
         private sealed partial class fp

@@ -13,10 +13,13 @@ using ToolbarItem = GalroNex.Pantheon.Common.Components.NavigationBar.ToolbarIte
 
 namespace GalroNex.Pantheon.Home
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class SearchHomePage : BaseContentPage<SearchHomePageViewModel>, IScrollToTopAware
     {
         private SearchHomePage root;
         private Xamarin.Forms.ScrollView ScrollView;
+        private SearchForCentresComponent searchWithSuggestions;
 
         public SearchHomePage()
         {

@@ -177,7 +177,7 @@ namespace GalroNex.Pantheon.Search
                 GalroNex.Pantheon.Common.Components.Picker.TextProperty, paymentMethodPicker, contentLayout, scrollView, this);
             var paymentTypeTrigger = new DataTrigger(typeof(GalroNex.Pantheon.Common.Components.Picker));
             paymentTypeTrigger.Binding = new Binding("PaymentMethod.PaymentType");
-            paymentTypeTrigger.Value = PaymentMethodType.None;
+            paymentTypeTrigger.Value = PaymentMethodType.Unknown;
             paymentTypeTrigger.Setters.Add(new Setter { Property = GalroNex.Pantheon.Common.Components.Picker.IsSelectedTextOnTopProperty, Value = true });
             paymentTypeTrigger.Setters.Add(new Setter { Property = GalroNex.Pantheon.Common.Components.Picker.TextProperty, Value = "" });
             paymentMethodPicker.Triggers.Add(paymentTypeTrigger);

@@ -2,6 +2,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Search;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search

@@ -18,6 +18,8 @@ using NavigationBarToolbarItem = GalroNex.Pantheon.Common.Components.NavigationB
 
 namespace GalroNex.Pantheon.Team
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
     {
         private TeamMembersPage teamMembersPage;

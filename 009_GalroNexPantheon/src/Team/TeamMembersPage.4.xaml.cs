@@ -6,6 +6,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Team;
 
+using Application = Xamarin.Forms.Application;
+
 ///  <summary>
 /// Team members page
 ///  </summary>

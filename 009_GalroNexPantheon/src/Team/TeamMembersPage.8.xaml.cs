@@ -11,6 +11,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Team
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class TeamMembersPage : BaseContentPage<TeamMembersPageViewModel>
     {
         /// <summary>
@@ -135,7 +137,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadExcel, 0);
                 downloadExcel.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadXLSTeamMembersCommand");
-                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Xls);
+                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Excel);
                 downloadGrid.Children.Add(downloadExcel);
 
                 var downloadCsv = new DownloadDocumentLinkComponent
@@ -147,7 +149,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadCsv, 1);
                 downloadCsv.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadCSVTeamMembersCommand");
-                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Csv);
+                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.CSV);
                 downloadGrid.Children.Add(downloadCsv);
 
                 grid.Children.Add(downloadGrid);

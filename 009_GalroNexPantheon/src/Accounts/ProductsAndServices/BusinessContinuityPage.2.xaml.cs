@@ -11,7 +11,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class BusinessContinuityPage : BaseContentPage<BusinessContinuityPageViewModel> {
+        private BusinessContinuityPage root;
+
         /// <summary>
         /// Builds the page tree in code. The plan template loader receives the enclosing elements
         /// so each plan row can reach this page's scope; the second footnote is hidden when exactly
@@ -79,7 +83,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
             };
             plansLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Items"));
             plansLayout.Spacing = 0;
-            var planTemplateLoader = new ng { root = this };
+            var planTemplateLoader = new PlanTemplate { root = this };
             var planTemplate = new DataTemplate(planTemplateLoader.LoadDataTemplate);
             planTemplateLoader.parentValues = new object[] { planTemplate, plansLayout, contentLayout, scrollView, grid, this };
             BindableLayout.SetItemTemplate(plansLayout, planTemplate);

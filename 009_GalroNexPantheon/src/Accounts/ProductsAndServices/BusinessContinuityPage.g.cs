@@ -1,4 +1,6 @@
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
+    using Application = Xamarin.Forms.Application;
+
     using GalroNex.Pantheon.Common.Components;
     using GalroNex.Pantheon.Common.MarkupExtensions;
     using GalroNex.Pantheon.Common.Pages;
@@ -12,6 +14,9 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
     public sealed partial class BusinessContinuityPage : BaseContentPage<GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.BusinessContinuityPageViewModel> {
         
         private sealed partial class PlanTemplate {
+            internal BusinessContinuityPage root;
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 var expandableLayout = new ExpandableLayout { StyleId = "expandableLayout" };
                 var pricingContainer = new StackLayout { StyleId = "PricingContainer" };
@@ -133,7 +138,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
 
                 pricingContainer.Margin = new Thickness(0, 8, 0, 16);
                 pricingContainer.SetBinding(BindableLayout.ItemsSourceProperty, "Pricing");
-                BindableLayout.SetItemTemplate(pricingContainer, new DataTemplate(new PricingTemplate { root = root }.LoadDataTemplate));
+                BindableLayout.SetItemTemplate(pricingContainer, root.CreatePricingTemplate(pricingContainer));
                 planLayout.Children.Add(pricingContainer);
 
                 return planLayout;

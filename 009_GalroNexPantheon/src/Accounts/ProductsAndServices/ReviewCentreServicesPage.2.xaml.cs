@@ -91,11 +91,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
             servicesStackLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Services"));
             servicesStackLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("Services", converter: listNotNullOrEmptyConverter));
             servicesStackLayout.Spacing = 0d;
-            var servicesTemplateLoader = new no();
-            var servicesDataTemplate = new DataTemplate(servicesTemplateLoader.LoadDataTemplate);
-            servicesTemplateLoader.parentValues = new object[] { servicesDataTemplate, servicesStackLayout, rootStackLayout, rootScrollView, this };
-            servicesTemplateLoader.root = this;
-            BindableLayout.SetItemTemplate(servicesStackLayout, servicesDataTemplate);
+            BindableLayout.SetItemTemplate(servicesStackLayout, CreateGroupedServicesTemplate());
             rootStackLayout.Children.Add(servicesStackLayout);
 
             var selectServicesStackLayout = new StackLayout();
@@ -165,11 +161,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices {
             parkingsStackLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Parkings"));
             parkingsStackLayout.Spacing = 0d;
             parkingsStackLayout.VerticalOptions = LayoutOptions.FillAndExpand;
-            var parkingsTemplateLoader = new np();
-            var parkingsDataTemplate = new DataTemplate(parkingsTemplateLoader.LoadDataTemplate);
-            parkingsTemplateLoader.parentValues = new object[] { parkingsDataTemplate, parkingsStackLayout, rootStackLayout, rootScrollView, this };
-            parkingsTemplateLoader.root = this;
-            BindableLayout.SetItemTemplate(parkingsStackLayout, parkingsDataTemplate);
+            BindableLayout.SetItemTemplate(parkingsStackLayout, CreateGroupedParkingItemTemplate());
             rootStackLayout.Children.Add(parkingsStackLayout);
 
             var bottomSeparator = new HorizontalSeparatorFilled();

@@ -26,8 +26,8 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices
         {
             return new DataTemplate(() =>
             {
-                var template = new GroupedServicesItemTemplate();
-                template.SetBinding(GroupedServicesItemTemplate.ItemsListProperty, new Binding("BindingContext.Services", source: this));
+                var template = new GroupedServicesItemView();
+                template.SetBinding(GroupedServicesItemView.ItemsListProperty, new Binding("BindingContext.Services", source: this));
                 return template;
             });
         }

@@ -6,31 +6,28 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class ReviewCentreServicesPage : BaseContentPage<ReviewCentreServicesPageViewModel>
     {
-        public ReviewCentreServicesPage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateGroupedParkingItemTemplate()
         {
             // The factory runs once per realised item, so each entry gets its own template
             // instance.
             return new DataTemplate(() =>
             {
-                var template = new GroupedParkingItemTemplate();
+                var template = new GroupedParkingItemView();
                 template.BackgroundColor = (Color)FindResource("LightBackgroundColor");
                 // Source is the page, so the path reads the page's view model rather than the
                 // item's own context; selection is enabled only while IsLastProduct is false.
                 template.SetBinding(
-                    GroupedParkingItemTemplate.CanChangeSelectionProperty,
+                    GroupedParkingItemView.CanChangeSelectionProperty,
                     new Binding("BindingContext.IsLastProduct", converter: (IValueConverter)FindResource("InverseBoolConverter"), source: this));
                 // Every entry binds to the same page-level Parkings list, not to a per-item
                 // collection.
                 template.SetBinding(
-                    GroupedParkingItemTemplate.ItemsListProperty,
+                    GroupedParkingItemView.ItemsListProperty,
                     new Binding("BindingContext.Parkings", source: this));
                 return template;
             });

@@ -73,5 +73,33 @@ namespace GalroNex.Pantheon.Common.Components
             declaringType: typeof(MultilinePlaceholderTextField),
             defaultValue: int.MaxValue,
             defaultBindingMode: BindingMode.TwoWay);
+
+        /// <summary>
+        /// Run with the field and true when the editor loses focus (Editor_Unfocused).
+        /// </summary>
+        public static readonly BindableProperty OnFocusChangedCommandProperty = BindableProperty.Create(
+            propertyName: nameof(OnFocusChangedCommand),
+            returnType: typeof(ICommand),
+            declaringType: typeof(MultilinePlaceholderTextField));
+
+        /// <summary>
+        /// Run with the editor's TextChangedEventArgs on every text change (Editor_TextChanged).
+        /// </summary>
+        public static readonly BindableProperty TextChangedCommandProperty = BindableProperty.Create(
+            propertyName: nameof(TextChangedCommand),
+            returnType: typeof(ICommand),
+            declaringType: typeof(MultilinePlaceholderTextField));
+
+        public ICommand OnFocusChangedCommand
+        {
+            get => (ICommand)GetValue(OnFocusChangedCommandProperty);
+            set => SetValue(OnFocusChangedCommandProperty, value);
+        }
+
+        public ICommand TextChangedCommand
+        {
+            get => (ICommand)GetValue(TextChangedCommandProperty);
+            set => SetValue(TextChangedCommandProperty, value);
+        }
     }
 }

@@ -1,10 +1,11 @@
 #nullable enable
 using System;
-using GalroNex.Pantheon.Core.Domain.Models.Accounts;
+using GalroNex.Pantheon.Models.Models.Accounts;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Core.Common.Utils;
 using System.ComponentModel;
 using Xamarin.Essentials;
+using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Common.Components
 {
@@ -189,7 +190,7 @@ namespace GalroNex.Pantheon.Common.Components
                 length: 500,
                 easing: null,
                 finished: async (value, isFinished) => {
-                    await RunUIThreadAsync(async () =>
+                    await MainThread.InvokeOnMainThreadAsync(async () =>
                     {
                         // The animation-end command runs only when the collapse finished normally,
                         // not when it was aborted.

@@ -4,6 +4,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Search.Booking;
 
+using Application = Xamarin.Forms.Application;
+
 public sealed partial class InviteAttendeesPage : GalroNex.Pantheon.Common.Pages.BaseContentPage<GalroNex.Pantheon.Core.ViewModels.Booking.InviteAttendeesViewModel>
 {
     private DataTemplate CreateAttendeePillTemplate()

@@ -5,6 +5,8 @@ using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Booking;
 
 namespace GalroNex.Pantheon.Search.Booking {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class InviteAttendeesPage : BaseContentPage<InviteAttendeesViewModel> {
         /// <summary>

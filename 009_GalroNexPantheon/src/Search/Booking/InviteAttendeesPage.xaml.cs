@@ -1,5 +1,7 @@
 namespace GalroNex.Pantheon.Search.Booking
 {
+    using Application = Xamarin.Forms.Application;
+
     using GalroNex.Pantheon.Common.Components;
     using GalroNex.Pantheon.Common.Components.ItemTemplates;
     using GalroNex.Pantheon.Common.Converters;
@@ -131,7 +133,7 @@ namespace GalroNex.Pantheon.Search.Booking
             EmailTextField.SetValue(TextField.KeyboardProperty, Keyboard.Email);
             EmailTextField.SetValue(TextField.MaxLengthProperty, 128);
             EmailTextField.SetBinding(BaseTextField.OnCompleteCommandProperty, new Binding("EmailCompletedCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(InviteAttendeesPage))));
-            EmailTextField.SetBinding(BaseTextField.OnFocusChangedCommandProperty, new Binding("EmailUnfocusedCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(InviteAttendeesPage))));
+            EmailTextField.SetBinding(TextField.OnFocusChangedCommandProperty, new Binding("EmailUnfocusedCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(InviteAttendeesPage))));
             EmailTextField.Placeholder = Translate(new StaticTranslateExtension { Key = "BOOKING.INVITE_ATTENDEES_PAGE.ATTENDEES_OUTSIDE_MY_TEAM_PLACEHOLDER" });
             EmailTextField.SetValue(TextField.ReturnTypeProperty, ReturnType.Done);
             EmailTextField.SetBinding(BaseTextField.TextProperty, new Binding("Email.Value"));

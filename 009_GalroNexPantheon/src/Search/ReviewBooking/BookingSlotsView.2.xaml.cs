@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.ReviewBooking
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class BookingSlotsView : ContentView
     {
         /// <summary>

@@ -19,6 +19,8 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
     {
         private sealed partial class nv
         {
+            internal object[] parentValues;
+
             /// <summary>
             /// This builds one row for a category: a separator, then the name and count beside a
             /// Manage button. A new tree is returned on every call, so each row owns its own

@@ -7,10 +7,14 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
         public sealed partial class ProductsAndServicesItemTemplate : Grid
         {
                 private sealed partial class nw
                 {
+                        internal object[] parentValues;
+
                         internal object LoadDataTemplate()
                         {
                                 var workspacesLayout = new ExpandableLayout();
@@ -45,7 +49,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 
                                 var centerTitle = new CenterTitleView();
                                 Grid.SetRow(centerTitle, 1);
-                                centerTitle.SetValue(Layout.PaddingProperty, new Thickness(16));
+                                centerTitle.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(16));
                                 centerTitle.AutomationId = "CenterTitleComponent";
                                 centerTitle.SetBinding(CenterTitleView.CenterNameProperty, new Binding("CentreName"));
                                 centerTitle.SetBinding(CenterTitleView.LocationProperty, new Binding("CentreDescription"));

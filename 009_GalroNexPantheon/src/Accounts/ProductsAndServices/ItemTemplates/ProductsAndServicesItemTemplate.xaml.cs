@@ -3,12 +3,15 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Converters;
 using Xamarin.CommunityToolkit.Markup;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using static GalroNex.Pantheon.Common.Components.HeaderLabel;
 using static Xamarin.CommunityToolkit.Markup.GridRowsColumns;
 using static Xamarin.Forms.Grid;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ProductsAndServicesItemTemplate : Grid
     {
         /// <summary>
@@ -38,6 +41,9 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
         {
             itemRoot = this;
             StyleId = "itemRoot";
+            // The category rows find the Manage command through {x:Reference itemRoot}.
+            NameScope.SetNameScope(this, new NameScope());
+            ((INameScope)NameScope.GetNameScope(this)).RegisterName("itemRoot", this);
 
             Resources = new ResourceDictionary
             {
@@ -70,5 +76,12 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
             BindableLayout.SetItemTemplate(centres, new DataTemplate(LoadCentreSummaryItemTemplate));
             Children.Add(centres);
         }
+
+        /// <summary>
+        /// The row loaders get this template as their enclosing element, for its resources and the itemRoot name.
+        /// </summary>
+        private object LoadCategoryItemTemplate() => new nv { parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private object LoadCentreSummaryItemTemplate() => new nw { parentValues = new object[] { this } }.LoadDataTemplate();
     }
 }

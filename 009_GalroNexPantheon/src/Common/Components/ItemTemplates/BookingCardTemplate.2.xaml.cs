@@ -8,22 +8,6 @@ namespace GalroNex.Pantheon.Common.Components.ItemTemplates
     public sealed partial class BookingCardTemplate : BaseBookingItemTemplate
     {
         /// <summary>
-        /// Bindable int defaulting to 0, so no peek area until a value is set. No validation or
-        /// coercion is supplied, so negative values reach OnPeekAreaPaddingPropertyChanged
-        /// unchanged; the handler runs only when the value actually differs.
-        /// </summary>
-        public static readonly BindableProperty PeekAreaPaddingProperty = BindableProperty.Create( propertyName: nameof( PeekAreaPadding ),
-                                                                returnType: typeof( int ),
-                                                                declaringType: typeof( BookingCardTemplate ),
-                                                                defaultValue: default( int ),
-                                                                defaultBindingMode: BindingMode.OneWay,
-                                                                validateValue: null,
-                                                                propertyChanged: OnPeekAreaPaddingPropertyChanged,
-                                                                propertyChanging: null,
-                                                                coerceValue: null,
-                                                                defaultValueCreator: null );
-
-        /// <summary>
         /// Always marks the booking as selected. A null booking is not rejected and yields (null,
         /// true).
         /// </summary>

@@ -16,6 +16,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         VirtualOffice = 4,
         VirtualOfficePlus = 8,
         BusinessContinuity = 16,
+        ThreeMonthsOnly = 32,
 
         LaungeMembership = 15002,
         CoworkingMembership = 15003,
