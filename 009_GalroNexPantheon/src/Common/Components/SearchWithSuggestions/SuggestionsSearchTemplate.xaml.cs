@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
         /// the command receives this row's CentreSuggestion as its parameter.
         /// </summary>
         public static readonly BindableProperty OnSuggestionSelectedProperty =
-            BindableProperty.Create(nameof(OnSuggestionSelected), typeof(IAsyncCommand<CentreSuggestion>), typeof(SuggestionsSearchTemplate), null, BindingMode.OneWay);
+            BindableProperty.Create(nameof(OnSuggestionSelected), typeof(System.Windows.Input.ICommand), typeof(SuggestionsSearchTemplate), null, BindingMode.OneWay);
 
         public SuggestionsSearchTemplate()
         {
@@ -22,9 +22,9 @@ namespace GalroNex.Pantheon.Common.Components.SearchWithSuggestions
         /// <summary>
         /// Null by default, so taps do nothing until a command is bound.
         /// </summary>
-        public IAsyncCommand<CentreSuggestion> OnSuggestionSelected
+        public System.Windows.Input.ICommand OnSuggestionSelected
         {
-            get => (IAsyncCommand<CentreSuggestion>)GetValue(OnSuggestionSelectedProperty);
+            get => (System.Windows.Input.ICommand)GetValue(OnSuggestionSelectedProperty);
             set => SetValue(OnSuggestionSelectedProperty, value);
         }
     }
