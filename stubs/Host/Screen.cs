@@ -43,7 +43,7 @@ namespace Host
         public static string Start(Func<Application> create)
         {
             Init();
-            if (!started) Loop.AfterEach += TrackPages;
+            if (!started) { Loop.AfterEach += TrackPages; Loop.AfterEach += () => WebBrowser.Load(Chain()); }
             started = true;
             Loop.Invoke(() => { create().SendStart(); });
             return Settled();

@@ -35,7 +35,7 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
     private CultureInfo _selectedCultureInfo;
 
     /// <summary>
-    /// Gets an instance of the current translator.
+    /// Gets the current translator: the one the container made last.
     /// </summary>
     public static ITranslator Instance { get; set; }
 
@@ -105,6 +105,7 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
         _fileStorageCache = fileStorageCache;
         _inMemoryCache = inMemoryCache;
         _settings = settings;
+        Instance = this;
     }
 
     /// <summary>

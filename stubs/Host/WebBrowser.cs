@@ -1,0 +1,67 @@
+// Part of the host stand-in for the phone: its web view. It loads a WebView's address over HTTP and raises the
+// navigation events a phone's web view raises (Navigating for each address, following redirects; Navigated at the end).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace Host
+{
+    static class WebBrowser
+    {
+        static readonly HttpClient http = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false, UseCookies = true });
+        static readonly ConditionalWeakTable<WebView, string> loaded = new ConditionalWeakTable<WebView, string>();
+
+        /// <summary>Starts loading every web view on these pages whose address changed since it was last loaded.</summary>
+        public static void Load(IEnumerable<Page> pages)
+        {
+            foreach (var web in pages.SelectMany(p => WebViews(p)))
+            {
+                var url = (web.Source as UrlWebViewSource)?.Url;
+                if (string.IsNullOrEmpty(url) || loaded.TryGetValue(web, out var last) && last == url) continue;
+                loaded.AddOrUpdate(web, url);
+                Navigate(web, url, 0);
+            }
+        }
+
+        static IEnumerable<WebView> WebViews(Element e)
+        {
+            if (e is WebView web) yield return web;
+            foreach (var child in ((IElementController)e).LogicalChildren)
+                foreach (var inner in WebViews(child)) yield return inner;
+        }
+
+        /// <summary>Asks the page whether to go to url (it may cancel, e.g. on the app's own callback address), then loads it.</summary>
+        static void Navigate(WebView web, string url, int redirects)
+        {
+            var navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, web.Source, url);
+            web.SendNavigating(navigating);
+            if (navigating.Cancel) return;
+            if (!url.StartsWith("http", StringComparison.OrdinalIgnoreCase) || redirects > 10)
+            {
+                web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, url, WebNavigationResult.Failure));
+                return;
+            }
+
+            HostPlatform.Loop.OperationStarted();
+            Task.Run(async () =>
+            {
+                HttpResponseMessage response = null;
+                try { response = await http.GetAsync(url); } catch (HttpRequestException) { }
+                HostPlatform.Loop.Post(() =>
+                {
+                    HostPlatform.Loop.OperationCompleted();
+                    var location = response?.Headers.Location;
+                    if (response != null && (int)response.StatusCode / 100 == 3 && location != null)
+                        Navigate(web, new Uri(new Uri(url), location).ToString(), redirects + 1);
+                    else
+                        web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, url,
+                            response?.IsSuccessStatusCode == true ? WebNavigationResult.Success : WebNavigationResult.Failure));
+                });
+            });
+        }
+    }
+}
