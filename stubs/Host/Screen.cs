@@ -234,7 +234,9 @@ namespace Host
                     break;
                 case ContentPage c:
                     Write("==== " + c.GetType().Name + (string.IsNullOrEmpty(c.Title) ? "" : ": " + c.Title) + " ====");
-                    if (c.Content != null) Walk(c.Content);
+                    // A page with a control template shows the template (its bar, then the content in it).
+                    if ((c.ControlTemplate != null ? ((IElementController)c).LogicalChildren.FirstOrDefault() as View : null) is View templated) Walk(templated);
+                    else if (c.Content != null) Walk(c.Content);
                     break;
                 default:
                     Write("==== " + page.GetType().Name + " ====");
@@ -374,7 +376,11 @@ namespace Host
                     break;
             }
             if (gestures.Count > 0)
-                Block(() => Action("▸", Summary(e), () => Tapped(e, gestures), enabled), () => WalkChildren(e));
+            {
+                // With no text of its own, a tappable element is named by its AutomationId (an icon button, say).
+                string summary = Summary(e), id = summary.Length == 0 ? e.AutomationId : null;
+                Block(() => Action(id == null ? "▸" : "▸ (" + id + ")", id ?? summary, () => Tapped(e, gestures), enabled), () => WalkChildren(e));
+            }
             else WalkChildren(e);
         }
 

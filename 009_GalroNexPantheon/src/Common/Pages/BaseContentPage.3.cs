@@ -440,6 +440,9 @@ namespace GalroNex.Pantheon.Common.Pages
                 toolbarItems.Add(helpToolbarItem);
             }
 
+            // The items bind against the page's view model (NavigationBar..., NavigationBarViewModel...).
+            toolbarItems.ForEach(toolbarItem => toolbarItem.BindingContext = BindingContext);
+
             // Clearing and refilling inside the bar's Sync lock means other code that locks the
             // same object never sees a half-filled list.
             lock (_navigationBar.Sync)
