@@ -1,0 +1,114 @@
+// Test helper: starts the backend stand-in and the host (with the app) as processes and drives the host with the user's acts.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Threading;
+using Xunit;
+
+namespace Host.Tests
+{
+    static class Programs
+    {
+        static readonly string Root = FindRoot();
+        static readonly string Configuration = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
+
+        static string FindRoot()
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "Pantheon.sln"))) dir = dir.Parent;
+            return dir.FullName;
+        }
+
+        public static Process Start(string project, string arguments, Action<ProcessStartInfo> setup = null)
+        {
+            var dll = Path.Combine(Root, "stubs", project, "bin", Configuration, "net10.0", project + ".dll");
+            var info = new ProcessStartInfo("dotnet", $"\"{dll}\" {arguments}")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+                WorkingDirectory = Path.GetDirectoryName(dll),
+            };
+            setup?.Invoke(info);
+            return Process.Start(info);
+        }
+    }
+
+    /// <summary>The backend stand-in on the address the app's settings name, with its seeded store; one for the test class.</summary>
+    public sealed class Backend : IDisposable
+    {
+        readonly Process process = Programs.Start("PantheonApi", "--urls http://127.0.0.1:5080");
+
+        public Backend()
+        {
+            using var http = new HttpClient();
+            for (int i = 0; i < 100; i++)
+            {
+                try { if (http.GetAsync("http://127.0.0.1:5080/Languages").Result.IsSuccessStatusCode) return; }
+                catch (AggregateException) { }
+                Thread.Sleep(200);
+            }
+            throw new InvalidOperationException("the backend stand-in did not start");
+        }
+
+        public void Dispose()
+        {
+            process.Kill(true);
+            process.Dispose();
+        }
+    }
+
+    /// <summary>The phone with the app, freshly installed: acts go in, the screen comes back as text.</summary>
+    public sealed class Phone : IDisposable
+    {
+        readonly string data = Directory.CreateTempSubdirectory("pantheon-phone-").FullName;
+        readonly StringBuilder output = new StringBuilder();
+        readonly Process process;
+
+        public Phone()
+        {
+            process = Programs.Start("Host", "", info => info.Environment["PANTHEON_HOST_DATA"] = data);
+            process.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+        }
+
+        /// <summary>Does the act (tap, type, tab, back ...) and waits until the screen shows text.</summary>
+        public string Act(string act, string text)
+        {
+            int from;
+            lock (output) from = output.Length;
+            process.StandardInput.WriteLine(act);
+            return WaitFor(text, from);
+        }
+
+        /// <summary>Looks at the screen until it shows text; fails after 30 s.</summary>
+        public string WaitFor(string text, int from = 0)
+        {
+            var end = DateTime.UtcNow.AddSeconds(30);
+            string screen = "";
+            while (DateTime.UtcNow < end)
+            {
+                lock (output) screen = output.ToString(from, output.Length - from);
+                int last = screen.LastIndexOf("\n> ", StringComparison.Ordinal);
+                if (last >= 0) screen = screen.Substring(last);
+                if (screen.Contains(text)) return screen;
+                lock (output) from = output.Length;
+                process.StandardInput.WriteLine("screen");
+                Thread.Sleep(300);
+            }
+            Assert.Fail($"the screen never showed '{text}'; it shows:\n{screen}");
+            return screen;
+        }
+
+        public void Dispose()
+        {
+            if (!process.HasExited) process.Kill(true);
+            process.Dispose();
+            Directory.Delete(data, true);
+        }
+    }
+}
