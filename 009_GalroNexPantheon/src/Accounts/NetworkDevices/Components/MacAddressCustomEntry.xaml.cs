@@ -51,6 +51,15 @@ namespace GalroNex.Pantheon.Accounts.NetworkDevices.Components
         public static readonly BindableProperty ErrorLinkCommandProperty =
             BindableProperty.Create(nameof(ErrorLinkCommand), typeof(ICommand), typeof(MacAddressCustomEntry));
 
+        public Color EntryBackgroundColor
+        {
+            get => (Color)GetValue(EntryBackgroundColorProperty);
+            set => SetValue(EntryBackgroundColorProperty, value);
+        }
+
+        public static readonly BindableProperty EntryBackgroundColorProperty =
+            BindableProperty.Create(nameof(EntryBackgroundColor), typeof(Color), typeof(MacAddressCustomEntry), Color.Default);
+
         // """Sets the focus on the custom mac address entry view, where focus is set on the first empty mac address entry"""
         public bool Focus() // If called from a tapped event make sure to cancel the event before calling this method as we want to refocus an entry that has focus already and that causes a render issue
         {

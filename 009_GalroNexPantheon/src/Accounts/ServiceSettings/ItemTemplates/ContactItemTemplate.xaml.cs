@@ -10,7 +10,6 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 	using GalroNex.Pantheon.Core.Common.Utils;
 	using GalroNex.Pantheon.Models.Models.ServiceSettings;
 
-	[XamlFilePath("Accounts\\ServiceSettings\\ItemTemplates\\ContactItemTemplate.xaml")]
 	public sealed partial class ContactItemTemplate : StackLayout
 	{
 		public static readonly BindableProperty SelectCallHandlingCommandProperty = BindableProperty.Create(nameof(SelectCallHandlingCommand), typeof(ICommand), typeof(ContactItemTemplate), default);
