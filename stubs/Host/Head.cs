@@ -24,6 +24,8 @@ namespace Host
                 ?? Path.Combine(Path.GetTempPath(), "pantheon-host", DateTime.UtcNow.ToString("yyyyMMdd-HHmmss") + "-" + Environment.ProcessId);
             Directory.CreateDirectory(DataDirectory);
             FileSystem.AppDataDirectory = DataDirectory;
+            // On the phone the app's local application data is private to it: here it is the data folder too (MonkeyCache keeps its files there).
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataDirectory);
             if (new WhiteLabelingService().TryGetStringValue("BarrelApplicationIdKey", out var barrelId))
                 Barrel.ApplicationId = barrelId;
             XCT.Init();

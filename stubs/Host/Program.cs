@@ -5,13 +5,14 @@ namespace Host
 {
     public static partial class Program
     {
-        const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | pick <n> <index> | toggle <n> | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | screen | quit";
+        const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | pick <n> <index> | toggle <n> | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | offline | online | screen | quit (start with --offline: no network at first)";
 
         /// <summary>Starts the app through the head (AppStart.cs); leaves screen null while that file is out of the build.</summary>
         static partial void StartApp(ref string screen);
 
         public static int Main(string[] args)
         {
+            if (Array.IndexOf(args, "--offline") >= 0) Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.None;
             string first = null;
             StartApp(ref first);
             if (first == null)
@@ -42,6 +43,8 @@ namespace Host
                         "link" => Screen.Link(rest),
                         "sleep" => Screen.Sleep(),
                         "resume" => Screen.Resume(),
+                        "offline" => Screen.Network(false),
+                        "online" => Screen.Network(true),
                         "screen" => Screen.Text,
                         "quit" => null,
                         _ => Usage,

@@ -65,6 +65,10 @@ namespace Host
 
         public static string Toggle(string element) => Tap(element);
 
+        /// <summary>Airplane mode off or on: the phone's network access changes and the app hears of it.</summary>
+        public static string Network(bool online) => Run(() => Xamarin.Essentials.Connectivity.NetworkAccess =
+            online ? Xamarin.Essentials.NetworkAccess.Internet : Xamarin.Essentials.NetworkAccess.None);
+
         public static string Sleep() => Run(() => Application.Current?.SendSleep());
 
         public static string Resume() => Run(() => Application.Current?.SendResume());

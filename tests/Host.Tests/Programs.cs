@@ -68,9 +68,10 @@ namespace Host.Tests
         readonly StringBuilder output = new StringBuilder();
         readonly Process process;
 
-        public Phone()
+        /// <param name="arguments">the host's start arguments (--offline: no network at first)</param>
+        public Phone(string arguments = "")
         {
-            process = Programs.Start("Host", "", info => info.Environment["PANTHEON_HOST_DATA"] = data);
+            process = Programs.Start("Host", arguments, info => info.Environment["PANTHEON_HOST_DATA"] = data);
             process.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();

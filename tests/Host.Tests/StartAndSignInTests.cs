@@ -10,9 +10,9 @@ namespace Host.Tests
         public void FirstStart_ChoosesALanguage_SkipsSignIn_AndSwitchesTabs()
         {
             using var phone = new Phone();
-            phone.WaitFor("Language · English");
+            phone.WaitFor("· English ·");
 
-            var picker = phone.Act("tap Language", "Français");
+            var picker = phone.Act("tap English", "Français");
             // The row that holds the language (its radio button is the line under it).
             var row = Regex.Match(picker, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) Français").Groups[1].Value;
             phone.Act("tap " + row, "(*) Français");
@@ -25,6 +25,14 @@ namespace Host.Tests
             phone.Act("tab 2", "SearchHomePage");
             phone.Act("tab 5", "QuickAccessPage");
             phone.Act("tab 4", "ACCOUNT.ACCOUNT_UNAUTHORIZED_PAGE.LOG_IN_OR_REGISTER");
+        }
+
+        [Fact]
+        public void StartWithoutNetwork_ShowsTheNoInternetPage_AndGoesOnWhenTheNetworkReturns()
+        {
+            using var phone = new Phone("--offline");
+            phone.WaitFor("NoInternetAccessPage");
+            phone.Act("online", "OnboardingPage");
         }
 
         [Fact]
