@@ -19,7 +19,7 @@ namespace Host.Tests
             var onboarding = phone.Act("tap PICKER.SELECT", "Langue · Français");
             Assert.Contains("OnboardingPage", onboarding);
 
-            phone.Act("tap 1", "LoginWelcomePage");
+            phone.Act("tap PASSER", "LoginWelcomePage");
             var home = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.SKIP", "tabs: *Accueil* | Rechercher | Équipe | Compte | Accès rapide");
             Assert.Contains("HomePage", home); // the tabs in the language chosen
             phone.Act("tab 2", "SearchHomePage");
@@ -39,8 +39,8 @@ namespace Host.Tests
         public void SignIn_LoadsTheUser_AndSignOut_ReturnsToTheSignInPage()
         {
             using var phone = new Phone();
-            phone.WaitFor("OnboardingPage");
-            phone.Act("tap 1", "LoginWelcomePage");
+            phone.WaitFor("· English ·"); // the onboarding page, with the languages loaded
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
 
             var home = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
             Assert.Contains("tabs: *Home*", home);

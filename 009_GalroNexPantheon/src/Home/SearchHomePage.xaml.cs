@@ -166,7 +166,7 @@ namespace GalroNex.Pantheon.Home
                 Margin = new Thickness(0, 0, 0, 20),
                 Padding = new Thickness(16),
                 AutomationId = "UpgradeMembershipTile",
-                BackgroundColor = Application.Current.Resources.TryGetValue("SecondaryColor", out var secondaryColor) ? (Color)secondaryColor : Color.Default,
+                BackgroundColor = (Color)Application.Current.Resources["SecondaryColor"],
                 Spacing = 6
             };
             Grid.SetRow(upgradeMembershipTile, 2);

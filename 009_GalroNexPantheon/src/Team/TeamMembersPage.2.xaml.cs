@@ -120,7 +120,7 @@ namespace GalroNex.Pantheon.Team
 
             var refreshView = new RefreshView
             {
-                RefreshColor = appResources.TryGetValue("PrimaryColor", out var primaryColor) ? (Color)primaryColor : Color.Default
+                RefreshColor = (Color)appResources["PrimaryColor"]
             };
             refreshView.SetBinding(RefreshView.CommandProperty, new Binding("RefreshCommand"));
             refreshView.SetBinding(RefreshView.IsRefreshingProperty, new Binding("IsRefreshing"));

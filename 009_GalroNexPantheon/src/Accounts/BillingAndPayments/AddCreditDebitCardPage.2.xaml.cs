@@ -160,7 +160,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
             companyCardRadioItem.Text = Translate(new StaticTranslateExtension { Key = "ACCOUNT.ADD_CREDIT_DEBIT_CARD_PAGE.COMPANY_PAYMENT_METHOD" });
             cardTypeLayout.Children.Add(companyCardRadioItem);
 
-            var primaryAgreementView = new PaymentPrimaryAgreementView { AutomationId = "AgreementGrid" };
+            var primaryAgreementView = new PaymentPrimaryAgreementView(); // its XAML names it AgreementGrid (AutomationId is set once)
             primaryAgreementView.SetBinding(PaymentPrimaryAgreementView.CanChangeIsPrimaryProperty, new Binding("PaymentManager.CanChangeIsPrimary"));
             primaryAgreementView.SetBinding(PaymentPrimaryAgreementView.IsPrimaryProperty, new Binding("PaymentManager.IsPrimary"));
             primaryAgreementView.IsVisible = false;

@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Models.Models.Accounts;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Core.Common.Utils;
 using System.ComponentModel;
+using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.CommunityToolkit.ObjectModel;
 
@@ -34,16 +35,16 @@ namespace GalroNex.Pantheon.Common.Components
            = BindableProperty.Create(nameof(Datetime), typeof(string), typeof(TeamMemberAccessRequestView), string.Empty);
 
         public static readonly BindableProperty EditAdminPermissionsCommandProperty
-           = BindableProperty.Create(nameof(EditAdminPermissionsCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
+           = BindableProperty.Create(nameof(EditAdminPermissionsCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
 
         public static readonly BindableProperty RejectCommandProperty
-             = BindableProperty.Create(nameof(RejectCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
+             = BindableProperty.Create(nameof(RejectCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
 
         public static readonly BindableProperty AcceptCommandProperty
-            = BindableProperty.Create(nameof(AcceptCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
+            = BindableProperty.Create(nameof(AcceptCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
 
         public static readonly BindableProperty CloseCommandProperty
-            = BindableProperty.Create(nameof(CloseCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
+            = BindableProperty.Create(nameof(CloseCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
 
         public static readonly BindableProperty IsAcceptedProperty
                 = BindableProperty.Create(nameof(IsAccepted), typeof(bool), typeof(TeamMemberAccessRequestView), false);
@@ -52,7 +53,7 @@ namespace GalroNex.Pantheon.Common.Components
            = BindableProperty.Create(nameof(IsRejected), typeof(bool), typeof(TeamMemberAccessRequestView), false);
 
         public static readonly BindableProperty AnimationEndCommandProperty
-            = BindableProperty.Create(nameof(AnimationEndCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
+            = BindableProperty.Create(nameof(AnimationEndCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
 
         public TeamMemberAccessRequestView()
         {
@@ -101,27 +102,27 @@ namespace GalroNex.Pantheon.Common.Components
             set => SetValue(DatetimeProperty, value);
         }
 
-        public AsyncCommand<object> EditAdminPermissionsCommand
+        public ICommand EditAdminPermissionsCommand
         {
-            get => (AsyncCommand<object>)GetValue(EditAdminPermissionsCommandProperty);
+            get => (ICommand)GetValue(EditAdminPermissionsCommandProperty);
             set => SetValue(EditAdminPermissionsCommandProperty, value);
         }
 
-        public AsyncCommand<object> RejectCommand
+        public ICommand RejectCommand
         {
-            get => (AsyncCommand<object>)GetValue(RejectCommandProperty);
+            get => (ICommand)GetValue(RejectCommandProperty);
             set => SetValue(RejectCommandProperty, value);
         }
 
-        public AsyncCommand<object> AcceptCommand
+        public ICommand AcceptCommand
         {
-            get => (AsyncCommand<object>)GetValue(AcceptCommandProperty);
+            get => (ICommand)GetValue(AcceptCommandProperty);
             set => SetValue(AcceptCommandProperty, value);
         }
 
-        public AsyncCommand<object> CloseCommand
+        public ICommand CloseCommand
         {
-            get => (AsyncCommand<object>)GetValue(CloseCommandProperty);
+            get => (ICommand)GetValue(CloseCommandProperty);
             set => SetValue(CloseCommandProperty, value);
         }
 
@@ -137,9 +138,9 @@ namespace GalroNex.Pantheon.Common.Components
             set => SetValue(IsRejectedProperty, value);
         }
 
-        public AsyncCommand<object> AnimationEndCommand
+        public ICommand AnimationEndCommand
         {
-            get => (AsyncCommand<object>)GetValue(AnimationEndCommandProperty);
+            get => (ICommand)GetValue(AnimationEndCommandProperty);
             set => SetValue(AnimationEndCommandProperty, value);
         }
 
@@ -200,7 +201,7 @@ namespace GalroNex.Pantheon.Common.Components
                             // CanExecute is false, the collapse ends silently.
                             if (AnimationEndCommand is not null && AnimationEndCommand.CanExecute(null))
                             {
-                                await AnimationEndCommand.ExecuteAsync(null);
+                                AnimationEndCommand.Execute(null);
                             }
                         }
                     });

@@ -2,6 +2,8 @@ using GalroNex.Pantheon.Common.Extensions;
 using GalroNex.Pantheon.Common.Utils;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
+using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Models.Models.NetworkDevice;
 using Newtonsoft.Json;
@@ -25,7 +27,7 @@ namespace GalroNex.Pantheon.NetworkDevices.Components
                 nameof(Type),
                 typeof(ChartType),
                 typeof(DeviceUsageChartView),
-                ChartType.Bar,
+                ChartType.VerticalBar,
                 BindingMode.OneWay);
 
         public static readonly BindableProperty MaxXProperty =
@@ -93,7 +95,7 @@ namespace GalroNex.Pantheon.NetworkDevices.Components
                     // rebuilt.
                     deviceUsageChartView.ExecuteCloseTooltipCommand(null);
 
-                    if (deviceUsageChartView.Type == ChartType.Bar)
+                    if (deviceUsageChartView.Type == ChartType.VerticalBar)
                     {
                         deviceUsageChartView.CreateBarChart(series, deviceUsageChartView.MaxX);
                     }

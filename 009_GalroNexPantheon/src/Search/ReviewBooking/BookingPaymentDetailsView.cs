@@ -18,6 +18,10 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
         public static readonly BindableProperty TotalPriceProperty = BindableProperty.Create(nameof(TotalPrice), typeof(string), typeof(BookingPaymentDetailsView));
         public static readonly BindableProperty IsDiscountVisibleProperty = BindableProperty.Create(nameof(IsDiscountVisible), typeof(bool), typeof(BookingPaymentDetailsView), true);
 
+        public static readonly BindableProperty AmountExTaxProperty = BindableProperty.Create(nameof(AmountExTax), typeof(string), typeof(BookingPaymentDetailsView));
+        public static readonly BindableProperty IsBottomBorderVisibleProperty = BindableProperty.Create(nameof(IsBottomBorderVisible), typeof(bool), typeof(BookingPaymentDetailsView), true);
+        public static readonly BindableProperty IsMultipleSlotsAddedProperty = BindableProperty.Create(nameof(IsMultipleSlotsAdded), typeof(bool), typeof(BookingPaymentDetailsView));
+
         public BookingPaymentDetailsView()
         {
             InitializeComponent();
@@ -36,5 +40,11 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
         public string TotalPrice { get => (string)GetValue(TotalPriceProperty); set => SetValue(TotalPriceProperty, value); }
 
         public bool IsDiscountVisible { get => (bool)GetValue(IsDiscountVisibleProperty); set => SetValue(IsDiscountVisibleProperty, value); }
+
+        public string AmountExTax { get => (string)GetValue(AmountExTaxProperty); set => SetValue(AmountExTaxProperty, value); }
+
+        public bool IsBottomBorderVisible { get => (bool)GetValue(IsBottomBorderVisibleProperty); set => SetValue(IsBottomBorderVisibleProperty, value); }
+
+        public bool IsMultipleSlotsAdded { get => (bool)GetValue(IsMultipleSlotsAddedProperty); set => SetValue(IsMultipleSlotsAddedProperty, value); }
     }
 }

@@ -71,7 +71,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates {
                     FontFamily = (string)Application.Current.Resources["PantheonIcons"],
                     Glyph = "\uE978",
                     Size = 12d,
-                    Color = Application.Current.Resources.TryGetValue("PrimaryColor", out var primaryColor) ? (Color)primaryColor : Color.Default
+                    Color = (Color)Application.Current.Resources["PrimaryColor"]
                 };
                 chevronImage.Source = chevronSource;
 

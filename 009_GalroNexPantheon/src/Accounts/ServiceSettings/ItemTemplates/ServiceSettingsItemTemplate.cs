@@ -109,7 +109,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 				FontFamily = (string)Application.Current.Resources["PantheonIcons"],
 				Glyph = "\ue978",
 				Size = 12,
-				Color = Application.Current.Resources.TryGetValue("PrimaryColor", out var primaryColor) ? (Color)primaryColor : Color.Default
+				Color = (Color)Application.Current.Resources["PrimaryColor"]
 			};
 			var expandedTrigger = new DataTrigger(typeof(Image))
 			{

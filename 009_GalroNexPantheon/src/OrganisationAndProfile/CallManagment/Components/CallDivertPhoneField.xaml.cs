@@ -20,6 +20,8 @@ namespace GalroNex.Pantheon.OrganisationAndProfile.CallManagment.Components
         public static readonly BindableProperty IsValidationEnabledProperty = BindableProperty.Create(nameof(IsValidationEnabled), typeof(bool), typeof(CallDivertPhoneField), true, propertyChanged: OnValidationChanged);
         public static readonly BindableProperty ErrorsProperty = BindableProperty.Create(nameof(Errors), typeof(List<string>), typeof(CallDivertPhoneField), propertyChanged: OnValidationChanged);
         public static readonly BindableProperty IsDirtyProperty = BindableProperty.Create(nameof(IsDirty), typeof(bool), typeof(CallDivertPhoneField), false, BindingMode.TwoWay, propertyChanged: OnValidationChanged);
+        public static readonly BindableProperty IsSelectableProperty = BindableProperty.Create(nameof(IsSelectable), typeof(bool), typeof(CallDivertPhoneField), true);
+        public static readonly BindableProperty TrailingContentProperty = BindableProperty.Create(nameof(TrailingContent), typeof(View), typeof(CallDivertPhoneField));
         public static readonly BindableProperty IsValidProperty = BindableProperty.Create(nameof(IsValid), typeof(bool), typeof(CallDivertPhoneField), true, propertyChanged: OnValidationChanged);
 
         public CallDivertPhoneField()
@@ -46,6 +48,10 @@ namespace GalroNex.Pantheon.OrganisationAndProfile.CallManagment.Components
         public bool IsDirty { get => (bool)GetValue(IsDirtyProperty); set => SetValue(IsDirtyProperty, value); }
 
         public bool IsValid { get => (bool)GetValue(IsValidProperty); set => SetValue(IsValidProperty, value); }
+
+        public bool IsSelectable { get => (bool)GetValue(IsSelectableProperty); set => SetValue(IsSelectableProperty, value); }
+
+        public View TrailingContent { get => (View)GetValue(TrailingContentProperty); set => SetValue(TrailingContentProperty, value); }
 
         public string ErrorText => IsValidationEnabled && IsDirty && !IsValid && Errors?.Count > 0 ? Errors[0] : null;
 
