@@ -29,6 +29,8 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
         private void InitializeComponent()
         {
             invoiceDetailsItemRoot = this;
+            NameScope.SetNameScope(this, new NameScope());
+            ((INameScope)NameScope.GetNameScope(this)).RegisterName("invoiceDetailsItemRoot", this);
 
             BackgroundColor = (Color)GetResource("LightBackgroundColor");
             RowDefinitions = new RowDefinitionCollection

@@ -61,6 +61,11 @@ namespace GalroNex.Pantheon.Common.Components.ActionsMenu
             set => SetValue(MenuItemsProperty, value);
         }
 
+        /// <summary>
+        /// Title the menu's callers give it
+        /// </summary>
+        public string Title { get; set; }
+
         public bool IsExpanded
         {
             get => _isExpanded;
