@@ -308,6 +308,9 @@ namespace Host
             if (e is VisualElement ve && !ve.IsVisible) return;
             bool enabled = Enabled(e);
             var gestures = (e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() ?? new List<TapGestureRecognizer>();
+            // The head's tap effect (MainActivity's TapPlatformEffect): a view with a TapEffect command is tappable too.
+            if (e is View tapView && GalroNex.Pantheon.Common.Effects.TapEffect.GetTapCommand(tapView) is System.Windows.Input.ICommand tapCommand)
+                gestures.Add(new TapGestureRecognizer { Command = tapCommand, CommandParameter = GalroNex.Pantheon.Common.Effects.TapEffect.GetTapCommandParameter(tapView) });
             switch (e)
             {
                 case Label l:

@@ -57,6 +57,7 @@ namespace Host.Tests
         public void Dispose()
         {
             process.Kill(true);
+            process.WaitForExit(); // the next test class's backend takes the same address
             process.Dispose();
         }
     }

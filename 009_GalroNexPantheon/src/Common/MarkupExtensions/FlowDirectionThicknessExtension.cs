@@ -16,6 +16,12 @@ namespace GalroNex.Pantheon.Common.MarkupExtensions
         /// <value>The thickness.</value>
         public Thickness Value { get; set; }
 
+        // The sides one by one, as the callers' XAML sets them (Left=15, Top=0, ...).
+        public double Left { get => Value.Left; set => Value = new Thickness(value, Value.Top, Value.Right, Value.Bottom); }
+        public double Top { get => Value.Top; set => Value = new Thickness(Value.Left, value, Value.Right, Value.Bottom); }
+        public double Right { get => Value.Right; set => Value = new Thickness(Value.Left, Value.Top, value, Value.Bottom); }
+        public double Bottom { get => Value.Bottom; set => Value = new Thickness(Value.Left, Value.Top, Value.Right, value); }
+
         /// <summary>
         /// Mirrors a thickness for right-to-left languages by swapping Left and Right; Top and
         /// Bottom are kept.

@@ -1,0 +1,60 @@
+// Tests of the app's jobs for a signed-in user, driven through the host stand-in against the backend stand-in.
+using Xunit;
+
+// Each test class starts its own backend on the same address, so the classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Host.Tests
+{
+    /// <summary>Jobs of a signed-in user (Alex Morgan of the seeded store), through the app's own screens.</summary>
+    public sealed class SignedInJobTests : IClassFixture<Backend>
+    {
+        static Phone SignedIn()
+        {
+            var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            return phone;
+        }
+
+        [Fact]
+        public void CompanyPicker_ListsTheUsersAccounts_AndSwitchesToTheOther()
+        {
+            using var phone = SignedIn();
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Morgan Consulting");
+            Assert.Contains("SwitchAccountsPage", picker);
+            Assert.Contains("FA-300200", picker);
+
+            var home = phone.Act("tap Morgan Consulting", "MORGAN CONSULTING · FA-300200");
+            Assert.Contains("HomePage", home);
+            Assert.DoesNotContain("NORTHWIND STUDIO LTD", home);
+
+            // The backend keeps the chosen account for the user: back to the first, for the other tests.
+            phone.Act("tap MORGAN CONSULTING", "Northwind Studio Ltd");
+            phone.Act("tap Northwind Studio Ltd", "NORTHWIND STUDIO LTD · FA-300100");
+        }
+
+        [Fact]
+        public void AnUpcomingBookingOnHome_OpensItsDetails()
+        {
+            using var phone = SignedIn();
+            var details = phone.Act("tap Thames Room", "BookingDetailsPage");
+            Assert.Contains("90010001", details);
+            Assert.Contains("London Bridge Quarter · 32 London Bridge Street", details);
+            Assert.Contains("BOOKING.BOOKING_DETAILS.CANCEL_BOOKING", details);
+        }
+
+        [Fact]
+        public void QuickAccess_SignedIn_ShowsTheUsersAccessTabs_AndOpensMemberships()
+        {
+            using var phone = SignedIn();
+            var quickAccess = phone.Act("tab 5", "Mr Alex Morgan");
+            Assert.Contains("QUICK_ACCESS.QUICK_ACCESS_PAGE.UNLOCK_DOOR", quickAccess);
+            Assert.DoesNotContain("GENERAL.NO_ACCESS_VIEW", quickAccess);
+
+            var memberships = phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "QUICK_ACCESS.MEMBERSHIP.MY_MEMBERSHIPS");
+            Assert.DoesNotContain("!!", memberships);
+        }
+    }
+}
