@@ -36,6 +36,7 @@ namespace PantheonApi
         // Reference data and settings kept in the shape the app reads (011 DTOs), plus the keys used to pick them.
         public List<JsonObject> Titles { get; set; } = new();
         public List<JsonObject> Countries { get; set; } = new();
+        public List<JsonObject> States { get; set; } = new();
         public Dictionary<string, JsonObject> FiscalStatuses { get; set; } = new();
         public Dictionary<string, JsonObject> RetainerConfigurations { get; set; } = new();
         public Dictionary<string, JsonObject> DirectDebitCountries { get; set; } = new();

@@ -283,6 +283,8 @@ namespace PantheonApi
             // ITitleApi and IOnBoardingApi.GetTitles (no token) share the route; ICountriesApi goes without a token.
             app.MapGet("/titles", (Store store) => Serve.Json(store, () => store.Titles));
             app.MapGet("/countries", (Store store) => Serve.Json(store, () => store.Countries));
+            app.MapGet("/Countries/{countryIsoCode}/states", (string countryIsoCode, Store store) => Serve.Json(store, () =>
+                store.States.Where(s => string.Equals((string)s["countryIsoCodeThreeLetter"], countryIsoCode, StringComparison.OrdinalIgnoreCase)).ToList()));
         }
 
         private static Contact Member(Store store, HttpContext http, string contactId) =>

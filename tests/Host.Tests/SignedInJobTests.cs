@@ -46,6 +46,20 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void EditProfile_SavesTheNewName_AndTheEditPageLoadsIt()
+        {
+            using var phone = SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            var edit = phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.EDIT_PROFILE", "FIRST_NAME*: [Alex]");
+            Assert.Contains("[ ORGANISATION_AND_PROFILE.UPDATE_PROFILE_PAGE.DONE ] (disabled)", edit);
+
+            phone.Act("type 3 Alexandra", "FIRST_NAME*: [Alexandra]");
+            phone.Act("tap ORGANISATION_AND_PROFILE.UPDATE_PROFILE_PAGE.DONE", "MyProfilePage");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.EDIT_PROFILE", "FIRST_NAME*: [Alexandra]");
+        }
+
+        [Fact]
         public void QuickAccess_SignedIn_ShowsTheUsersAccessTabs_AndOpensMemberships()
         {
             using var phone = SignedIn();
