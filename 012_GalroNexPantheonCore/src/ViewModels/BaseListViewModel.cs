@@ -4,7 +4,6 @@ using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Filters;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

@@ -7,8 +7,6 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Filters;
 using GalroNex.Pantheon.Core.Common.Filters.Sort;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
-using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

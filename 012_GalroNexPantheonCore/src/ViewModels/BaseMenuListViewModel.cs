@@ -8,8 +8,6 @@ using GalroNex.Pantheon.Core.Common.Filters;
 using GalroNex.Pantheon.Core.Common.Filters.Sort;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
-using GalroNex.Pantheon.Models.Filters;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

@@ -11,9 +11,6 @@ using GalroNex.Pantheon.Core.OnBoarding;
 using GalroNex.Pantheon.Core.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Core.Abstractions.Application;
-using GalroNex.Pantheon.Core.ViewModels.Accounts;
-using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

@@ -21,9 +21,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
-using GalroNex.Pantheon.Core.Abstractions.Application;
-using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Core.ViewModels
 {

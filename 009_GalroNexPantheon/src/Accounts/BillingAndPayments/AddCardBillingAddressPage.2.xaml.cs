@@ -11,15 +11,6 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
     public sealed partial class AddCardBillingAddressPage : BaseContentPage<AddCardBillingAddressPageViewModel>
     {
-        private PaymentDefaultAgreementView RadioButtonsGrid;
-        private UseCompanyAddressItem useCompanyAddressItem;
-        private TextField address1TextField;
-        private TextField address2TextField;
-        private TextField address3TextField;
-        private TextField cityTextField;
-        private TextField postcodeTextField;
-        private TelephoneNumberField phoneTextField;
-
         private void InitializeComponent()
         {
             var validableNullableBoolToBoolConverter = new ValidableNullableBoolToBoolConverter();

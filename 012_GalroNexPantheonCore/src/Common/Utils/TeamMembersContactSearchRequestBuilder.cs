@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GalroNex.Pantheon.Core.Domain.Models.Common;
+using GalroNex.Pantheon.Core.Domain.Models.Contacts;
+using GalroNex.Pantheon.Core.Team.Models;
 using GalroNex.Pantheon.Models.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.Common.Utils

@@ -1,4 +1,5 @@
 #nullable enable
+using GalroNex.Pantheon.Api.PantheonApi.Dto.Workspaces;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;

@@ -8,6 +8,7 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
+using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Navigation;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
@@ -15,10 +16,6 @@ using System.Linq;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Keys;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Resources;
 using static GalroNex.Pantheon.Core.Constants.StringConstants.Names;
-using GalroNex.Pantheon.Core.Abstractions.Application;
-using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Bookings
 {
@@ -95,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Bookings
             var navigationParameters = new NavigationParameters
             {
                 { Parameters.PickerParameters, pickerParameters },
-                { GalroNex.Pantheon.Core.Consts.NavigationKeys.Title, Translator[PromptLanguages] },
+                { Parameters.Title, Translator[PromptLanguages] },
                 { IsTitleColonRequired, true },
                 { PlaceholderValue, Translator[SearchForLanguage] },
             };

@@ -12,7 +12,6 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Onboarding;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Models.Models.FiscalStatus;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {
@@ -136,12 +135,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private Task<ResponseData<IEnumerable<PaymentMethodType>>> GetRegistrationPaymentMethods()
         {
-            return mld.GetAvailablePaymentMethods(mln, PaymentMethodsLocationTypeDto.AllLocations);
+            return mld.GetAvailablePaymentMethods(mln, PaymentMethodsLocationTypeDto.Online);
         }
 
         private Task<ResponseData<IEnumerable<PaymentMethodType>>> GetCompanyPaymentMethods()
         {
-            return mle.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.DefaultCentre);
+            return mle.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.Unknown);
         }
 
         private Task<ResponseData<IEnumerable>> GetReferenceTypes()

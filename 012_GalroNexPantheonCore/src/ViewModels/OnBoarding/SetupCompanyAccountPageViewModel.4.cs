@@ -3,10 +3,15 @@ using System.Linq;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common;
+using GalroNex.Pantheon.Core.Models.View.Forms;
+using GalroNex.Pantheon.Core.Models.View.ListItems;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Main;
+using GalroNex.Pantheon.Core.ViewModels.Popup;
+using GalroNex.Pantheon.Models.Data.Responses;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
@@ -29,7 +34,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // Success alone is not enough; the card page is only reachable when the returned types
             // include CreditCard. On success the types are stored in the parameters so the next
             // page can reuse them.
-            if (paymentMethodsResult.IsSuccessful && paymentMethodsResult.Data.Contains(PaymentMethodType.PaymentCard))
+            if (paymentMethodsResult.IsSuccessful && paymentMethodsResult.Data.Contains(PaymentMethodType.CreditCard))
             {
                 navigationParameters?.Add(ParameterKeys.PaymentMethodTypes, paymentMethodsResult.Data);
                 return true;
@@ -123,7 +128,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                         }
                     }
 
-                    await NavigationService.NavigateToAddCardPage(navigationParameters, scenario: PaymentNavigationScenario.Registration);
+                    await NavigationService.NavigateToAddCardPage(navigationParameters, scenario: PaymentNavigationScenario.SignUp);
                 }
                 else
                 {

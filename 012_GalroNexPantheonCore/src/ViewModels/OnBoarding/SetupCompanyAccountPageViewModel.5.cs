@@ -3,11 +3,18 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Abstractions.Analytics;
+using GalroNex.Pantheon.Core.Abstractions.Manager;
+using GalroNex.Pantheon.Core.Abstractions.Services;
+using GalroNex.Pantheon.Core.Abstractions.Services.FiscalData;
 using GalroNex.Pantheon.Core.Common;
+using GalroNex.Pantheon.Core.Common.Abstractions.ViewModels;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Extensions;
+using GalroNex.Pantheon.Core.Translations;
+using GalroNex.Pantheon.Core.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Search.Membership;
 using GalroNex.Pantheon.Models.Models.Accounts;
@@ -19,8 +26,9 @@ using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
+using Xamarin.CommunityToolkit.Effects;
+using Xamarin.CommunityToolkit.Effects.Focus;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Models.Constants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {
@@ -107,7 +115,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 }
 
                 await _paymentNavigationService.NavigateToAddCardPage(navParams,
-                    PaymentNavigationScenario.Registration, true, BillingAddressPageStatus.Unknown);
+                    PaymentNavigationScenario.Onboarding, true, BillingAddressPageStatus.None);
             }
             else
             {
@@ -185,15 +193,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             Dictionary<ResponseStatus, string> responseMessageOverride = new Dictionary<ResponseStatus, string>
             {
                 {
-                    ResponseStatus.BadRequest,
+                    ResponseStatus.membershipNumberInvalidResponse,
                     Translator[TranslationKeys.InvalidReferenceDetailsError]
                 },
                 {
-                    ResponseStatus.Conflict,
+                    ResponseStatus.joinAccountInvalidSwitch,
                     Translator[TranslationKeys.InvalidReferenceSwitch]
                 },
                 {
-                    ResponseStatus.BadRequest,
+                    ResponseStatus.invalidSubscriptionStatusCode,
                     Translator[TranslationKeys.BillingDetailsCannotBeLinkedToMembership]
                 }
             };

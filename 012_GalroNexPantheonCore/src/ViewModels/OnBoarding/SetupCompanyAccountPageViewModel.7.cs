@@ -1,17 +1,23 @@
 #region Using
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Routing;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Services;
+using GalroNex.Pantheon.Core.Diagnostics;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Extensions.Resources;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Pages.VirtualOffice;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Accounts.Utils.TaxManagement;
 using GalroNex.Pantheon.Models.Models.Common.View;
+using GalroNex.Pantheon.Models.Models.VirtualOffice;
 using Refit;
 using System;
 using System.Collections.Generic;
@@ -186,11 +192,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // them checked; every other case uses the plain request.
             if (_isMembershipOnlyJourney && ShouldValidateWorkAgreements())
             {
-                registerResponse = await ProcessRequest(() => CreateJoinRequestWithWorkAgreements(successRequest), alternativeSuccessResponses, showErrorMessage: true);
+                registerResponse = await ProcessRequest(() => CreateJoinRequestWithWorkAgreements(successRequest), alternativeSuccessResponses, shouldToast: true);
             }
             else
             {
-                registerResponse = await ProcessRequest(() => CreateJoinRequestWithoutWorkAgreements(successRequest), alternativeSuccessResponses, showErrorMessage: true);
+                registerResponse = await ProcessRequest(() => CreateJoinRequestWithoutWorkAgreements(successRequest), alternativeSuccessResponses, shouldToast: true);
             }
 
             if (registerResponse.IsSuccessful)

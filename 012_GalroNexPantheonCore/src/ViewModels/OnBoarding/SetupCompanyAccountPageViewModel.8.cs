@@ -169,9 +169,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // Any journey that is not VO, including one that is neither VO nor membership, uses
             // the membership payment scenario.
             await paymentNavigationManager.NavigateToAddCardPage(navigationParameters,
-                                                                 IsVOJourney ? PaymentNavigationScenario.VirtualOffice : PaymentNavigationScenario.Membership,
+                                                                 IsVOJourney ? PaymentNavigationScenario.VoOnBoarding : PaymentNavigationScenario.MembershipOnBoarding,
                                                                  false,
-                                                                 BillingAddressPageStatus.Unknown);
+                                                                 BillingAddressPageStatus.None);
         }
 
         private async Task ValidatePhoneNumbersIfAvailable()

@@ -1,3 +1,4 @@
+using DryIoc.ImTools;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
@@ -11,7 +12,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Models.Models.Common.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -141,9 +141,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // A board room returns its own RoomType value as the configuration id, a training room
             // returns exd, and every other type returns 0.
-            if (exc == RoomType.MeetingRoom)
+            if (exc == RoomType.BoardRoom)
             {
-                return (int)RoomType.MeetingRoom;
+                return (int)RoomType.BoardRoom;
             }
 
             if (exc == RoomType.TrainingRoom)
@@ -212,8 +212,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private void UpdateRoomPickerVisibility()
         {
             IsRoomPickerVisible = (exi != null || HasLto)
-                && exc != RoomType.CoWorkingDesk
-                && exc != RoomType.CoWorkingDesk;
+                && exc != RoomType.Workspace
+                && exc != RoomType.BusinessLounge;
         }
 
         private void ResetRoomSelection()
@@ -273,7 +273,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private void SetRoomType()
         {
-            if (exc == RoomType.None
+            if (exc == RoomType.Other
                 && exk != null)
             {
                 exc = RoomTypeExtensions.ToRoomTypeFromId(exc, exk.WorkspaceTypeId, 0);
@@ -295,8 +295,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private void SetRoomPicker()
         {
             if (exi != null &&
-                   exc != RoomType.CoWorkingDesk
-                && exc != RoomType.CoWorkingDesk)
+                   exc != RoomType.Workspace
+                && exc != RoomType.BusinessLounge)
             {
                 IsRoomPickerVisible = true;
             }
@@ -349,7 +349,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     switch ((ProductType)exi.ProductTypeId)
                     {
                         case ProductType.MeetingRoom:
-                        case ProductType.Office:
+                        case ProductType.VivaSuite:
+                        case ProductType.BoardRoom:
                             availableFrom = exi.StartDate.AddMinutes(-30);
                             availableTo = exi.EndDate.AddMinutes(30);
                             break;
@@ -423,7 +424,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private string GetTimeSlotDiscountAppliedTo(Models.Models.Workspace.TimeSlotDiscount timeSlotDiscount)
         {
-            string discountHoursRange = Translator.Translate("MakeBookingPage_Presets_DiscountLabel_DiscountAppliesBetween", null, Core.Abstractions.Base.LetterCase.Default) + " " + timeSlotDiscount.DiscountAppliedFromDate.ToShortTimeFormat(Translator.CurrentCultureInfo) + " " + Translator.Translate("MakeBookingPage_Presets_DiscountLabel_And", null, Core.Abstractions.Base.LetterCase.Default) + " " + timeSlotDiscount.DiscountAppliedToDate.ToShortTimeFormat(Translator.CurrentCultureInfo);
+            string discountHoursRange = Translator.Translate("MakeBookingPage_Presets_DiscountLabel_DiscountAppliesBetween", null, Core.Abstractions.Base.LetterCase.UpperFirst) + " " + timeSlotDiscount.DiscountAppliedFromDate.ToShortTimeFormat(Translator.CurrentCultureInfo) + " " + Translator.Translate("MakeBookingPage_Presets_DiscountLabel_And", null, Core.Abstractions.Base.LetterCase.UpperFirst) + " " + timeSlotDiscount.DiscountAppliedToDate.ToShortTimeFormat(Translator.CurrentCultureInfo);
 
             // The trailing full stop is added only when the discounts banner is shown.
             if (ShouldShowDiscountsBanner)

@@ -11,18 +11,21 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Managers.ProductCatalog;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.FreeVisits;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Offices;
+using GalroNex.Pantheon.Models.Models.ProductCatalog;
 using GalroNex.Pantheon.Models.Models.Search;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Models.Resources;
-using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -62,7 +65,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var target = (Dictionary<RoomType, string>)x;
             // Falls back to the meeting-room selection text when the dictionary has no value or a
             // null value.
-            var defaultText = target.Values.FirstOrDefault() ?? StringKeys.PickerMeetingRoomSelection;
+            var defaultText = target.Values.FirstOrDefault() ?? Strings.PickerMeetingRoomSelection;
 
             var result = Translator[defaultText];
 
@@ -81,7 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             //set predefined table value for training room by default
             if (exc == RoomType.TrainingRoom)
             {
-                exd = TrainingRoomConfigurationType.Data;
+                exd = TrainingRoomConfigurationType.TablesOnly;
                 OnPropertyChanged(nameof(IsShowTrainingOptions));
             }
 
@@ -147,7 +150,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var inv = (InventoryAvailability)x;
             // The placeholder entry shows its name alone, without the capacity suffix.
             var result = inv.InventoryId != -1
-                ? string.Format(StringKeys.PickerDisplayStringTitleForMeetingRoom, inv.Name, Translator[StringKeys.DisplayRoomCapcity].Interpolate(new Dictionary<string, string> { { Constants.CAPACITY, inv.Capacity.ToString() } }))
+                ? string.Format(Strings.PickerDisplayStringTitleForMeetingRoom, inv.Name, Translator[Strings.DisplayRoomCapcity].Interpolate(new Dictionary<string, string> { { Constants.CAPACITY, inv.Capacity.ToString() } }))
                 : inv.Name;
 
             return result;

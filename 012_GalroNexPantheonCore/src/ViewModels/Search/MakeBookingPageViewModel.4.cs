@@ -5,19 +5,28 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.ViewModels.Base;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Common.ViewModels.AI;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Extensions;
+using GalroNex.Pantheon.Core.Managers.PaymentMethod;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services.Analytics;
+using GalroNex.Pantheon.Core.Services.Documents;
+using GalroNex.Pantheon.Core.Support;
+using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Workspace;
+using GalroNex.Pantheon.Modules.Resources;
+using GalroNex.Pantheon.Services.Analytics;
 using Microsoft.Extensions.Options;
 using MoneyFormatter;
+using MoneyFormatter.Models;
 using Xamarin.Forms;
-using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -142,7 +151,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 // current Centre.
                 centreResponse =
                     await ProcessRequest(() =>
-                        _centresService.GetCentreAsync(CentreId, CancellationToken.None));
+                        _centresService.GetCentreAsync(CentreId, CancellationToken.None), isSilentRequest: true);
             }
 
             foreach (var discount in timeSlotDiscounts)
@@ -182,7 +191,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 ltoRequest.CentreNumber = centreNumber;
 
                 return await _timeSlotDiscountService.GetUserHasLtoAsync(cancellationToken);
-            });
+            }, isSilentRequest: true);
 
             if (ltoResponse.IsSuccessful)
             {

@@ -4,12 +4,25 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Abstractions.Authentication;
+using GalroNex.Pantheon.Core.Abstractions.Authorization;
+using GalroNex.Pantheon.Core.Abstractions.Configuration;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Device;
+using GalroNex.Pantheon.Core.Abstractions.Logging;
+using GalroNex.Pantheon.Core.Abstractions.Settings;
+using GalroNex.Pantheon.Core.Abstractions.Storage;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Extensions.FreeTrial;
+using GalroNex.Pantheon.Core.Localization;
 using GalroNex.Pantheon.Core.Managers;
+using GalroNex.Pantheon.Core.Messages;
+using GalroNex.Pantheon.Core.Messages.MenuItem;
+using GalroNex.Pantheon.Core.Models;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Settings;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
@@ -87,7 +100,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     // The room type from the defaults is used only while none has been chosen.
                     // Setting the backing field skips the property setter, so the dependent flag
                     // is raised by hand.
-                    if (RoomType == RoomType.None)
+                    if (RoomType == RoomType.Unknown)
                     {
                         _roomType = RoomType.ToRoomTypeFromId(_defaults.WorkspaceTypeId);
                         OnPropertyChanged(nameof(ShouldShowTrainingRoomTypes));
@@ -101,7 +114,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 NumberOfPeople = _deepBooking.Seats;
             }
 
-            if (RoomType == RoomType.TrainingRoom)
+            if (RoomType == RoomType.Training)
             {
                 // With no deep-linked booking, configuration id 0 is passed, so the training-room
                 // configuration comes from that default id.
@@ -159,7 +172,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 x.Tier != LeadSourceCodeType.Unknown &&
                 (x.MaxNumberOfPeople == null || NumberOfPeople <= x.MaxNumberOfPeople));
             // Community rooms never get free-trial discounted slots.
-            if (RoomType != RoomType.EventSpace && freeVisit != null &&
+            if (RoomType != RoomType.CommunityRoom && freeVisit != null &&
                 (NumberOfPeople <= freeVisit.MaxNumberOfPeople))
             {
                 ShouldShowDiscountsBanner = true;
@@ -189,7 +202,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var freeVisit = _discountsToApply.Find(x =>
                 x.Tier != LeadSourceCodeType.Unknown &&
                 (x.MaxNumberOfPeople == null || NumberOfPeople <= x.MaxNumberOfPeople));
-            if (RoomType != RoomType.EventSpace && freeVisit != null &&
+            if (RoomType != RoomType.CommunityRoom && freeVisit != null &&
                 (NumberOfPeople <= freeVisit.MaxNumberOfPeople))
             {
                 ShouldShowDiscountsBanner = false;

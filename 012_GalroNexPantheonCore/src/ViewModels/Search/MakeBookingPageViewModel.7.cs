@@ -4,28 +4,83 @@ using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Api.Dapper.IService;
+using GalroNex.Pantheon.Core.Abstractions.Available;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Exceptions;
+using GalroNex.Pantheon.Core.Abstractions.Models.UI;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Models;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services.Available;
+using GalroNex.Pantheon.Core.Services.Request;
+using GalroNex.Pantheon.Core.Validatable;
+using GalroNex.Pantheon.Core.ViewModels.Dialog;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Offer;
+using GalroNex.Pantheon.Models.Models.Profiles;
+using GalroNex.Pantheon.Models.Models.Request;
+using GalroNex.Pantheon.Models.Models.Room;
 using Xamarin.Forms.GoogleMaps;
+using static GalroNex.Pantheon.Core.Navigation.NavigationServiceExtensions;
+using GalroNex.Pantheon.Api.Models.Centres;
 using NLog;
 using Xamarin.Essentials;
 using Centre = GalroNex.Pantheon.Models.Models.Centres.Centre;
 using Location = Xamarin.Essentials.Location;
 using Plugin.Calendars.Abstractions;
+using GalroNex.Pantheon.Core.Abstractions.Authentication.UserService;
+using GalroNex.Pantheon.Core.Abstractions.Environment;
+using GalroNex.Pantheon.Core.Abstractions.Roaming.Cache;
+using GalroNex.Pantheon.Core.Abstractions.Roaming.Cache.Keys;
+using GalroNex.Pantheon.Core.Abstractions.Roaming.Keys;
+using GalroNex.Pantheon.Core.Abstractions.Search;
+using GalroNex.Pantheon.Core.Abstractions.Table;
+using GalroNex.Pantheon.Core.Common.Helpers.Contact;
+using GalroNex.Pantheon.Core.Common.Request;
+using GalroNex.Pantheon.Core.Common.UI.Image;
+using GalroNex.Pantheon.Core.Common.UI.Validation;
+using GalroNex.Pantheon.Core.Common.ViewModels.Base;
+using GalroNex.Pantheon.Core.Extensions.Converters.NotationEnum;
+using GalroNex.Pantheon.Core.Extensions.Converters;
+using GalroNex.Pantheon.Core.Extensions.ModelExtensions;
+using GalroNex.Pantheon.Core.Extensions.Models;
+using GalroNex.Pantheon.Core.Managers.Intent;
+using GalroNex.Pantheon.Core.Managers.Popup;
+using GalroNex.Pantheon.Core.Managers.Roaming;
+using GalroNex.Pantheon.Core.Models.Base;
+using GalroNex.Pantheon.Core.Models.Base.Request;
+using GalroNex.Pantheon.Core.Models.Book.ConfirmBook;
+using GalroNex.Pantheon.Core.Models.Book.ConfirmBook.CentreAccess;
+using GalroNex.Pantheon.Core.Models.Centres.Source;
+using GalroNex.Pantheon.Core.Models.Converters;
+using GalroNex.Pantheon.Core.Models.Inventory;
+using GalroNex.Pantheon.Core.Models.List;
+using GalroNex.Pantheon.Core.Services.Booking;
+using GalroNex.Pantheon.Core.Services.Contact;
+using GalroNex.Pantheon.Core.Services.Location;
+using GalroNex.Pantheon.Core.Services.Profile;
+using GalroNex.Pantheon.Core.Services.Search;
+using GalroNex.Pantheon.Core.Services.UI.Dialog;
+using GalroNex.Pantheon.Core.Services.UI.Image;
+using GalroNex.Pantheon.Core.Services.User.Managers;
+using GalroNex.Pantheon.Core.ViewModels.Search.Add_Ons;
+using GalroNex.Pantheon.Core.ViewModels.Search.Item;
 using GalroNex.Pantheon.Models.Models.Benefits;
+using GalroNex.Pantheon.Models.Models.Booking.Response;
 using Xamarin.Forms;
-using InventoryAvailability = GalroNex.Pantheon.Models.Models.Centres.InventoryAvailability;
+using static GalroNex.Pantheon.Core.Abstractions.Common.DeepLinkingConstants;
+using static GalroNex.Pantheon.Core.Abstractions.Roaming.Keys.CacheKeys;
 using static GalroNex.Pantheon.Core.ViewModels.Search.ParameterName;
+using DeviceLocation = GalroNex.Pantheon.Core.Services.Location.DeviceLocation;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -51,7 +106,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {            
             // Benefit room types have no add-ons, so null is returned instead of an empty list;
             // callers must handle null.
-            if (_roomType == RoomType.None || _roomType == RoomType.None)
+            if (_roomType == RoomType.Benefit || _roomType == RoomType.OutOfOfficeBenefit)
             {
                 return null;
             }

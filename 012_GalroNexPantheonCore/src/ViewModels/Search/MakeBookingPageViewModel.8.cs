@@ -1,18 +1,25 @@
 using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Base;
+using GalroNex.Pantheon.Core.Common.Commands.Base;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Search;
+using GalroNex.Pantheon.Models.ViewModels;
 using MoneyFormatter;
 using Plugin.Calendars.Abstractions;
 using System;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using GalroNex.Pantheon.Models.Models.People;
+using GalroNex.Pantheon.Models.Models.Search.Offers;
+using GalroNex.Pantheon.Models.Models.Search.Query;
 using Xamarin.Essentials;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search

@@ -4,30 +4,50 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Analytics;
+using GalroNex.Pantheon.Core.Analytics.Models;
+using GalroNex.Pantheon.Core.Analytics.Models.FeedbackWidget;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Logger;
+using GalroNex.Pantheon.Core.Common.Models.Navigation;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Generics;
+using GalroNex.Pantheon.Core.Models.Booking.Skills;
+using GalroNex.Pantheon.Core.Models.Search.Booking.Availability;
+using GalroNex.Pantheon.Core.Models.Skills;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.AddressAndTaxInformation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.AddressAndTaxInformation.Components;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoiceContactConfirmation;
+using GalroNex.Pantheon.Core.ViewModels.NewsAndUpdates.Skills;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Components;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
+using GalroNex.Pantheon.Core.ViewModels.Search.ReviewBookingPage.BookingLocationSkills.Components;
+using GalroNex.Pantheon.Models.Models.Accounts.AddressAndTaxInformation;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Operator;
+using GalroNex.Pantheon.Models.Models.Operator.Location;
+using GalroNex.Pantheon.Models.Models.RateCards;
+using GalroNex.Pantheon.Models.Models.RateCards.Catalogues;
+using GalroNex.Pantheon.Models.Models.Skills;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
 using CL = GalroNex.Pantheon.Core.Common.Models.CoreLabels;
+using EL = GalroNex.Pantheon.Core.Common.Models.ExceptionLabels;
 using GL = GalroNex.Pantheon.Core.Common.Models.GlobalLabels;
 using NL = GalroNex.Pantheon.Core.Common.Models.NavigationLabels;
-using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Diagnostics.Services;
-using GalroNex.Pantheon.Models.Models;
+using PG = GalroNex.Pantheon.Core.Common.Models.Enums.PageTypes;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -147,7 +167,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 paymentMethods.Add(new GetPaymentMethodResponse
                 {
                     PaymentCard = confirmedCard,
-                    PaymentMethodType = PaymentMethodType.PaymentCard
+                    PaymentMethodType = PaymentMethodType.MasterCard
                 });
 
                 _paymentMethodList = paymentMethods;
@@ -295,7 +315,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                 // Only a method whose type is Card is used; a card added on this page is stored as
                 // MasterCard and is therefore not picked up here.
-                var paymentCard = _paymentMethodList?.FirstOrDefault(pm => pm.PaymentMethodType == PaymentMethodType.PaymentCard);
+                var paymentCard = _paymentMethodList?.FirstOrDefault(pm => pm.PaymentMethodType == PaymentMethodType.Card);
 
                 if (paymentCard != null)
                 {

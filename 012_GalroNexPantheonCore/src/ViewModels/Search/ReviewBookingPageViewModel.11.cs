@@ -5,22 +5,32 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Managers.Booking;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Models;
+using GalroNex.Pantheon.Models.Models.Accounts.Announcements;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Accounts.CompanyInformation;
+using GalroNex.Pantheon.Models.Models.Booking.Cancellation;
+using GalroNex.Pantheon.Models.Models.Booking.Notifications;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.TemporaryReservationResponse;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.PaymentDetails;
+using GalroNex.Pantheon.Models.Requests.Bookings;
+using GalroNex.Pantheon.Config;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.IocContainer;
+using GalroNex.Pantheon.Core.Abstractions.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Models.Booking;
+using GalroNex.Pantheon.Models.Requests.Availability;
 using Newtonsoft.Json;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
 using static GalroNex.Pantheon.Diagnostics.TrackingConstants.BookingTracking;
-using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Diagnostics.Services;
-using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {

@@ -7,27 +7,54 @@ using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using System.Runtime.CompilerServices;
+using GalroNex.Pantheon.Api.Business.Booking.Features.GetAvailableTime;
+using GalroNex.Pantheon.Api.Business.Booking.Services.GetSlotsForTemporaryReservation;
+using GalroNex.Pantheon.Api.Business.Booking.TemporaryReservations.DeleteTemporaryReservation;
+using GalroNex.Pantheon.Api.Business.Booking.TemporaryReservations.GetAdditionalPricesOfTemporaryReservation;
+using GalroNex.Pantheon.Api.Business.Booking.TemporaryReservations.UpdateTimeSlotsForTemporaryReservation;
+using GalroNex.Pantheon.Api.Business.Common.Features.CountryDetails;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.View;
+using GalroNex.Pantheon.Models.Models.Countries;
 using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.Financial;
+using GalroNex.Pantheon.Models.Models.Services;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
+using GalroNex.Pantheon.Configuration.Core.Configurations;
+using GalroNex.Pantheon.Core.Abstractions.Api;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Constants;
+using GalroNex.Pantheon.Core.Common.Datasets;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Interfaces;
+using GalroNex.Pantheon.Core.Interfaces.Analytics;
+using GalroNex.Pantheon.Core.Interfaces.Localization;
+using GalroNex.Pantheon.Core.Interfaces.Navigation;
+using GalroNex.Pantheon.Core.Interfaces.Updateables;
 using GalroNex.Pantheon.Core.Managers;
+using GalroNex.Pantheon.Core.Navigation.Parameters;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Resources.Services;
 using GalroNex.Pantheon.Diagnostics;
 using Xamarin.Essentials;
+using GalroNex.Pantheon.Core.ViewModels.AccountCreationWithBooking;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Core.Configuration;
+using GalroNex.Pantheon.Core.Common.Features.ReviewBooking;
+using GalroNex.Pantheon.Core.Services.Analytics;
+using GalroNex.Pantheon.Core.Managers.VoucherValidationManager;
 using Xamarin.Forms.GoogleMaps;
-using GalroNex.Pantheon.Core.Common.Helpers.Duration;
-using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Models.Models.Offices;
+using GalroNex.Pantheon.Core.Interfaces.Promotions;
+using GalroNex.Pantheon.Api.Business.Promotions.Features.GetAppliedPromotion;
+using GalroNex.Pantheon.Api.Business.Promotions.Features.RemoveAppliedPromotion;
+using GalroNex.Pantheon.Models.Models.Invoice;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -102,7 +129,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (response.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
                 }
                 IsLoading = false;
                 return;
@@ -114,7 +141,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             if (response.Response?.Warnings?.Length > 0)
             {
-                SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
+                SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
 
                 // The warning toast stays for half a second, then is hidden, with another half
                 // second so it disappears before loading ends.
@@ -172,7 +199,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                     if (response.Response.Warnings?.Length > 0)
                     {
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
 
                         await Task.Delay(500);
 
@@ -190,7 +217,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                         await Task.Delay(500);
                         SetAlertStatus(false);
                         await Task.Delay(500);
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
                     }
                 }
 
@@ -212,11 +239,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (updateResponse.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
                 }
                 else
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, theUpdateTimeOrServices);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, theUpdateTimeOrServices);
                 }
                 await InvokeOnUIThreadAsync(() => IsBookingButtonActive = false);
             }
@@ -256,7 +283,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     if (response.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                     {
-                        SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
+                        SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
                     }
                     return;
                 }
@@ -265,7 +292,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 // response with no message would fail on this access.
                 if (response.Response.Warnings?.Length > 0)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, response.Response.Warnings);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
 
                     await Task.Delay(500);
 
@@ -279,11 +306,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 if (updateResponse.ErrorMessage == ExceptionMessagesConstants.LocationAlreadyBookedException)
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Error, Title);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.RedAlert, Title);
                 }
                 else
                 {
-                    SetAlertStatus(true, Models.Models.Common.View.ToastType.Warning, Title, theUpdateTimeOrServices);
+                    SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeYield, Title, theUpdateTimeOrServices);
                 }
             }
         }

@@ -10,10 +10,22 @@ using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Loader;
+using GalroNex.Pantheon.Core.Abstractions.UserProperties;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Common.ViewModels.Bar;
+using GalroNex.Pantheon.Core.Common.ViewModels.Performance;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Payment;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.PayPerUse;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.SECCO;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.SECCO.Components;
+using GalroNex.Pantheon.Core.ViewModels.Bookings.MyBookings.Components;
+using GalroNex.Pantheon.Core.ViewModels.Common.Alerts;
+using GalroNex.Pantheon.Core.ViewModels.Search.Visuals.BookingExtras.Components.ServicePackages;
+using GalroNex.Pantheon.Core.ViewModels.Search.Visuals.BookingForms;
 using GalroNex.Pantheon.Diagnostics.Monitoring.Models;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
@@ -22,12 +34,12 @@ using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Home.HomeGifts;
 using GalroNex.Pantheon.Models.Models.Invoices;
+using GalroNex.Pantheon.Models.Models.Tags;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
-using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Diagnostics.Services;
-using GalroNex.Pantheon.Models.Models.FiscalStatus;
+using GalroNex.Pantheon.Models.Requests.Home;
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     public sealed partial class ReviewBookingPageViewModel : BaseViewModel

@@ -6,35 +6,64 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Threading.Tasks;
+using Essential.LabelView;
+using GalroNex.Pantheon.Api.Requests;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.ExtensionMethods;
+using GalroNex.Pantheon.Core.Common.Models;
+using GalroNex.Pantheon.Core.Common.PropertyReferenceWrapper;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
+using GalroNex.Pantheon.Core.Converters;
+using GalroNex.Pantheon.Core.Converters.Base;
+using GalroNex.Pantheon.Core.Enums;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services;
+using GalroNex.Pantheon.Core.Utils;
+using GalroNex.Pantheon.Core.ViewModels.Common.Pages;
+using GalroNex.Pantheon.Core.ViewModels.Common.Popups;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Components;
 using GalroNex.Pantheon.Diagnostics;
 using GalroNex.Pantheon.Models.Models;
+using GalroNex.Pantheon.Models.Models.Availabilities;
+using GalroNex.Pantheon.Models.Models.BookingRules;
 using GalroNex.Pantheon.Models.Models.Booking;
+using GalroNex.Pantheon.Models.Models.Bundles;
+using GalroNex.Pantheon.Models.Models.Calendar;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Centres.Occupancy;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Coverages;
 using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.Prices;
+using GalroNex.Pantheon.Models.Models.Recurring;
+using GalroNex.Pantheon.Models.Models.Recurring.Enums;
+using GalroNex.Pantheon.Models.Models.Security.Enums;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.Teams;
 using GalroNex.Pantheon.Models.Models.Workspace;
+using GalroNex.Pantheon.Models.Models.Workspace.Availabilities;
 using Newtonsoft.Json;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
+using CommonResource = GalroNex.Pantheon.Core.Resources.Common;
+using CommunityToolkit = Xamarin.CommunityToolkit.Effects.CommunityToolkit;
+using GalroNex.Pantheon.Models.Models.CompanyRooms;
+using GalroNex.Pantheon.Models.Models.DayPass;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
+using GalroNex.Pantheon.Core.Common.ViewModels.MakeBooking;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
 using TimeSlot = GalroNex.Pantheon.Models.Models.TemporaryReservation.TimeSlot;
-using GalroNex.Pantheon.Core.Common.Utils;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -81,33 +110,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             void Callback() { OnPropertyChanged(nameof(IsStartTimeValid)); OnPropertyChanged(nameof(IsAnyTimeValid)); }
 
-            // If the workspace has no availability bounds, the picker starts from the
-            // reservation's start day.
-            var pickerParameters = new StarAndEndDateTimePickerParameters
+            // If the workspace has no availability bounds, the picker is limited to the
+            // reservation's start day. That runs from midnight to one tick before the next
+            // midnight, so 10 March 00:00 to 10 March 23:59:59.9999999.
+            await NavigationService.NavigateToPopupWithResult<StartAndEndDateTimePickerPopupViewModel, StarAndEndTimePickerResult>(new StartAndEndTimePickerParameters(Reservation.Workspace.EarliestAvailableReservation ?? Reservation.StartDate.Date, Reservation.Workspace.LatestReservation ?? Reservation.StartDate.Date.AddDays(1).AddTicks(-1))
             {
-                StarDateTime = SelectedTimeSlotForNavigate.StartTime ?? Reservation.StartDate,
-                EndDateTime = SelectedTimeSlotForNavigate.EndTime ?? Reservation.StartDate,
-                MinDateTime = Reservation.Workspace.EarliestAvailableReservation ?? Reservation.StartDate.Date,
-                DataSelectionConfirmed = new CustomAsyncCommand<StarAndEndDateTimePickerResult>(async result =>
-                {
-                    SelectedTimeSlotForNavigate.EndTime = result.EndDateTime;
-                    SelectedTimeSlotForNavigate.StartTime = result.StarDateTime;
-
-                    // This uses the picked times and the tapped slot, not only the shared selected
-                    // slot.
-                    SetIsRoomDifferentSelectedTimeSlotIsFirstIndex(result.StarDateTime, result.EndDateTime, timeSlot);
-
-                    // The validity properties are raised on the main thread without waiting, so the
-                    // save below does not wait on the UI update.
-                    DeviceExtensions.InvokeOnMainThreadAndForget(Callback);
-                    await UpdateTimeSlot(SelectedTimeSlotForNavigate);
-                })
-            };
-
-            await NavigationService.NavigateAsync<StartAndEndDateTimePickerViewModel>(new NavigationParameters
+                Title = Translator[StringResources.ReviewBookingPage_PopupChangeTimeTitle],
+                InitialStartDate = SelectedTimeSlotForNavigate.StartTime,
+                InitialEndDate = SelectedTimeSlotForNavigate.EndTime,
+                AreControlsVisible = true
+            }, async result =>
             {
-                { GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.START_AND_END_DATETIME_PICKER_PARAMETER, pickerParameters },
-                { GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.TITLE_PARAMETER, Translator[StringResources.ReviewBookingPage_PopupChangeTimeTitle] }
+                SelectedTimeSlotForNavigate.EndTime = result.EndDateTime;
+                SelectedTimeSlotForNavigate.StartTime = result.StartDateTime;
+                
+                // This uses the picked times and the tapped slot, not only the shared selected
+                // slot.
+                SetIsRoomDifferentSelectedTimeSlotIsFirstIndex(result.StartDateTime, result.EndDateTime, timeSlot);
+
+                // The validity properties are raised on the main thread without waiting, so the
+                // save below does not wait on the UI update.
+                DeviceExtensions.InvokeOnMainThreadAndForget(Callback);
+                await SaveTimeSlot(SelectedTimeSlotForNavigate);
             });
         }
 

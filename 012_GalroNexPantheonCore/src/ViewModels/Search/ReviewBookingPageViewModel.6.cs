@@ -1,18 +1,32 @@
 using GalroNex.Pantheon.Core.Abstractions;
 using GalroNex.Pantheon.Core.Abstractions.Application;
+using GalroNex.Pantheon.Core.Abstractions.Authentication;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Forms;
+using GalroNex.Pantheon.Core.Abstractions.ReferenceData;
 using GalroNex.Pantheon.Core.Common.Constants;
 using GalroNex.Pantheon.Core.Common.Enums;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Common.ViewModels.ViewElements;
 using GalroNex.Pantheon.Core.Domain.Mappers;
+using GalroNex.Pantheon.Core.Domain.Models;
+using GalroNex.Pantheon.Core.Domain.Models.Bookings;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Pages.MainModalFlow;
 using GalroNex.Pantheon.Models.Models;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Amenities;
+using GalroNex.Pantheon.Models.Models.Bookings;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Companies;
+using GalroNex.Pantheon.Models.Models.PackageItems;
+using GalroNex.Pantheon.Models.Models.Packages;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.Validation.Constants;
+using MoneyFormatter.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -21,7 +35,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Core.Common.Utils;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -87,7 +100,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 Reservations = PrepareBookingRecords(),
                 Notes = bookingNotes,
                 PaymentMethodId = selectedPaymentMethodId,
-                PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.OnAccount
+                PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.Invoice
             };
 
             var confirmTemporaryReservationResponseData = await ProcessRequest(
@@ -116,7 +129,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 if (PaymentMethod != null)
                 {
                     paymentMethod = PaymentMethod.Title;
-                    if (PaymentMethod.PaymentType == PaymentMethodType.PaymentCard)
+                    if (PaymentMethod.PaymentType == PaymentMethodType.Card)
                     {
                         // For a card the summary reads "number - holder", or just the number when
                         // no holder name is stored; other types use the method title.

@@ -3,30 +3,41 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Api.Interfaces;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Defaults;
+using GalroNex.Pantheon.Core.Abstractions.Services;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Managers.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Managers;
+using GalroNex.Pantheon.Core.Common.Services.Location;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Models.Core;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services.Diagnostics;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
+using GalroNex.Pantheon.Core.ViewModels.Generic;
 using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
+using GalroNex.Pantheon.Diagnostics.Interfaces;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Amenities;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.CentreSearch;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Customer;
+using GalroNex.Pantheon.Models.Models.Reservations;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Core.Consts;
-using GalroNex.Pantheon.Diagnostics.Services;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -95,9 +106,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     new NavigationParameters
                     {
                         { NavigationKeys.Title, Translator.Translate(i18n.Keys.ChangeRoomReview, null, LetterCase.Upper) },
-                        { NavigationKeyNames.Parameters, parameters },
-                        { NavigationKeyNames.IsContentScrollable, false },
-                        { NavigationKeyNames.ButtonTitle, Translator.Translate(i18n.Keys.Confirm, null, LetterCase.Upper) }
+                        { NavigationKeys.Parameters, parameters },
+                        { NavigationKeys.IsContentScrollable, false },
+                        { NavigationKeys.ButtonTitle, Translator.Translate(i18n.Keys.Confirm, null, LetterCase.Upper) }
                     });
             }
         }
@@ -120,7 +131,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var parameters = new NavigationParameters
             {
-                { NavigationKeyNames.Parameters, headCount },
+                { NavigationKeys.Parameters, headCount },
                 { NavigationKeys.Title, Translator.Translate(i18n.Keys.ChangeRoomReview, null, LetterCase.Upper) }
             };
 
@@ -147,11 +158,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 var parameters = new NavigationParameters
                 {
-                    { NavigationKeyNames.HasInaccuracies, true },
-                    {NavigationKeyNames.CountryCode, centre?.Address?.CountryIsoCode},
-                    { NavigationKeyNames.CompanySetupParameters, CompanySetupParameters },
-                    { NavigationKeyNames.FiscalCode, CompanyFiscalCode },
-                    { NavigationKeyNames.FiscalStatuses, FiscalStatuses },
+                    { NavigationKeys.HasInaccuracies, true },
+                    {NavigationKeys.CountryCode, centre?.Address?.CountryIsoCode},
+                    { NavigationKeys.CompanySetupParameters, CompanySetupParameters },
+                    { NavigationKeys.FiscalCode, CompanyFiscalCode },
+                    { NavigationKeys.FiscalStatuses, FiscalStatuses },
                     { NavigationKeys.FiscalStatus, FiscalStatuses?.Types.Find(type => type.Id == CompanySetupParameters.VatCode) }
                 };
 
@@ -162,9 +173,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             await NavigationService.NavigateAsync<SetupCompanyAccountPageViewModel>(new NavigationParameters
             {
-                { NavigationKeyNames.HasInaccuracies, true },
-                {NavigationKeyNames.CountryCode, centre?.Address?.CountryIsoCode},
-                { NavigationKeyNames.CentreId, ReservationCentreNumber },
+                { NavigationKeys.HasInaccuracies, true },
+                {NavigationKeys.CountryCode, centre?.Address?.CountryIsoCode},
+                { NavigationKeys.CentreId, ReservationCentreNumber },
                 { NavigationKeys.Title, Translator.Translate(i18n.Keys.CreateAccount).ToUpper() }
             });
         }
@@ -173,13 +184,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             var parameters = new NavigationParameters
             {
-                { NavigationKeyNames.IsNonePaymentMethodAvailable, true },
-                { NavigationKeyNames.IsReviewPaymentMethodAvailable, true },
-                { NavigationKeyNames.IsOnlyAddNewCardOptionAvailable, PaymentCards.IsNullOrEmpty() || PaymentCards.All(c=>c.HasValidMandate == false) },
-                { NavigationKeyNames.CentreId, ReservationCentreNumber }
+                { NavigationKeys.IsNonePaymentMethodAvailable, true },
+                { NavigationKeys.IsReviewPaymentMethodAvailable, true },
+                { NavigationKeys.IsOnlyAddNewCardOptionAvailable, PaymentCards.IsNullOrEmpty() || PaymentCards.All(c=>c.HasValidMandate == false) },
+                { NavigationKeys.CentreId, ReservationCentreNumber }
             };
 
-            await PaymentService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.Booking, false, BillingAddressPageStatus.Unknown);
+            await PaymentService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.ReviewBooking, false, BillingAddressPageStatus.None);
         }
 
         private async Task CheckTimeSlotAvailabilityAsync(TimeSlot timeSlot)
@@ -219,7 +230,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     UpdateTimeSlot(timeSlot, false);
                     AnalyticsService.BookingLocationSearchTimeslotAddedTelemetry(Reservation, SearchParameters, timeSlot);
                 }
-                else if (response.Status == ResponseStatus.BadGateway)
+                else if (response.Status == ResponseStatus.Unavailable)
                 {
                     timeSlot.IsUnavailable = true;
                     timeSlot.IsOutOfHours = false;

@@ -2,9 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Abstractions.Api;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Abstractions.Configuration;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.Foundation;
+using GalroNex.Pantheon.Core.Abstractions.Managers;
+using GalroNex.Pantheon.Core.Abstractions.Messaging;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
@@ -12,20 +17,37 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Extensions;
+using GalroNex.Pantheon.Core.Messengers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Settings;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingOptions.Receipts;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Common;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.PickTime;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.ReviewBooking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Notes;
+using GalroNex.Pantheon.Core.ViewModels.Shared;
+using GalroNex.Pantheon.Core.ViewModels.Start.Activation;
 using GalroNex.Pantheon.Models;
+using GalroNex.Pantheon.Models.Extensions;
+using GalroNex.Pantheon.Models.Extensions.Order;
+using GalroNex.Pantheon.Models.Extensions.TimeSlots;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Accounts.Partners;
 using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.DayPasses;
+using GalroNex.Pantheon.Models.Models.Extensions;
+using GalroNex.Pantheon.Models.Models.Meetings;
+using GalroNex.Pantheon.Models.Models.Reservations;
+using GalroNex.Pantheon.Models.Models.Reservations.OrderPayment;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using Xamarin.CommunityToolkit.Helpers;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Core.Common.Utils;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -71,25 +93,27 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
 		public async Task PickStartEndDateTime(TimeSlot timeSlot)
 		{
-			// The shared start and end picker changes the slot's times, then the slot is saved.
-			var pickerParameters = new StarAndEndDateTimePickerParameters
+			var meetingSettings = new StarAndEndTimePickerParameters
 			{
-				StarDateTime = timeSlot.StartTime ?? Reservation.StartDate,
-				EndDateTime = timeSlot.EndTime ?? Reservation.StartDate,
-				MinDateTime = Reservation.StartDate.Date,
-				DataSelectionConfirmed = new CustomAsyncCommand<StarAndEndDateTimePickerResult>(async result =>
+				Settings = new DateTimePickerSettings
 				{
-					timeSlot.StartTime = result.StarDateTime;
-					timeSlot.EndTime = result.EndDateTime;
-					await UpdateTimeSlot(timeSlot);
-				})
+					Title = Translator[StringResources.EnterTimeTitle], OkButtonTitle = Translator[StringResources.Ok]
+				},
+				TimeSlot = timeSlot,
+				BookingType = Reservation.BookingType,
+				MeetingHasAvailabilityWindows = Reservation.MeetingHasAvailabilityWindows,
+				ReservationContext = Reservation.ReservationContext,
+				Centre = Reservation.Centre,
 			};
 
-			await NavigationService.NavigateAsync<StartAndEndDateTimePickerViewModel>(new NavigationParameters
+			var parameters = new NavigationParameters
 			{
-				{ GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.START_AND_END_DATETIME_PICKER_PARAMETER, pickerParameters },
-				{ GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys.TITLE_PARAMETER, Translator[StringResources.EnterTimeTitle] }
-			});
+				{CommonParameterNames.RecurrenceRequest, meetingSettings},
+				{nameof(TemporaryReservation), TemporaryReservation},
+				{nameof(Reservation), Reservation},
+			};
+
+			await NavigationService.NavigateAsync<PickStartEndDateTimePageViewModel>(parameters);
 		}
 
 		public async Task PickDateMeeting(TimeSlot timeSlot)

@@ -3,9 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Abstractions.Network;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Abstractions.DataStructures;
+using GalroNex.Pantheon.Core.Abstractions.Events;
+using GalroNex.Pantheon.Core.Abstractions.Managers;
+using GalroNex.Pantheon.Core.Base.Callers.Interfaces;
+using GalroNex.Pantheon.Core.Base.Formatters.Interfaces;
+using GalroNex.Pantheon.Core.Base.Messenger;
 using GalroNex.Pantheon.Core.Common.Helpers;
+using GalroNex.Pantheon.Core.Common.Models;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -17,8 +25,10 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Home;
+using GalroNex.Pantheon.Models.Models.Invoicing;
 using GalroNex.Pantheon.Models.Models.Policies;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
+using GalroNex.Pantheon.Models.Models.Users;
 using GalroNex.Pantheon.Models.Models.Workspace;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
@@ -67,7 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     DiscountAppliedFrom = Reservation.StartDate.TimeOfDay,
                     DiscountAppliedTo = Reservation.EndDate.TimeOfDay,
-                    DiscountType = PriceModifierType.Unknown,
+                    DiscountType = PriceModifierType.None,
                     DiscountTypeLabel = Translator[ResourceKeys.Custom],
                     IsCustomTimeRange = true,
                     IsSelected = true
@@ -114,7 +124,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             ShowLoader(true, null, false);
             var response = await ProcessRequest(() =>
-                    _reservationService.SaveTempReservationAsync(TemporaryReservation, cancellationToken));
+                    _reservationService.SaveTempReservationAsync(TemporaryReservation, cancellationToken), isProduceResponse: UserContext.IsCompanySetupCompleted);
 
             if (response.IsSuccessful)
             {

@@ -1,7 +1,7 @@
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Models.Models.Common.PersonName;
+using GalroNex.Pantheon.Models.Models.Common.PersonalName;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using System;
 using System.Collections.Generic;

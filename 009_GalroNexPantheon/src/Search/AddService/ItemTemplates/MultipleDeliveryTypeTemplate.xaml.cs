@@ -4,6 +4,7 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.AddService.ItemTemplates
 {
+    [XamlFilePath("Search/AddService/ItemTemplates/MultipleDeliveryTypeTemplate.xaml")]
     public partial class MultipleDeliveryTypeTemplate : BaseDeliveryTypeTemplate
     {
         /// <summary>

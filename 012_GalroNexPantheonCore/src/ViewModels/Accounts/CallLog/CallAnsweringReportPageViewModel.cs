@@ -10,8 +10,11 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Data;
 using GalroNex.Pantheon.Core.Common.Extensions;
+using GalroNex.Pantheon.Core.Common.Filters;
+using GalroNex.Pantheon.Core.Common.Filters.Sort;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
+using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog.CallLogsFilter;
 using GalroNex.Pantheon.Core.ViewModels.Filters;
@@ -23,12 +26,6 @@ using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using GalroNex.Pantheon.Core.Abstractions.Data;
-using GalroNex.Pantheon.Core.ViewModels.Filters.Sort;
-using GalroNex.Pantheon.Models.Filters;
-using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
-using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Core.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 {

@@ -1,14 +1,12 @@
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
+using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Accounts.CallLog;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using GalroNex.Pantheon.Core.Common.Utils;
-using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 {
@@ -39,7 +37,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
-            ShowLoader();
+            ShowLoader(isModal: false);
 
             // When CallLogItem is missing or null, CallLogDetails and Title keep their previous
             // values.

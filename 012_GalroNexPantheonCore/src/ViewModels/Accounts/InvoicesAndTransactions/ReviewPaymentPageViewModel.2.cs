@@ -5,18 +5,32 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Common.Configuration;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using GalroNex.Pantheon.Core.Managers.Http.Abstractions;
+using GalroNex.Pantheon.Core.Managers.Sqlite.Abstractions;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Api.Refit.Accounts.Abstractions;
+using GalroNex.Pantheon.Api.Refit.Payment;
+using GalroNex.Pantheon.Api.Refit.Transactions.Abstractions;
+using GalroNex.Pantheon.Core.Abstractions.Authentication;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Abstractions.Common;
 using MoneyFormatter = GalroNex.Pantheon.Core.Abstractions.Common.MoneyFormatter;
+using GalroNex.Pantheon.Models.Extensions;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using GalroNex.Pantheon.Models.Models.Currency;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using static GalroNex.Pantheon.Core.Common.ConverterUtilities.EnumExtensions;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Models.Models.Transactions.Payment.Info;
+using GalroNex.Pantheon.Core.Common.ConverterUtilities;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Models.Models.Invoices;
+using GalroNex.Pantheon.Models.Payment.Enum;
+using GalroNex.Pantheon.Core.Abstractions.Loyalty;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions;
 
@@ -96,8 +110,8 @@ public sealed partial class ReviewPaymentPageViewModel : BaseViewModel, IDeepLin
         {
             PaymentStatuses = new List<InvoicePaymentStatus>
             {
-                InvoicePaymentStatus.Unpaid,
-                InvoicePaymentStatus.Unpaid
+                InvoicePaymentStatus.UnPaid,
+                InvoicePaymentStatus.WaitingForPayment
             },
             FromDate = DateTime.UtcNow.AddMonths(-6),
             ToDate = DateTime.UtcNow,
@@ -127,11 +141,11 @@ public sealed partial class ReviewPaymentPageViewModel : BaseViewModel, IDeepLin
             filteredList = response.Data.Results.Where(transaction =>
                     paymentReference.Contains(transaction.TransactionReference) 
                     &&
-                    transaction.PaymentStatus == InvoicePaymentStatus.Unpaid
+                    transaction.PaymentStatus == InvoicePaymentStatus.UnPaid
                     ||
                     paymentReference.Contains(transaction.TransactionReference) 
                     &&
-                    transaction.PaymentStatus == InvoicePaymentStatus.Unpaid)
+                    transaction.PaymentStatus == InvoicePaymentStatus.WaitingForPayment)
                 .Select(transaction => new CentreTransactionItemModel
                 {
                     CentreTransaction = transaction,

@@ -1,18 +1,24 @@
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayment;
+using GalroNex.Pantheon.Core.ViewModels.Shared.Currency;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using System;
 using GalroNex.Pantheon.Core.Navigation;
 using System.Runtime.CompilerServices;
+using GalroNex.Pantheon.Core.Annotations;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Views.Placeholders;
 using System.Linq;
 using Xamarin.Essentials;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Models.Apis.CentreWebApi.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Transactions;
-using Microsoft.AppCenter.Analytics;
+using GalroNex.Pantheon.Models.Apis.CentreService.Exceptions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 {
@@ -77,7 +83,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         private async Task<ResponseData<IEnumerable<GetPaymentMethodResponse>>> GetPaymentMethods(CancellationToken cancellationToken)
         {
             // Requests only the Cim payment methods for the single selected centre.
-            return await _paymentsManager.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Company, CentreNumbers = new List<int> { SelectedCenterOrTransactions.CentreTransactionsCenterNumber } }, cancellationToken);
+            return await _paymentsManager.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Cim, CentreNumbers = new List<int> { SelectedCenterOrTransactions.CentreTransactionsCenterNumber } }, cancellationToken);
         }
 
         async Task<ResponseData<IEnumerable<PaymentResponse>>> PayInvoices(CancellationToken cancellationToken)

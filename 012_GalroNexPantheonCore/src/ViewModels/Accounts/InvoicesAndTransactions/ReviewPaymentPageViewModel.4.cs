@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.General.Constants;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
@@ -13,6 +14,7 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
+using GalroNex.Pantheon.Models.Models.Accounts.FinancialOverview;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Transactions;
@@ -51,7 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                                                 _paymentMethods.All(method => method.PaymentType != PaymentType.CreditCard)
                     };
 
-                    await _paymentNavigationService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.Payments, false, BillingAddressPageStatus.Unknown);
+                    await _paymentNavigationService.NavigateToAddCardPage(parameters, PaymentNavigationScenario.MakePayment, false, BillingAddressPageStatus.None);
                     return;
                 }
 
@@ -72,7 +74,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             }
             finally
             {
-                HideLoader();
+                HideLoader(useBackgroundHub: false);
             }
         }
 
@@ -164,7 +166,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 // directly.
                 paymentCardOptionsResponse = await ProcessRequest(GetCardAddressOptionsAsync);
 
-                HideLoader();
+                HideLoader(useBackgroundHub: false);
 
                 // On a failed response nothing further happens: no payment is made and no page
                 // opens.
@@ -178,8 +180,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                         await NavigationService.NavigateAsync<AddMissingCardBillingAddressPageViewModel>(new NavigationParameters
                         {
                             {Screens.TransactionsInDraft, _transactionInDraftId},
-                            {Screens.PageTitle, IsCenterSelected ? Translator.Translate(StringConstants.AddBillingAddress,letterCase: LetterCase.Default) :
-                            Translator.Translate(StringConstants.AddBillingAddressForAllCenters, letterCase: LetterCase.Default) }
+                            {Screens.PageTitle, IsCenterSelected ? Translator.Translate(StringConstants.AddBillingAddress,letterCase: LetterCase.Sentence) :
+                            Translator.Translate(StringConstants.AddBillingAddressForAllCenters, letterCase: LetterCase.Sentence) }
                         });
                     }
                     else
@@ -220,7 +222,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     {Screens.IsReplaceCard, true},
                     {Screens.ShowLoader, false},
                     {Screens.CentreNumber, SelectedCenterOrTransactions.CentreTransactionsCenterNumber},
-                    {Screens.PaymentListType, PaymentMethodsListType.All},
+                    {Screens.PaymentListType, PaymentMethodsListType.AllSubLocations},
                     {Screens.IsSameCentreDifferentPaymentMethods,hasAddedSameCentre }
                 };
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Core.Abstractions.Controller;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Enums;
@@ -11,6 +12,10 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services.Abstractions.Accounts.InvoicesAndTransactions;
+using GalroNex.Pantheon.Core.Services.Abstractions.Common;
+using GalroNex.Pantheon.Core.Services.Abstractions.PaymentMethods;
+using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Transactions;
 
@@ -99,7 +104,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             // a single element.
             var invoiceIds = selectedInvoiceIds.Split(',').ToList();
 
-            var serviceResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetTransactionSummaryForSelectedCentreAsync(centreId, cancellationToken));
+            var serviceResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetTransactionSummaryForSelectedCentreAsync(centreId, cancellationToken), shouldShowLoader: false, checkForConnectivity: false);
 
             // GetValueOrDefault turns a null Data into false, so a missing list is treated like an
             // empty one.
@@ -150,7 +155,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the task</returns>
         private async Task GetSelectedCentreDetail(TransactionSummaryItemModel transactionSummaryItemModel)
         {
-            var centreCardDetailsResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetCentreOnlineBalanceAsync(CustomerId));
+            var centreCardDetailsResponse = await ProcessRequest(() => invoicesAndTransactionsService.GetCentreOnlineBalanceAsync(CustomerId), checkForConnectivity: false);
 
             if (centreCardDetailsResponse.IsSuccessful && centreCardDetailsResponse.Data.Any())
             {
@@ -182,7 +187,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the Task</returns>
         private async Task GetDefaultCentrePaymentMethods()
         {
-            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync());
+            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync(), shouldShowLoader: true, checkForConnectivity: false);
 
             if (centrePaymentMethodsResponse.IsSuccessful && centrePaymentMethodsResponse.Data != null)
             {
@@ -198,7 +203,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         /// <returns>Returns the Task</returns>
         private async Task GetCentreDefaultPaymentMethod()
         {
-            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync());
+            var centrePaymentMethodsResponse = await ProcessRequest(() => orderManagementService.GetCentreDefaultPaymentMethodsAsync(), shouldShowLoader: true, checkForConnectivity: false);
 
             if (centrePaymentMethodsResponse?.IsSuccessful == true)
             {

@@ -3,6 +3,9 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.Services.Request;
+using GalroNex.Pantheon.Diagnostics.Logging;
+using GalroNex.Pantheon.Diagnostics.Logging.Options;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using System;
@@ -138,7 +141,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             if (!paymentResult.IsSuccessful)
             {
-                return PaymentResponseCode.UnknownError;
+                return PaymentResponseCode.Failed;
             }
 
             // Only the first response with a valid status counts. Any other entries are ignored,
@@ -146,7 +149,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             var paymentResponse = paymentResult.Data.FirstOrDefault(response => response.Status == TransactionStatus.Valid);
             if (paymentResponse is null)
             {
-                return PaymentResponseCode.UnknownError;
+                return PaymentResponseCode.Failed;
             }
 
             PaymentResponseCode paymentResponseCode;
@@ -183,7 +186,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     return SelectPaymentCode(IsConfirmed, paymentValidationCode);
                 }
 
-                paymentResponseCode = PaymentResponseCode.Success;
+                paymentResponseCode = PaymentResponseCode.Approved;
             }
             else
             {
@@ -192,7 +195,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
             // Only an approved payment returns to the previous screen. The popup fills the
             // parameters first, so it must run before the back navigation.
-            if (paymentResponseCode == PaymentResponseCode.Success)
+            if (paymentResponseCode == PaymentResponseCode.Approved)
             {
                 NavigationParameters navigationParams = new();
                 await ShowNavigationPopUp(amountsCenter, navigationParams);

@@ -123,7 +123,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             PaymentResponseCode? responseCode = null;
 
             var paymentProvider = PaymentMethod.PaymentProvider;
-            var isPolledProvider = paymentProvider == PaymentProviderType.Unknown || paymentProvider == PaymentProviderType.Unknown;
+            var isPolledProvider = paymentProvider == PaymentProviderType.Adyen || paymentProvider == PaymentProviderType.Stripe;
 
             // Polling happens only for Adyen or Stripe, only after the challenge popup returned a
             // value (true or false), and only when the request id is positive; a null id fails the
@@ -138,11 +138,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
 
                 // Adyen is final once it leaves Pending. Stripe must also leave Processing.
                 var isCompleted = result.IsSuccessful && result.Data != null
-                    && ((PaymentMethod.PaymentProvider == PaymentProviderType.Unknown
+                    && ((PaymentMethod.PaymentProvider == PaymentProviderType.Adyen
                             && result.Data.Status != PaymentTransactionStatus.Pending)
-                        || (PaymentMethod.PaymentProvider == PaymentProviderType.Unknown
+                        || (PaymentMethod.PaymentProvider == PaymentProviderType.Stripe
                             && result.Data.Status != PaymentTransactionStatus.Pending
-                            && result.Data.Status != PaymentTransactionStatus.Pending));
+                            && result.Data.Status != PaymentTransactionStatus.Processing));
 
                 if (isCompleted && result.Data.ResponseCode.HasValue)
                 {

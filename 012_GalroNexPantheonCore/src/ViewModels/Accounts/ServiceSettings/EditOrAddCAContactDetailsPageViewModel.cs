@@ -8,21 +8,18 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Data;
+using GalroNex.Pantheon.Core.Common.Data.Models.Phone;
+using GalroNex.Pantheon.Core.Common.Data.Validation;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Domain.Managers;
+using GalroNex.Pantheon.Core.Domain.RemoteServices.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.Forms;
 using NavigationParameters = GalroNex.Pantheon.Core.Navigation.NavigationParameters;
-using GalroNex.Pantheon.Core.Abstractions.Application;
-using GalroNex.Pantheon.Core.Abstractions.Data;
-using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {
@@ -570,7 +567,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             {
                 // The toast is shown after navigating back, so it appears over the previous page.
                 await NavigationService.NavigateBackAsync();
-                ToastService.Success(null, Translator[
+                ToastService.Success(message: Translator[
                     "ACCOUNT.SERVICE_SETTINGS.EDIT_CALL_ANSWERING_CONTACT_DETAILS_PAGE.UPDATED_MESSAGE"]);
             }
 

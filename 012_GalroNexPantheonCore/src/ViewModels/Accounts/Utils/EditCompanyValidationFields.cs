@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Common.Data.Validation;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
+using GalroNex.Pantheon.Core.Domain.Models.Accounts;
+using GalroNex.Pantheon.Core.Domain.Models.Common;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using ExtendedDataField = GalroNex.Pantheon.Core.Domain.Models.Common.ExtendedData;
-using GalroNex.Pantheon.Core.Managers.Helpers;
-using GalroNex.Pantheon.Models.Models.Accounts;
-using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Models.Validation;
-using GalroNex.Pantheon.Core.Extensions.Extensions;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 {
@@ -201,12 +199,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                     IsMandatory = field.IsMandatory.GetValueOrDefault()
                 };
 
-                if (field.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
+                if (field.ExtendedDataControlType == ExtendedDataControlType.PickerSelector)
                 {
                     fiscalData.FieldOptions = field.FieldOptions;
                     fiscalData.IsPicker = true;
                 }
-                else if (field.ExtendedDataControlType == ExtendedDataControlType.TextBox)
+                else if (field.ExtendedDataControlType == ExtendedDataControlType.TextFieldInput)
                 {
                     // A missing pattern becomes an empty regex rather than a null argument.
                     fiscalData.ValidatableValue.AddRule(new RegExValidationRule<string>(field.RegExp ?? "", RegexOptions.None) { ValidationMessage = _translator["ACCOUNT.EDIT_COMPANY_DETAILS_PAGE.VALIDATORS." + field.FieldName.ToUpperInvariant()] });

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GalroNex.Pantheon.Core.Common.Filters;
+using GalroNex.Pantheon.Core.Common.Filters.SingleSelect;
 using GalroNex.Pantheon.Models.Models.Accounts.CallLog;
 using GalroNex.Pantheon.Models.Models.Booking;
-using GalroNex.Pantheon.Core.ViewModels.Filters.SingleSelect;
-using GalroNex.Pantheon.Models.Filters;
-using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog.CallLogsFilter;
 

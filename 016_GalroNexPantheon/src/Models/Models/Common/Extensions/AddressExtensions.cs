@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Core.Domain.Models.Common;
 
 namespace GalroNex.Pantheon.Models.Models.Common.Extensions
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Core.Domain.Models.Centres;
 
 namespace GalroNex.Pantheon.Models.Models.Common.Extensions
 {

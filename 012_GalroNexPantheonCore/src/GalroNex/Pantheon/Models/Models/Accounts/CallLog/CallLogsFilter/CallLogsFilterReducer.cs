@@ -1,4 +1,6 @@
 using System;
+using GalroNex.Pantheon.Core.Common.Filters;
+using GalroNex.Pantheon.Core.Common.Filters.SingleSelect;
 using GalroNex.Pantheon.Models.Models.Booking;
 
 
