@@ -650,6 +650,9 @@ namespace PantheonApi
                     CancellationDate = body.CancellationDate ?? DateTime.UtcNow,
                     FeeExTax = b.StartUtc - DateTime.UtcNow < TimeSpan.FromHours(24) ? Store.RoomAmount(room, b.StartUtc, b.EndUtc) : 0m
                 };
+                // The booked services are charged on the same terms as the room.
+                request.ServicesExTax = request.FeeExTax == 0m ? 0m : store.ExtraOf(b.Id).Services
+                    .Sum(s => (store.CentreServices.FirstOrDefault(x => x.Id == s.ServiceId)?.UnitPrice ?? 0m) * s.Quantity);
                 store.CancellationRequests[request.Id] = request;
                 return Results.Json(ShapesSearch.Cancellation(store, request));
             }));

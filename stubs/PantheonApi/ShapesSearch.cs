@@ -277,6 +277,7 @@ namespace PantheonApi
                 minorReasonId = x.MinorReasonId,
                 cancellationDate = x.CancellationDate,
                 fee = Price(c, x.FeeExTax, x.FeeExTax),
+                servicesToPayPrice = Price(c, x.ServicesExTax, x.ServicesExTax),
                 unitPrice = (int)Math.Round(room.HourlyPrice),
                 unitDiscount = 0.0,
                 waivedServiceSaleIds = new int[0],

@@ -434,6 +434,7 @@ namespace PantheonApi
         public int? MinorReasonId { get; set; }
         public DateTime CancellationDate { get; set; }
         public decimal FeeExTax { get; set; }
+        public decimal ServicesExTax { get; set; }
         public bool Confirmed { get; set; }
     }
 

@@ -1,4 +1,6 @@
 // Tests of the app's jobs for a signed-in user, driven through the host stand-in against the backend stand-in.
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 // Each test class starts its own backend on the same address, so the classes run one after another.
@@ -46,6 +48,27 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void ABooking_IsCancelledFromItsDetails()
+        {
+            // 90010003 (Borough Room) is seeded for this test alone; the others use 90010001.
+            using (var phone = SignedIn())
+            {
+                phone.Act("tap Borough Room", "90010003");
+                var cancel = phone.Act("tap BOOKING.BOOKING_DETAILS.CANCEL_BOOKING", "CancelBookingPage");
+                Assert.Contains("Borough Room", cancel);
+
+                // The page's two buttons carry no text: confirm is the last one.
+                var confirm = Regex.Matches(cancel, @"\[(\d+)\] \[ icon").Last().Groups[1].Value;
+                var details = phone.Act("tap " + confirm, "MESSAGE_BOOKINGCANCELLEDFREE");
+                Assert.Contains("BookingDetailsPage", details);
+            }
+
+            using var again = SignedIn();
+            var home = again.WaitFor("Thames Room · 90010001");
+            Assert.DoesNotContain("90010003", home);
+        }
+
+        [Fact]
         public void EditProfile_SavesTheNewName_AndTheEditPageLoadsIt()
         {
             using var phone = SignedIn();
@@ -60,14 +83,14 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void QuickAccess_SignedIn_ShowsTheUsersAccessTabs_AndOpensMemberships()
+        public void QuickAccess_SignedIn_ShowsTheUsersAccessTabs_AndTheirMemberships()
         {
             using var phone = SignedIn();
             var quickAccess = phone.Act("tab 5", "Mr Alex Morgan");
             Assert.Contains("QUICK_ACCESS.QUICK_ACCESS_PAGE.UNLOCK_DOOR", quickAccess);
             Assert.DoesNotContain("GENERAL.NO_ACCESS_VIEW", quickAccess);
 
-            var memberships = phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "QUICK_ACCESS.MEMBERSHIP.MY_MEMBERSHIPS");
+            var memberships = phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01"); // the seeded membership, loaded when its tab is chosen
             Assert.DoesNotContain("!!", memberships);
         }
     }

@@ -107,13 +107,13 @@ namespace GalroNex.Pantheon.QuickAccess
             tabHostView.SetValue(TabHostView.TabTypeProperty, TabType.Scrollable);
 
             var tabs = (Collection<TabItem>)tabHostView.GetValue(TabHostView.TabsProperty);
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.UNLOCK_DOOR", "UnlockDoorTabItem"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.PRINTING", "WorldKeyPinTabItem"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "MembershipsTabItem"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "VirtualOfficesTabItem", "HasVirtualOffices"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.BENEFITS", "BenefitsTabItem", "HasPartnerOffers"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.ACCESS_CARD", "AccessCardTabItem", "IsAccessCardAvailable"));
-            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.AUTHENTICATION_CODE", "AuthenticationCodeTabItem"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.UNLOCK_DOOR", "UnlockDoorTabItem", "UnlockDoorViewModel"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.PRINTING", "WorldKeyPinTabItem", "WorldKeyPinViewModel"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "MembershipsTabItem", "MembershipsViewModel"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "VirtualOfficesTabItem", "VirtualOfficesViewModel", "HasVirtualOffices"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.BENEFITS", "BenefitsTabItem", "BenefitsViewModel", "HasPartnerOffers"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.ACCESS_CARD", "AccessCardTabItem", "AccessCardViewModel", "IsAccessCardAvailable"));
+            tabs.Add(CreateTabItem("QUICK_ACCESS.QUICK_ACCESS_PAGE.AUTHENTICATION_CODE", "AuthenticationCodeTabItem", "AuthenticationCodeViewModel"));
             rootLayout.Children.Add(tabHostView);
 
             Grid.SetRow(switcher, 2);
@@ -182,11 +182,16 @@ namespace GalroNex.Pantheon.QuickAccess
         /// Tabs without isVisiblePath stay visible; with one, visibility follows that view-model
         /// flag, matching the IsVisible binding on the paired view.
         /// </summary>
-        private CustomTabItem CreateTabItem(string titleKey, string automationId, string isVisiblePath = null)
+        private CustomTabItem CreateTabItem(string titleKey, string automationId, string viewModelPath, string isVisiblePath = null)
         {
             var tabItem = new CustomTabItem();
             tabItem.Title = Translate(titleKey);
             tabItem.SetValue(Element.AutomationIdProperty, automationId);
+            // Tapping the tab hands its view model to SelectedTabCommand, which loads that tab.
+            var selectTab = new TapGestureRecognizer();
+            selectTab.SetBinding(TapGestureRecognizer.CommandProperty, "SelectedTabCommand");
+            selectTab.SetBinding(TapGestureRecognizer.CommandParameterProperty, viewModelPath);
+            tabItem.GestureRecognizers.Add(selectTab);
             if (isVisiblePath != null)
             {
                 tabItem.SetBinding(VisualElement.IsVisibleProperty, isVisiblePath);

@@ -23,6 +23,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Booking
 
         public PriceDto Fee { get; set; }
 
+        public PriceDto ServicesToPayPrice { get; set; }
+
         /// <summary>
         /// Unit price is an int while the discount is a double, so any arithmetic combining them
         /// produces a double.

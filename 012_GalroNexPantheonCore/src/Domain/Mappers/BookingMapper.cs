@@ -379,6 +379,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 MinorReasonId = dto.MinorReasonId,
                 CancellationDate = dto.CancellationDate,
                 Fee = dto.Fee?.ToPrice(),
+                ServicesToPayPrice = dto.ServicesToPayPrice?.ToPrice(),
                 UnitPrice = dto.UnitPrice,
                 UnitDiscount = dto.UnitDiscount,
                 WaivedServiceSaleIds = dto.WaivedServiceSaleIds,

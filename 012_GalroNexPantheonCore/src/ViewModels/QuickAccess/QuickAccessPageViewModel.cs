@@ -85,6 +85,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             AccessCardViewModel = accessCardVM;
 
             loginOrRegisterCommand = new CustomAsyncCommand(OnLoginOrRegisterCommandExecute);
+            selectedTabCommand = new CustomAsyncCommand<BaseViewModel>(OnSelectedTabCommandExecute);
         }
 
         /// <summary>
@@ -443,6 +444,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// A tab the user selects loads its own data through OnSwitchedTo.
+        /// </summary>
+        private async Task OnSelectedTabCommandExecute(BaseViewModel viewModel)
+        {
+            if (viewModel is ITabSwitchedToAware tab)
+            {
+                await tab.OnSwitchedTo();
+            }
         }
 
         private async Task OnLoginOrRegisterCommandExecute()

@@ -340,7 +340,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { NavigationParameter.BookingModel, BookingModel }
+                { NavigationConstants.BookingParam, BookingModel }
             };
 
             await NavigationService.NavigateAsync<CancelBookingPageViewModel>(parameters);

@@ -110,10 +110,10 @@ public sealed class CancelBookingPageViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// Reads BookingModel without a null check, so it needs a booking set first; exactly one
-    /// occupant gives the singular label.
+    /// The page binds before the booking arrives, so a missing booking gives the plural label;
+    /// exactly one occupant gives the singular label.
     /// </summary>
-    public string PeopleText => BookingModel.NumberOfOccupants == 1
+    public string PeopleText => BookingModel?.NumberOfOccupants == 1
         ? Translator[StringResources.label_Person]
         : Translator[StringResources.label_People];
 
