@@ -93,5 +93,25 @@ namespace Host.Tests
             var memberships = phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01"); // the seeded membership, loaded when its tab is chosen
             Assert.DoesNotContain("!!", memberships);
         }
+
+        [Fact]
+        public void InvoicesAndTransactions_ShowsTheBalanceDueOfTheSeededInvoices()
+        {
+            using var phone = SignedIn();
+            phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
+            var invoices = phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00"); // GB101-000502: 210 + 42 tax, unpaid
+            Assert.Contains("InvoicesAndTransactionsPage", invoices);
+            Assert.Contains("United Kingdom", invoices);
+        }
+
+        [Fact]
+        public void ManageTeam_ListsTheSeededTeamMembers()
+        {
+            using var phone = SignedIn();
+            phone.Act("tab 3", "MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM");
+            var team = phone.Act("tap MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM", "Priya Shah");
+            Assert.Contains("TeamMembersPage", team);
+            Assert.Contains("Morgan · Northwind Studio Ltd", team); // the first name may be changed by the edit profile test
+        }
     }
 }

@@ -609,6 +609,7 @@ namespace GalroNex.Pantheon.Navigation
                 // A tab change from outside this service resets that tab to its root page, and the
                 // root is first scrolled to the top when it supports that.
                 await targetTab.PopToRootAsync().ConfigureAwait(true);
+                await targetTab.OnNavigatedToAsync(new NavigationParameters { NavigationMode = NavigationMode.TabSelected, SourceType = targetPageView.BindingContext?.GetType() }).ConfigureAwait(true);
             }
             catch (Exception ex)
             {

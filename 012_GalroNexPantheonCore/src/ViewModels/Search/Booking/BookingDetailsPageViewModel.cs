@@ -636,9 +636,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
         {
             var parameters = new NavigationParameters
             {
-                { NavigationParameter.Services, _oldServices },
-                { NavigationParameter.BookingModel, BookingModel },
-                { NavigationParameter.ClientNotes, BookingModel.ClientNotes }
+                { NavigationConstants.Services, _oldServices },
+                { NavigationConstants.Booking, BookingModel },
+                { NavigationConstants.Notes, BookingModel.ClientNotes }
             };
 
             await NavigationService.NavigateAsync<AddServicePageViewModel>(parameters);
