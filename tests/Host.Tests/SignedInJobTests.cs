@@ -17,6 +17,7 @@ namespace Host.Tests
             phone.WaitFor("· English ·");
             phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line: a tap before that finds no row
             return phone;
         }
 
@@ -53,7 +54,7 @@ namespace Host.Tests
             // 90010003 (Borough Room) is seeded for this test alone; the others use 90010001.
             using (var phone = SignedIn())
             {
-                phone.Act("tap Borough Room", "90010003");
+                phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.CANCEL_BOOKING");
                 var cancel = phone.Act("tap BOOKING.BOOKING_DETAILS.CANCEL_BOOKING", "CancelBookingPage");
                 Assert.Contains("Borough Room", cancel);
 
