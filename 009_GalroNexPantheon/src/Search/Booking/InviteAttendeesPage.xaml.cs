@@ -25,9 +25,36 @@ namespace GalroNex.Pantheon.Search.Booking
         private SearchWithSuggestionsView searchWithSuggestions;
         private TextField EmailTextField;
 
+        public System.Windows.Input.ICommand EmailCompletedCommand { get; }
+        public System.Windows.Input.ICommand EmailUnfocusedCommand { get; }
+
         public InviteAttendeesPage()
         {
+            // Commands are created before InitializeComponent so the bindings to them find
+            // non-null values.
+            EmailCompletedCommand = new GalroNex.Pantheon.Core.Common.Utils.CustomAsyncCommand(ExecuteEmailCompletedCommand);
+            EmailUnfocusedCommand = new Xamarin.Forms.Command<bool>(ExecuteEmailUnfocusedCommand);
             InitializeComponent();
+        }
+
+        private async System.Threading.Tasks.Task ExecuteEmailCompletedCommand()
+        {
+            if (EmailTextField.IsValid)
+            {
+                // Without a short pause, focusing right after Completed may not stick while the
+                // entry is still finishing its own completion and unfocus.
+                await System.Threading.Tasks.Task.Delay(50);
+                EmailTextField.Focus();
+            }
+        }
+
+        private void ExecuteEmailUnfocusedCommand(bool isFocused)
+        {
+            // Validation runs only when focus is lost, not when it is gained.
+            if (!isFocused)
+            {
+                ViewModel.ValidateEmail(EmailTextField.Text);
+            }
         }
 
         /// <summary>

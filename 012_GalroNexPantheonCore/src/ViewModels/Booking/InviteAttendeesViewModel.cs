@@ -423,12 +423,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                 _centre = centre;
             }
 
-            if (navigationParameters.TryGetValue("CentreCode", out string centreCode))
+            if (navigationParameters.TryGetValue(NavigationParameter.BookingId, out string centreCode))
             {
                 _centreCode = centreCode;
             }
 
-            if (navigationParameters.TryGetValue("BookingDate", out DateTime bookingDate))
+            if (navigationParameters.TryGetValue(NavigationParameter.StartDate, out DateTime bookingDate))
             {
                 _bookingDate = bookingDate;
             }

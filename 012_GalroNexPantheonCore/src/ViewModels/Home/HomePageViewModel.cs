@@ -542,7 +542,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var navParams = new NavigationParameters()
             {
-                [NavigationParameter.ManageBookingType] = ManageBookingsType.Upcoming
+                [StringResources.NavigationParameterManageBookingsType] = ManageBookingsType.Upcoming
             };
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }
@@ -551,7 +551,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var navParams = new NavigationParameters()
             {
-                [NavigationParameter.ManageBookingType] = ManageBookingsType.Past
+                [StringResources.NavigationParameterManageBookingsType] = ManageBookingsType.Past
             };
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }

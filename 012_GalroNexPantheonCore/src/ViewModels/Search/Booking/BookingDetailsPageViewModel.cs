@@ -318,7 +318,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 { NavigationParameter.Centre, _bookingModel.Centre },
                 { NavigationParameter.BookingId, _bookingId },
                 { NavigationParameter.StartDate, BookingModel.StartDate },
-                { NavigationParameter.Attendees, _contacts }
+                { NavigationParameter.Contacts, _contacts }
             };
 
             await NavigationService.NavigateAsync<InviteAttendeesViewModel>(parameters);
@@ -479,7 +479,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 AssignServices(serviceModels);
             }
 
-            if (navigationParameters.TryGetValue(NavigationParameter.Attendees, out List<ContactLanguage> attendeesData))
+            if (navigationParameters.TryGetValue(NavigationParameter.Contacts, out List<ContactLanguage> attendeesData))
             {
                 // The list is copied, and a null list stays null.
                 _contacts = attendeesData?.ToList();

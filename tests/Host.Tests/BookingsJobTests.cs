@@ -1,0 +1,60 @@
+// Tests of the bookings jobs (list and filter my bookings, invite attendees), driven through the host stand-in against the backend stand-in.
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>Bookings jobs of the signed-in user (Alex Morgan of the seeded store), through the app's own screens.</summary>
+    public sealed class BookingsJobTests : IClassFixture<Backend>
+    {
+        static Phone SignedIn()
+        {
+            var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line
+            return phone;
+        }
+
+        [Fact]
+        public void ManageBookings_ListsTheUpcomingBookings_AndTheCentreFilterNarrowsThem()
+        {
+            using var phone = SignedIn();
+            phone.Act("tab 4", "BOOKINGSMENUITEM");
+            var list = phone.Act("tap BOOKINGSMENUITEM", "Thames Room · 90010001 · London Bridge Quarter");
+            Assert.Contains("ManageBookingsPage", list);
+            Assert.Contains("Borough Room · 90010003", list);
+            Assert.DoesNotContain("90010002", list); // the past booking is not upcoming
+
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER BY CENTRE");
+            phone.Act("tap FILTER BY CENTRE", "Manchester Spinningfields"); // the centres of the user's bookings
+            phone.Act("tap Manchester Spinningfields", "FILTER_POPUP.BUTTON_TEXT.APPLY");
+            phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "FilterFoldersPopupPage");
+            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "REVISE YOUR FILTERS"); // Manchester has no upcoming booking
+            Assert.Contains("FILTER_EMPTY_TITLE (2)", filtered);
+            Assert.DoesNotContain("Thames Room", filtered);
+        }
+
+        [Fact]
+        public void InviteAttendees_SendsTheInvite_AndTheBookingKeepsTheInvitee()
+        {
+            using (var phone = SignedIn())
+            {
+                phone.Act("tap Thames Room", "BOOKING.BOOKING_DETAILS.ADD_ATTENDEES");
+                phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_ATTENDEES", "InviteAttendeesPage");
+                var invite = phone.Act("type 3 guest.one@example.com", "CHANGE_LANGUAGE_PREFERENCES"); // the typed address becomes a pill
+                Assert.Contains("guest.one@example.com", invite);
+                Assert.DoesNotContain("CONFIRM_AND_SEND_INVITES ] (disabled)", invite);
+
+                var details = phone.Act("tap BOOKING.INVITE_ATTENDEES_PAGE.CONFIRM_AND_SEND_INVITES", "CONFIRMATIONEMAILSENT");
+                Assert.Contains("BookingDetailsPage", details);
+                Assert.Contains("guest.one@example.com", details);
+            }
+
+            // A new session reads the invitees back from the backend (GET /bookings/{id}/invite).
+            using var again = SignedIn();
+            var reopened = again.Act("tap Thames Room", "guest.one@example.com");
+            Assert.Contains("90010001", reopened);
+        }
+    }
+}
