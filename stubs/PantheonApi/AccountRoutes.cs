@@ -282,10 +282,12 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
+            // LanguageDto with the invoice language id (the LCID, as invoiceLanguageId holds it) for id.
             authed.MapGet("/InvoicePreferences/languages", (HttpContext http, Store store) => Serve.Json(store, () =>
             {
                 var centre = store.Centre(http.Request.QueryInt(0, "centreNumber"));
-                return store.Languages.OrderBy(l => l.CultureName == centre?.Language ? 0 : 1).Select(Shapes.Language).ToList();
+                return store.Languages.OrderBy(l => l.CultureName == centre?.Language ? 0 : 1)
+                    .Select(l => new { id = l.Lcid.ToString(), cultureName = l.CultureName, englishName = l.EnglishName, nativeName = l.NativeName, displayName = l.DisplayName, lcid = l.Lcid, isRtl = l.IsRtl }).ToList();
             }));
         }
 

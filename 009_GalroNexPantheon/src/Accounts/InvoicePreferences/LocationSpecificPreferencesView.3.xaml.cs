@@ -7,12 +7,15 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
+    using Application = Xamarin.Forms.Application;
 
     [XamlFilePath("Accounts\\InvoicePreferences\\LocationSpecificPreferencesView.xaml")]
     public sealed partial class LocationSpecificPreferencesView : Grid
     {
         private sealed partial class ol
         {
+            internal LocationSpecificPreferencesView root;
+
             /// <summary>
             /// Builds one business-centre group: header row (name plus manage button), a separator,
             /// then the group's preference items. Called once per group by the owning template.
@@ -72,14 +75,7 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
                 items.SetBinding(BindableLayout.ItemsSourceProperty, "GroupItems");
                 items.Spacing = 20;
 
-                var itemTemplate = new DataTemplate();
-                var itemContent = new om
-                {
-                    parentValues = new object[] { itemTemplate, items, container }.Concat(parentValues).ToArray(),
-                    root = root
-                };
-                ((IDataTemplate)itemTemplate).LoadTemplate = itemContent.LoadDataTemplate;
-                BindableLayout.SetItemTemplate(items, itemTemplate);
+                BindableLayout.SetItemTemplate(items, new DataTemplate(root.CreateLocationPreferencesContent));
 
                 container.Children.Add(items);
                 return container;

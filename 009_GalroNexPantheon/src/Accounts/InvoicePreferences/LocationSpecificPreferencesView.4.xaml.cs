@@ -5,14 +5,11 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class LocationSpecificPreferencesView : Grid
     {
-        public LocationSpecificPreferencesView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the per-location preference list in code. Every binding path is relative, so each
         /// item shows the BindingContext it inherits from this view.
@@ -115,8 +112,8 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
                 Spacing = 0d
             };
             poNumbersList.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("PoNumbers"));
-            // CreatePoNumberItem is called once for each item in PoNumbers to build its row.
-            BindableLayout.SetItemTemplate(poNumbersList, new DataTemplate(CreatePoNumberItem));
+            // CreatePoNumberListItem is called once for each item in PoNumbers to build its row.
+            BindableLayout.SetItemTemplate(poNumbersList, new DataTemplate(CreatePoNumberListItem));
             container.Children.Add(poNumbersList);
 
             return container;

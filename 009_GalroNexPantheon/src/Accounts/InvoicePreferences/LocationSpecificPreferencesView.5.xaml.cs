@@ -4,6 +4,8 @@ using GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences;
 
 namespace GalroNex.Pantheon.Accounts.InvoicePreferences
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class LocationSpecificPreferencesView : Grid
     {
         private UnorderedListItem CreatePoNumberListItem()

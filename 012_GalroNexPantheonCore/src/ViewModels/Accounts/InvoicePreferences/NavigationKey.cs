@@ -8,15 +8,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
     {
         public const string AcceptUIAppearanceKey = "ConfirmButtonText";
         public const string AcceptUICommandKey = "ConfirmButtonText";
-        public const string AvailableLanguagesKey = nameof(AvailableLanguagesKey);
+        public const string AvailableLanguagesKey = "CentreLanguageList";
         public const string CanChangeDeliveryMethodKey = "IsDeliveryMethodVisible";
         public const string CancelUIAppearanceKey = "CancelButtonText";
         public const string CancelUICommandKey = "CancelButtonText";
-        public const string CentreIdKey = nameof(CentreIdKey);
-        public const string CentreNameKey = nameof(CentreNameKey);
-        public const string PickerParametersKey = nameof(PickerParametersKey);
+        public const string CentreIdKey = "CentreNumber";
+        public const string CentreNameKey = "CentreName";
+        public const string PickerParametersKey = "PickerParameters";
         public const string Title = "Title";
         public const string TooltipIsVisibleKey = "IsBillingFrequencyVisible";
-        public const string UpdatedInvoiceDetailsKey = nameof(UpdatedInvoiceDetailsKey);
+        public const string UpdatedInvoiceDetailsKey = "PreferenceSelected";
     }
 }

@@ -346,7 +346,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 
         private Task<ResponseData<IEnumerable>> GetSelectableFormatOptions()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<InvoiceFormat>(), (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<InvoiceFormat>(), 200));
         }
         
         private bool SelectedFormatPredicate(object item)
@@ -382,7 +382,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 
         private Task<ResponseData<IEnumerable>> GetSelectableSplitInvoicingTypeOptions()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<SplitInvoicingType>(), (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<SplitInvoicingType>(), 200));
         }
         
         private bool SelectedSplitInvoicingTypePredicate(object item)
@@ -463,7 +463,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 
         private Task<ResponseData<IEnumerable>> GetSelectableLanguages()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(AvailableInvoiceLanguages, (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(AvailableInvoiceLanguages, 200));
         }
 
         private bool SelectedLanguagePredicate(object item)
@@ -502,7 +502,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
         /// </summary>
         private Task<ResponseData<IEnumerable>> GetSelectableFrequencies()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(GenerateMonthsOfYear(), (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(GenerateMonthsOfYear(), 200));
         }
 
         /// <summary>
@@ -558,7 +558,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
 
         private Task<ResponseData<IEnumerable>> GetDeliveryMethodOptions()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<InvoiceMethod>(), (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(GetDataPickerSource<InvoiceMethod>(), 200));
         }
 
         private bool DeliveryMethodPredicate(object item)
