@@ -311,6 +311,8 @@ namespace Host
             // The head's tap effect (MainActivity's TapPlatformEffect): a view with a TapEffect command is tappable too.
             if (e is View tapView && GalroNex.Pantheon.Common.Effects.TapEffect.GetTapCommand(tapView) is System.Windows.Input.ICommand tapCommand)
                 gestures.Add(new TapGestureRecognizer { Command = tapCommand, CommandParameter = GalroNex.Pantheon.Common.Effects.TapEffect.GetTapCommandParameter(tapView) });
+            // A tap whose command can't run now (the page is busy, say) does nothing, as on the phone: shown disabled.
+            if (gestures.Count > 0 && !gestures.Any(t => t.Command == null || t.Command.CanExecute(t.CommandParameter))) enabled = false;
             switch (e)
             {
                 case Label l:

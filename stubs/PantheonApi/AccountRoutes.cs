@@ -171,7 +171,7 @@ namespace PantheonApi
                         centreNumber = g.Key.CentreNumber,
                         centreName = centre?.Name,
                         countryIsoCode = centre?.Address?.CountryIsoCode,
-                        transactionTypeId = "Invoice",
+                        transactionTypeId = "IDR",
                         paymentStatus = g.Key.Status,
                         count = g.Count()
                     };

@@ -274,7 +274,7 @@ namespace PantheonApi
                 centreNumber = i.CentreNumber,
                 price = Price(i.AmountExTax + i.Tax, centre),
                 transactionDate = i.IssueDate,
-                transactionTypeId = "Invoice",
+                transactionTypeId = "IDR",
                 transactionReference = i.Number,
                 exchangePrice = Price(i.AmountExTax + i.Tax, centre),
                 legalFolioNumber = i.Number,

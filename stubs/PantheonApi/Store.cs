@@ -41,6 +41,15 @@ namespace PantheonApi
         {
             var store = JsonSerializer.Deserialize<Store>(File.ReadAllText(path), Json);
             store.Translations = new Dictionary<string, Dictionary<string, string>>(store.Translations, StringComparer.OrdinalIgnoreCase);
+
+            // Seeded invoices are dated as of the load day (the app lists the last six months): the latest moves to last month, the rest keep their spacing.
+            if (store.Invoices.Count > 0)
+            {
+                var latest = store.Invoices.Max(i => i.IssueDate);
+                var months = (DateTime.UtcNow.Year - latest.Year) * 12 + DateTime.UtcNow.Month - latest.Month - 1;
+                store.Invoices.ForEach(i => (i.IssueDate, i.DueDate) = (i.IssueDate.AddMonths(months), i.DueDate.AddMonths(months)));
+            }
+
             return store;
         }
 

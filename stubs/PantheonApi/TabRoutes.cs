@@ -37,7 +37,8 @@ namespace PantheonApi
                 var centres = store.User(http.SessionOf().UserId).FavouriteCentres.Select(store.Centre).Where(c => c != null).ToList();
                 var descending = string.Equals(http.Request.Query("sortDirection"), "Desc", StringComparison.OrdinalIgnoreCase)
                                  || http.Request.Query("sortDirection") == "1";
-                if (string.Equals(http.Request.Query("sortBy"), "DateCreated", StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(http.Request.Query("sortBy"), "DateCreated", StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(http.Request.Query("sortBy"), "MostRecent", StringComparison.OrdinalIgnoreCase))
                 {
                     // Favourites are kept in the order they were added.
                     if (descending)
@@ -210,7 +211,8 @@ namespace PantheonApi
             var contactId = http.SessionOf().ContactId;
             var includeCancelled = string.Equals(http.Request.Query("includeCancelled"), "true", StringComparison.OrdinalIgnoreCase);
             var now = DateTime.UtcNow;
-            var mine = store.Bookings.Where(b => b.ContactId == contactId && (includeCancelled || !b.IsCancelled) && (b.EndUtc > now) == upcoming);
+            var centre = http.Request.QueryInt(0, "centreNumber");
+            var mine = store.Bookings.Where(b => b.ContactId == contactId && (includeCancelled || !b.IsCancelled) && (b.EndUtc > now) == upcoming && (centre == 0 || b.CentreNumber == centre));
             mine = upcoming ? mine.OrderBy(b => b.StartUtc) : mine.OrderByDescending(b => b.StartUtc);
             var page = Math.Max(http.Request.QueryInt(1, "page"), 1);
             var pageSize = http.Request.QueryInt(10, "pageSize");

@@ -22,6 +22,7 @@ namespace Host.Tests
             using var phone = SignedIn();
             phone.Act("tab 3", "MY_TEAM.ADMIN_MENU_PAGE.ADD_NEW_TEAM_MEMBER");
             phone.Act("tap MY_TEAM.ADMIN_MENU_PAGE.ADD_NEW_TEAM_MEMBER", "MY_TEAM.INVITE_TEAM_MEMBER_PAGE.SEND_INVITE ] (disabled)");
+            phone.WaitFor("▸ MY_TEAM.INVITE_TEAM_MEMBER_PAGE.SALUTATION"); // not busy loading any more
             phone.Act("tap MY_TEAM.INVITE_TEAM_MEMBER_PAGE.SALUTATION", "Mx");
             phone.Act("tap Ms", "PICKER.SELECT ]");
             phone.Act("tap PICKER.SELECT", "SALUTATION · Ms");

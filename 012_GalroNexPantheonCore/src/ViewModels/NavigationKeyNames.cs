@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SELECTED_DEPOSIT_BALANCE_LOCATION = nameof(SELECTED_DEPOSIT_BALANCE_LOCATION);
         internal static class CentreEnquiry
         {
-            public const string CentreResult = nameof(CentreResult);
+            public const string CentreResult = "Centre";
             public const string WorkspaceType = nameof(WorkspaceType);
         }
         internal static class PickerKeys

@@ -77,8 +77,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MakeBookingViewModel_RoomTypeTrainingRoomText = nameof(MakeBookingViewModel_RoomTypeTrainingRoomText);
         public const string MakeBookingViewModel_TrainingRoomConfigurationTypeFormat = nameof(MakeBookingViewModel_TrainingRoomConfigurationTypeFormat);
         public const string NavigationParameterBookingId = nameof(NavigationParameterBookingId);
-        public const string NavigationParameterCentre = nameof(NavigationParameterCentre);
-        public const string NavigationParameterCentreNumber = nameof(NavigationParameterCentreNumber);
+        public const string NavigationParameterCentre = "Centre";
+        public const string NavigationParameterCentreNumber = "CentreNumber";
         public const string NavigationParameterFavouriteCentreNumber = nameof(NavigationParameterFavouriteCentreNumber);
         public const string NavigationParameterIsCentre = nameof(NavigationParameterIsCentre);
         public const string NavigationParameterIsFavourite = nameof(NavigationParameterIsFavourite);

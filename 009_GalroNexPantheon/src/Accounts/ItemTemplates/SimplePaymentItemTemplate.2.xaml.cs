@@ -7,13 +7,10 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
     {
         public SimplePaymentItemTemplate()
         {
-            // Must run before root is used, because the named root element is only assigned here.
+            // The inner views bind to this control's properties with source: this, so this Grid keeps
+            // the BindingContext inherited from the page or list item; setting BindingContext here
+            // would break the bindings set on the row from outside.
             InitializeComponent();
-
-            // Binds only the inner root to this control, so the XAML reads these properties while
-            // this Grid keeps the BindingContext inherited from the list item; setting
-            // this.BindingContext instead would break bindings set on the row from outside.
-            root.BindingContext = this;
         }
 
         #region On Bind

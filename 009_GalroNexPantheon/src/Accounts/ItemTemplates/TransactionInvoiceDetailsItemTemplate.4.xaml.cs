@@ -33,9 +33,8 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
                 customRadioButton.SetValue(RadioButton.GroupNameProperty, "Invoices");
                 customRadioButton.SetValue(VisualElement.HeightRequestProperty, 22.0);
                 customRadioButton.SetValue(VisualElement.InputTransparentProperty, false);
-                // OneWay keeps a tap from writing IsSelected back; the selection changes only
-                // through the command.
-                customRadioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding("IsSelected", BindingMode.OneWay, source: root));
+                // Two-way, so a tap on the button writes back to IsSelected on the item root.
+                customRadioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding("IsSelected", BindingMode.TwoWay, source: root));
                 customRadioButton.SetBinding(VisualElement.IsVisibleProperty, new Binding("IsCanBeSelected", source: root));
                 customRadioButton.SetValue(View.VerticalOptionsProperty, LayoutOptions.Start);
                 return customRadioButton;

@@ -31,11 +31,10 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create(nameof(TextLimit), typeof(int), typeof(MultilineTextField), default(int));
 
         /// <summary>
-        /// With no default given, this starts false, so taps and root focus do nothing until it is
-        /// enabled.
+        /// Starts true: the editor takes input unless a page turns it off.
         /// </summary>
         public static readonly BindableProperty IsEditorEnabledProperty =
-            BindableProperty.Create(nameof(IsEditorEnabled), typeof(bool), typeof(MultilineTextField));
+            BindableProperty.Create(nameof(IsEditorEnabled), typeof(bool), typeof(MultilineTextField), true);
 
         public MultilineTextField()
         {

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
     /// </summary>
     internal static class Constant
     {
-        public const string CENTRE = nameof(CENTRE);
-        public const string CENTRE_NUMBER = nameof(CENTRE_NUMBER);
+        public const string CENTRE = "Centre";
+        public const string CENTRE_NUMBER = "CentreNumber";
         public const string IMAGES = nameof(IMAGES);
         public const string IS_CTA_VISIBLE = nameof(IS_CTA_VISIBLE);
         public const string IS_FAVOURITE = nameof(IS_FAVOURITE);
