@@ -367,6 +367,10 @@ namespace Host
                     return;
                 case WebView web:
                     Write("(web page " + ((web.Source as UrlWebViewSource)?.Url ?? "html") + ")");
+                    var shown = WebBrowser.Page(web);
+                    if (!string.IsNullOrEmpty(shown?.Text)) Write(shown.Text);
+                    foreach (var (linkText, url) in shown?.Links ?? new List<(string Text, string Url)>())
+                        Action("web link: " + linkText, linkText, () => WebBrowser.Follow(web, url), enabled);
                     return;
                 case Image image:
                     if (gestures.Count > 0) Action("icon " + Source(image.Source), Source(image.Source), () => Tapped(image, gestures), enabled);

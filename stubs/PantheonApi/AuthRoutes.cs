@@ -1,6 +1,7 @@
-// Stand-in for the app's REST backend: sign-in (login URL, a plain identity page that approves the seeded user, PKCE code exchange), token refresh and sign-out.
+// Stand-in for the app's REST backend: sign-in (login URL, a plain identity page that approves the seeded user or shows its sign-in page, PKCE code exchange), token refresh and sign-out.
 using System;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -41,17 +42,27 @@ namespace PantheonApi
             });
 
             // The identity page: approves the user named by login_hint, else the first seeded user, and sends the browser back with code and state.
+            // With no such user (a deleted profile), or when a test asked for it, it shows its sign-in page instead: a link that approves the user
+            // and "Forgot password?", which leads to the web site's home path (the app's Page_Home setting, which the app takes for that choice).
             app.MapGet("/identity/authorize", (HttpRequest request, Store store) =>
             {
                 lock (store)
                 {
                     var id = request.Query("request") ?? string.Empty;
-                    if (!store.LoginRequests.Remove(id, out var login))
+                    if (!store.LoginRequests.TryGetValue(id, out var login))
                     {
                         return Results.BadRequest(new { error = "unknown or used login request" });
                     }
 
-                    var user = store.Users.FirstOrDefault(u => string.Equals(u.Email, login.LoginHint, StringComparison.OrdinalIgnoreCase)) ?? store.Users.First();
+                    var user = store.Users.FirstOrDefault(u => string.Equals(u.Email, login.LoginHint, StringComparison.OrdinalIgnoreCase)) ?? store.Users.FirstOrDefault();
+                    if (user == null || request.Query("approve") == null && store.SignInPagesQueued > 0)
+                    {
+                        store.SignInPagesQueued = Math.Max(store.SignInPagesQueued - 1, 0);
+                        var approve = user == null ? "<p>No account was found.</p>" : "<a href=\"/identity/authorize?request=" + id + "&approve=1\">Sign in as " + WebUtility.HtmlEncode(user.Email) + "</a>";
+                        return Results.Content("<html><body><h1>Sign in</h1>" + approve + "<a href=\"/home/forgot-password\">Forgot password?</a></body></html>", "text/html");
+                    }
+
+                    store.LoginRequests.Remove(id);
                     var code = new AuthCode
                     {
                         Code = Store.NewId(),
@@ -70,6 +81,16 @@ namespace PantheonApi
                     }
 
                     return Results.Redirect(location);
+                }
+            });
+
+            // Test-only: the next `count` sign-ins (default 1) show the identity page's sign-in page instead of approving at once.
+            app.MapPost("/test/identity/sign-in-page-next", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    store.SignInPagesQueued += Math.Max(request.QueryInt(1, "count"), 1);
+                    return Results.Json(new { signInPagesQueued = store.SignInPagesQueued });
                 }
             });
 

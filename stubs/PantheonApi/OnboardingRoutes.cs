@@ -222,6 +222,7 @@ namespace PantheonApi
 
                     store.TakeEmailCode("PasswordReset", body.Email, body.VerificationCode);
                     store.Passwords[user.Id] = body.Password;
+                    store.Mail(user.Email, "Your password was reset", "The password of your sign-in was changed.");
                     return Results.Json(new { email = user.Email, passwordReset = true });
                 }
             });

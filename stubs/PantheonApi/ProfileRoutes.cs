@@ -474,6 +474,22 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
+            // J10: the app profile (the sign-in) goes with its sessions; the company's contact record of the person stays.
+            authed.MapDelete("/Profiles/my", (HttpContext http, Store store) => Serve.Do(store, () =>
+            {
+                var user = store.UserOf(http.SessionOf());
+                store.Users.Remove(user);
+                store.Passwords.Remove(user.Id);
+                store.UserPasswords.Remove(user.Id);
+                foreach (var session in store.Sessions.Values.Where(s => s.UserId == user.Id && !s.Ended).ToList())
+                {
+                    store.EndSession(session);
+                }
+
+                store.Mail(user.Email, "Your app profile was deleted", "Your app profile and sign-in were deleted.");
+                return Results.Ok();
+            }));
+
             authed.MapGet("/Profiles/my/security-preferences", (HttpContext http, Store store) => Serve.Json(store, () =>
             {
                 var user = store.UserOf(http.SessionOf());

@@ -34,6 +34,7 @@ namespace PantheonApi
         public Dictionary<string, Token> Tokens { get; } = new();
         public Dictionary<string, Session> Sessions { get; } = new();
         public Dictionary<string, string> PendingLogouts { get; } = new();
+        public int SignInPagesQueued { get; set; }
 
         public static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web);
 

@@ -6,20 +6,10 @@ namespace Host.Tests
     /// <summary>Bookings jobs of the signed-in user (Alex Morgan of the seeded store), through the app's own screens.</summary>
     public sealed class BookingsJobTests : IClassFixture<Backend>
     {
-        static Phone SignedIn()
-        {
-            var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
-            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line
-            return phone;
-        }
-
         [Fact]
         public void ManageBookings_ListsTheUpcomingBookings_AndTheCentreFilterNarrowsThem()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "BOOKINGSMENUITEM");
             var list = phone.Act("tap BOOKINGSMENUITEM", "Thames Room · 90010001 · London Bridge Quarter");
             Assert.Contains("ManageBookingsPage", list);
@@ -38,7 +28,7 @@ namespace Host.Tests
         [Fact]
         public void InviteAttendees_SendsTheInvite_AndTheBookingKeepsTheInvitee()
         {
-            using (var phone = SignedIn())
+            using (var phone = Phone.SignedIn())
             {
                 phone.Act("tap Thames Room", "BOOKING.BOOKING_DETAILS.ADD_ATTENDEES");
                 phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_ATTENDEES", "InviteAttendeesPage");
@@ -52,7 +42,7 @@ namespace Host.Tests
             }
 
             // A new session reads the invitees back from the backend (GET /bookings/{id}/invite).
-            using var again = SignedIn();
+            using var again = Phone.SignedIn();
             var reopened = again.Act("tap Thames Room", "guest.one@example.com");
             Assert.Contains("90010001", reopened);
         }

@@ -11,10 +11,7 @@ namespace Host.Tests
     {
         static Phone SignedIn()
         {
-            var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            var phone = Phone.SignedIn();
             phone.WaitFor("8 Rue Auber"); // the seeded favourite, Paris Opéra: Home's lists have loaded
             return phone;
         }

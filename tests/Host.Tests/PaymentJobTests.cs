@@ -13,12 +13,9 @@ namespace Host.Tests
         {
             // The stand-in's card payments stay pending unless a test approves them: approve the next one.
             using (var http = new HttpClient())
-                Assert.True(http.PostAsync("http://127.0.0.1:5080/test/payments/approve-next", null).Result.IsSuccessStatusCode);
+                Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
 
-            using var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
             phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00"); // United Kingdom's balance due
             var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID"); // the centre's invoices, loaded

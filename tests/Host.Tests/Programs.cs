@@ -40,14 +40,17 @@ namespace Host.Tests
     /// <summary>The backend stand-in on the address the app's settings name, with its seeded store; one for the test class.</summary>
     public sealed class Backend : IDisposable
     {
-        readonly Process process = Programs.Start("PantheonApi", "--urls http://127.0.0.1:5080");
+        /// <summary>The backend's address, the one the app's settings name; tests call its test routes there.</summary>
+        public const string Address = "http://127.0.0.1:5080";
+
+        readonly Process process = Programs.Start("PantheonApi", "--urls " + Address);
 
         public Backend()
         {
             using var http = new HttpClient();
             for (int i = 0; i < 100; i++)
             {
-                try { if (http.GetAsync("http://127.0.0.1:5080/Languages").Result.IsSuccessStatusCode) return; }
+                try { if (http.GetAsync(Address + "/Languages").Result.IsSuccessStatusCode) return; }
                 catch (AggregateException) { }
                 Thread.Sleep(200);
             }
@@ -76,6 +79,17 @@ namespace Host.Tests
             process.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
+        }
+
+        /// <summary>A fresh phone with the seeded user (Alex Morgan) signed in, on Home with its bookings loaded.</summary>
+        public static Phone SignedIn()
+        {
+            var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
+            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line: a tap before that finds no row
+            return phone;
         }
 
         /// <summary>Does the act (tap, type, tab, back ...) and waits until the screen shows text.</summary>

@@ -11,20 +11,10 @@ namespace Host.Tests
     /// <summary>Jobs of a signed-in user (Alex Morgan of the seeded store), through the app's own screens.</summary>
     public sealed class SignedInJobTests : IClassFixture<Backend>
     {
-        static Phone SignedIn()
-        {
-            var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
-            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line: a tap before that finds no row
-            return phone;
-        }
-
         [Fact]
         public void CompanyPicker_ListsTheUsersAccounts_AndSwitchesToTheOther()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Morgan Consulting");
             Assert.Contains("SwitchAccountsPage", picker);
             Assert.Contains("FA-300200", picker);
@@ -41,7 +31,7 @@ namespace Host.Tests
         [Fact]
         public void AnUpcomingBookingOnHome_OpensItsDetails()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             var details = phone.Act("tap Thames Room", "BookingDetailsPage");
             Assert.Contains("90010001", details);
             Assert.Contains("London Bridge Quarter · 32 London Bridge Street", details);
@@ -52,7 +42,7 @@ namespace Host.Tests
         public void ABooking_IsCancelledFromItsDetails()
         {
             // 90010003 (Borough Room) is seeded for this test alone; the others use 90010001.
-            using (var phone = SignedIn())
+            using (var phone = Phone.SignedIn())
             {
                 phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.CANCEL_BOOKING");
                 var cancel = phone.Act("tap BOOKING.BOOKING_DETAILS.CANCEL_BOOKING", "CancelBookingPage");
@@ -64,7 +54,7 @@ namespace Host.Tests
                 Assert.Contains("BookingDetailsPage", details);
             }
 
-            using var again = SignedIn();
+            using var again = Phone.SignedIn();
             var home = again.WaitFor("Thames Room · 90010001");
             Assert.DoesNotContain("90010003", home);
         }
@@ -72,7 +62,7 @@ namespace Host.Tests
         [Fact]
         public void EditProfile_SavesTheNewName_AndTheEditPageLoadsIt()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "▸ AM");
             phone.Act("tap AM", "alex.morgan@northwind.example");
             var edit = phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.EDIT_PROFILE", "FIRST_NAME*: [Alex]");
@@ -86,7 +76,7 @@ namespace Host.Tests
         [Fact]
         public void QuickAccess_SignedIn_ShowsTheUsersAccessTabs_AndTheirMemberships()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             var quickAccess = phone.Act("tab 5", "Mr Alex Morgan");
             Assert.Contains("QUICK_ACCESS.QUICK_ACCESS_PAGE.UNLOCK_DOOR", quickAccess);
             Assert.DoesNotContain("GENERAL.NO_ACCESS_VIEW", quickAccess);
@@ -98,7 +88,7 @@ namespace Host.Tests
         [Fact]
         public void InvoicesAndTransactions_ShowsTheBalanceDueOfTheSeededInvoices()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
             var invoices = phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00"); // GB101-000502: 210 + 42 tax, unpaid
             Assert.Contains("InvoicesAndTransactionsPage", invoices);
@@ -108,7 +98,7 @@ namespace Host.Tests
         [Fact]
         public void ManageTeam_ListsTheSeededTeamMembers()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 3", "MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM");
             var team = phone.Act("tap MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM", "Priya Shah");
             Assert.Contains("TeamMembersPage", team);

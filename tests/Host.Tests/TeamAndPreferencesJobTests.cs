@@ -7,19 +7,10 @@ namespace Host.Tests
     /// <summary>Inviting a team member and changing an invoice preference, as the seeded user (Alex Morgan).</summary>
     public sealed class TeamAndPreferencesJobTests : IClassFixture<Backend>
     {
-        static Phone SignedIn()
-        {
-            var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
-            return phone;
-        }
-
         [Fact]
         public void InviteTeamMember_SendsTheInvitation_AndTheInviteeJoinsTheMemberList()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 3", "MY_TEAM.ADMIN_MENU_PAGE.ADD_NEW_TEAM_MEMBER");
             phone.Act("tap MY_TEAM.ADMIN_MENU_PAGE.ADD_NEW_TEAM_MEMBER", "MY_TEAM.INVITE_TEAM_MEMBER_PAGE.SEND_INVITE ] (disabled)");
             phone.WaitFor("▸ MY_TEAM.INVITE_TEAM_MEMBER_PAGE.SALUTATION"); // not busy loading any more
@@ -41,7 +32,7 @@ namespace Host.Tests
         [Fact]
         public void InvoicePreferences_ChangingTheLanguage_IsSavedAndShown()
         {
-            using var phone = SignedIn();
+            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "INVOICEPREFERENCESMENUITEM");
             var view = phone.Act("tap INVOICEPREFERENCESMENUITEM", "Manchester Spinningfields");
             Assert.Contains("ACCOUNT.INVOICE_PREFERENCES.INVOICE_LANGUAGE: English", view);

@@ -111,7 +111,7 @@ public sealed class PasswordRecoveryInfoPageViewModel
 
     // Arriving with an e-mail means instructions were already sent from the previous screen, so
     // the countdown starts at once to block an immediate resend.
-    if (navigationParameters!.TryGetValue(StringConstants.RecoveryMailParameterKey, out string? email))
+    if (navigationParameters!.TryGetValue(StringConstants.Email, out string? email))
     {
       Email!.Value = email!;
       CallCountdownAsync();

@@ -94,11 +94,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             await base.InitializeAwareAsync(navigationParameters);
             // A missing parameter leaves the field null, and that null is what gets submitted.
-            if (navigationParameters.TryGetValue(StringLiterals.ResetPasswordUsername, out string username))
+            if (navigationParameters.TryGetValue(StringConstants.RecoveryMailParameterKey, out string username))
             {
                 _username = username;
             }
-            if (navigationParameters.TryGetValue(StringLiterals.ResetPasswordToken, out string token))
+            if (navigationParameters.TryGetValue(StringConstants.RecoveryCodeKey, out string token))
             {
                 _token = token;
             }
