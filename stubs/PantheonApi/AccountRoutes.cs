@@ -886,18 +886,8 @@ namespace PantheonApi
                     };
                 }).ToList();
                 var page = int.TryParse(request.Headers["X-Continuation"], out var p) ? p : request.QueryInt(1, "page");
-                var pageSize = request.QueryInt(20, "pageSize");
-                var more = page * pageSize < list.Count;
-                return new
-                {
-                    page,
-                    pageSize,
-                    totalPages = (list.Count + pageSize - 1) / pageSize,
-                    totalCount = list.Count,
-                    results = list.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
-                    continuationToken = more ? (page + 1).ToString() : null,
-                    facetResults = new Dictionary<string, List<string>>()
-                };
+                // The app's DocumentsRequestDto goes without paging (page=0&pageSize=0): one page of all.
+                return Shapes.Paged(list, page, request.QueryInt(20, "pageSize"));
             }));
 
             authed.MapGet("/documents/filters/my", (HttpContext http, Store store) => Serve.Json(store, () => new
@@ -1680,7 +1670,7 @@ namespace PantheonApi
                     Id = "invoice-" + i.Id,
                     AccountId = accountId,
                     CentreNumber = i.CentreNumber,
-                    DocumentType = "Invoice",
+                    DocumentType = "InvoiceAndPayment",
                     DocumentName = "Invoice " + i.Number,
                     Description = "Invoice issued " + i.IssueDate.ToString("yyyy-MM-dd"),
                     DateCreated = i.IssueDate
@@ -1760,6 +1750,8 @@ namespace PantheonApi
                 officeFeesEndedOn = a.TerminationDate,
                 servicesEndedOn = a.TerminationDate,
                 renewalInfo = (object)null,
+                // The renewal status names that mean "hot desk ends" and "central agreement ends"; the app compares renewalInfo's status with them.
+                termConfigurationType = new { hotDesksStatusEnd = "HotDesksEnd", centralStatusEnd = "CentralEnd" },
                 voSale = (object)null,
                 voSaleStatus = "NotEligible"
             };

@@ -69,6 +69,9 @@ namespace Host.Tests
     public sealed class Phone : IDisposable
     {
         readonly string data = Directory.CreateTempSubdirectory("pantheon-phone-").FullName;
+
+        /// <summary>The phone's data folder (the app's files, its downloads).</summary>
+        public string Data => data;
         readonly StringBuilder output = new StringBuilder();
         readonly Process process;
 

@@ -27,7 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ProfileEmailAddress = nameof(ProfileEmailAddress);
         public const string ProfileExternalId = nameof(ProfileExternalId);
         public const string SELECTED_ACCOUNT = nameof(SELECTED_ACCOUNT);
-        public const string SELECTED_DEPOSIT_BALANCE_LOCATION = nameof(SELECTED_DEPOSIT_BALANCE_LOCATION);
+        public const string SELECTED_DEPOSIT_BALANCE_LOCATION = "DepositBalanceLocation";
         internal static class CentreEnquiry
         {
             public const string CentreResult = "Centre";

@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ProductType = nameof(ProductType);
         public const string ReloadCentre = nameof(ReloadCentre);
         public const string RestoreState = nameof(RestoreState);
-        public const string SelectedContact = nameof(SelectedContact);
+        public const string SelectedContact = "Contact";
         public const string SelectedMembershipPlan = nameof(SelectedMembershipPlan);
         public const string SelectedProduct = nameof(SelectedProduct);
         public const string VirtualOfficeBenefits = nameof(VirtualOfficeBenefits);

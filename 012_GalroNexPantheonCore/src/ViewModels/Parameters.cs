@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class Parameters
     {
         public const string CaptchaProvider = nameof(CaptchaProvider);
-        public const string CentreNumber = nameof(CentreNumber);
+        public const string CentreNumber = "call-centre-id";
         public const string DYNAMIC_TYPE = "DirectDebitAccountType";
         public const string Email = nameof(Email);
         public const string Guest = nameof(Guest);

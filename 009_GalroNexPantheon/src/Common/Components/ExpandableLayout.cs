@@ -13,8 +13,10 @@ namespace GalroNex.Pantheon.Common.Components
         public static readonly BindableProperty ExpandableParentViewProperty =
             BindableProperty.Create(nameof(ExpandableParentView), typeof(View), typeof(ExpandableLayout));
 
+        // The child view's own visibility follows IsExpanded: the item templates declare it hidden (IsVisible="False").
         public static readonly BindableProperty ExpandableChildViewProperty =
-            BindableProperty.Create(nameof(ExpandableChildView), typeof(View), typeof(ExpandableLayout));
+            BindableProperty.Create(nameof(ExpandableChildView), typeof(View), typeof(ExpandableLayout),
+                propertyChanged: (bindable, oldValue, newValue) => (newValue as View)?.SetBinding(IsVisibleProperty, new Binding(nameof(IsExpanded), source: bindable)));
 
         public static readonly BindableProperty IsExpandedProperty =
             BindableProperty.Create(nameof(IsExpanded), typeof(bool), typeof(ExpandableLayout), false, BindingMode.TwoWay,

@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     {
         internal static class AccountMenu
         {
-            public const string ExternalDocumentUploadAvailability = nameof(ExternalDocumentUploadAvailability);
+            public const string ExternalDocumentUploadAvailability = "Guest";
         }
         internal static class AccountsMenuTab
         {

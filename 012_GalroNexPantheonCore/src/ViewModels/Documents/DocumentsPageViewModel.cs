@@ -129,7 +129,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
             ShowLoader();
-            if (navigationParameters.TryGetValue(StringConstants.Category, out DocumentCategory? documentCategory) && documentCategory != null)
+            if (navigationParameters.TryGetValue(PageParameters.DocumentsTab.DocumentCategory, out DocumentCategory? documentCategory) && documentCategory != null)
             {
                 _documentType = documentCategory.DocumentType;
                 Title = documentCategory.Title;

@@ -17,6 +17,8 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
             {
                 var button = new Button();
                 button.SetBinding(Button.TextProperty, nameof(DepositBalanceLocation.DepositAction));
+                button.SetBinding(Button.CommandProperty, new Binding(nameof(DepositBalancesPageViewModel.RequestDepositCommand),
+                    source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestorBindingContext, typeof(DepositBalancesPageViewModel))));
                 // "." passes the whole DepositBalanceLocation item, not one of its properties, as
                 // the command parameter.
                 button.SetBinding(Button.CommandParameterProperty, ".");

@@ -252,6 +252,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             SetFirstAgreementDateText();
             
             await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
+
+            await LoadItems(true, cancellationToken);
         }
 
         private void OnSelectAllButtonClicked()

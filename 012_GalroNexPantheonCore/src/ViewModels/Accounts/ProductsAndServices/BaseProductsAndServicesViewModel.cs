@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
+using Newtonsoft.Json;
 using Xamarin.CommunityToolkit.ObjectModel;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
@@ -152,7 +153,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
         protected virtual INavigationParameters GetNavigationParametersForManage(CategoryItem categoryItem)
         {
-            return new NavigationParameters { { NavigationConstants.CategoryItem, categoryItem }, { NavigationConstants.Country, _countryIso } };
+            return new NavigationParameters { { NavigationConstant.CategoryItemInfo, JsonConvert.SerializeObject(categoryItem) }, { AppStrings.ProductTypeIdParameterName, _countryIso } };
         }
 
         protected override async Task ReloadData(CancellationToken cancellationToken = default)

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
     /// </summary>
     internal static class ServiceSettingsNavigationParameters
     {
-        public const string EditAction = nameof(EditAction);
-        public const string EditedMailForwardingConfiguration = nameof(EditedMailForwardingConfiguration);
-        public const string SelectedContact = nameof(SelectedContact);
+        public const string EditAction = "MailForwardingConfigurationNavParam";
+        public const string EditedMailForwardingConfiguration = "MailForwardingConfigurationNavParam";
+        public const string SelectedContact = "Contact";
     }
 }

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
     /// </summary>
     internal static class NavParams
     {
-        public const string AvailableBankAccounts = nameof(AvailableBankAccounts);
-        public const string Deposit = nameof(Deposit);
+        public const string AvailableBankAccounts = "BANK_ACCOUNTS";
+        public const string Deposit = "DepositBalanceLocation";
         public const string PopupApproveButtonText = "ConfirmButtonText";
         public const string PopupCancelButtonText = "CancelButtonText";
         public const string PopupMessage = "Message";
