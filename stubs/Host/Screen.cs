@@ -23,6 +23,18 @@ namespace Host
             public bool Enabled;
         }
 
+        /// <summary>An alert or action sheet the app asked the platform for: its texts and buttons, until one is chosen.</summary>
+        sealed class Dialog
+        {
+            public string Title, Message;
+            public List<(string Text, Action Choose)> Buttons = new List<(string, Action)>();
+            public Action Dismiss;
+        }
+
+        static readonly List<Dialog> dialogs = new List<Dialog>();
+        static readonly object dialogSubscriber = new object();
+        static readonly System.Reflection.FieldInfo pendingActions = typeof(Page).GetField("_pendingActions", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
         static readonly List<Act> acts = new List<Act>();
         static readonly StringBuilder text = new StringBuilder();
         static readonly ConditionalWeakTable<Element, Dictionary<object, View>> realized = new ConditionalWeakTable<Element, Dictionary<object, View>>();
@@ -43,7 +55,17 @@ namespace Host
         public static string Start(Func<Application> create)
         {
             Init();
-            if (!started) { Loop.AfterEach += TrackPages; Loop.AfterEach += () => WebBrowser.Load(Chain()); }
+            if (!started)
+            {
+                Loop.AfterEach += TrackPages;
+                Loop.AfterEach += () => WebBrowser.Load(Chain());
+                Loop.AfterEach += SendPendingDialogs;
+                MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.AlertArguments>(dialogSubscriber, Page.AlertSignalName, (_, a) => Open(a.Title, a.Message,
+                    () => a.SetResult(false), (a.Accept, () => a.SetResult(true)), (a.Cancel, () => a.SetResult(false))));
+                MessagingCenter.Subscribe<Page, Xamarin.Forms.Internals.ActionSheetArguments>(dialogSubscriber, Page.ActionSheetSignalName, (_, a) => Open(a.Title, null,
+                    () => a.SetResult(null), a.Buttons.Select(b => (b, (Action)(() => a.SetResult(b))))
+                        .Append((a.Destruction, () => a.SetResult(a.Destruction))).Append((a.Cancel, () => a.SetResult(a.Cancel))).ToArray()));
+            }
             started = true;
             Loop.Invoke(() => { create().SendStart(); });
             return Settled();
@@ -96,6 +118,11 @@ namespace Host
         /// <summary>The phone's back key: the top popup, else a modal page, else the main page handles it.</summary>
         public static string Back() => Run(() =>
         {
+            if (dialogs.Count > 0)
+            {
+                Close(dialogs[dialogs.Count - 1], d => d.Dismiss);
+                return;
+            }
             if (BackHandler != null)
             {
                 if (!BackHandler()) note = "(back at the root: the phone would close the app)";
@@ -181,6 +208,33 @@ namespace Host
             }
         }
 
+        // ---- alerts and action sheets: the platform shows what a page asked for once the page is on the screen ----
+
+        static void SendPendingDialogs()
+        {
+            foreach (var page in Chain())
+            {
+                var pending = (List<Action>)pendingActions.GetValue(page);
+                if (pending.Count == 0) continue;
+                var actions = pending.ToArray();
+                pending.Clear();
+                foreach (var action in actions) action();
+            }
+        }
+
+        static void Open(string title, string message, Action dismiss, params (string Text, Action Choose)[] buttons)
+        {
+            var dialog = new Dialog { Title = title, Message = message, Dismiss = dismiss };
+            dialog.Buttons.AddRange(buttons.Where(b => b.Text != null));
+            dialogs.Add(dialog);
+        }
+
+        static void Close(Dialog dialog, Func<Dialog, Action> result)
+        {
+            dialogs.Remove(dialog);
+            result(dialog)();
+        }
+
         // ---- rendering ----
 
         static string Render()
@@ -191,15 +245,27 @@ namespace Host
             var top = Top();
             if (top == null) return "(no app on the screen)";
             var popups = PopupNavigation.Instance.PopupStack;
-            numbering = popups.Count == 0;
+            numbering = popups.Count == 0 && dialogs.Count == 0;
             ShowPage(top);
             if (popups.Count > 0)
             {
-                numbering = true;
+                numbering = dialogs.Count == 0;
                 var popup = popups[popups.Count - 1];
                 Write("---- popup " + popup.GetType().Name + " ----");
                 Action("(outside the popup)", "outside the popup", popup.SendBackgroundClick, true);
                 ShowPage(popup);
+            }
+            if (dialogs.Count > 0)
+            {
+                numbering = true;
+                var dialog = dialogs[dialogs.Count - 1];
+                Write("---- dialog" + (string.IsNullOrEmpty(dialog.Title) ? "" : ": " + dialog.Title) + " ----");
+                if (!string.IsNullOrEmpty(dialog.Message)) Write(dialog.Message);
+                foreach (var button in dialog.Buttons)
+                {
+                    var choose = button.Choose;
+                    Action("[ " + button.Text + " ]", button.Text, () => Close(dialog, _ => choose), true);
+                }
             }
             lock (HostPlatform.Errors)
                 for (; errorsShown < HostPlatform.Errors.Count; errorsShown++)
@@ -266,7 +332,7 @@ namespace Host
 
         static void Action(string shown, string label, Action act, bool enabled, Action<string> type = null)
         {
-            if (!numbering) { Write(shown); return; }
+            if (!numbering) { Write(shown ?? ""); return; }
             var a = new Act { N = acts.Count + 1, Label = label, Do = act, Type = type, Enabled = enabled };
             acts.Add(a);
             Write("[" + a.N + "] " + shown + (enabled ? "" : " (disabled)"));

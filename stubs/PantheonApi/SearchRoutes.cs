@@ -145,6 +145,20 @@ namespace PantheonApi
                 return new { searchStartingPoint = ShapesSearch.StartingPoint(place), pagedResult = PagedByToken(results, request) };
             }));
 
+            // CentreAvailabilitySearchDefaultsDto: a meeting room for one from the next half hour, for an hour; people per product type up to its largest room.
+            app.MapGet("/centre/availability/searchDefaults", (Store store) => Read(store, () =>
+            {
+                var now = DateTime.UtcNow;
+                var start = new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerHour, DateTimeKind.Utc).AddMinutes(now.Minute < 30 ? 30 : 60);
+                return new
+                {
+                    workspaceTypeId = ProductTypes["MeetingRoom"], numberOfPeople = 1, startTime = start, duration = TimeSpan.FromHours(1),
+                    durationIncrement = TimeSpan.FromMinutes(30), maximumAdvanceReservation = TimeSpan.FromDays(365), endTime = start.AddHours(1),
+                    numberOfPeoplePerProduct = store.Centres.SelectMany(c => c.Rooms).GroupBy(r => r.ProductTypeId)
+                        .ToDictionary(g => g.Key.ToString(CultureInfo.InvariantCulture), g => new { @default = 1, min = 1, max = g.Max(r => r.Capacity) })
+                };
+            }));
+
             app.MapPost("/centres/{centreNumber:int}/availability", (int centreNumber, AvailabilityBody body, Store store) =>
                 WithCentre(store, centreNumber, c => Results.Json(CentreAvailability(store, c, null, body))));
 

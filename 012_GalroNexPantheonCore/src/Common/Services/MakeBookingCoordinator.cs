@@ -158,6 +158,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             switch (roomType)
             {
+                case Models.Models.Common.RoomType.MeetingRoom:
+                case Models.Models.Common.RoomType.TrainingRoom:
+                case Models.Models.Common.RoomType.CoWorkingDesk:
+                case Models.Models.Common.RoomType.Office:
                 case Models.Models.Common.RoomType.CommunityMeetingRoomUKAndRestOfWorld:
                 case Models.Models.Common.RoomType.CommunityMeetingRoomCHN:
                     await NavigateToBookCommunityMeetingRoom(centre, availabilityRequest, contacts, booking);

@@ -7,8 +7,7 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 namespace GalroNex.Pantheon.Core.Common.Utils
 {
     /// <summary>
-    /// Generic variant: CanExecute is checked with a null parameter, so canExecute delegates must
-    /// not depend on the argument.
+    /// Generic variant: CanExecute is checked with the same parameter the command runs with.
     /// </summary>
     public class CustomAsyncCommand<T> : AsyncCommand<T>, ICommand
     {
@@ -26,7 +25,7 @@ namespace GalroNex.Pantheon.Core.Common.Utils
 
         public async Task ExecuteAsync(T parameter)
         {
-            if (CanExecute(null))
+            if (CanExecute(parameter))
                 await base.ExecuteAsync(parameter);
         }
 

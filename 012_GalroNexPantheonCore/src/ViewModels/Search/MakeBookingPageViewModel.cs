@@ -428,6 +428,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         #region Commands
         private async Task SearchWithSuggestionsContextValueObtainedAsync(object context, CancellationToken cancellationToken = default)
         {
+            if (context is CentreSuggestion suggestion)
+            {
+                context = new CentreLocation { CentreNumber = suggestion.CentreNumber, CentreName = suggestion.CentreName };
+            }
+
             if (context is not CentreLocation innerContext)
             {
                 return;

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Consts;
@@ -50,6 +51,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             reservation.Workspace ??= new WorkspaceAvailability();
             Reservation = reservation;
             Booking = booking;
+            if (SelectedHost == null && UserContext.IsCompanySetupCompleted)
+            {
+                SelectedHost = new ContactSimple { Id = UserContext.ContactId, PersonalName = UserContext.PersonalName };
+            }
 
             if (temporaryReservation == null && !isPlaceHoldReservation)
             {
@@ -62,6 +67,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
+            CanAmendBooking = true;
             TemporaryReservation = temporaryReservation;
             RoomName = Slots.FirstOrDefault()?.RoomName;
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
@@ -81,7 +87,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public string DisplayBookingTotalPrice => BookingPrice == null
             ? string.Empty
-            : $"{BookingPrice.Currency} {BookingPrice.TotalPrice:N2}".Trim();
+            : BookingPrice.TotalPrice.ToPriceFormat(BookingPrice.Currency, Translator);
 
         private bool CanCompleteCommand() => CanExecuteCompleteBookingCommand;
 

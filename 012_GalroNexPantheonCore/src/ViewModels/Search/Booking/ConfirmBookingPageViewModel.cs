@@ -183,7 +183,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
             ? Translator[Str.SinglePersonText]
             : Translator[Str.PeopleText].Interpolate(new Dictionary<string, string> { { Str.NumberOfPeople, SingleTimeSlot?.NumberOfPeople.ToString() } });
 
-        public bool IsMultipleSlotsAdded => TemporaryReservation.Slots.Count > 1;
+        public bool IsMultipleSlotsAdded => TemporaryReservation?.Slots.Count > 1;
         public bool IsRecurring
         {
             get => isRecurring;

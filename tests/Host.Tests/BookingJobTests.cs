@@ -1,0 +1,54 @@
+// Test of job J18 (find and book a workspace), driven through the host stand-in against the backend stand-in.
+using System;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>The signed-in user books a meeting room at a seeded centre, from Home to the confirmation.</summary>
+    public sealed class BookingJobTests : IClassFixture<Backend>
+    {
+        // The booking page offers the rest of today in slots of an hour, none after 23:00 on the phone's clock: the phone
+        // keeps London's winter time (the seeded centres' offset), two hours ahead in the last hour of the day.
+        // Canary Wharf 24/7, a favourite of the user, is open round the clock.
+        [Fact]
+        public void AMeetingRoom_IsBookedAtAFavouriteCentre_AndShowsAmongTheUpcomingBookings()
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2"); // the phones started below take it
+            try
+            {
+                Book();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+
+        static void Book()
+        {
+            using (var phone = Phone.SignedIn())
+            {
+                phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+                phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·"); // the room row shows once the centre is loaded
+                phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
+                phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
+                phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n"); // the first slot offered; the check is enabled, no sheet open
+                phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
+                phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
+                var review = phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
+                Assert.Contains("ReviewBookingPage", review);
+                Assert.Contains("£48.00", review); // an hour of Dockside Room: 40 + 20 % tax
+
+                var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010004");
+                Assert.Contains("ConfirmBookingPage", confirmed);
+                Assert.Contains("Dockside Room", confirmed);
+                Assert.Contains("Canary Wharf 24/7", confirmed);
+            }
+
+            using var again = Phone.SignedIn();
+            again.WaitFor("Dockside Room · 90010004 · Canary Wharf 24/7");
+        }
+    }
+}
