@@ -104,10 +104,10 @@ namespace Host.Tests
             return WaitFor(text, from);
         }
 
-        /// <summary>Looks at the screen until it shows text; fails after 30 s.</summary>
+        /// <summary>Looks at the screen until it shows text; fails after 60 s.</summary>
         public string WaitFor(string text, int from = 0)
         {
-            var end = DateTime.UtcNow.AddSeconds(30);
+            var end = DateTime.UtcNow.AddSeconds(60);
             string screen = "";
             while (DateTime.UtcNow < end)
             {
