@@ -433,6 +433,7 @@ namespace Host
                     return;
                 case WebView web:
                     Write("(web page " + ((web.Source as UrlWebViewSource)?.Url ?? "html") + ")");
+                    if (web.Source is HtmlWebViewSource html) Write(System.Text.RegularExpressions.Regex.Replace(html.Html ?? string.Empty, "<[^>]*>", " ").Trim());
                     var shown = WebBrowser.Page(web);
                     if (!string.IsNullOrEmpty(shown?.Text)) Write(shown.Text);
                     foreach (var (linkText, url) in shown?.Links ?? new List<(string Text, string Url)>())

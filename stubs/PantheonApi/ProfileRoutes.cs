@@ -699,7 +699,7 @@ namespace PantheonApi
             authed.MapGet("/help/questions/{questionId:int}/response-template", (int questionId, Store store) => Serve.Do(store, () =>
                 FindQuestion(store.HelpQuestions, questionId)?["responseTemplate"] is JsonNode template ? Results.Json(template) : Results.NotFound()));
 
-            // questionInfo (QuestionRequestDto) and attachments.
+            // questionInfo (QuestionRequestDto) and attachments: kept, and e-mailed to the centre.
             authed.MapPost("/help/questions/raise", async (HttpContext http, Store store) =>
             {
                 var form = await http.Request.ReadFormAsync();
@@ -712,6 +712,7 @@ namespace PantheonApi
                     }
 
                     store.Submissions.Add(new Submission { Id = store.NextNumber().ToString(), Kind = "Question", ContactId = http.SessionOf().ContactId, Body = Wire.Node(question), Files = form.Files.Select(f => f.FileName).ToList(), CreatedUtc = DateTime.UtcNow });
+                    store.Mail(store.Centre(question.Int("centreNumber") ?? 0)?.Email ?? "help@centres.example", "Question: " + question.Get("categoryRequest")?.Str("subCategory"), question.Str("comment"));
                     return Results.NoContent();
                 });
             }).DisableAntiforgery();
@@ -730,7 +731,7 @@ namespace PantheonApi
 
             authed.MapGet("/feedback/categories", (Store store) => Serve.Json(store, () => store.FeedbackCategories));
 
-            // issue (IssueDto) and attachments: the category pair must be a known one, at one of the account's centres.
+            // issue (IssueDto) and attachments: the category pair must be a known one, at one of the account's centres; kept, and e-mailed to the centre.
             authed.MapPost("/issues", async (HttpContext http, Store store) =>
             {
                 var form = await http.Request.ReadFormAsync();
@@ -746,6 +747,7 @@ namespace PantheonApi
                     }
 
                     store.Submissions.Add(new Submission { Id = store.NextNumber().ToString(), Kind = "Issue", ContactId = http.SessionOf().ContactId, Body = Wire.Node(issue), Files = form.Files.Select(f => f.FileName).ToList(), CreatedUtc = DateTime.UtcNow });
+                    store.Mail(store.Centre(issue.Int("centreNumber").Value).Email, "Issue reported", issue.Str("messageText"));
                     return Results.NoContent();
                 });
             }).DisableAntiforgery();

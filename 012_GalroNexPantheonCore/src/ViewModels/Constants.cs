@@ -135,7 +135,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string Message = "Message";
             public const string MessageTextResourceKey = "Message";
             public const string NavigateCommand = nameof(NavigateCommand);
-            public const string PickerData = nameof(PickerData);
+            public const string PickerData = "PickerParameters";
             public const string PickerParameter = nameof(PickerParameter);
             public const string PositiveButtonTextResourceKey = "ConfirmButtonText";
             public const string Question = nameof(Question);

@@ -42,7 +42,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
         private int? _questionId;
         private int? _centreNumber;
         private string _selectedCentreText;
-        private string _descriptionTemplateHtml;
+        private HtmlWebViewSource _descriptionTemplateHtml;
         private bool _stillNeedsHelp;
         private bool _showNeedHelp;
 
@@ -96,13 +96,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
             set => SetProperty(ref _selectedCentreText, value);
         }
 
-        public string DescriptionTemplateHtml
+        public HtmlWebViewSource DescriptionTemplateHtml
         {
             get => _descriptionTemplateHtml;
             set => SetProperty(ref _descriptionTemplateHtml, value, onChanged: () => OnPropertyChanged(nameof(HasDescriptionTemplate)));
         }
 
-        public bool HasDescriptionTemplate => !string.IsNullOrWhiteSpace(DescriptionTemplateHtml);
+        public bool HasDescriptionTemplate => !string.IsNullOrWhiteSpace(DescriptionTemplateHtml?.Html);
 
         /// <summary>
         /// With an answer template the user first says whether it helped; without one the form is
@@ -186,7 +186,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Help
         {
             _template = template;
             Title = template.Title;
-            DescriptionTemplateHtml = template.DescriptionTemplate;
+            DescriptionTemplateHtml = new HtmlWebViewSource { Html = template.DescriptionTemplate };
             StillNeedsHelp = !HasDescriptionTemplate;
             ShowNeedHelp = true;
         }
