@@ -60,7 +60,7 @@ namespace GalroNex.Pantheon.OrganisationAndProfile
             secureLinkInterpolateBehavior.Text = Translate("ORGANISATION_AND_PROFILE.VERIFY_EMAIL_PAGE.DESCRIPTION_SECURE_LINK_1");
             var emailInterpolation = new Interpolation();
             emailInterpolation.SetValue(Interpolation.KeyProperty, "ConsumerInput_Email");
-            emailInterpolation.SetBinding(Interpolation.ValueProperty, new Binding("NewEmail", stringFormat: "\n{0}"));
+            emailInterpolation.SetBinding(Interpolation.ValueProperty, new Binding("NewEmail", BindingMode.OneWay, stringFormat: "\n{0}"));
             secureLinkInterpolateBehavior.Interpolations.Add(emailInterpolation);
             secureLinkLabel1.Behaviors.Add(secureLinkInterpolateBehavior);
             contentLayout.Children.Add(secureLinkLabel1);

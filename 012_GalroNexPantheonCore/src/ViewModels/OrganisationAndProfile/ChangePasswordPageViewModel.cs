@@ -143,7 +143,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
             await base.InitializeAwareAsync(navigationParameters);
-            navigationParameters.TryGetValue(TranslationConstants.Email, out _email);
+            navigationParameters.TryGetValue(NavigationKeyNames.ProfileEmailAddress, out _email);
         }
 
         public override void Destroy()

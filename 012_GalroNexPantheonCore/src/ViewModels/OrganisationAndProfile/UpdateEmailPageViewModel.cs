@@ -6,7 +6,6 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
-using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Profile;
 using GalroNex.Pantheon.Models.Validation;
@@ -115,10 +114,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 
                 await NavigationService.NavigateAsync<VerifyEmailPageViewModel>(new NavigationParameters
                 {
-                    { NavigationKeys.ProfileOldEmail, OldEmail },
-                    { NavigationKeys.ProfileNewEmail, NewEmail.Value },
-                    { NavigationKeys.ProfilePassword, Password.Value },
-                    { NavigationKeys.OtpInputRequired, verification.Data?.OtpInputRequired ?? false }
+                    { Key.OldEmail, OldEmail },
+                    { Key.NewEmail, NewEmail.Value },
+                    { Key.Password, Password.Value },
+                    { Key.OtpInputRequired, verification.Data?.OtpInputRequired ?? false }
                 });
             }
         }
