@@ -579,7 +579,8 @@ namespace PantheonApi
                 var session = http.SessionOf();
                 var user = store.UserOf(session);
                 var result = AccountRoutes.UpdateMyPreferences(store, user, body);
-                var language = user.Preferences.FirstOrDefault(p => p.Type == "Language")?.Value;
+                var lcid = user.Preferences.FirstOrDefault(p => p.Type == "Language")?.Value;
+                var language = store.Languages.FirstOrDefault(l => l.Lcid.ToString() == lcid)?.CultureName;
                 if (language != null)
                 {
                     user.Locale = session.Locale = language;

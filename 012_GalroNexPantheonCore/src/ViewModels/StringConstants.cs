@@ -145,11 +145,11 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string OpsCentre = nameof(OpsCentre);
         public const string Optional = nameof(Optional);
         public const string Ordinal = nameof(Ordinal);
-        public const string PageTitle = nameof(PageTitle);
+        public const string PageTitle = "Title";
         public const string PendingInvitation = nameof(PendingInvitation);
         public const string Percentage = nameof(Percentage);
         public const string PhoneNumberVerificationCode = nameof(PhoneNumberVerificationCode);
-        public const string PickerSourceParameter = nameof(PickerSourceParameter);
+        public const string PickerSourceParameter = "PickerParameters";
         public const string PleaseUploadTheCorrectlyFilledDirectDebitMandateAsWordPadOrPdf = nameof(PleaseUploadTheCorrectlyFilledDirectDebitMandateAsWordPadOrPdf);
         public const string PolicyDocumentType = nameof(PolicyDocumentType);
         public const string ProcessedDate = nameof(ProcessedDate);

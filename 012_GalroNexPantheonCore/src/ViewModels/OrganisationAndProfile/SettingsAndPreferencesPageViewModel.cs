@@ -13,6 +13,7 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Preferences;
 using DistanceUnit = GalroNex.Pantheon.Models.Models.Preferences.DistanceUnit;
@@ -22,7 +23,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 {
     /// <summary>
     /// The user's app language and distance unit. Both are picked from lists and saved together as
-    /// preference settings when the user taps Done; a new language also reloads the translations.
+    /// preference settings when the user taps Done; a new language also reloads the translations
+    /// and rebuilds the tabs.
     /// </summary>
     public sealed class SettingsAndPreferencesPageViewModel : BaseViewModel
     {
@@ -188,6 +190,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 Translator.CurrentCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
                 await _translationManager.UpdateTranslations(Translator.CurrentCultureInfo, CancellationToken.None);
                 AnalyticsService.LanguageChangedRequestSuccessTelemetry(oldCulture, SelectedLanguage.CultureName);
+
+                // The tabs' titles were translated when they were built: the tabs are built again
+                // in the new language, as the onboarding page is.
+                await NavigationService.ReplaceMainPageAsync<MainAuthorizedTabbedPageViewModel>();
+                return;
             }
 
             await NavigationService.NavigateBackAsync(null);

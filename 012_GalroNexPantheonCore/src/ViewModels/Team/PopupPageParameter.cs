@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
     {
         public const string CancelButtonText = "CancelButtonText";
         public const string ConfirmationButtonText = "ConfirmButtonText";
-        public const string Description = "Message";
+        public const string Description = "SubMessage";
         public const string Message = "Message";
         public const string Title = "Title";
     }

@@ -316,7 +316,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
 			NavigationParameters navigationParameters = new NavigationParameters
 			                                            {
-				                                            { NavigationParameter.Contacts, list }, { NavigationParameter.FinancialAccountId, group.GroupItem.FinancialAccountId },
+				                                            { NavigationParameter.CentreKeyContacts, list }, { NavigationParameter.CompanyId, group.GroupItem.FinancialAccountId },
 			                                            };
 
 			await NavigationService.NavigateAsync<CentreKeyContactsPageViewModel>( navigationParameters );

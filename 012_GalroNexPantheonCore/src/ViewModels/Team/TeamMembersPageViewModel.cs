@@ -375,7 +375,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 // A detail page returning an edited member swaps that one row in place, with no
                 // reload. The member must already be in Items; UpdateTeamMember uses First, which
                 // throws when no row matches.
-                if (navigationParameters.TryGetValue(NavigationParameterConstants.Contact, out TeamMemberModel teamMember))
+                if (navigationParameters.TryGetValue(StringConstants.MemberUpdated, out TeamMemberModel teamMember))
                 {
                     await DeviceExtensions.InvokeOnMainThreadAsync(() => UpdateTeamMember(teamMember));
                 }
@@ -936,11 +936,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         private async Task OnExecuteOpenEditTeamMemberCommand(TeamMemberModel teamMember)
         {
             ResetSuggestions();
-            // The detail page returns the edited member under the same Contact key, which
+            // The detail page returns the edited member under the MemberUpdated key, which
             // OnNavigatedToAsync uses to update the row in place.
             await NavigationService.NavigateAsync<TeamMemberDetailViewModel>(new NavigationParameters
             {
-                {NavigationParameterConstants.Contact, teamMember}
+                {StringConstants.TeamMember, teamMember}
             }, false);
         }
 

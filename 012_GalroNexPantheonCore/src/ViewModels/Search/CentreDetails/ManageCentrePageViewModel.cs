@@ -988,7 +988,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             INavigationParameters navigationParameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterTeamMember, teamMemberModel }
+                { StringConstants.TeamMember, teamMemberModel }
             };
             
             // The team member detail opens without animation.

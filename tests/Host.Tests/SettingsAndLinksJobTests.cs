@@ -1,0 +1,66 @@
+// Tests of the settings (language, distance units), policy and deep-link jobs, driven through the host stand-in against the backend stand-in.
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>Changing the app's language and distance units, reading a policy and opening the app from a link, as the seeded user (Alex Morgan).</summary>
+    public sealed class SettingsAndLinksJobTests : IClassFixture<Backend>
+    {
+        const string Settings = "ORGANISATION_AND_PROFILE.SETTINGS_AND_PREFERENCES_PAGE.";
+
+        [Fact]
+        public void Settings_ChangingLanguageAndDistanceUnits_IsSavedAndShown()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "EnglishCommaLABELDISTANCEUNIT"); // the settings row, once the preferences are loaded
+            phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_KM");
+
+            var languages = phone.Act("tap " + Settings + "LANGUAGE", "Français");
+            phone.Act("tap " + Regex.Match(languages, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) Français").Groups[1].Value, "(*) Français");
+            phone.Act("tap PICKER.SELECT", "LANGUAGE · Français");
+
+            var units = phone.Act("tap " + Settings + "DISTANCE_UNITS", Settings + "DISTANCE_UNIT_MI");
+            phone.Act("tap " + Regex.Match(units, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*" + Regex.Escape(Settings + "DISTANCE_UNIT_MI")).Groups[1].Value, "(*) ");
+            phone.Act("tap PICKER.SELECT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_MI");
+
+            // Saved, the tabs are built again in French.
+            var home = phone.Act("tap " + Settings + "DONE", "*Accueil* | Rechercher | Équipe | Compte | Accès rapide");
+            Assert.Contains("HomePage", home);
+
+            // Reopened, the page shows the saved choices.
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "FrançaisCommaLABELDISTANCEUNIT");
+            phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_MI");
+
+            // Back to English, for the other tests.
+            languages = phone.Act("tap " + Settings + "LANGUAGE", "English");
+            phone.Act("tap " + Regex.Match(languages, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) English").Groups[1].Value, "(*) English");
+            phone.Act("tap PICKER.SELECT", "LANGUAGE · English");
+            phone.Act("tap " + Settings + "DONE", "*Home* | Search");
+        }
+
+        [Fact]
+        public void MyProfile_OpensThePrivacyPolicy_FromTheBackend()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            var policy = phone.Act("tap LABELPRIVACYPOLICY:", "Your name, e-mail address, phone number and the bookings you make.");
+            Assert.Contains("PrivacyPolicyPopupPage: PRIVACY POLICY", policy);
+            Assert.Contains("What we collect", policy);
+        }
+
+        [Fact]
+        public void ALink_OpensTheReferralPage()
+        {
+            using var phone = Phone.SignedIn();
+            var referral = phone.Act("link pantheon://M24_ShareFeedbackScreen", "MakeAReferralPage");
+            Assert.Contains("ACCOUNT.MAKE_A_REFERRAL_PAGE.TITLE", referral);
+            Assert.Contains("*Home*", referral);
+
+            phone.Act("back", "Thames Room · 90010001");
+        }
+    }
+}
