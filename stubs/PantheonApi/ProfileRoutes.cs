@@ -615,6 +615,7 @@ namespace PantheonApi
 
                 setting.Diverts = diverts;
                 setting.Selected = body.Enum("selected", DivertTypes) ?? setting.Selected;
+                setting.IsActive = body.Get("isActive") == null ? setting.IsActive : body.Bool("isActive");
                 return Results.NoContent();
             }));
 
@@ -659,8 +660,13 @@ namespace PantheonApi
                     };
                 }).ToList()));
 
+            // TelephonyCallDivertCentreDto: the account's centres whose phone system offers call divert (extensions there), so divert can be set up.
             authed.MapGet("/CallDivertTelephonySettings/location", (HttpContext http, Store store) => Serve.Json(store, () =>
-                Diverts(store, http).Select(s => new { centreNumber = s.CentreNumber, name = store.Centre(s.CentreNumber)?.Name, isActive = s.IsActive, externalVoiceMailNumber = s.VoicemailNumber }).ToList()));
+            {
+                var centres = store.Account(http.SessionOf().AccountId)?.Centres ?? new List<int>();
+                return store.TelephonyExtensions.Where(e => centres.Contains(e.CentreNumber)).GroupBy(e => e.CentreNumber).OrderBy(g => g.Key)
+                    .Select(g => new { centreNumber = g.Key, name = store.Centre(g.Key)?.Name, isActive = true, externalVoiceMailNumber = g.First().ExternalVoiceMailNumber }).ToList();
+            }));
 
             authed.MapPut("/CallDivertTelephonySettings/status", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
             {

@@ -7,7 +7,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class ParameterNames
     {
         public const string AvailablePaymentMethods = nameof(AvailablePaymentMethods);
-        public const string CentreList = nameof(CentreList);
+        // MyProfilePageViewModel sends the call divert centres under NavigationKeys.CentreInfo
+        public const string CentreList = GalroNex.Pantheon.Core.Consts.NavigationKeys.CentreInfo;
         public const string Id = nameof(Id);
         public const string ListDataKey = "MembershipBenefits";
         public const string MembershipDate = nameof(MembershipDate);

@@ -7,12 +7,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     internal static class Keys
     {
         public const string CompanyName = nameof(CompanyName);
-        public const string ConciergeConfig = nameof(ConciergeConfig);
+        // CallAnsweringSettingsPageViewModel sends the configuration, and reloads on return, under its own keys
+        public const string ConciergeConfig = Parameters.Account.CurrentCcaConfiguration;
         public const string IsBillingFrequencyVisible = nameof(IsBillingFrequencyVisible);
         public const string IsDeliveryMethodVisible = nameof(IsDeliveryMethodVisible);
         public const string QuantityData = nameof(QuantityData);
         public const string QuestionData = nameof(QuestionData);
-        public const string RefreshParentPage = nameof(RefreshParentPage);
+        public const string RefreshParentPage = Parameters.Common.UpdateList;
         public const string RefreshWebSite = nameof(RefreshWebSite);
         public const string Title = nameof(Title);
     }

@@ -110,9 +110,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
         {
             ShowLoader();
             
-            // Without a "Centres" parameter, _centres stays null, and the picker command would
+            // Without the centre list parameter, _centres stays null, and the picker command would
             // then throw when it reads the count.
-            if ((navigationParameters.TryGetValue("Centres",
+            if ((navigationParameters.TryGetValue(ParameterNames.CentreList,
                                    out IEnumerable<CentreInfo> centreInfos)))
             {
                 _centres = centreInfos.ToList();
@@ -219,7 +219,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                     {
                         var navigationParameters = new NavigationParameters
                         {
-                            [nameof(SelectedCentre)] = SelectedCentre
+                            [KnownNavigationParameters.CentreSelectedName] = SelectedCentre
                         };
 
                         await NavigationService.NavigateAsync<CallDivertSetupPhonePageViewModel>(navigationParameters);

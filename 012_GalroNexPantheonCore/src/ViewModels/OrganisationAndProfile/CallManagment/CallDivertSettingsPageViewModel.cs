@@ -107,8 +107,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
         {
             this.ShowLoader(true);
 
+            // The switch binds IsActive one way, so the model still holds the state before the toggle.
             var changeCallDivertTask = new Func<Task<ResponseData<IReadOnlyList<CallDivertPhones>>>>(() =>
-                this.callDivertRemoteService.ChangeCallDivertStatusAsync(phone.CentreNumber, phone.IsActive));
+                this.callDivertRemoteService.ChangeCallDivertStatusAsync(phone.CentreNumber, !phone.IsActive));
 
             var callDivertsResponse = await this.ProcessRequest(changeCallDivertTask);
 
