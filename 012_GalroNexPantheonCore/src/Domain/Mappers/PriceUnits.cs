@@ -5,6 +5,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public enum PriceUnits
     {
-        PerService = 1
+        PerService = 1009
     }
 }

@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     public enum ServiceDeliveryTypes
     {
         None = 0,
-        Delegates = 1
+        Delegates = 2
     }
 }
