@@ -1,6 +1,7 @@
 // Stand-in for the app's REST backend: store records shaped as the app's DTOs (011 src/Dto), serialized camelCase.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace PantheonApi
@@ -66,6 +67,21 @@ namespace PantheonApi
             };
         }
 
+        /// <summary>OpeningHoursDto for each day of the week (Order is DayOfWeek + 1, Sunday first): the centre's opens and closes times.</summary>
+        private static List<object> OpeningHours(Centre c) =>
+            !TimeSpan.TryParse(c.Opens, CultureInfo.InvariantCulture, out var opens) || !TimeSpan.TryParse(c.Closes, CultureInfo.InvariantCulture, out var closes)
+                ? new List<object>()
+                : Enum.GetValues<DayOfWeek>().Select(d => (object)new
+                {
+                    id = ((int)d + 1).ToString(CultureInfo.InvariantCulture),
+                    dayOfWeekId = ((int)d).ToString(CultureInfo.InvariantCulture),
+                    name = d.ToString(),
+                    openingTime = DateTime.MinValue.Date + opens,
+                    closingTime = DateTime.MinValue.Date + closes,
+                    order = (int)d + 1,
+                    isDeleted = false
+                }).ToList();
+
         /// <summary>CentreDto.</summary>
         public static object Centre(Store store, Centre c) => new
         {
@@ -77,7 +93,7 @@ namespace PantheonApi
             description = c.Description,
             featureIds = c.Features.Select(f => f.Id).ToList(),
             features = c.Features.Select(f => new { id = f.Id.ToString(), name = f.Name, isDeleted = false }).ToList(),
-            openingHours = new object[0],
+            openingHours = OpeningHours(c),
             opens = c.Opens,
             closes = c.Closes,
             primaryEmailAddress = new { email = c.Email },

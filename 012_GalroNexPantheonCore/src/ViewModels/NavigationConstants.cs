@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreAvailabilityRequest = nameof(CentreAvailabilityRequest);
         public const string CentreNumber = nameof(CentreNumber);
         public const string ConfirmationDialogMessage = "Message";
-        public const string ContactCentre = nameof(ContactCentre);
+        public const string ContactCentre = "Centre";
         public const string ContactCentreEnquire = nameof(ContactCentreEnquire);
         public const string ContactId = nameof(ContactId);
         public const string ContactLanguages = nameof(ContactLanguages);
@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PageTitleText = nameof(PageTitleText);
         public const string PaymentMethodSummary = nameof(PaymentMethodSummary);
         public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
-        public const string PickerParameter = nameof(PickerParameter);
+        public const string PickerParameter = "PickerParameters";
         public const string PickerParameters = nameof(PickerParameters);
         public const string PinVerification = nameof(PinVerification);
         public const string ProductPlan = nameof(ProductPlan);

@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string RestoreState = nameof(RestoreState);
         public const string SelectedContact = "Contact";
         public const string SelectedMembershipPlan = nameof(SelectedMembershipPlan);
-        public const string SelectedProduct = nameof(SelectedProduct);
+        public const string SelectedProduct = "SelectedPlan";
         public const string VirtualOfficeBenefits = nameof(VirtualOfficeBenefits);
         internal static class Assistant
         {

@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CardImageUrl = nameof(CardImageUrl);
         public const string CardNumberFormat = nameof(CardNumberFormat);
         public const string CentreAvailabilityRequestKey = nameof(CentreAvailabilityRequestKey);
-        public const string CentreKey = nameof(CentreKey);
+        public const string CentreKey = "Centre";
         public const string DefaultPayment = nameof(DefaultPayment);
         public const string Expired = nameof(Expired);
         public const string InvalidReferenceDetailsError = nameof(InvalidReferenceDetailsError);

@@ -17,7 +17,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         public const string NumberToken = nameof(NumberToken);
         public const string RequestedStartDate = nameof(RequestedStartDate);
         public const string SelectStartDate = nameof(SelectStartDate);
-        public const string SelectedCentre = nameof(SelectedCentre);
+        public const string SelectedCentre = "Centre";
         public const string SelectedCentreNumber = nameof(SelectedCentreNumber);
         public const string SelectionPickerTitle = nameof(SelectionPickerTitle);
         public const string VirtualOfficeExistingSubscriptionDuration = nameof(VirtualOfficeExistingSubscriptionDuration);

@@ -1,0 +1,36 @@
+// J24: buying a virtual office, driven through the host stand-in against the backend stand-in, as far as the app's built
+// screens go (the company-details step has no way on to the review and purchase pages in the built version).
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>Alex Morgan starts a virtual office at Manchester Spinningfields (103) from the Search tab's tile.</summary>
+    public sealed class VirtualOfficeJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void TheVirtualOfficeTile_FindsACentresPlans_AndPricesTheChosenOne()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
+            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
+            phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]");
+
+            // The centre's seeded plans, from GET /products/VirtualOffice/plans.
+            var plans = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "Address, phone and office days");
+            Assert.Contains("SelectVirtualOfficePlanPage", plans);
+            Assert.Contains("Business Address", plans);
+
+            // The first price of the first plan (Business Address); Continue is enabled once one is chosen.
+            var price = Regex.Match(plans, @"\[(\d+)\] \( \) ").Groups[1].Value;
+            phone.Act("tap " + price, "(*)");
+            phone.WaitFor("SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE ]\n");
+
+            // Its agreements and pricing: the plan's £50.00 activation fee stands in the purchase summary.
+            var configure = phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE", "£50.00");
+            Assert.Contains("ConfigureVirtualOfficePage", configure);
+            Assert.Contains("PRODUCTS.VIRTUAL_OFFICE_CONFIRMATION_PAGE.TOTAL", configure);
+            Assert.DoesNotContain("1 January 0001", configure); // the start date came from the agreements
+        }
+    }
+}
