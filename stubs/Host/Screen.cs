@@ -20,6 +20,7 @@ namespace Host
             public string Label;
             public Action Do;
             public Action<string> Type;
+            public Action Done;
             public bool Enabled;
         }
 
@@ -82,6 +83,9 @@ namespace Host
 
         /// <summary>Types into the field numbered n or with the given placeholder (the field gets focus, then loses it).</summary>
         public static string Type(string field, string value) => Perform(field, true, a => a.Type(value));
+
+        /// <summary>The keyboard's return key on the field numbered n or with the given placeholder: an entry's Completed (its ReturnCommand).</summary>
+        public static string Done(string field) => Perform(field, true, a => a.Done?.Invoke());
 
         public static string Pick(string picker, int index) => Perform(picker, true, a => a.Type(index.ToString()));
 
@@ -330,10 +334,10 @@ namespace Host
             text.Append(lines.Length == 0 ? "" : " " + string.Join(" · ", lines)).Append('\n');
         }
 
-        static void Action(string shown, string label, Action act, bool enabled, Action<string> type = null)
+        static void Action(string shown, string label, Action act, bool enabled, Action<string> type = null, Action done = null)
         {
             if (!numbering) { Write(shown ?? ""); return; }
-            var a = new Act { N = acts.Count + 1, Label = label, Do = act, Type = type, Enabled = enabled };
+            var a = new Act { N = acts.Count + 1, Label = label, Do = act, Type = type, Done = done, Enabled = enabled };
             acts.Add(a);
             Write("[" + a.N + "] " + shown + (enabled ? "" : " (disabled)"));
         }
@@ -486,7 +490,7 @@ namespace Host
                     Focus(field, true);
                     set(v);
                     Focus(field, false);
-                });
+                }, field is Entry entry ? entry.SendCompleted : null);
         }
 
         static void Focus(VisualElement v, bool focused) => v.SetValue(VisualElement.IsFocusedPropertyKey, focused);

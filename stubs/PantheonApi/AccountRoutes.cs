@@ -70,6 +70,7 @@ namespace PantheonApi
                 account.Name = body.Str("name") ?? account.Name;
                 account.BillingAddress = body.Address("billingAddress") ?? account.BillingAddress;
                 account.PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? account.PrimaryPhoneNumber;
+                account.SecondaryPhoneNumber = body.Phone("secondaryPhoneNumber");
                 if (body.Get("taxVat") is { } tax)
                 {
                     account.TaxVat = new TaxVat { Number = tax.Str("number"), IsOptedOut = tax.Bool("isOptedOut") };
@@ -236,7 +237,9 @@ namespace PantheonApi
                 var request = form.FormJson("uploadDocumentRequest");
                 return Serve.Do(store, () =>
                 {
-                    var invoice = store.AccountInvoices(http.SessionOf().AccountId).FirstOrDefault(i => Store.SameId(i.Id, request.ValueKind == JsonValueKind.Object ? request.Str("invoiceId") : null));
+                    // The app sends the transaction's display reference (the invoice number) as invoiceId.
+                    var reference = request.ValueKind == JsonValueKind.Object ? request.Str("invoiceId") : null;
+                    var invoice = store.AccountInvoices(http.SessionOf().AccountId).FirstOrDefault(i => Store.SameId(i.Id, reference) || i.Number == reference);
                     if (invoice == null || form.Files.Count == 0)
                     {
                         return Serve.Error("An invoice of the account and a file are needed.");

@@ -685,7 +685,7 @@ namespace PantheonApi
                 return Results.Json(Diverts(store, http).Select(s => ShapesAccounts.CallDivert(store, s)).ToList());
             }));
 
-            // ValidatePhoneNumberDto → FormattedPhoneNumberDto: international form with the country's dialling code.
+            // ValidatePhoneNumberDto → FormattedPhoneNumberDto: the national number; the app puts the country's dialling code before it when it saves.
             authed.MapPost("/PhoneNumbers/format", ([FromBody] JsonElement body, Store store) => Serve.Json(store, () =>
             {
                 var country = store.Countries.FirstOrDefault(c => string.Equals((string)c["isoCodeThreeLetter"], body.Str("countryIsoCode3"), StringComparison.OrdinalIgnoreCase));
@@ -694,7 +694,7 @@ namespace PantheonApi
                 var code = new string(((string)country?["dialingCode"] ?? string.Empty).Where(char.IsDigit).ToArray());
                 var national = original.TrimStart().StartsWith("+") && digits.StartsWith(code) ? digits[code.Length..] : digits.TrimStart('0');
                 var valid = country != null && national.Length >= 6 && national.Length <= 12;
-                return new { countryIsoCode2 = (string)country?["isoCodeTwoLetter"], formattedNumber = valid ? "+" + code + " " + national : original, isValid = valid };
+                return new { countryIsoCode2 = (string)country?["isoCodeTwoLetter"], formattedNumber = valid ? national : original, isValid = valid };
             }));
         }
 

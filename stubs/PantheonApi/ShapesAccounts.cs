@@ -164,7 +164,7 @@ namespace PantheonApi
             name = a.Name,
             billingAddress = a.BillingAddress,
             primaryPhoneNumber = a.PrimaryPhoneNumber,
-            secondaryPhoneNumber = (Phone)null,
+            secondaryPhoneNumber = a.SecondaryPhoneNumber ?? new Phone(), // an account without one gets an empty one, as the edit page reads it
             extendedData = new object[0],
             taxVat = a.TaxVat,
             timeStamp = a.TimeStamp,

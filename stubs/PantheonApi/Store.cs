@@ -155,6 +155,7 @@ namespace PantheonApi
         public int CustomerTypeId { get; set; }
         public Address BillingAddress { get; set; }
         public Phone PrimaryPhoneNumber { get; set; }
+        public Phone SecondaryPhoneNumber { get; set; }
         public TaxVat TaxVat { get; set; }
         public FinancialAccount PrimaryFinancialAccount { get; set; }
         public List<int> Centres { get; set; } = new();

@@ -15,7 +15,7 @@ namespace Host.Tests
             phone.Act("type 2 Jamie", "[Jamie]");
             phone.Act("type 3 Lee", "[Lee]");
             phone.Act("type 4 jamie.lee@contoso.example", "[jamie.lee@contoso.example]");
-            phone.Act("type 6 7700 900456", "[+44 7700900456]"); // leaving the field has the backend check the number
+            phone.Act("type 6 7700 900456", "[7700900456]"); // leaving the field has the backend check and format the number
             phone.Act("type 7 London", "London Bridge Quarter");
             phone.Act("tap London Bridge Quarter", "TESTCENTRE: [London Bridge Quarter]");
             phone.Act("toggle 8", "ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT ]\n");

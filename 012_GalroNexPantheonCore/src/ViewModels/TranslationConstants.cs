@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AchUsaTitle = nameof(AchUsaTitle);
         public const string AddCard = nameof(AddCard);
         public const string Agreements = nameof(Agreements);
-        public const string Asterisk = nameof(Asterisk);
+        public const string Asterisk = "*";
         public const string Auto = nameof(Auto);
         public const string BacsDescription = nameof(BacsDescription);
         public const string BacsIncomingNumberTitle = nameof(BacsIncomingNumberTitle);
@@ -173,7 +173,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SelectTime = nameof(SelectTime);
         public const string ShowDate = nameof(ShowDate);
         public const string SomethingWentWrongErrorMessage = nameof(SomethingWentWrongErrorMessage);
-        public const string Space = nameof(Space);
+        public const string Space = " ";
         public const string SpecificDate = nameof(SpecificDate);
         public const string StatusLabel = nameof(StatusLabel);
         public const string StayProtected = nameof(StayProtected);

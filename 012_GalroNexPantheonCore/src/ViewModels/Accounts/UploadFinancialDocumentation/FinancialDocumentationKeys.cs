@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
     /// </summary>
     internal static class FinancialDocumentationKeys
     {
-        public const string CentreTransactionItemModel = nameof(CentreTransactionItemModel);
+        public const string CentreTransactionItemModel = "TransactionItem";
         public const string FileUploadSuccessMessage = nameof(FileUploadSuccessMessage);
-        public const string IsFinancialDocumentSuccessfullyUploaded = nameof(IsFinancialDocumentSuccessfullyUploaded);
+        public const string IsFinancialDocumentSuccessfullyUploaded = "IsUploadSuccessful";
     }
 }

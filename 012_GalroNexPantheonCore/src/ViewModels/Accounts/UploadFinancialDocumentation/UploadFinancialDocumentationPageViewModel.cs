@@ -167,7 +167,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
                     return Task.FromResult(new ResponseData<IEnumerable>(new []
                     {
                         FinancialDocumentType.ProofOfPayment,
-                        FinancialDocumentType.ProofOfPayment
+                        FinancialDocumentType.WithholdingTaxCertificate
                     }));
                 },
                 TitleSelector = type => GetDocumentTitle((FinancialDocumentType) type),
