@@ -40,9 +40,9 @@ namespace Host
         static readonly StringBuilder text = new StringBuilder();
         static readonly ConditionalWeakTable<Element, Dictionary<object, View>> realized = new ConditionalWeakTable<Element, Dictionary<object, View>>();
         static List<Page> shown = new List<Page>();
-        static int depth, errorsShown;
+        static int depth, errorsShown, browserShown;
         static bool numbering, started;
-        static string note;
+        static string note, browserNote;
 
         /// <summary>What the head does on back instead of the default (popup, navigation page, page); set by the app's wiring.
         /// False: nothing in the app took it.</summary>
@@ -146,7 +146,7 @@ namespace Host
 
         static string Run(Action act)
         {
-            string error = Loop.Invoke(() => { try { act(); return null; } catch (Exception e) { return "!! " + e.Message; } });
+            string error = Loop.Invoke(() => { browserNote = null; try { act(); return null; } catch (Exception e) { return "!! " + e.Message; } });
             return error == null ? Settled() : error + "\n" + Settled();
         }
 
@@ -274,6 +274,10 @@ namespace Host
             lock (HostPlatform.Errors)
                 for (; errorsShown < HostPlatform.Errors.Count; errorsShown++)
                     Write("!! " + HostPlatform.Errors[errorsShown].GetType().Name + ": " + HostPlatform.Errors[errorsShown].Message);
+            lock (Xamarin.Essentials.Browser.Opened)
+                for (; browserShown < Xamarin.Essentials.Browser.Opened.Count; browserShown++)
+                    browserNote = "(opened in the browser: " + Xamarin.Essentials.Browser.Opened[browserShown] + ")";
+            if (browserNote != null) Write(browserNote); // until the user's next act
             if (HostPlatform.QuitRequested) Write("(the app asked to quit)");
             if (note != null) Write(note);
             note = null;

@@ -64,7 +64,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PurchaseOrderReference = nameof(PurchaseOrderReference);
         public const string RefreshNeeded = nameof(RefreshNeeded);
         public const string RegistrationToken = nameof(RegistrationToken);
-        public const string ReloadDevices = nameof(ReloadDevices);
+        public const string ReloadDevices = "RefreshNeeded";
         public const string Reservation = nameof(Reservation);
         public const string SelectedHost = nameof(SelectedHost);
         public const string Services = nameof(Services);

@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MultiSelect = nameof(MultiSelect);
         public const string NavigateAfterRegistration = nameof(NavigateAfterRegistration);
         public const string NeedHelpReasonHashId = nameof(NeedHelpReasonHashId);
-        public const string NetworkDeviceAdded = nameof(NetworkDeviceAdded);
+        public const string NetworkDeviceAdded = "RefreshNeeded";
         public const string NumberOfAttendees = nameof(NumberOfAttendees);
         public const string OnNavigatedBackWithSavedSettings = nameof(OnNavigatedBackWithSavedSettings);
         public const string Pass = nameof(Pass);

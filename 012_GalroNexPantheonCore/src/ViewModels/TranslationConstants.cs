@@ -19,9 +19,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string BacsSortCodeTitle = nameof(BacsSortCodeTitle);
         public const string BacsTitle = nameof(BacsTitle);
         public const string Basic = nameof(Basic);
-        public const string BenefitCategoryKeyFormat = nameof(BenefitCategoryKeyFormat);
-        public const string BenefitDescriptionKeyFormat = nameof(BenefitDescriptionKeyFormat);
-        public const string BenefitKeyFormat = nameof(BenefitKeyFormat);
+        public const string BenefitCategoryKeyFormat = nameof(BenefitCategoryKeyFormat) + "_{0}";
+        public const string BenefitDescriptionKeyFormat = nameof(BenefitDescriptionKeyFormat) + "_{0}";
+        public const string BenefitKeyFormat = nameof(BenefitKeyFormat) + "_{0}";
         public const string Benefit_ActiveMembership = nameof(Benefit_ActiveMembership);
         public const string Benefit_CouponBookWalletLiteFlr = nameof(Benefit_CouponBookWalletLiteFlr);
         public const string Benefit_CustomerLoyaltyReward = nameof(Benefit_CustomerLoyaltyReward);
