@@ -297,7 +297,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             var parameters = new NavigationParameters
             {
                 { StringResources.Text_Key_Title, Translator[StringResources.Text_Membership_QR] },
-                { StringResources.Key_QRImageData, qrCodeString },
+                { Common.ViewModels.Popups.NavigationParameterKeys.CorrectPinCode, qrCodeString },
                 { StringResources.Key_HasShadow, true },
                 { StringResources.Key_ShowClickIndicator, false }
             };
