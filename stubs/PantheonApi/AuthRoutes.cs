@@ -1,11 +1,14 @@
-// Stand-in for the app's REST backend: sign-in (login URL, a plain identity page that approves the seeded user or shows its sign-in page, PKCE code exchange), token refresh and sign-out.
+// Stand-in for the app's REST backend: sign-in (login and external registration URLs, a plain identity page that approves the seeded user or shows its sign-in page,
+// PKCE code exchange), token refresh, sign-out and the test switch of the UI configuration's modes.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Extensions.Configuration;
 
 namespace PantheonApi
 {
@@ -16,7 +19,12 @@ namespace PantheonApi
         public static void Map(WebApplication app)
         {
             // IOnBoardingApi.GetLoginUrl: [Query] LoginAuthParamsDto (callback_url, redirect_url, login_hint, State, CodeChallenge, CodeChallengeMethod ...).
-            app.MapGet("/login", (HttpRequest request, Store store) =>
+            // IOnBoardingApi.GetRegistrationExternalUrl (external registration on): [Query] RegistrationParamsRequestDto, the same fields; the identity page goes on as for a sign-in.
+            app.MapGet("/login", (HttpRequest request, Store store) => StartLogin(request, store, "loginUrl"));
+            app.MapGet("/Registration/external-url", (HttpRequest request, Store store) =>
+                store.UiConfiguration.UseExternalRegistration ? StartLogin(request, store, "registrationUrl") : Results.NotFound());
+
+            IResult StartLogin(HttpRequest request, Store store, string urlName)
             {
                 var login = new LoginRequest
                 {
@@ -38,8 +46,8 @@ namespace PantheonApi
                     store.LoginRequests[login.Id] = login;
                 }
 
-                return Results.Json(new { loginUrl = BaseUrl(request) + "/identity/authorize?request=" + login.Id });
-            });
+                return Results.Json(new Dictionary<string, string> { [urlName] = BaseUrl(request) + "/identity/authorize?request=" + login.Id });
+            }
 
             // The identity page: approves the user named by login_hint, else the first seeded user, and sends the browser back with code and state.
             // With no such user (a deleted profile), or when a test asked for it, it shows its sign-in page instead: a link that approves the user
@@ -94,6 +102,17 @@ namespace PantheonApi
                 }
             });
 
+            // Test-only: sets UI configuration fields from the query (?useExternalRegistration=true&isPersonalPaymentCardsEnabled=true ...), as the start options
+            // --uiConfiguration:NAME=VALUE do; the app reads them when it starts.
+            app.MapPost("/test/ui-configuration", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    new ConfigurationBuilder().AddInMemoryCollection(request.Query.Select(q => KeyValuePair.Create(q.Key, (string)q.Value))).Build().Bind(store.UiConfiguration);
+                    return Results.Json(store.UiConfiguration);
+                }
+            });
+
             // IOnBoardingApi.CreateTokenByAuthorizationCode: form-urlencoded CreateTokenByCodeRequestDto (code, code_verifier, redirect_url, PreferredContactId, IsEmployee).
             app.MapPost("/login/token/byAuthorizationCode", async (HttpRequest request, Store store) =>
             {
@@ -127,8 +146,12 @@ namespace PantheonApi
                 }
             });
 
-            // IOnBoardingApi.RefreshToken: the current token (header) buys a new one in the same session; an expired token still may.
-            app.MapPost("/Registration/refresh-token", (HttpRequest request, Store store) =>
+            // IOnBoardingApi.RefreshToken and ILoginApi.RefreshToken (.2, the one AuthService calls): the current token (header) buys a new one in the same session;
+            // an expired token still may.
+            app.MapPost("/Registration/refresh-token", RefreshToken);
+            app.MapPut("/login/token/refresh", RefreshToken);
+
+            IResult RefreshToken(HttpRequest request, Store store)
             {
                 lock (store)
                 {
@@ -140,7 +163,7 @@ namespace PantheonApi
 
                     return Results.Json(Shapes.TokenResponse(store, store.IssueToken(session)));
                 }
-            });
+            }
 
             // ILogoutApi: GET /logout?CallbackUrl&RedirectUrl with the token in X-Authorization (.2) or as accessToken (.cs) → LogoutDto.
             app.MapGet("/logout", (HttpRequest request, Store store) =>

@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace PantheonApi
@@ -24,7 +25,10 @@ namespace PantheonApi
             var seedPath = builder.Configuration["seed"]
                            ?? Environment.GetEnvironmentVariable("PANTHEON_API_SEED")
                            ?? Path.Combine(AppContext.BaseDirectory, "seed.json");
-            builder.Services.AddSingleton(Store.Load(seedPath));
+            var store = Store.Load(seedPath);
+            // Start options --uiConfiguration:NAME=VALUE (e.g. useExternalRegistration, isPersonalPaymentCardsEnabled) set the seed's UI configuration fields.
+            builder.Configuration.GetSection("uiConfiguration").Bind(store.UiConfiguration);
+            builder.Services.AddSingleton(store);
 
             var app = builder.Build();
             var authed = app.MapGroup("").AddEndpointFilter(RequireToken);

@@ -19,7 +19,7 @@ namespace PantheonApi
             isRtl = l.IsRtl
         };
 
-        /// <summary>TokenResponseDto (Token, ExpiresIn, Locale, LoginType, RememberMe, AuthenticationType, EnterpriseActivationUrl).</summary>
+        /// <summary>TokenResponseDto (Token, ExpiresIn, Locale, LoginType, RememberMe, AuthenticationType, EnterpriseActivationUrl); with external registration on, the sign-in is IdentityServer4's.</summary>
         public static object TokenResponse(Store store, Token token) => new
         {
             token = token.Value,
@@ -27,7 +27,7 @@ namespace PantheonApi
             locale = store.Sessions[token.SessionId].Locale,
             loginType = "Customer",
             rememberMe = false,
-            authenticationType = "Master",
+            authenticationType = store.UiConfiguration.UseExternalRegistration ? "IdentityServer4Credentials" : "Master",
             enterpriseActivationUrl = (string)null
         };
 

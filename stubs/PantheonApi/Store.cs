@@ -346,6 +346,7 @@ namespace PantheonApi
         public List<int> ManageServicesCustomerTypeIds { get; set; } = new();
         public string EventSpaceLink { get; set; }
         public bool CanPurchaseMembership { get; set; }
+        public bool IsPersonalPaymentCardsEnabled { get; set; }
         public bool UseExternalRegistration { get; set; }
         public int? SilentRefreshIntervalInSeconds { get; set; }
     }

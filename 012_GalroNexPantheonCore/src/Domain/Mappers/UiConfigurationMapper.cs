@@ -46,6 +46,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 FavouriteLocationsMaxNumber = uiConfiguration.FavouriteLocationsMaxNumber,
                 EventSpaceLink = uiConfiguration.EventSpaceLink,
                 CanPurchaseMembership = uiConfiguration.CanPurchaseMembership,
+                IsPersonalPaymentCardsEnabled = uiConfiguration.IsPersonalPaymentCardsEnabled,
                 UseExternalRegistration = uiConfiguration.UseExternalRegistration,
                 SilentRefreshIntervalInSeconds = uiConfiguration.SilentRefreshIntervalInSeconds
             };
