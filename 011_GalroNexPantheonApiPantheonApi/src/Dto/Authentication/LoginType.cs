@@ -14,6 +14,10 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Authentication
 
         Employee,
 
-        Impersonation
+        Impersonation,
+        Email,
+        Facebook,
+        Google,
+        Native
     }
 }

@@ -11,6 +11,11 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.CallDivert
         Mobile,
         Other,
         Emergency,
-        VoiceMail
+        VoiceMail,
+        BAS,
+        WIL,
+        Work,
+        Fenmetor,
+        Voicemail = VoiceMail
     }
 }

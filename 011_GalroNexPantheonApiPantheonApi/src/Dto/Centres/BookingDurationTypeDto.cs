@@ -7,6 +7,9 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
         /// </summary>
         LessThanAMonth = 1,
         UpToAYear = 12,
-        MoreThanAYear = 13
+        MoreThanAYear = 13,
+        Hourly = 14,
+        Daily = 15,
+        Weekly = 16
     }
 }

@@ -9,6 +9,11 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Centres
         Callback,
         CentreVisit,
         ContactTheCentre,
-        SubmitEnquiry
+        SubmitEnquiry,
+        Unknown,
+        InformationRequest,
+        Appointment,
+        MissedConnection,
+        HubspotChat
     }
 }

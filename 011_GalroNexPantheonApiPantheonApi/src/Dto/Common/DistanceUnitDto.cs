@@ -23,6 +23,9 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Common
         /// The measure value in miles
         /// </summary>
         [EnumMember(Value = "mi")]
-        Mi
+        Mi,
+        Kilometers,
+        Miles,
+        Meters
     }
 }

@@ -15,4 +15,12 @@ public enum ProductTypeDto
     VirtualOffice = 10000,
     DayCampus = 14000,
     Membership = 15000,
+    BusinessAddress = 16000,
+    EnhancedDesk = 17000,
+    FlexiDesk = 18000,
+    PrivateBridge = 19000,
+    PrivateMeetingRoom = 20000,
+    PrivateOffice = 21000,
+    Room = 22000,
+    Warehouse = 23000
 }

@@ -9,6 +9,11 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Invitation
         ActiveProfile,
         DeactivatedUserProfile,
         InvalidInvite,
-        InvalidRecipient
+        InvalidRecipient,
+        NotFound,
+        Invited,
+        PendingRegistration,
+        RegisteredMemberOtherAccount,
+        RegisteredMemberHasCurrentAccount
     }
 }

@@ -8,5 +8,8 @@ public enum InvoicePaymentStatusDto
     Unknown,
     Unpaid,
     PartiallyPaid,
-    Paid
+    Paid,
+    Settled,
+    Open,
+    FullyPaid
 }

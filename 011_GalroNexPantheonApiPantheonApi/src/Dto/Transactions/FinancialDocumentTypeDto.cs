@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Transactions
     public enum FinancialDocumentTypeDto
     {
         ProofOfPayment,
-        WithholdingTaxCertificate
+        WithholdingTaxCertificate,
+        Normal,
+        Archived
     }
 }

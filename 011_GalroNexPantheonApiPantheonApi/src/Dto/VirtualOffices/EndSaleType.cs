@@ -22,6 +22,14 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.VirtualOffices
 
         Merge = 7000,
 
-        AwaitingTermination = 8000
+        AwaitingTermination = 8000,
+        DalvivanMasterBradBrokerSale = 10000,
+        DalvivanMasterBrad2GoSale = 11000,
+        DalvivanMasterBrand2GoWebSale = 12000,
+        DalvivanMasterBradRenewalSale = 13000,
+        DalvivanMasterBradUpgradeSale = 14000,
+        DalvivanMasterBradRenewal3PMSale = 15000,
+        DalvivanMasterBradRenewalOutOfBox = 16000,
+        DalvivanWebsiteBrad2GoSale = 17000
     }
 }

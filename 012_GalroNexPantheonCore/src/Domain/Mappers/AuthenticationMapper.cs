@@ -2,6 +2,7 @@ using GalroNex.Pantheon.Api.PantheonApi.Dto.Authentication;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,6 +72,14 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             switch (loginType)
             {
+                case Api.PantheonApi.Dto.Authentication.LoginType.Email:
+                    return LoginType.Email;
+                case Api.PantheonApi.Dto.Authentication.LoginType.Facebook:
+                    return LoginType.Facebook;
+                case Api.PantheonApi.Dto.Authentication.LoginType.Google:
+                    return LoginType.Google;
+                case Api.PantheonApi.Dto.Authentication.LoginType.Native:
+                    return LoginType.Native;
                 case Api.PantheonApi.Dto.Authentication.LoginType.None:
                     return LoginType.None;
                 case Api.PantheonApi.Dto.Authentication.LoginType.Customer:
@@ -83,7 +92,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             // Reached for any value without a case, including values added to the DTO enum later;
             // the message names the value that failed.
-            throw new NotSupportedException($"Login type not supported : {loginType}");
+            throw new NotSupportedException($"{AppResources.LoginSocialProviderNotSupported} : {loginType}");
         }
         /// <summary>
         /// Always asks for a passwordless login; a null pkce gives a null PkceRequest instead of an
@@ -128,6 +137,22 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// gives None.
         /// </summary>
         public static AuthenticationType ToAuthenticationType(this string dto)
-            => EnumMapper.ByName(dto, default(AuthenticationType));
+        {
+            if (string.IsNullOrEmpty(dto))
+            {
+                return AuthenticationType.None;
+            }
+
+            // Keys come from the enum names, so renaming an enum member changes which server
+            // strings are recognised.
+            var convertionDictionary = new Dictionary<string, AuthenticationType>(StringComparer.OrdinalIgnoreCase)
+            {
+                {AuthenticationType.Master.ToString(), AuthenticationType.Master},
+                {AuthenticationType.Enterprise.ToString(), AuthenticationType.Enterprise},
+                {AuthenticationType.Employee.ToString(), AuthenticationType.Employee}
+            };
+
+            return convertionDictionary.GetValueOrDefault(dto, AuthenticationType.None);
+        }
     }
 }

@@ -62,11 +62,25 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 };
 
         /// <summary>
-        /// The service and model types share their member names (Voicemail and VoiceMail match);
-        /// a value with no counterpart becomes the no-divert member.
+        /// Not a one-to-one mapping: both BAS and WIL come in as BAS, and Work comes in as WIL.
+        /// Mapping back turns BAS into BAS, so a divert read as WIL is sent back as Work.
         /// </summary>
         public static CallDivertPhoneType ToPhoneType(this TelephonyCallDivertType telephonyCallDivertTypeEnum)
-            => EnumMapper.ByName(telephonyCallDivertTypeEnum, CallDivertPhoneType.NoCallDivert);
+            => telephonyCallDivertTypeEnum switch
+            {
+                TelephonyCallDivertType.BAS => CallDivertPhoneType.BAS,
+                TelephonyCallDivertType.Mobile => CallDivertPhoneType.Mobile,
+                TelephonyCallDivertType.WIL => CallDivertPhoneType.BAS,
+                TelephonyCallDivertType.Work => CallDivertPhoneType.WIL,
+                TelephonyCallDivertType.Voicemail => CallDivertPhoneType.Voicemail,
+                TelephonyCallDivertType.Home => CallDivertPhoneType.Home,
+                TelephonyCallDivertType.Fenmetor => CallDivertPhoneType.Fenmetor,
+                TelephonyCallDivertType.NotDefined => CallDivertPhoneType.NoCallDivert,
+                TelephonyCallDivertType.Internal => CallDivertPhoneType.Internal,
+                TelephonyCallDivertType.Other => CallDivertPhoneType.Other,
+                TelephonyCallDivertType.Emergency => CallDivertPhoneType.Emergency,
+                _ => throw new NotSupportedException($"Unsupported {telephonyCallDivertTypeEnum.GetType()} {telephonyCallDivertTypeEnum}")
+            };
 
         /// <summary>
         /// A null Type becomes the model enum's default value; the country carries only the
@@ -98,10 +112,24 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 };
 
         /// <summary>
-        /// Maps by member name, like ToPhoneType.
+        /// Every model value has exactly one service value here; see ToPhoneType for how the round
+        /// trip can change a value.
         /// </summary>
         public static TelephonyCallDivertType ToTelephonyCallDivertType(this CallDivertPhoneType phoneType)
-            => EnumMapper.ByName(phoneType, TelephonyCallDivertType.NotDefined);
+            => phoneType switch
+            {
+                CallDivertPhoneType.BAS => TelephonyCallDivertType.BAS,
+                CallDivertPhoneType.WIL => TelephonyCallDivertType.Work,
+                CallDivertPhoneType.Voicemail => TelephonyCallDivertType.Voicemail,
+                CallDivertPhoneType.Fenmetor => TelephonyCallDivertType.Fenmetor,
+                CallDivertPhoneType.Other => TelephonyCallDivertType.Other,
+                CallDivertPhoneType.Home => TelephonyCallDivertType.Home,
+                CallDivertPhoneType.NoCallDivert => TelephonyCallDivertType.NotDefined,
+                CallDivertPhoneType.Mobile => TelephonyCallDivertType.Mobile,
+                CallDivertPhoneType.Emergency => TelephonyCallDivertType.Emergency,
+                CallDivertPhoneType.Internal => TelephonyCallDivertType.Internal,
+                _ => throw new NotSupportedException($"Unsupported {phoneType.GetType()} {phoneType}")
+            };
 
         public static CallDivertNumberDto ToCallDivertNumberDto(this Divert from)
             => from is null

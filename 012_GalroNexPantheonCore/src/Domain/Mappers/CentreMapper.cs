@@ -286,7 +286,24 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static ContactRequestTypeDto ToContactRequestTypeDto(this ContactRequestType model)
-            => EnumMapper.ByName(model, ContactRequestTypeDto.None);
+        {
+            // Every ContactRequestType member must have a case here; adding a member without a
+            // case makes mapping an enquiry of that type throw NotSupportedException at send time.
+            return model switch
+            {
+                ContactRequestType.Unknown => ContactRequestTypeDto.Unknown,
+                ContactRequestType.InformationRequest => ContactRequestTypeDto.InformationRequest,
+                ContactRequestType.Appointment => ContactRequestTypeDto.Appointment,
+                ContactRequestType.MissedConnection => ContactRequestTypeDto.MissedConnection,
+                ContactRequestType.HubspotChat => ContactRequestTypeDto.HubspotChat,
+                ContactRequestType.None => ContactRequestTypeDto.None,
+                ContactRequestType.Callback => ContactRequestTypeDto.Callback,
+                ContactRequestType.CentreVisit => ContactRequestTypeDto.CentreVisit,
+                ContactRequestType.ContactTheCentre => ContactRequestTypeDto.ContactTheCentre,
+                ContactRequestType.SubmitEnquiry => ContactRequestTypeDto.SubmitEnquiry,
+                _ => throw new NotSupportedException($"{model} is Not supported type"),
+            };
+        }
 
         public static CentreAvailabilityRequestDto? ToCentreAvailabilityRequestDto(
             this CentreAvailabilityRequest? data)
@@ -516,7 +533,20 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static DistanceUnit ToDistanceUnit(this DistanceUnitDto dto)
-            => EnumMapper.ByName<DistanceUnit>(dto, default);
+        {
+            // Unlike the optional lookups in this class, an unknown unit throws, so a new server
+            // unit fails the whole centre or availability mapping that contains it.
+            return dto switch
+            {
+                DistanceUnitDto.Kilometers => DistanceUnit.Kilometers,
+                DistanceUnitDto.Miles => DistanceUnit.Miles,
+                DistanceUnitDto.Meters => DistanceUnit.Meters,
+                DistanceUnitDto.M => DistanceUnit.M,
+                DistanceUnitDto.Km => DistanceUnit.Km,
+                DistanceUnitDto.Mi => DistanceUnit.Mi,
+                _ => throw new NotSupportedException($"{dto} is an unsupported distance unit")
+            };
+        }
 
         public static IEnumerable<Centre>? ToCentreList(this IEnumerable<CentreDto> dtos)
         {
@@ -628,11 +658,26 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         public static string? GetProductVariantType(int? productVariantTypeId)
         {
             // A missing variant id means no label; the caller still copies the raw id separately,
-            // so null here does not lose the value. A known room type gives its translated
-            // description, any other id null.
-            if (productVariantTypeId == null || !Enum.IsDefined(typeof(MeetingRoomType), productVariantTypeId.Value)) return null;
-            var description = ((MeetingRoomType)productVariantTypeId.Value).GetDescription();
-            return string.IsNullOrEmpty(description) ? null : Translator.Instance[description];
+            // so null here does not lose the value.
+            if (productVariantTypeId == null) return null;
+            // Casts the raw id to MeetingRoomType; only HotDesk, FixedDesk and MeetingRoom get a
+            // translated label, and any other id, including one with no matching enum member,
+            // falls to the default and yields null rather than throwing.
+            switch ((MeetingRoomType) productVariantTypeId.Value)
+            {
+                case MeetingRoomType.HotDesk:
+                    return Translator.Instance[Words.HOTDESK_LABEL];
+                case MeetingRoomType.FixedDesk:
+                    return Translator.Instance[Words.FIXED_DESK_LABEL];
+                case MeetingRoomType.MeetingRoom:
+                    return Translator.Instance[Words.MEETING_ROOM_LABEL];
+                case MeetingRoomType.Interior:
+                case MeetingRoomType.PremiumView:
+                case MeetingRoomType.ExternalView:
+                    return Translator.Instance[((MeetingRoomType) productVariantTypeId.Value).GetDescription()];
+                default:
+                    return null;
+            }
         }
 
         public static CentreAvailabilitySearchDefaults? ToCentreAvailabilitySearchDefaults(
@@ -747,9 +792,15 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// Unmapped or null durations become null, so the enquiry is sent without a booking
         /// duration instead of failing.
         /// </summary>
-        private static BookingDurationTypeDto? ToDto(this BookingDurationType? durationType)
-            => durationType is not null && Enum.TryParse(durationType.Value.ToString(), out BookingDurationTypeDto dto) && Enum.IsDefined(typeof(BookingDurationTypeDto), dto)
-                ? dto
-                : null;
+        private static BookingDurationTypeDto? ToDto(this BookingDurationType? durationType) => durationType switch
+        {
+            BookingDurationType.Hourly => BookingDurationTypeDto.Hourly,
+            BookingDurationType.Daily => BookingDurationTypeDto.Daily,
+            BookingDurationType.Weekly => BookingDurationTypeDto.Weekly,
+            BookingDurationType.LessThanAMonth => BookingDurationTypeDto.LessThanAMonth,
+            BookingDurationType.UpToAYear => BookingDurationTypeDto.UpToAYear,
+            BookingDurationType.MoreThanAYear => BookingDurationTypeDto.MoreThanAYear,
+            _ => null
+        };
     }
 }

@@ -66,12 +66,68 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static PhoneNumberType ToPhoneNumberType(this string phoneNumberType)
-            => EnumMapper.ByName(phoneNumberType, PhoneNumberType.Null);
+        {
+            // A null or empty type string maps to Unknown, the same as any unrecognised string, so
+            // the caller cannot tell those inputs apart.
+            if (string.IsNullOrEmpty(phoneNumberType))
+            {
+                return PhoneNumberType.Unknown;
+            }
+
+            // Matching is case-insensitive because the input is lowercased first. Every
+            // PhoneNumberDtoType case constant must therefore be all lowercase, or that case can
+            // never match and the value falls through to Unknown.
+            switch (phoneNumberType.ToLowerInvariant())
+            {
+                case PhoneNumberDtoType.Mobile:
+                    return PhoneNumberType.Mobile;
+                case PhoneNumberDtoType.Home:
+                    return PhoneNumberType.Home;
+                case PhoneNumberDtoType.Business:
+                    return PhoneNumberType.Business;
+                case PhoneNumberDtoType.MainNumber:
+                    return PhoneNumberType.MainNumber;
+                case PhoneNumberDtoType.DirectInline:
+                    return PhoneNumberType.DirectInline;
+                case PhoneNumberDtoType.HomeTechnician:
+                    return PhoneNumberType.HomeTechnician;
+                case PhoneNumberDtoType.OfficeTechnician:
+                    return PhoneNumberType.OfficeTechnician;
+
+                default:
+                    return PhoneNumberType.Unknown;
+            }
+        }
 
         public static string ToPhoneNumberType(this PhoneNumberType phoneNumberType)
-            => phoneNumberType == PhoneNumberType.Null || !Enum.IsDefined(typeof(PhoneNumberType), phoneNumberType)
-                ? string.Empty
-                : phoneNumberType.ToString();
+        {
+            switch (phoneNumberType)
+            {
+                // Unknown is sent as an empty string, not null. It reads back as Unknown, because
+                // the string overload treats empty as Unknown, so the round trip holds.
+                case PhoneNumberType.Unknown:
+                    return string.Empty;
+                case PhoneNumberType.Mobile:
+                    return PhoneNumberDtoType.Mobile;
+                case PhoneNumberType.Home:
+                    return PhoneNumberDtoType.Home;
+                case PhoneNumberType.Business:
+                    return PhoneNumberDtoType.Business;
+                case PhoneNumberType.MainNumber:
+                    return PhoneNumberDtoType.MainNumber;
+                case PhoneNumberType.DirectInline:
+                    return PhoneNumberDtoType.DirectInline;
+                case PhoneNumberType.HomeTechnician:
+                    return PhoneNumberDtoType.HomeTechnician;
+                case PhoneNumberType.OfficeTechnician:
+                    return PhoneNumberDtoType.OfficeTechnician;
+
+                // Any enum value without a case, such as one added later, is sent as an empty
+                // string, the same as Unknown.
+                default:
+                    return string.Empty;
+            }
+        }
 
         public static IEnumerable<PhoneNumber> ToPhoneNumberList(this IEnumerable<PhoneNumberDto> dtos)
         {

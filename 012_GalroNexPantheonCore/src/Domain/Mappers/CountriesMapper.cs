@@ -160,7 +160,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 MaximumItems = a.MaximumItems,
                 IsMandatory = a.IsMandatory,
                 ExtendedDataIsOptionalWithVAT = a.ExtendedDataIsOptionalWithVAT,
-                ExtendedDataControlType = EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(a.ExtendedDataControlType),
+                ExtendedDataControlType = a.ExtendedDataControlType.ToEnum(),
                 FieldOptions = a.FieldOptions.ToFiscalStatusFieldOptionList().ToList()
             }).ToList();
         }

@@ -8,7 +8,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 {
     /// <summary>
     /// Maps the direct debit and bank-field transfer shapes to the app's models and back. Each
-    /// mapper returns null for a null input; enums are matched by member name.
+    /// mapper returns null for a null input; the direct debit type enums hold the same members and
+    /// values.
     /// </summary>
     public static class DirectDebitMapper
     {
@@ -29,7 +30,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 Language = dto.Language,
                 Address = dto.Address.ToAddress(),
                 AccountAddress = dto.AccountAddress.ToAddress(),
-                DirectDebitType = EnumMapper.ByName(dto.DirectDebitType, default(DirectDebitType)),
+                DirectDebitType = (DirectDebitType)dto.DirectDebitType,
                 CreditorName = dto.CreditorName,
                 CreditorId = dto.CreditorId,
                 FinancialAccountId = dto.FinancialAccountId,
@@ -44,7 +45,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 Brand = dto.Brand,
                 Language = dto.Language,
                 Address = dto.Address.ToAddress(),
-                DirectDebitType = EnumMapper.ByName(dto.DirectDebitType, default(DirectDebitType)),
+                DirectDebitType = (DirectDebitType)dto.DirectDebitType,
                 CreditorName = dto.CreditorName,
                 CreditorId = dto.CreditorId,
                 FinancialAccountId = dto.FinancialAccountId
@@ -161,7 +162,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     ContactId = a.ContactId
                 }).ToList(),
                 CountryIsoCode = model.CountryIsoCode,
-                DirectDebitType = EnumMapper.ByName(model.DirectDebitType, default(DirectDebitTypeDto)),
+                DirectDebitType = (DirectDebitTypeDto)model.DirectDebitType,
                 DirectDebit = model.DirectDebit.ToDirectDebitMandateDto()
             };
 

@@ -60,7 +60,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                   MaximumItems = a.MaximumItems,
                   IsMandatory = a.IsMandatory,
                   ExtendedDataIsOptionalWithVAT = a.ExtendedDataIsOptionalWithVAT,
-                  ExtendedDataControlType = EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(a.ExtendedDataControlType),
+                  ExtendedDataControlType = a.ExtendedDataControlType.ToEnumeration<ExtendedDataControlType>(),
                   FieldOptions = ToExtendedDataFieldOption(a.FieldOptions).ToList()
               }).ToList();
         }
@@ -145,9 +145,23 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         /// <summary>
-        /// Maps the server's control type name, as ExtendedDataControlTypeMapper does.
+        /// Matches the server string against the DTO enum member names, so renaming those members
+        /// changes which strings are recognised. Matching is case-sensitive, and null or any
+        /// unlisted name returns Unknown rather than failing.
         /// </summary>
         public static ExtendedDataControlType ToExtendedDataControlType(string name)
-            => EnumMappers.ExtendedDataControlTypeMapper.ToExtendedDataControlTypeEnum(name);
+        {
+            switch (name)
+            {
+                case nameof(ExtendedDataControlTypeDto.EWELCOMEMESSAGE):
+                    return ExtendedDataControlType.Welcome;
+                case nameof(ExtendedDataControlTypeDto.EMELDDIALOG):
+                    return ExtendedDataControlType.JourneyDetailsDialog;
+                case nameof(ExtendedDataControlTypeDto.EMELDSTANDALONE):
+                    return ExtendedDataControlType.JourneyDetailsCard;
+                default:
+                    return ExtendedDataControlType.Unknown;
+            }
+        }
     }
 }

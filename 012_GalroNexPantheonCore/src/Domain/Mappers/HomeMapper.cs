@@ -19,8 +19,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public static class HomeMapper
     {
-        private const string MeetingRoomTitleFormat = "{0} - {1}";
-
         public static ContactSimple ToContactSimple(this ContactSimpleDto dto)
         {
             if (dto == null)
@@ -31,7 +29,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new ContactSimple
             {
                 Id = dto.Id,
-                PersonalName = new PersonalName(dto.FirstName, dto.LastName)
+                PersonalName = new PersonalName(dto.FirstName, dto.LastName, PersonalNameOrder.SureNameFirst)
             };
         }
 
@@ -97,11 +95,30 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         /// <summary>
-        /// Matches the setting's name ignoring case; an empty, null or unknown setting falls back
-        /// to VisibleAndMandatory.
+        /// An empty or null setting and any unmatched value both fall back to Required. Matching
+        /// ignores case because the input is lowered before it is compared.
         /// </summary>
         public static TaxNumberSetting ToTaxNumberSetting(this string taxNumberSettingDto)
-            => EnumMapper.ByName(taxNumberSettingDto, TaxNumberSetting.VisibleAndMandatory);
+        {
+            if (string.IsNullOrEmpty(taxNumberSettingDto))
+            {
+                return TaxNumberSetting.Required;
+            }
+
+            switch (taxNumberSettingDto.ToLowerInvariant())
+            {
+                case Constants.TaxNumberModelMenuValidationString:
+                    return TaxNumberSetting.ClientModifiableAndMandatory;
+                case Constants.TaxNumberModelUseDefaultValidationString:
+                    return TaxNumberSetting.AlwaysUseDefault;
+                case Constants.TaxNumberModelOptionalValidationString:
+                    return TaxNumberSetting.OptionalIfDefaultAvailable;
+                case Constants.TaxNumberModelExclamationMarkValidationString:
+                    return TaxNumberSetting.ClientModifiableAndOptional;
+                default:
+                    return TaxNumberSetting.Required;
+            }
+        }
 
         /// <summary>
         /// Lazy: each item is mapped only when enumerated, and a null sequence throws instead of
@@ -170,7 +187,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
             if (booking.MeetingRoomTypeId.HasValue)
             {
-                return string.Format(MeetingRoomTitleFormat, booking.InventoryDescription, roomConfigurationName);
+                return string.Format(Constants.MeetingRoomTitleFormat, booking.InventoryDescription, roomConfigurationName);
             }
 
             return booking.InventoryDescription;

@@ -96,9 +96,22 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         /// <summary>
         /// Status values are mapped by name, not by number, so the two enums can be ordered
-        /// differently; a value with no match becomes NoProfile.
+        /// differently. Any value with no match throws rather than silently mapping to a default.
         /// </summary>
         internal static AccountLinkInviteeStatus ToAccountLinkInviteeStatus(this AccountLinkInviteeStatusDto a) =>
-            EnumMapper.ByName(a, AccountLinkInviteeStatus.NoProfile);
+            a switch
+            {
+                AccountLinkInviteeStatusDto.NotFound => AccountLinkInviteeStatus.NotFound,
+                AccountLinkInviteeStatusDto.Invited => AccountLinkInviteeStatus.Invited,
+                AccountLinkInviteeStatusDto.PendingRegistration => AccountLinkInviteeStatus.PendingRegistration,
+                AccountLinkInviteeStatusDto.RegisteredMemberOtherAccount => AccountLinkInviteeStatus.RegisteredMemberOtherAccount,
+                AccountLinkInviteeStatusDto.RegisteredMemberHasCurrentAccount => AccountLinkInviteeStatus.RegisteredMemberHasCurrentAccount,
+                AccountLinkInviteeStatusDto.NoProfile => AccountLinkInviteeStatus.NoProfile,
+                AccountLinkInviteeStatusDto.ActiveProfile => AccountLinkInviteeStatus.ActiveProfile,
+                AccountLinkInviteeStatusDto.DeactivatedUserProfile => AccountLinkInviteeStatus.DeactivatedUserProfile,
+                AccountLinkInviteeStatusDto.InvalidInvite => AccountLinkInviteeStatus.InvalidInvite,
+                AccountLinkInviteeStatusDto.InvalidRecipient => AccountLinkInviteeStatus.InvalidRecipient,
+                _ => throw new ArgumentOutOfRangeException(nameof(a), a, null),
+            };
     }
 }

@@ -239,11 +239,48 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static ProductTypeDto ToProductTypeDto(
             this ProductType productType)
-            => EnumMapper.ByName(productType, default(ProductTypeDto));
+        {
+            // A ProductType with no case here throws ArgumentOutOfRangeException. Adding a member
+            // to the model enum therefore needs a matching arm here before that value can be sent.
+            return productType switch
+            {
+                ProductType.BusinessAddress => ProductTypeDto.BusinessAddress,
+                ProductType.EnhancedDesk => ProductTypeDto.EnhancedDesk,
+                ProductType.FlexiDesk => ProductTypeDto.FlexiDesk,
+                ProductType.PrivateBridge => ProductTypeDto.PrivateBridge,
+                ProductType.PrivateMeetingRoom => ProductTypeDto.PrivateMeetingRoom,
+                ProductType.PrivateOffice => ProductTypeDto.PrivateOffice,
+                ProductType.Room => ProductTypeDto.Room,
+                ProductType.VirtualOffice => ProductTypeDto.VirtualOffice,
+                ProductType.Warehouse => ProductTypeDto.Warehouse,
+                ProductType.None => ProductTypeDto.Non,
+                ProductType.Office => ProductTypeDto.Office,
+                ProductType.TrainingRoom => ProductTypeDto.TrainingRoom,
+                ProductType.MeetingRoom => ProductTypeDto.MeetingRoom,
+                ProductType.CoWorkingDesk => ProductTypeDto.CoWorkingDesk,
+                ProductType.Parking => ProductTypeDto.Parking,
+                ProductType.DayOffice => ProductTypeDto.DayOffice,
+                ProductType.DayCampus => ProductTypeDto.DayCampus,
+                ProductType.Membership => ProductTypeDto.Membership,
+                _ => throw new ArgumentOutOfRangeException($"Unmapped GalroNex.Pantheon.Models.Models.Common.ProductType for value '{productType}'")
+            };
+        }
 
         public static AgreementTypeRangeDto? ToAgreementTypeRangeDto(
            this AgreementTypeRange? productType)
-            => productType is null ? null : EnumMapper.ByName(productType.Value, default(AgreementTypeRangeDto));
+        {
+            // A null range passes through as null. A non-null value without an arm throws, so a
+            // new AgreementTypeRange member needs an entry here too.
+            return productType switch
+            {
+                null => null,
+                AgreementTypeRange.Rolling => AgreementTypeRangeDto.Rolling,
+                AgreementTypeRange.Plan6 => AgreementTypeRangeDto.Plan6,
+                AgreementTypeRange.Plan12 => AgreementTypeRangeDto.Plan12,
+                AgreementTypeRange.Plan24 => AgreementTypeRangeDto.Plan24,
+                _ => throw new ArgumentOutOfRangeException($"Unmapped GalroNex.Pantheon.Models.Models.Products.AgreementTypeRange for value '{productType}'")
+            };
+        }
 
         private static string ConvertCharCodeToString(
             string charCode)
@@ -281,9 +318,22 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
         public static ProductVariantType ToProductVariantType(
             this int productVariantId)
-            => Enum.IsDefined(typeof(ProductVariantType), productVariantId)
-                ? (ProductVariantType)productVariantId
-                : ProductVariantType.None;
+        {
+            // Only these seven variant ids are recognised. Any other id, including zero or a
+            // negative one, maps to Undefined instead of throwing, so a new variant from the
+            // service still maps but without a specific type.
+            return productVariantId switch
+            {
+                1 => ProductVariantType.EnhancedDesk,
+                4 => ProductVariantType.PrivateOffice,
+                8 => ProductVariantType.Room,
+                16 => ProductVariantType.AdditionalDesk,
+                15002 => ProductVariantType.PrivateBridge,
+                15003 => ProductVariantType.DoubleBridge,
+                15004 => ProductVariantType.DirectBridge,
+                _ => ProductVariantType.Undefined
+            };
+        }
 
         /// <summary>
         /// Unlike the mappers for incoming data, this method does not accept a null request.

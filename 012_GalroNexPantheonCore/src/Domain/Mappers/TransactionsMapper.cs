@@ -19,8 +19,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     /// </summary>
     public static class TransactionsMapper
     {
-        private const string OperationsCentreKey = "ACCOUNTS.INVOICES_AND_TRANSACTIONS.OPERATIONS_CENTRE";
-
         public static IEnumerable<Transaction> TransactionsResponse(this IEnumerable<TransactionsDto> dtos)
         {
             // The result is a deferred query: every enumeration reruns the mapping and builds new
@@ -109,7 +107,29 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static InvoicePaymentStatusDto ToInvoicePaymentStatusDto(this InvoicePaymentStatus invoicePayment)
-            => EnumMapper.ByName(invoicePayment, InvoicePaymentStatusDto.Unknown);
+        {
+            switch (invoicePayment)
+            {
+                case InvoicePaymentStatus.Settled:
+                    return InvoicePaymentStatusDto.Settled;
+                case InvoicePaymentStatus.PartiallyPaid:
+                    return InvoicePaymentStatusDto.PartiallyPaid;
+                case InvoicePaymentStatus.Open:
+                    return InvoicePaymentStatusDto.Open;
+                case InvoicePaymentStatus.FullyPaid:
+                    return InvoicePaymentStatusDto.FullyPaid;
+                case InvoicePaymentStatus.Unknown:
+                    return InvoicePaymentStatusDto.Unknown;
+                case InvoicePaymentStatus.Unpaid:
+                    return InvoicePaymentStatusDto.Unpaid;
+                case InvoicePaymentStatus.Paid:
+                    return InvoicePaymentStatusDto.Paid;
+                default:
+                    // Every status must be listed explicitly; any value without a case, including
+                    // a newly added member, throws instead of passing through a numeric cast.
+                    throw new NotSupportedException($"Mapping for enum of type {invoicePayment.GetType()} and value {invoicePayment} is not supported.");
+            }
+        }
 
         public static TransactionsRequestDto ToTransactionsRequestDto(this TransactionsRequest request)
         {
@@ -151,7 +171,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 CentreNumber = dto.CentreNumber,
                 Price = dto.Price.ToPrice(),
                 TransactionDate = dto.TransactionDate,
-                TransactionTypeId = !string.IsNullOrEmpty(dto.TransactionTypeId) ? dto.TransactionTypeId : "CentreTransaction",
+                TransactionTypeId = !string.IsNullOrEmpty(dto.TransactionTypeId) ? dto.TransactionTypeId : TransactionTypes.CentreTransaction.ToString(),
                 TransactionReference = dto.TransactionReference,
                 ExchangePrice = dto.ExchangePrice.ToPrice(),
                 LegalFolioNumber = dto.LegalFolioNumber,
@@ -171,7 +191,23 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         public static FinancialDocumentType ToFinancialDocumentType(this FinancialDocumentTypeDto typeDto)
-            => EnumMapper.ByName(typeDto, FinancialDocumentType.Unknown);
+        {
+            switch (typeDto)
+            {
+                case FinancialDocumentTypeDto.Normal:
+                    return FinancialDocumentType.Normal;
+                case FinancialDocumentTypeDto.Archived:
+                    return FinancialDocumentType.Archived;
+                case FinancialDocumentTypeDto.ProofOfPayment:
+                    return FinancialDocumentType.ProofOfPayment;
+                case FinancialDocumentTypeDto.WithholdingTaxCertificate:
+                    return FinancialDocumentType.WithholdingTaxCertificate;
+                default:
+                    // The message text is passed as the parameter-name argument of this exception
+                    // type.
+                    throw new ArgumentOutOfRangeException($"Cannot map {typeDto}");
+            }
+        }
 
         public static FinancialAccount ToFinancialAccount(this FinancialAccountDto dto)
         {
@@ -196,7 +232,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     IsOpsCentre = transactionSummary.IsOpsCentre,
                     FormatedPrice = transactionSummary.Prices.IsNullOrEmpty() ? null : transactionSummary.Prices.Sum(a => a.Amount)
                         .ToPriceFormat(transactionSummary.Prices.First().Currency),
-                    CentreName = transactionSummary.IsOpsCentre ? Translator.Instance[OperationsCentreKey] : transactionSummary.CentreName
+                    CentreName = transactionSummary.IsOpsCentre ? Translator.Instance[TranslationKeys.OperationsCentre] : transactionSummary.CentreName
                 };
 
                 list.Add(model);

@@ -49,6 +49,27 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// to the default SaleType instead of throwing.
         /// </summary>
         public static SaleType ToSaleType(this EndSaleType endSale)
-            => EnumMapper.ByName(endSale, default(SaleType));
+        {
+            return endSale switch
+            {
+                EndSaleType.DalvivanMasterBradBrokerSale => SaleType.DalvivanMasterBradBrokerSale,
+                EndSaleType.DalvivanMasterBrad2GoSale => SaleType.DalvivanMasterBrad2GoSale,
+                EndSaleType.DalvivanMasterBrand2GoWebSale => SaleType.DalvivanMasterBrand2GoWebSale,
+                EndSaleType.DalvivanMasterBradRenewalSale => SaleType.DalvivanMasterBradRenewalSale,
+                EndSaleType.DalvivanMasterBradUpgradeSale => SaleType.DalvivanMasterBradUpgradeSale,
+                EndSaleType.DalvivanMasterBradRenewal3PMSale => SaleType.DalvivanMasterBradRenewal3PMSale,
+                EndSaleType.DalvivanMasterBradRenewalOutOfBox => SaleType.DalvivanMasterBradRenewalOutOfBox,
+                EndSaleType.DalvivanWebsiteBrad2GoSale => SaleType.DalvivanWebsiteBrad2GoSale,
+                EndSaleType.NewSale => SaleType.NewSale,
+                EndSaleType.Renewal => SaleType.Renewal,
+                EndSaleType.Move => SaleType.Move,
+                EndSaleType.Extension => SaleType.Extension,
+                EndSaleType.Expansion => SaleType.Expansion,
+                EndSaleType.Termination => SaleType.Termination,
+                EndSaleType.Merge => SaleType.Merge,
+                EndSaleType.AwaitingTermination => SaleType.AwaitingTermination,
+                _ => default
+            };
+        }
     }
 }

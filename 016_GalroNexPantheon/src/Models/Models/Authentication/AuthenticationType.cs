@@ -9,6 +9,10 @@ namespace GalroNex.Pantheon.Models.Models.Authentication
         IdentityServerCredentials = 1,
         IdentityServer4Credentials = 2,
         ForgeRockCredentials = 3,
-        RegisteredUser = 4
+        RegisteredUser = 4,
+        None = Undefined,
+        Master = 5,
+        Enterprise = 6,
+        Employee = 7
     }
 }

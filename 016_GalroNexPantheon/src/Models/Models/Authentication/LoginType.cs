@@ -8,6 +8,10 @@ namespace GalroNex.Pantheon.Models.Models.Authentication
         None = 0,
         Customer = 1,
         Employee = 2,
-        Impersonation = 3
+        Impersonation = 3,
+        Email = 4,
+        Facebook = 5,
+        Google = 6,
+        Native = 7
     }
 }

@@ -11,6 +11,9 @@ namespace GalroNex.Pantheon.Models.Models.CallDivert
         Other = 3,
         Emergency = 4,
         Voicemail = 5,
-        Internal = 6
+        Internal = 6,
+        BAS = 7,
+        WIL = 8,
+        Fenmetor = 9
     }
 }

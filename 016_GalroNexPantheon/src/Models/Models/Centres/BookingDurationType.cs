@@ -9,5 +9,8 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         LessThanAMonth = 1,
         UpToAYear = 12,
         MoreThanAYear = 13,
+        Hourly = 14,
+        Daily = 15,
+        Weekly = 16
     }
 }

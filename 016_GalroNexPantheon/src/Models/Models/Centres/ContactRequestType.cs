@@ -10,5 +10,10 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         CentreVisit,
         ContactTheCentre,
         SubmitEnquiry = 4,
+        Unknown,
+        InformationRequest,
+        Appointment,
+        MissedConnection,
+        HubspotChat
     }
 }

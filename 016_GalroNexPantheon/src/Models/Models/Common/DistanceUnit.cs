@@ -7,6 +7,9 @@ namespace GalroNex.Pantheon.Models.Models.Common
     {
         M = 0,
         Km = 1,
-        Mi = 2
+        Mi = 2,
+        Kilometers = 3,
+        Miles = 4,
+        Meters = 5
     }
 }

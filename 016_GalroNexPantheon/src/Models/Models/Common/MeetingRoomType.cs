@@ -18,5 +18,8 @@ namespace GalroNex.Pantheon.Models.Models.Common
 
         [Description("BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.PRODUCT_VARIANT_EXTERNAL_VIEW")]
         ExternalView = 1002,
+        HotDesk = 1003,
+        FixedDesk = 1004,
+        MeetingRoom = 1005
     }
 }

@@ -32,6 +32,14 @@ namespace GalroNex.Pantheon.Models.Models.Common
         DayCampus = 14000,
 
         [Description("CENTRE_DETAILS.CENTRE.CONTACT_WORKSPACE_TYPE.15000")]
-        Membership = 15000
+        Membership = 15000,
+        BusinessAddress = 16000,
+        EnhancedDesk = 17000,
+        FlexiDesk = 18000,
+        PrivateBridge = 19000,
+        PrivateMeetingRoom = 20000,
+        PrivateOffice = 21000,
+        Room = 22000,
+        Warehouse = 23000
     }
 }

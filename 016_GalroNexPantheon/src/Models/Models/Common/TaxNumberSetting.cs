@@ -9,6 +9,11 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Invisible = 1,
         VisibleButOptional = 2,
         VisibleAndMandatory = 3,
-        VisibleMandatoryCanOptOut = 4
+        VisibleMandatoryCanOptOut = 4,
+        Required = 5,
+        ClientModifiableAndMandatory = 6,
+        AlwaysUseDefault = 7,
+        OptionalIfDefaultAvailable = 8,
+        ClientModifiableAndOptional = 9
     }
 }

@@ -21,5 +21,13 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         LaungeMembership = 15002,
         CoworkingMembership = 15003,
         OfficeMembership = 15004,
+        Undefined = None,
+        EnhancedDesk = BusinessAddress,
+        PrivateOffice = VirtualOffice,
+        Room = VirtualOfficePlus,
+        AdditionalDesk = BusinessContinuity,
+        PrivateBridge = LaungeMembership,
+        DoubleBridge = CoworkingMembership,
+        DirectBridge = OfficeMembership
     }
 }

@@ -8,6 +8,10 @@ namespace GalroNex.Pantheon.Models.Models.FiscalStatus
         None = 0,
         TextBox = 1,
         Suggest = 2,
-        DropDownList = 3
+        DropDownList = 3,
+        Unknown = 4,
+        Welcome = 5,
+        JourneyDetailsDialog = 6,
+        JourneyDetailsCard = 7
     }
 }

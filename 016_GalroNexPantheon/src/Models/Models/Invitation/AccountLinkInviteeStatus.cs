@@ -9,6 +9,11 @@ namespace GalroNex.Pantheon.Models.Models.Invitation
         ActiveProfile = 1,
         DeactivatedUserProfile = 2,
         InvalidInvite = 3,
-        InvalidRecipient = 4
+        InvalidRecipient = 4,
+        NotFound = 5,
+        Invited = 6,
+        PendingRegistration = 7,
+        RegisteredMemberOtherAccount = 8,
+        RegisteredMemberHasCurrentAccount = 9
     }
 }

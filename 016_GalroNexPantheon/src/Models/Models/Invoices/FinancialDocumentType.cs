@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         /// </summary>
         Unknown = -1,
         ProofOfPayment = 0,
-        WithholdingTaxCertificate = 1
+        WithholdingTaxCertificate = 1,
+        Normal = 2,
+        Archived = 3
     }
 }

@@ -15,6 +15,9 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         [Description("ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAYMENT_STATUS.PARTIALLY_PAID")]
         PartiallyPaid,
         [Description("ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAYMENT_STATUS.PAID")]
-        Paid
+        Paid,
+        Settled,
+        Open,
+        FullyPaid
     }
 }

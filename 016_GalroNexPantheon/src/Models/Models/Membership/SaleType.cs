@@ -14,6 +14,14 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         Termination = 6000,
         Merge = 7000,
         AwaitingTermination = 8000,
-        Upgrade = 9000
+        Upgrade = 9000,
+        DalvivanMasterBradBrokerSale = 10000,
+        DalvivanMasterBrad2GoSale = 11000,
+        DalvivanMasterBrand2GoWebSale = 12000,
+        DalvivanMasterBradRenewalSale = 13000,
+        DalvivanMasterBradUpgradeSale = 14000,
+        DalvivanMasterBradRenewal3PMSale = 15000,
+        DalvivanMasterBradRenewalOutOfBox = 16000,
+        DalvivanWebsiteBrad2GoSale = 17000
     }
 }

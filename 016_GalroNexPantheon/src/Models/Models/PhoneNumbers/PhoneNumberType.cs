@@ -12,6 +12,13 @@ namespace GalroNex.Pantheon.Models.Models.PhoneNumbers
         PersonalMobile = 4000,
         PersonalNumber = 5000,
         Fax = 6000,
-        Landline = 7000
+        Landline = 7000,
+        Unknown = 8000,
+        Home = 9000,
+        Business = 10000,
+        MainNumber = 11000,
+        DirectInline = 12000,
+        HomeTechnician = 13000,
+        OfficeTechnician = 14000
     }
 }

@@ -8,6 +8,10 @@ namespace GalroNex.Pantheon.Models.Models.Products
         SemiAnnualRange = 6,
         AnnualRange = 12,
         BiAnnualRange = 24,
-        MonthToMonth = 1000
+        MonthToMonth = 1000,
+        Rolling = 2000,
+        Plan6 = 2006,
+        Plan12 = 2012,
+        Plan24 = 2024
     }
 }

@@ -21,6 +21,7 @@ namespace GalroNex.Pantheon.Models.Models.Transactions
         [Description("ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.TYPE.PRC")]
         PRC,
         [Description("ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.TYPE.NONE")]
-        NONE
+        NONE,
+        CentreTransaction
     }
 }

@@ -62,6 +62,17 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
             this.Title = title;
         }
 
+        /// <summary>
+        /// The order is kept with the name; the formatting methods choose the order by culture.
+        /// </summary>
+        public PersonalName(string firstName, string lastName, PersonalNameOrder order)
+            : this(firstName, lastName)
+        {
+            this.Order = order;
+        }
+
+        public PersonalNameOrder Order { get; }
+
         // Empty constructor for serialization
         public PersonalName()
         { }
