@@ -198,7 +198,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             SelectedDeliveryMethod = new InvoiceOptionType<InvoiceMethod>(PreferencesToUpdate.InvoiceMethodId);
             // A "not provided" delivery method from the server locks the delivery method
             // selection.
-            CanChangeDeliveryMethod = PreferencesToUpdate.InvoiceMethodId != InvoiceMethod.Email;
+            CanChangeDeliveryMethod = PreferencesToUpdate.InvoiceMethodId != InvoiceMethod.NotProvided;
             SelectedInvoiceFormat = new InvoiceOptionType<InvoiceFormat>(PreferencesToUpdate.InvoiceFormatId);
             SelectedInvoiceFrequency = PreferencesToUpdate.InvoiceFrequency;
             SelectedInvoiceLanguage = AvailableInvoiceLanguages?.FirstOrDefault(l => l.Id == PreferencesToUpdate.InvoiceLanguageId.ToString());
@@ -230,20 +230,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             switch (PreferencesToUpdate.SplitInvoicingTypeId)
             {
                 case SplitInvoicingType.Standard:
-                    AssignMappingForPONumbers(0, PoNumberGroups.Standard);
+                    AssignMappingForPONumbers(0, PoNumberGroups.None);
                     break;
                 case SplitInvoicingType.Option1:
-                    AssignMappingForPONumbers(1, PoNumberGroups.Standard);
-                    AssignMappingForPONumbers(2, PoNumberGroups.Standard);
+                    AssignMappingForPONumbers(1, PoNumberGroups.Splitboard);
+                    AssignMappingForPONumbers(2, PoNumberGroups.LizardLeisure);
                     break;
                 case SplitInvoicingType.Option2:
-                    AssignMappingForPONumbers(1, PoNumberGroups.Standard);
-                    AssignMappingForPONumbers(2, PoNumberGroups.Standard);
+                    AssignMappingForPONumbers(1, PoNumberGroups.BootStudio);
+                    AssignMappingForPONumbers(2, PoNumberGroups.BootStudioCustomer);
                     break;
                 case SplitInvoicingType.Option3:
-                    AssignMappingForPONumbers(1, PoNumberGroups.Standard);
-                    AssignMappingForPONumbers(2, PoNumberGroups.MonthlyFees);
-                    AssignMappingForPONumbers(3, PoNumberGroups.Standard);
+                    AssignMappingForPONumbers(1, PoNumberGroups.Splitboard);
+                    AssignMappingForPONumbers(2, PoNumberGroups.Fee);
+                    AssignMappingForPONumbers(3, PoNumberGroups.LizardLeisure);
                     break;
             }
         }
@@ -420,28 +420,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             switch (SelectedInvoiceLayout.OptionValue)
             {
                 case SplitInvoicingType.Standard:
-                    mapping.Add(new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "0" });
+                    mapping.Add(new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.None, GroupId = "0" });
                     break;
                 case SplitInvoicingType.Option1:
                     mapping.AddRange(new[]
                     {
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "1" },
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "2" }
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Splitboard, GroupId = "1" },
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.LizardLeisure, GroupId = "2" }
                     });
                     break;
                 case SplitInvoicingType.Option2:
                     mapping.AddRange(new[]
                     {
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "1" },
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "2" }
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.BootStudio, GroupId = "1" },
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.BootStudioCustomer, GroupId = "2" }
                     });
                     break;
                 case SplitInvoicingType.Option3:
                     mapping.AddRange(new[]
                     {
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "1" },
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.MonthlyFees, GroupId = "2" },
-                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Standard, GroupId = "3" }
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Splitboard, GroupId = "1" },
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.Fee, GroupId = "2" },
+                        new InvoiceSplitPoNumber { GroupDescription = PoNumberGroups.LizardLeisure, GroupId = "3" }
                     });
                     break;
             }
@@ -578,7 +578,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
         /// </summary>
         private async void OnDeliveryMethodChanged(InvoiceOptionType<InvoiceMethod> invoiceMethod)
         {
-            if (invoiceMethod.OptionValue == InvoiceMethod.Email)
+            if (invoiceMethod.OptionValue == InvoiceMethod.NotProvided)
             {
                 var confirmationParameters = new NavigationParameters
                 {

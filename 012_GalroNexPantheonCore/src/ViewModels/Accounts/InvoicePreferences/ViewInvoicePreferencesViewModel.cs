@@ -298,29 +298,29 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
                         // A single split has one shared group, so the first entry is labelled
                         // whatever its GroupId is.
                         var poNumber = poNumbers.FirstOrDefault();
-                        SetGroupDescription(poNumber, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumber, PoNumberGroups.SharedGroup);
                         break;
                     case SplitInvoicingType.Option1:
                         var poNumberDouble = poNumbers.Find(number => number.GroupId == "1");
-                        SetGroupDescription(poNumberDouble, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberDouble, PoNumberGroups.Ecommerce);
                         var poNumberDoubleTwo = poNumbers.Find(number => number.GroupId == "2");
-                        SetGroupDescription(poNumberDoubleTwo, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberDoubleTwo, PoNumberGroups.SalesPartner);
                         break;
                     // Three splits label only groups 1 and 2.
                     case SplitInvoicingType.Option2:
                         var poNumberThree = poNumbers.Find(number => number.GroupId == "1"); 
-                        SetGroupDescription(poNumberThree, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberThree, PoNumberGroups.SubTotal);
                         var poNumberThreeTwo = poNumbers.Find(number => number.GroupId == "2");
-                        SetGroupDescription(poNumberThreeTwo, PoNumberGroups.AllOtherRecurringAndOneOffCharges);
+                        SetGroupDescription(poNumberThreeTwo, PoNumberGroups.Other);
                         break;
                     // Four splits label only groups 1 to 3.
                     case SplitInvoicingType.Option3:
                         var poNumberFour = poNumbers.Find(number => number.GroupId == "1");
-                        SetGroupDescription(poNumberFour, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberFour, PoNumberGroups.Ecommerce);
                         var poNumberFourTwo = poNumbers.Find(number => number.GroupId == "2");
-                        SetGroupDescription(poNumberFourTwo, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberFourTwo, PoNumberGroups.Business);
                         var poNumberFourThree = poNumbers.Find(number => number.GroupId == "3");
-                        SetGroupDescription(poNumberFourThree, PoNumberGroups.Standard);
+                        SetGroupDescription(poNumberFourThree, PoNumberGroups.SalesPartner);
                         break;
                 }
             }

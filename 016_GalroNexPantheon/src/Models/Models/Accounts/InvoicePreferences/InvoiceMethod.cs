@@ -11,6 +11,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.InvoicePreferences
         Post = 1000,
 
         [Description("ACCOUNT.INVOICE_PREFERENCES.DELIVERY_METHOD_OPTIONS.EMAIL")]
-        Email = 2000
+        Email = 2000,
+
+        [Description("ACCOUNT.INVOICE_PREFERENCES.DELIVERY_METHOD_OPTIONS.NOT_PROVIDED")]
+        NotProvided = 3000
     }
 }
