@@ -62,7 +62,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         /// Next is allowed only when nothing is missing and the lock SDK is ready. Callers must
         /// raise CanExecuteChanged after changing either of these.
         /// </summary>
-        public bool CanExecuteNextCommand => CurrentState == OpenDoorStates.None && _caltetoLockService.Initialised;
+        public bool CanExecuteNextCommand => CurrentState == OpenDoorStates.DoorIsClose && _caltetoLockService.Initialised;
         public OpenDoorStates CurrentState
         {
             get => _currentState;
@@ -73,7 +73,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             get => _enableServiceString;
             set => SetProperty(ref _enableServiceString, value);
         }
-        public string UnlockDoorDescription => $"{Translator[UnlockDoorResources.BluetoothAndLocationNeedText]}{Environment.NewLine}{Translator[UnlockDoorResources.OpenTheDoorWhenFacingIt]}";
+        public string UnlockDoorDescription => $"{Translator[ResourceConstants.BluetoothAndLocationNeedText]}{Environment.NewLine}{Translator[ResourceConstants.OpenTheDoorWhenFacingIt]}";
 
         #endregion
 
@@ -138,16 +138,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 //  Second, we check location permissions and combine both states
                 OpenDoorStates locationStateEnabled = await CheckLocationAccessAsync();
 
-                if (bluetoothPermissionsEnabled == OpenDoorStates.BluetoothDisabled && locationStateEnabled == OpenDoorStates.LocationDisabled)
+                if (bluetoothPermissionsEnabled == OpenDoorStates.Bluetooth && locationStateEnabled == OpenDoorStates.LocationService)
                 {
-                    CurrentState = OpenDoorStates.BluetoothAndLocationDisabled;
+                    CurrentState = OpenDoorStates.BluetoothAndLocation;
                 }
                 else
                 {
                     // DoorIsClose is the "nothing missing" state here. When Bluetooth is fine, the
                     // location result decides the state; otherwise the Bluetooth result wins, so a
                     // single missing service is reported alone.
-                    CurrentState = bluetoothPermissionsEnabled == OpenDoorStates.None ? locationStateEnabled : bluetoothPermissionsEnabled;
+                    CurrentState = bluetoothPermissionsEnabled == OpenDoorStates.DoorIsClose ? locationStateEnabled : bluetoothPermissionsEnabled;
                 }
             }
 
@@ -174,7 +174,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         {
             // The SDK is started only once every access is in place, and only once per instance.
             // After that, later state changes skip this block.
-            if(CurrentState == OpenDoorStates.None && !_caltetoLockService.Initialised)
+            if(CurrentState == OpenDoorStates.DoorIsClose && !_caltetoLockService.Initialised)
             {
                 ShowLoader();
 
@@ -182,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
                 if(!_caltetoLockService.Initialised)
                 {
-                    ToastService.Error(string.Empty, Translator[UnlockDoorResources.SomethingWentWrong]);
+                    ToastService.Error(string.Empty, Translator[ResourceConstants.SomethingWentWrong]);
 
                     HideLoader();
 
@@ -199,14 +199,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         private void CaltetoLockInitialisationError(object sender, EventArgs e)
         {
-            ToastService.Error(string.Empty, Translator[UnlockDoorResources.SomethingWentWrong]);
+            ToastService.Error(string.Empty, Translator[ResourceConstants.SomethingWentWrong]);
 
             NextCommand.RaiseCanExecuteChanged();
         }
 
         private async Task<OpenDoorStates> CheckBluetoothPermissionsAsync(bool enforceRedirectToSettings)
         {
-            var result = await _permissionsService.Request(SystemPermission.Bluetooth, Translator[UnlockDoorResources.BluetootAccessHasToBeEnabled]);
+            var result = await _permissionsService.Request(SystemPermission.BluetoothAccess, Translator[ResourceConstants.BluetootAccessHasToBeEnabled]);
             var bluetoothPermissionsEnabled = result;
 
             // The provider request runs only when the general permission was granted. A refusal
@@ -215,19 +215,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 // Passing this as the IStateHandler lets the provider report later Bluetooth
                 // changes through StateChanged.
-                bluetoothPermissionsEnabled = await _bluetoothProvider.RequestPermission(SystemPermission.Bluetooth, Translator[UnlockDoorResources.BluetootAccessHasToBeEnabled], enforceRedirectToSettings, this);
+                bluetoothPermissionsEnabled = await _bluetoothProvider.RequestPermission(SystemPermission.BluetoothAccess, Translator[ResourceConstants.BluetootAccessHasToBeEnabled], enforceRedirectToSettings, this);
             }
 
             // The flag is set after any check, whatever its result, including the one run from the
             // enable command.
             _bluetoothPermissionsAlreadyRequested = true;
 
-            return bluetoothPermissionsEnabled ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            return bluetoothPermissionsEnabled ? OpenDoorStates.DoorIsClose : OpenDoorStates.Bluetooth;
         }
 
         private async Task<OpenDoorStates> CheckLocationAccessAsync()
         {
-            var locationPermission = await _permissionsService.Request(SystemPermission.Location, Translator[UnlockDoorResources.LocationPermissionsNotGrantedMessage]);
+            var locationPermission = await _permissionsService.Request(SystemPermission.Location, Translator[ResourceConstants.LocationPermissionsNotGrantedMessage]);
 
             // The settings suggestion is shown only when permission was granted but the location
             // service itself is off.
@@ -235,7 +235,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(async () =>
                 {
-                    await _locationEnabledService.SuggestOpenLocationSettings(Translator[UnlockDoorResources.LocationNeededForResult]);
+                    await _locationEnabledService.SuggestOpenLocationSettings(Translator[ResourceConstants.LocationNeededForResult]);
                 });
             }
 
@@ -243,7 +243,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
             // Location is read again here because the user may have turned it on from the settings
             // suggestion above.
-            return locationPermission && _locationEnabledService.IsLocationEnabled() ? OpenDoorStates.None : OpenDoorStates.LocationDisabled;
+            return locationPermission && _locationEnabledService.IsLocationEnabled() ? OpenDoorStates.DoorIsClose : OpenDoorStates.LocationService;
         }
 
         private async Task ExecuteEnableBluetoothCommand()
@@ -253,8 +253,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             // From BluetoothAndLocation, granting Bluetooth leaves only location missing, and a
             // refusal keeps both missing. Outside the combined state, the Bluetooth result
             // replaces the state directly.
-            if (CurrentState == OpenDoorStates.BluetoothAndLocationDisabled)
-                CurrentState = permissionState == OpenDoorStates.None ? OpenDoorStates.LocationDisabled : OpenDoorStates.BluetoothAndLocationDisabled;
+            if (CurrentState == OpenDoorStates.BluetoothAndLocation)
+                CurrentState = permissionState == OpenDoorStates.DoorIsClose ? OpenDoorStates.LocationService : OpenDoorStates.BluetoothAndLocation;
             else
                 CurrentState = permissionState;
 
@@ -271,8 +271,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
             // This mirrors the Bluetooth command. Granting location from the combined state leaves
             // only Bluetooth missing, and a refusal keeps both missing.
-            if (CurrentState == OpenDoorStates.BluetoothAndLocationDisabled)
-                CurrentState = state == OpenDoorStates.None ? OpenDoorStates.BluetoothDisabled : OpenDoorStates.BluetoothAndLocationDisabled;
+            if (CurrentState == OpenDoorStates.BluetoothAndLocation)
+                CurrentState = state == OpenDoorStates.DoorIsClose ? OpenDoorStates.Bluetooth : OpenDoorStates.BluetoothAndLocation;
             else
                 CurrentState = state;
 
@@ -287,14 +287,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         {
             switch (CurrentState)
             {
-                case OpenDoorStates.BluetoothDisabled:
-                    EnableServiceString = Translator[UnlockDoorResources.OpenBluetoothText];
+                case OpenDoorStates.Bluetooth:
+                    EnableServiceString = Translator[ResourceConstants.OpenBluetoothText];
                     break;
-                case OpenDoorStates.LocationDisabled:
-                    EnableServiceString = Translator[UnlockDoorResources.EnableLocationText];
+                case OpenDoorStates.LocationService:
+                    EnableServiceString = Translator[ResourceConstants.EnableLocationText];
                     break;
-                case OpenDoorStates.BluetoothAndLocationDisabled:
-                    EnableServiceString = Translator[UnlockDoorResources.EnableBluetoothAndLocationText];
+                case OpenDoorStates.BluetoothAndLocation:
+                    EnableServiceString = Translator[ResourceConstants.EnableBluetoothAndLocationText];
                     break;
                 // DoorIsClose, meaning everything is enabled, shows no prompt text.
                 default:
@@ -305,7 +305,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         public void ShowError(string message)
         {
-            _telemetryService.TrackTraceEvent(UnlockDoorResources.ShowErrorInBase, new Dictionary<string, string> { { "message", message } });
+            _telemetryService.TrackTraceEvent(ResourceConstants.ShowErrorInBase, new Dictionary<string, string> { { "message", message } });
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         /// </summary>
         public async Task StateChanged(bool bluetoothEnabled)
         {
-            CurrentState = bluetoothEnabled ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            CurrentState = bluetoothEnabled ? OpenDoorStates.DoorIsClose : OpenDoorStates.Bluetooth;
 
             await InitCaltetoSDK();
 

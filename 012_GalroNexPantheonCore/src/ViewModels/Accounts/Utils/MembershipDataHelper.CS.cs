@@ -11,6 +11,7 @@ using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Membership;
+using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
 {
@@ -53,7 +54,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                 item.MembershipTitle = this.GetMembershipTitle(item);
                 item.ContactFullName = contacts
                     .Find(tmp => tmp.ContactId == item.ContactId)?
-                    .PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.Instance.CurrentCultureInfo) ?? item.NameOnCard;
+                    .PersonalName.ToString(PersonName.PersonalNameFormat.Full, Translator.Instance.CurrentCultureInfo) ?? item.NameOnCard;
             }
         }
 
@@ -103,22 +104,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             // A null classificationId matches none of these checks, so every flag is false. Only
             // the benefits enabled regardless of plan type then apply: the non-Key benefit and the
             // app benefit.
-            var isKey = classificationId.Equals((int)MembershipClassification.COWORKING_252) ||
-                classificationId.Equals((int)MembershipClassification.OFFICE_233);
+            var isKey = classificationId.Equals((int)MembershipClassification.KeyRoyalDesks) ||
+                classificationId.Equals((int)MembershipClassification.KeyRoyalOffices);
 
-            var isFlex = classificationId.Equals((int)MembershipClassification.COWORKING_252) ||
-                classificationId.Equals((int)MembershipClassification.OFFICE_233);
+            var isFlex = classificationId.Equals((int)MembershipClassification.FlexRoyalDesks) ||
+                classificationId.Equals((int)MembershipClassification.FlexRoyalOffices);
 
-            var isAccess = classificationId.Equals((int)MembershipClassification.COWORKING_251) ||
-                classificationId.Equals((int)MembershipClassification.OFFICE_232);
+            var isAccess = classificationId.Equals((int)MembershipClassification.AccessOpenDesks) ||
+                classificationId.Equals((int)MembershipClassification.AccessPrivateOffices);
 
-            var isSignature = classificationId.Equals((int)MembershipClassification.LOUNGE_234) ||
-                               classificationId.Equals((int)MembershipClassification.LOUNGE_235);
+            var isSignature = classificationId.Equals((int)MembershipClassification.SignatureOpenDesks) ||
+                               classificationId.Equals((int)MembershipClassification.SignaturePrivateOffices);
 
-            var isEFlex = classificationId.Equals((int)MembershipClassification.ENTERPRISE_SOLUTIONS_269);
+            var isEFlex = classificationId.Equals((int)MembershipClassification.TopFloorMembership);
 
-            var isPlus = classificationId.Equals((int)MembershipClassification.MEMBER_237) ||
-                         classificationId.Equals((int)MembershipClassification.MEMBER_236);
+            var isPlus = classificationId.Equals((int)MembershipClassification.PlusOpenDeskMembership) ||
+                         classificationId.Equals((int)MembershipClassification.PartnerOpenDeskMembership);
 
             // The order here is the display order. The discount entry below is inserted by index,
             // so adding or removing entries above the app benefit moves where it lands.
@@ -277,7 +278,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             // or a partner sale type, then an end date unless the renewal is default. When none
             // match, the result is an empty string.
             if (includeStartDate
-                && membership.EndSaleType == SaleType.NewSale
+                && membership.EndSaleType == SaleType.Contract
                 && membership.ValidFromDate.GetValueOrDefault().Date > DateTime.Today)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageStart],
@@ -285,12 +286,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             }
             else if (!membership.IsExpired
                      && membership.AutoRenewalDate.HasValue &&
-                     (membership.EndSaleType != SaleType.NewSale && membership.EndSaleType != SaleType.NewSale) &&
-                     membership.RenewalOption == MembershipRenewalType.AutoRenewing)
+                     (membership.EndSaleType != SaleType.Partner1Year && membership.EndSaleType != SaleType.Partner2Year) &&
+                     membership.RenewalOption == MembershipRenewalType.Auto)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageRenewDate], membership.AutoRenewalDate.Value.ToShortDateFormat(cultureInfo));
             }
-            else if (membership.RenewalOption != MembershipRenewalType.NotSet
+            else if (membership.RenewalOption != MembershipRenewalType.Default
                      && membership.ExpiryDate.HasValue)
             {
                 result = this.AppendStartEndDate(this.translator[TranslationConstants.MembershipPageEndDate], membership.ExpiryDate.Value.ToShortDateFormat(cultureInfo));
@@ -370,15 +371,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             {
                 return this.translator[
                     membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited ||
-                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Limited
+                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Sellable
                         ? TranslationConstants.MyAccountPageiWGRoyalMembership
                             : TranslationConstants.MyAccountPageWalletADialDayuse];
             }
 
-            if (membership.ClassificationId == (int)MembershipClassification.COWORKING_251
-                || membership.ClassificationId == (int)MembershipClassification.OFFICE_232
-                || membership.ClassificationId == (int)MembershipClassification.LOUNGE_234
-                || membership.ClassificationId == (int)MembershipClassification.LOUNGE_235)
+            if (membership.ClassificationId == (int)MembershipClassification.AccessOpenDesks
+                || membership.ClassificationId == (int)MembershipClassification.AccessPrivateOffices
+                || membership.ClassificationId == (int)MembershipClassification.SignatureOpenDesks
+                || membership.ClassificationId == (int)MembershipClassification.SignaturePrivateOffices)
             {
                 // A null or zero entitlement falls back to the plain classification plan name,
                 // since there is no day count to fill in.
@@ -391,7 +392,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                 // needs its own wallet and plan entries.
                 string result = this.translator[
                     membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited ||
-                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Limited
+                    membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Sellable
                         ? string.Format(TranslationConstants.MyAccountPageListMembershipsWallet, membership.ClassificationId)
                             : string.Format(TranslationConstants.MyAccountPageListMembershipsPlan, membership.ClassificationId)];
 
@@ -470,13 +471,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             if (membership.EntitlementPerMonthType != MembershipEntitlementPerMonthType.Unlimited
                 && !membership.Unlimited && membership.EntitlementPerMonth > 0)
             {
-                if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_251
-                    || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_232)
+                if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
+                    || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
                 {
                     memberSince = this.translator[TranslationConstants.MembershipPageMemberSince] + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_234
-                        || membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_235)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.SignatureOpenDesks
+                        || membership.ClassificationId.Value == (int)MembershipClassification.SignaturePrivateOffices)
                 {
                     memberSince = this.translator[TranslationConstants.MembershipPageFlexSince] + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
@@ -494,18 +495,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             {
                 // These branches read ClassificationId.Value, so unlimited memberships are
                 // expected to carry a classification id.
-                if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_251
-                    || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_232)
+                if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
+                    || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
                 {
                     result = $"{this.translator[TranslationConstants.MyAccountPageListWalletBrand]}" + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_234
-                        || membership.ClassificationId.Value == (int)MembershipClassification.LOUNGE_235)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.SignatureOpenDesks
+                        || membership.ClassificationId.Value == (int)MembershipClassification.SignaturePrivateOffices)
                 {
                     result = $"{this.translator[TranslationConstants.MyAccountPageListPlusBrand]}" + " " + this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }
-                else if (membership.ClassificationId.Value == (int)MembershipClassification.COWORKING_252
-                        || membership.ClassificationId.Value == (int)MembershipClassification.OFFICE_233)
+                else if (membership.ClassificationId.Value == (int)MembershipClassification.FlexRoyalDesks
+                        || membership.ClassificationId.Value == (int)MembershipClassification.FlexRoyalOffices)
                 {
                     result = this.translator[TranslationConstants.MembershipPageBrandEnding];
                 }

@@ -43,5 +43,16 @@ namespace GalroNex.Pantheon.Models.Models.Enums
 
         [Description("ACCOUNT.MEMBERSHIP.MEMBERSHIP_TYPE.MEMBER_OF_NETWORK")]
         GENERIC = -1,
+        KeyRoyalDesks = 1001,
+        KeyRoyalOffices = 1002,
+        FlexRoyalDesks = 1003,
+        FlexRoyalOffices = 1004,
+        AccessOpenDesks = 1005,
+        AccessPrivateOffices = 1006,
+        SignatureOpenDesks = 1007,
+        SignaturePrivateOffices = 1008,
+        TopFloorMembership = 1009,
+        PlusOpenDeskMembership = 1010,
+        PartnerOpenDeskMembership = 1011
     }
 }

@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     {
         Location,
         Calendar,
-        Bluetooth
+        Bluetooth,
+        BluetoothAccess = Bluetooth
     }
 }

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         Unknown,
         Limited,
         LimitedPerLocation,
-        Unlimited
+        Unlimited,
+        Sellable
     }
 }

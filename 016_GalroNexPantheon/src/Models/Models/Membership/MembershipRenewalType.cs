@@ -8,6 +8,8 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         NotSet,
         AutoRenewing = 1000,
         NonRenewing = 2000,
-        ProjectTenant = 3000
+        ProjectTenant = 3000,
+        Default = NotSet,
+        Auto = AutoRenewing
     }
 }

@@ -22,6 +22,9 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         DalvivanMasterBradUpgradeSale = 14000,
         DalvivanMasterBradRenewal3PMSale = 15000,
         DalvivanMasterBradRenewalOutOfBox = 16000,
-        DalvivanWebsiteBrad2GoSale = 17000
+        DalvivanWebsiteBrad2GoSale = 17000,
+        Contract = 18000,
+        Partner1Year = 19000,
+        Partner2Year = 20000
     }
 }

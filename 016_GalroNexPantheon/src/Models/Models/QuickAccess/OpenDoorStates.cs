@@ -12,6 +12,10 @@ namespace GalroNex.Pantheon.Models.Models.QuickAccess
         BluetoothAndLocationDisabled,
         Loading,
         Success,
-        Error
+        Error,
+        DoorIsClose = None,
+        Bluetooth = BluetoothDisabled,
+        LocationService = LocationDisabled,
+        BluetoothAndLocation = BluetoothAndLocationDisabled
     }
 }

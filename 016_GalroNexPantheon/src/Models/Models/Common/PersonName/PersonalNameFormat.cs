@@ -9,5 +9,6 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         ShortName = 1,
         Initials = 2,
         AddressName = 3,
+        Full = FullName
     }
 }
