@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = nameof(CentreNumber);
         public const string ConfirmationText = "Message";
         public const string ContactId = nameof(ContactId);
-        public const string ForceLogin = nameof(ForceLogin);
+        public const string ForceLogin = "OpenRegistration";
         public const string FromPage = nameof(FromPage);
         public const string IsChangeAccount = nameof(IsChangeAccount);
         public const string IsFavourite = nameof(IsFavourite);
@@ -27,7 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ListOfCentres = nameof(ListOfCentres);
         public const string LoginType = nameof(LoginType);
         public const string MultiSelect = nameof(MultiSelect);
-        public const string NavigateAfterRegistration = nameof(NavigateAfterRegistration);
+        public const string NavigateAfterRegistration = "OpenAuthenticator";
         public const string NeedHelpReasonHashId = nameof(NeedHelpReasonHashId);
         public const string NetworkDeviceAdded = "RefreshNeeded";
         public const string NumberOfAttendees = nameof(NumberOfAttendees);
