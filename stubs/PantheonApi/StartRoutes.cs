@@ -1,5 +1,6 @@
 // Stand-in for the app's REST backend: what the app loads at start, signed in or not (languages, translations, UI configuration, version, captcha and map providers).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -44,6 +45,18 @@ namespace PantheonApi
                     return Results.Json(store.UiConfiguration);
                 }
             });
+
+            // DeepLinkDto: the deep-link screens that are tabs, each as screen id → the tab's id (TabNavigationKeys).
+            app.MapGet("/UiConfiguration/deepLinkRoutes", () => Results.Json(new
+            {
+                routes = new[]
+                {
+                    new Dictionary<string, string> { ["M39_HomeScreen"] = "HOME" }, new Dictionary<string, string> { ["M47_SearchHomeScreen"] = "SEARCH" },
+                    new Dictionary<string, string> { ["M133_TeamMembersScreen"] = "TEAM" }, new Dictionary<string, string> { ["M73_AccountMenuScreen"] = "ACCOUNT" },
+                    new Dictionary<string, string> { ["M146_MyQuickAccessScreen"] = "QUICKACCESS" },
+                },
+                @params = Array.Empty<Dictionary<string, string>>(),
+            }));
 
             // IMobileVersioningApi (.2 route): true when the version in the app's User-Agent ("Name/1.2.3 (...)") is at least the supported one.
             app.MapGet("/MobileVersioning/get-supported-version", (HttpRequest request, Store store) =>

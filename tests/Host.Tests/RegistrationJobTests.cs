@@ -24,5 +24,15 @@ namespace Host.Tests
             var account = phone.Act("tap ONBOARDING.SUGGEST_AUTHENTICATE_POPUP.LOGIN", "NORTHWIND STUDIO LTD · FA-300100");
             Assert.Contains("*Account*", account);
         }
+
+        [Fact]
+        public void AGuestsLinks_ATabLinkSwitchesTabs_AndAnAccessRequestLinkSignsInFirst()
+        {
+            using var phone = Guest();
+            phone.Act("link pantheon://M47_SearchHomeScreen", "tabs: Home | *Search* | Team");
+            phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "LoginWelcomePage");
+            var requests = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "jordan.ellis@northwind.example");
+            Assert.Contains("MemberAccessRequestsPage", requests);
+        }
     }
 }

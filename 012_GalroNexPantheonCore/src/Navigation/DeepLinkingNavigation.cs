@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Models.Models.DeepLink;
@@ -14,19 +15,23 @@ namespace GalroNex.Pantheon.Core.Navigation
     /// Opens the screen a deep link names. The screen id is the link's last path segment (or its
     /// host for the app's own scheme, e.g. com.galronex.hq://M147_MyProfileScreen); the route's
     /// parameters are read from the query string. A link that arrives before the app has started is
-    /// kept as <see cref="PendingLink"/> and opened by the startup page.
+    /// kept as <see cref="PendingLink"/> and opened by the startup page. The backend's deep-link
+    /// routes name the screens that are tabs (screen id → tab id): those select their tab, the
+    /// others are pushed as deep-link pages, whose view model may send a guest to sign in first.
     /// </summary>
     public sealed class DeepLinkingNavigation : IDeepLinkingNavigation
     {
         private readonly INavigationService _navigationService;
         private readonly ILoginService _loginService;
         private readonly IExceptionHandler _exceptionHandler;
+        private readonly IUiConfigurationRemoteService _uiConfigurationRemoteService;
 
         public DeepLinkingNavigation(IDependencyWrapper<DeepLinkingNavigation> dependencyWrapper)
         {
             _navigationService = dependencyWrapper.Get<INavigationService>();
             _loginService = dependencyWrapper.Get<ILoginService>();
             _exceptionHandler = dependencyWrapper.Get<IExceptionHandler>();
+            _uiConfigurationRemoteService = dependencyWrapper.Get<IUiConfigurationRemoteService>();
         }
 
         public Uri PendingLink { get; set; }
@@ -79,7 +84,15 @@ namespace GalroNex.Pantheon.Core.Navigation
                     }
                 }
 
-                return await _navigationService.NavigateAsync(route.Type.Name, parameters);
+                var tabId = (await _uiConfigurationRemoteService.GetDeepLinkRoutes(cancellationToken)).Data?.Routes?.SelectMany(r => r)
+                    .FirstOrDefault(r => string.Equals(r.Key, GetScreenId(uri), StringComparison.OrdinalIgnoreCase)).Value;
+                if (!string.IsNullOrEmpty(tabId))
+                {
+                    parameters.Add("IsDeepLink", true);
+                    return await _navigationService.SelectTab(parameters, tabId);
+                }
+
+                return await _navigationService.NavigateAsync(new[] { new NavigationSegment { Model = route.Type, NavigationParameters = parameters, ShouldInitialize = true, IsDeeplink = true } });
             }
             catch (Exception exception)
             {
