@@ -33,9 +33,11 @@ namespace Host
             foreach (var web in pages.SelectMany(p => WebViews(p)))
             {
                 var url = (web.Source as UrlWebViewSource)?.Url;
+                var captcha = url == null ? Captcha.Page(web) : null;
+                url ??= captcha;
                 if (string.IsNullOrEmpty(url) || loaded.TryGetValue(web, out var last) && last == url) continue;
                 loaded.AddOrUpdate(web, url);
-                Navigate(web, url, 0);
+                Navigate(web, url, 0, captcha == null);
             }
         }
 
@@ -55,11 +57,13 @@ namespace Host
                 foreach (var inner in WebViews(child)) yield return inner;
         }
 
-        /// <summary>Asks the page whether to go to url (it may cancel, e.g. on the app's own callback address), then loads it.</summary>
-        static void Navigate(WebView web, string url, int redirects)
+        /// <summary>Asks the page whether to go to url (it may cancel, e.g. on the app's own callback address), then loads it; a page the head
+        /// loads itself (the captcha's) is not asked.</summary>
+        static void Navigate(WebView web, string url, int redirects, bool ask = true)
         {
+            if (Captcha.Invoke(web, url)) return;
             var navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, web.Source, url);
-            web.SendNavigating(navigating);
+            if (ask) web.SendNavigating(navigating);
             if (navigating.Cancel) return;
             pages.Remove(web);
             if (!url.StartsWith("http", StringComparison.OrdinalIgnoreCase) || redirects > 10)

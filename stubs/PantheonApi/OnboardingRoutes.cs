@@ -231,12 +231,7 @@ namespace PantheonApi
         private static void MapInvitations(WebApplication app, RouteGroupBuilder authed)
         {
             // Invitations to the signed-in (or just registered) user's e-mail that are not withdrawn (InviteDto list).
-            authed.MapGet("/Invitations", (HttpContext http, Store store) => SearchRoutes.Read(store, () =>
-            {
-                var user = store.User(http.SessionOf().UserId);
-                return store.Invitations.Where(i => string.Equals(i.Email, user.Email, StringComparison.OrdinalIgnoreCase) && i.Status != "Deleted")
-                    .OrderByDescending(i => i.CreateDate).Select(i => ShapesSearch.Invite(store, i)).ToList();
-            }));
+            authed.MapGet("/Invitations", (HttpContext http, Store store) => InvitationsOf(store, store.User(http.SessionOf().UserId).Email));
 
             // Accepting adds a contact for the user in the inviting account (AccountAccessResponseDto); a user with no account yet moves to it.
             authed.MapPost("/Invitations/{id}/accept", (string id, HttpContext http, Store store) => WithInvitation(store, http, id, (user, invitation) =>
@@ -345,6 +340,10 @@ namespace PantheonApi
                 }
             });
         }
+
+        public static IResult InvitationsOf(Store store, string email) => SearchRoutes.Read(store, () =>
+            store.Invitations.Where(i => string.Equals(i.Email, email, StringComparison.OrdinalIgnoreCase) && i.Status != "Deleted")
+                .OrderByDescending(i => i.CreateDate).Select(i => ShapesSearch.Invite(store, i)).ToList());
 
         private static IResult WithInvitation(Store store, HttpContext http, string id, Func<User, AccountInvitation, IResult> answer)
         {

@@ -77,7 +77,14 @@ namespace PantheonApi
 
             if (session == null)
             {
-                return Results.Unauthorized();
+                // A registration token (POST /Registration/verifyEmail) holds no profile yet, only its e-mail's invitations.
+                string email;
+                lock (store)
+                {
+                    store.OnboardingTokens.TryGetValue(TokenOf(http.Request) ?? string.Empty, out email);
+                }
+
+                return email == null ? Results.Unauthorized() : http.Request.Path == "/Invitations" ? OnboardingRoutes.InvitationsOf(store, email) : Results.NotFound();
             }
 
             http.Items[nameof(Session)] = session;

@@ -84,6 +84,12 @@ namespace PantheonApi
             }
 
             app.MapGet("/security/captchaProvider", Captcha);
+
+            // The captcha page the Android head loads from its assets for the provider (GoogleRecaptchaDroid.html, HCaptchaDroid.html), as a plain
+            // stand-in: its link calls the head's bridge (jsBridge.invokeAction) with a solved token, which /Registration/status accepts.
+            app.MapGet("/Captcha/{page}", (string page) => Results.Content(
+                "<html><body><p>Captcha stand-in (" + page + ")</p><a href=\"jsbridge:invokeAction?%7B%22token%22%3A%22captcha-solved%22%7D\">I am not a robot</a></body></html>",
+                "text/html"));
             app.MapGet("/captcha", Captcha);
 
             // IMapsApi (.2 route). Called before sign-in too, so no token is asked for.

@@ -10,9 +10,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = "call-centre-id";
         public const string DYNAMIC_TYPE = "DirectDebitAccountType";
         public const string Email = nameof(Email);
+        public const string EmailAddress = nameof(EmailAddress);
         public const string Guest = nameof(Guest);
         public const string NAV_FROM = "PushPage";
+        public const string LoginType = nameof(LoginType);
         public const string Name = nameof(Name);
+        public const string Navigated = nameof(Navigated);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PolicyAccepted = nameof(PolicyAccepted);
         public const string PreserveOtpData = nameof(PreserveOtpData);

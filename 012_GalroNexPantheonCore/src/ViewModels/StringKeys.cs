@@ -20,6 +20,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PickerDisplayStringTitleForMeetingRoom = nameof(PickerDisplayStringTitleForMeetingRoom);
         public const string PickerMeetingRoomSelection = nameof(PickerMeetingRoomSelection);
         public const string PostcodeRequiredValidation = nameof(PostcodeRequiredValidation);
+        public const string RegistrationPendingApproval = nameof(RegistrationPendingApproval);
         public const string SendSmsOtpAfterResetPasswordAndNotVerifiedMobile = nameof(SendSmsOtpAfterResetPasswordAndNotVerifiedMobile);
         public const string UnlinkCompanyMessage = nameof(UnlinkCompanyMessage);
         public const string UnlinkCompanyTitle = nameof(UnlinkCompanyTitle);

@@ -206,7 +206,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // call HideLoader.
             switch (response.Data)
             {
-                case RegistrationStatus.HasLogin:
+                case RegistrationStatus.Unknown:
                 case RegistrationStatus.ExistsWithoutLogin:
                     var otpErrors = new Dictionary<ResponseStatus, string>
                     {
@@ -232,6 +232,23 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     }
                     break;
                 
+                case RegistrationStatus.HasLogin:
+                    HideLoader();
+                    // An already registered address replaces the navigation stack with the login
+                    // flow, prefilled for password login.
+                    await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, LoginWelcomePageViewModel>(new NavigationParameters
+                    {
+                        { Parameters.Navigated, true },
+                        { Parameters.EmailAddress, Email.Value },
+                        { Parameters.LoginType, LoginType.PasswordLogin }
+                    });
+                    break;
+                
+                case RegistrationStatus.DeactivatedUserProfile:
+                    HideLoader();
+                    // Pending approval only shows a message and stays on this page.
+                    ToastService.Error(null, Translator[StringKeys.RegistrationPendingApproval]);
+                    break;
             }
         }
         

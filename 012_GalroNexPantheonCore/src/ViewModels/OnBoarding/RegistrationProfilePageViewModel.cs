@@ -436,7 +436,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // A FailedToComplete status, passed in on navigation, means a profile already exists,
             // so it is updated rather than created. Any other status, including the default when
             // none was passed, creates a new one.
-            if (_registrationStatus == RegistrationStatus.Unknown)
+            if (_registrationStatus == RegistrationStatus.FailedToComplete)
             {
                 await UpdateProfile(parameters);
             }

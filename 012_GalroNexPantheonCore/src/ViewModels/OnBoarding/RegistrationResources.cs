@@ -10,8 +10,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public const string ContactId = nameof(ContactId);
         public const string Countries = nameof(Countries);
         public const string Email = nameof(Email);
-        public const string FromRegistration = nameof(FromRegistration);
-        public const string Invites = nameof(Invites);
+        public const string FromRegistration = "IsRegistrationJourney";
+        public const string Invites = "PendingInvitations";
         public const string PasswordMessageRegex = nameof(PasswordMessageRegex);
         public const string PasswordMinLength = nameof(PasswordMinLength);
         public const string PasswordValidationNotEmpty = nameof(PasswordValidationNotEmpty);

@@ -19,6 +19,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
+using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Diagnostics.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Centres;
@@ -71,6 +72,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private Country _selectedPhoneCountry;
         private ReferenceTypePickerModel _selectedReferenceType;
         private bool _isRegistrationJourney;
+        private string _registrationToken;
         private bool _isVoJourney;
         private bool _isMembershipJourney;
         private bool _vatYesSelection;
@@ -209,6 +211,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 SetProperty(ref _isRegistrationJourney, value);
                 OnPropertyChanged(nameof(ShowToolbar));
+                OnPropertyChanged(nameof(CanSkipSetup));
             }
         }
 
@@ -396,6 +399,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private void LoadInformationFromNavigationParameters(INavigationParameters navigationParameters)
         {
+            // Registration (RegistrationProfilePage) opens this page with its sign-in token.
+            if (navigationParameters.TryGetValue(RegistrationResources.FromRegistration, out bool fromRegistration))
+            {
+                IsRegistrationJourney = fromRegistration;
+                navigationParameters.TryGetValue(RegistrationResources.Token, out _registrationToken);
+            }
             if (navigationParameters.TryGetValue(NavigationParamsConstants.Countries, out IList<Country> countries))
             {
                 CountryManager.Countries = countries;
@@ -724,10 +733,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Skipping leaves the page without creating or joining a company account.
+        /// Skipping leaves the page without creating or joining a company account; in registration
+        /// it completes the registration.
         /// </summary>
         private async Task ExecuteSkipCommand()
         {
+            // Registration ends without a company account (SetupCompanyAccountPageViewModel.6's redirect).
+            if (IsRegistrationJourney)
+            {
+                await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, RegistrationCompletedPageViewModel>(
+                    new NavigationParameters { { NavigationConstants.RegistrationToken, _registrationToken } });
+                return;
+            }
+
             await NavigationService.NavigateBackAsync();
         }
 

@@ -5,6 +5,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Captcha;
+using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 
@@ -25,17 +26,19 @@ public sealed class CaptchaPopupPageViewModel : BasePopupViewModel<string>
     {
         _browser = browser;
 
-        TokenUpdatedCommand = new Command<string>(token =>
+        TokenUpdatedCommand = new AsyncCommand<string>(token =>
         {
             if (!string.IsNullOrEmpty(token))
             {
                 TrySetResult(token);
             }
+
+            return Task.CompletedTask;
         });
         OpenBrowserCommand = new Command<WebNavigatingEventArgs>(OpenBrowser);
     }
 
-    public ICommand TokenUpdatedCommand { get; }
+    public IAsyncCommand<string> TokenUpdatedCommand { get; }
 
     public ICommand OpenBrowserCommand { get; }
 

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         Unknown = 0,
         ExistsWithoutLogin = 1,
         HasLogin = 2,
-        DeactivatedUserProfile = 3
+        DeactivatedUserProfile = 3,
+        FailedToComplete = 4
     }
 }

@@ -1,13 +1,14 @@
 namespace GalroNex.Pantheon.Models.Models.Common
 {
     /// <summary>
-    /// Not the same type as Authentication.LoginType; members after Regular take 1 to 3.
+    /// Not the same type as Authentication.LoginType; members after Regular take 1 to 4.
     /// </summary>
     public enum LoginType
     {
         Regular = 0,
         RegistrationProcessFinished,
         AttemptToRegisterExisting,
-        SecureLinkExpired
+        SecureLinkExpired,
+        PasswordLogin
     }
 }
