@@ -4,8 +4,12 @@ using GalroNex.Pantheon.Accounts.ItemTemplates;
 using GalroNex.Pantheon.Core.ViewModels.Accounts;
 
 namespace GalroNex.Pantheon.Accounts {
+	using Application = Xamarin.Forms.Application;
+
 	public sealed partial class ManageAccountsPage : BaseContentPage<ManageAccountsPageViewModel> {
 		private sealed partial class mt {
+			internal object[] parentValues;
+
 			/// <summary>
 			/// Builds one account row. Fields bind to the row's own context (an account item); the
 			/// three commands bind to the page view model found up the tree, so every row shares

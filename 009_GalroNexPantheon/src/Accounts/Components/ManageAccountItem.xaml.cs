@@ -49,7 +49,6 @@ namespace GalroNex.Pantheon.Accounts.Components
             bodyTextGraySingleLineStyle.Setters.Add(new Setter { Property = Label.HorizontalTextAlignmentProperty, Value = Core.Common.Helpers.Direction.FlowDirectionHelper.Instance.StartTextAlignment });
             Resources.Add("BodyTextGraySingleLine", bodyTextGraySingleLineStyle);
 
-            AutomationId = "RootLayout";
             BackgroundColor = (Color)FindResource("LightBackgroundColor");
             Spacing = 0;
 

@@ -1,6 +1,8 @@
 using System.Windows.Input;
 using GalroNex.Pantheon.Accounts.Components;
+using GalroNex.Pantheon.Common.MarkupExtensions;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.ItemTemplates
 {
@@ -10,6 +12,21 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
     /// </summary>
     public sealed class ManageAccountItemTemplate : ManageAccountItem
     {
+        public ManageAccountItemTemplate()
+        {
+            var unlinkButton = new Button
+            {
+                AutomationId = "UnlinkButton",
+                HorizontalOptions = LayoutOptions.Start,
+                Style = (Style)Resources["SwitchButton"],
+                Text = (string)((IMarkupExtension)new StaticTranslateExtension { Key = "ACCOUNT.MANAGE_ACCOUNTS_PAGE.UNLINK" }).ProvideValue(null)
+            };
+            unlinkButton.SetBinding(Button.CommandProperty, new Binding(nameof(UnlinkCommand), source: this));
+            unlinkButton.SetBinding(Button.CommandParameterProperty, new Binding("."));
+            unlinkButton.SetBinding(IsVisibleProperty, new Binding(nameof(IsSwitchButtonVisible), source: this));
+            ((StackLayout)Children[1]).Children.Add(unlinkButton); // under the switch button
+        }
+
         public static readonly BindableProperty NameProperty =
             BindableProperty.Create(nameof(Name), typeof(string), typeof(ManageAccountItemTemplate));
 

@@ -11,6 +11,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         public const string AccountTypePartner = nameof(AccountTypePartner);
         public const string MessageKey = "Message";
         public const string TitleKey = "Title";
-        public const string YearKey = nameof(YearKey);
+        public const string YearKey = "ConfirmButtonText";
     }
 }
