@@ -414,7 +414,8 @@ namespace PantheonApi
                 store.ContactDetails[contact.Id] = new ContactDetails
                 {
                     JobTitle = body.Str("jobTitle"),
-                    PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? body.Arr("phoneNumbers").Select(p => new Phone { Type = p.Str("type"), CountryIsoCode = p.Str("countryIsoCode"), TelephoneNumber = p.Str("telephoneNumber") }).FirstOrDefault()
+                    PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? body.Arr("phoneNumbers").Select(p => new Phone { Type = p.Str("type"), CountryIsoCode = p.Str("countryIsoCode"), TelephoneNumber = p.Str("telephoneNumber") }).FirstOrDefault(),
+                    PhoneNumbers = body.Arr("phoneNumbers").Select(p => new Phone { Type = p.Str("type"), CountryIsoCode = p.Str("countryIsoCode"), TelephoneNumber = p.Str("telephoneNumber") }).ToList()
                 };
                 return Results.Json(ShapesAccounts.Contact(store, contact));
             }));

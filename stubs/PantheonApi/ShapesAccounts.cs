@@ -188,7 +188,7 @@ namespace PantheonApi
                 title = c.Title,
                 emailAddress = c.Email,
                 address = store.Account(c.AccountId)?.BillingAddress,
-                phoneNumbers = details?.PrimaryPhoneNumber == null ? new Phone[0] : new[] { details.PrimaryPhoneNumber },
+                phoneNumbers = (details?.PrimaryPhoneNumber == null ? new Phone[0] : new[] { details.PrimaryPhoneNumber }).Concat(details?.PhoneNumbers ?? new List<Phone>()),
                 primaryPhoneNumber = details?.PrimaryPhoneNumber,
                 jobTitle = details?.JobTitle
             };

@@ -391,6 +391,7 @@ namespace PantheonApi
     {
         public string JobTitle { get; set; }
         public Phone PrimaryPhoneNumber { get; set; }
+        public List<Phone> PhoneNumbers { get; set; } = new();
     }
 
     /// <summary>A phone system extension a user can take over with its PIN (call divert), and its voicemail box.</summary>

@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class CommonStrings
     {
-        public const string Separator = nameof(Separator);
+        public const string Separator = ",";
         public const string btnCancel = nameof(btnCancel);
         public const string btnClose = nameof(btnClose);
         public const string btnConfirm = nameof(btnConfirm);

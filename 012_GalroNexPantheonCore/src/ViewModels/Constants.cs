@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class Constants
     {
-        public const string AdditionalCostDecidesTextFormat = nameof(AdditionalCostDecidesTextFormat);
+        public const string AdditionalCostDecidesTextFormat = "{0} x {1}";
         public const string AvailablePaymentMethodsParameter = nameof(AvailablePaymentMethodsParameter);
         public const string BOOKING_ID_KEY = nameof(BOOKING_ID_KEY);
         public const string BookingDateLabel = nameof(BookingDateLabel);
@@ -21,12 +21,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LeaveConfirmationMessage = "Message";
         public const string LongDateFormat = nameof(LongDateFormat);
         public const string MailForwardingConfigurationNavParam = nameof(MailForwardingConfigurationNavParam);
-        public const string NamedArg1 = nameof(NamedArg1);
+        public const string NamedArg1 = "{0}";
         public const string PDF_FILE = nameof(PDF_FILE);
         public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
         public const string PRODUCT_TYPE_KEY = nameof(PRODUCT_TYPE_KEY);
         public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
-        public const string Plus = nameof(Plus);
+        public const string Plus = "+";
         public const string PolicyFile = nameof(PolicyFile);
         public const string PriceModifierKey = nameof(PriceModifierKey);
         public const string PriceModifierTranslationKey = nameof(PriceModifierTranslationKey);

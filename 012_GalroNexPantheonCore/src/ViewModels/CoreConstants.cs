@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string BOOKING_DETAIL_PAGE_PERMISSIONS_CALENDAR = nameof(BOOKING_DETAIL_PAGE_PERMISSIONS_CALENDAR);
         public const string BOOKING_SERVICE_FORM_PAGE_ATTENDEE = nameof(BOOKING_SERVICE_FORM_PAGE_ATTENDEE);
         public const string BOOKING_SERVICE_FORM_PAGE_ATTENDEES = nameof(BOOKING_SERVICE_FORM_PAGE_ATTENDEES);
-        public const string ColonSymbol = nameof(ColonSymbol);
-        public const string NewLine = nameof(NewLine);
+        public const string ColonSymbol = ": ";
+        public const string NewLine = "\n";
     }
 }

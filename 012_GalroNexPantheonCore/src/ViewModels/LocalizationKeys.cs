@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class LocalizationKeys
     {
         public const string BSKTN_CALL_DIVERT_SETTINGS_CALL_TYPE = nameof(BSKTN_CALL_DIVERT_SETTINGS_CALL_TYPE);
-        public const string CALL_DIVERT_FORMATED_NUMBER = nameof(CALL_DIVERT_FORMATED_NUMBER);
+        public const string CALL_DIVERT_FORMATED_NUMBER = "{0}: {1} {2}";
         public const string CALL_DIVERT_NAV_PARAM = nameof(CALL_DIVERT_NAV_PARAM);
         public const string ENTRY_DIVERT_SETTINGS_SWITCH_LABEL = nameof(ENTRY_DIVERT_SETTINGS_SWITCH_LABEL);
         public const string INACTIVE_ON = nameof(INACTIVE_ON);

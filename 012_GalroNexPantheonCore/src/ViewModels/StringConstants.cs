@@ -37,8 +37,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = nameof(CentreNumber);
         public const string ChangeFavouriteItem = nameof(ChangeFavouriteItem);
         public const string CityName = nameof(CityName);
-        public const string Colon = nameof(Colon);
-        public const string CommaSpaceString = nameof(CommaSpaceString);
+        public const string Colon = ":";
+        public const string CommaSpaceString = ", ";
         public const string Company = nameof(Company);
         public const string CompanyDetails = nameof(CompanyDetails);
         public const string ConfigPageUpdateMessage = nameof(ConfigPageUpdateMessage);
@@ -123,12 +123,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LocationTimeSlot = nameof(LocationTimeSlot);
         public const string LocationTimeSlotDiscount = nameof(LocationTimeSlotDiscount);
         public const string LoginType = nameof(LoginType);
-        public const string MAC = nameof(MAC);
+        public const string MAC = "MAC (";
         public const string ManageHomeLocation = nameof(ManageHomeLocation);
         public const string MatchingNoResults = nameof(MatchingNoResults);
         public const string MemberDeleted = nameof(MemberDeleted);
         public const string MemberUpdated = nameof(MemberUpdated);
-        public const string NUMBER_OF_DAYS = nameof(NUMBER_OF_DAYS);
+        public const string NUMBER_OF_DAYS = "{0}";
         public const string NavigateToLoginPage = nameof(NavigateToLoginPage);
         public const string NewCompanyAccountId = nameof(NewCompanyAccountId);
         public const string NewCompanyContactId = nameof(NewCompanyContactId);
@@ -144,7 +144,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string OfficesTab = nameof(OfficesTab);
         public const string OpsCentre = nameof(OpsCentre);
         public const string Optional = nameof(Optional);
-        public const string Ordinal = nameof(Ordinal);
+        public const string Ordinal = " (";
         public const string PageTitle = "Title";
         public const string PendingInvitation = nameof(PendingInvitation);
         public const string Percentage = nameof(Percentage);
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string RequiredField = nameof(RequiredField);
         public const string ResendCodeTimeOutInSecondsKey = nameof(ResendCodeTimeOutInSecondsKey);
         public const string ResetPassword = nameof(ResetPassword);
-        public const string RightCurlyBracket = nameof(RightCurlyBracket);
+        public const string RightCurlyBracket = ")";
         public const string Roles = nameof(Roles);
         public const string RolesRequest = nameof(RolesRequest);
         public const string SearchDeviceMac = nameof(SearchDeviceMac);
@@ -183,12 +183,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SelectedTimeSlot = nameof(SelectedTimeSlot);
         public const string SendEnquiry = nameof(SendEnquiry);
         public const string SentConfirmationCodeMessage = nameof(SentConfirmationCodeMessage);
-        public const string Separator = nameof(Separator);
+        public const string Separator = ", ";
         public const string ServicesRecoverPasswordTitle = nameof(ServicesRecoverPasswordTitle);
         public const string SetupCountryTitle = nameof(SetupCountryTitle);
         public const string ShowAccountSetup = nameof(ShowAccountSetup);
         public const string SignUp = nameof(SignUp);
-        public const string Space = nameof(Space);
+        public const string Space = " ";
         public const string SpecialInstructions = nameof(SpecialInstructions);
         public const string StartingPoint = nameof(StartingPoint);
         public const string TeamMember = nameof(TeamMember);
@@ -202,7 +202,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string VerificationCodeCharactersValidationMessage = nameof(VerificationCodeCharactersValidationMessage);
         public const string VerificationCodeFailedMessage = nameof(VerificationCodeFailedMessage);
         public const string VerifyOtpCorrectCodeValidation = nameof(VerifyOtpCorrectCodeValidation);
-        public const string VirtualOfficeExpireDate = nameof(VirtualOfficeExpireDate);
+        public const string VirtualOfficeExpireDate = "{0}: {1}";
         public const string VirtualOfficeFreeMeetingsPerMonth = nameof(VirtualOfficeFreeMeetingsPerMonth);
         public const string WarningToDeleteAdminWithKeyContacts = nameof(WarningToDeleteAdminWithKeyContacts);
         public const string WorkSafeGuide = nameof(WorkSafeGuide);

@@ -51,9 +51,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string DateRange = nameof(DateRange);
         public const string Default = nameof(Default);
         public const string DirectDebitCreditorName = nameof(DirectDebitCreditorName);
-        public const string DirectDebitIsRequired = nameof(DirectDebitIsRequired);
+        public const string DirectDebitIsRequired = "{0} *";
         public const string DirectDebitTerms = nameof(DirectDebitTerms);
-        public const string DiscountSuffix = nameof(DiscountSuffix);
+        public const string DiscountSuffix = "%";
         public const string DisplayedPhoneNumber = nameof(DisplayedPhoneNumber);
         public const string DocumentCategories = nameof(DocumentCategories);
         public const string DownloadInvoiceEnglishFileButtonText = nameof(DownloadInvoiceEnglishFileButtonText);
@@ -141,7 +141,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Premium = nameof(Premium);
         public const string PresentInPassport = nameof(PresentInPassport);
         public const string PriceWithNumber = nameof(PriceWithNumber);
-        public const string PriceWithNumberStringFormat = nameof(PriceWithNumberStringFormat);
+        public const string PriceWithNumberStringFormat = "{0} {1}";
         public const string PricingWorksHowBillingWorks = nameof(PricingWorksHowBillingWorks);
         public const string PricingWorksHowBillingWorksParagraph1 = nameof(PricingWorksHowBillingWorksParagraph1);
         public const string PricingWorksHowBillingWorksParagraph2 = nameof(PricingWorksHowBillingWorksParagraph2);

@@ -7,17 +7,17 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class Translations
     {
         public const string Cancel = nameof(Cancel);
-        public const string Colon = nameof(Colon);
-        public const string Comma = nameof(Comma);
-        public const string CommaWithoutSpace = nameof(CommaWithoutSpace);
+        public const string Colon = ":";
+        public const string Comma = ", ";
+        public const string CommaWithoutSpace = ",";
         public const string DayRecurrenceString_x = nameof(DayRecurrenceString_x);
         public const string DayString = nameof(DayString);
         public const string Days = nameof(Days);
         public const string Every = nameof(Every);
         public const string EveryMonth = nameof(EveryMonth);
         public const string EveryWeek = nameof(EveryWeek);
-        public const string Every_x_Days = nameof(Every_x_Days);
-        public const string Every_x_Ofank = nameof(Every_x_Ofank);
+        public const string Every_x_Days = "{0} {1} {2}";
+        public const string Every_x_Ofank = "{0} {1} {2}";
         public const string MondayToFriday = nameof(MondayToFriday);
         public const string Month = nameof(Month);
         public const string MonthRecurrenceString_x = nameof(MonthRecurrenceString_x);

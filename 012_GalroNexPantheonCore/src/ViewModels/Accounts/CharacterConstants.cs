@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     /// </summary>
     internal static class CharacterConstants
     {
-        public const string Space = nameof(Space);
+        public const string Space = " ";
     }
 }

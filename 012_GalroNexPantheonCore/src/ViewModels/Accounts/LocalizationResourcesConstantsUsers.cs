@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     {
         public const string CancelMembershipConfirmation = nameof(CancelMembershipConfirmation);
         public const string CancelMembershipTitle = nameof(CancelMembershipTitle);
-        public const string CancelSuccessMessage = nameof(CancelSuccessMessage);
+        public const string CancelSuccessMessage = "{0} {1}";
         public const string FindMore = nameof(FindMore);
         public const string MembershipEndDate = nameof(MembershipEndDate);
         public const string MembershipMessage = nameof(MembershipMessage);

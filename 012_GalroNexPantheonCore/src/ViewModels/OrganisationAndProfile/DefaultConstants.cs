@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     /// </summary>
     internal static class DefaultConstants
     {
-        public const string FullTelephoneNumberFormat = nameof(FullTelephoneNumberFormat);
+        public const string FullTelephoneNumberFormat = "{0} {1}";
     }
 }

@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     /// </summary>
     internal static class Symbols
     {
-        public const string Comma = nameof(Comma);
+        public const string Comma = ", ";
     }
 }

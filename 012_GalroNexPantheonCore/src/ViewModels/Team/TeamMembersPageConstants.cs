@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
     internal static class TeamMembersPageConstants
     {
         public const string AccountPreferenceUpdatedDescription = nameof(AccountPreferenceUpdatedDescription);
-        public const string AccountPreferencesDescriptionSuffix = nameof(AccountPreferencesDescriptionSuffix);
+        public const string AccountPreferencesDescriptionSuffix = ".";
         public const string All = nameof(All);
         public const string AllCentres = nameof(AllCentres);
         public const string CanDeleteMemberPermission = nameof(CanDeleteMemberPermission);

@@ -6,12 +6,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
     /// </summary>
     internal static class IC
     {
-        public const string BonusCodeScanning_Label_PhoneContactValue = nameof(BonusCodeScanning_Label_PhoneContactValue);
+        public const string BonusCodeScanning_Label_PhoneContactValue = "{0} {1}";
         public const string Common_Label_Service = nameof(Common_Label_Service);
         public const string Common_Validation_RequiredField = nameof(Common_Validation_RequiredField);
         public const string OrderServicesLeavePopup_DataTitle09 = nameof(OrderServicesLeavePopup_DataTitle09);
         public const string OrderServicesToast_Failure = nameof(OrderServicesToast_Failure);
         public const string OrderServicesToast_Success = nameof(OrderServicesToast_Success);
-        public const string ProductsAndServicesOrderServices_ServiceRequested = nameof(ProductsAndServicesOrderServices_ServiceRequested);
+        public const string ProductsAndServicesOrderServices_ServiceRequested = "{0} {1}";
     }
 }

@@ -14,6 +14,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
         public const string ClassRoomLowTable = nameof(ClassRoomLowTable);
         public const string ClassRoomWithHighTable = nameof(ClassRoomWithHighTable);
         public const string ClassroomHighTableLiteral = nameof(ClassroomHighTableLiteral);
-        public const string TemplatePlaceholderSeparator = nameof(TemplatePlaceholderSeparator);
+        public const string TemplatePlaceholderSeparator = ", ";
     }
 }
