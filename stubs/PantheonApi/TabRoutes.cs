@@ -164,6 +164,11 @@ namespace PantheonApi
             {
                 var isCompany = !string.Equals(http.Request.Query("isCompany"), "false", StringComparison.OrdinalIgnoreCase);
                 var account = store.Account(http.SessionOf().AccountId);
+                if (!isCompany && store.UiConfiguration.IsPersonalPaymentCardsEnabled)
+                {
+                    return new List<string> { "PaymentCard" }; // personal payment cards, when the UI configuration enables them
+                }
+
                 return isCompany && account != null ? account.AvailablePaymentMethods.ToList() : new List<string>();
             }));
 
