@@ -1058,7 +1058,7 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             {
                 {MonitoringResources.EventAction, EventName.MembershipNewVariantStep1Next},
                 {MonitoringResources.NewMembershipCountry, countryIso},
-                {MonitoringResources.DataDimension5, "NewMembershipVariant"}
+                {MonitoringResources.DataDimension5, $"{MembershipPurchaseType.NewMembershipVariant}"}
             });
         }
 
@@ -1079,7 +1079,7 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             {
                 {MonitoringResources.EventAction, EventName.MembershipNewVariantStep1CountryNotAvailable},
                 {MonitoringResources.NewMembershipCountry, countryIso},
-                {MonitoringResources.DataDimension5, "NewMembershipVariant"}
+                {MonitoringResources.DataDimension5, $"{MembershipPurchaseType.NewMembershipVariant}"}
             });
         }
 
@@ -1192,9 +1192,9 @@ namespace GalroNex.Pantheon.Diagnostics.Services
           bool isAdmin,
           UploadType uploadType)
         {
-            // isAdmin chooses between Administrator and NonAdmin. Both the numeric value and
+            // isAdmin chooses between ACCOUNT_ADMIN and ACCOUNT_USER. Both the numeric value and
             // the name are sent, so the same enum value must feed both.
-            MemberAccessType memberAccessType = isAdmin ? MemberAccessType.Administrator : MemberAccessType.NonAdmin;
+            MemberAccessType memberAccessType = isAdmin ? MemberAccessType.ACCOUNT_ADMIN : MemberAccessType.ACCOUNT_USER;
             telemetryService.TrackAnalyticsEvent(eventAction, new Dictionary<string, string>
             {
                 { MonitoringResources.EventAction, eventAction },
@@ -1323,15 +1323,15 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             return productType switch
             {
                 1000 => $"{ProductType.Office}",
-                2000 => "Coworking",
+                2000 => $"{ProductType.Coworking}",
                 3000 => $"{ProductType.VirtualOffice}",
                 4000 => $"{ProductType.MeetingRoom}",
-                7000 => "BusinessLounge",
+                7000 => $"{ProductType.BusinessLounge}",
                 8000 => $"{ProductType.DayOffice}",
-                10000 => "EventSpace",
+                10000 => $"{ProductType.EventSpace}",
                 14000 => $"{ProductType.DayOffice}",
                 15000 => $"{ProductType.Membership}",
-                _ => "Unknown"
+                _ => $"{ProductType.Unknown}"
             };
         }
 
@@ -1342,17 +1342,17 @@ namespace GalroNex.Pantheon.Diagnostics.Services
             // Unknown.
             return roomType switch
             {
-                1000 => "PrivateOffice",
-                1001 => "PrivateFixedDesk",
-                1002 => "SharedDesk",
-                1 => "VirtualExternal",
-                4 => "VirtualIWG",
-                8 => "VirtualAnswering",
-                16 => "VirtualAddress",
-                15002 => "Standard",
-                15003 => "Deluxe",
-                15004 => "StandardPlus",
-                _ => "Unknown"
+                1000 => $"{ProductVariantType.PrivateOffice}",
+                1001 => $"{ProductVariantType.PrivateFixedDesk}",
+                1002 => $"{ProductVariantType.SharedDesk}",
+                1 => $"{ProductVariantType.VirtualExternal}",
+                4 => $"{ProductVariantType.VirtualIWG}",
+                8 => $"{ProductVariantType.VirtualAnswering}",
+                16 => $"{ProductVariantType.VirtualAddress}",
+                15002 => $"{ProductVariantType.Standard}",
+                15003 => $"{ProductVariantType.Deluxe}",
+                15004 => $"{ProductVariantType.StandardPlus}",
+                _ => $"{ProductVariantType.Unknown}"
             };
         }
 

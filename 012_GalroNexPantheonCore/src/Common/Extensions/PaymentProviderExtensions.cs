@@ -1,4 +1,3 @@
-using System;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 
 namespace GalroNex.Pantheon.Core.Common.Extensions
@@ -6,11 +5,29 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
     public static class PaymentProviderExtensions
     {
         /// <summary>
-        /// The provider id is the provider type's value; a null or unknown id gives Unknown.
+        /// Several environment-specific provider ids map to one wallet type. A null or unknown id
+        /// gives Undefined.
         /// </summary>
         public static PaymentProviderType ConvertToPaymentProviderType(this int? paymentProviderId) =>
-            paymentProviderId is int id && Enum.IsDefined(typeof(PaymentProviderType), id)
-                ? (PaymentProviderType)id
-                : PaymentProviderType.Unknown;
+            paymentProviderId switch
+            {
+                // Apple pay
+                (int)Models.Models.Enums.PaymentProvider.Apple_TestingSimulator or
+                (int)Models.Models.Enums.PaymentProvider.ApplePayUS_Qa or
+                (int)Models.Models.Enums.PaymentProvider.ApplePayUS_Prod => PaymentProviderType.ApplePay,
+
+                // Google pay
+                (int)Models.Models.Enums.PaymentProvider.Google_Test or
+                (int)Models.Models.Enums.PaymentProvider.Google_Prod => PaymentProviderType.GooglePay,
+
+                // Samsung pay
+                (int)Models.Models.Enums.PaymentProvider.Samsung_QA => PaymentProviderType.SamsungPay,
+
+                // Other <- using saved cards
+                (int)Models.Models.Enums.PaymentProvider.Stripe_ConnectedAccount => PaymentProviderType.Other,
+
+                // Undefined
+                _ => PaymentProviderType.Undefined
+            };
     }
 }

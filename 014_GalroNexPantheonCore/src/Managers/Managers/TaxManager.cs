@@ -22,7 +22,7 @@ public sealed class TaxManager : BaseManager, ITaxManager
 {
     private readonly ICountriesRemoteService _countriesRemoteService;
     private readonly IAccountFinancialsRemoteService _accountFinancialsRemoteService;
-    private TaxNumberSetting _taxNumberSetting = TaxNumberSetting.None;
+    private TaxNumberSetting _taxNumberSetting = TaxNumberSetting.NotSet;
     private Validatable<string> _taxVatNumber;
     private bool _isNotVatRegistered;
     private bool _initialIsNotVatRegistered;
@@ -150,10 +150,10 @@ public sealed class TaxManager : BaseManager, ITaxManager
         {
             switch (taxNumberSetting)
             {
-                case TaxNumberSetting.None:
-                case TaxNumberSetting.Invisible:
-                case TaxNumberSetting.VisibleButOptional:
-                case TaxNumberSetting.VisibleAndMandatory:
+                case TaxNumberSetting.NotSet:
+                case TaxNumberSetting.Plain:
+                case TaxNumberSetting.ValidatedByExternalSource:
+                case TaxNumberSetting.WithCheckDigit:
                     IsNotVatRegistered = false;
                     TaxVatNumber.ValidationRules.Clear();
                     if (TaxVatNumber.Validate())
@@ -164,7 +164,7 @@ public sealed class TaxManager : BaseManager, ITaxManager
                     break;
                 // An empty number under a mandatory rule is treated as not registered, which also
                 // clears the field through the setter.
-                case TaxNumberSetting.VisibleMandatoryCanOptOut:
+                case TaxNumberSetting.Mandatory:
                     IsNotVatRegistered = true;
                     break;
             }
@@ -179,8 +179,8 @@ public sealed class TaxManager : BaseManager, ITaxManager
         SetVatLabel();
         switch (taxNumberSetting)
         {
-            case TaxNumberSetting.VisibleMandatoryCanOptOut:
-            case TaxNumberSetting.VisibleAndMandatory:
+            case TaxNumberSetting.Mandatory:
+            case TaxNumberSetting.WithCheckDigit:
                 TaxVatNumber.ValidationRules.Clear();
 
                 // The required rule is skipped for unregistered accounts, so an empty field then
@@ -194,9 +194,9 @@ public sealed class TaxManager : BaseManager, ITaxManager
                 }
 
                 break;
-            case TaxNumberSetting.Invisible:
-            case TaxNumberSetting.None:
-            case TaxNumberSetting.VisibleButOptional:
+            case TaxNumberSetting.Plain:
+            case TaxNumberSetting.NotSet:
+            case TaxNumberSetting.ValidatedByExternalSource:
                 TaxVatNumber.ValidationRules.Clear();
                 break;
         }
@@ -211,9 +211,9 @@ public sealed class TaxManager : BaseManager, ITaxManager
 
     public void ResetIsNotVatRegistered(TaxNumberSetting taxNumberSetting)
     {
-        // VisibleMandatoryCanOptOut keeps the current flag, since PopulateTaxVatNumberData may have set it for an
+        // Mandatory keeps the current flag, since PopulateTaxVatNumberData may have set it for an
         // empty number.
-        if (taxNumberSetting != TaxNumberSetting.VisibleMandatoryCanOptOut)
+        if (taxNumberSetting != TaxNumberSetting.Mandatory)
         {
             IsNotVatRegistered = false;
         }
@@ -247,7 +247,7 @@ public sealed class TaxManager : BaseManager, ITaxManager
             }
         }
 
-        if (TaxNumberSetting == TaxNumberSetting.None || TaxNumberSetting == TaxNumberSetting.Invisible || TaxNumberSetting == TaxNumberSetting.VisibleButOptional)
+        if (TaxNumberSetting == TaxNumberSetting.NotSet || TaxNumberSetting == TaxNumberSetting.Plain || TaxNumberSetting == TaxNumberSetting.ValidatedByExternalSource)
         {
             // Only the first rule is removed; any further rules stay in place.
             var taxVatValidationRule = TaxVatNumber.ValidationRules.FirstOrDefault();
@@ -260,9 +260,9 @@ public sealed class TaxManager : BaseManager, ITaxManager
 
     public async Task ValidateTaxNumber(string countryIsoCode, string vatNumber, string stateId, int? fiscalStatusTypeId, string token = null)
     {
-        // Only these three settings go to the remote check; Invisible and None always fall through
+        // Only these three settings go to the remote check; Plain and NotSet always fall through
         // to local rules.
-        var isTaxVatNumberValidationValid = TaxNumberSetting is TaxNumberSetting.VisibleButOptional or TaxNumberSetting.VisibleAndMandatory or TaxNumberSetting.VisibleMandatoryCanOptOut;
+        var isTaxVatNumberValidationValid = TaxNumberSetting is TaxNumberSetting.ValidatedByExternalSource or TaxNumberSetting.WithCheckDigit or TaxNumberSetting.Mandatory;
         var addValidationNeeded = !string.IsNullOrEmpty(vatNumber) && isTaxVatNumberValidationValid && !IsNotVatRegistered && !SkipTaxNumberValidation;
         if (addValidationNeeded)
         {
@@ -307,9 +307,9 @@ public sealed class TaxManager : BaseManager, ITaxManager
 
     private bool CheckValidationNeeded(string taxNumber)
     {
-        // Returns true only when the number is empty, the setting is not VisibleAndMandatory, and it is
+        // Returns true only when the number is empty, the setting is not WithCheckDigit, and it is
         // not the case of a mandatory setting on a registered account.
-        if (!(string.IsNullOrEmpty(taxNumber) && TaxNumberSetting != TaxNumberSetting.VisibleAndMandatory) || TaxNumberSetting == TaxNumberSetting.VisibleMandatoryCanOptOut && !IsNotVatRegistered)
+        if (!(string.IsNullOrEmpty(taxNumber) && TaxNumberSetting != TaxNumberSetting.WithCheckDigit) || TaxNumberSetting == TaxNumberSetting.Mandatory && !IsNotVatRegistered)
         {
             return false;
         }
@@ -334,7 +334,7 @@ public sealed class TaxManager : BaseManager, ITaxManager
     {
         TaxVatNumberLabel = FiscalStatusTooltipHelper.GetCountrySpecificTranslationOrDefault($"TaxNumberLabel_{_isoThreeLetterCode}", Translator[$"TaxNumberLabel_{_isoThreeLetterCode}"], Translator["TaxNumberLabel_DEFAULT"]);
         // The asterisk marks the field as required for the settings that add a required rule.
-        if (TaxNumberSetting is TaxNumberSetting.VisibleAndMandatory or TaxNumberSetting.VisibleMandatoryCanOptOut)
+        if (TaxNumberSetting is TaxNumberSetting.WithCheckDigit or TaxNumberSetting.Mandatory)
         {
             TaxVatNumberLabel += "*";
         }

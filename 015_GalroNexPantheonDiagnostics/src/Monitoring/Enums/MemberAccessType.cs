@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     public enum MemberAccessType
     {
         NonAdmin,
-        Administrator
+        Administrator,
+        ACCOUNT_ADMIN = 2,
+        ACCOUNT_USER = 3
     }
 }

@@ -40,6 +40,10 @@ namespace GalroNex.Pantheon.Models.Models.Common
         PrivateMeetingRoom = 20000,
         PrivateOffice = 21000,
         Room = 22000,
-        Warehouse = 23000
+        Warehouse = 23000,
+        Coworking = 24000,
+        BusinessLounge = 25000,
+        EventSpace = 26000,
+        Unknown = -1
     }
 }

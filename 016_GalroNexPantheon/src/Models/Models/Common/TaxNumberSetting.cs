@@ -14,6 +14,11 @@ namespace GalroNex.Pantheon.Models.Models.Common
         ClientModifiableAndMandatory = 6,
         AlwaysUseDefault = 7,
         OptionalIfDefaultAvailable = 8,
-        ClientModifiableAndOptional = 9
+        ClientModifiableAndOptional = 9,
+        NotSet = None,
+        Plain = Invisible,
+        ValidatedByExternalSource = VisibleButOptional,
+        WithCheckDigit = VisibleAndMandatory,
+        Mandatory = VisibleMandatoryCanOptOut
     }
 }

@@ -9,5 +9,6 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         PurchaseNew = 1,
         BrandNotEligible = 2,
         UpgradeExisting = 3,
+        NewMembershipVariant = 4
     }
 }

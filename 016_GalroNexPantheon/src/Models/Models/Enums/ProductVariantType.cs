@@ -28,6 +28,16 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         AdditionalDesk = BusinessContinuity,
         PrivateBridge = LaungeMembership,
         DoubleBridge = CoworkingMembership,
-        DirectBridge = OfficeMembership
+        DirectBridge = OfficeMembership,
+        PrivateFixedDesk = 20001,
+        SharedDesk = 20002,
+        VirtualExternal = 20003,
+        VirtualIWG = 20004,
+        VirtualAnswering = 20005,
+        VirtualAddress = 20006,
+        Standard = 20007,
+        Deluxe = 20008,
+        StandardPlus = 20009,
+        Unknown = -1
     }
 }

@@ -9,6 +9,11 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         DataCash = 1,
         Ingenico = 2,
         WorldPay = 3,
-        IngenicoConnect = 4
+        IngenicoConnect = 4,
+        ApplePay = 5,
+        GooglePay = 6,
+        SamsungPay = 7,
+        Other = 8,
+        Undefined = Unknown
     }
 }
