@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private DateTime _startTime;
 
         private List<ContactWorkspaceTypes> _types;
-        private ContactWorkspaceTypes _productOfInterest = ContactWorkspaceTypes.NoN;
+        private ContactWorkspaceTypes _productOfInterest = ContactWorkspaceTypes.None;
 
         private Contact _myContact;
         private Centre _centre;
@@ -210,7 +210,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// The product is translated by its numeric enum value, using the "D" format. Null means
         /// nothing has been chosen, and AreAllFieldsValid treats that as invalid.
         /// </summary>
-        public string Type => _productOfInterest == ContactWorkspaceTypes.NoN ? null : Translator[$"{_productOfInterest:D}"];
+        public string Type => _productOfInterest == ContactWorkspaceTypes.None ? null : Translator[$"{_productOfInterest:D}"];
 
         public string AgreeToPrivacyPolicy => PrivacyPolicyHelper.GetAgreeToPrivacyPolicyText(Translator);
 
@@ -467,7 +467,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                                                           && string.IsNullOrWhiteSpace(AdditionalInfo.Value)
                                                           && string.IsNullOrWhiteSpace(_phoneNumberManager.PhonePrimary.Value)
                                                           && _phoneNumberManager.PhonePrimaryCountry == _prePopulatedCountry
-                                                          && _productOfInterest == ContactWorkspaceTypes.NoN
+                                                          && _productOfInterest == ContactWorkspaceTypes.None
                                                           && _startTime == _companyStart)
 
             {
@@ -483,7 +483,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                                   && string.IsNullOrWhiteSpace(AdditionalInfo.Value)
                                   && _phoneNumberManager.PhonePrimary.Value == _prePopulatedPhoneNumber
                                   && _phoneNumberManager.PhonePrimaryCountry == _prePopulatedCountry
-                                  && _productOfInterest == ContactWorkspaceTypes.NoN
+                                  && _productOfInterest == ContactWorkspaceTypes.None
                                   && _startTime == _companyStart)
             {
                 return true;
@@ -503,9 +503,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             _types = new()
             {
-                ContactWorkspaceTypes.OfficeSpace, ContactWorkspaceTypes.MeetingRoom, ContactWorkspaceTypes.Other,
-                ContactWorkspaceTypes.VirtualOffice, ContactWorkspaceTypes.CoWorkingSpace, ContactWorkspaceTypes.Membership,
-                ContactWorkspaceTypes.Other
+                ContactWorkspaceTypes.OfficeOrDesk, ContactWorkspaceTypes.MeetingRoom, ContactWorkspaceTypes.Call,
+                ContactWorkspaceTypes.VirtualOffice, ContactWorkspaceTypes.Coworking, ContactWorkspaceTypes.Membership,
+                ContactWorkspaceTypes.NotSure
             };
 
             OnPropertyChanged(nameof(Type));
@@ -555,7 +555,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             PhoneDialingCode = _phoneNumberManager.PhonePrimaryCountry.DialCode,
             PreferredApptDateTime = new DateTime(StartTime.Ticks),
             ProductOfInterest = _productOfInterest,
-            RequestType = ContactRequestType.CentreVisit,
+            RequestType = ContactRequestType.BookATour,
             AgreesToReceiveOffersAndCommunications = IsOffersCheckboxChecked
         });
 

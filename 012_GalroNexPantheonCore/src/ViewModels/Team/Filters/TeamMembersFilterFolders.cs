@@ -25,7 +25,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
             return new MultiSelectFilterFolder
                    {
                        Title = title,
-                       Key = nameof(TeamMembersFilterState.Centres),
+                       Key = TeamMembersFilterState.CentresFacetField,
                        ItemSourceFetcher = filterState =>
                        {
                            // Any other state type is rejected, so these folders only work with a
@@ -46,7 +46,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
 
                            // Facet values are strings, so centre numbers are compared by their
                            // ToString form; for example centre 12 matches the facet value "12".
-                           if (facets.TryGetValue(nameof(TeamMembersFilterState.Centres), out var selectedCentres))
+                           if (facets.TryGetValue(TeamMembersFilterState.CentresFacetField, out var selectedCentres))
                            {
                                var filterItems = centres
                                                 .Where(c => selectedCentres.Exists(x => x == c.CentreNumber.ToString()))
@@ -83,7 +83,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
             return new SingleSelectFilterFolder
                    {
                        Title = title,
-                       Key = nameof(TeamMembersFilterState.AdminPermissions),
+                       Key = TeamMembersFilterState.AccessPermissionsField,
                        ItemSourceFetcher = filterState =>
                                            {
                                                if (filterState is not TeamMembersFilterState state)
@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                                                // When the facet is present, the positive and
                                                // negative options appear only for the roles that
                                                // facet lists.
-                                               if (facets.TryGetValue(nameof(TeamMembersFilterState.AdminPermissions), out var selectedAdminFacets))
+                                               if (facets.TryGetValue(TeamMembersFilterState.AccessPermissionsField, out var selectedAdminFacets))
                                                {
                                                    InternalBuildAdminFilterItem(items, selectedAdminFacets, positiveTitle, negativeTitle, state);
                                                }
@@ -150,7 +150,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
             return new SingleSelectFilterFolder
                    {
                        Title = title,
-                       Key = nameof(TeamMembersFilterState.MembershipSubscriptions),
+                       Key = TeamMembersFilterState.MembershipSubscriptionField,
                        ItemSourceFetcher = filterState =>
                                            {
                                                if (filterState is not TeamMembersFilterState state)
@@ -200,7 +200,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
             return new MultiSelectFilterFolder
                    {
                        Title = title,
-                       Key = nameof(TeamMembersFilterState.ContactTypes),
+                       Key = TeamMembersFilterState.ContactTypeField,
                        ItemSourceFetcher = filterState =>
                                            {
                                                if (filterState is not TeamMembersFilterState state)
@@ -228,7 +228,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                                                // is matched to a contact type whose integer value
                                                // equals that id; roles with no matching contact
                                                // type are dropped.
-                                               if (facets.TryGetValue(nameof(TeamMembersFilterState.ContactTypes), out var selectedKyesContactRoles))
+                                               if (facets.TryGetValue(TeamMembersFilterState.KeyContactRoleField, out var selectedKyesContactRoles))
                                                {
                                                    var filteredKeyContactRoles =
                                                        keyContactRoles.Where(k => selectedKyesContactRoles.Contains(k.Id.ToString()));
@@ -264,7 +264,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
             return new SingleSelectFilterFolder
                    {
                        Title = title,
-                       Key = nameof(TeamMembersFilterState.NetworkDevices),
+                       Key = TeamMembersFilterState.NetworkDevicesField,
                        ItemSourceFetcher = filterState =>
                                            {
                                                if (filterState is not TeamMembersFilterState state)
@@ -329,13 +329,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 {
                     switch (profileRoleId)
                     {
-                        case ContactProfileRole.AdminAccessToDALVIVANPortal:
+                        case ContactProfileRole.ClubMaster:
                             filterItems.Add(new FilterItem
                                             {
                                                 Title = positiveTitle, Item = FilterSingleSelectionState.Positive, IsSelected = state.AdminPermissions == FilterSingleSelectionState.Positive
                                             });
                             break;
-                        case ContactProfileRole.NonAdminAccessToIWGportal:
+                        case ContactProfileRole.NotKnown:
                             filterItems.Add(new FilterItem
                                             {
                                                 Title = negativeTitle,
@@ -368,8 +368,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                             new ()
                             {
                                 Title = invoicePrimaryContactTypeTitle,
-                                Item = ContactType.InvoicePrimary,
-                                IsSelected = state.ContactTypes.Contains(ContactType.InvoicePrimary)
+                                Item = ContactType.AccountsPayablePrimary,
+                                IsSelected = state.ContactTypes.Contains(ContactType.AccountsPayablePrimary)
                             },
                             new ()
                             {
@@ -380,8 +380,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                             new ()
                             {
                                 Title = accountsPayableContactTypeTitle,
-                                Item = ContactType.AccountsPayable,
-                                IsSelected = state.ContactTypes.Contains(ContactType.AccountsPayable)
+                                Item = ContactType.AccountsPayableSecondary,
+                                IsSelected = state.ContactTypes.Contains(ContactType.AccountsPayableSecondary)
                             }
                         };
 

@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
     public enum ContactProfileRole
     {
         AdminAccessToDALVIVANPortal = 30,
-        NonAdminAccessToIWGportal = 1001
+        NonAdminAccessToIWGportal = 1001,
+        ClubMaster = AdminAccessToDALVIVANPortal,
+        NotKnown = NonAdminAccessToIWGportal
     }
 }

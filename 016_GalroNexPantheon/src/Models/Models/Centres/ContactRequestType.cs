@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         InformationRequest,
         Appointment,
         MissedConnection,
-        HubspotChat
+        HubspotChat,
+        BookATour = CentreVisit
     }
 }

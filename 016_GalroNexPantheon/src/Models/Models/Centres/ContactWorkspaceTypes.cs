@@ -28,5 +28,10 @@ namespace GalroNex.Pantheon.Models.Models.Centres
 
         Other = 0,
         NoN = -1,
+        None = NoN,
+        OfficeOrDesk = OfficeSpace,
+        Coworking = CoWorkingSpace,
+        NotSure = Other,
+        Call = 5000
     }
 }

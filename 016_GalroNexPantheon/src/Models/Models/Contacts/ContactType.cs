@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
         InvoiceAdditional,
         InvoicePrimary,
         AccountsPayable,
-        ITContact
+        ITContact,
+        AccountsPayablePrimary = InvoicePrimary,
+        AccountsPayableSecondary = AccountsPayable
     }
 }

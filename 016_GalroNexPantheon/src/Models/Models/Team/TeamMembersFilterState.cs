@@ -22,6 +22,17 @@ namespace GalroNex.Pantheon.Models.Models.Team
             NetworkDevices = FilterSingleSelectionState.NotSelected;
         }
 
+        /// <summary>
+        /// The facet and folder keys of the filters: each is its property's name, as FoldersKeys
+        /// lists them.
+        /// </summary>
+        public const string CentresFacetField = nameof(Centres);
+        public const string AccessPermissionsField = nameof(AdminPermissions);
+        public const string ContactTypeField = nameof(ContactTypes);
+        public const string KeyContactRoleField = nameof(ContactTypes);
+        public const string MembershipSubscriptionField = nameof(MembershipSubscriptions);
+        public const string NetworkDevicesField = nameof(NetworkDevices);
+
         public List<int> Centres { get; set; }
 
         public FilterSingleSelectionState AdminPermissions { get; set; }
