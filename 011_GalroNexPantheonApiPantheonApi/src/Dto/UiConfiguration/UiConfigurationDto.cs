@@ -32,6 +32,7 @@ public sealed class UiConfigurationDto
     public IEnumerable<int> ManageServicesCustomerTypeIds { get; set; }
     public string EventSpaceLink { get; set; }
     public bool CanPurchaseMembership { get; set; }
+    public bool IsPersonalPaymentCardsEnabled { get; set; }
     public bool UseExternalRegistration { get; set; }
     /// <summary>
     /// Null means no interval was supplied, distinct from zero.

@@ -97,7 +97,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
         
         /// <summary>
-        /// A coworking desk product with the group virtual office type gets its own title. Otherwise
+        /// A hot desking product with the group virtual office type gets its own title. Otherwise
         /// the translated product type is shown, followed by the separator and inventory name when
         /// one is present.
         /// </summary>
@@ -105,7 +105,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         {
             var product = (ProductType) productType;
             
-            if (dto is not null && product == ProductType.CoWorkingDesk && dto.VirtualOfficeTypeId == (int) VirtualOfficeType.GroupVirtualOffice)
+            if (dto is not null && product == ProductType.HotDesking && dto.VirtualOfficeTypeId == (int) VirtualOfficeType.GroupVirtualOffice)
                 return Translator.Instance[AgreementsMapperLocalizationKey.GroupHotDesking];
 
             return string.IsNullOrEmpty(dto?.InventoryName)
@@ -336,8 +336,9 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             };
             
             // Only terminable bookings with a known renewal start show a term length and next
-            // renewal date.
-            if (dto.BookingIsTerminable && dto.RenewalStartDate.HasValue)
+            // renewal date. Internet connection products always fall through to the end-date
+            // branch below.
+            if (dto.BookingIsTerminable && dto.RenewalStartDate.HasValue && dto.ProductTypeId != (int) ProductType.InternetConnection)
             {
                 var agreementType = "";
                 // A null flag is treated the same as false, so the term is computed from the dates

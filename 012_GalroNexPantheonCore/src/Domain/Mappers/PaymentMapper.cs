@@ -165,6 +165,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             return new DirectDebitModel
             {
                 Id = dto.Id,
+                AccountId = dto.AccountId,
                 BankName = dto.BankName,
                 BankAccountName = dto.BankAccountName,
                 BankAccountNumber = dto.BankAccountNumber,

@@ -187,11 +187,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 return null;
             }
 
-            // Only "L" (a list item) is drawn with a bullet; any other non-empty code has none.
+            // Only "L" means bold; any other non-empty code falls back to regular.
             return type switch
             {
-                "L" => RenderingStyleType.BulletPointCircle,
-                _ => RenderingStyleType.BulletPointNone
+                "L" => RenderingStyleType.Bold,
+                _ => RenderingStyleType.Regular
             };
         }
 
@@ -201,10 +201,10 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             // satisfies both checks.
             if (text.Contains(ConsumerInputLink) && text.Contains(ConsumerInputLinkEnd))
             {
-                return ParagraphSectionType.BoldText;
+                return ParagraphSectionType.ConsumerInputLink;
             }
 
-            return ParagraphSectionType.ParagraphText;
+            return ParagraphSectionType.Default;
         }
 
         /// <summary>

@@ -240,7 +240,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 createSlotsRequestDto.RecurrenceType = RecurrenceTypeConstants.Daily;
                 // BookingRecurrenceEveryItem is dereferenced without a null check for every
                 // recurrence type, so it must be set whenever a recurrence type is chosen.
-                if (bookingRecurrenceEveryItem.BookingRecurrenceEveryItem.RecurrenceSubType == BookingRecurrenceSubType.Everyday)
+                if (bookingRecurrenceEveryItem.BookingRecurrenceEveryItem.RecurrenceSubType == BookingRecurrenceSubType.EveryNDay)
                 {
                     createSlotsRequestDto.DailyType = GalroNex.Pantheon.Core.Extensions.Constants.DailyType.EveryDay;
                     // For "every N days", SelectedDay holds N, and it must have a value or .Value
@@ -287,7 +287,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             // The start date is combined with its own time of day through WithTime, so the range
             // starts at the start date's own moment.
             createSlotsRequestDto.RangeDateStart = bookingRecurrenceEveryItem.BookingRecurrenceStartDate.WithTime(bookingRecurrenceEveryItem.BookingRecurrenceStartDate);
-            if (bookingRecurrenceEveryItem.BookingRecurrenceEndType == BookingRecurrenceEndType.SpecifiNoOfInstances)
+            if (bookingRecurrenceEveryItem.BookingRecurrenceEndType == BookingRecurrenceEndType.After)
             {
                 createSlotsRequestDto.RangeType = RangeTypeConstants.After;
                 // If the end content is not a whole number, RangeType is still After but
@@ -297,7 +297,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     createSlotsRequestDto.RangeMaxOccurrences = endContent;
                 }
             }
-            else if (bookingRecurrenceEveryItem.BookingRecurrenceEndType == BookingRecurrenceEndType.SpecificDate)
+            else if (bookingRecurrenceEveryItem.BookingRecurrenceEndType == BookingRecurrenceEndType.By)
             {
                 createSlotsRequestDto.RangeType = RangeTypeConstants.ByDate;
                 // If the end content does not parse as a date, RangeType is still ByDate but
@@ -333,11 +333,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         /// <summary>
-        /// A selling price of exactly zero makes the slot report a 100 per cent as its
+        /// A selling price of exactly zero makes the slot report DecimalExtension.MaxPrice as its
         /// discount instead of the server's percentage. A null price is not zero, so it keeps the
         /// server value.
         /// </summary>
         private static float GetDiscountPercentage(decimal? sellingPrice, float percentage) =>
-            sellingPrice == 0 ? 100f : percentage;
+            sellingPrice == 0 ? float.Parse(DecimalExtension.MaxPrice) : percentage;
     }
 }

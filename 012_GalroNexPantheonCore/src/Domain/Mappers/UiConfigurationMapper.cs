@@ -12,12 +12,6 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
     public static class UiConfigurationMapper
     {
         /// <summary>
-        /// Phone check used when the server sends none: an optional +, then 6 to 20 digits, spaces,
-        /// brackets or dashes.
-        /// </summary>
-        private const string PhoneDefaultRegex = @"^\+?[0-9 ()-]{6,20}$";
-
-        /// <summary>
         /// Copies fields one to one, except the phone pattern and the nested password policy.
         /// </summary>
         public static UiConfiguration ToUiConfiguration(this UiConfigurationDto uiConfiguration)
@@ -40,12 +34,13 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 EmailRegex = uiConfiguration.EmailRegex,
                 MacAddressRegex = uiConfiguration.MacAddressRegex,
                 MacAddressNotRandomizedRegex = uiConfiguration.MacAddressNotRandomizedRegex,
-                PhoneRegex = uiConfiguration.PhoneRegex ?? PhoneDefaultRegex,
+                PhoneRegex = uiConfiguration.PhoneRegex ?? Constants.Regex.PhoneDefaultRegex,
                 ResendEmailTimeout = uiConfiguration.ResendEmailTimeout,
                 MaintenanceMode = uiConfiguration.MaintenanceMode,
                 FavouriteLocationsMaxNumber = uiConfiguration.FavouriteLocationsMaxNumber,
                 EventSpaceLink = uiConfiguration.EventSpaceLink,
                 CanPurchaseMembership = uiConfiguration.CanPurchaseMembership,
+                IsPersonalPaymentCardsEnabled = uiConfiguration.IsPersonalPaymentCardsEnabled,
                 UseExternalRegistration = uiConfiguration.UseExternalRegistration,
                 SilentRefreshIntervalInSeconds = uiConfiguration.SilentRefreshIntervalInSeconds
             };

@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers.EnumMappers
                 case "DropDownList":
                     return ExtendedDataControlType.DropDownList;
                 default:
-                    return ExtendedDataControlType.None;
+                    return ExtendedDataControlType.Undefined;
             }
         }
     }

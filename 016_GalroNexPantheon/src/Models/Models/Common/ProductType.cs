@@ -44,6 +44,8 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Coworking = 24000,
         BusinessLounge = 25000,
         EventSpace = 26000,
-        Unknown = -1
+        Unknown = -1,
+        HotDesking = 27000,
+        InternetConnection = 28000
     }
 }

@@ -7,5 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     {
         ParagraphText = 0,
         BoldText = 1,
+        ConsumerInputLink = 2,
+        Default = ParagraphText
     }
 }

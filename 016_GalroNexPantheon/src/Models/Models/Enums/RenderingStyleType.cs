@@ -7,5 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     {
         BulletPointCircle = 0,
         BulletPointNone = 1,
+        Bold = 2,
+        Regular = 3
     }
 }

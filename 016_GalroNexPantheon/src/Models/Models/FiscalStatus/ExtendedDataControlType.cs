@@ -12,6 +12,7 @@ namespace GalroNex.Pantheon.Models.Models.FiscalStatus
         Unknown = 4,
         Welcome = 5,
         JourneyDetailsDialog = 6,
-        JourneyDetailsCard = 7
+        JourneyDetailsCard = 7,
+        Undefined = None
     }
 }

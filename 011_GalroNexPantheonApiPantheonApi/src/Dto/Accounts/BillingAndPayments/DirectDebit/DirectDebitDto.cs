@@ -11,6 +11,8 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments.Dire
     {
         public string Id { get; set; }
 
+        public string AccountId { get; set; }
+
         public string BankName { get; set; }
 
         public string BankAccountName { get; set; }

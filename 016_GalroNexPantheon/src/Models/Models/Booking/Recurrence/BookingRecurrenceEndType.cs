@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
     {
         None = 0,
         SpecificDate = 1,
-        SpecifiNoOfInstances = 2
+        SpecifiNoOfInstances = 2,
+        By = SpecificDate,
+        After = SpecifiNoOfInstances
     }
 }

@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
         Everyday = 1,
         EveryWeekday = 2,
         EveryWeek = 3,
-        EveryMonth = 4
+        EveryMonth = 4,
+        EveryNDay = Everyday
     }
 }
