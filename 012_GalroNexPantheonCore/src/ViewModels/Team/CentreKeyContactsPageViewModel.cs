@@ -406,15 +406,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                     this.PrimaryContactSelected = companyKeyContactModel;
                     this.PrimaryContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.InvoiceAdditional:
+                case ContactRoleType.InvoiceAdditionalContact:
                     this.InvoiceAdditionalContactSelected = companyKeyContactModel;
                     this.InvoiceAdditionalContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.InvoicePrimary:
+                case ContactRoleType.InvoicePrimaryContact:
                     this.InvoicePrimaryContactSelected = companyKeyContactModel;
                     this.InvoicePrimaryContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
-                case ContactRoleType.AccountsPayable:
+                case ContactRoleType.AccountPayableContact:
                     this.AccountsPayableContactSelected = companyKeyContactModel;
                     this.AccountsPayableContactSelectedLabel = companyKeyContactModel.FullName;
                     break;
@@ -433,13 +433,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 case ContactRoleType.Primary:
                     model = this.PrimaryContactSelected;
                     break;
-                case ContactRoleType.InvoiceAdditional:
+                case ContactRoleType.InvoiceAdditionalContact:
                     model = this.InvoiceAdditionalContactSelected;
                     break;
-                case ContactRoleType.InvoicePrimary:
+                case ContactRoleType.InvoicePrimaryContact:
                     model = this.InvoicePrimaryContactSelected;
                     break;
-                case ContactRoleType.AccountsPayable:
+                case ContactRoleType.AccountPayableContact:
                     model = this.AccountsPayableContactSelected;
                     break;
             }
@@ -620,21 +620,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                     PrimaryContactSelectedLabel = primary.FullName;
                 }
 
-                CompanyKeyContactModel invoicePrimary = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoicePrimary);
+                CompanyKeyContactModel invoicePrimary = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoicePrimaryContact);
                 if (invoicePrimary != null)
                 {
                     InvoicePrimaryContactSelected = invoicePrimary;
                     InvoicePrimaryContactSelectedLabel = invoicePrimary.FullName;
                 }
 
-                CompanyKeyContactModel invoiceAdditional = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoiceAdditional);
+                CompanyKeyContactModel invoiceAdditional = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.InvoiceAdditionalContact);
                 if (invoiceAdditional != null)
                 {
                     InvoiceAdditionalContactSelected = invoiceAdditional;
                     InvoiceAdditionalContactSelectedLabel = invoiceAdditional.FullName;
                 }
 
-                CompanyKeyContactModel accountsPayable = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.AccountsPayable);
+                CompanyKeyContactModel accountsPayable = CentreKeyContacts.Find(contact => contact.ContactRoleId == ContactRoleType.AccountPayableContact);
                 if (accountsPayable != null)
                 {
                     AccountsPayableContactSelected = accountsPayable;

@@ -780,7 +780,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             INavigationParameters parameters = new NavigationParameters
             {
                 { StringResources.NavigationParameterCentre, Centre },
-                { StringResources.NavigationParameterManageBookingsType, ManageBookingsType.Past }
+                { StringResources.NavigationParameterManageBookingsType, ManageBookingsType.Recent }
             };
             
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(parameters, StringResources.NavigationParameterTabRoutePrefix);

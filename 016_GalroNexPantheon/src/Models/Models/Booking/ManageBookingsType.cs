@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking
     public enum ManageBookingsType
     {
         Upcoming = 1,
-        Past = 2
+        Past = 2,
+        Recent = Past
     }
 }

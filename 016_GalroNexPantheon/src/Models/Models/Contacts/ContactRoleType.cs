@@ -24,6 +24,9 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
         AccountsPayable = 5,
 
         [Description("MY_TEAM.CONTACT_ROLE_TYPE.IT")]
-        IT
+        IT,
+        InvoiceAdditionalContact = InvoiceAdditional,
+        InvoicePrimaryContact = InvoicePrimary,
+        AccountPayableContact = AccountsPayable
     }
 }
