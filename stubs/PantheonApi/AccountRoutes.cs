@@ -80,6 +80,51 @@ namespace PantheonApi
                 return Results.Json(ShapesAccounts.Account(account));
             }));
 
+            // AccountDto body: a new company account with the user as its admin contact (CreateAccountResponseDto).
+            authed.MapPost("/Accounts", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
+            {
+                var user = store.UserOf(http.SessionOf());
+                if (string.IsNullOrWhiteSpace(body.Str("name")))
+                {
+                    return Serve.Error("The company name is required.");
+                }
+
+                var account = new Account
+                {
+                    Id = Store.NextNumberedId("acc-", store.Accounts.Select(a => a.Id), 2001), Name = body.Str("name"), CreateDate = DateTime.UtcNow, CustomerTypeId = 2,
+                    BillingAddress = body.Address("billingAddress"), PrimaryPhoneNumber = body.Phone("primaryPhoneNumber"),
+                    TaxVat = body.Get("taxVat") is { } tax ? new TaxVat { Number = tax.Str("number") } : null,
+                    TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks))
+                };
+                store.Accounts.Add(account);
+                var contact = new Contact
+                {
+                    Id = Store.NextNumberedId("con-", store.Contacts.Select(c => c.Id), 1001), AccountId = account.Id, Title = user.Title, FirstName = user.FirstName,
+                    LastName = user.LastName, Email = user.Email, IsAdmin = true
+                };
+                store.Contacts.Add(contact);
+                return Results.Json(new { accountId = account.Id, contactId = contact.Id });
+            }));
+
+            // JoinAccountRequestDto body: a request to join the account whose number (its id or financial account) is given, among that account's access requests.
+            authed.MapPost("/AccountAccessRequests", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
+            {
+                var number = body.Str("referenceNumber");
+                var account = store.Accounts.FirstOrDefault(a => string.Equals(a.Id, number, StringComparison.OrdinalIgnoreCase)
+                                                                 || string.Equals(a.PrimaryFinancialAccount?.Id, number, StringComparison.OrdinalIgnoreCase));
+                if (account == null)
+                {
+                    return Results.NotFound();
+                }
+
+                var user = store.UserOf(http.SessionOf());
+                store.AccessRequests.Add(new AccessRequest
+                {
+                    Id = Store.NewId(), AccountId = account.Id, Email = user.Email, Title = user.Title, FirstName = user.FirstName, LastName = user.LastName, RequestDate = DateTime.UtcNow
+                });
+                return Results.NoContent();
+            }));
+
             authed.MapGet("/Accounts/status/my", (HttpContext http, Store store) => Serve.Json(store, () =>
             {
                 var account = store.Account(http.SessionOf().AccountId);

@@ -89,5 +89,38 @@ namespace Host.Tests
             var requests = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "jordan.ellis@northwind.example");
             Assert.Contains("MemberAccessRequestsPage", requests);
         }
+
+        [Fact]
+        public void SettingUpACompanyAccount_AndAskingToJoinOne()
+        {
+            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
+            phone.Act("type " + Setup + "COMPANY_NAME Lee Design Ltd", "[Lee Design Ltd]");
+            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
+            phone.Act("type " + Setup + "CITY London", "[London]");
+            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
+            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
+            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
+            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
+            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
+            phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
+
+            // The new account is in the company picker.
+            phone.Act("back", "FA-300100");
+            phone.Act("tap FA-300100", "Lee Design Ltd");
+            phone.Act("back", "FA-300100");
+
+            // A request to join the account with number FA-300100 is among its access requests.
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
+            phone.Act("tap 2", Setup + "REFERENCE_NUMBER");
+            phone.Act("type " + Setup + "REFERENCE_NUMBER FA-300100", "[ CONTINUEREGISTRATION ]\n");
+            phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
+            var requests = phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "alex.morgan@northwind.example");
+            Assert.Contains("jordan.ellis@northwind.example", requests);
+        }
     }
 }
