@@ -72,7 +72,10 @@ namespace PantheonApi
         {
             var value = NewId();
             OneTimeLogins[value] = new OneTimeLogin { Email = email, ExpiresUtc = DateTime.UtcNow + CodeLifetimeLong };
-            Mail(email, "Sign in", "Use this link to sign in.", link: "pantheon://autologin?token=" + value);
+            // The link carries OneTimeTokenRequest as Base64Url JSON, the form the app's auto-login reads.
+            var info = System.Text.Json.JsonSerializer.Serialize(new { email, oneTimeToken = value, expirationDate = OneTimeLogins[value].ExpiresUtc });
+            Mail(email, "Sign in", "Use this link to sign in.",
+                link: "pantheon://autologin?UserId=" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(info)).TrimEnd('=').Replace('+', '-').Replace('/', '_'));
             return value;
         }
 

@@ -1,4 +1,5 @@
 // Tests of the sign-in gate, links, registering, invitations and company set-up, driven through the host stand-in against the backend stand-in.
+using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
 using System.Text.RegularExpressions;
@@ -121,6 +122,25 @@ namespace Host.Tests
             phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
             var requests = phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "alex.morgan@northwind.example");
             Assert.Contains("jordan.ellis@northwind.example", requests);
+        }
+
+        [Fact]
+        public void TheMailedAutoLoginLink_SignsTheNewUserIn()
+        {
+            const string Email = "sam.park@example.com";
+            using var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            Register(phone, Email, "SetupCompanyAccountPage");
+            phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
+
+            using var http = new HttpClient { BaseAddress = new System.Uri(Backend.Address) };
+            using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);
+            var link = outbox.RootElement.EnumerateArray().Select(m => m.GetProperty("link").GetString()).Last(l => l != null);
+            // The sign-in page's own address shows the identity page's form; the link's sign-in goes past it.
+            http.PostAsync("/test/identity/sign-in-page-next", null).Result.EnsureSuccessStatusCode();
+            phone.Act("link " + link, "tabs: *Home*");
+            phone.Act("tab 4", "▸ SL"); // Sam Lee, signed in
         }
     }
 }

@@ -196,6 +196,8 @@ namespace GalroNex.Pantheon.Core.Consts
                     }
                 },
                 { ScreenId.M24_ShareFeedbackScreen.ToString() , new DeepLinkPageData { Type = typeof(MakeAReferralPageViewModel) } },
+                // Params: [1] (the Base64Url sign-in link info LoginService.GetAutoLoginUrl reads)
+                { ScreenId.AutoLogin.ToString() , new DeepLinkPageData { Type = typeof(WebAuthenticationPageViewModel), LogoutRequired = true, Params = new List<string> { Keys.UserId } } },
                 {
                     // Params: [1]
                     ScreenId.M275_UpdateSecurityPreferencesScreen.ToString(),

@@ -40,6 +40,7 @@ namespace GalroNex.Pantheon.Core.Consts
         /// </summary>
         public const string Uri = "LoginAuthUrl";
         public const string User = nameof(User);
+        public const string UserId = nameof(UserId);
         public const string Workspace = nameof(Workspace);
     }
 }

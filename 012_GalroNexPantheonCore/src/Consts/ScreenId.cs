@@ -121,6 +121,7 @@ namespace GalroNex.Pantheon.Core.Consts
         M291_DigitalAgreementsScreen,
         M292_PayYourBillScreen,
         M24_ShareFeedbackScreen,
-        M275_UpdateSecurityPreferencesScreen
+        M275_UpdateSecurityPreferencesScreen,
+        AutoLogin
     }
 }

@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Consts;
+using GalroNex.Pantheon.Core.ViewModels;
+using GalroNex.Pantheon.Core.ViewModels.OnBoarding;
 using GalroNex.Pantheon.Models.Models.DeepLink;
 
 namespace GalroNex.Pantheon.Core.Navigation
@@ -82,6 +84,12 @@ namespace GalroNex.Pantheon.Core.Navigation
                     {
                         parameters.Add(name, value);
                     }
+                }
+
+                // An auto-login link opens the sign-in page on a fresh authorization address (its PKCE pair goes with the link's exchange).
+                if (route.Type == typeof(WebAuthenticationPageViewModel) && parameters.ContainsKey(Keys.UserId))
+                {
+                    parameters.Add(NavigationConstants.LoginAuthUrl, await _loginService.GetAuthorizationUrl(clearCookies: true));
                 }
 
                 var tabId = (await _uiConfigurationRemoteService.GetDeepLinkRoutes(cancellationToken)).Data?.Routes?.SelectMany(r => r)
