@@ -198,7 +198,7 @@ namespace PantheonApi
                 hostContact = person,
                 purchaseOrderReference = (string)null,
                 saleStatus = b.IsCancelled ? 0 : 1,
-                meetingRoomTypeId = (int?)null,
+                meetingRoomTypeId = room.MeetingRoomTypeId,
                 roomConfigurationId = room.RoomConfigurationId,
                 paymentMethodTypeId = (string)null,
                 paymentMethodId = (string)null,

@@ -257,6 +257,7 @@ namespace PantheonApi
         public string RoomType { get; set; }
         public int Capacity { get; set; }
         public int? RoomConfigurationId { get; set; }
+        public int? MeetingRoomTypeId { get; set; }
         public string ConfigurationDescription { get; set; }
         public decimal HourlyPrice { get; set; }
         public decimal DailyPrice { get; set; }

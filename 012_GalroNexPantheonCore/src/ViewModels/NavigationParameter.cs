@@ -76,7 +76,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ProductTypeID = nameof(ProductTypeID);
         public const string RaiseQuestionAboutTabIndex = nameof(RaiseQuestionAboutTabIndex);
         public const string RaiseQuestionFrom = nameof(RaiseQuestionFrom);
-        public const string Rebooking = nameof(Rebooking);
+        public const string Rebooking = IsRebook;
         public const string RestoreNetworkErrorPopup = nameof(RestoreNetworkErrorPopup);
         public const string ReturnKey = nameof(ReturnKey);
         public const string RoomType = nameof(RoomType);

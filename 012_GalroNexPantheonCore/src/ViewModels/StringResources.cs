@@ -82,12 +82,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigationParameterFavouriteCentreNumber = nameof(NavigationParameterFavouriteCentreNumber);
         public const string NavigationParameterIsCentre = nameof(NavigationParameterIsCentre);
         public const string NavigationParameterIsFavourite = nameof(NavigationParameterIsFavourite);
-        public const string NavigationParameterIsResuming = nameof(NavigationParameterIsResuming);
+        public const string NavigationParameterIsResuming = NavigationParameter.IsRebook;
         public const string NavigationParameterIsTeamMemberLocal = nameof(NavigationParameterIsTeamMemberLocal);
         public const string NavigationParameterIsTeamMemberRemoved = nameof(NavigationParameterIsTeamMemberRemoved);
         public const string NavigationParameterManageBookingsType = nameof(NavigationParameterManageBookingsType);
         public const string NavigationParameterMeetingStartDate = nameof(NavigationParameterMeetingStartDate);
-        public const string NavigationParameterRecentBookingItemModel = nameof(NavigationParameterRecentBookingItemModel);
+        public const string NavigationParameterRecentBookingItemModel = NavigationParameter.BookingItem;
         public const string NavigationParameterRemovedTeamMember = nameof(NavigationParameterRemovedTeamMember);
         public const string NavigationParameterRequestedCountryIsoCode = nameof(NavigationParameterRequestedCountryIsoCode);
         public const string NavigationParameterRoomType = nameof(NavigationParameterRoomType);

@@ -363,6 +363,48 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
         }
 
+        /// <summary>
+        /// Takes the centre, room type, booking item and rebook flag the page is opened with; a
+        /// booking item's centre replaces a centre passed on its own, but the name and address
+        /// labels keep the values from that earlier centre.
+        /// </summary>
+        public override async Task Resume(INavigationParameters parameters)
+        {
+            if (parameters.TryGetValue(NavigationParametersKey.Centre, out Centre centre))
+            {
+                this.centre = centre;
+                CentreInformation = centre.Name;
+                CentreAddress = centre.Address;
+            }
+
+            if (parameters.TryGetValue(NavigationParameter.RoomType, out RoomType roomType))
+            {
+                this.roomType = roomType;
+                OnPropertyChanged(nameof(SelectedRoomType));
+            }
+
+            if (parameters.TryGetValue(NavigationParameter.IsRebook, out bool isRebook))
+            {
+                IsRebook = isRebook;
+            }
+
+            // A rebook books anew: its booking item gives the centre, not a booking to change.
+            if (parameters.TryGetValue(NavigationParameter.BookingItem, out BookingItemModel bookingItem))
+            {
+                Booking = IsRebook ? null : bookingItem;
+                this.centre = bookingItem.Centre;
+            }
+
+            // A known centre shows its name and address in place of the search field.
+            if (this.centre != null)
+            {
+                IsSearchFieldVisible = false;
+                RefreshRoomTypes();
+                RefreshPricings();
+                await RefreshNumberOfPeopleAsync();
+            }
+        }
+
         [SuppressMessage("ReSharper", "CognitiveComplexity", Justification = "Validations must be done here")]
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
