@@ -1,5 +1,6 @@
 // Tests of Home's rebook, favourite stars, business savings, searching centres by place and the sales enquiry, through the host against the backend stand-in.
 using System;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -33,6 +34,47 @@ namespace Host.Tests
             {
                 Environment.SetEnvironmentVariable("TZ", zone);
             }
+        }
+
+        /// <summary>The number of the first act on the screen that the pattern's group names.</summary>
+        static string Index(string screen, string pattern) => Regex.Match(screen, pattern).Groups[1].Value;
+
+        // The seeded favourites are Canary Wharf 24/7 and Paris Opéra; Home offers the favourites page from the fourth on.
+        [Fact]
+        public void TheFavouriteStars_OfTheCentrePages_AddAndRemoveFavourites()
+        {
+            using var phone = Phone.SignedIn();
+            var home = phone.WaitFor("8 Rue Auber");
+            phone.Act("tap " + Index(home, @"MY_CENTRES\s+\[(\d+)\] ▸\s+London Bridge Quarter"), "CENTRE_DETAILS.MANAGE_CENTRE.CONTACT_CENTRE");
+            phone.Act("tap " + Index(phone.WaitFor("[ icon glyph ]"), @"\[(\d+)\] \[ icon glyph \]"), "ManageCentrePage");
+            home = phone.Act("tab 1", "8 Rue Auber"); // the centre page opened on the search tab
+            phone.Act("tap " + Index(home, @"Manchester Spinningfields\s+\[(\d+)\] \[ icon glyph \]"), "HomePage");
+
+            for (int i = 0; i < 20 && !home.Contains("HOME.HOME_PAGE.MANAGE ]"); i++)
+            {
+                phone.Act("tab 2", "SearchHomePage");
+                home = phone.Act("tab 1", "HOME.HOME_PAGE.FAVOURITE_LOCATIONS");
+            }
+
+            var favourites = phone.Act("tap HOME.HOME_PAGE.MANAGE", "Paris Opéra");
+            phone.Act("tap " + Index(favourites, @"Paris Opéra\s+\[(\d+)\] \[ icon glyph \]"), "FavouriteLocationsPage");
+            var canary = phone.Act("tap Canary Wharf 24/7", "[ \uf005 ]"); // the star fills once the favourites have loaded
+            phone.Act("tap " + Index(canary, @"\[(\d+)\] \[ \uf005 \]"), "[ \uf006 ]");
+            phone.Act("back", "FavouriteLocationsPage");
+            phone.Act("back", "HomePage");
+
+            var now = "";
+            for (int i = 0; i < 20 && (now == "" || now.Contains("Paris Opéra") || now.Contains("Canary Wharf 24/7")); i++)
+            {
+                phone.Act("tab 2", "SearchHomePage");
+                home = phone.Act("tab 1", "HOME.HOME_PAGE.ORDER_SERVICES");
+                now = home.Substring(home.IndexOf("HOME.HOME_PAGE.FAVOURITE_LOCATIONS", StringComparison.Ordinal));
+            }
+
+            Assert.Contains("London Bridge Quarter", now);
+            Assert.Contains("Manchester Spinningfields", now);
+            Assert.DoesNotContain("Paris Opéra", now);
+            Assert.DoesNotContain("Canary Wharf 24/7", now);
         }
     }
 }
