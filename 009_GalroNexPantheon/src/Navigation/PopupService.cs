@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Navigation
                     // activation under another popup or after leaving.
                     if (PopupNavigation.Instance.PopupStack.Count == 0 && showPopup.sourcePage == _pageTracker.CurrentPage)
                     {
-                        var navigationParameters = new NavigationParameters { NavigationMode = NavigationMode.Forward };
+                        var navigationParameters = new NavigationParameters { NavigationMode = NavigationMode.Back };
                         await showPopup.sourcePage.OnNavigatedToAsync(navigationParameters);
                     }
                 }
@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Navigation
 
                     if (PopupNavigation.Instance.PopupStack.Count == 0 && showPopupResult.sourcePage == _pageTracker.CurrentPage)
                     {
-                        var navigationParameters = new NavigationParameters { NavigationMode = NavigationMode.Forward };
+                        var navigationParameters = new NavigationParameters { NavigationMode = NavigationMode.Back };
                         await showPopupResult.sourcePage.OnNavigatedToAsync(navigationParameters);
                     }
                 }
