@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace PantheonApi
@@ -24,7 +25,10 @@ namespace PantheonApi
             var seedPath = builder.Configuration["seed"]
                            ?? Environment.GetEnvironmentVariable("PANTHEON_API_SEED")
                            ?? Path.Combine(AppContext.BaseDirectory, "seed.json");
-            builder.Services.AddSingleton(Store.Load(seedPath));
+            var store = Store.Load(seedPath);
+            // Start options --uiConfiguration:NAME=VALUE (e.g. useExternalRegistration, isPersonalPaymentCardsEnabled) set the seed's UI configuration fields.
+            builder.Configuration.GetSection("uiConfiguration").Bind(store.UiConfiguration);
+            builder.Services.AddSingleton(store);
 
             var app = builder.Build();
             var authed = app.MapGroup("").AddEndpointFilter(RequireToken);
@@ -77,7 +81,14 @@ namespace PantheonApi
 
             if (session == null)
             {
-                return Results.Unauthorized();
+                // A registration token (POST /Registration/verifyEmail) holds no profile yet, only its e-mail's invitations.
+                string email;
+                lock (store)
+                {
+                    store.OnboardingTokens.TryGetValue(TokenOf(http.Request) ?? string.Empty, out email);
+                }
+
+                return email == null ? Results.Unauthorized() : http.Request.Path == "/Invitations" ? OnboardingRoutes.InvitationsOf(store, email) : Results.NotFound();
             }
 
             http.Items[nameof(Session)] = session;
