@@ -1,4 +1,5 @@
 // Tests of unlinking a company account, company and personal payment cards, direct debit, call answering contacts and call logs, through the app's own screens.
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -21,6 +22,25 @@ namespace Host.Tests
             phone.Act("back", "HomePage");
             var picker = phone.Act("tap NORTHWIND STUDIO LTD", "MANAGE_COMPANIES ]");
             Assert.DoesNotContain("Morgan Consulting", picker.Substring(picker.LastIndexOf("SwitchAccountsPage")));
+        }
+
+        [Fact]
+        public void CallAnswering_AContactsDetailsAreChanged_AndShownAgain()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "SERVICESETTINGS");
+            phone.Act("tap SERVICESETTINGS", "Call answering (1)");
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.SERVICE_SETTINGS_PAGE.MANAGE", "CallAnsweringSettingsPage");
+            var row = phone.Act("tap Alex Morgan", "(con-1001ActionsMenu)"); // the contact's row opens
+            phone.Act("tap " + Regex.Match(row, @"\[(\d+)\] ▸ \(con-1001ActionsMenu\)").Groups[1].Value, "BUTTONEDIT");
+            phone.Act("tap BUTTONEDIT", "TRANSFER_NUMBER: [7700900123]"); // the contact, filled in
+            phone.Act("type 6 Creative director", "[Creative director]");
+            phone.Act("type 5 7700900456", "[7700900456]");
+            phone.Act("done 5", "EDIT_CONTACT_DETAILS_PAGE.UPDATE ]\n"); // the number checked: update is enabled
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.EDIT_CONTACT_DETAILS_PAGE.UPDATE", "YOURSETTINGSHAVEBEENSAVED");
+            var saved = phone.Act("tap Alex Morgan", "Creative director\n"); // the list, reloaded
+            Assert.Contains("CallAnsweringSettingsPage", saved);
+            Assert.Contains("+44 7700900456", saved);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AccountId = nameof(AccountId);
         public const string BackNavigationDueNotFoundError = nameof(BackNavigationDueNotFoundError);
         public const string BookingReference = nameof(BookingReference);
-        public const string CcaConfiguration = nameof(CcaConfiguration);
+        public const string CcaConfiguration = Parameters.Account.CurrentCcaConfiguration;
         public const string Centre = nameof(Centre);
         public const string CentreAvailabilityRequest = nameof(CentreAvailabilityRequest);
         public const string CentreNumber = nameof(CentreNumber);
@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NeedHelpReasonHashId = nameof(NeedHelpReasonHashId);
         public const string NetworkDeviceAdded = "RefreshNeeded";
         public const string NumberOfAttendees = nameof(NumberOfAttendees);
-        public const string OnNavigatedBackWithSavedSettings = nameof(OnNavigatedBackWithSavedSettings);
+        public const string OnNavigatedBackWithSavedSettings = Parameters.Common.UpdateList;
         public const string Pass = nameof(Pass);
         public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
         public const string PickerParameters = nameof(PickerParameters);

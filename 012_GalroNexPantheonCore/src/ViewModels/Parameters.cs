@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class Account
         {
             public const string AccountSettings = nameof(AccountSettings);
-            public const string ContactConfigurationId = nameof(ContactConfigurationId);
+            public const string ContactConfigurationId = ParameterKeys.ContactId;
             public const string CurrentCcaConfiguration = nameof(CurrentCcaConfiguration);
             public const string UserId = nameof(UserId);
             public const string UserName = nameof(UserName);
