@@ -1,5 +1,6 @@
 // Stand-in for the app's REST backend: the in-memory store, seeded from seed.json; every answer is built from it.
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -49,6 +50,13 @@ namespace PantheonApi
                 var latest = store.Invoices.Max(i => i.IssueDate);
                 var months = (DateTime.UtcNow.Year - latest.Year) * 12 + DateTime.UtcNow.Month - latest.Month - 1;
                 store.Invoices.ForEach(i => (i.IssueDate, i.DueDate) = (i.IssueDate.AddMonths(months), i.DueDate.AddMonths(months)));
+            }
+
+            // Seeded calls are dated as of the load day too (the report lists today's calls first): the latest moves to today, the rest keep their spacing.
+            if (store.CallLogs.Count > 0)
+            {
+                var days = (DateTime.UtcNow.Date - store.CallLogs.Max(l => DateTime.Parse((string)l["startDate"], null, DateTimeStyles.AdjustToUniversal)).Date).Days;
+                store.CallLogs.ForEach(l => l["startDate"] = DateTime.Parse((string)l["startDate"], null, DateTimeStyles.AdjustToUniversal).AddDays(days).ToString("yyyy-MM-ddTHH:mm:ssZ"));
             }
 
             return store;

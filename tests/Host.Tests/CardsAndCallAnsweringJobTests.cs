@@ -1,5 +1,7 @@
 // Tests of unlinking a company account, company and personal payment cards, direct debit, call answering contacts and call logs, through the app's own screens.
+using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace Host.Tests
@@ -41,6 +43,26 @@ namespace Host.Tests
             var saved = phone.Act("tap Alex Morgan", "Creative director\n"); // the list, reloaded
             Assert.Contains("CallAnsweringSettingsPage", saved);
             Assert.Contains("+44 7700900456", saved);
+        }
+
+        [Fact]
+        public void CallLogs_TodaysCallIsListed_OpensAndTheReportDownloads()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "SERVICESETTINGS");
+            phone.Act("tap SERVICESETTINGS", "Call answering (1)");
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.SERVICE_SETTINGS_PAGE.MANAGE", "Call answering report");
+            phone.Act("tap Call answering report", "+33 1 70 36 00 11"); // the seeded call of today (the stand-in dates its calls as of today)
+            phone.WaitFor("DOWNLOAD_EXCEL");
+            phone.Act("tap ACCOUNT.CALL_LOG.CALL_ANSWERING_REPORT_PAGE.DOWNLOAD_EXCEL", "DOWNLOAD_EXCEL");
+            var saved = Path.Combine(phone.Data, "Downloads", "call-logs.csv");
+            for (int i = 0; i < 50 && !File.Exists(saved); i++) Thread.Sleep(200);
+            Assert.Contains("Claire Dubois", File.ReadAllText(saved));
+
+            var details = phone.Act("tap +33 1 70 36 00 11", "France");
+            Assert.Contains("CallLogDetailsPage", details);
+            Assert.Contains("Alex Morgan", details);
+            Assert.Contains("00:04:12", details);
         }
     }
 }

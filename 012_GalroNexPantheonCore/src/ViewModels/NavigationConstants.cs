@@ -87,13 +87,13 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class CallLogDetailsNavigationParameters
         {
             public const string CallLog = nameof(CallLog);
-            public const string IsPan = nameof(IsPan);
+            public const string IsPan = NavigationParameter.IsPremium;
         }
         internal static class CallLogsReportsNavigationParameters
         {
-            public const string CcaConfigurations = nameof(CcaConfigurations);
-            public const string CentreNumber = nameof(CentreNumber);
-            public const string SelectedCcaConfiguration = nameof(SelectedCcaConfiguration);
+            public const string CcaConfigurations = Parameters.Account.AccountSettings;
+            public const string CentreNumber = Parameters.Account.UserId;
+            public const string SelectedCcaConfiguration = Parameters.Account.CurrentCcaConfiguration;
         }
         internal static class PageHeaderNavigationParameters
         {

@@ -23,8 +23,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string AccountSettings = nameof(AccountSettings);
             public const string ContactConfigurationId = ParameterKeys.ContactId;
             public const string CurrentCcaConfiguration = nameof(CurrentCcaConfiguration);
-            public const string UserId = nameof(UserId);
-            public const string UserName = nameof(UserName);
+            public const string UserId = CentreNumber;
+            public const string UserName = Name;
         }
         internal static class Common
         {

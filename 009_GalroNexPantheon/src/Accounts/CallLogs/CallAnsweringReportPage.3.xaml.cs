@@ -1,6 +1,8 @@
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
 
+using GalroNex.Pantheon.Common.TemplateSelectors;
+using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.CallLogs
@@ -16,6 +18,9 @@ namespace GalroNex.Pantheon.Accounts.CallLogs
         {
             // Loads the compiled XAML layout and must run before any named elements are used.
             InitializeComponent();
+            collectionView.HeaderTemplate = new DataTemplate(LoadDataTemplate);
+            ((CallAnsweringReportTemplateSelector)Resources["DataTemplateSelector"]).StandardCallLogItemTemplate =
+                new DataTemplate(new pb { parentValues = new object[] { collectionView, this } }.LoadDataTemplate);
         }
     }
 }

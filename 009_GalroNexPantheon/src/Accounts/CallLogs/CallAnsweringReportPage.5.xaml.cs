@@ -10,8 +10,12 @@ using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
 
 namespace GalroNex.Pantheon.Accounts.CallLogs {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel> {
         private sealed partial class pb {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate() {
                 var grid = new Grid {
                     Padding = new Thickness(20, 0, 20, 16),
@@ -59,7 +63,7 @@ namespace GalroNex.Pantheon.Accounts.CallLogs {
                 // ProvideValue is called with a null service provider. Its result must be a boxed
                 // double because it is cast directly to RotationY, which mirrors the arrow for
                 // right-to-left layouts.
-                var flowDirection = new FlowDirectionExtension { Key = GalroNex.Pantheon.Core.Common.Helpers.Direction.FlowDirectionType.RightToLeft };
+                var flowDirection = new FlowDirectionExtension { Key = GalroNex.Pantheon.Core.Common.Helpers.FlowDirectionType.Rotation };
                 var arrowImage = new Image {
                     HorizontalOptions = LayoutOptions.End,
                     RotationY = (double)((IMarkupExtension)flowDirection).ProvideValue(null),

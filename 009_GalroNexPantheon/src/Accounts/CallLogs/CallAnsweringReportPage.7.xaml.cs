@@ -5,10 +5,12 @@ using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
 using GalroNex.Pantheon.Models.Models.Enums;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Components = GalroNex.Pantheon.Common.Components;
 
 namespace GalroNex.Pantheon.Accounts.CallLogs
 {
+    using Application = Xamarin.Forms.Application;
+    using Components = GalroNex.Pantheon.Common.Components;
+
     public sealed partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel>
     {
         /// <summary>
@@ -108,7 +110,7 @@ namespace GalroNex.Pantheon.Accounts.CallLogs
 
             var downloadPdfLink = new Components.DownloadDocumentLinkComponent
             {
-                CommandParameter = CallLogReportRequestReportFormat.Pdf,
+                CommandParameter = CallLogReportRequestReportFormat.PDF,
                 HeightRequest = 40,
                 HorizontalOptions = LayoutOptions.Start,
                 ReportType = ReportFormatType.Pdf,

@@ -108,9 +108,12 @@ namespace GalroNex.Pantheon.Common.Converters
             return string.Join(", ", parts);
         }
 
+        /// <summary>
+        /// The formatted text is not read back: a two-way target (TextView.Text) leaves its source as it is.
+        /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            throw new NotSupportedException();
+            return Binding.DoNothing;
         }
 
         public DateTimeConverter ProvideValue(IServiceProvider serviceProvider) => this;

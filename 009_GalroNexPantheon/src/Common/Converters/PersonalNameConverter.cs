@@ -21,9 +21,12 @@ namespace GalroNex.Pantheon.Common.Converters
             return personalName.ToString(parameter is PersonalNameFormat format ? format : PersonalNameFormat.FullName, culture);
         }
 
+        /// <summary>
+        /// The formatted name is not read back: a two-way target (TextView.Text) leaves its source as it is.
+        /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            throw new NotSupportedException();
+            return Binding.DoNothing;
         }
     }
 }

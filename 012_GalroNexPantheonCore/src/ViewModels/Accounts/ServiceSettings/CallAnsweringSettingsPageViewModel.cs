@@ -74,8 +74,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
 
-            if (navigationParameters.TryGetValue(Parameters.CentreNumber, out int userId)) _userId = userId;
-            if (navigationParameters.TryGetValue(Parameters.Name, out string userName)) _title = userName;
+            if (navigationParameters.TryGetValue(Parameters.Account.UserId, out int userId)) _userId = userId;
+            if (navigationParameters.TryGetValue(Parameters.Account.UserName, out string userName)) _title = userName;
             // Data is fetched on forward navigation, or on back navigation only when the returning
             // page sets the UpdateList flag. Nothing loads until a positive user id has been
             // received.
