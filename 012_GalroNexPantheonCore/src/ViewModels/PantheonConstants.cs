@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class PantheonConstants
     {
         public const string AcceptButtonText = "ConfirmButtonText";
-        public const string CentreRoles = nameof(CentreRoles);
+        public const string CentreRoles = StringConstants.Roles;
         public const string FavouriteLocations = nameof(FavouriteLocations);
         public const string FreeText = nameof(FreeText);
         public const string MessageHeading = "Title";
@@ -16,7 +16,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PerMonthPlaceholder = nameof(PerMonthPlaceholder);
         public const string PricePlaceholder = nameof(PricePlaceholder);
         public const string RejectButtonText = "CancelButtonText";
-        public const string TeamMemberModel = nameof(TeamMemberModel);
+        public const string TeamMemberModel = StringConstants.TeamMember;
         public const string Title = "Title";
     }
 }

@@ -126,7 +126,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MAC = "MAC (";
         public const string ManageHomeLocation = nameof(ManageHomeLocation);
         public const string MatchingNoResults = nameof(MatchingNoResults);
-        public const string MemberDeleted = nameof(MemberDeleted);
+        public const string MemberDeleted = NavigationParameterConstants.ForceReloadData;
         public const string MemberUpdated = nameof(MemberUpdated);
         public const string NUMBER_OF_DAYS = "{0}";
         public const string NavigateToLoginPage = nameof(NavigateToLoginPage);

@@ -373,6 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 {
                     IsAlreadySent = true;
                     Email.IsValid = false;
+                    ResendInviteCommand.RaiseCanExecuteChanged();
 
                     ToastService.Error(string.Empty, Translator[StringConstants.InviteSendingFailedMessage]);
                 }

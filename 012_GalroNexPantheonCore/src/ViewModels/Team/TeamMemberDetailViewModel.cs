@@ -190,6 +190,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             OnPropertyChanged(nameof(HasDeleteContactPermission));
             OnPropertyChanged(nameof(HomeLocationLabel));
             OnPropertyChanged(nameof(HasAccessContactsMembershipsPermission));
+            OnPropertyChanged(nameof(HasAccessContactNetworkDevicesPermission));
         }
     }
 
@@ -606,7 +607,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             // The name is shown from the passed model straight away, then overwritten by the
             // fetched contact if that fetch succeeds.
             Name = teamMember.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
-            Initials = teamMember.PersonalName.ToString(PersonalNameFormat.ShortName, Translator.CurrentCultureInfo);
+            Initials = teamMember.PersonalName.ToString(PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
             var contactTask = ProcessRequest(() => contactsRemoteService.GetContact(teamMember.Id, cancellationToken));
             var rolesTask = ProcessRequest(() => contactsRemoteService.GetRoles(teamMember.Id, true, cancellationToken));
             var accountKeyContactsTask = ProcessRequest(() => accountKeyContactsRemoteService.GetMyAccountKeyContacts(cancellationToken));
@@ -681,14 +682,12 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             var mappedKeyContacts = new List<KeyContactDetail>();
             // Reset before the loop, so a member who lost every role no longer blocks deletion.
             showKeyContactDetails = false;
-            // Only these four roles are summarised, and they appear in this order. They are looked
-            // up by name because ContactRoleType does not hold them yet; until it does, none is
-            // summarised.
-            ContactRoleType[] contactRoles = new[] { "FrontOfHouse", "HeadOfSite", "HeadOfSiteLicensee", "Commissionaire" }
-                .Select(name => Enum.TryParse(name, out ContactRoleType role) ? role : (ContactRoleType?)null)
-                .Where(role => role.HasValue)
-                .Select(role => role.Value)
-                .ToArray();
+            // Only these four roles are summarised, and they appear in this order.
+            ContactRoleType[] contactRoles =
+            {
+                ContactRoleType.FrontOfHouse, ContactRoleType.HeadOfSite, ContactRoleType.HeadOfSiteLicensee,
+                ContactRoleType.Commissionaire
+            };
             foreach (var contactRole in contactRoles)
             {
                 var keyContactRole = GetKeyContactByRole(contactRole);

@@ -24,6 +24,18 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
         AccountsPayable = 5,
 
         [Description("MY_TEAM.CONTACT_ROLE_TYPE.IT")]
-        IT
+        IT,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.FRONT_OF_HOUSE")]
+        FrontOfHouse,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.HEAD_OF_SITE")]
+        HeadOfSite,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.HEAD_OF_SITE_LICENSEE")]
+        HeadOfSiteLicensee,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.COMMISSIONAIRE")]
+        Commissionaire
     }
 }
