@@ -247,7 +247,7 @@ namespace PantheonApi
             authed.MapGet("/accounts/my/network-configuration", (HttpContext http, Store store) => Serve.Do(store, () =>
                 store.NetworkConfigurations.FirstOrDefault(c => c.AccountId == http.SessionOf().AccountId) is { } configuration
                     ? Results.Json(Configuration(configuration))
-                    : Results.NotFound()));
+                    : Results.NoContent()));
 
             authed.MapGet("/accounts/my/network-configuration/username/availability", (HttpContext http, Store store) => Serve.Json(store, () =>
                 new { isUsernameAvailable = UsernameFree(store, http.Request.Query("username"), http.SessionOf().AccountId) }));
@@ -720,7 +720,7 @@ namespace PantheonApi
                     }
 
                     store.Submissions.Add(new Submission { Id = store.NextNumber().ToString(), Kind = "Question", ContactId = http.SessionOf().ContactId, Body = Wire.Node(question), Files = form.Files.Select(f => f.FileName).ToList(), CreatedUtc = DateTime.UtcNow });
-                    store.Mail(store.Centre(question.Int("centreNumber") ?? 0)?.Email ?? "help@centres.example", "Question: " + question.Get("categoryRequest")?.Str("subCategory"), question.Str("comment"));
+                    store.Mail(store.Centre(question.Int("centreNumber") ?? 0)?.Email ?? "help@centres.example", "Question: " + question.Get("categoryRequest")?.Str("subCategory"), question.Str("comment"), attachments: form.Files.Select(f => f.FileName).ToList());
                     return Results.NoContent();
                 });
             }).DisableAntiforgery();
@@ -755,7 +755,7 @@ namespace PantheonApi
                     }
 
                     store.Submissions.Add(new Submission { Id = store.NextNumber().ToString(), Kind = "Issue", ContactId = http.SessionOf().ContactId, Body = Wire.Node(issue), Files = form.Files.Select(f => f.FileName).ToList(), CreatedUtc = DateTime.UtcNow });
-                    store.Mail(store.Centre(issue.Int("centreNumber").Value).Email, "Issue reported", issue.Str("messageText"));
+                    store.Mail(store.Centre(issue.Int("centreNumber").Value).Email, "Issue reported", issue.Str("messageText"), attachments: form.Files.Select(f => f.FileName).ToList());
                     return Results.NoContent();
                 });
             }).DisableAntiforgery();

@@ -48,8 +48,8 @@ namespace PantheonApi
         public BookingExtra ExtraOf(string bookingId) =>
             BookingExtras.TryGetValue(bookingId, out var extra) ? extra : BookingExtras[bookingId] = new BookingExtra();
 
-        public void Mail(string to, string subject, string body, string code = null, string link = null) =>
-            Outbox.Add(new OutboxMail { To = to, Subject = subject, Body = body, Code = code, Link = link, SentUtc = DateTime.UtcNow });
+        public void Mail(string to, string subject, string body, string code = null, string link = null, List<string> attachments = null) =>
+            Outbox.Add(new OutboxMail { To = to, Subject = subject, Body = body, Code = code, Link = link, Attachments = attachments ?? new List<string>(), SentUtc = DateTime.UtcNow });
 
         /// <summary>Issues a six-digit code for a purpose (Registration, PasswordReset, ChangeEmail) and e-mails it.</summary>
         public string IssueEmailCode(string purpose, string email)
@@ -364,6 +364,7 @@ namespace PantheonApi
         public string Body { get; set; }
         public string Code { get; set; }
         public string Link { get; set; }
+        public List<string> Attachments { get; set; } = new();
         public DateTime SentUtc { get; set; }
     }
 

@@ -1,4 +1,10 @@
 // Tests of the profile, team, offers, internet, usage, call divert, attachment and policy jobs of issue 25, through the app's own screens.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading;
 using Xunit;
 
 namespace Host.Tests
@@ -38,6 +44,124 @@ namespace Host.Tests
             phone.Act("tap 2", "[ MY_TEAM.COMPANY_INFO.DONE ]");
             phone.Act("tap 2", "[ MY_TEAM.COMPANY_INFO.DONE ]");
             phone.Act("tap MY_TEAM.COMPANY_INFO.DONE", "ADMINISTRATOR_PERMISSIONS · NONE");
+        }
+
+        [Fact]
+        public void PartnerOffers_AnotherCountry_ListsItsOffers()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 5", "Mr Alex Morgan");
+            phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.BENEFITS", "COUNTRY · United Kingdom");
+            phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT.COUNTRY", "France");
+            phone.Act("tap France", "(*) \n    France");
+            var offers = phone.Act("tap PICKER.SELECT", "BENEFITKEYFORMAT_LYRECOLOGIN");
+            Assert.Contains("COUNTRY · France", offers);
+            Assert.DoesNotContain("BENEFITKEYFORMAT_DHL", offers);
+        }
+
+        [Fact]
+        public void HelpQuestion_WithAPickedFile_ReachesTheCentresMailWithIt()
+        {
+            var files = Directory.CreateTempSubdirectory("pantheon-files-").FullName;
+            File.WriteAllText(Path.Combine(files, "receipt.pdf"), "%PDF-1.4\n%%EOF\n");
+            Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", files);
+            try
+            {
+                using var phone = Phone.SignedIn();
+                phone.Act("tap HelpToolbarButton", "HelpCentreLandingPage");
+                phone.Act("tap CTA.HELP.SEARCH_F_A_QS", "I have a question about an invoice");
+                phone.Act("tap I have a question about an invoice", "Tell us the invoice number and what looks wrong.");
+                var form = phone.Act("tap HELP.RAISE_QUESTION.YES", "[ ATTACHMENTS.CHOOSE_FILES ]");
+                phone.Act("type " + Regex.Match(form, @"\[(\d+)\] field: \[\]").Groups[1].Value + " Invoice 4712 twice", "[Invoice 4712 twice]");
+                phone.Act("tap ATTACHMENTS.CHOOSE_FILES", "receipt.pdf");
+                phone.Act("tap HELP.RAISE_QUESTION.SUBMIT", "HELP.RAISE_QUESTION.SUCCESS");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", null);
+                Directory.Delete(files, true);
+            }
+
+            using var http = new HttpClient { BaseAddress = new Uri(Backend.Address) };
+            var mail = http.GetStringAsync("/test/outbox?to=londonbridge@centres.example").Result;
+            Assert.Contains("\"attachments\":[\"receipt.pdf\"]", mail);
+        }
+
+        [Fact]
+        public void PriorityInternet_CredentialsAreCreated_ThenEdited()
+        {
+            const string Pi = "NETWORK_DEVICES.PRIORITY_INTERNET_PASSWORD_SETTINGS.";
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "NETWORKDEVICESMENUITEM");
+            phone.Act("tap NETWORKDEVICESMENUITEM", "A4:83:E7:12:34:56");
+            phone.Act("tap ACCOUNT.NETWORK_DEVICES.SETTINGS", Pi + "CONFIRM ] (disabled)");
+            phone.Act("type " + Pi + "USERNAME northwind.pi", "[northwind.pi]");
+            phone.Act("done " + Pi + "USERNAME", "[northwind.pi]");
+            phone.Act("type " + Pi + "PASSWORD Priority2Net", "PASSWORD: [Priority2Net]");
+            phone.Act("type " + Pi + "CONFIRM_PASSWORD Priority2Net", "[ " + Pi + "CONFIRM ]\n");
+            var created = phone.Act("tap " + Pi + "CONFIRM", Pi + "EDIT_DETAILS");
+            Assert.Contains("PI-NorthwindStudioLtd", created);
+
+            phone.Act("tap " + Pi + "EDIT_DETAILS", Pi + "UPDATE");
+            phone.Act("type " + Pi + "USERNAME northwind.net", "[northwind.net]");
+            phone.Act("done " + Pi + "USERNAME", "[northwind.net]");
+            var edited = phone.Act("tap " + Pi + "UPDATE", Pi + "EDIT_DETAILS");
+            Assert.Contains("northwind.net", edited);
+        }
+
+        [Fact]
+        public void UsageReport_AnotherPeriodAndLocation_ChangeTheReportAndItsCsv()
+        {
+            const string Report = "ACCOUNT.NETWORK_DEVICES.USAGE_REPORT.";
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "NETWORKDEVICESMENUITEM");
+            var list = phone.Act("tap NETWORKDEVICESMENUITEM", "A4:83:E7:12:34:56");
+            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\s*ACCOUNT.NETWORK_DEVICES.FULL_NAME").Groups[1].Value, "ACCOUNT.NETWORK_DEVICES.CREATE_USAGE_REPORT");
+            phone.Act("tap ACCOUNT.NETWORK_DEVICES.CREATE_USAGE_REPORT", "PERIOD · December 2026");
+            phone.Act("tap " + Report + "PERIOD", "Nov 2026");
+            phone.Act("tap Nov 2026", "(*) Nov 2026");
+            phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "PERIOD · November 2026");
+            phone.Act("tap " + Report + "LOCATION", "London Bridge Quarter");
+            phone.Act("tap London Bridge Quarter", "[ FILTER_POPUP.BUTTON_TEXT.APPLY ]");
+            phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "LOCATION · London Bridge Quarter");
+            phone.Act("tap " + Report + "CREATE_REPORT", "(UsageChart)");
+            phone.Act("tap " + Report + "DOWNLOAD_AS_CSV", "ViewUsageReportPage");
+
+            var csv = Path.Combine(phone.Data, "Downloads", "network-usage-2026-11.csv");
+            for (var i = 0; i < 50 && !File.Exists(csv); i++) Thread.Sleep(200);
+            var rows = File.ReadAllLines(csv);
+            Assert.True(rows.Length > 1);
+            Assert.All(rows.Skip(1), row => Assert.Contains(",101,2026-11-", row));
+        }
+
+        [Fact]
+        public void CallDivert_EditingTheNumber_SavesAndShowsIt()
+        {
+            const string Calls = "ORGANISATION_AND_PROFILE.CALL_MANAGMENT.";
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT · ›");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT", "CallDivertIntroPage");
+            phone.Act("tap " + Calls + "CALL_DIVERT_INTRO.NEXT_BUTTON", "CallDivertActivatePage");
+            phone.Act("tap " + Calls + "CALL_DIVERT_ACTIVATE.CENTRE", "Manchester Spinningfields");
+            phone.Act("tap 4", "[5] (*)");
+            phone.Act("tap PICKER.SELECT", "CENTRE · Manchester Spinningfields");
+            phone.Act("type 3 3107", "[3107]");
+            phone.Act("type 5 5678", "CALL_DIVERT_ACTIVATE.NEXT_BUTTON ]\n");
+            phone.Act("tap " + Calls + "CALL_DIVERT_ACTIVATE.NEXT_BUTTON", "CallDivertSetupPhonePage");
+            phone.Act("tap 4", "[4] (*)");
+            phone.Act("type 5 +44 7700 900456", "CALL_DIVERT_PHONE_SETUP.CONFIRM_BUTTON ]\n");
+            phone.Act("tap " + Calls + "CALL_DIVERT_PHONE_SETUP.CONFIRM_BUTTON", "CALLDIVERTWASSUCCESSFULWITHDESTINATION");
+            phone.Act("tap " + Calls + "CALL_DIVERT_CONFIRMATION.RETURN_TO_PROFILE_BUTTON", "MY_PROFILE_PAGE.CALL_DIVERT_SETTINGS · ›");
+
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT_SETTINGS", "+44 7700 900456 · >");
+            phone.Act("tap " + Calls + "CALL_DIVERT_SETTINGS.CALL_DIVERTED_LABEL", "PHONE_TYPE_ENUM.1: [+44 7700 900456]");
+            phone.Act("type " + Calls + "PHONE_TYPE_ENUM.1 +44 7700 900789", "[+44 7700 900789]");
+            phone.Act("tap " + Calls + "CALL_DIVERT_PHONE_SETTINGS.UPDATE_BUTTON", "+44 7700 900789 · >");
+
+            // Opened again, the settings come from the backend.
+            phone.Act("back", "MyProfilePage");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT_SETTINGS", "+44 7700 900789 · >");
         }
     }
 

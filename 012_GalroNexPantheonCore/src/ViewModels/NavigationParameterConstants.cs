@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ACCOUNT_CENTRE = "DirectDebitCentre";
         public const string ACCOUNT_CENTRE_TYPE = "DirectDebitAccountType";
         public const string ActionPopupButtons = "PopupOtherButtons";
-        public const string AdditionalDataKey = nameof(AdditionalDataKey);
+        public const string AdditionalDataKey = GalroNex.Pantheon.Core.Consts.NavigationKeys.FilterState;
         public const string AdditionalPrices = nameof(AdditionalPrices);
         public const string AlreadySelectedContacts = nameof(AlreadySelectedContacts);
         public const string BillingHost = nameof(BillingHost);
@@ -32,8 +32,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string DirectDebitFields = nameof(DirectDebitFields);
         public const string DirectDebitMandateRequest = nameof(DirectDebitMandateRequest);
         public const string DrawerItemCentreId = nameof(DrawerItemCentreId);
-        public const string FilterFolderKey = nameof(FilterFolderKey);
-        public const string FilterReducerKey = nameof(FilterReducerKey);
+        public const string FilterFolderKey = GalroNex.Pantheon.Core.Consts.NavigationKeys.FilterFolder;
+        public const string FilterReducerKey = GalroNex.Pantheon.Core.Consts.NavigationKeys.FilterConfig;
         public const string ForceReloadData = nameof(ForceReloadData);
         public const string HideBackButton = nameof(HideBackButton);
         public const string InformationPopupMessageLabel = "Message";

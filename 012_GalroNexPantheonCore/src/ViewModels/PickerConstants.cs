@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class PickerConstants
     {
         public const string IsMultiSelection = nameof(IsMultiSelection);
-        public const string Item = nameof(Item);
+        public const string Item = GalroNex.Pantheon.Core.Consts.NavigationKeys.PickerParameters;
         public const string PickerParameters = nameof(PickerParameters);
         public const string PlaceholderText = nameof(PlaceholderText);
         public const string Searchable = nameof(Searchable);

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
     /// </summary>
     internal static class RegexExpressions
     {
-        public const string PasswordAcceptContainCapitalLetter = nameof(PasswordAcceptContainCapitalLetter);
-        public const string PasswordAcceptMandatorySmallCharacter = nameof(PasswordAcceptMandatorySmallCharacter);
-        public const string PasswordAllCharacters = nameof(PasswordAllCharacters);
+        public const string PasswordAcceptContainCapitalLetter = "[A-Z]";
+        public const string PasswordAcceptMandatorySmallCharacter = "[a-z]";
+        public const string PasswordAllCharacters = "^[A-Za-z0-9._-]+$";
     }
 }

@@ -165,17 +165,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                 // is removed from the value so it is not shown twice next to the separate dial
                 // code.
                 if (divert.Value != null)
-                    formatedPhoneNumber = string.Format(Translator.CurrentCultureInfo, LocalizationKeys.CALL_DIVERT_FORMATED_NUMBER, type, divert.Country?.DialCode, RemoveDialCode(divert.Value, divert.Country?.DialCode));
+                    formatedPhoneNumber = string.Format(Translator.CurrentCultureInfo, LocalizationKeys.CALL_DIVERT_FORMATED_NUMBER, type, divert.Country?.DialCode, PhoneNumberExtensions.RemoveDialCodeFromNumber(divert.Value, divert.Country?.DialCode));
                 else
                     formatedPhoneNumber = type;
             }
 
             return formatedPhoneNumber;
-        }
-
-        private static string RemoveDialCode(string number, string dialCode)
-        {
-            return !string.IsNullOrEmpty(dialCode) && number.StartsWith(dialCode, StringComparison.Ordinal) ? number.Substring(dialCode.Length) : number;
         }
 
         private string GetTranslatedPhoneType(CallDivertPhoneType type)

@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
     /// </summary>
     internal static class RegexUtils
     {
-        public const string PhoneNumbersPattern = nameof(PhoneNumbersPattern);
+        public const string PhoneNumbersPattern = @"[^\d+]";
     }
 }
