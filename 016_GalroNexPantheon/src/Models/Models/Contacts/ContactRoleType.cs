@@ -25,6 +25,18 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
 
         [Description("MY_TEAM.CONTACT_ROLE_TYPE.IT")]
         IT,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.FRONT_OF_HOUSE")]
+        FrontOfHouse,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.HEAD_OF_SITE")]
+        HeadOfSite,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.HEAD_OF_SITE_LICENSEE")]
+        HeadOfSiteLicensee,
+
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.COMMISSIONAIRE")]
+        Commissionaire,
         InvoiceAdditionalContact = InvoiceAdditional,
         InvoicePrimaryContact = InvoicePrimary,
         AccountPayableContact = AccountsPayable
