@@ -22,6 +22,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
     {
         Default,
         Lower,
-        Upper
+        Upper,
+        UpperCase = Upper
     }
 }

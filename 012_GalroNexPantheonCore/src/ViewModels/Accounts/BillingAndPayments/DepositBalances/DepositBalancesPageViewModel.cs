@@ -228,12 +228,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // Marks the location as having a request made now, so the page reflects it without
             // reloading balances from the service. Actions other than RETURN and PARTIAL_REFUND
             // leave the location unchanged.
-            if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RequestDepositReturn))
+            if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RETURN))
             {
                 depositBalanceLocation.LastReturnOfRetainerRequest =
                     new LastReturnOfRetainerRequest { CreateDate = DateTime.Now, IsPartial = false };
             }
-            else if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.RequestPartialDepositReturn))
+            else if (depositBalanceLocation != null && selectedDepositBalanceLocation.DepositAction.Equals(DepositBalanceAction.PARTIAL_REFUND))
             {
                 depositBalanceLocation.LastReturnOfRetainerRequest =
                     new LastReturnOfRetainerRequest { CreateDate = DateTime.Now, IsPartial = true };
@@ -257,7 +257,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
 
             AnalyticsService.DepositReturnClickTelemetry(selectedDepositBalanceLocation.Number, selectedDepositBalanceLocation.Name);
 
-            if (selectedDepositBalanceLocation.DepositAction is DepositBalanceAction.RequestDepositReturn or DepositBalanceAction.RequestPartialDepositReturn)
+            if (selectedDepositBalanceLocation.DepositAction is DepositBalanceAction.RETURN or DepositBalanceAction.PARTIAL_REFUND)
             {
                 ShowLoader(false);
 

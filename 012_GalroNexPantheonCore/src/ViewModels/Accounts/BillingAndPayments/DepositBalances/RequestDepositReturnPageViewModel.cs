@@ -349,21 +349,21 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
 
     private void SetTitle(DepositBalanceLocation depositBalanceLocation)
     {
-        if (depositBalanceLocation.DepositAction == DepositBalanceAction.RequestDepositReturn)
+        if (depositBalanceLocation.DepositAction == DepositBalanceAction.Return)
         {
             this.Title = this.IsGBR
-                ? this.Translator.Translate(nameof(AppResources.tK), null, LetterCase.Upper)
-                : this.Translator.Translate(nameof(AppResources.tj), null, LetterCase.Upper);
+                ? this.Translator.Translate(nameof(AppResources.tK), null, LetterCase.UpperCase)
+                : this.Translator.Translate(nameof(AppResources.tj), null, LetterCase.UpperCase);
         }
-        else if (depositBalanceLocation.DepositAction == DepositBalanceAction.AmendBankDetailsForFullDepositReturn)
+        else if (depositBalanceLocation.DepositAction == DepositBalanceAction.Amend)
         {
             this.Title = this.IsGBR
-                ? this.Translator.Translate(nameof(AppResources.tL), null, LetterCase.Upper)
-                : this.Translator.Translate(nameof(AppResources.tk), null, LetterCase.Upper);
+                ? this.Translator.Translate(nameof(AppResources.tL), null, LetterCase.UpperCase)
+                : this.Translator.Translate(nameof(AppResources.tk), null, LetterCase.UpperCase);
         }
         else
         {
-            this.Title = this.Translator.Translate(nameof(AppResources.tl), null, LetterCase.Upper);
+            this.Title = this.Translator.Translate(nameof(AppResources.tl), null, LetterCase.UpperCase);
         }
     }
 
@@ -513,7 +513,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
         requestData.Add(nameof(this.IsNewRequest).ToCamelCase(), this.IsNewRequest);
         requestData.Add(nameof(StringExtensions.cT).ToCamelCase(), this.DepositBalanceLocation.Number);
         requestData.Add(nameof(StringExtensions.SL).ToCamelCase(), this.selectedRegion);
-        requestData.Add(nameof(StringExtensions.aaa).ToCamelCase(), AvailableBankAccountType.RequestOfReturn);
+        requestData.Add(nameof(StringExtensions.aaa).ToCamelCase(), AvailableBankAccountType.Retainer);
 
         var response = await this.retainersRemoteService.CreateRetainer(requestData);
 
@@ -770,7 +770,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
         {
             Fields = fieldsList,
             CountryIsoCode = retainerConfiguration.CountryIsoCode,
-            ValidationType = ValidationRequestPaymentType.ReturnOfRetainer,
+            ValidationType = ValidationRequestPaymentType.Retainer,
             PaymentOrigin = this.DomesticBankSelected ? BankRulesPaymentOrigin.Domestic : BankRulesPaymentOrigin.International
         };
 

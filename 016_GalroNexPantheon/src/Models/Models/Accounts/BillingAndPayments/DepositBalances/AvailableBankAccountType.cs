@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBal
     {
         Unknown = 0,
         RequestOfReturn = 1,
-        DirectDebitMandate = 2
+        DirectDebitMandate = 2,
+        Retainer = RequestOfReturn
     }
 }

@@ -9,6 +9,10 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBal
         RequestDepositReturn = 1,
         RequestPartialDepositReturn = 2,
         AmendBankDetailsForPartialDepositReturn = 3,
-        AmendBankDetailsForFullDepositReturn = 4
+        AmendBankDetailsForFullDepositReturn = 4,
+        RETURN = RequestDepositReturn,
+        PARTIAL_REFUND = RequestPartialDepositReturn,
+        Return = RequestDepositReturn,
+        Amend = AmendBankDetailsForFullDepositReturn
     }
 }

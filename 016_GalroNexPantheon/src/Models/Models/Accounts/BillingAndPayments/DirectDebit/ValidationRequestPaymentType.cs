@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
     public enum ValidationRequestPaymentType
     {
         DirectDebit = 0,
-        ReturnOfRetainer = 1
+        ReturnOfRetainer = 1,
+        Retainer = ReturnOfRetainer
     }
 }
