@@ -18,6 +18,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Common
         /// <summary>
         /// CSV format
         /// </summary>
-        CSV
+        CSV,
+        Csv = CSV
     }
 }

@@ -406,7 +406,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 Models.Models.Enums.ReportFormatType.Pdf => ReportFormatTypeDto.Pdf,
                 Models.Models.Enums.ReportFormatType.Excel => ReportFormatTypeDto.Excel,
-                Models.Models.Enums.ReportFormatType.CSV => ReportFormatTypeDto.CSV,
+                Models.Models.Enums.ReportFormatType.Csv => ReportFormatTypeDto.Csv,
                 _ => throw new ArgumentOutOfRangeException($"{formatType} is an unknown ReportFormatType")
             };
         }
