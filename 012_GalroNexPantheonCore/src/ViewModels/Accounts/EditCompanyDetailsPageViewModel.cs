@@ -644,7 +644,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             // The number is cleared only when the user is not VAT registered and the setting is
             // not one of the optional-with-VAT kinds. Otherwise the entered number is sent.
-            if (this.TaxManager.TaxNumberSetting is not TaxNumberSetting.VisibleButOptional and not TaxNumberSetting.VisibleButOptional && this.TaxManager.IsNotVatRegistered)
+            if (this.TaxManager.TaxNumberSetting is not TaxNumberSetting.OptionalAndValidatedWithVAT and not TaxNumberSetting.OptionalAndNotValidatedWithVAT && this.TaxManager.IsNotVatRegistered)
             {
                 this.billingInfoField.TaxVat.Number = string.Empty;
             }

@@ -19,6 +19,8 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Plain = Invisible,
         ValidatedByExternalSource = VisibleButOptional,
         WithCheckDigit = VisibleAndMandatory,
-        Mandatory = VisibleMandatoryCanOptOut
+        Mandatory = VisibleMandatoryCanOptOut,
+        OptionalAndValidatedWithVAT = 10,
+        OptionalAndNotValidatedWithVAT = 11
     }
 }
