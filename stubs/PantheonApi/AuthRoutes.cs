@@ -34,7 +34,8 @@ namespace PantheonApi
                     CodeChallenge = request.Query("code_challenge", "CodeChallenge"),
                     CodeChallengeMethod = request.Query("code_challenge_method", "CodeChallengeMethod") ?? "S256",
                     LoginHint = request.Query("login_hint", "LoginHint"),
-                    Language = request.Query("language")
+                    Language = request.Query("language"),
+                    Registration = urlName == "registrationUrl"
                 };
                 if (string.IsNullOrEmpty(login.RedirectUrl) || string.IsNullOrEmpty(login.CodeChallenge))
                 {
@@ -71,6 +72,14 @@ namespace PantheonApi
                     }
 
                     store.LoginRequests.Remove(id);
+                    if (login.Registration)
+                    {
+                        // An external registration signs up a new user, who has no profile country yet.
+                        user = new User { Id = Store.NextNumberedId("prf-", store.Users.Select(u => u.Id), 5001), FirstName = "New", LastName = "Member", Locale = login.Language };
+                        user.Email = "member-" + user.Id + "@example.com";
+                        store.Users.Add(user);
+                    }
+
                     var code = new AuthCode
                     {
                         Code = Store.NewId(),
@@ -131,10 +140,10 @@ namespace PantheonApi
                         return Results.BadRequest(new { error = "invalid_grant" });
                     }
 
-                    var expected = string.Equals(code.CodeChallengeMethod, "Plain", StringComparison.OrdinalIgnoreCase) || code.CodeChallengeMethod == "0"
-                        ? verifier
-                        : string.IsNullOrEmpty(verifier) ? null : Store.S256(verifier);
-                    if (expected != code.CodeChallenge)
+                    // A "Plain" challenge may be the verifier itself; the app's external registration sends its S256 challenge under that name.
+                    var plain = string.Equals(code.CodeChallengeMethod, "Plain", StringComparison.OrdinalIgnoreCase) || code.CodeChallengeMethod == "0";
+                    var expected = string.IsNullOrEmpty(verifier) ? null : Store.S256(verifier);
+                    if (expected != code.CodeChallenge && !(plain && verifier == code.CodeChallenge))
                     {
                         return Results.BadRequest(new { error = "invalid_grant", error_description = "code_verifier does not match code_challenge" });
                     }

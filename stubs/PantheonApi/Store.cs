@@ -379,6 +379,7 @@ namespace PantheonApi
         public string CodeChallengeMethod { get; set; }
         public string LoginHint { get; set; }
         public string Language { get; set; }
+        public bool Registration { get; set; }
     }
 
     public sealed class AuthCode

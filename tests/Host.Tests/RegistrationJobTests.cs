@@ -144,3 +144,26 @@ namespace Host.Tests
         }
     }
 }
+
+namespace Host.Tests
+{
+    /// <summary>External registration on (a class of its own: its backend keeps the mode).</summary>
+    public sealed class ExternalRegistrationJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void ANewUserRegisteredExternally_SetsTheProfileCountry()
+        {
+            BackendModesJobTests.Post("/test/ui-configuration?useExternalRegistration=true");
+            using var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            // The backend's registration page signs up a new user (New Member) and sends the app its code; the profile has no country yet.
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "SetupProfileCountryPage");
+            var countries = phone.Act("tap ONBOARDING.SETUP_PROFILE_COUNTRY_PAGE.COUNTRY", "United Kingdom");
+            phone.Act("tap " + Regex.Match(countries, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*United Kingdom").Groups[1].Value, "(*)");
+            phone.Act("tap PICKER.SELECT", "COUNTRY · United Kingdom");
+            phone.Act("tap ONBOARDING.SETUP_PROFILE_COUNTRY_PAGE.NEXT", "tabs: *Home*");
+            phone.Act("tab 4", "▸ NM");
+        }
+    }
+}

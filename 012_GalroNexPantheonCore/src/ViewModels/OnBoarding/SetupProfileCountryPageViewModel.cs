@@ -164,6 +164,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             await _countryManager.LoadCountries(cToken);
 
+            // Notifies the view that the country picker can open after loading, before a saved
+            // country is picked from the new list.
+            OnPropertyChanged(nameof(CanChangeCountry));
+
             // Must run after loading, since the saved country is looked up in the loaded Countries
             // list.
             await UpdateSelectedCountryFromPreviousPage(cToken);

@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public const string Email = nameof(Email);
         public const string EmailPlaceholder = nameof(EmailPlaceholder);
         public const string LoginCallbackUrl = nameof(LoginCallbackUrl);
-        public const string NavigationCallback = nameof(NavigationCallback);
+        public const string NavigationCallback = "/callback";
         public const string WebpageFinishedLoading = nameof(WebpageFinishedLoading);
     }
 }
