@@ -10,11 +10,18 @@ namespace Host.Tests
     /// <summary>A guest meets the sign-in gate, opens links, registers and sets up a company account.</summary>
     public sealed class RegistrationJobTests : IClassFixture<Backend>
     {
-        static Phone Guest()
+        /// <summary>A fresh phone on the sign-in page.</summary>
+        internal static Phone AtSignIn()
         {
             var phone = new Phone();
             phone.WaitFor("· English ·");
             phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            return phone;
+        }
+
+        static Phone Guest()
+        {
+            var phone = AtSignIn();
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.SKIP", "tabs: *Home*");
             return phone;
         }
@@ -47,9 +54,7 @@ namespace Host.Tests
         [Fact]
         public void RegisteringByEmail_RunsToRegistrationCompleted()
         {
-            using var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            using var phone = AtSignIn();
             Register(phone, "sam.new@example.com", "SetupCompanyAccountPage");
             var completed = phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
             Assert.Contains("RegistrationCompletedPage", completed);
@@ -58,9 +63,7 @@ namespace Host.Tests
         [Fact]
         public void AnInvitee_Registers_AcceptsOneInvitation_AndRejectsAnother()
         {
-            using var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            using var phone = AtSignIn();
             var invitations = Register(phone, "sam.lee@northwind.example", "Northwind Studio Ltd");
             // Morgan Consulting's invitation is listed first (newest), Northwind Studio's second.
             Assert.Contains("Morgan Consulting", invitations);
@@ -128,9 +131,7 @@ namespace Host.Tests
         public void TheMailedAutoLoginLink_SignsTheNewUserIn()
         {
             const string Email = "sam.park@example.com";
-            using var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            using var phone = AtSignIn();
             Register(phone, Email, "SetupCompanyAccountPage");
             phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
 
@@ -154,9 +155,7 @@ namespace Host.Tests
         public void ANewUserRegisteredExternally_SetsTheProfileCountry()
         {
             BackendModesJobTests.Post("/test/ui-configuration?useExternalRegistration=true");
-            using var phone = new Phone();
-            phone.WaitFor("· English ·");
-            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            using var phone = RegistrationJobTests.AtSignIn();
             // The backend's registration page signs up a new user (New Member) and sends the app its code; the profile has no country yet.
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "SetupProfileCountryPage");
             var countries = phone.Act("tap ONBOARDING.SETUP_PROFILE_COUNTRY_PAGE.COUNTRY", "United Kingdom");
