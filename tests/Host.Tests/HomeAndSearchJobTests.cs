@@ -76,5 +76,16 @@ namespace Host.Tests
             Assert.DoesNotContain("Paris Opéra", now);
             Assert.DoesNotContain("Canary Wharf 24/7", now);
         }
+
+        [Fact]
+        public void BusinessSavings_ListTheVendorsOfBothTabs_AndATechDealOpens()
+        {
+            using var phone = Phone.SignedIn();
+            var discounts = phone.Act("tap HOME.HOME_PAGE.VIEW_BUSINESS_SAVINGS", "20% · CloudDocs");
+            Assert.DoesNotContain("COMMON.MSG_UNAUTHORIZED", discounts);
+
+            var tech = phone.Act("tap HOME.BUSINESS_SAVINGS_PAGE.TECHNOLOGY_SAVINGS_PROGRAM", "(0Grid)"); // a vendor's logo tile
+            phone.Act("tap " + Index(tech, @"\[(\d+)\] ▸ \(0Grid\)"), "(opened in the browser: https://savings.example/laptophub)");
+        }
     }
 }

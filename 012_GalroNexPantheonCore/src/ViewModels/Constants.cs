@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class NavKeys
         {
-            public const string businessDeals = nameof(businessDeals);
+            public const string businessDeals = ViewModels.NavigationParameterKeys.BusinessSavings;
         }
         internal static class Navigation
         {
