@@ -1,5 +1,6 @@
 // Tests of Home's rebook, favourite stars, business savings, searching centres by place and the sales enquiry, through the host against the backend stand-in.
 using System;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -86,6 +87,24 @@ namespace Host.Tests
 
             var tech = phone.Act("tap HOME.BUSINESS_SAVINGS_PAGE.TECHNOLOGY_SAVINGS_PROGRAM", "(0Grid)"); // a vendor's logo tile
             phone.Act("tap " + Index(tech, @"\[(\d+)\] ▸ \(0Grid\)"), "(opened in the browser: https://savings.example/laptophub)");
+        }
+
+        [Fact]
+        public void ASalesEnquiry_FromACentrePage_ReachesTheCentre()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tap Paris Opéra", "CTA.APP_BUTTONS.MAKE_ENQUIRY");
+            var form = phone.Act("tap CTA.APP_BUTTONS.MAKE_ENQUIRY", "YOUR_PHONE*: [7700900123]");
+            Assert.Contains("8 Rue Auber", form); // the centre in place of the search field
+            Assert.DoesNotContain("UNKNOWNERRORPLEASETRYAGAINLATER", form);
+
+            phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.WORKSPACE_TYPE*", "CONTACTWORKSPACETYPES3000");
+            phone.Act("tap CONTACTWORKSPACETYPES3000", "PICKER.SELECT");
+            phone.Act("tap PICKER.SELECT", "WORKSPACE_TYPE* · CONTACTWORKSPACETYPES3000");
+            phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.SUBMIT_ENQUIRY", "CentreDetailsPage");
+
+            using var http = new HttpClient { BaseAddress = new Uri(Backend.Address) };
+            Assert.Contains("Enquiry from Alex Morgan", http.GetStringAsync("/test/outbox?to=opera@centres.example").Result);
         }
     }
 }

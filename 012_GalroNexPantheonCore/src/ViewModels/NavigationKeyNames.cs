@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class CentreEnquiry
         {
             public const string CentreResult = "Centre";
-            public const string WorkspaceType = nameof(WorkspaceType);
+            public const string WorkspaceType = NavigationParameter.ContactWorkspaceType;
         }
         internal static class PickerKeys
         {

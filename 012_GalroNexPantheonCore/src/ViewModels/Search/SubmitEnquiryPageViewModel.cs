@@ -399,6 +399,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 CenterName = centre.Name;
 
+                OnPropertyChanged(nameof(GenericSubmit));
                 OnPropertyChanged(nameof(Location));
             }
 
@@ -573,7 +574,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadContactWorkspaceTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, 200));
         }
 
         private string GetContactWorkspaceTypes(object objType)
@@ -657,7 +658,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadBookingDurationTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, (int)ResponseStatus.Ok));
+            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, 200));
         }
 
         private string GetBookingDurationType(object objType)
@@ -798,7 +799,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            return new ResponseData((int)ResponseStatus.Ok, string.Empty);
+            return new ResponseData(200, string.Empty);
         }
 
         private async Task NavigateToPrivacyPolicy()
