@@ -30,7 +30,7 @@ namespace Host
         /// <summary>Starts loading every web view on these pages whose address changed since it was last loaded.</summary>
         public static void Load(IEnumerable<Page> pages)
         {
-            foreach (var web in pages.SelectMany(p => WebViews(p)))
+            foreach (var web in pages.SelectMany(p => WebViews(p)).ToList()) // a page may change its children while one loads
             {
                 var url = (web.Source as UrlWebViewSource)?.Url;
                 if (string.IsNullOrEmpty(url) || loaded.TryGetValue(web, out var last) && last == url) continue;

@@ -367,7 +367,7 @@ namespace PantheonApi
                 }
             });
 
-            // CreateSlotsRequestDto: repeats the first slot (Daily EveryDay/EveryWeekDay, Weekly with week days, Monthly on a day) until After n or ByDate.
+            // CreateSlotsRequestDto: repeats the first slot and answers the added slots (Daily EveryDay/EveryWeekDay, Weekly with week days, Monthly on a day) until After n or ByDate.
             app.MapPost("/temporaryReservations/{id}/slots", (string id, SlotsBody body, Store store) => WithReservation(store, id, open: true, r =>
             {
                 var c = store.Centre(r.CentreNumber);
@@ -388,7 +388,7 @@ namespace PantheonApi
                         store.RoomFree(c, room, start, start + length, r.BookingId), recurrence: true));
                 }
 
-                return Results.Json(r.Slots.Select(s => ShapesSearch.Slot(store, c, s)).ToList());
+                return Results.Json(r.Slots.Where(s => s.IsRecurrence).Select(s => ShapesSearch.Slot(store, c, s)).ToList());
             }));
 
             app.MapDelete("/temporaryReservations/{id}/slots/{slotId}", (string id, string slotId, Store store) => WithReservation(store, id, open: true, r =>

@@ -210,7 +210,7 @@ namespace PantheonApi
                     id = (room.RoomConfigurationId ?? 0).ToString(CultureInfo.InvariantCulture),
                     inventoryConfigurationTypeId = room.RoomConfigurationId,
                     capacity = (int?)room.Capacity,
-                    description = room.ConfigurationDescription,
+                    description = room.Name, // the app shows it as the room's name
                     productVariantId = (int?)null,
                     productTypeId = (int?)room.ProductTypeId,
                     productDescription = room.RoomType,

@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace GalroNex.Pantheon.Common.Components
 {
     /// <summary>
-    /// A radio button showing Text, one of its GroupName; checking it runs Command with
-    /// CommandParameter. A line under it shows while IsBottomLineVisible.
+    /// A radio button showing Text, one of its GroupName; the user's check runs Command with
+    /// CommandParameter (a check set through IsChecked does not). A line under it shows while IsBottomLineVisible.
     /// </summary>
     public class RadioItemView : StackLayout
     {
@@ -28,6 +28,8 @@ namespace GalroNex.Pantheon.Common.Components
         public static readonly BindableProperty CommandParameterProperty =
             BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(RadioItemView));
 
+        private bool _isCheckedByUser;
+
         public RadioItemView()
         {
             Spacing = 0;
@@ -36,6 +38,9 @@ namespace GalroNex.Pantheon.Common.Components
             radioButton.SetBinding(RadioButton.ContentProperty, new Binding(nameof(Text), source: this));
             radioButton.SetBinding(RadioButton.GroupNameProperty, new Binding(nameof(GroupName), source: this));
             radioButton.SetBinding(RadioButton.IsCheckedProperty, new Binding(nameof(IsChecked), BindingMode.TwoWay, source: this));
+            // The user checks the button itself; a check that comes from IsChecked's binding reaches the view first.
+            radioButton.PropertyChanging += (sender, e) => _isCheckedByUser =
+                e.PropertyName == RadioButton.IsCheckedProperty.PropertyName && !radioButton.IsChecked && !IsChecked;
 
             var bottomLine = new HorizontalSeparator();
             bottomLine.SetBinding(IsVisibleProperty, new Binding(nameof(IsBottomLineVisible), source: this));
@@ -82,7 +87,9 @@ namespace GalroNex.Pantheon.Common.Components
 
         private void OnIsCheckedChanged(bool isChecked)
         {
-            if (isChecked && Command?.CanExecute(CommandParameter) == true)
+            var isCheckedByUser = _isCheckedByUser;
+            _isCheckedByUser = false;
+            if (isChecked && isCheckedByUser && Command?.CanExecute(CommandParameter) == true)
             {
                 Command.Execute(CommandParameter);
             }

@@ -3,6 +3,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Extensions;
@@ -15,6 +16,8 @@ using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
+using GalroNex.Pantheon.Models.Models.Booking.Recurrence;
+using GalroNex.Pantheon.Models.Models.Contacts;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
@@ -73,6 +76,36 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
             BookingPrice = Slots.FirstOrDefault()?.Price;
             CalculateBookingPrice();
+        }
+
+        /// <summary>
+        /// Takes what the host picker (a TeamMemberModel under its return key) and the recurrence
+        /// picker hand back; a picked recurrence adds its slots to the hold.
+        /// </summary>
+        public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
+        {
+            await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
+
+            if (navigationParameters.TryGetValue(NavigationConstants.SelectedHost, out TeamMemberModel host))
+            {
+                SelectedHost = new ContactSimple { Id = host.Id, PersonalName = host.PersonalName };
+            }
+
+            if (navigationParameters.TryGetValue(NavigationConstants.BillingContact, out TeamMemberModel invoiceContact))
+            {
+                SelectedInvoiceContact = new ContactSimple { Id = invoiceContact.Id, PersonalName = invoiceContact.PersonalName };
+            }
+
+            if (navigationParameters.TryGetValue(aba.cpo.WA(), out BookingRecurrenceTypeItem recurrence))
+            {
+                SelectedReccurenceItem = recurrence;
+                SelectedReccurenceText = recurrence.Title;
+
+                if (recurrence.BookingRecurrenceType != BookingRecurrenceType.Never)
+                {
+                    await OnAddAnotherTimeSlotTapped();
+                }
+            }
         }
 
         /// <summary>

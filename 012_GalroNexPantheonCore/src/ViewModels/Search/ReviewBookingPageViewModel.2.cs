@@ -27,7 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
     public sealed partial class ReviewBookingPageViewModel : BaseViewModel
     {
         private bool fiw;
-        private bool fiy;
+        private bool fiy = true;
         private bool fiz;
         private bool fix;
         private bool fja;

@@ -239,6 +239,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 SetProperty(ref _selectedHost, value);
                 OnPropertyChanged(nameof(IsMandatoryFieldsSet));
+                OnPropertyChanged(nameof(HostContact));
             }
         }
 
@@ -251,6 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 SetProperty(ref _selectedInvoiceContact, value);
                 OnPropertyChanged(nameof(IsCompleteButtonEnabled));
+                OnPropertyChanged(nameof(BillingContact));
             }
         }
 

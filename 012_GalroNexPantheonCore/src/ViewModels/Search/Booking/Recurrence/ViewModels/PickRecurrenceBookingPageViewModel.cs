@@ -95,7 +95,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             }
             set
             {
-                SetProperty(ref _bookingRecurrenceTypeItems, value, aba.cpo.OQ());
+                SetProperty(ref _bookingRecurrenceTypeItems, value);
             }
         }
 
@@ -107,7 +107,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             }
             set
             {
-                SetProperty(ref _selectedBookingRecurrenceItem, value, aba.cpo.Oq());
+                SetProperty(ref _selectedBookingRecurrenceItem, value);
                 // Selecting any item clears the interval and end choices on every item, including
                 // the newly selected one. So switching type always starts from an empty choice,
                 // and the add action stays disabled until the interval and end are set again.
@@ -145,7 +145,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
             }
 
             navigationParameters.TryGetValue<TemporaryReservation>(aba.cpo.mF(), out _temporaryReservation);
-            LoadBookingRecurrenceTypeItems();
+            // The popups' closing navigates to this page again: the choices made stay.
+            if (BookingRecurrenceTypeItems == null)
+            {
+                LoadBookingRecurrenceTypeItems();
+            }
             HideLoader(false);
         }
 

@@ -2,14 +2,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
 {
     /// <summary>
     /// Keys used by RecurrenceEndPageViewModel and RecurrenceNoOfInstancePageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// The recurrence page (PickRecurrenceBookingPageViewModel) hands the end popup its values under its own keys; NumberOfInstance goes on to the count popup.
     /// </summary>
     internal static class RecurrenceConstants
     {
         public const string NumberOfInstance = nameof(NumberOfInstance);
-        public const string RecurrenceEndContent = nameof(RecurrenceEndContent);
-        public const string RecurrenceEndType = nameof(RecurrenceEndType);
-        public const string SelectedDateTime = nameof(SelectedDateTime);
-        public const string TemporaryReservation = nameof(TemporaryReservation);
+        public static readonly string RecurrenceEndContent = aba.cpo.Ou();
+        public static readonly string RecurrenceEndType = aba.cpo.OU();
+        public static readonly string SelectedDateTime = aba.cpo.OV();
+        public static readonly string TemporaryReservation = aba.cpo.mF();
     }
 }

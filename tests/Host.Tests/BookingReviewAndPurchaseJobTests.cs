@@ -1,0 +1,84 @@
+// Tests of the booking review page (its texts, the meeting host, recurrence), driven through the host stand-in against the backend stand-in.
+using System;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>The signed-in user reviews a meeting room booking at Canary Wharf 24/7 (open round the clock).</summary>
+    public sealed class BookingReviewAndPurchaseJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void TheReviewPage_ShowsTheRoomTimeAndHost_AndAChosenHostGoesWithTheBooking() => InLondonTime(() =>
+        {
+            using var phone = Phone.SignedIn();
+            var review = ToReview(phone, 1, out var start);
+            Assert.Contains("Dockside Room\n", review);
+            Assert.Contains(", " + start + " - ", review);
+            Assert.Contains("MEETING_HOST · Mr Alex Morgan", review);
+
+            // The host list (the seeded user's contacts): a chosen one shows on the review page and goes with the booking.
+            phone.Act("tap BOOKING.REVIEW_BOOKING.MEETING_HOST", "( ) Priya");
+            phone.Act("tap Priya", "(*) Priya");
+            phone.Act("tap PICKER.DONE", "MEETING_HOST · Priya Shah");
+            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010004");
+            Assert.Contains("\nPriya\n90010004", confirmed); // the booking's host
+        });
+
+        [Fact]
+        public void AWeeklyBookingWithAnEnd_IsMade_AndItsSlotsShow() => InLondonTime(() =>
+        {
+            using var phone = Phone.SignedIn();
+            ToReview(phone, 3, out _); // an hour after the other test's (the centre has one meeting room)
+            // Weekly (the fourth type, its titles are hidden strings), every week on Mondays, ending after three bookings.
+            phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
+            phone.Act("tap 8", "BOOKING.PICK_RECURRENCE.RECURS_EVERY");
+            phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
+            phone.Act("tap EVERYWEEKColon", "WEEKRECURRENCESTRING_X"); // the picker's first offer: every week
+            phone.Act("tap RECURSONColon", "---- popup RecursOnDayPage ----");
+            phone.Act("tap 3", "RECURS_ON_POPUP.DONE ]\n"); // Monday
+            phone.Act("tap BOOKING.PICK_RECURRENCE_RECURS_ON_POPUP.DONE", "PICKER.SELECT ]\n");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
+            phone.Act("tap 12", "RecurrenceEndPage ----"); // its end
+            phone.Act("tap NUMBEROFINSTANCES", "NO_OF_INSTANCE_POPUP.DONE");
+            phone.Act("tap +", "\n2\n");
+            phone.Act("tap +", "\n3\n");
+            phone.Act("tap BOOKING.PICK_RECURRENCE_NO_OF_INSTANCE_POPUP.DONE", "NUMBEROFINSTANCES · 3");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE ]\n");
+
+            // The hold gets the week's repeats (from the booked day on, Mondays only) and the page lists the slots.
+            var slots = phone.Act("tap BOOKING.PICK_RECURRENCE.DONE", "BOOKING.REVIEW_BOOKING.ADD_WORKSPACE");
+            Assert.Equal(3, Regex.Matches(slots, @"MeetingRoom, \d+/\d+/\d+ ").Count);
+        });
+
+        /// <summary>Books the hour of the slot-th start offered today; start is its start time as the slot dialog shows it.</summary>
+        static string ToReview(Phone phone, int slot, out string start)
+        {
+            phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+            phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
+            phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
+            phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+            var slots = phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
+            start = Regex.Match(slots, $@"\[{slot}\] \[ (\d\d:\d\d) - ").Groups[1].Value;
+            phone.Act("tap " + slot, "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
+            phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
+            phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
+            return phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
+        }
+
+        /// <summary>The phones started in it keep London's winter time, two hours ahead in the day's last hour (see BookingJobTests).</summary>
+        static void InLondonTime(Action test)
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2");
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+    }
+}
