@@ -51,6 +51,20 @@ namespace Host.Tests
             Assert.Equal(3, Regex.Matches(slots, @"MeetingRoom, \d+/\d+/\d+ ").Count);
         });
 
+        [Fact]
+        public void AmendingACommunityRoomBooking_ConfirmsItsOwnRoom()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
+            phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK ]");
+            var review = phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]");
+            Assert.Contains("Borough Room\nMon 15 Jul, 10:00 - 11:00", review);
+            Assert.DoesNotContain("ADD_WORKSPACE", review); // an amendment gets no repeats
+            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010003\n");
+            Assert.Contains("Borough Room", confirmed);
+            Assert.DoesNotContain("Thames Room", confirmed);
+        }
+
         /// <summary>Books the hour of the slot-th start offered today; start is its start time as the slot dialog shows it.</summary>
         static string ToReview(Phone phone, int slot, out string start)
         {

@@ -52,8 +52,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             navigationParameters.TryGetValue(NavigationParametersKeys.IsPlaceHoldReservation, out bool isPlaceHoldReservation);
 
             reservation.Workspace ??= new WorkspaceAvailability();
+            if (reservation.InventoryId.HasValue)
+            {
+                // The workspace the coordinator found by type need not be the named room: the hold's slot names it.
+                reservation.Workspace.Name = null;
+            }
             Reservation = reservation;
             Booking = booking;
+            IsAddToSlotsVisible = booking == null; // an amended booking gets no repeats or added workspaces
             if (SelectedHost == null && UserContext.IsCompanySetupCompleted)
             {
                 SelectedHost = new ContactSimple { Id = UserContext.ContactId, PersonalName = UserContext.PersonalName };
