@@ -1,4 +1,7 @@
 // Tests of the Account area's jobs (company address, products and services, bookings report, documents, memberships), through the app's own screens.
+using System;
+using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace Host.Tests
@@ -27,6 +30,28 @@ namespace Host.Tests
             phone.Act("tap 6", "[ DELETE ]");
             phone.Act("tap DELETE", "SERVICEDELETESECONDARYMESSAGE");
             phone.Act("tap 4", "SERVICEDELETESUCCESS");
+        }
+
+        [Fact]
+        public void BookingsUtilisationReport_IsDownloaded_AndTheCancelledBookingsFilterChangesTheList()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "BOOKINGSMENUITEM");
+            var list = phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
+            Assert.DoesNotContain("90010004", list); // cancelled
+
+            phone.Act("tap BOOKING.MANAGE_BOOKINGS.CREATE_REPORT", "BOOKING.USAGE_REPORT.DOWNLOAD_CSV");
+            phone.Act("tap BOOKING.USAGE_REPORT.DOWNLOAD_CSV", "BookingsUtilisationReportPage");
+            var saved = Path.Combine(phone.Data, "Downloads", "bookings-utilisation.csv");
+            for (var end = DateTime.UtcNow.AddSeconds(30); !File.Exists(saved) && DateTime.UtcNow < end; Thread.Sleep(300)) { }
+            Assert.True(File.Exists(saved));
+
+            phone.Act("back", "ManageBookingsPage");
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER OUT CANCELLED BOOKINGS");
+            phone.Act("tap outside the popup", "FilterFoldersPopupPage"); // a full-page popup stays open
+            phone.Act("tap FILTER OUT CANCELLED BOOKINGS", "[x]");
+            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010004");
+            Assert.Contains("FILTER_EMPTY_TITLE (2) ]\n", filtered.Replace("\r", ""));
         }
     }
 }

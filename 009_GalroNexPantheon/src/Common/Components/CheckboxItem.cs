@@ -4,8 +4,8 @@ using Xamarin.Forms;
 namespace GalroNex.Pantheon.Common.Components
 {
     /// <summary>
-    /// A row with a check box and its text between optional borders; a tap toggles the box and
-    /// runs Command with CommandParameter.
+    /// A row with a check box and its text between optional borders; a tap runs Command with
+    /// CommandParameter, and the command flips the tick it binds.
     /// </summary>
     public class CheckboxItem : Grid
     {
@@ -106,7 +106,6 @@ namespace GalroNex.Pantheon.Common.Components
 
         private void Toggle()
         {
-            IsCheckboxChecked = !IsCheckboxChecked;
             if (Command?.CanExecute(CommandParameter) == true)
             {
                 Command.Execute(CommandParameter);

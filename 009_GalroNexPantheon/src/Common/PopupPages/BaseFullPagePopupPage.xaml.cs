@@ -35,6 +35,10 @@ namespace GalroNex.Pantheon.Common.PopupPages
             // and BasePopupTemplate wraps it.
             ControlTemplate = new ControlTemplate(typeof(BasePopupTemplate));
 
+            // Tapping the dimmed background never dismisses this popup, so it has to be closed by
+            // its own controls or navigation.
+            CloseWhenBackgroundIsClicked = false;
+
             this.Log().LogMethodEnd($"{GetType().Name} BaseFullPagePopupPage Finished");
         }
 
