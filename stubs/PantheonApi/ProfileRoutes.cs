@@ -27,7 +27,7 @@ namespace PantheonApi
             MapQuickAccess(authed);
             MapNetworkDevices(authed);
             MapProfile(app, authed);
-            MapHelp(authed);
+            MapHelp(app, authed);
         }
 
         // J54-J60.
@@ -700,7 +700,7 @@ namespace PantheonApi
         }
 
         // J69, J70, J72: help questions, raising a question, a suggestion, reporting an issue, policies.
-        private static void MapHelp(RouteGroupBuilder authed)
+        private static void MapHelp(WebApplication app, RouteGroupBuilder authed)
         {
             authed.MapGet("/help/questions", (Store store) => Serve.Json(store, () => new { questionNodes = store.HelpQuestions }));
 
@@ -760,10 +760,10 @@ namespace PantheonApi
                 });
             }).DisableAntiforgery();
 
-            // IPoliciesApi.2: PolicyPageContentDto texts.
+            // IPoliciesApi.2: PolicyPageContentDto texts, signed in or not (the registration page opens them).
             foreach (var (route, key) in new[] { ("/policies/terms-and-conditions", "termsAndConditions"), ("/policies/privacy-policy", "privacy"), ("/policies/cookie-policy", "cookie") })
             {
-                authed.MapGet(route, (Store store) => Serve.Do(store, () => store.Policies.TryGetValue(key, out var policy) ? Results.Json(policy) : Results.NotFound()));
+                app.MapGet(route, (Store store) => Serve.Do(store, () => store.Policies.TryGetValue(key, out var policy) ? Results.Json(policy) : Results.NotFound()));
             }
         }
 

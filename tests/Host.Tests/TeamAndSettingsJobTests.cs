@@ -163,6 +163,19 @@ namespace Host.Tests
             phone.Act("back", "MyProfilePage");
             phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT_SETTINGS", "+44 7700 900789 · >");
         }
+
+        [Fact]
+        public void Policies_FromTheRegistrationPage_OpenWithTheBackendsText()
+        {
+            using var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "link: terms and conditions");
+            var terms = phone.Act("tap terms and conditions", "Invoices are due 30 days after issue.");
+            Assert.Contains("TermsConditionsPopupPage: TERMS AND CONDITIONS", terms);
+            var cookies = phone.Act("tap ] Cookie policy <[", "Cookies that keep you signed in and remember your language.");
+            Assert.Contains("CookiePolicyPopupPage: COOKIE POLICY", cookies);
+        }
     }
 
     /// <summary>Removing a member (its own backend: the member is gone afterwards).</summary>

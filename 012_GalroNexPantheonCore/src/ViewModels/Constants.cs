@@ -22,12 +22,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LongDateFormat = nameof(LongDateFormat);
         public const string MailForwardingConfigurationNavParam = nameof(MailForwardingConfigurationNavParam);
         public const string NamedArg1 = "{0}";
-        public const string PDF_FILE = nameof(PDF_FILE);
+        public const string PDF_FILE = ".pdf";
         public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
         public const string PRODUCT_TYPE_KEY = nameof(PRODUCT_TYPE_KEY);
         public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
         public const string Plus = "+";
-        public const string PolicyFile = nameof(PolicyFile);
+        public const string PolicyFile = ".pdf";
         public const string PriceModifierKey = nameof(PriceModifierKey);
         public const string PriceModifierTranslationKey = nameof(PriceModifierTranslationKey);
         public const string PromptSelectBookingDate = nameof(PromptSelectBookingDate);
