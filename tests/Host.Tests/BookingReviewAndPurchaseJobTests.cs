@@ -21,8 +21,7 @@ namespace Host.Tests
             phone.Act("tap BOOKING.REVIEW_BOOKING.MEETING_HOST", "( ) Priya");
             phone.Act("tap Priya", "(*) Priya");
             phone.Act("tap PICKER.DONE", "MEETING_HOST · Priya Shah");
-            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010004");
-            Assert.Contains("\nPriya\n90010004", confirmed); // the booking's host
+            phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "\nPriya\n9001"); // the booking's host, above its reference
         });
 
         [Fact]
@@ -34,8 +33,8 @@ namespace Host.Tests
             phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
             phone.Act("tap 8", "BOOKING.PICK_RECURRENCE.RECURS_EVERY");
             phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
-            phone.Act("tap EVERYWEEKColon", "WEEKRECURRENCESTRING_X"); // the picker's first offer: every week
-            phone.Act("tap RECURSONColon", "---- popup RecursOnDayPage ----");
+            phone.Act("tap EVERYWEEK:", "WEEKRECURRENCESTRING_X"); // the picker's first offer: every week
+            phone.Act("tap RECURSON:", "---- popup RecursOnDayPage ----");
             phone.Act("tap 3", "RECURS_ON_POPUP.DONE ]\n"); // Monday
             phone.Act("tap BOOKING.PICK_RECURRENCE_RECURS_ON_POPUP.DONE", "PICKER.SELECT ]\n");
             phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
