@@ -1,4 +1,8 @@
-// Part of the host stand-in for the phone/Android head: the map API keys and Google Play services on the phone.
+// Part of the host stand-in for the phone/Android head: the map API keys, Google Play services and the Google Places client on the phone.
+using System;
+using System.Net.Http;
+using System.Threading;
+using System.Threading.Tasks;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 
@@ -36,5 +40,22 @@ namespace Host
         public static bool Available { get; set; } = true;
 
         public bool IsAvailable => Available;
+    }
+
+    /// <summary>The HttpClient handed to the Google Places service: Google's address is answered by the backend stand-in's Places stand-in.</summary>
+    public sealed class GooglePlacesHandler : DelegatingHandler
+    {
+        readonly Uri _backend;
+
+        public GooglePlacesHandler(string backendAddress) : base(new HttpClientHandler())
+        {
+            _backend = new Uri(backendAddress);
+        }
+
+        protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            request.RequestUri = new Uri(_backend, request.RequestUri.PathAndQuery);
+            return base.SendAsync(request, cancellationToken);
+        }
     }
 }

@@ -33,6 +33,8 @@ namespace Host
             container.Register<IGooglePlayServicesAvailability, GooglePlayServicesAvailability>(Reuse.Singleton);
             container.Register<IViewPositionService, ViewPositionService>(Reuse.Singleton);
             container.Register<ITelemetryProvider, AnalyticsTelemetryProvider>(Reuse.Singleton);
+            container.RegisterInitializer<IGoogleApiService>((service, _) =>
+                service.SetClient(new System.Net.Http.HttpClient(new GooglePlacesHandler(configuration.GetString("RestApi_BaseAddress")))));
 
             // MainActivity's ForceLayoutDirection: the screen follows the app's flow direction.
             container.RegisterInitializer<IFlowDirectionHelper>((helper, _) => helper.ForcePlatformFlowDirectionChangeAction =

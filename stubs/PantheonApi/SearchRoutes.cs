@@ -70,6 +70,25 @@ namespace PantheonApi
                     .Select(c => new { id = c.CentreNumber.ToString(CultureInfo.InvariantCulture), latitude = c.Latitude, longitude = c.Longitude }).ToList();
             }));
 
+            // Google Places stand-in (the host sends the phone's maps.googleapis.com requests here): the seeded places.
+            app.MapGet("/maps/api/place/autocomplete/json", (HttpRequest request, Store store) => Read(store, () =>
+            {
+                var input = (request.Query("input") ?? string.Empty).Trim();
+                var found = store.Places.Where(p => input.Length > 0 && p.FormattedAddress.Contains(input, StringComparison.OrdinalIgnoreCase)).ToList();
+                return new { predictions = found.Select(p => new { description = p.FormattedAddress, place_id = p.Name }).ToList(), status = found.Count > 0 ? "OK" : "ZERO_RESULTS" };
+            }));
+
+            // The app asks for a place's details by the text it chose (place_id) and reads its first candidate's location.
+            app.MapGet("/maps/api/place/details/json", (HttpRequest request, Store store) => Read(store, () =>
+            {
+                var place = store.Geocode(request.Query("place_id"));
+                return new
+                {
+                    candidates = place == null ? new object[0] : new object[] { new { name = place.Name, formatted_address = place.FormattedAddress, geometry = new { location = new { lat = place.Latitude, lng = place.Longitude } } } },
+                    status = place == null ? "ZERO_RESULTS" : "OK"
+                };
+            }));
+
             app.MapGet("/CentreFeatures", (Store store) => Read(store, () =>
                 store.Centres.SelectMany(c => c.Features).GroupBy(f => f.Id).OrderBy(g => g.Key)
                     .Select(g => new { id = g.Key.ToString(CultureInfo.InvariantCulture), name = g.First().Name, isDeleted = false }).ToList()));

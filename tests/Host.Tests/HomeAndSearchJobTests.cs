@@ -89,6 +89,22 @@ namespace Host.Tests
             phone.Act("tap " + Index(tech, @"\[(\d+)\] ▸ \(0Grid\)"), "(opened in the browser: https://savings.example/laptophub)");
         }
 
+        // The place suggestions come from the stand-in of Google Places, answering from the seeded places.
+        [Fact]
+        public void ASearchByPlace_ListsTheCentresNearIt_AndItsMapGoesBackToTheList()
+        {
+            using var phone = Phone.SignedIn();
+            var search = phone.Act("tab 2", "SearchHomePage");
+            phone.Act("type " + Index(search, @"\[(\d+)\] EY: \[\]") + " Paris", "▸ Paris, France");
+            var list = phone.Act("tap Paris, France", " Km");
+            Assert.Contains("Paris Opéra", list);
+            Assert.Contains("2.27 Km", list);
+            Assert.DoesNotContain("London Bridge Quarter", list);
+
+            phone.Act("tap " + Index(list, @"\[(\d+)\] \[ icon  \]"), "▸ BOOKING.MAP_PAGE.REFRESH_LIST"); // the map, no longer busy (its buttons were disabled)
+            phone.Act("tap SEARCH.SEARCH_RESULTS_MAP.SHOW_LIST", "SearchForLocationPage");
+        }
+
         [Fact]
         public void ASalesEnquiry_FromACentrePage_ReachesTheCentre()
         {

@@ -125,31 +125,31 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class NavigationParameters
         {
             public const string AllowMultiSelection = nameof(AllowMultiSelection);
-            public const string CenterCollection = nameof(CenterCollection);
+            public const string CenterCollection = Search.StandardNavigationParameters.ListOfCentres;
             public const string Centre = nameof(Centre);
             public const string CentreNumber = nameof(CentreNumber);
             public const string ChangeFavoriteStatusCommand = nameof(ChangeFavoriteStatusCommand);
             public const string ExternalUrl = nameof(ExternalUrl);
-            public const string GetStartingPointFunc = nameof(GetStartingPointFunc);
+            public const string GetStartingPointFunc = Search.StandardNavigationParameters.SearchSpecialCentreCommand;
             public const string IntentSearchText = nameof(IntentSearchText);
             public const string Message = "Message";
             public const string MessageTextResourceKey = "Message";
-            public const string NavigateCommand = nameof(NavigateCommand);
+            public const string NavigateCommand = Search.StandardNavigationParameters.OpenDetailsCommand;
             public const string PickerData = "PickerParameters";
             public const string PickerParameter = nameof(PickerParameter);
             public const string PositiveButtonTextResourceKey = "ConfirmButtonText";
             public const string Question = nameof(Question);
             public const string SavedCentres = nameof(SavedCentres);
             public const string SearchForCentreFilterOptions = nameof(SearchForCentreFilterOptions);
-            public const string SearchLoader = nameof(SearchLoader);
+            public const string SearchLoader = Search.StandardNavigationParameters.SearchLoaderHelper;
             public const string SearchLocationRequest = nameof(SearchLocationRequest);
             public const string SecurityPreferences = nameof(SecurityPreferences);
             public const string SelectedLocation = nameof(SelectedLocation);
             public const string SortModel = nameof(SortModel);
-            public const string StartingPointDetails = nameof(StartingPointDetails);
+            public const string StartingPointDetails = Search.StandardNavigationParameters.SearchStartingPoint;
             public const string Title = nameof(Title);
             public const string TitleTextResourceKey = "Title";
-            public const string UpdateSearchResultsPageDataFunc = nameof(UpdateSearchResultsPageDataFunc);
+            public const string UpdateSearchResultsPageDataFunc = Search.StandardNavigationParameters.ShowMoreItemsFetcher;
             public const string VerificationMethodUpdateSuccessful = nameof(VerificationMethodUpdateSuccessful);
             public const string WeekDays = nameof(WeekDays);
             internal static class AvailableTimesParameters

@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Common.Components
 		/// Defaults to GoogleMaps. The propertyChanged callback runs only when the value differs,
 		/// so binding GoogleMaps on a fresh view does not build a map by this route.
 		/// </summary>
-		public static readonly BindableProperty MapProviderProperty = BindableProperty.Create(nameof(MapProvider), typeof(MapProvider), typeof(MapView), MapProvider.Google, BindingMode.OneWay, propertyChanged: MapProviderPropertyChanged);
+		public static readonly BindableProperty MapProviderProperty = BindableProperty.Create(nameof(MapProvider), typeof(MapProvider), typeof(MapView), MapProvider.GoogleMaps, BindingMode.OneWay, propertyChanged: MapProviderPropertyChanged);
 		public static readonly BindableProperty PinColorProperty = BindableProperty.Create(nameof(PinColor), typeof(Color), typeof(MapView), Color.Black, BindingMode.OneWay);
 		public static readonly BindableProperty SelectedPinColorProperty = BindableProperty.Create(nameof(SelectedPinColor), typeof(Color), typeof(MapView), Color.Black, BindingMode.OneWay);
 		public static readonly BindableProperty CameraZoomLevelProperty = BindableProperty.Create(nameof(CameraZoomLevel), typeof(int), typeof(MapView), 15, BindingMode.OneWay);
@@ -190,6 +190,9 @@ namespace GalroNex.Pantheon.Common.Components
 
 				switch (mapProviderValue)
 				{
+					case MapProvider.GoogleMaps:
+					// Both is treated the same as GoogleMaps.
+					case MapProvider.Both:
 					case MapProvider.Google:
 						map.AddMap(GetMapBasedOnGoogleServicesAvaliability(map));
 						break;

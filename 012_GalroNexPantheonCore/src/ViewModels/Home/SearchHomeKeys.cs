@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     {
         public const string CentreNumber = nameof(CentreNumber);
         public const string CompletedSetup = nameof(CompletedSetup);
-        public const string centre = nameof(centre);
+        public const string centre = Constants.NavigationParameters.SearchLocationRequest;
         public const string ey = nameof(ey);
         public const string roomType = nameof(roomType);
     }

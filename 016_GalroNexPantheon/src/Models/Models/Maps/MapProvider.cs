@@ -14,6 +14,8 @@ namespace GalroNex.Pantheon.Models.Models.Maps
         [Description("apple")]
         Apple,
         [Description("unknown")]
-        Unknown
+        Unknown,
+        GoogleMaps,
+        Both
     }
 }
