@@ -53,5 +53,17 @@ namespace Host.Tests
             var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010004");
             Assert.Contains("FILTER_EMPTY_TITLE (2) ]\n", filtered.Replace("\r", ""));
         }
+
+        [Fact]
+        public void DocumentPreferences_TheWebsiteIsSaved_AndShownAgain()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "DOCUMENTSSETTINGSMENUITEM");
+            phone.Act("tap DOCUMENTSSETTINGSMENUITEM", "[https://documents.example/northwind]");
+            phone.Act("type 3 https://docs.example/northwind-files", "[https://docs.example/northwind-files]");
+            phone.Act("tap ACCOUNT.DOCUMENTS_SETTINGS_POPUP.UPDATE", "DOCUMENTSSETTINGSSAVEDMESSAGE");
+            var again = phone.Act("tap DOCUMENTSSETTINGSMENUITEM", "DocumentsSettingsPopupPage");
+            Assert.Contains("[https://docs.example/northwind-files]", again);
+        }
     }
 }

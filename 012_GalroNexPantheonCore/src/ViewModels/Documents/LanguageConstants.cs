@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
         }
         internal static class Preferences
         {
-            public const string DOCUMENT_WEBSITE = nameof(DOCUMENT_WEBSITE);
+            public const string DOCUMENT_WEBSITE = "ExternalDocumentsUrlPreference";
             public const string GENERAL = nameof(GENERAL);
             public const string GENERAL_FORMAT_PART1 = nameof(GENERAL_FORMAT_PART1);
             public const string GENERAL_FORMAT_PART2 = nameof(GENERAL_FORMAT_PART2);
