@@ -64,5 +64,19 @@ namespace Host.Tests
             Assert.Contains("Alex Morgan", details);
             Assert.Contains("00:04:12", details);
         }
+
+        [Fact]
+        public void CompanyCards_TheCardOnFileIsEdited_AndTheListShowsIt()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+            phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan"); // the company card, loaded
+            phone.Act("tap CardNumberFormat", "NAME_ON_CARD: [Alex Morgan]"); // the card row; the edit page, filled from the card
+            phone.Act("tap 4", "14 Tooley Street"); // the switch under USE_COMPANY_ACCOUNT: the company's address as billing address
+            phone.Act("type 2 A Morgan", "[A Morgan]");
+            var edited = phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.EDIT_CARD_PAGE.UPDATE", "CARDMANAGEMENTUPDATESUCCESSFULMESSAGE");
+            Assert.Contains("ManagePaymentMethodsPage", edited);
+            phone.WaitFor("· A Morgan\n");
+        }
     }
 }

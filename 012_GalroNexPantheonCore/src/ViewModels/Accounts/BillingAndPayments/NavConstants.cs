@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
     /// </summary>
     internal static class NavConstants
     {
-        public const string PaymentMethod = nameof(PaymentMethod);
+        public const string PaymentMethod = NavigationParameterConstants.PaymentItemViewModel;
     }
 }

@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
     {
         public const string AvailablePaymentMethods = nameof(AvailablePaymentMethods);
         public const string BackTitle = nameof(BackTitle);
-        public const string EditPaymentMethod = nameof(EditPaymentMethod);
+        public const string EditPaymentMethod = NavigationParameterConstants.PaymentResponse;
         public const string IsDownNavigation = nameof(IsDownNavigation);
         public const string NoPaymentMethodReplaceTitle = nameof(NoPaymentMethodReplaceTitle);
         public const string ReplacePaymentMethodTitle = nameof(ReplacePaymentMethodTitle);
