@@ -14,7 +14,7 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "▸ AM");
-            phone.Act("tap AM", "EnglishCommaLABELDISTANCEUNIT"); // the settings row, once the preferences are loaded
+            phone.Act("tap AM", "English, LABELDISTANCEUNIT"); // the settings row, once the preferences are loaded
             phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_KM");
 
             var languages = phone.Act("tap " + Settings + "LANGUAGE", "Français");
@@ -31,7 +31,7 @@ namespace Host.Tests
 
             // Reopened, the page shows the saved choices.
             phone.Act("tab 4", "▸ AM");
-            phone.Act("tap AM", "FrançaisCommaLABELDISTANCEUNIT");
+            phone.Act("tap AM", "Français, LABELDISTANCEUNIT");
             phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_MI");
 
             // Back to English, for the other tests.
