@@ -1,5 +1,6 @@
 // Stand-in for the app's REST backend: what the app loads at start, signed in or not (languages, translations, UI configuration, version, captcha and map providers).
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -45,6 +46,18 @@ namespace PantheonApi
                 }
             });
 
+            // DeepLinkDto: the deep-link screens that are tabs, each as screen id → the tab's id (TabNavigationKeys).
+            app.MapGet("/UiConfiguration/deepLinkRoutes", () => Results.Json(new
+            {
+                routes = new[]
+                {
+                    new Dictionary<string, string> { ["M39_HomeScreen"] = "HOME" }, new Dictionary<string, string> { ["M47_SearchHomeScreen"] = "SEARCH" },
+                    new Dictionary<string, string> { ["M133_TeamMembersScreen"] = "TEAM" }, new Dictionary<string, string> { ["M73_AccountMenuScreen"] = "ACCOUNT" },
+                    new Dictionary<string, string> { ["M146_MyQuickAccessScreen"] = "QUICKACCESS" },
+                },
+                @params = Array.Empty<Dictionary<string, string>>(),
+            }));
+
             // IMobileVersioningApi (.2 route): true when the version in the app's User-Agent ("Name/1.2.3 (...)") is at least the supported one.
             app.MapGet("/MobileVersioning/get-supported-version", (HttpRequest request, Store store) =>
             {
@@ -71,6 +84,12 @@ namespace PantheonApi
             }
 
             app.MapGet("/security/captchaProvider", Captcha);
+
+            // The captcha page the Android head loads from its assets for the provider (GoogleRecaptchaDroid.html, HCaptchaDroid.html), as a plain
+            // stand-in: its link calls the head's bridge (jsBridge.invokeAction) with a solved token, which /Registration/status accepts.
+            app.MapGet("/Captcha/{page}", (string page) => Results.Content(
+                "<html><body><p>Captcha stand-in (" + page + ")</p><a href=\"jsbridge:invokeAction?%7B%22token%22%3A%22captcha-solved%22%7D\">I am not a robot</a></body></html>",
+                "text/html"));
             app.MapGet("/captcha", Captcha);
 
             // IMapsApi (.2 route). Called before sign-in too, so no token is asked for.

@@ -10,9 +10,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = "call-centre-id";
         public const string DYNAMIC_TYPE = "DirectDebitAccountType";
         public const string Email = nameof(Email);
+        public const string EmailAddress = nameof(EmailAddress);
         public const string Guest = nameof(Guest);
         public const string NAV_FROM = "PushPage";
+        public const string LoginType = nameof(LoginType);
         public const string Name = nameof(Name);
+        public const string Navigated = nameof(Navigated);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PolicyAccepted = nameof(PolicyAccepted);
         public const string PreserveOtpData = nameof(PreserveOtpData);
@@ -21,10 +24,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class Account
         {
             public const string AccountSettings = nameof(AccountSettings);
-            public const string ContactConfigurationId = nameof(ContactConfigurationId);
+            public const string ContactConfigurationId = ParameterKeys.ContactId;
             public const string CurrentCcaConfiguration = nameof(CurrentCcaConfiguration);
-            public const string UserId = nameof(UserId);
-            public const string UserName = nameof(UserName);
+            public const string UserId = CentreNumber;
+            public const string UserName = Name;
         }
         internal static class Common
         {

@@ -9,6 +9,18 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Invisible = 1,
         VisibleButOptional = 2,
         VisibleAndMandatory = 3,
-        VisibleMandatoryCanOptOut = 4
+        VisibleMandatoryCanOptOut = 4,
+        Required = 5,
+        ClientModifiableAndMandatory = 6,
+        AlwaysUseDefault = 7,
+        OptionalIfDefaultAvailable = 8,
+        ClientModifiableAndOptional = 9,
+        NotSet = None,
+        Plain = Invisible,
+        ValidatedByExternalSource = VisibleButOptional,
+        WithCheckDigit = VisibleAndMandatory,
+        Mandatory = VisibleMandatoryCanOptOut,
+        OptionalAndValidatedWithVAT = 10,
+        OptionalAndNotValidatedWithVAT = 11
     }
 }

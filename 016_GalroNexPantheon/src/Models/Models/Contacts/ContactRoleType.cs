@@ -36,6 +36,9 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
         HeadOfSiteLicensee,
 
         [Description("MY_TEAM.CONTACT_ROLE_TYPE.COMMISSIONAIRE")]
-        Commissionaire
+        Commissionaire,
+        InvoiceAdditionalContact = InvoiceAdditional,
+        InvoicePrimaryContact = InvoicePrimary,
+        AccountPayableContact = AccountsPayable
     }
 }

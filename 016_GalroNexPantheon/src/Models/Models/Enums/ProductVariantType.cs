@@ -21,5 +21,23 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         LaungeMembership = 15002,
         CoworkingMembership = 15003,
         OfficeMembership = 15004,
+        Undefined = None,
+        EnhancedDesk = BusinessAddress,
+        PrivateOffice = VirtualOffice,
+        Room = VirtualOfficePlus,
+        AdditionalDesk = BusinessContinuity,
+        PrivateBridge = LaungeMembership,
+        DoubleBridge = CoworkingMembership,
+        DirectBridge = OfficeMembership,
+        PrivateFixedDesk = 20001,
+        SharedDesk = 20002,
+        VirtualExternal = 20003,
+        VirtualIWG = 20004,
+        VirtualAnswering = 20005,
+        VirtualAddress = 20006,
+        Standard = 20007,
+        Deluxe = 20008,
+        StandardPlus = 20009,
+        Unknown = -1
     }
 }

@@ -1,0 +1,57 @@
+// Tests of the Account area's jobs (company address, products and services, bookings report, documents, memberships), through the app's own screens.
+using System;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>Account area jobs as the seeded user (Alex Morgan, Northwind Studio Ltd).</summary>
+    public sealed class AccountAreaJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void EditsKeptAfterAPopup_TheNewAddressIsSaved_AndAServiceIsCancelled()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "COMPANYDETAILSMENUITEM");
+            phone.Act("tap COMPANYDETAILSMENUITEM", "+44 20 7946 0101");
+            phone.Act("tap ACCOUNT.COMPANY_DETAILS_PAGE.EDIT", "field: [2079460101]");
+            phone.Act("type 7 Bristol", "field: [Bristol]");
+            phone.Act("done 13", "[ ACCOUNT.EDIT_COMPANY_DETAILS_PAGE.SAVE ]\n");
+            phone.Act("tap ACCOUNT.EDIT_COMPANY_DETAILS_PAGE.SAVE", "ACCOUNT.UPDATE_BACKDATE_POPUP.UPDATE");
+            phone.Act("tap ACCOUNT.UPDATE_BACKDATE_POPUP.UPDATE", "REISSUEINVOICESACCEPT");
+            var saved = phone.Act("tap REISSUEINVOICESACCEPT", "14 Tooley Street, Bristol, SE1 2QN");
+            Assert.Contains("CompanyDetailsPage", saved);
+
+            phone.Act("back", "PRODUCTSANDSERVICESMENUITEM");
+            phone.Act("tap PRODUCTSANDSERVICESMENUITEM", "IT services");
+            phone.Act("tap 8", "Mail handling");
+            phone.Act("tap 10", "Mail forwarding (1)");
+            phone.Act("tap 6", "[ DELETE ]");
+            phone.Act("tap DELETE", "SERVICEDELETESECONDARYMESSAGE");
+            phone.Act("tap 4", "SERVICEDELETESUCCESS");
+        }
+
+        [Fact]
+        public void BookingsUtilisationReport_IsDownloaded_AndTheCancelledBookingsFilterChangesTheList()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "BOOKINGSMENUITEM");
+            var list = phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
+            Assert.DoesNotContain("90010004", list); // cancelled
+
+            phone.Act("tap BOOKING.MANAGE_BOOKINGS.CREATE_REPORT", "BOOKING.USAGE_REPORT.DOWNLOAD_CSV");
+            phone.Act("tap BOOKING.USAGE_REPORT.DOWNLOAD_CSV", "BookingsUtilisationReportPage");
+            var saved = Path.Combine(phone.Data, "Downloads", "bookings-utilisation.csv");
+            for (var end = DateTime.UtcNow.AddSeconds(30); !File.Exists(saved) && DateTime.UtcNow < end; Thread.Sleep(300)) { }
+            Assert.True(File.Exists(saved));
+
+            phone.Act("back", "ManageBookingsPage");
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER OUT CANCELLED BOOKINGS");
+            phone.Act("tap outside the popup", "FilterFoldersPopupPage"); // a full-page popup stays open
+            phone.Act("tap FILTER OUT CANCELLED BOOKINGS", "[x]");
+            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010004");
+            Assert.Contains("FILTER_EMPTY_TITLE (2) ]\n", filtered.Replace("\r", ""));
+        }
+    }
+}

@@ -1,0 +1,168 @@
+// Tests of the sign-in gate, links, registering, invitations and company set-up, driven through the host stand-in against the backend stand-in.
+using System.Linq;
+using System.Net.Http;
+using System.Text.Json;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>A guest meets the sign-in gate, opens links, registers and sets up a company account.</summary>
+    public sealed class RegistrationJobTests : IClassFixture<Backend>
+    {
+        /// <summary>A fresh phone on the sign-in page.</summary>
+        internal static Phone AtSignIn()
+        {
+            var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            return phone;
+        }
+
+        static Phone Guest()
+        {
+            var phone = AtSignIn();
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.SKIP", "tabs: *Home*");
+            return phone;
+        }
+
+        const string Profile = "ONBOARDING.REGISTRATION_PROFILE_PAGE.";
+
+        /// <summary>From the sign-in page, registers email (captcha, mailed code, profile) up to the page after the profile.</summary>
+        static string Register(Phone phone, string email, string next)
+        {
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "EmailRegistrationPage");
+            phone.Act("type ONBOARDING.EMAIL_REGISTRATION_PAGE.EMAIL " + email, "[" + email + "]");
+            phone.Act("tap 4", "CONTINUE ]\n"); // the policy's check box
+            phone.Act("tap ONBOARDING.EMAIL_REGISTRATION_PAGE.CONTINUE", "web link: I am not a robot");
+            phone.Act("tap I am not a robot", "ConfirmEmailPage");
+            using var http = new HttpClient();
+            using var outbox = JsonDocument.Parse(http.GetStringAsync(Backend.Address + "/test/outbox?to=" + email).Result);
+            var code = outbox.RootElement[outbox.RootElement.GetArrayLength() - 1].GetProperty("code").GetString();
+            phone.Act("type ONBOARDING.CONFIRM_EMAIL_PAGE.CONFIRMATION " + code, "[" + code + "]");
+            phone.Act("tap ONBOARDING.CONFIRM_EMAIL_PAGE.NEXT", "RegistrationProfilePage");
+            phone.Act("type " + Profile + "FISRT_NAME Sam", "[Sam]");
+            phone.Act("type " + Profile + "SURNAME Lee", "[Lee]");
+            var countries = phone.Act("tap " + Profile + "COUNTRY_PICKER", "United Kingdom");
+            phone.Act("tap " + Regex.Match(countries, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*United Kingdom").Groups[1].Value, "(*)");
+            phone.Act("tap PICKER.SELECT", "COUNTRY_PICKER* · United Kingdom");
+            phone.Act("type " + Profile + "PASSWORD Register2Now", "PASSWORD*: [•");
+            phone.Act("type " + Profile + "CONFIRM_PASSWORD Register2Now", "NEXT_BUTTON ]\n");
+            return phone.Act("tap " + Profile + "NEXT_BUTTON", next);
+        }
+
+        [Fact]
+        public void RegisteringByEmail_RunsToRegistrationCompleted()
+        {
+            using var phone = AtSignIn();
+            Register(phone, "sam.new@example.com", "SetupCompanyAccountPage");
+            var completed = phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
+            Assert.Contains("RegistrationCompletedPage", completed);
+        }
+
+        [Fact]
+        public void AnInvitee_Registers_AcceptsOneInvitation_AndRejectsAnother()
+        {
+            using var phone = AtSignIn();
+            var invitations = Register(phone, "sam.lee@northwind.example", "Northwind Studio Ltd");
+            // Morgan Consulting's invitation is listed first (newest), Northwind Studio's second.
+            Assert.Contains("Morgan Consulting", invitations);
+            phone.Act("tap 5", "PENDING_INVITATION_PAGE.CONTINUE ]\n");
+            phone.Act("tap 2", "PENDING_INVITATION_PAGE.CONTINUE ]\n");
+            phone.Act("tap ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE", "CompleteProfilePage");
+            using var http = new HttpClient();
+            Assert.Contains("sam.lee@northwind.example joined Northwind Studio Ltd", http.GetStringAsync(Backend.Address + "/test/outbox?to=alex.morgan@northwind.example").Result);
+        }
+
+        [Fact]
+        public void TheGuestGate_Login_SignsInAndOpensTheAccountTab()
+        {
+            using var phone = Guest();
+            phone.Act("tab 4", "ACCOUNT.ACCOUNT_UNAUTHORIZED_PAGE.LOG_IN_OR_REGISTER");
+            phone.Act("tap ACCOUNT.ACCOUNT_UNAUTHORIZED_PAGE.LOG_IN_OR_REGISTER", "ONBOARDING.SUGGEST_AUTHENTICATE_POPUP.LOGIN");
+            var account = phone.Act("tap ONBOARDING.SUGGEST_AUTHENTICATE_POPUP.LOGIN", "NORTHWIND STUDIO LTD · FA-300100");
+            Assert.Contains("*Account*", account);
+        }
+
+        [Fact]
+        public void AGuestsLinks_ATabLinkSwitchesTabs_AndAnAccessRequestLinkSignsInFirst()
+        {
+            using var phone = Guest();
+            phone.Act("link pantheon://M47_SearchHomeScreen", "tabs: Home | *Search* | Team");
+            phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "LoginWelcomePage");
+            var requests = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "jordan.ellis@northwind.example");
+            Assert.Contains("MemberAccessRequestsPage", requests);
+        }
+
+        [Fact]
+        public void SettingUpACompanyAccount_AndAskingToJoinOne()
+        {
+            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
+            phone.Act("type " + Setup + "COMPANY_NAME Lee Design Ltd", "[Lee Design Ltd]");
+            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
+            phone.Act("type " + Setup + "CITY London", "[London]");
+            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
+            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
+            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
+            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
+            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
+            phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
+
+            // The new account is in the company picker.
+            phone.Act("back", "FA-300100");
+            phone.Act("tap FA-300100", "Lee Design Ltd");
+            phone.Act("back", "FA-300100");
+
+            // A request to join the account with number FA-300100 is among its access requests.
+            phone.Act("tap AM", "alex.morgan@northwind.example");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
+            phone.Act("tap 2", Setup + "REFERENCE_NUMBER");
+            phone.Act("type " + Setup + "REFERENCE_NUMBER FA-300100", "[ CONTINUEREGISTRATION ]\n");
+            phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
+            var requests = phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "alex.morgan@northwind.example");
+            Assert.Contains("jordan.ellis@northwind.example", requests);
+        }
+
+        [Fact]
+        public void TheMailedAutoLoginLink_SignsTheNewUserIn()
+        {
+            const string Email = "sam.park@example.com";
+            using var phone = AtSignIn();
+            Register(phone, Email, "SetupCompanyAccountPage");
+            phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
+
+            using var http = new HttpClient { BaseAddress = new System.Uri(Backend.Address) };
+            using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);
+            var link = outbox.RootElement.EnumerateArray().Select(m => m.GetProperty("link").GetString()).Last(l => l != null);
+            // The sign-in page's own address shows the identity page's form; the link's sign-in goes past it.
+            http.PostAsync("/test/identity/sign-in-page-next", null).Result.EnsureSuccessStatusCode();
+            phone.Act("link " + link, "tabs: *Home*");
+            phone.Act("tab 4", "▸ SL"); // Sam Lee, signed in
+        }
+    }
+}
+
+namespace Host.Tests
+{
+    /// <summary>External registration on (a class of its own: its backend keeps the mode).</summary>
+    public sealed class ExternalRegistrationJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void ANewUserRegisteredExternally_SetsTheProfileCountry()
+        {
+            BackendModesJobTests.Post("/test/ui-configuration?useExternalRegistration=true");
+            using var phone = RegistrationJobTests.AtSignIn();
+            // The backend's registration page signs up a new user (New Member) and sends the app its code; the profile has no country yet.
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "SetupProfileCountryPage");
+            var countries = phone.Act("tap ONBOARDING.SETUP_PROFILE_COUNTRY_PAGE.COUNTRY", "United Kingdom");
+            phone.Act("tap " + Regex.Match(countries, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*United Kingdom").Groups[1].Value, "(*)");
+            phone.Act("tap PICKER.SELECT", "COUNTRY · United Kingdom");
+            phone.Act("tap ONBOARDING.SETUP_PROFILE_COUNTRY_PAGE.NEXT", "tabs: *Home*");
+            phone.Act("tab 4", "▸ NM");
+        }
+    }
+}
