@@ -13,16 +13,7 @@ namespace Host.Tests
         [Fact]
         public void AMeetingRoom_IsBookedAtAFavouriteCentre_AndShowsAmongTheUpcomingBookings()
         {
-            var zone = Environment.GetEnvironmentVariable("TZ");
-            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2"); // the phones started below take it
-            try
-            {
-                Book();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("TZ", zone);
-            }
+            Phone.BeforeElevenPm(Book);
         }
 
         static void Book()

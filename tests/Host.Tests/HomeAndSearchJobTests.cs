@@ -9,14 +9,11 @@ namespace Host.Tests
     /// <summary>Jobs from Home and the search tab, as Alex Morgan of the seeded store.</summary>
     public sealed class HomeAndSearchJobTests : IClassFixture<Backend>
     {
-        // The booking page offers the rest of today up to 23:00 on the phone's clock (see BookingJobTests);
         // Manchester Spinningfields, of the recent booking, is open round the clock.
         [Fact]
         public void ARecentBooking_IsRebookedFromHome_AtItsCentreAndRoomType()
         {
-            var zone = Environment.GetEnvironmentVariable("TZ");
-            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2");
-            try
+            Phone.BeforeElevenPm(() =>
             {
                 using var phone = Phone.SignedIn();
                 var page = phone.Act("tap BOOKING.BOOKING_DETAILS.REBOOK", "ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
@@ -30,11 +27,7 @@ namespace Host.Tests
 
                 var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "BOOKING.CONFIRM_BOOKING.ADD_TO_CALENDAR");
                 Assert.Contains("Irwell Room", confirmed);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("TZ", zone);
-            }
+            });
         }
 
         /// <summary>The number of the first act on the screen that the pattern's group names.</summary>

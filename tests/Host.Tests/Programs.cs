@@ -84,6 +84,22 @@ namespace Host.Tests
             process.BeginErrorReadLine();
         }
 
+        /// <summary>Runs a test that books today: the booking page offers the rest of the day up to 23:00 on the phone's
+        /// clock, so in the day's last hour the phones started keep a clock two hours ahead.</summary>
+        public static void BeforeElevenPm(Action test)
+        {
+            var zone = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2"); // the phones started take it
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+            }
+        }
+
         /// <summary>A fresh phone with the seeded user (Alex Morgan) signed in, on Home with its bookings loaded.</summary>
         public static Phone SignedIn()
         {
