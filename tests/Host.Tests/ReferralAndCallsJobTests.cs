@@ -36,8 +36,8 @@ namespace Host.Tests
             phone.Act("type 4 Design and branding studio", "EDIT_CA_SETTINGS_DETAILS_PAGE.UPDATE ]\n");
 
             // Back on the settings page, they are read again from the backend.
-            var saved = phone.Act("tap ACCOUNT.SERVICE_SETTINGS.EDIT_CA_SETTINGS_DETAILS_PAGE.UPDATE", "[Design and branding studio]");
-            Assert.Contains("CallAnsweringSettingsPage", saved);
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.EDIT_CA_SETTINGS_DETAILS_PAGE.UPDATE", "CallAnsweringSettingsPage");
+            phone.WaitFor("[Design and branding studio]");
 
             phone.Act("back", "Call answering (1)");
             phone.Act("tap 5", "[Design and branding studio]");
