@@ -77,6 +77,15 @@ namespace Host.Tests
             var edited = phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.EDIT_CARD_PAGE.UPDATE", "CARDMANAGEMENTUPDATESUCCESSFULMESSAGE");
             Assert.Contains("ManagePaymentMethodsPage", edited);
             phone.WaitFor("· A Morgan\n");
+
+            // Paying an invoice, the card on file is tapped: the replace page lists the company's cards.
+            phone.Act("back", "INVOICESANDTRANSACTIONSMENUITEM");
+            phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
+            var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
+            phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
+            phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
+            phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+            phone.WaitFor("(*) \n    CardNumberFormat");
         }
     }
 }

@@ -6,21 +6,19 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class ReplacePaymentPage : BaseContentPage<ReplacePaymentPageViewModel>
     {
-        public ReplacePaymentPage() => InitializeComponent();
-
         /// <summary>
         /// Placeholder overlays the list in row 0; LoadMoreCommand fires once one unseen item
-        /// remains.
+        /// remains. The rows are the XAML's ReplacementPaymentItemTemplate.
         /// </summary>
-        private void InitializeComponent()
+        private void LoadContent()
         {
             var paymentsList = new CollectionView
             {
                 RemainingItemsThreshold = 1
             };
+            paymentsList.ItemTemplate = (DataTemplate)Resources["ReplacementPaymentItemTemplate"];
             paymentsList.SetBinding(ItemsView.ItemsSourceProperty, nameof(ReplacePaymentPageViewModel.Items));
             paymentsList.SetBinding(ItemsView.RemainingItemsThresholdReachedCommandProperty, nameof(ReplacePaymentPageViewModel.LoadMoreCommand));
 

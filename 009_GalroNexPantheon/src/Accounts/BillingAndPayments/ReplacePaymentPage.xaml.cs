@@ -11,6 +11,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
         {
             // Builds the compiled XAML layout; named elements stay null until this runs.
             InitializeComponent();
+            LoadContent();
         }
     }
 }
