@@ -78,6 +78,19 @@ namespace Host.Tests
             Assert.Contains("ManagePaymentMethodsPage", edited);
             phone.WaitFor("· A Morgan\n");
 
+            // Manchester has no default card: the card is made its default (shown once the list is pulled again).
+            phone.Act("tap London Bridge Quarter", "LBLDEFAULTPAYMENTMETHODREMOVED"); // the country's centres open
+            phone.Act("tap LBLDEFAULTPAYMENTMETHODREMOVED", "ReplacePaymentPage");
+            var chosen = phone.Act("tap CardNumberFormat", "(*)");
+            phone.Act("tap " + Regex.Match(chosen, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ManagePaymentMethodsPage"); // confirm
+            phone.Act("tap refresh", "Manchester Spinningfields ·");
+            var defaults = phone.Act("tap London Bridge Quarter", "Manchester Spinningfields ·");
+            Assert.DoesNotContain("LBLDEFAULTPAYMENTMETHODREMOVED", defaults.Substring(defaults.LastIndexOf("LOCATIONS_LABEL")));
+
+            // Adding a payment method offers a card.
+            phone.Act("tap " + Regex.Match(defaults, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ACCOUNT.ADD_PAYMENT_METHOD_PAGE.ADD_CREDIT_DEBIT_CARD");
+            phone.Act("back", "ManagePaymentMethodsPage");
+
             // Paying an invoice, the card on file is tapped: the replace page lists the company's cards.
             phone.Act("back", "INVOICESANDTRANSACTIONSMENUITEM");
             phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");

@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class Constants
     {
         public const string AdditionalCostDecidesTextFormat = nameof(AdditionalCostDecidesTextFormat);
-        public const string AvailablePaymentMethodsParameter = nameof(AvailablePaymentMethodsParameter);
+        public const string AvailablePaymentMethodsParameter = ParameterNames.AvailablePaymentMethods;
         public const string BOOKING_ID_KEY = nameof(BOOKING_ID_KEY);
         public const string BookingDateLabel = nameof(BookingDateLabel);
         public const string CAPACITY = nameof(CAPACITY);

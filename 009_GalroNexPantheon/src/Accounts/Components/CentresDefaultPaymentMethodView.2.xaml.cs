@@ -2,14 +2,15 @@ using FFImageLoading.Forms;
 using FFImageLoading.Svg.Forms;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.Components
 {
-    [XamlFilePath("Accounts\\Components\\CentresDefaultPaymentMethodView.xaml")]
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class CentresDefaultPaymentMethodView : Xamarin.Forms.StackLayout
     {
         /// <summary>
@@ -258,7 +259,7 @@ namespace GalroNex.Pantheon.Accounts.Components
         /// </summary>
         private static TextAlignment GetFlowTextAlignment()
         {
-            return (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.Start }).ProvideValue(null);
+            return (TextAlignment)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.StartTextAlignment }).ProvideValue(null);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using GalroNex.Pantheon.Common.Converters;
+using GalroNex.Pantheon.Common.TemplateSelectors;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -13,6 +15,23 @@ namespace GalroNex.Pantheon.Accounts.Components
         public CentresDefaultPaymentMethodView()
         {
             InitializeComponent();
+
+            // From the hand-written InitializeComponent (CentresDefaultPaymentMethodView.xaml.cs): the
+            // locations are the rows, each expanding to its payment items (the XAML's row) or placeholders.
+            Resources.Add("NotZeroConverter", new IsNotZeroConverter());
+            var locationItemTemplate = new DataTemplate(LoadCentreItemTemplate);
+            var nestedContentTemplate = BindableLayout.GetItemTemplate(this);
+            var nestedContentPlaceholderTemplate = new DataTemplate(CreatePaymentMethodItemView);
+            var paymentItemTemplateSelector = new PaymentItemTemplateSelector
+            {
+                PlaceholderPaymentItemTemplate = nestedContentPlaceholderTemplate,
+                SimplePaymentItemTemplate = nestedContentTemplate
+            };
+            Resources.Add("paymentItemTemplateSelector", paymentItemTemplateSelector);
+
+            SetValue(BindableLayout.ItemTemplateProperty, locationItemTemplate);
+            SetBinding(BindableLayout.ItemsSourceProperty, new Binding("DefaultPaymentLocations"));
+            Spacing = 0d;
         }
     }
 }

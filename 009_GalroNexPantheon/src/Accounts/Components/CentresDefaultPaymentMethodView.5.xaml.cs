@@ -1,11 +1,13 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
-using GalroNex.Pantheon.Core.Common.Helpers.Direction;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.Components
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class CentresDefaultPaymentMethodView : StackLayout
 	{
 		private View CreatePaymentMethodItemView()
@@ -60,7 +62,7 @@ namespace GalroNex.Pantheon.Accounts.Components
 			descriptionLabel.Margin = GetFlowDirectionThickness(0, 10, 20, 16);
 			descriptionLabel.AutomationId = "DescriptionLabel";
 			descriptionLabel.FontSize = 14;
-			descriptionLabel.HorizontalTextAlignment = (TextAlignment)GetFlowDirectionValue(FlowDirectionType.Left);
+			descriptionLabel.HorizontalTextAlignment = (TextAlignment)GetFlowDirectionValue(FlowDirectionType.StartTextAlignment);
 			descriptionLabel.Style = FindStaticResource<Style>("ErrorLabel");
 			descriptionLabel.SetBinding(Label.TextProperty, new Binding("PlaceHolderText"));
 			descriptionLabel.VerticalOptions = LayoutOptions.Center;
@@ -88,7 +90,7 @@ namespace GalroNex.Pantheon.Accounts.Components
 			iconImage.HorizontalOptions = LayoutOptions.End;
 			// The rotation comes from the flow direction, so the icon can be mirrored in
 			// right-to-left layouts.
-			iconImage.RotationY = (double)GetFlowDirectionValue(FlowDirectionType.DefaultFlow);
+			iconImage.RotationY = (double)GetFlowDirectionValue(FlowDirectionType.Rotation);
 			iconImage.VerticalOptions = LayoutOptions.Center;
 			iconImage.Source = new FontImageSource
 			{
@@ -140,7 +142,7 @@ namespace GalroNex.Pantheon.Accounts.Components
 				// The first ancestor whose dictionary holds the key wins; if that value is not a
 				// T, default(T) is returned rather than searching further up or in the application
 				// resources.
-				if (element is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out value))
+				if (element is VisualElement provider && provider.Resources.TryGetValue(key, out value))
 					return value is T typedValue ? typedValue : default(T);
 			}
 

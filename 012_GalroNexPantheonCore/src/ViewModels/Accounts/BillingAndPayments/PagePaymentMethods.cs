@@ -10,8 +10,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string BackTitle = nameof(BackTitle);
         public const string EditPaymentMethod = NavigationParameterConstants.PaymentResponse;
         public const string IsDownNavigation = nameof(IsDownNavigation);
-        public const string NoPaymentMethodReplaceTitle = nameof(NoPaymentMethodReplaceTitle);
-        public const string ReplacePaymentMethodTitle = nameof(ReplacePaymentMethodTitle);
+        public const string NoPaymentMethodReplaceTitle = Constants.DefaultPaymentMethodBaseItemParameter;
+        public const string ReplacePaymentMethodTitle = Constants.DefaultPaymentMethodParameter;
         public const string lblAccountType = nameof(lblAccountType);
         public const string lblCannotDeleteAsLastPayment = nameof(lblCannotDeleteAsLastPayment);
         public const string lblCannotRemovePendingProcessing = nameof(lblCannotRemovePendingProcessing);

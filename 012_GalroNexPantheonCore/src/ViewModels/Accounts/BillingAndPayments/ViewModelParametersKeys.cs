@@ -11,6 +11,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string IsFromMyAccount = nameof(IsFromMyAccount);
         public const string ParentPage = "PushPage";
         public const string ShowSaveAddressCheckBox = nameof(ShowSaveAddressCheckBox);
-        public const string SupportedPaymentMethods = nameof(SupportedPaymentMethods);
+        public const string SupportedPaymentMethods = PagePaymentMethods.AvailablePaymentMethods;
     }
 }
