@@ -29,7 +29,8 @@ namespace PantheonApi
                 var login = new LoginRequest
                 {
                     Id = Store.NewId(),
-                    RedirectUrl = request.Query("redirect_url", "RedirectUrl", "callback_url", "CallbackUrl"),
+                    // In external-registration mode the identity page sends the sign-in back to the app's callback address, the one that mode reads the code from.
+                    RedirectUrl = store.UiConfiguration.UseExternalRegistration ? request.Query("callback_url", "CallbackUrl", "redirect_url", "RedirectUrl") : request.Query("redirect_url", "RedirectUrl", "callback_url", "CallbackUrl"),
                     State = request.Query("state"),
                     CodeChallenge = request.Query("code_challenge", "CodeChallenge"),
                     CodeChallengeMethod = request.Query("code_challenge_method", "CodeChallengeMethod") ?? "S256",

@@ -194,4 +194,29 @@ namespace Host.Tests
             Assert.DoesNotContain("Priya Shah", list);
         }
     }
+
+    /// <summary>Security preferences, shown in external-registration mode (its own backend, switched to that mode).</summary>
+    public sealed class SecurityPreferencesJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void SecurityPreferences_TheVerificationMethod_IsChangedAndShown()
+        {
+            const string Security = "ORGANISATION_AND_PROFILE.SECURITY_PREFERENCES_PAGE.";
+            BackendModesJobTests.Post("/test/ui-configuration?useExternalRegistration=true");
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.SECURITY_PREFERENCES");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.SECURITY_PREFERENCES", Security + "VERIFICATION_METHOD.EMAIL");
+            phone.Act("tap " + Security + "EDIT", Security + "PREFERRED_VERIFICATION_METHOD · " + Security + "VERIFICATION_METHOD.EMAIL");
+            phone.Act("tap " + Security + "PREFERRED_VERIFICATION_METHOD", Security + "VERIFICATION_METHOD.PHONE");
+            phone.Act("tap " + Security + "VERIFICATION_METHOD.PHONE", "(*) \n    " + Security + "VERIFICATION_METHOD.PHONE");
+            var edit = phone.Act("tap PICKER.SELECT", Security + "VERIFICATION_METHOD.PHONE · >");
+            var update = Regex.Matches(edit, @"\[(\d+)\] \[ ORGANISATION_AND_PROFILE.EDIT_SECURITY_PREFERENCES_PAGE.UPDATE \]").Last().Groups[1].Value; // the verification method's, last
+            phone.Act("tap " + update, "VERIFICATIONMETHODUPDATE");
+
+            // Opened again, the page shows what the backend holds.
+            phone.Act("back", "MyProfilePage");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.SECURITY_PREFERENCES", Security + "VERIFICATION_METHOD.PHONE");
+        }
+    }
 }

@@ -136,7 +136,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string MessageTextResourceKey = "Message";
             public const string NavigateCommand = nameof(NavigateCommand);
             public const string PickerData = "PickerParameters";
-            public const string PickerParameter = nameof(PickerParameter);
+            public const string PickerParameter = "PickerParameters";
             public const string PositiveButtonTextResourceKey = "ConfirmButtonText";
             public const string Question = nameof(Question);
             public const string SavedCentres = nameof(SavedCentres);

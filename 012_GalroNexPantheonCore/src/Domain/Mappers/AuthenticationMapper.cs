@@ -149,7 +149,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 {AuthenticationType.Master.ToString(), AuthenticationType.Master},
                 {AuthenticationType.Enterprise.ToString(), AuthenticationType.Enterprise},
-                {AuthenticationType.Employee.ToString(), AuthenticationType.Employee}
+                {AuthenticationType.Employee.ToString(), AuthenticationType.Employee},
+                {AuthenticationType.IdentityServer4Credentials.ToString(), AuthenticationType.IdentityServer4Credentials}
             };
 
             return convertionDictionary.GetValueOrDefault(dto, AuthenticationType.None);
