@@ -1157,7 +1157,10 @@ namespace PantheonApi
                     .Where(m => q.QueryBool("isActive") == null || !(bool)m["isExpired"] == q.QueryBool("isActive"))
                     .ToList();
                 var page = int.TryParse(q.Headers["X-Continuation"], out var p) ? p : q.QueryInt(1, "page");
-                return Shapes.Paged(list, page, q.QueryInt(20, "maxPageSize"));
+                // The facets the app's memberships mapper reads: each key with the values the list holds.
+                var facets = new[] { "BrandId", "ContactId", "EntitlementPerMonth", "MembershipTypeId", "RegionId" }
+                    .ToDictionary(k => k, k => list.Select(m => m[char.ToLowerInvariant(k[0]) + k.Substring(1)]?.ToString()).Where(v => v != null).Distinct().ToList());
+                return Shapes.Paged(list, page, q.QueryInt(20, "maxPageSize"), facets);
             }));
 
             authed.MapGet("/memberships/{membershipId}", (string membershipId, HttpContext http, Store store) => Serve.Do(store, () =>

@@ -65,5 +65,18 @@ namespace Host.Tests
             var again = phone.Act("tap DOCUMENTSSETTINGSMENUITEM", "DocumentsSettingsPopupPage");
             Assert.Contains("[https://docs.example/northwind-files]", again);
         }
+
+        [Fact]
+        public void AccountMemberships_ADetailsPageOpens_AndATerminationIsRequestedAndConfirmed()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "MEMBERSHIPSMENUITEM");
+            phone.Act("tap MEMBERSHIPSMENUITEM", "Businessworld · Alex Morgan");
+            phone.Act("tap Businessworld", "ACCOUNT.MEMBERSHIP_DETAILS_PAGE.CANCEL_MEMBERSHIP");
+            phone.Act("tap ACCOUNT.MEMBERSHIP_DETAILS_PAGE.CANCEL_MEMBERSHIP", "CANCELMEMBERSHIPCONFIRMATION");
+            var ended = phone.Act("tap YES", "MEMBERSHIPMESSAGE");
+            Assert.Contains("MembershipDetailsPage", ended);
+            Assert.DoesNotContain("CANCEL_MEMBERSHIP ]", ended);
+        }
     }
 }
