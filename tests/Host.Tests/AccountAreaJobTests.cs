@@ -78,5 +78,15 @@ namespace Host.Tests
             Assert.Contains("MembershipDetailsPage", ended);
             Assert.DoesNotContain("CANCEL_MEMBERSHIP ]", ended);
         }
+
+        [Fact]
+        public void ExpiredProducts_TheExpiredTabLoadsTheEndedAgreement()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "PRODUCTSANDSERVICESMENUITEM");
+            phone.Act("tap PRODUCTSANDSERVICESMENUITEM", "IT services");
+            var expired = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.EXPIRED", "AGREEMENTS.CATEGORY.PARKING_SPACES");
+            Assert.Contains("London Bridge Quarter", expired);
+        }
     }
 }

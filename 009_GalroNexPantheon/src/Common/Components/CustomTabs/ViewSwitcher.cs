@@ -1,3 +1,4 @@
+using GalroNex.Pantheon.Core.Navigation;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components.CustomTabs
@@ -10,7 +11,7 @@ namespace GalroNex.Pantheon.Common.Components.CustomTabs
     {
         public static readonly BindableProperty SelectedIndexProperty =
             BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(ViewSwitcher), 0, BindingMode.TwoWay,
-                propertyChanged: (b, o, n) => ((ViewSwitcher)b).UpdateSelectedView());
+                propertyChanged: (b, o, n) => ((ViewSwitcher)b).SwitchTo((int)n));
 
         public static readonly BindableProperty AnimateProperty =
             BindableProperty.Create(nameof(Animate), typeof(bool), typeof(ViewSwitcher), false);
@@ -35,6 +36,17 @@ namespace GalroNex.Pantheon.Common.Components.CustomTabs
             base.OnChildAdded(child);
 
             UpdateSelectedView();
+        }
+
+        // A view switched to loads its data when its view model asks for it.
+        private void SwitchTo(int index)
+        {
+            UpdateSelectedView();
+
+            if (index >= 0 && index < Children.Count && Children[index].BindingContext is ITabSwitchedToAware tab)
+            {
+                _ = tab.OnSwitchedTo();
+            }
         }
 
         private void UpdateSelectedView()
