@@ -7,21 +7,10 @@ namespace GalroNex.Pantheon.Accounts.Components
     public sealed partial class CentresDefaultPaymentMethodView : StackLayout
     {
         /// <summary>
-        /// Holds this instance itself; InitializeComponent points it at the view rather than at a
-        /// child.
-        /// </summary>
-        private StackLayout root;
-
-        public CentresDefaultPaymentMethodView()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// Every resource is registered before the item template and items source are set on the
-        /// layout.
+        /// layout. Runs after the XAML's InitializeComponent, whose root field and payment row it uses.
         /// </summary>
-        private void InitializeComponent()
+        private void LoadLocations()
         {
             var resources = new ResourceDictionary();
 
@@ -36,13 +25,13 @@ namespace GalroNex.Pantheon.Accounts.Components
             resources.Add("NotNullOrEmptyConverter", new Xamarin.CommunityToolkit.Converters.IsNotNullOrEmptyConverter());
             resources.Add("InvertedBoolConverter", new Xamarin.CommunityToolkit.Converters.InvertedBoolConverter());
 
-            var locationItemTemplate = new DataTemplate(CreateLocationItem);
+            var locationItemTemplate = new DataTemplate(LoadCentreItemTemplate);
             resources.Add("LocationItemTemplate", locationItemTemplate);
 
             var nestedContentTemplate = new DataTemplate(CreateNestedContent);
             resources.Add("NestedContentTemplate", nestedContentTemplate);
 
-            var nestedContentPlaceholderTemplate = new DataTemplate(CreateNestedContentPlaceholder);
+            var nestedContentPlaceholderTemplate = new DataTemplate(CreatePaymentMethodItemView);
             resources.Add("NestedContentPlaceholderTemplate", nestedContentPlaceholderTemplate);
 
             var paymentItemTemplateSelector = new PaymentItemTemplateSelector
