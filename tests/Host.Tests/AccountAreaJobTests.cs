@@ -38,7 +38,7 @@ namespace Host.Tests
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "BOOKINGSMENUITEM");
             var list = phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
-            Assert.DoesNotContain("90010004", list); // cancelled
+            Assert.DoesNotContain("90010000", list); // cancelled
 
             phone.Act("tap BOOKING.MANAGE_BOOKINGS.CREATE_REPORT", "BOOKING.USAGE_REPORT.DOWNLOAD_CSV");
             phone.Act("tap BOOKING.USAGE_REPORT.DOWNLOAD_CSV", "BookingsUtilisationReportPage");
@@ -50,7 +50,7 @@ namespace Host.Tests
             phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER OUT CANCELLED BOOKINGS");
             phone.Act("tap outside the popup", "FilterFoldersPopupPage"); // a full-page popup stays open
             phone.Act("tap FILTER OUT CANCELLED BOOKINGS", "[x]");
-            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010004");
+            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010000");
             Assert.Contains("FILTER_EMPTY_TITLE (2) ]\n", filtered.Replace("\r", ""));
         }
 
