@@ -34,8 +34,8 @@ namespace Host.Tests
             phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
             phone.Act("tap 8", "BOOKING.PICK_RECURRENCE.RECURS_EVERY");
             phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
-            phone.Act("tap EVERYWEEKColon", "WEEKRECURRENCESTRING_X"); // the picker's first offer: every week
-            phone.Act("tap RECURSONColon", "---- popup RecursOnDayPage ----");
+            phone.Act("tap EVERYWEEK:", "WEEKRECURRENCESTRING_X"); // the picker's first offer: every week
+            phone.Act("tap RECURSON:", "---- popup RecursOnDayPage ----");
             phone.Act("tap 3", "RECURS_ON_POPUP.DONE ]\n"); // Monday
             phone.Act("tap BOOKING.PICK_RECURRENCE_RECURS_ON_POPUP.DONE", "PICKER.SELECT ]\n");
             phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
