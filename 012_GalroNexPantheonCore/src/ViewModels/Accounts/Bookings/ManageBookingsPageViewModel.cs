@@ -369,6 +369,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         }
 
         OnPropertyChanged(nameof(FiltersCount));
+        OnPropertyChanged(nameof(NoResultsText));
 
         await ReloadData();
     }
