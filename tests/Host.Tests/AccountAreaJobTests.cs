@@ -88,5 +88,20 @@ namespace Host.Tests
             var expired = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.EXPIRED", "AGREEMENTS.CATEGORY.PARKING_SPACES");
             Assert.Contains("London Bridge Quarter", expired);
         }
+
+        [Fact]
+        public void AnInviteesLanguage_IsChosen_AndKeptForTheInvitee()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tap Thames Room", "BOOKING.BOOKING_DETAILS.ADD_ATTENDEES");
+            phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_ATTENDEES", "InviteAttendeesPage");
+            phone.Act("type 3 guest.one@example.com", "CHANGE_LANGUAGE_PREFERENCES");
+            phone.Act("tap 6", "guest.one@example.com · English");
+            phone.Act("tap guest.one@example.com", "PICKER.SELECT");
+            phone.Act("tap 4", "(*) Français"); // the row of the second language
+            phone.Act("tap PICKER.SELECT", "guest.one@example.com · Français");
+            phone.Act("tap PICKER.DONE", "InviteAttendeesPage");
+            phone.Act("tap 6", "guest.one@example.com · Français");
+        }
     }
 }

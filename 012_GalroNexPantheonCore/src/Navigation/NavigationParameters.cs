@@ -32,7 +32,10 @@ namespace GalroNex.Pantheon.Core.Navigation
 
         public NavigationMode NavigationMode { get; set; }
 
-        public void Add(string key, object value) => _entries.Add(key, value);
+        /// <summary>
+        /// A second value under a key is kept out and reads return the first, as Prism's parameters do.
+        /// </summary>
+        public void Add(string key, object value) => _entries.TryAdd(key, value);
 
         public void Update(string key, object value) => _entries[key] = value;
 

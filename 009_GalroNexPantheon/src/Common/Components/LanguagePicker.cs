@@ -3,7 +3,8 @@ using Xamarin.Forms;
 namespace GalroNex.Pantheon.Common.Components
 {
     /// <summary>
-    /// The language picker row: a Picker that may show the language's flag.
+    /// The language picker row: a Picker that may show the language's flag; its command gets the
+    /// item the row shows (the pages set no CommandParameter).
     /// </summary>
     public class LanguagePicker : Picker
     {
@@ -14,6 +15,12 @@ namespace GalroNex.Pantheon.Common.Components
         {
             get => (bool)GetValue(IsFlagVisibleProperty);
             set => SetValue(IsFlagVisibleProperty, value);
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            CommandParameter = BindingContext;
         }
     }
 }
