@@ -1,5 +1,4 @@
-// J24: buying a virtual office, driven through the host stand-in against the backend stand-in, as far as the app's built
-// screens go (the company-details step has no way on to the review and purchase pages in the built version).
+// J24: buying a virtual office, driven through the host stand-in against the backend stand-in.
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -12,6 +11,29 @@ namespace Host.Tests
         public void TheVirtualOfficeTile_FindsACentresPlans_AndPricesTheChosenOne()
         {
             using var phone = Phone.SignedIn();
+            var configure = ToConfigurePage(phone);
+            Assert.Contains("ConfigureVirtualOfficePage", configure);
+            Assert.Contains("PRODUCTS.VIRTUAL_OFFICE_CONFIRMATION_PAGE.TOTAL", configure);
+            Assert.DoesNotContain("1 January 0001", configure); // the start date came from the agreements
+        }
+
+        [Fact]
+        public void ThePricedVirtualOffice_TakesTheUsersCompany_OnToItsReview()
+        {
+            using var phone = Phone.SignedIn();
+            ToConfigurePage(phone);
+
+            // The company step shows the user's own company, and Continue is enabled.
+            var company = phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.REVIEW_COMPANY_DETAILS", "[Northwind Studio Ltd]");
+            Assert.Contains("[14 Tooley Street]", company);
+            phone.Act("tap GENERAL.YES", "(*) GENERAL.YES");
+            phone.WaitFor("SIGNUP ]\n");
+            phone.Act("tap SIGNUP", "ReviewAndConfirmPurchasePage");
+            Assert.Contains("Manchester", phone.Act("screen", "£94.94"));
+        }
+
+        static string ToConfigurePage(Phone phone)
+        {
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
             phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
             phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]");
@@ -27,10 +49,7 @@ namespace Host.Tests
             phone.WaitFor("SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE ]\n");
 
             // Its agreements and pricing: the plan's £50.00 activation fee stands in the purchase summary.
-            var configure = phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE", "£50.00");
-            Assert.Contains("ConfigureVirtualOfficePage", configure);
-            Assert.Contains("PRODUCTS.VIRTUAL_OFFICE_CONFIRMATION_PAGE.TOTAL", configure);
-            Assert.DoesNotContain("1 January 0001", configure); // the start date came from the agreements
+            return phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE", "£50.00");
         }
     }
 }

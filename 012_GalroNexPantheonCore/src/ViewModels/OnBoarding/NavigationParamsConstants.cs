@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         internal static class Centre
         {
             public const string CentreNumber = nameof(CentreNumber);
-            public const string FromCentre = nameof(FromCentre);
+            public const string FromCentre = "SelectedCentre";
         }
         internal static class Membership
         {
@@ -18,7 +18,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
         internal static class PriceModel
         {
-            public const string PricingModel = nameof(PricingModel);
+            public const string PricingModel = "ConfigureVirtualOfficePriceParameter";
         }
         internal static class SetupCompany
         {
@@ -26,15 +26,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
         internal static class VirtualOffice
         {
-            public const string ActualEnd = nameof(ActualEnd);
-            public const string ActualStart = nameof(ActualStart);
+            public const string ActualEnd = "SelectedCentreNumber";
+            public const string ActualStart = "RequestedStartDate";
             public const string Currency = nameof(Currency);
             public const string CurrentAccount = nameof(CurrentAccount);
-            public const string IsVoJourney = nameof(IsVoJourney);
+            public const string IsVoJourney = "IsVirtualOffice";
             public const string ProductListItems = nameof(ProductListItems);
-            public const string ProductLocationPlan = nameof(ProductLocationPlan);
-            public const string ProductPriceLineItem = nameof(ProductPriceLineItem);
-            public const string SelectedSession = nameof(SelectedSession);
+            public const string ProductLocationPlan = "SelectedProductPlan";
+            public const string ProductPriceLineItem = "Request_PriceLineItems";
+            public const string SelectedSession = "AgreementType";
         }
     }
 }

@@ -14,6 +14,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.ViewModels.Search.Membership;
+using GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
@@ -317,7 +318,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public bool IsVOJourney
         {
             get => _isVoJourney;
-            set => SetProperty(ref _isVoJourney, value);
+            set
+            {
+                SetProperty(ref _isVoJourney, value);
+                OnPropertyChanged(nameof(NextButtonText));
+            }
         }
         
         public bool IsMembershipJourney
@@ -526,6 +531,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 SelectedCountry = profileCountry;
             }
             LoadInformationFromNavigationParameters(navigationParameters);
+            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8).
+            if (IsVOJourney && (await CompanyManager.LoadAccount(UserContext.AccountId)) is { IsSuccessful: true, Data: not null } accountResponse)
+            {
+                _account = accountResponse.Data;
+                SelectedCountry = GetCountryModel(_account.BillingAddress.CountryIsoCode) ?? SelectedCountry;
+                CompanyManager.PopulateCompanyNameField(_account);
+                BillingAddressManager.PopulateBillingAddressFields(_account.BillingAddress);
+                await PhoneNumberManager.SetPhonePrimary(_account.PrimaryPhoneNumber, null, _account.BillingAddress.CountryIsoCode, CountryManager.Countries, true);
+                TaxManager.PopulateTaxVatNumberData(TaxManager.TaxNumberSetting, _account);
+            }
             // A booking that found inaccurate company details passes the centre's country code.
             if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
                 GetCountryModel(countryCode) is Country bookingCountry)
@@ -576,7 +591,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             string countryIsoCode = UpdateFiscalTypeCountry();
             if (!string.IsNullOrEmpty(countryIsoCode) && FiscalDataManager.FiscalStatus?.CountryIsoCode != countryIsoCode)
             {
-                await FiscalDataManager.LoadFiscalStatus(new Account
+                await FiscalDataManager.LoadFiscalStatus(_account ?? new Account
                 {
                     BillingAddress = new Address { CountryIsoCode = countryIsoCode },
                 });
@@ -755,6 +770,26 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private async Task ExecuteContinueCommand()
         {
+            // A virtual office goes on to its review and purchase (SetupCompanyAccountPageViewModel.7's OnSubmitButtonClicked).
+            if (IsVOJourney)
+            {
+                await NavigationService.NavigateAsync<ReviewAndConfirmPurchasePageViewModel>(new NavigationParameters
+                {
+                    { nameof(ReviewAndConfirmPurchasePageViewModel.PriceLineItems), _productPriceLineItems },
+                    { StringConstants.Product.PlanPriceKey, _planPrice },
+                    { StringConstants.Navigation.StartDate, _actualStart },
+                    { StringConstants.AutomationIdKeys.Product.ReviewAndConfirmPageProductDetailIdKey, _productPlan },
+                    { StringConstants.Navigation.Centre, _fromCentre },
+                    { ParameterKeys.SelectedProductPrice, _planPrice },
+                    { ParameterKeys.Account, _account },
+                    { ParameterKeys.MoveInDate, _actualStart },
+                    { ParameterKeys.ProductPlan, _productPlan },
+                    { ParameterKeys.AgreementTypeRange, _selectedSession },
+                    { ParameterKeys.RecoverVat, VatYesSelection },
+                });
+                return;
+            }
+
             if (!CreateNewAccount)
             {
                 await SendJoinAccountRequestAsync();
