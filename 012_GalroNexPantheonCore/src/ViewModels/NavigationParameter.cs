@@ -17,8 +17,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string BookingModel = nameof(BookingModel);
         public const string ButtonRequired = nameof(ButtonRequired);
         public const string Buttons = nameof(Buttons);
-        public const string CENTRE_NUMBER = nameof(CENTRE_NUMBER);
-        public const string COUNTRY = nameof(COUNTRY);
+        public const string CENTRE_NUMBER = "CentreNumber";
+        public const string COUNTRY = "CountryFrom";
         public const string CallLog = nameof(CallLog);
         public const string CancelButtonText = "CancelButtonText";
         public const string Centre = nameof(Centre);
@@ -54,17 +54,17 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsRebook = nameof(IsRebook);
         public const string IsUpdateConflict = nameof(IsUpdateConflict);
         public const string LoggedIn = nameof(LoggedIn);
-        public const string MEMBERSHIP_PURCHASE_TYPE = nameof(MEMBERSHIP_PURCHASE_TYPE);
+        public const string MEMBERSHIP_PURCHASE_TYPE = "MembershipPurchaseType";
         public const string ManageBookingType = nameof(ManageBookingType);
         public const string Memberships = nameof(Memberships);
         public const string Message = "Message";
         public const string NEW_MEMBERSHIP_TYPE_DEAL_CODE = nameof(NEW_MEMBERSHIP_TYPE_DEAL_CODE);
         public const string NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME = nameof(NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME);
-        public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = nameof(NEW_MEMBERSHIP_TYPE_MEMBER_ID);
+        public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = "AmendId";
         public const string PRODUCT_DETAILS_ITEMS = nameof(PRODUCT_DETAILS_ITEMS);
-        public const string PRODUCT_NAME = nameof(PRODUCT_NAME);
+        public const string PRODUCT_NAME = "ProductPlan";
         public const string PRODUCT_PRICE_LINE_ITEMS = nameof(PRODUCT_PRICE_LINE_ITEMS);
-        public const string PRODUCT_PRICE_RATES = nameof(PRODUCT_PRICE_RATES);
+        public const string PRODUCT_PRICE_RATES = "ProductPlanPricing";
         public const string PRODUCT_TYPE = nameof(PRODUCT_TYPE);
         public const string PageName = nameof(PageName);
         public const string PopupDescription = "Message";
@@ -93,8 +93,8 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string TaxNumberSetting = nameof(TaxNumberSetting);
         public const string TerminationEnquiryResponse = nameof(TerminationEnquiryResponse);
         public const string Title = nameof(Title);
-        public const string VIRTUAL_OFFICE_AGREEMENT_INFO = nameof(VIRTUAL_OFFICE_AGREEMENT_INFO);
-        public const string VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE = nameof(VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE);
-        public const string VIRTUAL_OFFICE_DATE = nameof(VIRTUAL_OFFICE_DATE);
+        public const string VIRTUAL_OFFICE_AGREEMENT_INFO = "PlanAgreements";
+        public const string VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE = "AgreementType";
+        public const string VIRTUAL_OFFICE_DATE = "StartDate";
     }
 }

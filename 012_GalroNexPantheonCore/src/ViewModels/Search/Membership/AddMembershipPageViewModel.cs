@@ -146,8 +146,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                     
                     // A missing purchase type (no data) does not count as ineligible here. A
                     // failed response is still caught by the IsSuccessful check below.
-                    var isEligibleToBuy = purchaseType != MembershipPurchaseType.NotAvailable &&
-                                          purchaseType != MembershipPurchaseType.NotAvailable;
+                    var isEligibleToBuy = purchaseType != MembershipPurchaseType.None &&
+                                          purchaseType != MembershipPurchaseType.AlreadyMember;
                     
                     if (!response.IsSuccessful 
                         || !isEligibleToBuy)
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
                     // A paused payment goes straight to plan selection with PaymentPaused,
                     // whatever the country and even when a plan was passed in.
-                    if (purchaseType == MembershipPurchaseType.NotAvailable)
+                    if (purchaseType == MembershipPurchaseType.PaymentPaused)
                     {
                         await BuyWithUnpause();
                     }
@@ -212,12 +212,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         {
             ShowLoader();
 
-            // Both outcomes share these parameters. The purchase type is always PaymentIncomplete
-            // on this path, because paused payments go through BuyWithUnpause instead.
+            // Both outcomes share these parameters. The purchase type is PurchaseNew on this path,
+            // because paused payments go through BuyWithUnpause instead.
             var parameters = new NavigationParameters
             {
                 {Parameter.ProductType, ProductType.VirtualOffice},
-                {Parameter.MembershipPurchaseType, MembershipPurchaseType.NotAvailable},
+                {Parameter.MembershipPurchaseType, MembershipPurchaseType.PurchaseNew},
                 {Parameter.ProductPlan, _selectedProductPlan}
             };
 
@@ -254,7 +254,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             var parameters = new NavigationParameters
             {
                 {Parameter.ProductType, ProductType.VirtualOffice},
-                {Parameter.MembershipPurchaseType, MembershipPurchaseType.NotAvailable},
+                {Parameter.MembershipPurchaseType, MembershipPurchaseType.PaymentPaused},
                 {Parameter.ProductPlan, _selectedProductPlan}
             };
             

@@ -8,14 +8,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
     {
         public const string AdditionalMessage = nameof(AdditionalMessage);
         public const string CancelText = "CancelButtonText";
-        public const string CentreId = nameof(CentreId);
+        public const string CentreId = "CentreNumber";
         public const string ConfirmText = "ConfirmButtonText";
         public const string IsAssignUserToAccountRelatedDependencies = nameof(IsAssignUserToAccountRelatedDependencies);
         public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
         public const string Message = "Message";
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
-        public const string VoCountry = nameof(VoCountry);
+        public const string VoCountry = "CountryFrom";
         public const string VoCountryIsoCode = nameof(VoCountryIsoCode);
     }
 }

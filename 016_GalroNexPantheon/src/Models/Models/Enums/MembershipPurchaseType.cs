@@ -9,6 +9,10 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         PurchaseNew = 1,
         BrandNotEligible = 2,
         UpgradeExisting = 3,
-        NewMembershipVariant = 4
+        NewMembershipVariant = 4,
+        None = 5,
+        AlreadyMember = 6,
+        PaymentPaused = 7,
+        PaymentIncomplete = 8
     }
 }

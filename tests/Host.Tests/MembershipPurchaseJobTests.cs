@@ -1,0 +1,21 @@
+// Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
+using Xunit;
+
+namespace Host.Tests
+{
+    /// <summary>Alex Morgan buys a plan from the memberships card in Quick access.</summary>
+    public sealed class MembershipPurchaseJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void AddMembership_ChoosesAPlan_AndReviewsItsPrice()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 5", "Mr Alex Morgan");
+            phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01");
+            phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "United Kingdom");
+            phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
+            var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
+            Assert.Contains("Business Address", review);
+        }
+    }
+}
