@@ -4,6 +4,7 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
     using GalroNex.Pantheon.Models.Models.Accounts;
     using GalroNex.Pantheon.Models.Models.Common;
     using GalroNex.Pantheon.Models.Models.FiscalStatus;
+    using FiscalStatusType = GalroNex.Pantheon.Models.Models.FiscalStatus.FiscalStatusType;
     using GalroNex.Pantheon.Models.Validation;
     using System;
     using System.Collections.Generic;

@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
     using Core.Managers.Helpers;
     using Models.Models.Common;
     using Models.Models.FiscalStatus;
+    using FiscalStatusType = GalroNex.Pantheon.Models.Models.FiscalStatus.FiscalStatusType;
     using Models.Validation;
     using Navigation;
     using ViewModels.Picker;

@@ -96,6 +96,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
         public IAsyncCommand ContinueCommand { get; }
 
+        public GalroNex.Pantheon.Models.Models.Common.FiscalStatusType FiscalStatusType { get; set; }
+
         #endregion
 
         #region Public Methods
