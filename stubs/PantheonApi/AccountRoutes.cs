@@ -691,6 +691,24 @@ namespace PantheonApi
             authed.MapGet("/directDebit/centres/{countryIsoCode}", (string countryIsoCode, HttpContext http, Store store) =>
                 Serve.Json(store, () => DirectDebitCentres(store, http, countryIsoCode)));
 
+            // DirectDebitFieldsDto: the bank fields of the centre's country (the same rules as its retainer's bank details).
+            authed.MapGet("/directDebit/centres/{centreNumber:int}/fields", (int centreNumber, Store store) => Serve.Do(store, () =>
+            {
+                var iso = store.Centre(centreNumber)?.Address?.CountryIsoCode ?? string.Empty;
+                if (!store.DirectDebitCountries.ContainsKey(iso) || !store.RetainerConfigurations.TryGetValue(iso, out var rules))
+                {
+                    return Results.NotFound();
+                }
+
+                var fields = JsonNode.Parse(rules.ToJsonString()).AsObject();
+                fields["fieldRules"] = new JsonArray(rules["fieldRules"].AsObject().Select(f => JsonNode.Parse(f.Value.ToJsonString())).ToArray());
+                return Results.Json(fields);
+            }));
+
+            // DirectDebitReferenceDto: a new mandate reference for the centre and contact.
+            authed.MapPost("/directDebit/mandate-reference", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
+                Results.Json(new { mandateReference = "DD-" + store.NextNumber(), contactId = http.SessionOf().ContactId, centreNumber = body.Int("centreNumber") ?? 0 })));
+
             authed.MapPost("/directDebit/", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var mandate = NewMandate(store, http, body.Int("centreNumber") ?? 0, body.Get("directDebit") ?? default, null);

@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NetworkDevice = nameof(NetworkDevice);
         public const string NextButtonLabel = "ConfirmButtonText";
         public const string Notes = nameof(Notes);
-        public const string Option = nameof(Option);
+        public const string Option = Consts.NavigationKeys.PickerParameters;
         public const string PageTitle = "Title";
         public const string PageTitleText = nameof(PageTitleText);
         public const string PaymentMethodSummary = nameof(PaymentMethodSummary);

@@ -90,7 +90,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             => dto is null ? null : new DirectDebitFields
             {
                 CountryIsoCode = dto.CountryIsoCode,
-                FieldRules = dto.FieldRules?.Select(f => new DirectDebitField { Name = f.Name }).ToList(),
+                FieldRules = dto.FieldRules?.Select(f => new DirectDebitField { Name = f.Name, Description = f.Description, DescriptionLink = f.DescriptionLink, Hint = f.Hint, Required = f.Required, Visible = f.Visible, ConfirmationRequired = f.ConfirmationRequired, ValidationRegex = f.ValidationRegex, Placeholder = f.Placeholder, Value = f.Value, SortOrder = f.SortOrder }).ToList(),
                 AllowEitherAccountOrIban = dto.AllowEitherAccountOrIban,
                 IsIbanSupported = dto.IsIbanSupported,
                 MandatoryFields = dto.MandatoryFields,

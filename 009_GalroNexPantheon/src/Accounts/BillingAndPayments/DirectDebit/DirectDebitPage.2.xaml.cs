@@ -5,6 +5,7 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebit;
 using GalroNex.Pantheon.Common.Converters;
 using Xamarin.CommunityToolkit.ObjectModel;
+using GalroNex.Pantheon.Common.TemplateSelectors;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
@@ -20,14 +21,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
             languageDescriptionLabel.SetBinding(IsVisibleProperty, nameof(DirectDebitPageViewModel.ShowLanguageDescription));
 
             var fieldsLayout = new StackLayout();
-            BindableLayout.SetItemTemplate(fieldsLayout, new DataTemplate(() =>
-            {
-                var fieldLabel = new Label();
-                // Binding path "." binds to each Fields item itself, so each label shows that
-                // item's string form.
-                fieldLabel.SetBinding(Label.TextProperty, ".");
-                return fieldLabel;
-            }));
+            BindableLayout.SetItemTemplateSelector(fieldsLayout, new DirectDebitItemTemplateSelector { InputTemplate = new DataTemplate(new pn { parentValues = new object[] { this } }.LoadDataTemplate), PickerTemplate = LoadDataTemplate() });
             fieldsLayout.SetBinding(BindableLayout.ItemsSourceProperty, nameof(DirectDebitPageViewModel.Fields));
 
             var downloadButton = new Button();

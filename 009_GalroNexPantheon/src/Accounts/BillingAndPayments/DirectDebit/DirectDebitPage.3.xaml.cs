@@ -6,10 +6,14 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 {
+	using Application = Xamarin.Forms.Application;
+
 	public sealed partial class DirectDebitPage : BaseContentPage<DirectDebitPageViewModel>
 	{
 		private sealed partial class pn
 		{
+			internal object[] parentValues;
+
 			internal object LoadDataTemplate()
 			{
 				MultilinePlaceholderTextField multilinePlaceholderTextField = new MultilinePlaceholderTextField();

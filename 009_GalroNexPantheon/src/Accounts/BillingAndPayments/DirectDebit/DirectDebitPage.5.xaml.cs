@@ -7,6 +7,7 @@ using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.CommunityToolkit.Extensions;
 using GalroNex.Pantheon.Common.Converters;
 using GalroNex.Pantheon.Common.Components;
+using GalroNex.Pantheon.Application;
 using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
