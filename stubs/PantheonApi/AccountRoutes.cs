@@ -524,14 +524,18 @@ namespace PantheonApi
 
             // The hosted card capture page (the payment provider's part): a form; posting it captures the card and
             // returns to the app's return URL with the transaction id.
-            app.MapGet("/hcc/{id}", (string id, Store store) => Serve.Do(store, () =>
+            // The page's test-card link sends the same fields in its query (a web view that follows links, not forms).
+            app.MapGet("/hcc/{id}", (string id, HttpRequest request, Store store) => Serve.Do(store, () =>
                 !store.HccSessions.TryGetValue(id, out var hcc)
                     ? Results.NotFound()
+                    : request.Query.ContainsKey("cardNumber")
+                    ? Capture(store, hcc, key => request.Query[key])
                     : Results.Content(
                         "<!DOCTYPE html><html><body><h1>Card details</h1><form method=\"post\">"
                         + "<label>Name on card <input name=\"cardHolder\"></label><label>Card number <input name=\"cardNumber\"></label>"
                         + "<label>Expiry month <input name=\"expiryMonth\"></label><label>Expiry year <input name=\"expiryYear\"></label>"
-                        + "<button type=\"submit\">Submit</button></form><p>Reference " + WebUtility.HtmlEncode(hcc.MerchantReference) + "</p></body></html>",
+                        + "<button type=\"submit\">Submit</button></form><p>Reference " + WebUtility.HtmlEncode(hcc.MerchantReference) + "</p>"
+                        + "<a href=\"/hcc/" + id + "?cardHolder=Test%20Holder&amp;cardNumber=5555555555554444&amp;expiryMonth=12&amp;expiryYear=2030\">Use test card 5555 5555 5555 4444</a></body></html>",
                         "text/html")));
 
             app.MapPost("/hcc/{id}", async (string id, HttpRequest request, Store store) =>
@@ -544,30 +548,7 @@ namespace PantheonApi
                         return Results.NotFound();
                     }
 
-                    var number = new string(((string)form["cardNumber"] ?? string.Empty).Where(char.IsDigit).ToArray());
-                    if (!int.TryParse(form["expiryMonth"], out var month) || !int.TryParse(form["expiryYear"], out var year) || month < 1 || month > 12
-                        || !Luhn(number) || string.IsNullOrWhiteSpace(form["cardHolder"]))
-                    {
-                        return Results.Content("<!DOCTYPE html><html><body><p>The card details are not valid.</p></body></html>", "text/html", statusCode: StatusCodes.Status400BadRequest);
-                    }
-
-                    hcc.Captured = true;
-                    hcc.Holder = form["cardHolder"];
-                    hcc.Last4 = number[^4..];
-                    hcc.CardTypeId = number[0] == '4' ? 1 : number[0] == '5' ? 2 : number[0] == '3' ? 3 : 1;
-                    hcc.Expiry = new DateTime(year < 100 ? 2000 + year : year, month, 1, 0, 0, 0, DateTimeKind.Utc).AddMonths(1).AddDays(-1);
-                    if (hcc.PaymentRequestId != null)
-                    {
-                        // A payment with a new card: the captured card pays it (taken only if a test queued an approval).
-                        var card = AddCard(store, hcc, hcc.IsSingleUse, false);
-                        var payment = store.PaymentRequests.First(p => p.Id == hcc.PaymentRequestId);
-                        payment.CardId = card.Id;
-                        Settle(store, payment);
-                    }
-
-                    return string.IsNullOrEmpty(hcc.ReturnUrl)
-                        ? Results.Content("<!DOCTYPE html><html><body><p>Card captured.</p></body></html>", "text/html")
-                        : Results.Redirect(hcc.ReturnUrl + (hcc.ReturnUrl.Contains('?') ? "&" : "?") + "transactionId=" + hcc.TransactionId);
+                    return Capture(store, hcc, key => form[key]);
                 });
             }).DisableAntiforgery();
 
@@ -1512,6 +1493,35 @@ namespace PantheonApi
             store.PaymentApprovalsQueued--;
             payment.Status = "Success";
             store.ApplyPayment(store.Invoices.Where(i => payment.InvoiceIds.Contains(i.Id)), payment.Amount);
+        }
+
+        // The hosted page's capture: checks the card, keeps it on the session (paying the session's payment, if any) and returns to the app.
+        private static IResult Capture(Store store, HccSession hcc, Func<string, string> field)
+        {
+            var number = new string((field("cardNumber") ?? string.Empty).Where(char.IsDigit).ToArray());
+            if (!int.TryParse(field("expiryMonth"), out var month) || !int.TryParse(field("expiryYear"), out var year) || month < 1 || month > 12
+                || !Luhn(number) || string.IsNullOrWhiteSpace(field("cardHolder")))
+            {
+                return Results.Content("<!DOCTYPE html><html><body><p>The card details are not valid.</p></body></html>", "text/html", statusCode: StatusCodes.Status400BadRequest);
+            }
+
+            hcc.Captured = true;
+            hcc.Holder = field("cardHolder");
+            hcc.Last4 = number[^4..];
+            hcc.CardTypeId = number[0] == '4' ? 1 : number[0] == '5' ? 2 : number[0] == '3' ? 3 : 1;
+            hcc.Expiry = new DateTime(year < 100 ? 2000 + year : year, month, 1, 0, 0, 0, DateTimeKind.Utc).AddMonths(1).AddDays(-1);
+            if (hcc.PaymentRequestId != null)
+            {
+                // A payment with a new card: the captured card pays it (taken only if a test queued an approval).
+                var card = AddCard(store, hcc, hcc.IsSingleUse, false);
+                var payment = store.PaymentRequests.First(p => p.Id == hcc.PaymentRequestId);
+                payment.CardId = card.Id;
+                Settle(store, payment);
+            }
+
+            return string.IsNullOrEmpty(hcc.ReturnUrl)
+                ? Results.Content("<!DOCTYPE html><html><body><p>Card captured.</p></body></html>", "text/html")
+                : Results.Redirect(hcc.ReturnUrl + (hcc.ReturnUrl.Contains('?') ? "&" : "?") + "transactionId=" + hcc.TransactionId);
         }
 
         private static HccSession NewHcc(Store store, HttpContext http, int? centreNumber, bool singleUse, string returnUrl, JsonElement billing)

@@ -100,5 +100,25 @@ namespace Host.Tests
             phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
             phone.WaitFor("(*) \n    CardNumberFormat");
         }
+
+        [Fact]
+        public void CompanyCards_ACardIsAddedOnTheProvidersPage_AndIsOffered()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+            var list = phone.Act("tap CREDITCARDONFILEMENUITEM", "LOCATIONS_LABEL");
+            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ADD_CREDIT_DEBIT_CARD");
+            phone.Act("tap ACCOUNT.ADD_PAYMENT_METHOD_PAGE.ADD_CREDIT_DEBIT_CARD", "USE_COMPANY_ACCOUNT");
+            phone.Act("tap 2", "14 Tooley Street"); // the company's address as billing address
+            phone.Act("tap Next", "Use test card"); // the provider's page (the stand-in's)
+            phone.Act("tap Use test card 5555 5555 5555 4444", "HomePage"); // the card is captured and added
+
+            phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
+            phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
+            var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
+            phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
+            phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
+            phone.Act("tap CardNumberFormat", "Test Holder"); // the replace page lists the new card
+        }
     }
 }
