@@ -17,7 +17,7 @@ namespace PantheonApi
     {
         private static readonly string[] FormatTypes = { "Excel", "Pdf", "CSV" };
         private static readonly string[] PaymentStatuses = { "Unknown", "Unpaid", "PartiallyPaid", "Paid" };
-        private static readonly string[] ListTypes = { "All", "Company", "Personal", "Defaults", "Transaction", "Booking" };
+        private static readonly string[] ListTypes = { "All", "Company", "Personal", "Defaults", "Transaction", "Booking", "AvailableUserPaymentMethods" };
         private static readonly string[] PreferenceTypes = { "Language", "DistanceUnits", "TeamAccessibility", "ExternalDocumentsUrl" };
 
         public static void Map(WebApplication app, RouteGroupBuilder authed)

@@ -102,7 +102,7 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void CompanyCards_ACardIsAddedOnTheProvidersPage_AndIsOffered()
+        public void CompanyCards_ACardIsAddedOnTheProvidersPage_AndDeleted()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
@@ -113,12 +113,11 @@ namespace Host.Tests
             phone.Act("tap Next", "Use test card"); // the provider's page (the stand-in's)
             phone.Act("tap Use test card 5555 5555 5555 4444", "HomePage"); // the card is captured and added
 
-            phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
-            phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
-            var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
-            phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
-            phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-            phone.Act("tap CardNumberFormat", "Test Holder"); // the replace page lists the new card
+            phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+            var cards = phone.Act("tap CREDITCARDONFILEMENUITEM", "· Test Holder"); // the new card, listed
+            phone.Act("tap " + Regex.Match(cards, @"Test Holder\n\[(\d+)\]").Groups[1].Value, "COMMON_REMOVE_BUTTON"); // its remove button: not a default, it may go
+            var left = phone.Act("tap COMMON_REMOVE_BUTTON", "· Northwind Studio Ltd");
+            Assert.DoesNotContain("Test Holder", left.Substring(left.LastIndexOf("ManagePaymentMethodsPage")));
         }
     }
 }

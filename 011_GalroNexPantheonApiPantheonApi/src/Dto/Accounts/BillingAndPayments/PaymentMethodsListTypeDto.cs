@@ -10,6 +10,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
         Personal,
         Defaults,
         Transaction,
-        Booking
+        Booking,
+        AvailableUserPaymentMethods
     }
 }

@@ -306,7 +306,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 			}
 
 			var request = new GetPaymentMethodsRequest()
-				{ ListType = PaymentMethodsListType.Personal };
+				{ ListType = PaymentMethodsListType.AvailableUserPaymentMethods };
 
 			var response =
 				await _paymentRemoteService.GetPaymentMethods(request, token);

@@ -10,6 +10,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Personal = 2,
         Defaults = 3,
         Transaction = 4,
-        Booking = 5
+        Booking = 5,
+        AvailableUserPaymentMethods = 6
     }
 }
