@@ -100,5 +100,24 @@ namespace Host.Tests
             phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
             phone.WaitFor("(*) \n    CardNumberFormat");
         }
+
+        [Fact]
+        public void CompanyCards_ACardIsAddedOnTheProvidersPage_AndDeleted()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+            var list = phone.Act("tap CREDITCARDONFILEMENUITEM", "LOCATIONS_LABEL");
+            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ADD_CREDIT_DEBIT_CARD");
+            phone.Act("tap ACCOUNT.ADD_PAYMENT_METHOD_PAGE.ADD_CREDIT_DEBIT_CARD", "USE_COMPANY_ACCOUNT");
+            phone.Act("tap 2", "14 Tooley Street"); // the company's address as billing address
+            phone.Act("tap Next", "Use test card"); // the provider's page (the stand-in's)
+            phone.Act("tap Use test card 5555 5555 5555 4444", "HomePage"); // the card is captured and added
+
+            phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+            var cards = phone.Act("tap CREDITCARDONFILEMENUITEM", "· Test Holder"); // the new card, listed
+            phone.Act("tap " + Regex.Match(cards, @"Test Holder\n\[(\d+)\]").Groups[1].Value, "COMMON_REMOVE_BUTTON"); // its remove button: not a default, it may go
+            var left = phone.Act("tap COMMON_REMOVE_BUTTON", "· Northwind Studio Ltd");
+            Assert.DoesNotContain("Test Holder", left.Substring(left.LastIndexOf("ManagePaymentMethodsPage")));
+        }
     }
 }
