@@ -26,7 +26,7 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void InviteAttendees_SendsTheInvite_AndTheBookingKeepsTheInvitee()
+        public void InviteAttendees_SendsTheInvite_AndTheBookingKeepsTheInvitee_AndOpensForAmending()
         {
             using (var phone = Phone.SignedIn())
             {
@@ -39,6 +39,9 @@ namespace Host.Tests
                 var details = phone.Act("tap BOOKING.INVITE_ATTENDEES_PAGE.CONFIRM_AND_SEND_INVITES", "CONFIRMATIONEMAILSENT");
                 Assert.Contains("BookingDetailsPage", details);
                 Assert.Contains("guest.one@example.com", details);
+
+                var edit = phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "MakeBookingPage"); // the booking goes along as BookingItem
+                Assert.Contains("32 London Bridge Street", edit);
             }
 
             // A new session reads the invitees back from the backend (GET /bookings/{id}/invite).

@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string BillableProductVariantTypeIds = nameof(BillableProductVariantTypeIds);
         public const string BookingId = nameof(BookingId);
         public const string BookingItem = nameof(BookingItem);
-        public const string BookingModel = nameof(BookingModel);
+        public const string BookingModel = BookingItem;
         public const string ButtonRequired = nameof(ButtonRequired);
         public const string Buttons = nameof(Buttons);
         public const string CENTRE_NUMBER = "CentreNumber";
