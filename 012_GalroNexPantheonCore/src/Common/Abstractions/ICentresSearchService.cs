@@ -9,10 +9,30 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
     /// <summary>
     /// Centre search. InitializeAsync should run before suggestions are loaded.
     /// </summary>
-    public interface ICentresSearchService : ISearchService
+    public interface ICentresSearchService : ISearchService, ICentreSearch
     {
         Task InitializeAsync();
         Task LoadSuggestionsAsync(CancellationToken cancellationToken=default(CancellationToken));
+
+        /// <summary>
+        /// InitializeAsync under the name the booking page calls it by.
+        /// </summary>
+        Task InitializeAwareAsync();
+
+        /// <summary>
+        /// LoadSuggestionsAsync under the name the booking page calls it by.
+        /// </summary>
+        Task InitializeAfterNavigateBackAsync(CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// LoadSuggestionsAsync under the name the booking page calls it by.
+        /// </summary>
+        Task SearchForSuggestionsIfNecessaryAsync(CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// True once the suggestions have loaded.
+        /// </summary>
+        bool DataIsAlreadyLoaded { get; }
 
         IAsyncCommand NearMeSelectedCommand { get; }
         ICommand OnApiSuggestionSelected { get; }

@@ -1,4 +1,4 @@
-// What the booking page reads of a free-visit allowance that the model holds only as counts.
+// When a free-visit allowance resets, as the booking page reads it.
 using System;
 using GalroNex.Pantheon.Models.Models.Benefits;
 
@@ -7,18 +7,8 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
     public static class FreeVisitExtensions
     {
         /// <summary>
-        /// A limited allowance with one visit left.
+        /// The time until the allowance resets.
         /// </summary>
-        public static bool IsLastVisit(this FreeVisit freeVisit) => !freeVisit.Unlimited && freeVisit.RemainingAmount == 1;
-
-        /// <summary>
-        /// Allowances are counted per month (as FreeVisitsPerMonth of a virtual office), so they
-        /// reset at the start of the next month.
-        /// </summary>
-        public static TimeSpan RemainingTimeResetsIn(this FreeVisit freeVisit)
-        {
-            var now = DateTime.Now;
-            return new DateTime(now.Year, now.Month, 1).AddMonths(1) - now;
-        }
+        public static TimeSpan RemainingTimeResetsIn(this FreeVisit freeVisit) => TimeSpan.FromMilliseconds(freeVisit.AvailableForMilliseconds);
     }
 }

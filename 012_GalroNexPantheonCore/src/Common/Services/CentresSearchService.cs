@@ -94,6 +94,16 @@ namespace GalroNex.Pantheon.Core.Common.Services
         
         public bool CanHandleApiSuggestionSelected(object item) => item != null;
 
+        public CentreSearchContext Context { get; } = new CentreSearchContext();
+
+        public Task InitializeAwareAsync() => InitializeAsync();
+
+        public Task InitializeAfterNavigateBackAsync(CancellationToken cancellationToken = default) => LoadSuggestionsAsync(cancellationToken);
+
+        public Task SearchForSuggestionsIfNecessaryAsync(CancellationToken cancellationToken = default) => LoadSuggestionsAsync(cancellationToken);
+
+        public bool DataIsAlreadyLoaded => centreSuggestions != null;
+
         public async Task InitializeAsync()
         {
             // reset the manager to its original state
@@ -229,6 +239,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         private void ExecuteOnApiSuggestionSelected(CentreSuggestion item)
         {
             selectedSuggestion = item;
+            Context.CentreId = item?.CentreNumber.ToString();
             
             // raise the selected suggestion
             RaiseValueObtained(selectedSuggestion);

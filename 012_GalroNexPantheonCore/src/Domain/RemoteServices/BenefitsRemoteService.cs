@@ -8,6 +8,7 @@ using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Models.Models.Benefits;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -45,6 +46,12 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 MapperFunctions.ToFreeVisitList,
                 ResponseStatus.Ok
             );
+
+        /// <summary>
+        /// The API lists the member's free visits without a centre, so all of them are the centre's.
+        /// </summary>
+        public async Task<List<FreeVisit>> GetFreeVisitsAsync(string centreId, CancellationToken cancellationToken = default) =>
+            (await GetFreeVisits(cancellationToken)).Data?.ToList();
 
         public async Task<ResponseData<InternetAccessEntitlement>> GetInternetAccessEntitlement(CancellationToken cancellationToken = default) =>
             await ExecuteAsync<InternetAccessEntitlementDto, InternetAccessEntitlement>

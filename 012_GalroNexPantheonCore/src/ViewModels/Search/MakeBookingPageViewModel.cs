@@ -11,6 +11,7 @@ using DryIoc;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Abstractions.DependencyServiceInterfaces;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
@@ -565,33 +566,44 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
             string includedTimeSlotFormat = Translator[StringResources.IncludedTimeslotFormat];
-            bool isPricingAvailabilityV2Enabled = AppContainer.Instance.Resolve<IFeatureSwitcherService>().GetFeatureConfigurationForSwitcherFromXaml(FeatureFlagKey.PricingAvailabilityV2).IsEnabled;
+            bool isPricingAvailabilityV2Enabled = await FeatureFlags.IsPresent(FeatureFlagKey.PricingAvailabilityV2);
             TimeSlotDiscounts = new List<TimeSlotDiscount>();
             if (isPricingAvailabilityV2Enabled)
             {
                 IEnumerable<TimeSlotDiscount> discountTimeSlotsFromCentre = await GetTimeSlotDiscountsAsync(centre.CentreNumber, roomType.ToProductTypeFromRoomType(), centre.TimeZoneId, dateProvider, cancellationToken);
                 if (discountTimeSlotsFromCentre is not null && discountTimeSlotsFromCentre.Any())
                 {
-                    TimeSlotDiscount[] ExtractFirstTimeSlotDiscountNode(TimeSlotDiscount tsd) => null; // the model carries no nested discounts
-                    // Flattening lets every nested time slot appear as its own row in the
-                    // picker; the discounts the service returns have no nested ones.
+                    TimeSlotDiscount[] ExtractFirstTimeSlotDiscountNode(TimeSlotDiscount tsd) => tsd.NextArrayItems;
+                    // The service returns a tree of discounts linked through NextArrayItems.
+                    // Flattening it lets every nested time slot appear as its own row in the
+                    // picker.
                     IEnumerable<TimeSlotDiscount> discountTimeSlotsFromInventory = GalroNex.Pantheon.Core.Extensions.Extensions.HierarchyExtensions.Flatten(
                                     discountTimeSlotsFromCentre,
                                     ExtractFirstTimeSlotDiscountNode
                                 );
-                    // Each flattened discount node is rebuilt as a fresh picker entry with its
-                    // time range text.
+                    // Each flattened discount node is rebuilt as a fresh picker entry. The
+                    // discount amount is added onto every one of its time slot prices in place, so
+                    // the source price objects are changed too. Running this twice over the same
+                    // objects would add the amount twice.
                     TimeSlotDiscounts = discountTimeSlotsFromInventory.Select(ts =>
                     {
+                        List<TimeSlotPricing> timeSlotPrices = ts.TimeSlotPricing;
+                        foreach (var timeSlotPrice in timeSlotPrices)
+                        {
+                            timeSlotPrice.Price += ts.DiscountAmount;
+                        }
                         return new TimeSlotDiscount()
                         {
+                            TimeSlotPricing = timeSlotPrices,
                             DiscountAppliedFrom = ts.DiscountAppliedFrom,
                             DiscountAppliedTo = ts.DiscountAppliedTo,
                             IsCustomTimeRange = false,
                             IsSelected = false,
+                            Currency = ts.Currency,
+                            DiscountAmount = ts.DiscountAmount,
                             DiscountType = ts.DiscountType,
                             DiscountPercentage = ts.DiscountPercentage,
-                            DiscountTimeRangeLabel = string.Format(includedTimeSlotFormat,
+                            DisplayTimeSlot = string.Format(includedTimeSlotFormat,
                                     ExtensionsBase.GetFormattedTimeRange(ts.DiscountAppliedFrom, ts.DiscountAppliedTo))
                         };
                     }).ToList();
@@ -606,7 +618,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 TimeSlotDiscounts = ExtensionsBase.GetTimePickerRange(dateProvider.GetNow(), centre.TimeZoneId);
             }
             string timeSlotChosen = Translator[StringResources.TimespanPickerMessagePage_TimeSlotChosenFormat];
-            TimeSlotDiscounts.ForEach(t => t.DiscountDescriptionLabel = String.Format(timeSlotChosen, t.DiscountTimeRangeLabel));
+            TimeSlotDiscounts.ForEach(t => t.TimeRangeMessage = String.Format(timeSlotChosen, t.DisplayTimeSlot));
 
             // DateTime.MinValue means no time has been picked yet. Once both times are set, any
             // row whose start or end matches the chosen time of day is marked selected, so more
@@ -823,7 +835,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 IsCheckAvailabilityEnabled = CanExecuteCheckAvailabilityCommand();
             }
 
-            await searchManager.LoadSuggestionsAsync(cancellationToken);
+            await searchManager.SearchForSuggestionsIfNecessaryAsync(cancellationToken);
         }
         #endregion
 
@@ -944,7 +956,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             // Without a centre context, or when the service returns nothing, all free visit state
             // is cleared so no earlier centre's benefits stay on screen.
-            if (centre is null)
+            if (searchManager is not ICentreSearch innerValue ||
+                string.IsNullOrWhiteSpace(innerValue.Context.CentreId))
             {
                 HasLastVisit = false;
                 HasFreeVisits = false;
@@ -954,7 +967,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            var taskResult = (await benefitsRemoteService.GetFreeVisits(cancellationToken)).Data?.ToList();
+            var taskResult = await benefitsRemoteService.GetFreeVisitsAsync(innerValue.Context.CentreId, cancellationToken);
             freeVisits = taskResult;
 
             if (taskResult.IsNullOrEmpty())
@@ -973,7 +986,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // is shown. Otherwise, under a day shows hours and a day or more shows days, and a
             // countdown below one unit is raised to 1, so 20 minutes reads as 1 hour. The last
             // visit message replaces the countdown in both cases.
-            if (!taskResult[0].Unlimited)
+            if (long.MaxValue != taskResult[0].AvailableForMilliseconds)
             {
                 var availableFor = taskResult[0].RemainingTimeResetsIn();
 
@@ -993,22 +1006,35 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     descriptionText = string.Format(StringResources.MakeBookingViewModel_FreeAvailableInDaysFormat, computedDays);
                 }
 
-                FreeVisitsDescription = taskResult[0].IsLastVisit() ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : descriptionText;
+                FreeVisitsDescription = taskResult[0].IsLastVisit ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : descriptionText;
             }
             else
             {
-                FreeVisitsDescription = taskResult[0].IsLastVisit() ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : null;
+                FreeVisitsDescription = taskResult[0].IsLastVisit ? Translator[StringResources.LastVisitFreeVisitCurrentHomeCentre] : null;
             }
 
-            HasLastVisit = taskResult[0].IsLastVisit();
-            TextColorName = taskResult[0].IsLastVisit() ? "TextColorLight" : "TextColor";
+            HasLastVisit = taskResult[0].IsLastVisit;
+            TextColorName = taskResult[0].IsLastVisit ? "TextColorLight" : "TextColor";
         }
 
         private async Task InitializeInnerSearchAsync(CancellationToken cancellationToken = default)
         {
-            await searchManager.InitializeAsync();
+            await searchManager.InitializeAwareAsync();
 
-            await searchManager.LoadSuggestionsAsync(cancellationToken);
+            var context = searchManager.Context;
+            // The location prompt handler is only set when none exists, so reinitialising never
+            // replaces a handler already in place. If the user opens settings, a resumable task is
+            // queued to react to the permission change.
+            context.ResumeCommand ??= async pageResumeContext =>
+            {
+                var result = await pageResumeContext.Page.DisplayAlert(StringResources.Ibg_CurrentLocationNotAvailable, StringResources.TurnOnLocationServices, StringResources.Ibg_Yes, StringResources.Ibg_No);
+                if (result && DependencyService.Get<ILocation>().OpenSettings())
+                {
+                    pageResumeContext.ResumableTasks.Add(MessagingKeys.ResumableTasksKeys.KeyForPermissionChangeScheduledTask);
+                }
+            };
+
+            await searchManager.InitializeAfterNavigateBackAsync(cancellationToken);
         }
 
         #endregion
@@ -1131,6 +1157,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             SearchWithSuggestionsContext.ShouldShowMapSuggestions = false;
             // Four suggestions at most are shown. The value command is attached again here so it
             // is still in place after the search service has been reinitialised.
+            SearchWithSuggestionsContext.Context.MaximumSuggestionsCount = 4;
 
             SearchWithSuggestionsContext.ValueObtainedCommand =
                 new CustomAsyncCommand<object>(context => SearchWithSuggestionsContextValueObtainedAsync(context));
@@ -1155,7 +1182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return Task.FromResult(false);
             }
 
-            return Task.FromResult(centre is not null);
+            return Task.FromResult(searchManager.DataIsAlreadyLoaded);
         }
 
         private async Task RefreshWarningAsync()
@@ -1175,7 +1202,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// </summary>
         private void DiscountTimeRangeSelected(TimeSlotDiscount timeSlotDiscount)
         {
-            if (timeSlotDiscount is not null && timeSlotDiscount.DiscountDescriptionLabel is not null)
+            if (timeSlotDiscount is not null && timeSlotDiscount.TimeRangeMessage is not null)
             {
                 bool isDiscountCustomTimeRange = timeSlotDiscount.IsCustomTimeRange;
                 TimeSlotDiscounts.ForEach(tr => tr.IsSelected = false);

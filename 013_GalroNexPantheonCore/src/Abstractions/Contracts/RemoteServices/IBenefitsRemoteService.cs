@@ -17,6 +17,11 @@ namespace GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices
         Task<ResponseData<IEnumerable<PartnerOffer>>> GetPartnerOffers(string countryThreeLettersCode, CancellationToken cancellationToken = default);
 
         Task<ResponseData<IEnumerable<FreeVisit>>> GetFreeVisits(CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// The free visits the booking page offers at a centre; null when none could be read.
+        /// </summary>
+        Task<List<FreeVisit>> GetFreeVisitsAsync(string centreId, CancellationToken cancellationToken = default);
         
         Task<ResponseData<InternetAccessEntitlement>> GetInternetAccessEntitlement(CancellationToken cancellationToken = default);
 

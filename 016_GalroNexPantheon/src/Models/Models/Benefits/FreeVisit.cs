@@ -64,6 +64,19 @@ namespace GalroNex.Pantheon.Models.Models.Benefits
             get => maxNumberOfPeople;
             set => maxNumberOfPeople = value;
         }
+
+        /// <summary>
+        /// A limited allowance with one visit left.
+        /// </summary>
+        public bool IsLastVisit => !Unlimited && RemainingAmount == 1;
+
+        /// <summary>
+        /// Until the allowance resets: allowances are counted per month (as FreeVisitsPerMonth of a
+        /// virtual office), so at the start of the next month; long.MaxValue when unlimited.
+        /// </summary>
+        public long AvailableForMilliseconds => Unlimited
+            ? long.MaxValue
+            : (long)(new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1).AddMonths(1) - System.DateTime.Now).TotalMilliseconds;
         #endregion
     }
 }

@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Models.Models.Enums;
 using System;
+using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Models.Models.Workspace
@@ -34,6 +35,31 @@ namespace GalroNex.Pantheon.Models.Models.Workspace
         public string DiscountTypeLabel { get; set; }
         public string DiscountTimeRangeLabel { get; set; }
         public string DiscountDescriptionLabel { get; set; }
+
+        /// <summary>
+        /// DiscountTimeRangeLabel under the name the booking page writes it by.
+        /// </summary>
+        public string DisplayTimeSlot { get => DiscountTimeRangeLabel; set => DiscountTimeRangeLabel = value; }
+        /// <summary>
+        /// DiscountDescriptionLabel under the name the booking page writes it by.
+        /// </summary>
+        public string TimeRangeMessage { get => DiscountDescriptionLabel; set => DiscountDescriptionLabel = value; }
+
+        /// <summary>
+        /// The discounts nested under this one; null when none.
+        /// </summary>
+        public TimeSlotDiscount[] NextArrayItems { get; set; }
+        public List<TimeSlotPricing> TimeSlotPricing { get; set; } = new List<TimeSlotPricing>();
+        public decimal DiscountAmount { get; set; }
+        public string Currency { get; set; }
+    }
+
+    /// <summary>
+    /// The price of a time slot under a discount.
+    /// </summary>
+    public sealed class TimeSlotPricing
+    {
+        public decimal Price { get; set; }
     }
 
     #endregion
