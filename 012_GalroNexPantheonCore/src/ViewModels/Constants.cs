@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     {
         public const string AdditionalCostDecidesTextFormat = "{0} x {1}";
         public const string AvailablePaymentMethodsParameter = ParameterNames.AvailablePaymentMethods;
-        public const string BOOKING_ID_KEY = nameof(BOOKING_ID_KEY);
+        public const string BOOKING_ID_KEY = NavigationParameterKeys.CentreNumber;
         public const string BookingDateLabel = nameof(BookingDateLabel);
         public const string CAPACITY = nameof(CAPACITY);
         public const string COOKIE_POLICY_TITLE = nameof(COOKIE_POLICY_TITLE);
@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NamedArg1 = "{0}";
         public const string PDF_FILE = ".pdf";
         public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
-        public const string PRODUCT_TYPE_KEY = nameof(PRODUCT_TYPE_KEY);
+        public const string PRODUCT_TYPE_KEY = NavigationParameterKeys.ProductType;
         public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
         public const string Plus = "+";
         public const string PolicyFile = ".pdf";
