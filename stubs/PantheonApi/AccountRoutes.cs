@@ -1058,7 +1058,7 @@ namespace PantheonApi
                 var total = enquiries.Sum(e => e.ExitFee);
                 return Results.Json(new
                 {
-                    customerCanWaive = false,
+                    customerCanWaive = agreements.All(a => a.CustomerCanWaive),
                     price = (double)total,
                     currencySymbol = centre?.Currency?.Symbol,
                     description = "Ending " + string.Join(", ", agreements.Select(a => a.InventoryName)),
@@ -1071,7 +1071,7 @@ namespace PantheonApi
                         exitFees = e.ExitFee == 0 ? new object[0] : new object[] { new { name = "Early exit", value = (double)e.ExitFee, customerCanWaive = false, currencySymbol = centre?.Currency?.Symbol, basePrice = ShapesAccounts.Price(e.ExitFee, centre) } }
                     }).ToList(),
                     basePrice = ShapesAccounts.Price(total, centre),
-                    productPlanResponse = (object)null,
+                    productPlanResponse = agreements.All(a => a.CustomerCanWaive) ? ShapesSearch.PlanResponse(centre, "VirtualOffice", store.PlansAt("BusinessContinuity", centre.CentreNumber), null) : null,
                     businessContinuityUiContent = agreements.Any(a => a.ProductTypeId == 1000)
                         ? new { title = "Keep your business address", paragraphs = new[] { "Move to a virtual office at " + centre?.Name + " for " + ShapesAccounts.Money(store.BusinessContinuityPrice, centre) + " a month." } }
                         : null

@@ -254,6 +254,7 @@ namespace PantheonApi
         public DateTime? NoticedOn { get; set; }
         public DateTime? TerminationDate { get; set; }
         public string TerminationReason { get; set; }
+        public bool CustomerCanWaive { get; set; }
     }
 
     public sealed class ServiceSale

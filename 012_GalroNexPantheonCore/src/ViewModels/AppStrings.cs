@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CallAnsweringActivationInProgressMessage = nameof(CallAnsweringActivationInProgressMessage);
         public const string CallSaleInfoKeyName = nameof(CallSaleInfoKeyName);
         public const string CancelButtonName = nameof(CancelButtonName);
-        public const string CategoryItemCentreParameterName = nameof(CategoryItemCentreParameterName);
+        public const string CategoryItemCentreParameterName = NavigationParameter.CentreInfo;
         public const string CategoryName = nameof(CategoryName);
         public const string ConfiguredCallAnsweringNotificationMessage = nameof(ConfiguredCallAnsweringNotificationMessage);
         public const string DirectDebitCentre = nameof(DirectDebitCentre);
@@ -29,9 +29,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ShouldReload = nameof(ShouldReload);
         public const string TermCallAnsweringIconCode = nameof(TermCallAnsweringIconCode);
         public const string TermProductIconCode = nameof(TermProductIconCode);
-        public const string TerminatableProductsParameterName = nameof(TerminatableProductsParameterName);
+        public const string TerminatableProductsParameterName = NavigationParameter.AgreementsAndMemberships;
         public const string TerminateButtonName = nameof(TerminateButtonName);
-        public const string TerminationEnquiriesParameterName = nameof(TerminationEnquiriesParameterName);
+        public const string TerminationEnquiriesParameterName = NavigationParameter.TerminationEnquiryResponse;
         public const string TerminationPopupAdditionalButton = nameof(TerminationPopupAdditionalButton);
         public const string TerminationPopupMessage = nameof(TerminationPopupMessage);
         public const string TerminationPopupPositiveButton = nameof(TerminationPopupPositiveButton);

@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AcceptButtonText = "ConfirmButtonText";
         public const string Account = nameof(Account);
         public const string AccountKeyContacts = nameof(AccountKeyContacts);
-        public const string AgreementsAndMemberships = nameof(AgreementsAndMemberships);
+        public const string AgreementsAndMemberships = "ActiveAgreementProducts";
         public const string Attendees = nameof(Attendees);
         public const string BillableProductVariantTypeIds = nameof(BillableProductVariantTypeIds);
         public const string BookingId = nameof(BookingId);
@@ -91,7 +91,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Subtitle = "SubMessage";
         public const string TENANT_ISO_CODE = nameof(TENANT_ISO_CODE);
         public const string TaxNumberSetting = nameof(TaxNumberSetting);
-        public const string TerminationEnquiryResponse = nameof(TerminationEnquiryResponse);
+        public const string TerminationEnquiryResponse = "EndAgreementEnquiriesResponse";
         public const string Title = nameof(Title);
         public const string VIRTUAL_OFFICE_AGREEMENT_INFO = "PlanAgreements";
         public const string VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE = "AgreementType";

@@ -136,20 +136,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
         private void TransformPlanPriceText(IEnumerable<ProductPlan> plans)
         {
             // Preselects the first pricing of the platinum plan, which is shown as free.
-            var platinumplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.OfficeMembership);
+            var platinumplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.Platinum);
             var platinumplanpricing = platinumplan?.Pricing?.FirstOrDefault();
             if (platinumplanpricing is not null)
             {
                 platinumplanpricing.IsSelected = true;
             }
 
-            var goldplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.OfficeMembership);
+            var goldplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.Gold);
             if (goldplan?.Content != null)
             {
                 goldplan.Content.PromoText = Translator["BusinessContinuity_Gold_BookedForYou"];
             }
 
-            var silverplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.CoworkingMembership);
+            var silverplan = plans?.FirstOrDefault(plan => plan.ProductVariantType == ProductVariantType.Silver);
             if (silverplan?.Content != null)
             {
                 silverplan.Content.PromoText = Translator["BusinessContinuity_Silver_BookedForYou"];
@@ -165,7 +165,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                     // Platinum shows the free text with a limited-time suffix; other tiers show
                     // the regular text with the per-month placeholder filled in. The price
                     // placeholder is replaced in both cases.
-                    var priceTextString = plan.ProductVariantType == ProductVariantType.OfficeMembership
+                    var priceTextString = plan.ProductVariantType == ProductVariantType.Platinum
                         ? PantheonConstants.FreeText + Translator["ProductsServices_BusinessContinuity_LimitedTimeOffer"]
                         : Translator["BusinessContinuity_PlanPriceText_Regular"].Replace(PantheonConstants.PerMonthPlaceholder, PantheonConstants.PerMonth);
 
@@ -212,7 +212,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
         /// not the selected plan.
         /// </summary>
         private int SelectedPlanTierText()
-            => Convert.ToInt32(Items.Any(plan => plan.ProductVariantType is ProductVariantType.OfficeMembership or ProductVariantType.CoworkingMembership));
+            => Convert.ToInt32(Items.Any(plan => plan.ProductVariantType is ProductVariantType.Gold or ProductVariantType.Silver));
 
         private void InitialiseDefaultUiContent()
         {
@@ -252,7 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                     NavigationParameter.BillableProductVariantTypeIds,
                     Items.Select(m => m.ProductVariantId).ToList()
                 },
-                { NavigationParameter.ProductTypeID, ProductType.Office },
+                { NavigationParameter.ProductTypeID, ProductType.BusinessContinuity },
                 { NavigationParameter.ConversationId, conversationId }
             };
 
@@ -264,7 +264,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // Platinum is the only tier that goes to the review summary without terminating
             // anything here; every other tier terminates the agreements first and then configures
             // the plan.
-            var isMandatory = selectedProductPlan.ProductVariantType == ProductVariantType.OfficeMembership;
+            var isMandatory = selectedProductPlan.ProductVariantType == ProductVariantType.Platinum;
             var navParams = GetNavigationParams(isMandatory);
 
             if (isMandatory)

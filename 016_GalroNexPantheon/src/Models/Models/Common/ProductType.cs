@@ -46,6 +46,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         EventSpace = 26000,
         Unknown = -1,
         HotDesking = 27000,
-        InternetConnection = 28000
+        InternetConnection = 28000,
+        BusinessContinuity = 29000
     }
 }

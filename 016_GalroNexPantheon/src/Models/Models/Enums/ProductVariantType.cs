@@ -16,7 +16,10 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         VirtualOffice = 4,
         VirtualOfficePlus = 8,
         BusinessContinuity = 16,
-        ThreeMonthsOnly = 32,
+        ThreeMonthsOnly = BusinessContinuity,
+        Platinum = BusinessContinuity,
+        Gold = VirtualOffice,
+        Silver = BusinessAddress,
 
         LaungeMembership = 15002,
         CoworkingMembership = 15003,
