@@ -67,12 +67,14 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void AccountMemberships_ADetailsPageOpens_AndATerminationIsRequestedAndConfirmed()
+        public void AccountMemberships_ADetailsPageOpens_ItsBenefitsShow_AndATerminationIsRequestedAndConfirmed()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "MEMBERSHIPSMENUITEM");
             phone.Act("tap MEMBERSHIPSMENUITEM", "Businessworld · Alex Morgan");
             phone.Act("tap Businessworld", "ACCOUNT.MEMBERSHIP_DETAILS_PAGE.CANCEL_MEMBERSHIP");
+            phone.Act("tap ACCOUNT.MEMBERSHIP_DETAILS_PAGE.BENEFITS", "BENEFIT_TWOPERCENTDISCOUNTAVAILABLEWALLETLITE 10%"); // the classification's discount
+            phone.Act("tap 2", "[3] [ ACCOUNT.MEMBERSHIP_DETAILS_PAGE.CANCEL_MEMBERSHIP ]");
             phone.Act("tap ACCOUNT.MEMBERSHIP_DETAILS_PAGE.CANCEL_MEMBERSHIP", "CANCELMEMBERSHIPCONFIRMATION");
             var ended = phone.Act("tap YES", "MEMBERSHIPMESSAGE");
             Assert.Contains("MembershipDetailsPage", ended);
