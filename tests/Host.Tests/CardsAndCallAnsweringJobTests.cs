@@ -71,7 +71,7 @@ namespace Host.Tests
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
             phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan"); // the company card, loaded
-            phone.Act("tap CardNumberFormat", "NAME_ON_CARD: [Alex Morgan]"); // the card row; the edit page, filled from the card
+            phone.Act("tap •••• •••• •••• 5454", "NAME_ON_CARD: [Alex Morgan]"); // the card row; the edit page, filled from the card
             phone.Act("tap 4", "14 Tooley Street"); // the switch under USE_COMPANY_ACCOUNT: the company's address as billing address
             phone.Act("type 2 A Morgan", "[A Morgan]");
             var edited = phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.EDIT_CARD_PAGE.UPDATE", "CARDMANAGEMENTUPDATESUCCESSFULMESSAGE");
@@ -81,7 +81,7 @@ namespace Host.Tests
             // Manchester has no default card: the card is made its default (shown once the list is pulled again).
             phone.Act("tap London Bridge Quarter", "LBLDEFAULTPAYMENTMETHODREMOVED"); // the country's centres open
             phone.Act("tap LBLDEFAULTPAYMENTMETHODREMOVED", "ReplacePaymentPage");
-            var chosen = phone.Act("tap CardNumberFormat", "(*)");
+            var chosen = phone.Act("tap •••• ••••", "(*)");
             phone.Act("tap " + Regex.Match(chosen, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ManagePaymentMethodsPage"); // confirm
             phone.Act("tap refresh", "Manchester Spinningfields ·");
             var defaults = phone.Act("tap London Bridge Quarter", "Manchester Spinningfields ·");
@@ -97,8 +97,8 @@ namespace Host.Tests
             var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
             phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
             phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-            phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
-            phone.WaitFor("(*) \n    CardNumberFormat");
+            phone.Act("tap •••• ••••", "ReplacePaymentPage");
+            phone.WaitFor("(*) \n    •••• ••••");
         }
 
         [Fact]
@@ -118,6 +118,33 @@ namespace Host.Tests
             phone.Act("tap " + Regex.Match(cards, @"Test Holder\n\[(\d+)\]").Groups[1].Value, "COMMON_REMOVE_BUTTON"); // its remove button: not a default, it may go
             var left = phone.Act("tap COMMON_REMOVE_BUTTON", "· Northwind Studio Ltd");
             Assert.DoesNotContain("Test Holder", left.Substring(left.LastIndexOf("ManagePaymentMethodsPage")));
+        }
+    }
+
+    /// <summary>Personal payment cards are on for this class's backend: a personal card is added, made primary and edited from My profile.</summary>
+    public sealed class PersonalCardsJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void PersonalCards_ACardIsAdded_MadePrimary_AndEdited()
+        {
+            BackendModesJobTests.Post("/test/ui-configuration?isPersonalPaymentCardsEnabled=true");
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "▸ AM");
+            var profile = phone.Act("tap AM", "ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT");
+            var row = Regex.Match(profile, @"\[(\d+)\] ▸ [^\n]* · ›\n\[\d+\] ▸ ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.CALL_DIVERT").Groups[1].Value;
+            var list = phone.Act("tap " + row, "•••• •••• •••• 5454"); // the personal card alone: the company card is not listed
+            Assert.DoesNotContain("4242", list.Substring(list.LastIndexOf("PersonalPaymentMethodsPage")));
+
+            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "Use test card");
+            phone.Act("tap Use test card 5555 5555 5555 4444", "Test Holder"); // added as a personal card, back on the list
+            phone.Act("tap ACCOUNT.PERSONAL_PAYMENT_METHODS.SET_AS_DEFAULT_BUTTON", "SET_DEFAULT_CARD_SUCCSESS_TOAST_MESSAGE");
+            phone.WaitFor("4444\n  Test Holder\n  EXPIRED 12/30\n  DEFAULTPAYMENT");
+
+            phone.Act("tap ACCOUNT.PERSONAL_PAYMENT_METHODS.CARD_EDIT_BUTTON", "NAME_ON_CARD: [Test Holder]"); // the primary card's, first
+            phone.Act("tap 4", "14 Tooley Street"); // the company's address as billing address
+            phone.Act("type 2 T Holder", "[T Holder]");
+            phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.EDIT_CARD_PAGE.UPDATE", "CARDMANAGEMENTUPDATESUCCESSFULMESSAGE");
+            phone.WaitFor("4444\n  T Holder\n");
         }
     }
 }

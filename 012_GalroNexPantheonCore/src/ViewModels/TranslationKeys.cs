@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string BillingDetailsCannotBeLinkedToMembership = nameof(BillingDetailsCannotBeLinkedToMembership);
         public const string Card = nameof(Card);
         public const string CardImageUrl = nameof(CardImageUrl);
-        public const string CardNumberFormat = nameof(CardNumberFormat);
+        public const string CardNumberFormat = "•••• •••• •••• {0}";
         public const string CentreAvailabilityRequestKey = nameof(CentreAvailabilityRequestKey);
         public const string CentreKey = "Centre";
         public const string DefaultPayment = nameof(DefaultPayment);

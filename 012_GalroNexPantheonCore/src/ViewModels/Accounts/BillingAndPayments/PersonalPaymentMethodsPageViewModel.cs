@@ -69,7 +69,7 @@ public bool InitialLoadComplete
 
             if (navigationParameters.NavigationMode == NavigationMode.Back)
             {
-                if (navigationParameters.TryGetValue(nameof(PaymentCard), out PaymentCard card))
+                if (navigationParameters.TryGetValue(NavigationParameterConstants.PaymentResponse, out PaymentCard card))
                 {
                     // A card handed back on a back navigation replaces the cached entry at the
                     // same index, so its position in _cards is kept.
@@ -90,9 +90,9 @@ public bool InitialLoadComplete
                     return;
                 }
 
-                // If neither a card nor a true IsCardAdded flag is passed, a back navigation keeps
+                // If neither a card nor a true FindNeedUpdateButtonValue flag is passed, a back navigation keeps
                 // the current list as it is, with no reload.
-                navigationParameters.TryGetValue("IsCardAdded", out bool isCardAdded);
+                navigationParameters.TryGetValue(NavigationServiceParameters.FindNeedUpdateButtonValue, out bool isCardAdded);
 
                 if (!isCardAdded)
                     return;
@@ -165,12 +165,12 @@ private async Task GetMethodTypes(CancellationToken token = default)
 
         private async Task AddCreditDebitCardAsync()
         {
-            // IsAddCard is true only when no cards are shown yet. IsCardAdded comes back on return
+            // The first card is the primary one. FindNeedUpdateButtonValue comes back on return
             // to trigger a reload.
             await _addCardCoordinator.NavigateToAddCardPage(new NavigationParameters
                     {
-                        ["IsCardAdded"] = true,
-                        ["IsAddCard"] = Items.IsNullOrEmpty(),
+                        [NavigationServiceParameters.IsPersonalPayment] = true,
+                        [NavigationServiceParameters.IsPrimaryPersonalPaymentCard] = Items.IsNullOrEmpty(),
                         ["IsPageContainCards"] = true
                     }, PaymentNavigationScenario.Payments);
         }
@@ -220,7 +220,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
             if (_shouldReloadFromApi)
             {
                 var paymentMethodsResponsePayload = await ProcessRequest(
-                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.All }, token));
+                    async () => await _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Personal }, token));
                 
                 // On a failed or empty response, _cards keeps its previous contents.
                 if (paymentMethodsResponsePayload != null && paymentMethodsResponsePayload.IsSuccessful && paymentMethodsResponsePayload.Data != null)
