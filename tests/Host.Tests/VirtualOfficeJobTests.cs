@@ -1,4 +1,5 @@
 // J24: buying a virtual office, driven through the host stand-in against the backend stand-in.
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -18,7 +19,7 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void ThePricedVirtualOffice_TakesTheUsersCompany_OnToItsReview()
+        public void ThePricedVirtualOffice_TakesTheUsersCompany_AndACard_OnToItsPurchase()
         {
             using var phone = Phone.SignedIn();
             ToConfigurePage(phone);
@@ -28,8 +29,19 @@ namespace Host.Tests
             Assert.Contains("[14 Tooley Street]", company);
             phone.Act("tap GENERAL.YES", "(*) GENERAL.YES");
             phone.WaitFor("SIGNUP ]\n");
-            phone.Act("tap SIGNUP", "ReviewAndConfirmPurchasePage");
+
+            // A card is added on the provider's page (the stand-in's), then the purchase is reviewed.
+            phone.Act("tap SIGNUP", "Use test card");
+            phone.Act("tap Use test card 5555 5555 5555 4444", "ReviewAndConfirmPurchasePage");
             Assert.Contains("Manchester", phone.Act("screen", "£94.94"));
+
+            // The stand-in's card payments stay pending unless a test approves them: approve the next one.
+            using var http = new HttpClient();
+            Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
+            phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.MONTHLY_INVOICE_AGREEMENT", "[x]");
+            phone.Act("tap 5", "CONFIRM ]\n");
+            Assert.Contains("£94.94", phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.CONFIRM", "ProductConfirmationPage"));
+            Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
         }
 
         static string ToConfigurePage(Phone phone)

@@ -19,10 +19,12 @@ using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Diagnostics.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts;
+using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
@@ -765,13 +767,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
 
         /// <summary>
-        /// Creates the company account from the form, or sends a request to join the account the
-        /// reference identifies, then returns to the previous page.
+        /// Back from the card page with the card's reference, a virtual office goes on to its review
+        /// and purchase (SetupCompanyAccountPageViewModel.7's OnSubmitButtonClicked).
         /// </summary>
-        private async Task ExecuteContinueCommand()
+        public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
-            // A virtual office goes on to its review and purchase (SetupCompanyAccountPageViewModel.7's OnSubmitButtonClicked).
-            if (IsVOJourney)
+            await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
+            if (IsVOJourney && navigationParameters.NavigationMode == NavigationMode.Back &&
+                navigationParameters.TryGetValue(NavigationServiceParameters.MerchantReference, out string cardReference))
             {
                 await NavigationService.NavigateAsync<ReviewAndConfirmPurchasePageViewModel>(new NavigationParameters
                 {
@@ -786,7 +789,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     { ParameterKeys.ProductPlan, _productPlan },
                     { ParameterKeys.AgreementTypeRange, _selectedSession },
                     { ParameterKeys.RecoverVat, VatYesSelection },
+                    { ParameterKeys.PersonalPaymentCardReference, cardReference },
                 });
+            }
+        }
+
+        /// <summary>
+        /// Creates the company account from the form, or sends a request to join the account the
+        /// reference identifies, then returns to the previous page.
+        /// </summary>
+        private async Task ExecuteContinueCommand()
+        {
+            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
+            if (IsVOJourney)
+            {
+                await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
+                {
+                    { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
+                    { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
+                }, PaymentNavigationScenario.VirtualOffice);
                 return;
             }
 
