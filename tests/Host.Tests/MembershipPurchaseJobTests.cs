@@ -1,4 +1,5 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
+using System.Net.Http;
 using Xunit;
 
 namespace Host.Tests
@@ -7,7 +8,7 @@ namespace Host.Tests
     public sealed class MembershipPurchaseJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void AddMembership_ChoosesAPlan_AndReviewsItsPrice()
+        public void AddMembership_ChoosesAPlan_ReviewsItsPrice_AndBuysItWithACard()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 5", "Mr Alex Morgan");
@@ -17,6 +18,14 @@ namespace Host.Tests
             var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
             Assert.Contains("Business Address", review);
             phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "ADD_PAYMENT_DETAILS ]\n"); // Continue enabled
+
+            // A card is added on the provider's page (the stand-in's), and the membership is bought with it:
+            // the stand-in's card payments stay pending unless a test approves them, so approve the next one.
+            using var http = new HttpClient();
+            Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
+            phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
+            Assert.Contains("£97.00", phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage"));
+            Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
         }
     }
 }

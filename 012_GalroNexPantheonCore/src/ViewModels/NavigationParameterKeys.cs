@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsOpsCentre = nameof(IsOpsCentre);
         public const string LoginType = nameof(LoginType);
         public const string MembershipPurchaseType = nameof(MembershipPurchaseType);
-        public const string MembershipSelectedStartDate = nameof(MembershipSelectedStartDate);
+        public const string MembershipSelectedStartDate = NavigationParameter.VIRTUAL_OFFICE_DATE;
         public const string Message = "Message";
         public const string NavigationSource = nameof(NavigationSource);
         public const string OnboardingPageCurrentPosition = nameof(OnboardingPageCurrentPosition);
@@ -24,12 +24,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Picker = nameof(Picker);
         public const string PickerParameters = nameof(PickerParameters);
         public const string PlaceholderText = nameof(PlaceholderText);
-        public const string PlanPrice = nameof(PlanPrice);
+        public const string PlanPrice = NavigationParameter.PRODUCT_PRICE_RATES;
         public const string ProductType = nameof(ProductType);
         public const string ReloadCentre = nameof(ReloadCentre);
         public const string RestoreState = nameof(RestoreState);
         public const string SelectedContact = "Contact";
-        public const string SelectedMembershipPlan = nameof(SelectedMembershipPlan);
+        public const string SelectedMembershipPlan = NavigationParameter.PRODUCT_NAME;
         public const string SelectedProduct = "SelectedPlan";
         public const string VirtualOfficeBenefits = nameof(VirtualOfficeBenefits);
         internal static class Assistant

@@ -47,16 +47,16 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string UserName = nameof(UserName);
         public const string ViewTitle = nameof(ViewTitle);
         public const string selectedLocationType = nameof(selectedLocationType);
-        public const string Account = nameof(Account);
+        public const string Account = Search.Membership.PropConstants.OriginalCompanyDetails;
         // read by ProductConfirmationPageViewModel under its own property name
         public const string AdditionalProductLineItems = "PriceLineItems";
         public const string AdditionalProductsForPrices = NavigationParameterKeys.VirtualOfficeBenefits;
-        public const string AgreementTypeRange = nameof(AgreementTypeRange);
+        public const string AgreementTypeRange = NavigationParameter.VIRTUAL_OFFICE_AGREEMENT_TYPE_RANGE;
         public const string CountryInternationalCallingCode = nameof(CountryInternationalCallingCode);
         public const string MoveInDate = NavigationParameterKeys.MembershipSelectedStartDate;
         public const string PaymentCard = nameof(PaymentCard);
-        public const string PersonalName = nameof(PersonalName);
-        public const string PersonalPaymentCardReference = nameof(PersonalPaymentCardReference);
+        public const string PersonalName = Search.Membership.PropConstants.UserName;
+        public const string PersonalPaymentCardReference = Accounts.BillingAndPayments.NavigationServiceParameters.MerchantReference;
         public const string ProductPlan = NavigationParameterKeys.SelectedMembershipPlan;
         public const string RecoverVat = nameof(RecoverVat);
         // ProductCoordinator passes the Centre on under this key to ProductConfirmationPageViewModel

@@ -34,7 +34,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string RegistrationStatus = nameof(RegistrationStatus);
         public const string RegistrationToken = nameof(RegistrationToken);
         public const string SelectedCentre = nameof(SelectedCentre);
-        public const string SelectedPlanPrice = nameof(SelectedPlanPrice);
+        public const string SelectedPlanPrice = Search.Membership.PropConstants.NewProductDisplayedPrice;
         public const string ShouldNavigateToInvoices = nameof(ShouldNavigateToInvoices);
         public const string ShouldShowMembershipPaymentDetails = nameof(ShouldShowMembershipPaymentDetails);
         public const string TermsAndConditionsUrl = nameof(TermsAndConditionsUrl);

@@ -10,14 +10,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         public const string CheckSecondaryPhoneSubscription = nameof(CheckSecondaryPhoneSubscription);
         public const string FromMembershipTypeSelectionPageToCompanyDetailsPage = nameof(FromMembershipTypeSelectionPageToCompanyDetailsPage);
         public const string FromReviewScreen = nameof(FromReviewScreen);
-        public const string JustEnteredJourney = nameof(JustEnteredJourney);
+        public const string JustEnteredJourney = Accounts.BillingAndPayments.NavigationServiceParameters.IsChangeMembershipPayment;
         public const string NewProductAgreementStartDate = "StartDate";
         public const string NewProductAgreementTypeRange = "AgreementType";
         public const string NewProductCountry = "CountryFrom";
         public const string NewProductCountryIsoCode = nameof(NewProductCountryIsoCode);
         public const string NewProductDetailsItems = "PRODUCT_DETAILS_ITEMS";
         public const string NewProductDisplayedPrice = "ProductPlanPricing";
-        public const string NewProductId = nameof(NewProductId);
+        public const string NewProductId = NavigationParameter.CENTRE_NUMBER;
         public const string NewProductPlan = "ProductPlan";
         public const string NewProductPriceLineItems = "PRODUCT_PRICE_LINE_ITEMS";
         public const string OriginalCompanyDetails = nameof(OriginalCompanyDetails);
