@@ -17,6 +17,8 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
             var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
             Assert.Contains("Business Address", review);
+            phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre
+            phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
             phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "ADD_PAYMENT_DETAILS ]\n"); // Continue enabled
 
             // A card is added on the provider's page (the stand-in's), and the membership is bought with it:

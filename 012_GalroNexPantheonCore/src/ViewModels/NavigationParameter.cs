@@ -65,7 +65,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PRODUCT_NAME = "ProductPlan";
         public const string PRODUCT_PRICE_LINE_ITEMS = nameof(PRODUCT_PRICE_LINE_ITEMS);
         public const string PRODUCT_PRICE_RATES = "ProductPlanPricing";
-        public const string PRODUCT_TYPE = nameof(PRODUCT_TYPE);
+        public const string PRODUCT_TYPE = ProductType;
         public const string PageName = nameof(PageName);
         public const string PopupDescription = "Message";
         public const string PopupMessage = "Message";

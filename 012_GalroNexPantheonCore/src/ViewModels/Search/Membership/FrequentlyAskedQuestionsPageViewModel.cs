@@ -103,7 +103,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             _ = navigationParameters.TryGetValue(NavigationParameter.ProductType, out _productType);
             // The page number selects which set of questions and which title the service returns
             // for this product type.
-            _ = navigationParameters.TryGetValue(NavigationParameter.Id, out pageId);
+            _ = navigationParameters.TryGetValue(NavigationParameter.CENTRE_NUMBER, out pageId);
         }
 
         /// <summary>
