@@ -26,7 +26,9 @@ namespace Host.Tests
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
-            Assert.Contains("£97.00", phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage"));
+            var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
+            Assert.Contains("£97.00", confirmation);
+            Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
         }
     }

@@ -40,7 +40,9 @@ namespace Host.Tests
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.MONTHLY_INVOICE_AGREEMENT", "[x]");
             phone.Act("tap 5", "CONFIRM ]\n");
-            Assert.Contains("£94.94", phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.CONFIRM", "ProductConfirmationPage"));
+            var confirmation = phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.CONFIRM", "ProductConfirmationPage");
+            Assert.Contains("£94.94", confirmation);
+            Assert.Contains("3 Hardman Street", confirmation); // the reviewed details: the centre's address
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
         }
 

@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SelectedContact = "Contact";
         public const string SelectedMembershipPlan = NavigationParameter.PRODUCT_NAME;
         public const string SelectedProduct = "SelectedPlan";
-        public const string VirtualOfficeBenefits = nameof(VirtualOfficeBenefits);
+        public const string VirtualOfficeBenefits = NavigationParameter.PRODUCT_DETAILS_ITEMS;
         internal static class Assistant
         {
             public const string IAmAssistantNeeded = nameof(IAmAssistantNeeded);

@@ -236,7 +236,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         internal static class Navigation
         {
             public const string Centre = nameof(Centre);
-            public const string ProductDetails = nameof(ProductDetails);
+            public const string ProductDetails = NavigationParameterKeys.VirtualOfficeBenefits;
             public const string StartDate = nameof(StartDate);
         }
         internal static class Product
