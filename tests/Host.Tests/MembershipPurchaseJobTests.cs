@@ -1,5 +1,6 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -8,7 +9,7 @@ namespace Host.Tests
     public sealed class MembershipPurchaseJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void AddMembership_ChoosesAPlan_ReviewsItsPrice_AndBuysItWithACard()
+        public void AddMembership_ChoosesAPlan_BuysItWithACard_AndQuickAccessListsIt()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 5", "Mr Alex Morgan");
@@ -30,6 +31,13 @@ namespace Host.Tests
             Assert.Contains("£97.00", confirmation);
             Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
+
+            // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
+            phone.Act("tab 1", "Thames Room · 90010001");
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "SwitchAccountsPage");
+            phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \( \) \n\s*Northwind Studio Ltd").Groups[1].Value, "HomePage");
+            phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
+            Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
         }
     }
 }
