@@ -1,4 +1,6 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -7,7 +9,7 @@ namespace Host.Tests
     public sealed class MembershipPurchaseJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void AddMembership_ChoosesAPlan_AndReviewsItsPrice()
+        public void AddMembership_ChoosesAPlan_BuysItWithACard_AndQuickAccessListsIt()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 5", "Mr Alex Morgan");
@@ -16,7 +18,26 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
             var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
             Assert.Contains("Business Address", review);
+            phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre
+            phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
             phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "ADD_PAYMENT_DETAILS ]\n"); // Continue enabled
+
+            // A card is added on the provider's page (the stand-in's), and the membership is bought with it:
+            // the stand-in's card payments stay pending unless a test approves them, so approve the next one.
+            using var http = new HttpClient();
+            Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
+            phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
+            var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
+            Assert.Contains("£97.00", confirmation);
+            Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
+            Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
+
+            // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
+            phone.Act("tab 1", "Thames Room · 90010001");
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "SwitchAccountsPage");
+            phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \( \) \n\s*Northwind Studio Ltd").Groups[1].Value, "HomePage");
+            phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
+            Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
         }
     }
 }
