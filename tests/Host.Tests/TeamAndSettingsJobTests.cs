@@ -176,24 +176,6 @@ namespace Host.Tests
             var cookies = phone.Act("tap ] Cookie policy <[", "Cookies that keep you signed in and remember your language.");
             Assert.Contains("CookiePolicyPopupPage: COOKIE POLICY", cookies);
         }
-
-        [Fact]
-        public void HouseRules_FromTheVirtualOfficeReview_OpenWithTheCentresText()
-        {
-            using var phone = Phone.SignedIn();
-            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
-            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
-            phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]");
-            var plans = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "Address, phone and office days");
-            phone.Act("tap " + Regex.Match(plans, @"\[(\d+)\] \( \) ").Groups[1].Value, "(*)");
-            phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.CONTINUE", "£50.00");
-            phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.REVIEW_COMPANY_DETAILS", "[Northwind Studio Ltd]");
-            phone.Act("tap GENERAL.YES", "(*) GENERAL.YES");
-            phone.WaitFor("SIGNUP ]\n");
-            phone.Act("tap SIGNUP", "link: terms, conditions and house rules");
-            var rules = phone.Act("tap terms, conditions and house rules", "unless ended with one month's notice.");
-            Assert.Contains("TermsConditionsHouseRulesPopupPage: TERMS AND CONDITIONS", rules);
-        }
     }
 
     /// <summary>Removing a member (its own backend: the member is gone afterwards).</summary>

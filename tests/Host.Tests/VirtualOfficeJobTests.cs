@@ -46,6 +46,20 @@ namespace Host.Tests
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
         }
 
+        [Fact]
+        public void HouseRules_FromTheVirtualOfficeReview_OpenWithTheCentresText()
+        {
+            using var phone = Phone.SignedIn();
+            ToConfigurePage(phone);
+            phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.REVIEW_COMPANY_DETAILS", "[Northwind Studio Ltd]");
+            phone.Act("tap GENERAL.YES", "(*) GENERAL.YES");
+            phone.WaitFor("SIGNUP ]\n");
+            phone.Act("tap SIGNUP", "Use test card");
+            phone.Act("tap Use test card 5555 5555 5555 4444", "link: terms, conditions and house rules");
+            var rules = phone.Act("tap terms, conditions and house rules", "unless ended with one month's notice.");
+            Assert.Contains("TermsConditionsHouseRulesPopupPage: TERMS AND CONDITIONS", rules);
+        }
+
         static string ToConfigurePage(Phone phone)
         {
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
