@@ -13,6 +13,11 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings
         /// <summary>
         /// Defines unavailable with voicemail redirect service configuration
         /// </summary>
-        CustomerUnavailable_TransferCallsToVoicemail = 1
+        CustomerUnavailable_TransferCallsToVoicemail = 1,
+
+        /// <summary>
+        /// The mappers' name for the voicemail redirect; declared after it, so the name sent stays CustomerUnavailable_TransferCallsToVoicemail.
+        /// </summary>
+        Voicemail = CustomerUnavailable_TransferCallsToVoicemail
     }
 }

@@ -321,6 +321,8 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
             return _baseManager.ProcessRequests(sequentialFuncs, parallelFuncs, showFullscreenProgress, showErrorMessage, clearAllErrorToasts, ignorableErrorStatusCodes);
         }
 
+        protected Task ProcessRequests(IList<Func<Task<ResponseData>>> sequentialFuncs, bool showLoader) => ProcessRequests(sequentialFuncs, showFullscreenProgress: showLoader);
+
         protected void HandleRequestError(ResponseData response, Dictionary<ResponseStatus, string> customMessages)
         {
             _baseManager.HandleRequestError(response, customMessages);

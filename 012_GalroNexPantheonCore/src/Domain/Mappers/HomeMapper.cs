@@ -124,7 +124,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// Lazy: each item is mapped only when enumerated, and a null sequence throws instead of
         /// giving an empty result.
         /// </summary>
-        public static IEnumerable<BookingItemModel> ToBookingItemViewModels(IEnumerable<BookingModel> bookings)
+        public static IEnumerable<BookingItemModel> ToBookingItemViewModels(this IEnumerable<BookingModel> bookings)
         {
             return bookings.Select(ToBookingItemModel);
         }

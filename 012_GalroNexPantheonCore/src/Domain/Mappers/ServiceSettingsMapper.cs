@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                                 PhoneNumberType.Mobile.ToPhoneNumberType(),
                 AnswerMode = ccaContactConfigurationDto.AnswerMode == null ? default : (AnswerModeType)ccaContactConfigurationDto.AnswerMode,
                 IsCustomInstructionVoicemail = ccaContactConfigurationDto.CustomInstructions == null ||
-                ccaContactConfigurationDto.CustomInstructions == CustomInstructionTypeDto.CustomerUnavailable_TransferCallsToVoicemail
+                ccaContactConfigurationDto.CustomInstructions == CustomInstructionTypeDto.Voicemail
             };
         }
 
@@ -273,9 +273,11 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     ? PhoneNumberType.Mobile.ToPhoneNumberType()
                     : PhoneNumberType.Landline.ToPhoneNumberType(),
                 AnswerMode = (AnswerModeTypeDto)contactConfiguration.AnswerMode,
-                CustomInstructions = contactConfiguration.IsCustomInstructionVoicemail
-                    ? CustomInstructionTypeDto.CustomerUnavailable_TransferCallsToVoicemail
-                    : CustomInstructionTypeDto.CustomerUnavailable_SendEmail
+                CustomInstructions = contactConfiguration.AnswerMode == AnswerModeType.CustomInstructions
+                    ? contactConfiguration.IsCustomInstructionVoicemail
+                        ? CustomInstructionTypeDto.Voicemail
+                        : CustomInstructionTypeDto.CustomerUnavailable_SendEmail
+                    : (CustomInstructionTypeDto?)null // This is needed by compiler
             };
         }
 

@@ -374,24 +374,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             DeviceExtensions.InvokeOnMainThreadAsync(() => this.SaveCommand.RaiseCanExecuteChanged()).FireAndForgetSafeAsync();
         }
 
-        /// <summary>
-        /// The stored number carries its dial code; the phone field shows the number without it.
-        /// </summary>
-        private static string WithoutDialCode(string number, string dialCode)
-        {
-            return !string.IsNullOrEmpty(number) && !string.IsNullOrEmpty(dialCode) && number.StartsWith(dialCode, System.StringComparison.Ordinal)
-                ? number.Substring(dialCode.Length)
-                : number;
-        }
-
         private void PopulateBillingInfoFields()
         {
             var billingInfo = this.billingInfoField;
 
-            this.PhoneNumberManager.PhonePrimary.Value = WithoutDialCode(billingInfo.PrimaryPhoneNumber.TelephoneNumber, this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode)?.DialCode);
+            this.PhoneNumberManager.PhonePrimary.Value = billingInfo.PrimaryPhoneNumber.TelephoneNumber.GetPhoneWithoutCode();
             this.PhoneNumberManager.PhonePrimaryCountry = this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode);
 
-            this.PhoneNumberManager.PhoneSecondary.Value = WithoutDialCode(billingInfo.SecondaryPhoneNumber.TelephoneNumber, this.FindCountryByIsoCodeThreeLetter(billingInfo.SecondaryPhoneNumber.CountryIsoCode ?? billingInfo.PrimaryPhoneNumber.CountryIsoCode)?.DialCode);
+            this.PhoneNumberManager.PhoneSecondary.Value = billingInfo.SecondaryPhoneNumber.TelephoneNumber.GetPhoneWithoutCode();
             // When the secondary phone has no country, it falls back to the primary phone's
             // country.
             this.PhoneNumberManager.PhoneSecondaryCountry = string.IsNullOrWhiteSpace(billingInfo.SecondaryPhoneNumber.CountryIsoCode) ? this.FindCountryByIsoCodeThreeLetter(billingInfo.PrimaryPhoneNumber.CountryIsoCode) : this.FindCountryByIsoCodeThreeLetter(billingInfo.SecondaryPhoneNumber.CountryIsoCode);

@@ -411,7 +411,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             if (result.IsSuccessful && result.Data != null)
             {
-                var items = HomeMapper.ToBookingItemViewModels(result.Data);
+                var items = result.Data.ToBookingItemViewModels();
 
                 // Count over 3 is only possible because BookingSearchRequest asks for 4.
                 ShowRecentManage = items.Count() > 3;
@@ -428,7 +428,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             if (result.IsSuccessful && result.Data != null)
             {
-                var items = HomeMapper.ToBookingItemViewModels(result.Data);
+                var items = result.Data.ToBookingItemViewModels();
 
                 // Count over 3 is only possible because BookingSearchRequest asks for 4.
                 ShowUpcomingManage = items.Count() > 3;

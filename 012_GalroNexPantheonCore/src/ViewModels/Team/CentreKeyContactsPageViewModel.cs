@@ -373,7 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
                     foreach (CompanyKeyContactModel model in models)
                     {
-                        model.FullName = r.Data.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.FullName, this.Translator.CurrentCultureInfo);
+                        model.FullName = r.Data.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.LastFirst, this.Translator.CurrentCultureInfo);
                     }
                 }
 
@@ -467,7 +467,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 },
                 TitleSelector = (item) =>
                 {
-                    return (item as TeamMemberModel).PersonalName.ToString(Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, this.Translator.CurrentCultureInfo);
+                    return (item as TeamMemberModel).PersonalName.ToString(Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.LastFirst, this.Translator.CurrentCultureInfo);
                 },
                 ItemSelected = (item, isSelected) =>
                 {
@@ -480,7 +480,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                         {
                             ContactId = teamMemberModel.Id,
                             ContactRoleId = roleType,
-                            FullName = teamMemberModel.PersonalName.ToString(Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, this.Translator.CurrentCultureInfo),
+                            FullName = teamMemberModel.PersonalName.ToString(Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.LastFirst, this.Translator.CurrentCultureInfo),
                         };
                     }
                 },
@@ -565,7 +565,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                     CentreNumber = CentreNumber,
                     ContactId = item.Id,
                     ContactRoleId = roleType,
-                    FullName = item.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.FullName, this.Translator.CurrentCultureInfo)
+                    FullName = item.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.LastFirst, this.Translator.CurrentCultureInfo)
                 };
                 SetSelectedContact(companyKeyContact, roleType);
 

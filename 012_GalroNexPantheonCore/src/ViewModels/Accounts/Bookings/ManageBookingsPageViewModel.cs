@@ -37,6 +37,9 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
     private const int ContactPageSize = 30;
     private const string SEMICOLON = ";";
     private const string ORDER_BY = nameof(ORDER_BY);
+    private const string CENTRE = StringResources.NavigationParameterCentre;
+    private const string BOOKINGS_TYPE = StringResources.NavigationParameterManageBookingsType;
+    private const string BOOKING_ID = NavigationParameter.BookingId;
     private readonly int perPage = 10;
     private readonly IContactRemoteService _contactService;
     private readonly IBookingRemoteService _service;
@@ -85,8 +88,8 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         OpenMakeBookingPageCommand = new CustomAsyncCommand(NavigateToMakeBooking);
         SelectBookingCommand = new CustomAsyncCommand<BookingItemModel>(ExecuteTapBookingCommand);
         CreateReportCommand = new CustomAsyncCommand(ExecuteDownloadBookingsUtilisationReport, CanExecuteDownloadBookingsUtilisationReport);
-        CanDownloadBookingsUtilisationReport = UserContext.HasAnyPermission(PermissionsKeys.CanDownloadBookingsUtilisationReport);
-        _isAdmin = UserContext.HasPermission(PermissionsKeys.CanSearchAccountBookings);
+        CanDownloadBookingsUtilisationReport = UserContext.HasAnyPermission(Models.Security.SecurityPermissions.DownloadBookingsUtilisationReport);
+        _isAdmin = UserContext.HasPermission(Models.Security.SecurityPermissions.AccessAdministrationSectionInApp);
     }
     public Xamarin.CommunityToolkit.ObjectModel.IAsyncCommand OpenMakeBookingPageCommand { get; }
     public CustomAsyncCommand<BookingItemModel> SelectBookingCommand { get; }
@@ -165,8 +168,8 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         ShowLoader(false);
         await base.InitializeAwareAsync(navigationParameters);
 
-        ManageBookingsType bookingType = ManageBookingsType.Upcoming;
-        if (navigationParameters.TryGetValue<Centre>(StringResources.NavigationParameterCentre, out var centre) && centre is not null)
+        ManageBookingsType bookingType = ManageBookingsType.ShowFutureBookings;
+        if (navigationParameters.TryGetValue<Centre>(CENTRE, out var centre) && centre is not null)
         {
             FilterState.Centres.Add(new CentreFilter
             {
@@ -178,10 +181,10 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         }
 
         // A value that is not a ManageBookingsType name makes Enum.Parse throw here.
-        if (navigationParameters.TryGetValue<string>(StringResources.NavigationParameterManageBookingsType, out var type))
+        if (navigationParameters.TryGetValue<string>(BOOKINGS_TYPE, out var type))
             bookingType = Enum.Parse<ManageBookingsType>(type);
 
-        if (bookingType == ManageBookingsType.Past)
+        if (bookingType == ManageBookingsType.ShowPastBookings)
         {
             // Past bookings cover the last six months up to today. Future bookings start today and
             // have no end date.
@@ -189,7 +192,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             FilterState.To = DateTime.Today;
             OnPropertyChanged(nameof(CentresFilter));
         }
-        else if (bookingType == ManageBookingsType.Upcoming)
+        else if (bookingType == ManageBookingsType.ShowFutureBookings)
         {
             FilterState.From = DateTime.Today;
             FilterState.To = null;
@@ -245,13 +248,13 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         var currentSort = new SortModel(new SortCriteria()
         {
             Title = Translator["Current Check-In Dates First"],
-            Value = "arrivalDate"
+            Value = nameof(BookingModel.ArrivalDate).ToCamelCase()
         }, SortDirection.Descending);
 
         var historySort = new SortModel(new SortCriteria()
         {
             Title = Translator["Current Check-In Dates First"],
-            Value = "arrivalDate"
+            Value = nameof(BookingModel.ArrivalDate).ToCamelCase()
         }, SortDirection.Ascending);
 
         SortModels = new List<SortModel>()
@@ -275,7 +278,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         }
 
         // Past bookings sort by arrival date, newest first. Any other type sorts oldest first.
-        SortModel = bookingsType == ManageBookingsType.Past ? currentSort : historySort;
+        SortModel = bookingsType == ManageBookingsType.ShowPastBookings ? currentSort : historySort;
     }
 
     public override async Task ExecuteRefreshCommand()
@@ -321,7 +324,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             {
                 ManageBookingsFilter.ManageBookingsFilterFolders.CountriesFilter(Translator["Filter by Country"], CountriesFilter?.OrderBy(m => m.CountryName)),
                 ManageBookingsFilter.ManageBookingsFilterFolders.CentresFilter(Translator["Filter by Centre"], bookingIsoCodes.OrderBy(m => m.CentreName)),
-                ManageBookingsFilter.ManageBookingsFilterFolders.BookersFilter(Translator["Filter by Booker"], ContactsFilter?.OrderBy(m => m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo)), LoadMoreContactsForFilter, SearchContactsForFilter),
+                ManageBookingsFilter.ManageBookingsFilterFolders.BookersFilter(Translator["Filter by Booker"], ContactsFilter?.OrderBy(m => m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo)), LoadMoreContactsForFilter, SearchContactsForFilter),
                 ManageBookingsFilter.ManageBookingsFilterFolders.DateRangeFilter(Translator["Filter by Dates"]),
                 ManageBookingsFilter.ManageBookingsFilterFolders.ShowCanceledFilter(Translator["Filter out Cancelled Bookings"], bookingFilterState.ShowCanceled),
                 ManageBookingsFilter.ManageBookingsFilterFolders.OnlyMyBookingsFilter(Translator["Filter by my bookings"], bookingFilterState.ShowOnlyMyBookings),
@@ -413,7 +416,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
 
             return contactFilters.Select(m => new FilterItem
             {
-                Title = m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo),
+                Title = m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo),
                 Item = m,
                 IsSelected = bookingFilterState.Contacts.Select(m => m.ContactId).Contains(m.ContactId),
             });
@@ -460,7 +463,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
 
             return contactFilters.Select(m => new FilterItem
             {
-                Title = m.PersonalName.ToString(PersonalNameFormat.AddressName, Translator.CurrentCultureInfo),
+                Title = m.PersonalName.ToString(PersonalNameFormat.LastFirstMiddleSalutation, Translator.CurrentCultureInfo),
                 Item = m,
                 IsSelected = bookingFilterState.Contacts.Select(m => m.ContactId).Contains(m.ContactId),
             });
@@ -491,7 +494,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                 {
-                    Items.AddRange(HomeMapper.ToBookingItemViewModels(response));
+                    Items.AddRange(response.ToList().ToBookingItemViewModels());
                     InitialLoadComplete = true;
                     // Paging stays open while the next page number is within the total. For
                     // example, it is open at 5 of 5 and closed at 6 of 5.
@@ -533,7 +536,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
                     // This skips a pointless collection reset when both are empty.
                     if (Items.Any() || response.Any())
                     {
-                        Items.ReplaceRange(HomeMapper.ToBookingItemViewModels(response));
+                        Items.ReplaceRange(response.ToBookingItemViewModels());
                     }
 
                     InitialLoadComplete = true;
@@ -572,7 +575,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         // statuses response is returned for the shared group.
         requests.Add(async () => pagedBookingsResponse = await _service.GetPagedShortStayBookings(CreateSearchRequest(), cancellationToken));
 
-        await this.ProcessRequests(requests);
+        await this.ProcessRequests(requests, showLoader: ShowFullScreenProgress);
         OnPropertyChanged(nameof(ShowFullScreenProgress));
 
         // A failed or missing bookings response still marks the first load complete, so the
@@ -640,7 +643,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
     {
         var parameters = new NavigationParameters
         {
-            [NavigationParameter.BookingId] = booking.Id
+            [BOOKING_ID] = booking.Id
         };
 
         await this.NavigationService.NavigateAsync<Search.Booking.BookingDetailsPageViewModel>(parameters);

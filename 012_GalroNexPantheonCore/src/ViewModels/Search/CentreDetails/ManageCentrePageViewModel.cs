@@ -512,7 +512,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             // results give 3 shown plus the link, and 3 results give 3 shown and no link.
             if (responseData.IsSuccessful && responseData.Data != null && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
+                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
                 
                 // The result is published on the main thread without waiting, so the loader may
                 // finish before these properties change.
@@ -537,7 +537,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
             if (responseData.IsSuccessful && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
+                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
                 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() =>
                 {

@@ -31,6 +31,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking
         public DateTime StartDateUtc { get; set; }
         public DateTime EndDate { get; set; }
         public DateTime EndDateUtc { get; set; }
+        public DateTime ArrivalDate { get; set; }
         public int InventoryId { get; set; }
         public int InventoryConfigurationTypeId { get; set; }
         public string InventoryDescription { get; set; }

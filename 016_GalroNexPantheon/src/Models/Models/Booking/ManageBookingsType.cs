@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Booking
     {
         Upcoming = 1,
         Past = 2,
-        Recent = Past
+        Recent = Past,
+        ShowFutureBookings = Upcoming,
+        ShowPastBookings = Past
     }
 }

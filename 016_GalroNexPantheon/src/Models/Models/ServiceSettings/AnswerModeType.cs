@@ -13,6 +13,10 @@ namespace GalroNex.Pantheon.Models.Models.ServiceSettings
         /// SendToVoicemail.
         /// </summary>
         [Description("ACCOUNT.SERVICE_SETTINGS.CONTACTS_SETTINGS_PAGE.DIRECTLY_VOICEMAIL")]
-        SendToVoicemail
+        SendToVoicemail,
+        /// <summary>
+        /// Custom instructions (voicemail or email when the customer is unavailable) apply to the warm transfer.
+        /// </summary>
+        CustomInstructions = WarmTransfer
     }
 }

@@ -9,6 +9,8 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         ShortName = 1,
         Initials = 2,
         AddressName = 3,
-        Full = FullName
+        Full = FullName,
+        LastFirstMiddleSalutation = FullName,
+        LastFirst = ShortName
     }
 }

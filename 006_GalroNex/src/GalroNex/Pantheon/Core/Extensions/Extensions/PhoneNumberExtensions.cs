@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.Extensions.Extensions
         /// Drops everything up to and including the first space, then all other spaces: "+44 12
         /// 345" gives "12345". With no space, IndexOf is -1, so only spaces are removed.
         /// </summary>
-        public static string GetPhoneWithoutCode(string telephoneNumber)
+        public static string GetPhoneWithoutCode(this string telephoneNumber)
         {
             return telephoneNumber?.Remove(0, telephoneNumber.IndexOf(' ') + 1).Replace(" ", string.Empty);
         }
