@@ -347,7 +347,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// NotSet yields null so that no duration text is shown. An enquiry may be sent without a
         /// duration.
         /// </summary>
-        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.None ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
+        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.NotSet ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
 
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
@@ -574,7 +574,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadContactWorkspaceTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, 200));
+            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, ResponseStatus.SuccessOk));
         }
 
         private string GetContactWorkspaceTypes(object objType)
@@ -596,13 +596,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             contactWorkspaceTypes = new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.TraditionalOffice,
+                ContactWorkspaceTypes.Hotdesk,
                 ContactWorkspaceTypes.MeetingRoom,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.BreakoutSpace,
                 ContactWorkspaceTypes.VirtualOffice,
                 ContactWorkspaceTypes.Membership,
-                ContactWorkspaceTypes.NoN
+                ContactWorkspaceTypes.NotSet
             };
             OnPropertyChanged(nameof(Type));
         }
@@ -611,9 +611,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             bookingDurationTypes = new List<BookingDurationType>()
             {
-                BookingDurationType.LessThanAMonth,
-                BookingDurationType.UpToAYear,
-                BookingDurationType.MoreThanAYear
+                BookingDurationType.Hourly,
+                BookingDurationType.Monthly,
+                BookingDurationType.Yearly
             };
 
             // Hourly is at index 0, so RemoveAt(0) leaves only Monthly and Yearly for these
@@ -628,8 +628,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             return new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.TraditionalOffice,
+                ContactWorkspaceTypes.BreakoutSpace,
                 ContactWorkspaceTypes.VirtualOffice
             };
         }
@@ -651,14 +651,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             PopulateBookingDurationTypes(selectedWorkspace);
 
-            selectedBookingDuration = BookingDurationType.None;
+            selectedBookingDuration = BookingDurationType.NotSet;
 
             OnPropertyChanged(nameof(SelectedBookingDurationText));
         }
 
         private Task<ResponseData<IEnumerable>> LoadBookingDurationTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, 200));
+            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, ResponseStatus.SuccessOk));
         }
 
         private string GetBookingDurationType(object objType)
@@ -799,7 +799,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            return new ResponseData(200, string.Empty);
+            return new ResponseData(ResponseStatus.SuccessOk, string.Empty);
         }
 
         private async Task NavigateToPrivacyPolicy()
@@ -828,10 +828,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 Email = Email.Value,
                 ProductOfInterest = selectedWorkspace,
                 MessageText = CommentsText,
-                RequestType = ContactRequestType.SubmitEnquiry,
+                RequestType = ContactRequestType.Enquiry,
                 AgreesToReceiveOffersAndCommunications = IsOffersCheckboxChecked,
                 NumberOfPeople = NumberOfPeople,
-                BookingDuration = selectedBookingDuration == BookingDurationType.None ? null : (BookingDurationType?)selectedBookingDuration,
+                BookingDuration = selectedBookingDuration == BookingDurationType.NotSet ? null : (BookingDurationType?)selectedBookingDuration,
                 CompanyName = CompanyName
             };
 

@@ -45,5 +45,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         Unknown = 4096,
         Canceled = 8192,
         UnprocessableEntity = 16384,
+        TooManyRequests = 32768,
+        /// <summary>
+        /// The HTTP code 200, for results the app builds itself; Status reads it back as Ok.
+        /// </summary>
+        SuccessOk = 200,
     }
 }

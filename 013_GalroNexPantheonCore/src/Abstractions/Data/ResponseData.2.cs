@@ -62,6 +62,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
             Data = data;
         }
 
+        public ResponseData(T data, ResponseStatus status) : this(data, (int)status)
+        {
+        }
+
         /// <summary>
         /// Passes the base component.
         /// </summary>

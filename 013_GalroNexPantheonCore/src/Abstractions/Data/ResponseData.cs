@@ -82,5 +82,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
 
         public ResponseData(int statusCode, string message, int retryAfter)
             : this(statusCode, message) => RetryAfter = retryAfter;
+
+        public ResponseData(ResponseStatus status, string message)
+            : this((int)status, message)
+        {
+        }
     }
 }

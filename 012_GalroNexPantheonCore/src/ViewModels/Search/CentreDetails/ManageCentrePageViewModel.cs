@@ -696,7 +696,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.None },
+                { StringResources.NavigationParameterRoomType, RoomType.Package },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -723,7 +723,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.CoWorkingDesk },
+                { StringResources.NavigationParameterRoomType, RoomType.WorkStation },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -897,7 +897,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             Dictionary<ResponseStatus, string> customErrorMessages = !IsFavourite
                 ? new Dictionary<ResponseStatus, string>
                 {
-                    { ResponseStatus.NotAcceptable, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
+                    { ResponseStatus.TooManyRequests, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
                 }
                 : default;
 

@@ -11,6 +11,9 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         MoreThanAYear = 13,
         Hourly = 14,
         Daily = 15,
-        Weekly = 16
+        Weekly = 16,
+        NotSet = None,
+        Monthly = UpToAYear,
+        Yearly = MoreThanAYear
     }
 }

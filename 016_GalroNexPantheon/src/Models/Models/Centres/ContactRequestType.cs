@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         Appointment,
         MissedConnection,
         HubspotChat,
-        BookATour = CentreVisit
+        BookATour = CentreVisit,
+        Enquiry = SubmitEnquiry
     }
 }

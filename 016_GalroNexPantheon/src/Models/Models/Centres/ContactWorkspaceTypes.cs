@@ -32,6 +32,10 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         OfficeOrDesk = OfficeSpace,
         Coworking = CoWorkingSpace,
         NotSure = Other,
-        Call = 5000
+        Call = 5000,
+        TraditionalOffice = OfficeSpace,
+        Hotdesk = CoWorkingSpace,
+        BreakoutSpace = CoWorkingSpace,
+        NotSet = NoN
     }
 }

@@ -20,5 +20,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         ManagedOffice = 14001,
         CommunityMeetingRoomUKAndRestOfWorld = 14002,
         CommunityMeetingRoomCHN = 14003,
+        Package = VirtualOffice,
+        WorkStation = CoWorkingDesk,
     }
 }
