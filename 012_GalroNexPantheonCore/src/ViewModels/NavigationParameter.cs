@@ -55,7 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsUpdateConflict = nameof(IsUpdateConflict);
         public const string LoggedIn = nameof(LoggedIn);
         public const string MEMBERSHIP_PURCHASE_TYPE = "MembershipPurchaseType";
-        public const string ManageBookingType = nameof(ManageBookingType);
+        public const string ManageBookingType = StringResources.NavigationParameterManageBookingsType;
         public const string Memberships = nameof(Memberships);
         public const string Message = "Message";
         public const string NEW_MEMBERSHIP_TYPE_DEAL_CODE = nameof(NEW_MEMBERSHIP_TYPE_DEAL_CODE);

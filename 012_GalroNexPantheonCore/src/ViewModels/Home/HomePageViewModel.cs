@@ -30,7 +30,7 @@ using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Models.Models.Benefits;
-using GalroNex.Pantheon.Models.Models.Permissions;
+using GalroNex.Pantheon.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
@@ -120,7 +120,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 Page = 1,
                 PageSize = 4,
-                DateTimeKind = BookingDateTimeKind.Utc,
+                DateTimeKind = BookingDateTimeKind.UtcDateTime,
                 StartDate = skip ? DateTime.UtcNow : null,
                 EndDate = skip ? null : DateTime.UtcNow
             };
@@ -353,7 +353,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             // Favourite ids and favourite centres are requested only when the user lacks
             // BusinessSavingsBenefitsView. Otherwise _favouriteCentreIds keeps its last value.
-            if (!UserContext.HasPermission(Permissions.BusinessSavingsBenefitsView))
+            if (!UserContext.HasPermission(Models.Enums.Permission.BusinessSavingsBenefitsView))
             {
                 runFirst.Add(() => RequestFavouriteCentreIds(cancellationToken));
                 runSecond.Add(() => RequestFavouriteCentres(cancellationToken));
@@ -445,8 +445,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             {
                 Page = 1,
                 PageSize = 3,
-                SortBy = FavouriteCentreSortByType.MostRecent,
-                SortDirection = Models.Models.Common.SortDirectionType.Desc
+                SortBy = FavouriteCentreSortByType.DateCreated,
+                SortDirection = Models.Models.Common.SortDirectionType.DESC
             }, token);
 
             // A failure or missing results keeps the previous FavouriteCentres and manage flag.
@@ -542,7 +542,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var navParams = new NavigationParameters()
             {
-                [StringResources.NavigationParameterManageBookingsType] = ManageBookingsType.Upcoming
+                [NavigationParameter.ManageBookingType] = ManageBookingsType.Upcoming
             };
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }
@@ -551,7 +551,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var navParams = new NavigationParameters()
             {
-                [StringResources.NavigationParameterManageBookingsType] = ManageBookingsType.Past
+                [NavigationParameter.ManageBookingType] = ManageBookingsType.Past
             };
             await NavigationService.NavigateOnTabAsync<ManageBookingsPageViewModel>(navParams, TabIndex.Accounts);
         }
@@ -644,7 +644,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         private async Task OnChangeFavoriteStatusCommandAsync(CentreItemModel centreItemModel)
         {
             // Without the setup permission the tap does nothing: no loader and no message.
-            if (!UserContext.HasPermissions(Permissions.FavouriteCentresSetup))
+            if (!UserContext.HasPermissions(Permission.FavouriteCentresSetup))
             {
                 return;
             }

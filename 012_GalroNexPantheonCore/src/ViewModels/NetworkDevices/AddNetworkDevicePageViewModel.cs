@@ -21,7 +21,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials.Interfaces;
-using GalroNex.Pantheon.Models.Models.Permissions;
+using GalroNex.Pantheon.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 {
@@ -105,7 +105,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             set => SetProperty(ref _addNewDeviceSuccessful, value);
         }
 
-        public bool HasAdminPermission => UserContext.HasPermission(PermissionKeys.ViewContactSearchComponent);
+        public bool HasAdminPermission => UserContext.HasPermission(Permission.ViewContactSearchComponent);
 
         #endregion Public Properties
 
@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             // shown as the owner.
             if (!HasAdminPermission)
             {
-                SelectedContactName = UserContext.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+                SelectedContactName = UserContext.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo);
             }
         }
 
@@ -208,7 +208,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             {
                 AddNewDeviceSuccessful = true;
 
-                AnalyticsService.AddNetworkDeviceSuccessTelemetry(ActionType.Single);
+                AnalyticsService.AddNetworkDeviceSuccessTelemetry(ActionType.Touch);
 
                 // The flag tells the previous page that a device was added. The success toast is
                 // raised only after this navigation completes.
@@ -394,7 +394,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 ItemsSourceFactory = GetItemsAsync,
                 ThresholdSourceLoadingFactory = ThresholdSourceLoadingFactory,
                 SearchFactory = SearchAsync,
-                TitleSelector = f => ((Contact)f).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo),
+                TitleSelector = f => ((Contact)f).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo),
                 IdSelector = f => (f as Contact).ContactId,
                 SelectedItems = new List<Contact>
                 {
@@ -434,7 +434,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
         private void OnSelectionChanged(object item, bool isSelected)
         {
             SelectedContact = item as Contact;
-            SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+            SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Firstname_space_Lastname, Translator.CurrentCultureInfo);
             AddNetworkDeviceCommand.RaiseCanExecuteChanged();
         }
 

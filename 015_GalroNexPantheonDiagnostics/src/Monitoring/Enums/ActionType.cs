@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     {
         Single,
         Bulk,
-        Undefined
+        Undefined,
+        Touch = Single
     }
 }

@@ -13,7 +13,7 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using Xamarin.Forms;
-using GalroNex.Pantheon.Models.Models.Permissions;
+using GalroNex.Pantheon.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentation
 {
@@ -26,7 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         {
             // The flag is set once at construction, so a permission change takes effect only when
             // a new view model is created.
-            NoAccess = !UserContext.HasPermission(PermissionKeys.Finance);
+            NoAccess = !UserContext.HasPermission(Permission.Finance);
         }
 
         protected override async Task LoadData(CancellationToken cancellationToken = default)

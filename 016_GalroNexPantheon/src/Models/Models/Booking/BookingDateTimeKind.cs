@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking
     {
         Unspecified = 0,
         Utc = 1,
-        Local = 2
+        Local = 2,
+        UtcDateTime = Utc
     }
 }

@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
     public enum FavouriteCentreSortByType
     {
         Alphabetically = 0,
-        MostRecent = 1
+        MostRecent = 1,
+        DateCreated = MostRecent
     }
 }

@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
     public enum SortDirectionType
     {
         Asc = 1,
-        Desc = 2
+        Desc = 2,
+        DESC = Desc
     }
 }

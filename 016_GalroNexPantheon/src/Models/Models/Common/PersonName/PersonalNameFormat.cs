@@ -11,6 +11,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         AddressName = 3,
         Full = FullName,
         LastFirstMiddleSalutation = FullName,
-        LastFirst = ShortName
+        LastFirst = ShortName,
+        Firstname_space_Lastname = ShortName
     }
 }
