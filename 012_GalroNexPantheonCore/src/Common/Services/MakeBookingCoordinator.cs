@@ -94,7 +94,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             bool canAddVirtualOffice)
         {
             SetLoaderVisible(true);
-            navigationParameters.TryGetValue(NavigationParameterKey.Centre, out Centre centre);
+            navigationParameters.TryGetValue(NavigationParametersKeys.Centre, out Centre centre);
             var canNavigate = await CanNavigateToVo(canAddVirtualOffice, centre);
 
             if (!canNavigate)
@@ -114,7 +114,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             else
             {
-                navigationParameters = new NavigationParameters { { NavigationParameterKey.Centre, centre } };
+                navigationParameters = new NavigationParameters { { NavigationParametersKeys.Centre, centre } };
                 await authCoordinator.NavigateAuthenticated<SelectVirtualOfficePlanPageViewModel>(navigationParameters);
             }
 
@@ -154,7 +154,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // The room type is derived from the product type id together with the room
             // configuration id. A missing configuration counts as 0. Room types not listed below
             // fall out of the switch without navigating.
-            var roomType = RoomTypeExtensions.ToRoomTypeFromId(Models.Models.Common.RoomType.None, (int)availabilityRequest.ProductTypeId, availabilityRequest.RoomConfigurationId.GetValueOrDefault());
+            var roomType = RoomTypeExtensions.ToRoomTypeFromId(Models.Models.Common.RoomType.Undefined, (int)availabilityRequest.ProductTypeId, availabilityRequest.RoomConfigurationId.GetValueOrDefault());
 
             switch (roomType)
             {
@@ -188,9 +188,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     {
                         var navigationParameters = new NavigationParameters
                         {
-                            { NavigationParameter.Centre, centre },
-                            { NavigationParameter.CountryIsoCodeThreeLetter, centre.Address.CountryIsoCode },
-                            { NavigationParameter.ProductType, ProductType.VirtualOffice }
+                            { NavigationParametersKeys.Centre, centre },
+                            { NavigationParametersKeys.CountryISOCode, centre.Address.CountryIsoCode },
+                            { NavigationParametersKeys.ProductType, ProductType.VirtualOffice }
                         };
 
                         await navigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
@@ -198,7 +198,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     }
                     var vontavailabilityNavigationParameters = new NavigationParameters
                     {
-                        { NavigationParameterKey.Centre, centre }
+                        { NavigationParametersKeys.Centre, centre }
                     };
 
                     await navigationService.NavigateAsync<SelectVirtualOfficePlanPageViewModel>(vontavailabilityNavigationParameters);
@@ -268,9 +268,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 var navigationParameters = new NavigationParameters
                 {
-                    { NavigationParameter.Centre, centre },
-                    { NavigationParameter.CountryIsoCodeThreeLetter, centre.Address.CountryIsoCode },
-                    { NavigationParameter.ProductType, ProductType.VirtualOffice }
+                    { NavigationParametersKeys.Centre, centre },
+                    { NavigationParametersKeys.CountryISOCode, centre.Address.CountryIsoCode },
+                    { NavigationParametersKeys.ProductType, ProductType.VirtualOffice }
                 };
 
                 await navigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
@@ -330,8 +330,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParameter.CentreNumber, bookingModel.Centre.CentreNumber },
-                { NavigationParameter.Centre, bookingModel.Centre },
+                { NavigationParametersKeys.CentreNumber, bookingModel.Centre.CentreNumber },
+                { NavigationParametersKeys.Centre, bookingModel.Centre },
+                { NavigationParametersKeys.SearchLocation, new SearchLocation(bookingModel.Centre.Name) },
                 { NavigationParametersKeys.AnyAvailableInventory, availableInventories },
                 { NavigationParametersKeys.AmendBooking, bookingModel }
             };
@@ -403,7 +404,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 SetLoaderVisible(false);
                 var navigationParameters = new NavigationParameters
                 {
-                    { ConfirmationPopupPageViewModel.TitleParameterKey, Translator[StringResources.Availability_MakeABooking_Text] }
+                    { NavigationParametersKeys.Heading, Translator[StringResources.Availability_MakeABooking_Text] }
                 };
 
                 // The message and close button are added only for web-bookable centres. A null
@@ -452,7 +453,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { ConfirmationPopupPageViewModel.TitleParameterKey, Translator[StringResources.Availability_MakeABooking_Text] },
+                { NavigationParametersKeys.Heading, Translator[StringResources.Availability_MakeABooking_Text] },
             };
 
             if (centre.CentreOptions is not null && centre.CentreOptions.WebBookable)
@@ -492,9 +493,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { ViewModelParameters.RoomType, Models.Models.Common.RoomType.CommunityMeetingRoomUKAndRestOfWorld },
-                { NavigationParameter.Centre, centre },
-                { NavigationParameterKey.SelectedDate, DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date }
+                { NavigationParametersKeys.RoomType, Models.Models.Common.RoomType.CommunityMeetingRoomUKAndRestOfWorld },
+                { NavigationParametersKeys.Centre, centre },
+                { NavigationParametersKeys.SelectedDate, DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset).Date }
             };
 
             await navigationService.NavigateAsyncWithLoggedParameters<MakeBookingPageViewModel>(navigationParameters);
@@ -512,7 +513,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 var parameters = new NavigationParameters
                 {
                     { NavigationParametersKeys.Message, message },
-                    { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator[StringResources.Chn_Eventspace_Popup_Close_Button_Text] }
+                    { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator[StringResources.Chn_Eventspace_Popup_Close_Button_Text] },
+                    { NavigationParametersKeys.IsForGenericError, false }
                 };
 
                 // Telemetry is recorded before the popup is awaited, so the click is logged even
@@ -540,8 +542,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 var navigationParameters = new NavigationParameters
                 {
-                    { NavigationParameter.CentreNumber, centre.CentreNumber },
-                    { NavigationParameter.Centre, centre },
+                    { NavigationParametersKeys.CentreNumber, centre.CentreNumber },
+                    { NavigationParametersKeys.Centre, centre },
+                    { NavigationParametersKeys.SearchLocation, new SearchLocation(centre.Name) },
                     { NavigationParametersKeys.AnyAvailableInventory, availableInventories }
                 };
 
@@ -565,10 +568,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             var navigationParameters = new NavigationParameters
             {
-                { KeyConstants.Centre, centre },
-                { KeyConstants.AvailabilityRequest, availabilityRequest },
+                { NavigationParametersKeys.Centre, centre },
+                { NavigationParametersKeys.AvailabilityRequest, availabilityRequest },
                 { KeyConstants.ContactLanguages, contacts },
-                { KeyConstants.BookingItem, booking }
+                { NavigationParametersKeys.BookingItem, booking }
             };
 
             await navigationService.NavigateAsync<SelectWorkspaceViewModel>(navigationParameters);
@@ -607,9 +610,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParameterConstants.Reservation, reservation },
-                { NavigationParameter.Contacts, contacts },
-                { NavigationParameter.BookingItem, booking }
+                { NavigationParametersKeys.Reservation, reservation },
+                { NavigationParametersKeys.Contacts, contacts },
+                { NavigationParametersKeys.BookingItem, booking }
             };
 
             // Guests get a temporary hold on the space before review, so it is not lost while they
@@ -634,7 +637,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // page sees a guest flow either way.
                 if (temporaryReservation.IsSuccessful)
                 {
-                    navigationParameters.Add(NavigationParameterConstants.TemporaryReservation, temporaryReservation.Data);
+                    navigationParameters.Add(NavigationParametersKeys.TemporaryReservation, temporaryReservation.Data);
                 }
 
                 navigationParameters.Add(NavigationParametersKeys.IsPlaceHoldReservation, true);

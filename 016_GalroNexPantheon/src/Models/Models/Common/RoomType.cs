@@ -22,5 +22,6 @@ namespace GalroNex.Pantheon.Models.Models.Common
         CommunityMeetingRoomCHN = 14003,
         Package = VirtualOffice,
         WorkStation = CoWorkingDesk,
+        Undefined = None,
     }
 }
