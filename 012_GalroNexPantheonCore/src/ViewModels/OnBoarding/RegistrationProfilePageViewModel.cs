@@ -67,28 +67,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             _countryManager.Init(this);
             _titleManager.Init(this);
             _profileManager.Init(this);
-            Title = Translator[RegistrationResources.RegPageTitle];
+            Title = Translator[Resources.Resources.RegPageTitle];
             RegistrationProfile = new RegistrationProfile();
             RegistrationProfile.FirstName.AddRule(new RequiredValidationRule<string>
             {
-                ValidationMessage = Translator[RegistrationResources.RegFirstNameValidation]
+                ValidationMessage = Translator[Resources.Resources.RegFirstNameValidation]
             });
             RegistrationProfile.FirstName.ValueChanged += ValidatableObject_ValueChanged;
             RegistrationProfile.Surname.AddRule(new RequiredValidationRule<string>
             {
-                ValidationMessage = Translator[RegistrationResources.RegSurnameValidation]
+                ValidationMessage = Translator[Resources.Resources.RegSurnameValidation]
             });
             RegistrationProfile.Surname.ValueChanged += ValidatableObject_ValueChanged;
 
-            var regexMessage = Translator[RegistrationResources.PasswordMessageRegex].Interpolate(new Dictionary<string, string>
+            var regexMessage = Translator[Resources.Resources.PasswordMessageRegex].Interpolate(new Dictionary<string, string>
             {
                 {
-                    RegistrationResources.PasswordMinLength,
+                    Resources.Resources.PasswordMinLength,
                     _uiConfigurationRemoteService.UiConfiguration.PasswordPolicy.MinimumLength?.ToString() ?? 8.ToString()
                 }
             });
 
-            var notEmptyMessage = Translator[RegistrationResources.PasswordValidationNotEmpty];
+            var notEmptyMessage = Translator[Resources.Resources.PasswordValidationNotEmpty];
 
             RegistrationProfile.Password.AddRules
             (
@@ -116,7 +116,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 new EqualValuesRule<string>
                 {
                     CompareValueFactory = () => RegistrationProfile.Password.Value,
-                    ValidationMessage = Translator[RegistrationResources.RegConfirmPasswordValidation]
+                    ValidationMessage = Translator[Resources.Resources.RegConfirmPasswordValidation]
                 }
             );
 
@@ -190,28 +190,28 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // Any that are missing keep their defaults.
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters.TryGetValue(RegistrationResources.Token, out string token))
+            if (navigationParameters.TryGetValue(Resources.Resources.Token, out string token))
             {
                 _profileManager.Token = token;
             }
 
-            if (navigationParameters.TryGetValue(RegistrationResources.Email, out string email))
+            if (navigationParameters.TryGetValue(Resources.Resources.Email, out string email))
             {
                 RegistrationProfile.Email = email;
             }
 
-            if (navigationParameters.TryGetValue(RegistrationResources.VerificationCode, out string verificationCode))
+            if (navigationParameters.TryGetValue(Resources.Resources.VerificationCode, out string verificationCode))
             {
                 RegistrationProfile.VerificationCode = verificationCode;
             }
 
-            if (navigationParameters.TryGetValue(RegistrationResources.RegistrationStatus, out string status))
+            if (navigationParameters.TryGetValue(Resources.Resources.RegistrationStatus, out string status))
             {
                 // Throws if the status string does not name a RegistrationStatus value.
                 _registrationStatus = Enum.Parse<RegistrationStatus>(status);
             }
 
-            if (navigationParameters.TryGetValue(RegistrationResources.ProfileSetupCompleted, out bool profileSetupCompleted))
+            if (navigationParameters.TryGetValue(Resources.Resources.ProfileSetupCompleted, out bool profileSetupCompleted))
             {
                 _profileSetupCompleted = profileSetupCompleted;
             }
@@ -425,10 +425,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // them, so each key can be added only once per run.
             var parameters = new NavigationParameters
             {
-                { RegistrationResources.Email, RegistrationProfile.Email },
-                { RegistrationResources.Countries, _countryManager.Countries },
-                { RegistrationResources.RegistrationStatus, _registrationStatus },
-                { RegistrationResources.SelectedCountry, RegistrationProfile.SelectedCountry }
+                { Resources.Resources.Email, RegistrationProfile.Email },
+                { Resources.Resources.Countries, _countryManager.Countries },
+                { Resources.Resources.RegistrationStatus, _registrationStatus },
+                { Resources.Resources.SelectedCountry, RegistrationProfile.SelectedCountry }
             };
 
             ShowLoader();
@@ -495,7 +495,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 if (updateProfileResponse.Success)
                 {
                     _profileSaved = true;
-                    parameters.Add(RegistrationResources.SetNewPasswordToken, updateProfileResponse.ContactId);
+                    parameters.Add(Resources.Resources.SetNewPasswordToken, updateProfileResponse.ContactId);
                 }
                 else
                 {
@@ -529,16 +529,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            parameters.Add(RegistrationResources.Token, _profileManager.Token);
-            parameters.Add(RegistrationResources.AccountId, _profileManager.AccountId);
-            parameters.Add(RegistrationResources.ContactId, _profileManager.ContactId);
-            parameters.Add(RegistrationResources.FromRegistration, true);
+            parameters.Add(Resources.Resources.Token, _profileManager.Token);
+            parameters.Add(Resources.Resources.AccountId, _profileManager.AccountId);
+            parameters.Add(Resources.Resources.ContactId, _profileManager.ContactId);
+            parameters.Add(Resources.Resources.FromRegistration, true);
 
             // Pending invitations take priority over the payment card and profile completion
             // steps.
             if (!invitations.IsNullOrEmpty())
             {
-                parameters.Add(RegistrationResources.Invites, invitations);
+                parameters.Add(Resources.Resources.Invites, invitations);
 
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, PendingInvitationPageViewModel>(parameters);
             }
@@ -565,22 +565,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             NavigationParameters parameters,
             IList<Invite> invitations)
         {
-            parameters.Add(RegistrationResources.Token, _profileManager.Token);
-            parameters.Add(RegistrationResources.FromRegistration, true);
+            parameters.Add(Resources.Resources.Token, _profileManager.Token);
+            parameters.Add(Resources.Resources.FromRegistration, true);
 
             // Sets if we have pending invites for the user
             if (invitations.IsNullOrEmpty())
             {
                 if (_profileSetupCompleted)
                 {
-                    parameters.Add(RegistrationResources.ProfileSetupCompleted, _profileSetupCompleted);
+                    parameters.Add(Resources.Resources.ProfileSetupCompleted, _profileSetupCompleted);
                 }
 
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, SetupCompanyAccountPageViewModel>(parameters);
             }
             else
             {
-                parameters.Add(RegistrationResources.Invites, invitations);
+                parameters.Add(Resources.Resources.Invites, invitations);
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, PendingInvitationPageViewModel>(parameters);
             }
         }
@@ -590,7 +590,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             var paymentMethods = await _profileManager.GetPaymentMethods();
             if (paymentMethods != null)
             {
-                parameters.Add(RegistrationResources.PaymentMethods, paymentMethods);
+                parameters.Add(Resources.Resources.PaymentMethods, paymentMethods);
 
                 return true;
             }
