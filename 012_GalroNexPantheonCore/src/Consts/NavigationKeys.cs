@@ -456,5 +456,25 @@ namespace GalroNex.Pantheon.Core.Consts
         public const string ConfirmUpdateAfterProvidingCardAddress = nameof(ConfirmUpdateAfterProvidingCardAddress);
         public const string ConfirmUpdateButtonTranslation = nameof(ConfirmUpdateButtonTranslation);
         public const string BusinessSavings = nameof(BusinessSavings);
+        public const string MyProfileLanguages = ViewModels.NavigationKeyNames.MyProfileLanguages;
+        public const string MyProfileSettings = ViewModels.NavigationKeyNames.MyProfileSettings;
+        public const string ProfileEmailAddress = ViewModels.NavigationKeyNames.ProfileEmailAddress;
+        public const string ProfileExternalId = ViewModels.NavigationKeyNames.ProfileExternalId;
+        public static class CentreEnquiry
+        {
+            public const string CentreResult = "Centre";
+            public const string WorkspaceType = ViewModels.NavigationParameter.ContactWorkspaceType;
+        }
+        public static class PickerKeys
+        {
+            public const string IsSearchBarVisible = nameof(IsSearchBarVisible);
+            public const string PickerParameters = nameof(PickerParameters);
+            public const string QuantityPickerParameters = nameof(QuantityPickerParameters);
+        }
+        public static class SharedKeys
+        {
+            public const string ContextualHeaderTextKey = "Title";
+            public const string SuggestionSelected = nameof(SuggestionSelected);
+        }
     }
 }

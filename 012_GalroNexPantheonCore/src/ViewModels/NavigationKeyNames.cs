@@ -28,21 +28,5 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ProfileExternalId = nameof(ProfileExternalId);
         public const string SELECTED_ACCOUNT = nameof(SELECTED_ACCOUNT);
         public const string SELECTED_DEPOSIT_BALANCE_LOCATION = "DepositBalanceLocation";
-        internal static class CentreEnquiry
-        {
-            public const string CentreResult = "Centre";
-            public const string WorkspaceType = NavigationParameter.ContactWorkspaceType;
-        }
-        internal static class PickerKeys
-        {
-            public const string IsSearchBarVisible = nameof(IsSearchBarVisible);
-            public const string PickerParameters = nameof(PickerParameters);
-            public const string QuantityPickerParameters = nameof(QuantityPickerParameters);
-        }
-        internal static class SharedKeys
-        {
-            public const string ContextualHeaderTextKey = "Title";
-            public const string SuggestionSelected = nameof(SuggestionSelected);
-        }
     }
 }

@@ -35,6 +35,7 @@ using GalroNex.Pantheon.Models.Models.Authentication;
 using GalroNex.Pantheon.Models.Models.PhoneNumbers;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Consts;
+using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 {
@@ -279,7 +280,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             // Settings may arrive as a navigation parameter, either restored from SaveState or
             // passed by the caller. When present, they spare the preferences request.
-            navigationParameters.TryGetValue(NavigationKeyNames.MyProfileSettings, out _settings);
+            navigationParameters.TryGetValue(NavigationKeys.MyProfileSettings, out _settings);
 
             if (_loginService.IsLoggedIn)
             {
@@ -287,7 +288,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 // session signed in through OpenID Connect.
                 IsSecurityPreferencesAccessible =
                     _uiConfigurationRemoteService.UiConfiguration.UseExternalRegistration &&
-                    _authService.AuthenticationType == AuthenticationType.IdentityServer4Credentials;
+                    _authService.AuthenticationType == AuthenticationType.OpenIdConnect;
 
                 // Requests are queued as factories, so none of them starts until ProcessRequests
                 // runs the batch.
@@ -364,8 +365,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             segment.ShouldInitialize = true;
             segment.NavigationParameters = new NavigationParameters
             {
-                [NavigationKeyNames.MyProfileLanguages] = _languages,
-                [NavigationKeyNames.MyProfileSettings] = _settings
+                [NavigationKeys.MyProfileLanguages] = _languages,
+                [NavigationKeys.MyProfileSettings] = _settings
             };
             return segment;
         }
@@ -374,7 +375,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             // Only languages are read back here. Settings are read from the same parameters in
             // OnNavigatedToAsync.
-            navigationParameters.TryGetValue(NavigationKeyNames.MyProfileLanguages, out _languages);
+            navigationParameters.TryGetValue(NavigationKeys.MyProfileLanguages, out _languages);
             return base.Resume(navigationParameters);
         }
 
@@ -418,8 +419,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             if (response.IsSuccessful && response.Data != null)
             {
                 var contact = response.Data;
-                Name = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
-                Badge = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+                Name = contact.PersonalName.ToString(PersonName.PersonalNameFormat.FirstNameLastName, Translator.CurrentCultureInfo);
+                Badge = contact.PersonalName.ToString(PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
                 
                 // Without an address, the address lines keep whatever values they had before.
                 if (response.Data.Address != null)
@@ -505,11 +506,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 Email = response.Data.Email;
                 if (string.IsNullOrEmpty(Name))
                 {
-                    Name = response.Data.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+                    Name = response.Data.PersonalName.ToString(PersonName.PersonalNameFormat.FirstNameLastName, Translator.CurrentCultureInfo);
                 }
                 if (string.IsNullOrEmpty(Badge))
                 {
-                    Badge = response.Data.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+                    Badge = response.Data.PersonalName.ToString(PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
                 }
             }
 
@@ -585,7 +586,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 
             // The LocaleId value is compared with the language's Lcid as a string. When the
             // setting is absent, the match falls back to the translator's current culture name.
-            var localeIdSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.Language);
+            var localeIdSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.LocaleId);
             Language language;
             if (localeIdSetting?.Value != null)
             {
@@ -596,7 +597,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCultureInfo?.Name);
             }
 
-            var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnits);
+            var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnit);
 
             // A missing or non-numeric value falls back to Miles. A parsed integer is cast without
             // a range check, so for example "1" becomes (DistanceUnit)1.
@@ -639,7 +640,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             // profile request has not succeeded.
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeyNames.ProfileEmailAddress, Email}
+                {NavigationKeys.ProfileEmailAddress, Email}
             };
 
             await NavigationService.NavigateAsync<ChangePasswordPageViewModel>(parameters);
@@ -649,7 +650,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeyNames.ProfileEmailAddress, Email}
+                {NavigationKeys.ProfileEmailAddress, Email}
             };
 
             await NavigationService.NavigateAsync<UpdateEmailPageViewModel>(parameters);
@@ -661,9 +662,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             // fetching them again.
             NavigationParameters parameters = new NavigationParameters
             {
-                {NavigationKeyNames.ProfileExternalId, _profileId},
-                {NavigationKeyNames.MyProfileLanguages, _languages},
-                {NavigationKeyNames.MyProfileSettings, _settings}
+                {NavigationKeys.ProfileExternalId, _profileId},
+                {NavigationKeys.MyProfileLanguages, _languages},
+                {NavigationKeys.MyProfileSettings, _settings}
             };
 
             await NavigationService.NavigateAsync<SettingsAndPreferencesPageViewModel>(parameters);

@@ -21,6 +21,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.Shapes;
 using GalroNex.Pantheon.Core.Common.Utils;
+using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -231,9 +232,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
         }
 
-        public string HostContact => SelectedHost?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+        public string HostContact => SelectedHost?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
 
-        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+        public string BillingContact => SelectedInvoiceContact?.PersonalName.ToString(PersonName.PersonalNameFormat.FullNameDisplayOrder, Translator.CurrentCultureInfo);
 
         /// <summary>
         /// Needs amending allowed, a reservation, the fix flag clear and no pending availability

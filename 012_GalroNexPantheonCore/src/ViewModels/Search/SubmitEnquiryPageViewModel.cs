@@ -355,12 +355,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.CentreResult, out Centre centreResult))
+            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.CentreResult, out Centre centreResult))
             {
                 centre = centreResult;
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
+            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
             {
                 selectedWorkspace = workspaceType;
                 OnPropertyChanged(nameof(Type));
@@ -373,7 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.SharedKeys.SuggestionSelected, out string suggestionSelected))
+            if (navigationParameters.TryGetValue(NavigationKeys.SharedKeys.SuggestionSelected, out string suggestionSelected))
             {
                 SearchWithSuggestionsContext.Text = suggestionSelected;
                 SearchWithSuggestionsContext.SuggestionsVisible = false;
@@ -487,7 +487,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     var parameters = new NavigationParameters();
                     var displayMsg = Translator[LanguageKeys.SubmittingAnEnquiryFormMessage];
 
-                    parameters.Add(NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, displayMsg);
+                    parameters.Add(NavigationKeys.SharedKeys.ContextualHeaderTextKey, displayMsg);
 
                     // The popup result is returned as is, so false keeps the user on the page.
                     var result = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(parameters);
@@ -701,8 +701,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
+                { NavigationKeys.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
             };
 
             await NavigationService.NavigateAsync<QuantityPickerPageViewModel>(singleSelectionNavigationParams);
@@ -720,9 +720,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
-                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
+                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);
@@ -740,9 +740,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
-                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
+                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);

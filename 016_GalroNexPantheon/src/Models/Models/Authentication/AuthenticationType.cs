@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Models.Models.Authentication
         None = Undefined,
         Master = 5,
         Enterprise = 6,
-        Employee = 7
+        Employee = 7,
+        OpenIdConnect = IdentityServer4Credentials
     }
 }

@@ -8,6 +8,8 @@ namespace GalroNex.Pantheon.Models.Models.Preferences
         Language = 1,
         DistanceUnits,
         TeamAccessibility,
-        ExternalDocumentsUrl
+        ExternalDocumentsUrl,
+        LocaleId = Language,
+        DistanceUnit = DistanceUnits
     }
 }

@@ -12,6 +12,8 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         Full = FullName,
         LastFirstMiddleSalutation = FullName,
         LastFirst = ShortName,
-        Firstname_space_Lastname = ShortName
+        Firstname_space_Lastname = ShortName,
+        FirstNameLastName = ShortName,
+        FullNameDisplayOrder = FullName
     }
 }
