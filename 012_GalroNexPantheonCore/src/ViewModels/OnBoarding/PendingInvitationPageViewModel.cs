@@ -111,12 +111,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 _invitationManager.Token = token;
             }
 
-            if (navigationParameters.TryGetValue("AccountId", out string accountId))
+            if (navigationParameters.TryGetValue(nameof(TokenResponse.AccountId), out string accountId))
             {
                 _invitationManager.AccountId = accountId;
             }
 
-            if (navigationParameters.TryGetValue("ContactId", out string contactId))
+            if (navigationParameters.TryGetValue(nameof(TokenResponse.ContactId), out string contactId))
             {
                 _invitationManager.ContactId = contactId;
             }
@@ -233,7 +233,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             if (isSuccess)
             {
-                AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.User);
+                AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.Unknown);
 
                 // An accepted invite tied to another linked account ends the session: the user is
                 // logged out and sent to login welcome, and the command states are not refreshed
@@ -266,8 +266,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 { NavigationParametersConstants.Country, _userCountry },
                 { NavigationParametersConstants.RegistrationStatus, _userRegistrationStatus },
                 { NavigationParametersConstants.Countries, _userChosenCountriesDuringRegistration },
-                { "ContactId", _invitationManager.ContactId },
-                { "AccountId", _invitationManager.AccountId  },
+                { nameof(TokenResponse.ContactId), _invitationManager.ContactId },
+                { nameof(TokenResponse.AccountId), _invitationManager.AccountId  },
                 { NavigationParametersConstants.AuditId, _auditId },
                 { nameof(IsRegistrationJourney), true }
             };
@@ -359,7 +359,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             if (success)
             {
-                AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.User);
+                AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.Unknown);
             }
 
             CompleteProfileSetupCommand.RaiseCanExecuteChanged();
@@ -391,7 +391,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 { NavigationParametersConstants.IsInvitationAccepted, true },
                 { NavigationParametersConstants.EmailAddress, email },
-                { NavigationParametersConstants.LoginType, LoginType.Regular }
+                { NavigationParametersConstants.LoginType, LoginType.Credentials }
             };
 
             await _authCoordinator.NavigateAuthenticatedDeeplink<PendingInvitationPageViewModel>(parameters, null);
@@ -483,30 +483,40 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 var email = inviteeStatus.InviteeEmail;
                 // A logged-in user who already exists stays on this page, which is the only path
                 // that returns true.
-                if (_loginService.IsLoggedIn && accountLinkInviteeStatus == AccountLinkInviteeStatus.ActiveProfile)
+                if (_loginService.IsLoggedIn && accountLinkInviteeStatus == AccountLinkInviteeStatus.UserExists)
                 {
                     return true;
                 }
 
                 switch (accountLinkInviteeStatus)
                 {
-                    case AccountLinkInviteeStatus.ActiveProfile:
+                    case AccountLinkInviteeStatus.Accepted:
                         if (!isLoginInOnAutoLogin)
                         {
                             await LogoutIfLoggedIn();
                             await PreloadAfterDeeplinkData(deeplinkUrl, true);
                         }
                         break;
-                    case AccountLinkInviteeStatus.NoProfile:
+                    case AccountLinkInviteeStatus.NotProvided:
                         await LogoutIfLoggedIn();
                         await NavigateToAccountLinkPage(email);
                         break;
-                    case AccountLinkInviteeStatus.InvalidInvite:
+                    case AccountLinkInviteeStatus.UserExists:
+                        // An existing user who is not logged in is sent to login with the invite
+                        // email filled in.
+                        if (!_loginService.IsLoggedIn) await NavigateToLoginPage(email);
+                        break;
+                    case AccountLinkInviteeStatus.AlreadyRejected:
                         await LogoutIfLoggedIn();
                         await NavigateToLoginWelcomePage();
                         // The toast is raised after navigation so that it shows over the login
                         // welcome page.
                         ToastService.Error(string.Empty, Translator["YouHaveAlreadyRejectedToJoinTheAccount"]);
+                        break;
+                    case AccountLinkInviteeStatus.NoPendingInvitationFound:
+                        await LogoutIfLoggedIn();
+                        await NavigateToLoginWelcomePage();
+                        ToastService.Error(string.Empty, Translator["WeCouldNotFindYourInvitationToJoinTheAccount"]);
                         break;
                     default:
                         break;

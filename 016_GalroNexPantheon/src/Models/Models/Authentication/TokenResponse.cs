@@ -15,5 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Authentication
         public bool RememberMe { get; set; }
         public AuthenticationType AuthenticationType { get; set; }
         public string EnterpriseActivationUrl { get; set; }
+        public string AccountId { get; set; }
+        public string ContactId { get; set; }
     }
 }

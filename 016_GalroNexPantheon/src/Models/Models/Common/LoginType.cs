@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         RegistrationProcessFinished,
         AttemptToRegisterExisting,
         SecureLinkExpired,
-        PasswordLogin
+        PasswordLogin,
+        Credentials = Regular
     }
 }

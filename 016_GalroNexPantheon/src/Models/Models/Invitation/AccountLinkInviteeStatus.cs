@@ -14,6 +14,11 @@ namespace GalroNex.Pantheon.Models.Models.Invitation
         Invited = 6,
         PendingRegistration = 7,
         RegisteredMemberOtherAccount = 8,
-        RegisteredMemberHasCurrentAccount = 9
+        RegisteredMemberHasCurrentAccount = 9,
+        Accepted = RegisteredMemberHasCurrentAccount,
+        NotProvided = NoProfile,
+        UserExists = ActiveProfile,
+        AlreadyRejected = InvalidInvite,
+        NoPendingInvitationFound = NotFound
     }
 }
