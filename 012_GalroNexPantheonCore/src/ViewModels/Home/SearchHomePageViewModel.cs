@@ -27,6 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     using System.Threading;
     using System.Threading.Tasks;
     using Xamarin.CommunityToolkit.ObjectModel;
+    using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
     public sealed class SearchHomePageViewModel : BaseMenuViewModel
     {
@@ -135,7 +136,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
             this.LoggedUserAddressName = this.UserContext
                          .PersonalName
-                         .ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.ShortName, Translator.CurrentCultureInfo);
+                         .ToString(PersonName.PersonalNameFormat.GivenFamilyInformal, Translator.CurrentCultureInfo);
 
             await SearchService.LoadSuggestionsAsync(cancellationToken);
 
@@ -204,7 +205,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
         private async Task ExecuteCooworkingCommand()
         {
-            await this.EmitCtaAction(RoomType.CoWorkingDesk);
+            await this.EmitCtaAction(RoomType.Desk);
         }
 
         private async Task ExecuteOfficeCommand()
@@ -368,8 +369,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // Only CanUpgrade and CanBuyNew show it.
                 var membershipEligibility = await ProcessRequest(() => GetMembershipEligibility());
 
-                ShowUpgradeMembership = membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.UpgradeExisting ||
-                                        membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.PurchaseNew;
+                ShowUpgradeMembership = membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanUpgrade ||
+                                        membershipEligibility?.Data?.MembershipPurchaseType == MembershipPurchaseType.CanBuyNew;
             }
             else
             {

@@ -23,5 +23,6 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Package = VirtualOffice,
         WorkStation = CoWorkingDesk,
         Undefined = None,
+        Desk = CoWorkingDesk,
     }
 }

@@ -13,6 +13,8 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         None = 5,
         AlreadyMember = 6,
         PaymentPaused = 7,
-        PaymentIncomplete = 8
+        PaymentIncomplete = 8,
+        CanBuyNew = PurchaseNew,
+        CanUpgrade = UpgradeExisting
     }
 }

@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         LastFirst = ShortName,
         Firstname_space_Lastname = ShortName,
         FirstNameLastName = ShortName,
-        FullNameDisplayOrder = FullName
+        FullNameDisplayOrder = FullName,
+        GivenFamilyInformal = ShortName
     }
 }
