@@ -4,6 +4,7 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
+using GalroNex.Pantheon.Models.Constants;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Essentials;
 using GalroNex.Pantheon.Core.Common.Utils;

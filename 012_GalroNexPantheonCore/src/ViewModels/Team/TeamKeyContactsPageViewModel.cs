@@ -138,13 +138,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
 			List<CompanyKeyContactModel>      result           = new List<CompanyKeyContactModel>();
 			
-			// The centre key-contact roles are named, not typed: ContactRoleType does not hold them
-			// yet, so until it does no role is found and the incoming order is kept.
-			List<ContactRoleType> orderedList                  = new[] { "MasterKeyContact", "CeoKeyContact", "CsrrSalesKeyContact", "CsrrAdminKeyContact", "FinanceKeyContact", "CentreSalesKeyContact" }
-			                                                     .Select( name => Enum.TryParse( name, out ContactRoleType role ) ? role : (ContactRoleType?)null )
-			                                                     .Where( role => role.HasValue )
-			                                                     .Select( role => role.Value )
-			                                                     .ToList();
+			List<ContactRoleType> orderedList                  = new List<ContactRoleType>
+			                                                     {
+				                                                     ContactRoleType.MasterKeyContact,
+				                                                     ContactRoleType.CeoKeyContact,
+				                                                     ContactRoleType.CsrrSalesKeyContact,
+				                                                     ContactRoleType.CsrrAdminKeyContact,
+				                                                     ContactRoleType.FinanceKeyContact,
+				                                                     ContactRoleType.CentreSalesKeyContact,
+			                                                     };
 
 			// let's grab all of the centre key contacts so we can distinct grab all of the contact Ids so then we can grab the data...  
 			foreach ( CentreKeyContacts centreKeyContact in list )
@@ -168,7 +170,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 					// Finance and centre sales contacts are still fetched above but never get a
 					// model. As a result, they never show in the centre groups, though they still
 					// count toward the wait on every request.
-					if ( keycontact.ContactRoleId.ToString() != "FinanceKeyContact" && keycontact.ContactRoleId.ToString() != "CentreSalesKeyContact" )
+					if ( keycontact.ContactRoleId != ContactRoleType.FinanceKeyContact && keycontact.ContactRoleId != ContactRoleType.CentreSalesKeyContact )
 					{
 						result.Add( new CompanyKeyContactModel
 						            {

@@ -37,6 +37,7 @@ using Xamarin.Forms;
 
 using SortCriteria = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortCriteria;
 using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
+using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Team
 {
@@ -63,9 +64,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         /// </summary>
         private readonly IEnumerable<string> _facets = new[]
         {
-            TeamMembersPageConstants.MemeberRolesFilter,
-            TeamMembersPageConstants.MemberSubscriptionsFilter,
-            TeamMembersPageConstants.MemberDevicesFilter
+            AppConstants.MemeberRolesFilter,
+            AppConstants.MemberSubscriptionsFilter,
+            AppConstants.MemberDevicesFilter
         };
 
         private bool _hasNavigationBar;
@@ -642,9 +643,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             if (apiData.IsSuccessful && apiData.Data != null &&
                 (!apiData.Data.CentresKeyContacts.IsNullOrEmpty() || !apiData.Data.DefaultKeyContacts.IsNullOrEmpty()))
             {
-                // The country manager, regional manager, member services and hub roles this check
-                // looks for are not among the contact role types the models know.
-                var adminRoles = new List<ContactRoleType>();
+                var adminRoles = new List<ContactRoleType>
+                {
+                    ContactRoleType.CountryManager,
+                    ContactRoleType.RegionalManager,
+                    ContactRoleType.MemberServices,
+                    ContactRoleType.MelbourneHub
+                };
 
                 var defaultKeyContacts = apiData.Data.DefaultKeyContacts?.Count(t =>
                     adminRoles.Contains(t.ContactRoleId) && accountNumber == t.ContactId) ?? 0;
@@ -790,7 +795,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
         private async Task<ResponseData> LoadPreferencesData(CancellationToken ct = default)
         {
-            var response = await _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.TeamAccessibility, ct);
+            var response = await _preferencesRemoteService.GetAccountPreferences(PreferenceSettingType.ViewTeam, ct);
             // If the preference cannot be read, visibility falls back to the view-all permission
             // and _accountPreference keeps its earlier value.
             if (response.IsSuccessful && response.Data!=null)
@@ -872,7 +877,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             // because it does not affect the counts.
             var searchRequest = new TeamMembersContactSearchRequestBuilder()
                 .WithSortBy(TeamMembersPageConstants.NameSortValue)
-                .WithSortDirection(SortDirectionType.Asc)
+                .WithSortDirection(SortDirectionType.Ascending)
                 .WithTeamMembersFilterState(teamMembersFilterState)
                 .WithPage(_pageNumber + 1)
                 .WithPageSize(0)
@@ -897,12 +902,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             if (SortModel == null)
             {
-                return SortDirectionType.Asc;
+                return SortDirectionType.Ascending;
             }
 
             // The direction is decided by comparing the model's direction value with the
             // descending indicator. Any other value means ascending.
-            return SortModel.SortDirection.Value.Equals(TeamMembersPageConstants.DescendingIndicator) ? SortDirectionType.Desc : SortDirectionType.Asc;
+            return SortModel.SortDirection.Value.Equals(TeamMembersPageConstants.DescendingIndicator) ? SortDirectionType.Descending : SortDirectionType.Ascending;
         }
 
         private async Task<ResponseData> LoadKeyContactRoles(CancellationToken ct = default)
@@ -967,7 +972,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             => await DownloadTeamMembersDocument(ReportFormatType.CSV);
 
         private async Task OnExecuteDownloadXLSMembersCommand()
-            => await DownloadTeamMembersDocument(ReportFormatType.Excel);
+            => await DownloadTeamMembersDocument(ReportFormatType.XLSX);
 
         /// <summary>
         /// Cancelling is a search with an empty term. That reloads the unfiltered list, or the list
@@ -1028,14 +1033,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
                 if (deleteResponse.IsSuccessful)
                 {
-                    AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Manual);
+                    AnalyticsService.MemberDeletionSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Editable);
                     // On success, the row is removed locally with no reload, so paging totals are
                     // not updated.
                     Items.Remove(teamMember);
                     ToastService.Success(null, Translator[TeamMembersPageConstants.ConfirmDeleteSuccessDescription].Interpolate(
                         new Dictionary<string, string>
                         {
-                            { TeamMembersPageConstants.NameInterpolationVariable, teamMember.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.FullName, Translator.CurrentCultureInfo) }
+                            { TeamMembersPageConstants.NameInterpolationVariable, teamMember.PersonalName.ToString(PersonName.PersonalNameFormat.FirstLast, Translator.CurrentCultureInfo) }
                         }));
                 }
 
@@ -1052,7 +1057,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             HideLoader();
             if (result.IsSuccessful)
             {
-                AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Manual);
+                AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, teamMember.IsAdmin, UploadType.Editable);
                 ToastService.Success(string.Empty, Translator[TeamMembersPageConstants.LinkTeamMemberSuccess]);
             }
             else

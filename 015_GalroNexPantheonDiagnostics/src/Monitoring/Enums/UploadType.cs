@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     public enum UploadType
     {
         Manual,
-        Bulk
+        Bulk,
+        Editable = Manual
     }
 }

@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Common
     {
         Asc = 1,
         Desc = 2,
-        DESC = Desc
+        DESC = Desc,
+        Ascending = Asc,
+        Descending = Desc
     }
 }

@@ -37,8 +37,23 @@ namespace GalroNex.Pantheon.Models.Models.Contacts
 
         [Description("MY_TEAM.CONTACT_ROLE_TYPE.COMMISSIONAIRE")]
         Commissionaire,
+        CountryManager,
+        RegionalManager,
+        MemberServices,
+        MelbourneHub,
+        MasterKeyContact,
+        CeoKeyContact,
+        CsrrSalesKeyContact,
+        CsrrAdminKeyContact,
+        FinanceKeyContact,
+        CentreSalesKeyContact,
+        // The other names carry their member's description: with this many members, the name an
+        // aliased value reads back as may be either one.
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.INVOICE_ADDITIONAL_CONTACT")]
         InvoiceAdditionalContact = InvoiceAdditional,
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.INVOICE_PRIMARY_CONTACT")]
         InvoicePrimaryContact = InvoicePrimary,
+        [Description("MY_TEAM.CONTACT_ROLE_TYPE.ACCOUNTS_PAYABLE_CONTACT")]
         AccountPayableContact = AccountsPayable
     }
 }

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         Excel = 0,
         Pdf = 1,        
         CSV = 2,
-        Csv = CSV
+        Csv = CSV,
+        XLSX = Excel
     }
 }

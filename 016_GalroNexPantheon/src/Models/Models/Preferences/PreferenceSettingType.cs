@@ -10,6 +10,7 @@ namespace GalroNex.Pantheon.Models.Models.Preferences
         TeamAccessibility,
         ExternalDocumentsUrl,
         LocaleId = Language,
-        DistanceUnit = DistanceUnits
+        DistanceUnit = DistanceUnits,
+        ViewTeam = TeamAccessibility
     }
 }

@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         Firstname_space_Lastname = ShortName,
         FirstNameLastName = ShortName,
         FullNameDisplayOrder = FullName,
-        GivenFamilyInformal = ShortName
+        GivenFamilyInformal = ShortName,
+        FirstLast = ShortName
     }
 }
