@@ -93,7 +93,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
             // Set before InitialiseFilters because that method uses UsageType to decide which
             // usage-type item starts selected.
-            UsageType = UsageType.DailyUse;
+            UsageType = UsageType.Appstream;
 
             InitialiseFilters();
 
@@ -410,21 +410,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 {
                     // This list is built once, so IsSelected reflects only the starting UsageType
                     // and is not refreshed when the selection changes.
-                    Item = UsageType.DailyUse,
-                    Title = Translator[UsageType.DailyUse.GetDescription()],
-                    IsSelected = UsageType == UsageType.DailyUse
+                    Item = UsageType.Appstream,
+                    Title = Translator[UsageType.Appstream.GetDescription()],
+                    IsSelected = UsageType == UsageType.Appstream
                 },
                 new FilterItem
                 {
-                    Item = UsageType.RunningTotal,
-                    Title = Translator[UsageType.RunningTotal.GetDescription()],
-                    IsSelected = UsageType == UsageType.RunningTotal
+                    Item = UsageType.Cbs,
+                    Title = Translator[UsageType.Cbs.GetDescription()],
+                    IsSelected = UsageType == UsageType.Cbs
                 },
                 new FilterItem
                 {
-                    Item = UsageType.AverageDailyUse,
-                    Title = Translator[UsageType.AverageDailyUse.GetDescription()],
-                    IsSelected = UsageType == UsageType.AverageDailyUse
+                    Item = UsageType.Vm,
+                    Title = Translator[UsageType.Vm.GetDescription()],
+                    IsSelected = UsageType == UsageType.Vm
                 },
             };
 
@@ -538,13 +538,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             // Scatter and everything else as Pie.
             switch (UsageType)
             {
-                case UsageType.RunningTotal:
+                case UsageType.Cbs:
                     await SetRunningTotalUsage(_useContactId);
                     break;
-                case UsageType.AverageDailyUse:
+                case UsageType.Vm:
                     await SetAverageDailyUsage(_useContactId);
                     break;
-                case UsageType.DailyUse:
+                case UsageType.Appstream:
                     await SetDailyUsage(_useContactId);
                     break;
             }

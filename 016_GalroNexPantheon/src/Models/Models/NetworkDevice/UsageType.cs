@@ -12,6 +12,9 @@ namespace GalroNex.Pantheon.Models.Models.NetworkDevice
         [Description("ACCOUNT.NETWORK_DEVICES.USAGE_REPORT.RUNNING_TOTAL")]
         RunningTotal,
         [Description("ACCOUNT.NETWORK_DEVICES.USAGE_REPORT.AVERAGE_DAILY_USE")]
-        AverageDailyUse
+        AverageDailyUse,
+        Appstream = DailyUse,
+        Cbs = RunningTotal,
+        Vm = AverageDailyUse
     }
 }
