@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using DryIoc;
@@ -44,6 +45,12 @@ namespace GalroNex.Pantheon.Core.Common.Logger
             lock (_locker)
                 return _loggingService.Value;
         }
+
+        public static void LogMethodStart(this IEnableLogger enableLogger, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string methodName = null)
+            => enableLogger.Log().LogMethodStart(null, callerFilePath, methodName);
+
+        public static void LogMethodEnd(this IEnableLogger enableLogger, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string methodName = null)
+            => enableLogger.Log().LogMethodEnd(null, callerFilePath, methodName);
 
         #endregion
     }

@@ -58,11 +58,11 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
         public async Task<bool> TryLoginAsync(
             string email = null,
-            LoginType loginType = LoginType.Regular,
+            LoginType loginType = LoginType.Login,
             string toast = null,
             CancellationToken cancellationToken = default)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             try
             {
@@ -96,7 +96,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 
@@ -107,7 +107,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             Func<Task> onRestartLoginFlow,
             Action onLoginStarted)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             // There is no catch here, unlike the other entry points, so exceptions reach the
             // caller after the end is logged.
@@ -148,7 +148,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 
@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         /// </summary>
         public async Task<(string, bool)> GetAutoLoginUrl(string authSecureLinkInfo)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             try
             {
@@ -199,7 +199,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 else
                 {
                     // Start login but as a sign-up this time
-                    var logonUrl = await GetAuthorizationUrl(clearCookies: true, email: model.Email, loginType: LoginType.SecureLinkExpired);
+                    var logonUrl = await GetAuthorizationUrl(clearCookies: true, email: model.Email, loginType: LoginType.SignUp);
 
                     return (logonUrl, true);
                 }
@@ -212,13 +212,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 
-        public async Task<string> GetAuthorizationUrl(bool clearCookies = false, string email = null, LoginType loginType = LoginType.Regular)
+        public async Task<string> GetAuthorizationUrl(bool clearCookies = false, string email = null, LoginType loginType = LoginType.Login)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             try
             {
@@ -243,13 +243,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 
         public async Task LogoutAsync(CancellationToken cancellationToken = default)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             try
             {
@@ -281,13 +281,13 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 
         public async Task<bool> TryRefreshTokenOrLogOut(bool bypassLastRefresh = false)
         {
-            this.Log().LogMethodStart();
+            this.LogMethodStart();
 
             try
             {
@@ -321,7 +321,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             finally
             {
-                this.Log().LogMethodEnd();
+                this.LogMethodEnd();
             }
         }
 

@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<string>> GetLoginUrl(string codeChallenge,
                                                             string state,
                                                             string email = null,
-                                                            LoginType loginType = LoginType.Regular,
+                                                            LoginType loginType = LoginType.Normal,
                                                             string toast = null,
                                                             CancellationToken cancellationToken = default)
         {
@@ -60,20 +60,20 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 CodeChallengeMethod = CodeChallengeMethod.S256,
                 IsEmployee = false,
                 CallbackUrl = _configuration.GetString(AppSetting.AUTHORISATION_POLICY_LOGIN_CALLBACK_URI),
-                RedirectUrl = _configuration.GetString(loginType == LoginType.RegistrationProcessFinished? AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_BASKET_REDIRECT_URI : AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_REDIRECT_URI),
+                RedirectUrl = _configuration.GetString(loginType == LoginType.Onboarding? AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_BASKET_REDIRECT_URI : AppSetting.AUTHORISATION_POLICY_LOGIN_WEB_REDIRECT_URI),
                 LoginHint = email,
                 Language = Translator.Instance.CurrentCultureInfo.Name,
                 PasswordlessSupported = true
             };
 
-            // RegistrationProcessFinished and AttemptToRegisterExisting use configured message ids
-            // and ignore toast; any other login type shows the caller's toast, which may be null.
+            // Onboarding and ForgotPassword use configured message ids and ignore toast; any other
+            // login type shows the caller's toast, which may be null.
             switch (loginType)
             {
-                case LoginType.RegistrationProcessFinished:
+                case LoginType.Onboarding:
                     request.LoginMessageId = _configuration.GetString(AppSetting.AUTHORISATION_ONBOARDING_MESSAGE_ID);
                     break;
-                case LoginType.AttemptToRegisterExisting:
+                case LoginType.ForgotPassword:
                     request.LoginMessageId = _configuration.GetString(AppSetting.AUTHORISATION_RESET_MESSAGE_ID);
                     break;
                 default:

@@ -10,6 +10,11 @@ namespace GalroNex.Pantheon.Models.Models.Common
         AttemptToRegisterExisting,
         SecureLinkExpired,
         PasswordLogin,
-        Credentials = Regular
+        Credentials = Regular,
+        Login = Regular,
+        Normal = Regular,
+        Onboarding = RegistrationProcessFinished,
+        ForgotPassword = AttemptToRegisterExisting,
+        SignUp = SecureLinkExpired
     }
 }
