@@ -185,7 +185,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
             // All three checks are needed: a Success status can still carry null Data or an
             // invalid token, and storing such a token would leave the user signed out mid-switch.
-            if (tokenResponse.Status == ResponseStatus.Ok && tokenResponse.Data != null && tokenResponse.Data.Token.IsValid())
+            if (tokenResponse.Status == ResponseStatus.Success && tokenResponse.Data != null && tokenResponse.Data.Token.IsValid())
             {
                 // Stores the authentication token : Should not be able to convert to a anonymous token.
                 await _tokenProvider.SwitchToken(tokenResponse.Data.Token).ConfigureAwait(false);

@@ -94,11 +94,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <returns>A <see cref="ResponseData"/>.</returns>
         public async Task<ResponseData> ChangePassword(ChangePasswordRequest request)
         {
-            // The password change expects Ok, so a success reply with a body is
+            // The password change expects SuccessNoContent, so a success reply with a body is
             // checked against that status rather than treated as plain success.
             var response = await ExecuteAsync(
                                      () => _ProfilesApi.ChangePassword(request.ToChangePasswordRequestDto()),
-                                     ResponseStatus.Ok).ConfigureAwait(false);
+                                     ResponseStatus.SuccessNoContent).ConfigureAwait(false);
 
             return response;
         }
@@ -110,11 +110,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <returns>A <see cref="ResponseData"/>.</returns>
         public async Task<ResponseData> ChangeEmail(ChangeEmailRequest request)
         {
-            // The e-mail change also expects Ok, matching the password change.
+            // The e-mail change also expects SuccessNoContent, matching the password change.
             // Change the two together if the server contract changes.
             var response = await ExecuteAsync(
                                      () => _ProfilesApi.ChangeEmail(request.ToChangeEmailRequestDto()),
-                                     ResponseStatus.Ok).ConfigureAwait(false);
+                                     ResponseStatus.SuccessNoContent).ConfigureAwait(false);
 
             return response;
         }
@@ -130,7 +130,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // policy converts it again. A null request fails only when the lambda runs.
             var response = await ExecuteAsync(
                 () => _ProfilesApi.VerifySignIn(request.ToVerifySignInRequestDto()),
-                    ResponseStatus.Ok).ConfigureAwait(false);
+                    ResponseStatus.Success).ConfigureAwait(false);
 
             return response;
         }
@@ -141,11 +141,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <returns>A <see cref="ResponseData"/>.</returns>
         public async Task<ResponseData> DeleteUserProfile()
         {
-            // Deleting the profile is accepted on ResponseStatus.Ok, not a single exact
+            // Deleting the profile is accepted on ResponseStatus.Success, not a single exact
             // status. The same holds for VerifySignIn, the security-preference calls and
             // ChangePreferredVerificationMethod. Keep these aligned with what the server returns
             // before tightening them.
-            var response = await ExecuteAsync(() => _ProfilesApi.DeleteUserProfile(), ResponseStatus.Ok).ConfigureAwait(false);
+            var response = await ExecuteAsync(() => _ProfilesApi.DeleteUserProfile(), ResponseStatus.Success).ConfigureAwait(false);
             return response;
         }
 
@@ -162,7 +162,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             var response = await ExecuteAsync(
                 () => _ProfilesApi.GetSecurityPreferences(cancellationToken),
                 MapperFunctions.ToSecurityPreferences,
-                ResponseStatus.Ok).ConfigureAwait(false);
+                ResponseStatus.Success).ConfigureAwait(false);
 
             return response;
         }
@@ -177,7 +177,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // string from the result.
             var response = await ExecuteAsync(() => _ProfilesApi.GetSecurityPreferenceExternalUrl((global::GalroNex.Pantheon.Api.PantheonApi.Dto.Profiles.ServiceUpdateTypeDto)serviceUpdateType), 
                 MapperFunctions.ToSecurityPreferenceUrl,
-                ResponseStatus.Ok).ConfigureAwait(false);
+                ResponseStatus.Success).ConfigureAwait(false);
 
             return response;
         }
@@ -192,7 +192,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // rebuilds it from the same request.
             var response = await ExecuteAsync(
                     () => _ProfilesApi.ChangePreferredVerificationMethod(request.ToChangeVerificationMethodRequestDto()),
-                    ResponseStatus.Ok)
+                    ResponseStatus.Success)
                 .ConfigureAwait(false);
 
             return response;

@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<RegistrationStatus>> CheckEmail(string email, string token)
         {
             var result = await ExecuteAsync<RegistrationStatusDto>(() => _api.GetRegistrationStatus(email, token),
-                                       ResponseStatus.Ok);
+                                       ResponseStatus.ServiceResultRegistrationStatus);
 
             // Enum.Parse is case-insensitive here, so "registered" and "Registered" map to the
             // same value. A status string with no matching member, or a null Data, throws instead
@@ -70,7 +70,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                             Email = email,
                             ResendEmail = resendEmail,
                             OtpLinkType = OtpLinkTypeDto.VerificationCode
-                        }), ResponseStatus.Ok);
+                        }), ResponseStatus.ServiceResultVerifyEmail);
         }
 
         public async Task<ResponseData<RegistrationTokenResponseDto>> CheckVerificationCode(string email, string verificationCode)
@@ -81,7 +81,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             {
                 Email = email,
                 VerificationCode = verificationCode
-            }), ResponseStatus.Ok);
+            }), ResponseStatus.ServiceResultVerifyEmail);
         }
 
         public async Task<ResponseData<TokenResponse>> RegisterProfile(RegistrationProfile profile, string token)
@@ -90,28 +90,28 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // policy maps it again from the current profile state.
             return await ExecuteAsync(() => _api.RegisterProfile(token, profile.ToRegistrationProfileDto()),
                                     MapperFunctions.ToTokenResponse,
-                                    ResponseStatus.Ok);
+                                    ResponseStatus.ServiceResultGeneric);
         }
 
         public async Task<ResponseData<RegistrationProfile>> GetProfile(string token, CancellationToken cancellationToken = default)
         {
             return await ExecuteAsync(() => _api.GetProfile(token, cancellationToken),
                                       MapperFunctions.ToRegistrationProfile,
-                                      ResponseStatus.Ok);
+                                      ResponseStatus.ServiceResultGetProfile);
         }
 
         public async Task<ResponseData<RegistrationProfile>> UpdateProfile(RegistrationProfile profile, string token)
         {
             return await ExecuteAsync(() => _api.UpdateProfile(token, profile.ToRegistrationProfileDto()),
                                       MapperFunctions.ToRegistrationProfile,
-                                      ResponseStatus.Ok);
+                                      ResponseStatus.ServiceResultUpdateProfile);
         }
 
         public async Task<ResponseData<CreateAccountResponse>> GetUserContactInfo(string token)
         {
             return await ExecuteAsync(() => _api.UserHasContact(token),
                                       MapperFunctions.ToCreateAccountResponse,
-                                      ResponseStatus.Ok);
+                                      ResponseStatus.ServiceResultGeneric);
         }
 
         public async Task<ResponseData<TokenResponse>> RefreshToken(string token, string accountId, string contactId)
@@ -121,7 +121,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync(() => _api.RefreshToken(token, new CreateAccountResponseDto()
                                             { AccountId = accountId, ContactId = contactId }),
                                       MapperFunctions.ToTokenResponse,
-                                      ResponseStatus.Ok);
+                                      ResponseStatus.ServiceResultGeneric);
         }
 
         public async Task<ResponseData<ProductPlanResponse>> GetRegistrationProductPlans(string token,
@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                                                                              productType.ToProductTypeDto(),
                                                                              cancellationToken),
                                       MapperFunctions.ToProductPlanResponse,
-                                      ResponseStatus.Ok);
+                                      ResponseStatus.ServiceResultGeneric);
         }
 
         public async Task<ResponseData<string>> GetRegistrationExternalUrl(string codeChallenge, string state, CancellationToken cancellationToken = default)
@@ -150,7 +150,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
                 CallbackUrl = _configuration.GetString("authorization.callback"),
                 RedirectUrl = _configuration.GetString("authorization.callback"),
                 Language = Translator.Instance.CurrentCultureInfo.Name
-            }, cancellationToken), ResponseStatus.Ok);
+            }, cancellationToken), ResponseStatus.ServiceResultGeneric);
 
             // A successful call whose Data is null still yields a null URL, so callers must check
             // the string as well as the success flag.
@@ -162,7 +162,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync(() => _api.SetProfileCountry(token, new CountryRequestDto()
             {
                 CountryIsoCode = countryIsoCode
-            }, cancellationToken), MapperFunctions.ToProfile, ResponseStatus.Ok);
+            }, cancellationToken), MapperFunctions.ToProfile, ResponseStatus.ServiceResultGeneric);
         }
     }
 }

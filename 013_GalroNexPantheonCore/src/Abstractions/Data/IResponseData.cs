@@ -50,5 +50,15 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         /// The HTTP code 200, for results the app builds itself; Status reads it back as Ok.
         /// </summary>
         SuccessOk = 200,
+        /// <summary>
+        /// The remote services' names for the successful outcome.
+        /// </summary>
+        Success = Ok,
+        SuccessNoContent = Ok,
+        ServiceResultGeneric = Ok,
+        ServiceResultGetProfile = Ok,
+        ServiceResultUpdateProfile = Ok,
+        ServiceResultRegistrationStatus = Ok,
+        ServiceResultVerifyEmail = Ok,
     }
 }
