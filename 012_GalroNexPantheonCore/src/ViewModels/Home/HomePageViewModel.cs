@@ -665,7 +665,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 customMessages: !centreItemModel.IsFavourite
                     ? new Dictionary<ResponseStatus, string>()
                     {
-                        {ResponseStatus.BadRequest, Translator[LocalizationConstants.FavouritesLocationsAddingLimit]}
+                        {ResponseStatus.AddFavouriteCentreError, Translator[LocalizationConstants.FavouritesLocationsAddingLimit]}
                     }
                     : null);
 

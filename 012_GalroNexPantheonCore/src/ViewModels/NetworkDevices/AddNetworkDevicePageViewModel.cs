@@ -222,7 +222,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             else
             {
                 // A hash collision gets its own message; any other failure gets the generic one.
-                var toastMessage = result.Status == ResponseStatus.Conflict
+                var toastMessage = result.Status == ResponseStatus.HashCollisionOccurred
                     ? Translator[ErrorMessages.UpdateNetworkDeviceHashCollisionOccurredMessage]
                     : Translator[ErrorMessages.ActionExecutionFailedMessage];
 

@@ -60,5 +60,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         ServiceResultUpdateProfile = Ok,
         ServiceResultRegistrationStatus = Ok,
         ServiceResultVerifyEmail = Ok,
+        /// <summary>
+        /// The names the favourite centre and network device pages give these outcomes.
+        /// </summary>
+        AddFavouriteCentreError = BadRequest,
+        HashCollisionOccurred = Conflict,
     }
 }
