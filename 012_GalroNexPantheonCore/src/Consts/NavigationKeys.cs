@@ -460,6 +460,9 @@ namespace GalroNex.Pantheon.Core.Consts
         public const string MyProfileSettings = ViewModels.NavigationKeyNames.MyProfileSettings;
         public const string ProfileEmailAddress = ViewModels.NavigationKeyNames.ProfileEmailAddress;
         public const string ProfileExternalId = ViewModels.NavigationKeyNames.ProfileExternalId;
+        public const string BANK_ACCOUNTS = nameof(BANK_ACCOUNTS);
+        public const string SELECTED_ACCOUNT = nameof(SELECTED_ACCOUNT);
+        public const string SELECTED_DEPOSIT_BALANCE_LOCATION = "DepositBalanceLocation";
         public static class CentreEnquiry
         {
             public const string CentreResult = "Centre";

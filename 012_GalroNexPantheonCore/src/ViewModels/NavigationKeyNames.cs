@@ -6,7 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
     /// </summary>
     internal static class NavigationKeyNames
     {
-        public const string BANK_ACCOUNTS = nameof(BANK_ACCOUNTS);
         public const string ButtonTitle = nameof(ButtonTitle);
         public const string CentreId = nameof(CentreId);
         public const string CompanySetupParameters = nameof(CompanySetupParameters);
@@ -21,12 +20,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ListOfProductIds = nameof(ListOfProductIds);
         public const string MyProfileLanguages = nameof(MyProfileLanguages);
         public const string MyProfileSettings = nameof(MyProfileSettings);
-        public const string PAGE_QUERY_PARAM_NAME = nameof(PAGE_QUERY_PARAM_NAME);
         public const string Parameters = nameof(Parameters);
         public const string ProductsSearchQuery = nameof(ProductsSearchQuery);
         public const string ProfileEmailAddress = nameof(ProfileEmailAddress);
         public const string ProfileExternalId = nameof(ProfileExternalId);
-        public const string SELECTED_ACCOUNT = nameof(SELECTED_ACCOUNT);
-        public const string SELECTED_DEPOSIT_BALANCE_LOCATION = "DepositBalanceLocation";
     }
 }

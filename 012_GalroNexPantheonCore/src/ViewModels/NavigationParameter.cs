@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class NavigationParameter
     {
         public const string AcceptButtonText = "ConfirmButtonText";
+        public const string AcceptButtonTitle = Consts.NavigationKeys.ButtonText;
         public const string Account = nameof(Account);
         public const string AccountKeyContacts = nameof(AccountKeyContacts);
         public const string AgreementsAndMemberships = nameof(AgreementsAndMemberships);
@@ -52,6 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsMandatory = nameof(IsMandatory);
         public const string IsPremium = nameof(IsPremium);
         public const string IsRebook = nameof(IsRebook);
+        public const string ItemParameters = Consts.NavigationKeys.PickerParameters;
         public const string IsUpdateConflict = nameof(IsUpdateConflict);
         public const string LoggedIn = nameof(LoggedIn);
         public const string MEMBERSHIP_PURCHASE_TYPE = "MembershipPurchaseType";

@@ -5,6 +5,8 @@ namespace GalroNex.Pantheon.Models.Models
     /// </summary>
     public class PagedRequest
     {
+        public const string PAGE_QUERY_PARAM_NAME = nameof(PAGE_QUERY_PARAM_NAME);
+
         public int Page { get; set; }
         public int PageSize { get; set; }
     }

@@ -110,8 +110,8 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             // Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.ButtonText, _translator[DictResources.PickerTitlePrefix + selectedTypeExtDataFieldName] },
+                { NavigationParameter.ItemParameters, pickerParameters },
+                { NavigationParameter.AcceptButtonTitle, _translator[DictResources.PickerTitlePrefix + selectedTypeExtDataFieldName] },
                 { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
@@ -145,8 +145,8 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             //Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.ButtonText, fiscalDataManager.FiscalStatusTranslationKey?.TrimEnd('*') },
+                { NavigationParameter.ItemParameters, pickerParameters },
+                { NavigationParameter.AcceptButtonTitle, fiscalDataManager.FiscalStatusTranslationKey?.TrimEnd('*') },
                 { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
@@ -200,8 +200,8 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             //Invoke picker navigation
             NavigationParameters navigationParameters = new NavigationParameters()
             {
-                { NavigationKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.ButtonText, _translator[DictResources.RegistrationPickerOperatorTitle] },
+                { NavigationParameter.ItemParameters, pickerParameters },
+                { NavigationParameter.AcceptButtonTitle, _translator[DictResources.RegistrationPickerOperatorTitle] },
                 { NavigationKeys.IsSearchEnabled, false },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };

@@ -120,7 +120,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // The page query parameter carries the principal account country code back from the
             // deposit return steps. When it is absent, SetDepositBalance fetches the switchable
             // account instead.
-            navigationParameters.TryGetValue(NavigationKeyNames.PAGE_QUERY_PARAM_NAME, out string pageQueryParamValue);
+            navigationParameters.TryGetValue(PagedRequest.PAGE_QUERY_PARAM_NAME, out string pageQueryParamValue);
 
             // Must run before Title is set, because Title and the texts below read IsGBR, which
             // depends on the country code stored here.
@@ -134,7 +134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // step, so the already loaded list is updated locally instead of being fetched again.
             if (!NoAccess && AccountHasDepositBalances)
             {
-                if (navigationParameters.TryGetValue(NavigationKeyNames.SELECTED_DEPOSIT_BALANCE_LOCATION, out DepositBalanceLocation selectedDepositBalanceLocation))
+                if (navigationParameters.TryGetValue(NavigationKeys.SELECTED_DEPOSIT_BALANCE_LOCATION, out DepositBalanceLocation selectedDepositBalanceLocation))
                 {
                     await PersistDepositReturnData(selectedDepositBalanceLocation);
                 }
@@ -145,7 +145,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             }
 
             // Coming from an account switch, trims the back stack down to the account menu.
-            if (navigationParameters.ContainsKey(NavigationKeyNames.SELECTED_ACCOUNT))
+            if (navigationParameters.ContainsKey(NavigationKeys.SELECTED_ACCOUNT))
             {
                 NavigationService.RemoveFromStackTill<AccountMenuPageViewModel>();
             }
@@ -251,8 +251,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
             // parameter and keeps the UK and Irish texts on return.
             var navParams = new NavigationParameters
             {
-                { NavigationKeyNames.SELECTED_DEPOSIT_BALANCE_LOCATION, selectedDepositBalanceLocation },
-                { NavigationKeyNames.PAGE_QUERY_PARAM_NAME, principalAccountCountryIsoCode }
+                { NavigationKeys.SELECTED_DEPOSIT_BALANCE_LOCATION, selectedDepositBalanceLocation },
+                { PagedRequest.PAGE_QUERY_PARAM_NAME, principalAccountCountryIsoCode }
             };
 
             AnalyticsService.DepositReturnClickTelemetry(selectedDepositBalanceLocation.Number, selectedDepositBalanceLocation.Name);
@@ -271,7 +271,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
                 // request page directly.
                 if (bankAccountsResponse.IsSuccessful && bankAccountsResponse.Data.TotalCount > 0)
                 {
-                    navParams.Add(NavigationKeyNames.BANK_ACCOUNTS, bankAccountsResponse.Data);
+                    navParams.Add(NavigationKeys.BANK_ACCOUNTS, bankAccountsResponse.Data);
 
                     await NavigationService.NavigateAsync<SelectReturnBankAccountPageViewModel>(navParams);
 
