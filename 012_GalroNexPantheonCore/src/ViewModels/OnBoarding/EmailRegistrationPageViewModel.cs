@@ -21,6 +21,7 @@ using GalroNex.Pantheon.Models.Validation;
 using GalroNex.Pantheon.Models.Validation.Abstractions;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Models.Resources;
+using Strings = GalroNex.Pantheon.Core.ViewModels.StringKeys;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {
@@ -48,13 +49,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             _registrationRemoteService = registrationRemoteService;
             _captchaRemoteService = captchaRemoteService;
-            Title = Translator[StringKeys.EmailRegistrationTitle];
+            Title = Translator[Strings.EmailRegistrationTitle];
             
             Email = new Validatable<string>();
             // Both rules must pass for Validate to succeed; the pattern comes from the remote UI
             // configuration read at construction time.
-            Email.AddRule(new EmailValidationRule<string>(uiConfigurationRemoteService.UiConfiguration.EmailRegex) { ValidationMessage = Translator[StringKeys.InvalidEmailMessage]});
-            Email.AddRule(new RequiredValidationRule<string> { ValidationMessage = Translator[StringKeys.EmailRequiredMessage] });
+            Email.AddRule(new EmailValidationRule<string>(uiConfigurationRemoteService.UiConfiguration.EmailRegex) { ValidationMessage = Translator[Strings.InvalidEmailMessage]});
+            Email.AddRule(new RequiredValidationRule<string> { ValidationMessage = Translator[Strings.EmailRequiredMessage] });
             
             // Unsubscribed in Destroy so the validatable does not keep this view model alive.
             Email.ValueChanged += OnEmailValueChanged;
@@ -182,7 +183,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             
             var errors = new Dictionary<ResponseStatus, string>
             {
-                { ResponseStatus.BadRequest, Translator[StringKeys.EmailMalformedAtricle] },
+                { ResponseStatus.EmailMalformed, Translator[Strings.EmailMalformedAtricle] },
             };
 
             ShowLoader();
@@ -210,7 +211,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 case RegistrationStatus.ExistsWithoutLogin:
                     var otpErrors = new Dictionary<ResponseStatus, string>
                     {
-                        { ResponseStatus.PreconditionFailed, Translator[StringKeys.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
+                        { ResponseStatus.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile, Translator[Strings.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
                     };
                      
                     // The loader stays up across both requests and is hidden only after the
@@ -247,7 +248,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 case RegistrationStatus.DeactivatedUserProfile:
                     HideLoader();
                     // Pending approval only shows a message and stays on this page.
-                    ToastService.Error(null, Translator[StringKeys.RegistrationPendingApproval]);
+                    ToastService.Error(null, Translator[Strings.RegistrationPendingApproval]);
                     break;
             }
         }

@@ -61,9 +61,11 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         ServiceResultRegistrationStatus = Ok,
         ServiceResultVerifyEmail = Ok,
         /// <summary>
-        /// The names the favourite centre and network device pages give these outcomes.
+        /// The names the favourite centre, network device and e-mail registration pages give these outcomes.
         /// </summary>
         AddFavouriteCentreError = BadRequest,
         HashCollisionOccurred = Conflict,
+        EmailMalformed = BadRequest,
+        SendSmsOtpAfterResetPasswordAndNotVerifiedMobile = PreconditionFailed,
     }
 }
