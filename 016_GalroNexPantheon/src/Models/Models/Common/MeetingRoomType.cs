@@ -20,6 +20,9 @@ namespace GalroNex.Pantheon.Models.Models.Common
         ExternalView = 1002,
         HotDesk = 1003,
         FixedDesk = 1004,
-        MeetingRoom = 1005
+        MeetingRoom = 1005,
+        HighTable = 1006,
+        LowTable = 1007,
+        Conference = 1008
     }
 }

@@ -24,5 +24,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         WorkStation = CoWorkingDesk,
         Undefined = None,
         Desk = CoWorkingDesk,
+        Boardroom = MeetingRoom,
+        Classroom = TrainingRoom,
     }
 }

@@ -25,7 +25,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             // A missing MeetingRoomTypeId is passed as 0.
             var roomType = RoomType.None.ToRoomTypeFromId(reservation.MeetingRoomTypeId.GetValueOrDefault(), reservation.RoomConfigurationId);
 
-            if (roomType != RoomType.MeetingRoom && roomType != RoomType.TrainingRoom)
+            if (roomType != RoomType.Boardroom && roomType != RoomType.Classroom)
             {
                 return null;
             }
@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
 
                 return floorTypeName;
             }
-            else if (roomType != RoomType.MeetingRoom && roomType != RoomType.TrainingRoom)
+            else if (roomType != RoomType.Boardroom && roomType != RoomType.Classroom)
             {
                 // Other non-meeting types cast the workspace type id to ProductType and translate
                 // its description.
@@ -63,31 +63,27 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
                 // roomTypeId must have a value here; a null id throws InvalidOperationException.
                 var meetingRoomType = (MeetingRoomType)roomTypeId.Value;
 
-                if (roomType == RoomType.MeetingRoom)
+                if (roomType == RoomType.Boardroom)
                 {
                     // Unmatched meeting room types fall back to the high-table boardroom literal.
-                    // Matched by name: MeetingRoomType does not hold the table layouts yet, so
-                    // until it does every room takes the fallback.
-                    var literal = meetingRoomType.ToString() switch
+                    var literal = meetingRoomType switch
                     {
-                        "HighTable" => CommonLiterals.BoardroomWithHighTable,
-                        "LowTable" => CommonLiterals.BoardroomAUCoLounge,
-                        "Conference" => CommonLiterals.BoardRoomConference,
+                        MeetingRoomType.HighTable => CommonLiterals.BoardroomWithHighTable,
+                        MeetingRoomType.LowTable => CommonLiterals.BoardroomAUCoLounge,
+                        MeetingRoomType.Conference => CommonLiterals.BoardRoomConference,
                         _ => CommonLiterals.BoardroomHighTableLiteral
                     };
 
                     result.Append(translator[literal]);
                 }
-                else if (roomType == RoomType.TrainingRoom)
+                else if (roomType == RoomType.Classroom)
                 {
                     // Unmatched meeting room types fall back to the high-table classroom literal.
-                    // Matched by name: MeetingRoomType does not hold the table layouts yet, so
-                    // until it does every room takes the fallback.
-                    var literal = meetingRoomType.ToString() switch
+                    var literal = meetingRoomType switch
                     {
-                        "HighTable" => CommonLiterals.ClassRoomWithHighTable,
-                        "LowTable" => CommonLiterals.ClassRoomLowTable,
-                        "Conference" => CommonLiterals.ClassRoomConferenceTable,
+                        MeetingRoomType.HighTable => CommonLiterals.ClassRoomWithHighTable,
+                        MeetingRoomType.LowTable => CommonLiterals.ClassRoomLowTable,
+                        MeetingRoomType.Conference => CommonLiterals.ClassRoomConferenceTable,
                         _ => CommonLiterals.ClassroomHighTableLiteral
                     };
 
