@@ -289,10 +289,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // This order is the order the options appear in the picker.
             workspaceRecoveryBackSource = new List<ContactWorkspaceTypes>
             {
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.PrivateOffice,
+                ContactWorkspaceTypes.FlexPod,
+                ContactWorkspaceTypes.Office,
+                ContactWorkspaceTypes.OpenPlanDesk,
                 ContactWorkspaceTypes.VirtualOffice
             };
         }
@@ -359,7 +359,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // FlexPod goes to booking, VirtualOffice to the virtual office page, and PrivateOffice
             // to membership or enquiry depending on eligibility. Every other type goes to the
             // enquiry form.
-            if (SelectedWorkspaceType == ContactWorkspaceTypes.CoWorkingSpace)
+            if (SelectedWorkspaceType == ContactWorkspaceTypes.FlexPod)
             {
                 await NavigationService.NavigateAsync<MakeBookingPageViewModel>();
             }
@@ -367,7 +367,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             {
                 await NavigationService.NavigateAsync<AddVirtualOfficePageViewModel>();
             }
-            else if (SelectedWorkspaceType == ContactWorkspaceTypes.OfficeSpace)
+            else if (SelectedWorkspaceType == ContactWorkspaceTypes.PrivateOffice)
             {
                 var response = await ProcessRequest(() => contactRemoteService.GetUserMembershipEligibility());
 
@@ -377,7 +377,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 {
                     // Only the upgrade purchase type counts as eligible. Null data or any other
                     // type leads to the enquiry form.
-                    var membershipEligibility = response.Data?.MembershipPurchaseType == MembershipPurchaseType.UpgradeExisting;
+                    var membershipEligibility = response.Data?.MembershipPurchaseType == MembershipPurchaseType.BookingWithMembershipUpgradePurchase;
 
                     if (membershipEligibility)
                     {

@@ -36,6 +36,10 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         TraditionalOffice = OfficeSpace,
         Hotdesk = CoWorkingSpace,
         BreakoutSpace = CoWorkingSpace,
-        NotSet = NoN
+        NotSet = NoN,
+        PrivateOffice = OfficeSpace,
+        Office = OfficeSpace,
+        FlexPod = CoWorkingSpace,
+        OpenPlanDesk = CoWorkingSpace
     }
 }

@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         PaymentPaused = 7,
         PaymentIncomplete = 8,
         CanBuyNew = PurchaseNew,
-        CanUpgrade = UpgradeExisting
+        CanUpgrade = UpgradeExisting,
+        BookingWithMembershipUpgradePurchase = UpgradeExisting
     }
 }
