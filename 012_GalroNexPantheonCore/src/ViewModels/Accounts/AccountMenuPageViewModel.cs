@@ -361,7 +361,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { PageParameters.ManageBookingsTab.ManageBookingsType , ManageBookingsType.Upcoming }
+                { PageParameters.ManageBookingsTab.ManageBookingsType , ManageBookingsType.MyBookings }
             };
 
             await NavigationService.NavigateAsync<ManageBookingsPageViewModel>(navigationParameters);

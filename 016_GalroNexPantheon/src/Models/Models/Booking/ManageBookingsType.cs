@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking
         Past = 2,
         Recent = Past,
         ShowFutureBookings = Upcoming,
-        ShowPastBookings = Past
+        ShowPastBookings = Past,
+        MyBookings = Upcoming
     }
 }
