@@ -347,7 +347,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// NotSet yields null so that no duration text is shown. An enquiry may be sent without a
         /// duration.
         /// </summary>
-        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.None ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
+        public string SelectedBookingDurationText => selectedBookingDuration == BookingDurationType.NotSet ? null : Translator[$"BookingDurationType{(int)selectedBookingDuration}"];
 
         public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
@@ -355,12 +355,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             await base.InitializeAwareAsync(navigationParameters);
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.CentreResult, out Centre centreResult))
+            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.CentreResult, out Centre centreResult))
             {
                 centre = centreResult;
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
+            if (navigationParameters.TryGetValue(NavigationKeys.CentreEnquiry.WorkspaceType, out ContactWorkspaceTypes workspaceType))
             {
                 selectedWorkspace = workspaceType;
                 OnPropertyChanged(nameof(Type));
@@ -373,7 +373,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            if (navigationParameters.TryGetValue(NavigationKeyNames.SharedKeys.SuggestionSelected, out string suggestionSelected))
+            if (navigationParameters.TryGetValue(NavigationKeys.SharedKeys.SuggestionSelected, out string suggestionSelected))
             {
                 SearchWithSuggestionsContext.Text = suggestionSelected;
                 SearchWithSuggestionsContext.SuggestionsVisible = false;
@@ -487,7 +487,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     var parameters = new NavigationParameters();
                     var displayMsg = Translator[LanguageKeys.SubmittingAnEnquiryFormMessage];
 
-                    parameters.Add(NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, displayMsg);
+                    parameters.Add(NavigationKeys.SharedKeys.ContextualHeaderTextKey, displayMsg);
 
                     // The popup result is returned as is, so false keeps the user on the page.
                     var result = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(parameters);
@@ -574,7 +574,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private Task<ResponseData<IEnumerable>> LoadContactWorkspaceTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, 200));
+            return Task.FromResult(new ResponseData<IEnumerable>(contactWorkspaceTypes, ResponseStatus.SuccessOk));
         }
 
         private string GetContactWorkspaceTypes(object objType)
@@ -596,13 +596,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             contactWorkspaceTypes = new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.TraditionalOffice,
+                ContactWorkspaceTypes.Hotdesk,
                 ContactWorkspaceTypes.MeetingRoom,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.BreakoutSpace,
                 ContactWorkspaceTypes.VirtualOffice,
                 ContactWorkspaceTypes.Membership,
-                ContactWorkspaceTypes.NoN
+                ContactWorkspaceTypes.NotSet
             };
             OnPropertyChanged(nameof(Type));
         }
@@ -611,9 +611,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             bookingDurationTypes = new List<BookingDurationType>()
             {
-                BookingDurationType.LessThanAMonth,
-                BookingDurationType.UpToAYear,
-                BookingDurationType.MoreThanAYear
+                BookingDurationType.Hourly,
+                BookingDurationType.Monthly,
+                BookingDurationType.Yearly
             };
 
             // Hourly is at index 0, so RemoveAt(0) leaves only Monthly and Yearly for these
@@ -628,8 +628,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             return new List<ContactWorkspaceTypes>()
             {
-                ContactWorkspaceTypes.OfficeSpace,
-                ContactWorkspaceTypes.CoWorkingSpace,
+                ContactWorkspaceTypes.TraditionalOffice,
+                ContactWorkspaceTypes.BreakoutSpace,
                 ContactWorkspaceTypes.VirtualOffice
             };
         }
@@ -651,14 +651,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             PopulateBookingDurationTypes(selectedWorkspace);
 
-            selectedBookingDuration = BookingDurationType.None;
+            selectedBookingDuration = BookingDurationType.NotSet;
 
             OnPropertyChanged(nameof(SelectedBookingDurationText));
         }
 
         private Task<ResponseData<IEnumerable>> LoadBookingDurationTypes()
         {
-            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, 200));
+            return Task.FromResult(new ResponseData<IEnumerable>(bookingDurationTypes, ResponseStatus.SuccessOk));
         }
 
         private string GetBookingDurationType(object objType)
@@ -701,8 +701,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
+                { NavigationKeys.PickerKeys.QuantityPickerParameters, numberOfPeoplePickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.NumberOfPeople) },
             };
 
             await NavigationService.NavigateAsync<QuantityPickerPageViewModel>(singleSelectionNavigationParams);
@@ -720,9 +720,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
-                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.Type) },
+                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);
@@ -740,9 +740,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var singleSelectionNavigationParams = new NavigationParameters
             {
-                { NavigationKeyNames.PickerKeys.PickerParameters, pickerParameters },
-                { NavigationKeyNames.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
-                { NavigationKeyNames.PickerKeys.IsSearchBarVisible, false },
+                { NavigationKeys.PickerKeys.PickerParameters, pickerParameters },
+                { NavigationKeys.SharedKeys.ContextualHeaderTextKey, Translator.Translate(ViewModelLanguageKeys.StartTime) },
+                { NavigationKeys.PickerKeys.IsSearchBarVisible, false },
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(singleSelectionNavigationParams);
@@ -799,7 +799,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
             }
 
-            return new ResponseData(200, string.Empty);
+            return new ResponseData(ResponseStatus.SuccessOk, string.Empty);
         }
 
         private async Task NavigateToPrivacyPolicy()
@@ -828,10 +828,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 Email = Email.Value,
                 ProductOfInterest = selectedWorkspace,
                 MessageText = CommentsText,
-                RequestType = ContactRequestType.SubmitEnquiry,
+                RequestType = ContactRequestType.Enquiry,
                 AgreesToReceiveOffersAndCommunications = IsOffersCheckboxChecked,
                 NumberOfPeople = NumberOfPeople,
-                BookingDuration = selectedBookingDuration == BookingDurationType.None ? null : (BookingDurationType?)selectedBookingDuration,
+                BookingDuration = selectedBookingDuration == BookingDurationType.NotSet ? null : (BookingDurationType?)selectedBookingDuration,
                 CompanyName = CompanyName
             };
 

@@ -45,5 +45,27 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         Unknown = 4096,
         Canceled = 8192,
         UnprocessableEntity = 16384,
+        TooManyRequests = 32768,
+        /// <summary>
+        /// The HTTP code 200, for results the app builds itself; Status reads it back as Ok.
+        /// </summary>
+        SuccessOk = 200,
+        /// <summary>
+        /// The remote services' names for the successful outcome.
+        /// </summary>
+        Success = Ok,
+        SuccessNoContent = Ok,
+        ServiceResultGeneric = Ok,
+        ServiceResultGetProfile = Ok,
+        ServiceResultUpdateProfile = Ok,
+        ServiceResultRegistrationStatus = Ok,
+        ServiceResultVerifyEmail = Ok,
+        /// <summary>
+        /// The names the favourite centre, network device and e-mail registration pages give these outcomes.
+        /// </summary>
+        AddFavouriteCentreError = BadRequest,
+        HashCollisionOccurred = Conflict,
+        EmailMalformed = BadRequest,
+        SendSmsOtpAfterResetPasswordAndNotVerifiedMobile = PreconditionFailed,
     }
 }

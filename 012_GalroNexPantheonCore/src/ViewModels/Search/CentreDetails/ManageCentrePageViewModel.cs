@@ -512,7 +512,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             // results give 3 shown plus the link, and 3 results give 3 shown and no link.
             if (responseData.IsSuccessful && responseData.Data != null && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
+                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
                 
                 // The result is published on the main thread without waiting, so the loader may
                 // finish before these properties change.
@@ -537,7 +537,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
             if (responseData.IsSuccessful && responseData.Data != null)
             {
-                IEnumerable<BookingItemModel> items = HomeMapper.ToBookingItemViewModels(responseData.Data);
+                IEnumerable<BookingItemModel> items = responseData.Data.ToBookingItemViewModels();
                 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() =>
                 {
@@ -696,7 +696,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.None },
+                { StringResources.NavigationParameterRoomType, RoomType.Package },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -723,7 +723,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             NavigationParameters parameters = new NavigationParameters
             {
-                { StringResources.NavigationParameterRoomType, RoomType.CoWorkingDesk },
+                { StringResources.NavigationParameterRoomType, RoomType.WorkStation },
                 { StringResources.NavigationParameterCentre, Centre }
             };
 
@@ -897,7 +897,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             Dictionary<ResponseStatus, string> customErrorMessages = !IsFavourite
                 ? new Dictionary<ResponseStatus, string>
                 {
-                    { ResponseStatus.NotAcceptable, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
+                    { ResponseStatus.TooManyRequests, Translator[StringResources.FavouriteCentreLimitReachedFormText]}
                 }
                 : default;
 

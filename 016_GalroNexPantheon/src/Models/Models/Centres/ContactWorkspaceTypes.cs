@@ -32,6 +32,14 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         OfficeOrDesk = OfficeSpace,
         Coworking = CoWorkingSpace,
         NotSure = Other,
-        Call = 5000
+        Call = 5000,
+        TraditionalOffice = OfficeSpace,
+        Hotdesk = CoWorkingSpace,
+        BreakoutSpace = CoWorkingSpace,
+        NotSet = NoN,
+        PrivateOffice = OfficeSpace,
+        Office = OfficeSpace,
+        FlexPod = CoWorkingSpace,
+        OpenPlanDesk = CoWorkingSpace
     }
 }

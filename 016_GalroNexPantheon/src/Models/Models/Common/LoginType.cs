@@ -9,6 +9,12 @@ namespace GalroNex.Pantheon.Models.Models.Common
         RegistrationProcessFinished,
         AttemptToRegisterExisting,
         SecureLinkExpired,
-        PasswordLogin
+        PasswordLogin,
+        Credentials = Regular,
+        Login = Regular,
+        Normal = Regular,
+        Onboarding = RegistrationProcessFinished,
+        ForgotPassword = AttemptToRegisterExisting,
+        SignUp = SecureLinkExpired
     }
 }

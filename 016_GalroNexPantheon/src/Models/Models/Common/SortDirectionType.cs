@@ -6,6 +6,9 @@ namespace GalroNex.Pantheon.Models.Models.Common
     public enum SortDirectionType
     {
         Asc = 1,
-        Desc = 2
+        Desc = 2,
+        DESC = Desc,
+        Ascending = Asc,
+        Descending = Desc
     }
 }

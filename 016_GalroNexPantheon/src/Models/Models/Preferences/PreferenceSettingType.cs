@@ -8,6 +8,9 @@ namespace GalroNex.Pantheon.Models.Models.Preferences
         Language = 1,
         DistanceUnits,
         TeamAccessibility,
-        ExternalDocumentsUrl
+        ExternalDocumentsUrl,
+        LocaleId = Language,
+        DistanceUnit = DistanceUnits,
+        ViewTeam = TeamAccessibility
     }
 }

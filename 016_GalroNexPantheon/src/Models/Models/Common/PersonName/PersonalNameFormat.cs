@@ -9,6 +9,13 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         ShortName = 1,
         Initials = 2,
         AddressName = 3,
-        Full = FullName
+        Full = FullName,
+        LastFirstMiddleSalutation = FullName,
+        LastFirst = ShortName,
+        Firstname_space_Lastname = ShortName,
+        FirstNameLastName = ShortName,
+        FullNameDisplayOrder = FullName,
+        GivenFamilyInformal = ShortName,
+        FirstLast = ShortName
     }
 }
