@@ -101,7 +101,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         /// centre or a BacsUk centre counts as met, so for BacsUk SepaConfirmed is ignored. For
         /// RddBelgium, SepaConfirmed must be true.
         /// </summary>
-        private bool IsSepaConfirmationMet => !(DirectDebitAccountCentre is null || DirectDebitAccountCentre.DirectDebitType == DirectDebitType.DirectDebit) || SepaConfirmed;
+        private bool IsSepaConfirmationMet => (DirectDebitAccountCentre is null || DirectDebitAccountCentre.DirectDebitType == DirectDebitType.BacsUk) || SepaConfirmed;
 
         /// <summary>
         /// For PAD or ACH both ticks are required. With IsPadOrAch true, read=true and
@@ -274,14 +274,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             // When returning to the page with the guarantee already loaded, nothing is reloaded.
             // RddBelgium is the exception, because it also needs contact details before it can
             // skip.
-            if (GuaranteeHtml.IsValid() && _directDebitAccountCentre.DirectDebitType != DirectDebitType.SEPA)
+            if (GuaranteeHtml.IsValid() && _directDebitAccountCentre.DirectDebitType != DirectDebitType.RddBelgium)
             {
                 return;
             }
 
             // RddBelgium skips reloading only once at least one contact detail is present. An
             // empty centre response therefore makes the loads run again on the next visit.
-            if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.SEPA && HasCentreContactDetail)
+            if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.RddBelgium && HasCentreContactDetail)
             {
                 return;
             }
@@ -298,7 +298,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                     GetPaymentMethods(cancellationToken)
                 };
 
-                if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.SEPA)
+                if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.RddBelgium)
                 {
                     tasks.Add(LoadContactDetailsAsync(cancellationToken));
                 }
@@ -407,7 +407,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                 // Each insert goes at index 0, so the final order is the reverse of the calls:
                 // sort code, then incoming number, then incoming-payments address, followed by the
                 // supplied fields. The caller's list is modified in place.
-                if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.DirectDebit)
+                if (_directDebitAccountCentre.DirectDebitType == DirectDebitType.BacsUk)
                 {
                     selectedCountry.Insert(0, new FieldInputModel { Placeholder = Translator[TranslationConstants.IncomingPaymentsTo], Value = _directDebitAccountCentre.Address.ToAddressString() });
                     selectedCountry.Insert(0, new FieldInputModel { Placeholder = Translator[TranslationConstants.BacsIncomingNumberTitle], Value = _directDebitAccountCentre.CreditorName });
@@ -568,11 +568,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
 
             // IsPadOrAch is set before the texts, and its setter refreshes Confirm so the extra
             // consents apply at once.
-            IsPadOrAch = DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.PAD) || DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.ACH);
+            IsPadOrAch = DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.PadCanada) || DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.AchUSA);
 
             if (IsPadOrAch)
             {
-                if (DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.PAD))
+                if (DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.PadCanada))
                 {
                     // Initialize and format pad confirmation texts
                     ReadConfirmationText = string.Format(Translator.CurrentCultureInfo, TranslationConstants.DirectDebitIsRequired, Translator[TranslationConstants.PadCanadaReadConfirmationText]);
@@ -580,7 +580,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                     // sees who will collect the payments.
                     AgreementConfirmationText = string.Format(Translator.CurrentCultureInfo, TranslationConstants.DirectDebitIsRequired, Translator[TranslationConstants.PadCanadaAgreementConfirmationText].Interpolate(new Dictionary<string, string> { { TranslationConstants.DirectDebitCreditorName, DirectDebitAccountCentre.CreditorName } }));
                 }
-                else if (DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.ACH))
+                else if (DirectDebitAccountCentre.DirectDebitType.Equals(DirectDebitType.AchUSA))
                 {
                     // Initialize and format ach confirmation texts
                     ReadConfirmationText = string.Format(Translator.CurrentCultureInfo, TranslationConstants.DirectDebitIsRequired, Translator[TranslationConstants.AchUSAReadConfirmationText]);
@@ -592,17 +592,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             // the description set during initialisation.
             switch (DirectDebitAccountCentre.DirectDebitType)
             {
-                case DirectDebitType.SEPA:
+                case DirectDebitType.RddBelgium:
                     ReviewTitle = Translator[TranslationConstants.DirectDebitTerms];
                     break;
-                case DirectDebitType.DirectDebit:
+                case DirectDebitType.BacsUk:
                     ReviewTitle = Translator[TranslationConstants.BacsTitle];
                     ReviewDescription = Translator[TranslationConstants.BacsDescription].Interpolate(new Dictionary<string, string> { { TranslationConstants.UserContextAccountNumber, UserContext.PrimaryFinancialAccountNumber } });
                     break;
-                case DirectDebitType.ACH:
+                case DirectDebitType.AchUSA:
                     ReviewTitle = Translator[TranslationConstants.AchUsaTitle];
                     break;
-                case DirectDebitType.PAD:
+                case DirectDebitType.PadCanada:
                     ReviewTitle = Translator[TranslationConstants.PadCanadaTitle];
                     break;
                 default:

@@ -10,5 +10,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
         DirectDebit = 0x02,
         ACH = 0x03,
         PAD = 0x04,
+        RddBelgium = SEPA,
+        BacsUk = DirectDebit,
+        AchUSA = ACH,
+        PadCanada = PAD,
     }
 }
