@@ -5,19 +5,14 @@ using Xunit;
 
 namespace Host.Tests
 {
-    /// <summary>Alex Morgan sets up a direct debit for London Bridge Quarter: the mandate form, its review, the success popup, and the mandate in the wallet.</summary>
+    /// <summary>Alex Morgan sets up direct debits: a Bacs mandate for London Bridge Quarter, and Morgan Consulting's signed SEPA form for Paris Opéra.</summary>
     public sealed class DirectDebitJobTests : IClassFixture<Backend>
     {
         [Fact]
         public void DirectDebit_AMandateIsSetUpAndShows()
         {
-            // A business account uploads the signed instructions: the phone's file picker picks from this folder.
-            var files = Directory.CreateTempSubdirectory("pantheon-files-").FullName;
-            File.WriteAllText(Path.Combine(files, "signed.pdf"), "%PDF-1.4\n%%EOF\n");
-            Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", files);
-            try
+            WithSignedForm(phone =>
             {
-                using var phone = Phone.SignedIn();
                 phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
                 phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan"); // the company card, loaded
                 phone.Act("tap icon ", "SET_UP_DIRECT_DEBIT"); // the add button; DirectDebit is offered for acc-2001
@@ -37,6 +32,42 @@ namespace Host.Tests
                 phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
                 var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan");
                 Assert.Contains("▸ Barclays", wallet); // the new mandate
+            });
+        }
+
+        [Fact]
+        public void SimpleDirectDebit_TheSignedFormIsUploadedAndShows()
+        {
+            WithSignedForm(phone =>
+            {
+                phone.Act("tap NORTHWIND STUDIO LTD", "Morgan Consulting");
+                phone.Act("tap Morgan Consulting", "MORGAN CONSULTING · FA-300200");
+                phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+                phone.Act("tap CREDITCARDONFILEMENUITEM", "LBLNOPAYMENTSAVAILABLE");
+                phone.Act("tap icon ", "SET_UP_DIRECT_DEBIT");
+                phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_PAGE.SET_UP_DIRECT_DEBIT", "ACCOUNT_PICKER_PLACEHOLDER");
+                phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.SETUP_DIRECT_DEBIT_PAGE.ACCOUNT_PICKER_PLACEHOLDER", "FA-300200");
+                phone.Act("tap PICKER.SELECT", "Paris Opéra");
+                phone.Act("tap GENERAL.NEXT", "SimpleDirectDebitPage"); // a SEPA centre: the form to print and sign
+                phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_PAGE.DOWNLOAD_BUTTON_TEXT", "FR12ZZZ123456");
+                phone.Act("tap PLEASEUPLOADTHECORRECTLYFILLEDDIRECTDEBITMANDATEASWORDPADORPDF", "· signed.pdf");
+                phone.Act("tap GENERAL.NEXT", "SUCCESS_TITLE");
+                phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
+                var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "LOCATIONS_LABEL");
+                Assert.Contains("▸ (SimplePaymentGrid_", wallet); // the uploaded mandate
+            });
+        }
+
+        /// <summary>Signs in with a signed form (signed.pdf) in the folder the phone's file picker picks from.</summary>
+        static void WithSignedForm(Action<Phone> act)
+        {
+            var files = Directory.CreateTempSubdirectory("pantheon-files-").FullName;
+            File.WriteAllText(Path.Combine(files, "signed.pdf"), "%PDF-1.4\n%%EOF\n");
+            Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", files);
+            try
+            {
+                using var phone = Phone.SignedIn();
+                act(phone);
             }
             finally
             {
