@@ -1,11 +1,12 @@
 // Issue 24: a direct debit mandate is set up from the payment methods page, driven through the host stand-in against the backend stand-in.
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
 {
-    /// <summary>Alex Morgan sets up direct debits: a Bacs mandate for London Bridge Quarter, and Morgan Consulting's signed SEPA form for Paris Opéra.</summary>
+    /// <summary>Alex Morgan sets up a Bacs direct debit for London Bridge Quarter: from the wallet, or by centre while paying.</summary>
     public sealed class DirectDebitJobTests : IClassFixture<Backend>
     {
         [Fact]
@@ -36,9 +37,72 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void DirectDebitByCentre_AMandateIsSetUpWhilePaying_AndIsOffered()
+        {
+            BackendModesJobTests.Post("/test/ui-configuration?isPersonalPaymentCardsEnabled=true"); // direct debit starts with the centre
+            try
+            {
+                WithSignedForm(phone =>
+                {
+                    phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
+                    phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
+                    var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
+                    phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
+                    phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
+                    var replace = phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                    phone.Act("tap " + Regex.Match(replace, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "SET_UP_DIRECT_DEBIT");
+                    phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_PAGE.SET_UP_DIRECT_DEBIT", "CentreSelectionPage");
+                    phone.Act("tap London Bridge Quarter", "(*) London Bridge Quarter");
+                    phone.Act("tap GENERAL.NEXT", "(iban)\n  [11] field: []");
+                    phone.Act("type 3 Alex Morgan", "[Alex Morgan]");
+                    phone.Act("type 5 Lloyds", "[Lloyds]");
+                    phone.Act("type 7 309634", "[309634]");
+                    phone.Act("type 9 87654321", "[87654321]");
+                    phone.Act("tap 14", "[14] [x]");
+                    phone.Act("tap 13", "signed.pdf");
+                    phone.Act("tap 15", "[ GENERAL.CONFIRM ]\n");
+                    phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN"); // the success popup: the account's address on its other-centre row
+                    phone.Act("tap GENERAL.OK", "INVOICESANDTRANSACTIONSMENUITEM");
+                    phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
+                    details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
+                    phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
+                    phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
+                    phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                    phone.WaitFor("    Lloyds"); // the new mandate, offered for paying
+                });
+            }
+            finally
+            {
+                BackendModesJobTests.Post("/test/ui-configuration?isPersonalPaymentCardsEnabled=false");
+            }
+        }
+
+        /// <summary>Signs in with a signed form (signed.pdf) in the folder the phone's file picker picks from.</summary>
+        internal static void WithSignedForm(Action<Phone> act)
+        {
+            var files = Directory.CreateTempSubdirectory("pantheon-files-").FullName;
+            File.WriteAllText(Path.Combine(files, "signed.pdf"), "%PDF-1.4\n%%EOF\n");
+            Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", files);
+            try
+            {
+                using var phone = Phone.SignedIn();
+                act(phone);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", null);
+                Directory.Delete(files, true);
+            }
+        }
+    }
+
+    /// <summary>Morgan Consulting's signed SEPA form for Paris Opéra; its own backend, as the user's account is switched.</summary>
+    public sealed class SimpleDirectDebitJobTests : IClassFixture<Backend>
+    {
+        [Fact]
         public void SimpleDirectDebit_TheSignedFormIsUploadedAndShows()
         {
-            WithSignedForm(phone =>
+            DirectDebitJobTests.WithSignedForm(phone =>
             {
                 phone.Act("tap NORTHWIND STUDIO LTD", "Morgan Consulting");
                 phone.Act("tap Morgan Consulting", "MORGAN CONSULTING · FA-300200");
@@ -56,24 +120,6 @@ namespace Host.Tests
                 var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "LOCATIONS_LABEL");
                 Assert.Contains("▸ (SimplePaymentGrid_", wallet); // the uploaded mandate
             });
-        }
-
-        /// <summary>Signs in with a signed form (signed.pdf) in the folder the phone's file picker picks from.</summary>
-        static void WithSignedForm(Action<Phone> act)
-        {
-            var files = Directory.CreateTempSubdirectory("pantheon-files-").FullName;
-            File.WriteAllText(Path.Combine(files, "signed.pdf"), "%PDF-1.4\n%%EOF\n");
-            Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", files);
-            try
-            {
-                using var phone = Phone.SignedIn();
-                act(phone);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PANTHEON_HOST_FILES", null);
-                Directory.Delete(files, true);
-            }
         }
     }
 }
