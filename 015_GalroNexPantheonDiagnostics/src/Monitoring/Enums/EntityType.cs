@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     public enum EntityType
     {
         User,
-        Company
+        Company,
+        Customer = User,
+        FinancialAccount = Company
     }
 }

@@ -11,6 +11,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
         Defaults,
         Transaction,
         Booking,
-        AvailableUserPaymentMethods
+        AvailableUserPaymentMethods,
+        Online
     }
 }

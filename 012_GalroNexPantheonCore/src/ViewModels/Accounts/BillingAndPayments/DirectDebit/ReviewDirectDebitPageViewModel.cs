@@ -452,7 +452,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
 
         private async Task GetPaymentMethods(CancellationToken cancellationToken)
         {
-            var response = await ProcessRequest(() => _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.All }, cancellationToken));
+            var response = await ProcessRequest(() => _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.Online }, cancellationToken));
 
             if (response is not null && response.IsSuccessful)
             {
@@ -529,7 +529,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             // Individual accounts are reported against the customer, and every other account type
             // against the financial account. Telemetry is sent before any popup, so it is recorded
             // even if the user dismisses later dialogs.
-            EntityType analysticsEntityType = _directDebitAccountType is DirectDebitAccountType.Personal ? EntityType.User : EntityType.Company;
+            EntityType analysticsEntityType = _directDebitAccountType is DirectDebitAccountType.Individual ? EntityType.Customer : EntityType.FinancialAccount;
             AnalyticsService.PaymentMethodAddedSuccessTelemetry(analysticsEntityType, PaymentMethodType.DirectDebit);
 
             if (isOutstandingInvoiceCheckAvailable)

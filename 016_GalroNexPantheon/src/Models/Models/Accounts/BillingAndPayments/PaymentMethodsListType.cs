@@ -11,6 +11,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Defaults = 3,
         Transaction = 4,
         Booking = 5,
-        AvailableUserPaymentMethods = 6
+        AvailableUserPaymentMethods = 6,
+        Online = 7
     }
 }

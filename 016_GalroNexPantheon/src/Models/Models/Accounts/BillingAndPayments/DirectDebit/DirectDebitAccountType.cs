@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
     public enum DirectDebitAccountType
     {
         Personal = 0,
-        Business = 1
+        Business = 1,
+        Individual = Personal
     }
 }
