@@ -29,10 +29,11 @@ namespace Host.Tests
                 phone.Act("tap 14", "[14] [x]"); // the instructions are confirmed
                 phone.Act("tap 13", "signed.pdf");
                 phone.Act("tap 15", "[ GENERAL.CONFIRM ]\n"); // a UK (Bacs) centre: no SEPA tick is asked for
-                phone.Act("tap GENERAL.CONFIRM", "SUCCESS_TITLE");
+                phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN"); // the success popup offers the account's other centre
+                phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_SUCCESSFUL_PAGE.SELECT_ALL", "[4] [x]");
                 phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
-                var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan");
-                Assert.Contains("▸ Barclays", wallet); // the new mandate
+                var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "INVENTORY_SEARCH_RESULTS_PAGE.SHOW_MORE"); // the company card and the new mandates
+                Assert.Equal(2, Regex.Matches(wallet.Substring(wallet.LastIndexOf("ManagePaymentMethodsPage")), "▸ Barclays").Count); // one for each centre
             });
         }
 
@@ -44,12 +45,17 @@ namespace Host.Tests
             {
                 WithSignedForm(phone =>
                 {
+                    string PayingByTheCardOnFile() // the invoice is paid: the card on file is tapped
+                    {
+                        phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
+                        var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
+                        phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
+                        phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
+                        return phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                    }
+
                     phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
-                    phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
-                    var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
-                    phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
-                    phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-                    var replace = phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                    var replace = PayingByTheCardOnFile();
                     phone.Act("tap " + Regex.Match(replace, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "SET_UP_DIRECT_DEBIT");
                     phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_PAGE.SET_UP_DIRECT_DEBIT", "CentreSelectionPage");
                     phone.Act("tap London Bridge Quarter", "(*) London Bridge Quarter");
@@ -63,11 +69,7 @@ namespace Host.Tests
                     phone.Act("tap 15", "[ GENERAL.CONFIRM ]\n");
                     phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN"); // the success popup: the account's address on its other-centre row
                     phone.Act("tap GENERAL.OK", "INVOICESANDTRANSACTIONSMENUITEM");
-                    phone.Act("tap INVOICESANDTRANSACTIONSMENUITEM", "£252.00");
-                    details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
-                    phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
-                    phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-                    phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                    PayingByTheCardOnFile();
                     phone.WaitFor("    Lloyds"); // the new mandate, offered for paying
                 });
             }
