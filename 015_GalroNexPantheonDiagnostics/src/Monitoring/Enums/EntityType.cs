@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     {
         User,
         Company,
-        Unknown
+        Unknown,
+        Customer = User,
+        FinancialAccount = Company
     }
 }
