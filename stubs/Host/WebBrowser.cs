@@ -53,7 +53,7 @@ namespace Host
         static IEnumerable<WebView> WebViews(Element e)
         {
             if (e is WebView web) yield return web;
-            foreach (var child in ((IElementController)e).LogicalChildren)
+            foreach (var child in ((IElementController)e).LogicalChildren.ToList())
                 foreach (var inner in WebViews(child)) yield return inner;
         }
 
