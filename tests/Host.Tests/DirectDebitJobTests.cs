@@ -51,7 +51,7 @@ namespace Host.Tests
                         var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
                         phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
                         phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-                        return phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                        return phone.Act("tap •••• •••• •••• 4242", "ReplacePaymentPage");
                     }
 
                     phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");
