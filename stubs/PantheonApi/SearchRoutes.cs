@@ -980,6 +980,20 @@ namespace PantheonApi
 
             // Test-only: every card payment asked for, with its status (Pending, Approved, Paid).
             app.MapGet("/test/payments", (Store store) => Read(store, () => store.Payments.ToList()));
+
+            // Test-only: sets the direct debit type of the countries in the query (?GBR=Simple), as seeded in directDebitCountries.
+            app.MapPost("/test/direct-debit-countries", (HttpRequest request, Store store) =>
+            {
+                lock (store)
+                {
+                    foreach (var q in request.Query)
+                    {
+                        store.DirectDebitCountries[q.Key]["type"] = (string)q.Value;
+                    }
+
+                    return Results.Json(store.DirectDebitCountries);
+                }
+            });
         }
 
         // ---- Helpers ----

@@ -38,6 +38,42 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void DirectDebitByAccountType_ASimpleCountrysMandateIsSetUpAndShows()
+        {
+            BackendModesJobTests.Post("/test/direct-debit-countries?GBR=Simple"); // a Simple country: its account type is asked first
+            try
+            {
+                WithSignedForm(phone =>
+                {
+                    phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
+                    phone.Act("tap CREDITCARDONFILEMENUITEM", "· Alex Morgan");
+                    phone.Act("tap icon ", "SET_UP_DIRECT_DEBIT");
+                    phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_PAGE.SET_UP_DIRECT_DEBIT", "ACCOUNT_PICKER_PLACEHOLDER");
+                    phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.SETUP_DIRECT_DEBIT_PAGE.ACCOUNT_PICKER_PLACEHOLDER", "PICKER.SELECT");
+                    phone.Act("tap 2", "PICKER.SELECT ]\n");
+                    phone.Act("tap PICKER.SELECT", "London Bridge Quarter");
+                    phone.Act("tap GENERAL.NEXT", "AccountSelectionPage");
+                    phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.ACCOUNT_SELECTION_PAGE.BUSINESS_ACCOUNT_DESCRIPTION", "[ GENERAL.NEXT ]\n");
+                    phone.Act("tap GENERAL.NEXT", "(iban)\n  [11] field: []");
+                    phone.Act("type 3 Alex Morgan", "[Alex Morgan]");
+                    phone.Act("type 5 HSBC", "[HSBC]");
+                    phone.Act("type 7 401276", "[401276]");
+                    phone.Act("type 9 11223344", "[11223344]");
+                    phone.Act("tap 14", "[14] [x]");
+                    phone.Act("tap 13", "signed.pdf");
+                    phone.Act("tap 15", "[ GENERAL.CONFIRM ]\n");
+                    phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN");
+                    phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
+                    Assert.Contains("▸ HSBC", phone.Act("tap CREDITCARDONFILEMENUITEM", "INVENTORY_SEARCH_RESULTS_PAGE.SHOW_MORE"));
+                });
+            }
+            finally
+            {
+                BackendModesJobTests.Post("/test/direct-debit-countries?GBR=DirectDebit");
+            }
+        }
+
+        [Fact]
         public void DirectDebitByCentre_AMandateIsSetUpWhilePaying_AndIsOffered()
         {
             BackendModesJobTests.Post("/test/ui-configuration?isPersonalPaymentCardsEnabled=true"); // direct debit starts with the centre
@@ -51,7 +87,7 @@ namespace Host.Tests
                         var details = phone.Act("tap United Kingdom", "PAYMENT_STATUS.UNPAID");
                         phone.Act("tap " + Regex.Match(details, @"\[(\d+)\] \( \) \s*GB101-000502").Groups[1].Value, "(*)");
                         phone.Act("tap ACCOUNT.INVOICES_AND_TRANSACTIONS_DETAILS.PAY_BTN", "· Northwind Studio Ltd");
-                        return phone.Act("tap CardNumberFormat", "ReplacePaymentPage");
+                        return phone.Act("tap •••• •••• •••• 4242", "ReplacePaymentPage");
                     }
 
                     phone.Act("tab 4", "INVOICESANDTRANSACTIONSMENUITEM");

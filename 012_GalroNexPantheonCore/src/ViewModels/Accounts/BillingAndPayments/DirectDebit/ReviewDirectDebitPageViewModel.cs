@@ -97,11 +97,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         private bool CanConfirm => !IsLoading && !IsBusy && IsSepaConfirmationMet && IsPadOrAchConfirmationMet;
 
         /// <summary>
-        /// The SEPA tick is needed only when a centre is set and its scheme is not BacsUk. A null
-        /// centre or a BacsUk centre counts as met, so for BacsUk SepaConfirmed is ignored. For
-        /// RddBelgium, SepaConfirmed must be true.
+        /// The SEPA tick is needed only for an RddBelgium (SEPA) centre, the only one the page shows
+        /// it for. A null centre or any other scheme counts as met, so SepaConfirmed is ignored.
         /// </summary>
-        private bool IsSepaConfirmationMet => (DirectDebitAccountCentre is null || DirectDebitAccountCentre.DirectDebitType == DirectDebitType.BacsUk) || SepaConfirmed;
+        private bool IsSepaConfirmationMet => (DirectDebitAccountCentre is null || DirectDebitAccountCentre.DirectDebitType != DirectDebitType.RddBelgium) || SepaConfirmed;
 
         /// <summary>
         /// For PAD or ACH both ticks are required. With IsPadOrAch true, read=true and
