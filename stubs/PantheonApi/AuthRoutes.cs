@@ -45,6 +45,8 @@ namespace PantheonApi
 
                 lock (store)
                 {
+                    login.ShowSignInPage = store.SignInPagesQueued > 0;
+                    store.SignInPagesQueued = Math.Max(store.SignInPagesQueued - 1, 0);
                     store.LoginRequests[login.Id] = login;
                 }
 
@@ -52,7 +54,7 @@ namespace PantheonApi
             }
 
             // The identity page: approves the user named by login_hint, else the first seeded user, and sends the browser back with code and state.
-            // With no such user (a deleted profile), or when a test asked for it, it shows its sign-in page instead: a link that approves the user
+            // With no such user (a deleted profile), or for a sign-in started when a test asked for it, it shows its sign-in page instead: a link that approves the user
             // and "Forgot password?", which leads to the web site's home path (the app's Page_Home setting, which the app takes for that choice).
             app.MapGet("/identity/authorize", (HttpRequest request, Store store) =>
             {
@@ -65,9 +67,8 @@ namespace PantheonApi
                     }
 
                     var user = store.Users.FirstOrDefault(u => string.Equals(u.Email, login.LoginHint, StringComparison.OrdinalIgnoreCase)) ?? store.Users.FirstOrDefault();
-                    if (user == null || request.Query("approve") == null && store.SignInPagesQueued > 0)
+                    if (user == null || request.Query("approve") == null && login.ShowSignInPage)
                     {
-                        store.SignInPagesQueued = Math.Max(store.SignInPagesQueued - 1, 0);
                         var approve = user == null ? "<p>No account was found.</p>" : "<a href=\"/identity/authorize?request=" + id + "&approve=1\">Sign in as " + WebUtility.HtmlEncode(user.Email) + "</a>";
                         return Results.Content("<html><body><h1>Sign in</h1>" + approve + "<a href=\"/home/forgot-password\">Forgot password?</a></body></html>", "text/html");
                     }
@@ -102,7 +103,7 @@ namespace PantheonApi
                 }
             });
 
-            // Test-only: the next `count` sign-ins (default 1) show the identity page's sign-in page instead of approving at once.
+            // Test-only: the next `count` sign-ins the app starts (default 1; not a mailed link's) show the identity page's sign-in page instead of approving at once.
             app.MapPost("/test/identity/sign-in-page-next", (HttpRequest request, Store store) =>
             {
                 lock (store)

@@ -389,6 +389,7 @@ namespace PantheonApi
         public string LoginHint { get; set; }
         public string Language { get; set; }
         public bool Registration { get; set; }
+        public bool ShowSignInPage { get; set; }
     }
 
     public sealed class AuthCode

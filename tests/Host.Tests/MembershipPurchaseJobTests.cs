@@ -1,4 +1,5 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
+using System.Linq;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -34,8 +35,9 @@ namespace Host.Tests
 
             // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
             phone.Act("tab 1", "Thames Room · 90010001");
-            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "SwitchAccountsPage");
-            phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \( \) \n\s*Northwind Studio Ltd").Groups[1].Value, "HomePage");
+            // The new account, whose centre the picker doesn't know yet, ends the list (the picker may tick the current row a moment later).
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Northwind Studio Ltd\n[");
+            phone.Act("tap " + Regex.Matches(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \(.\) \n\s*Northwind Studio Ltd").Last().Groups[1].Value, "HomePage");
             phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
             Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
         }
