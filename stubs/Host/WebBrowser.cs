@@ -1,6 +1,6 @@
 // Part of the host stand-in for the phone: its web view. It loads a WebView's address over HTTP and raises the
 // navigation events a phone's web view raises (Navigating for each address, following redirects; Navigated at the end).
-// The links of the page it shows can be followed, as a user taps them.
+// The links of the page it shows can be followed, as a user taps them; a page's refresh to another address is followed at once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -93,6 +93,8 @@ namespace Host
                     else
                         web.SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, url,
                             response?.IsSuccessStatusCode == true ? WebNavigationResult.Success : WebNavigationResult.Failure));
+                    var refresh = html == null ? null : Regex.Match(html, "<meta\\s+http-equiv=\"refresh\"\\s+content=\"\\d+;\\s*url=([^\"]+)\"", RegexOptions.IgnoreCase);
+                    if (refresh?.Success == true) Navigate(web, new Uri(new Uri(url), WebUtility.HtmlDecode(refresh.Groups[1].Value)).ToString(), redirects + 1);
                 });
             });
         }

@@ -1,6 +1,7 @@
 // Stand-in for the app's REST backend: registration by e-mail, profile country, password recovery, invitations, auto-login and account switch (job A).
 using System;
 using System.Linq;
+using System.Net;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -285,8 +286,10 @@ namespace PantheonApi
 
         private static void MapLogin(WebApplication app, RouteGroupBuilder authed)
         {
+            app.MapGet("/identity/link", (HttpRequest request) => Results.Content("<html><head><meta http-equiv=\"refresh\" content=\"0; url=/identity/authorize?request="
+                + WebUtility.UrlEncode(request.Query("request")) + "&amp;approve=1\"></head><body>Signing you in</body></html>", "text/html"));
             // OneTimeTokenRequestDto: a valid e-mailed sign-in link becomes a login request for the identity page, which sends the browser back
-            // to the redirect with a code for the PKCE exchange (AuthRoutes).
+            // to the redirect with a code for the PKCE exchange (AuthRoutes); its page first shows "Signing you in" and goes on by itself.
             app.MapPost("/login/one-time-token", (OneTimeTokenBody body, HttpRequest request, Store store) =>
             {
                 lock (store)
@@ -309,7 +312,7 @@ namespace PantheonApi
                         CodeChallengeMethod = body.PkceRequest.CodeChallengeMethod ?? "S256", LoginHint = login.Email, Language = body.PreferredLanguageCode
                     };
                     store.LoginRequests[pending.Id] = pending;
-                    return Results.Json(new { autoLoginRedirectUrl = request.Scheme + "://" + request.Host + request.PathBase + "/identity/authorize?request=" + pending.Id });
+                    return Results.Json(new { autoLoginRedirectUrl = request.Scheme + "://" + request.Host + request.PathBase + "/identity/link?request=" + pending.Id });
                 }
             });
 
