@@ -23,12 +23,9 @@ namespace Host.Tests
             {
                 phone.WaitFor("· English ·");
                 phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
-                // External registration: REGISTER asks the backend for its registration page (it stays busy without one) and opens it, not the e-mail form.
-                phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "====");
-                System.Threading.Thread.Sleep(5000);
-                var page = phone.Act("screen", "====");
-                Assert.DoesNotContain("LoginWelcomePage", page);
-                Assert.DoesNotContain("EmailRegistrationPage", page);
+                // External registration: REGISTER asks the backend for its registration page (it stays busy without one) and opens it, not the e-mail form;
+                // the stand-in's page signs a new member up, who then chooses a profile country.
+                phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "==== SetupProfileCountryPage");
             }
 
             Post("/test/ui-configuration?useExternalRegistration=false&isPersonalPaymentCardsEnabled=true");
