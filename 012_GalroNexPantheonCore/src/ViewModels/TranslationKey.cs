@@ -29,6 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PaymentMethodsAddACardTitle = nameof(PaymentMethodsAddACardTitle);
         public const string PaymentMethodsCardAddedSuccessfully = nameof(PaymentMethodsCardAddedSuccessfully);
         public const string PaymentMethodsNeedHelp = nameof(PaymentMethodsNeedHelp);
+        public const string PaymentProcessing = nameof(PaymentProcessing);
         public const string PaymentPaymentFailed = nameof(PaymentPaymentFailed);
         public const string PaymentSucceded = nameof(PaymentSucceded);
         public const string PaymentTimeout = nameof(PaymentTimeout);

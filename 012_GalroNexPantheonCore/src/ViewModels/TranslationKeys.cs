@@ -16,6 +16,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreKey = "Centre";
         public const string DefaultPayment = nameof(DefaultPayment);
         public const string Expired = nameof(Expired);
+        public const string GooglePay = nameof(GooglePay);
         public const string InvalidReferenceDetailsError = nameof(InvalidReferenceDetailsError);
         public const string InvalidReferenceSwitch = nameof(InvalidReferenceSwitch);
         public const string ItemsIconLPI = nameof(ItemsIconLPI);

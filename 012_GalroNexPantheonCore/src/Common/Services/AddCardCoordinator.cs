@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             switch (scenario)
             {
-                case PaymentNavigationScenario.Registration:
+                case PaymentNavigationScenario.RegistrationAddCard:
                 {
                     // A missing token leaves null, which sends the lookup to the account payment
                     // service instead of the registration one.
@@ -50,12 +50,12 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
                     return billingAddressPageStatus;
                 }
-                case PaymentNavigationScenario.Payments:
-                case PaymentNavigationScenario.Invoices:
-                case PaymentNavigationScenario.Booking:
-                case PaymentNavigationScenario.PersonalPayment:
-                case PaymentNavigationScenario.VirtualOffice:
-                case PaymentNavigationScenario.Membership:
+                case PaymentNavigationScenario.AccountOverviewAddCard:
+                case PaymentNavigationScenario.PaymentScheduleAddCard:
+                case PaymentNavigationScenario.PaymentsHistoryAddCard:
+                case PaymentNavigationScenario.RequestPaymentAddCard:
+                case PaymentNavigationScenario.DashboardAddCard:
+                case PaymentNavigationScenario.ManagePaymentsAddCard:
                 {
                     parameters.TryGetValue(NavigationConstants.InitiateAdditionScenario, out bool isInitiateAdditionScenario);
                     parameters.TryGetValue(NavigationConstants.ReactivationScenario, out bool isReactivationScenario);
@@ -80,9 +80,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
                     return availablePaymentCardResult;
                 }
-                // Values outside the enum never query the service and go straight to card entry.
+                // Scenarios not listed, including None, never query the service and go straight to
+                // card entry.
                 default:
-                    return BillingAddressPageStatus.ShouldNotShow;
+                    return BillingAddressPageStatus.Skip;
             }
         }
 
@@ -91,26 +92,26 @@ namespace GalroNex.Pantheon.Core.Common.Services
         /// </summary>
         public async Task NavigateToAddCardPage(
             NavigationParameters navigationParameters,
-            PaymentNavigationScenario paymentNavigationScenario = default,
+            PaymentNavigationScenario paymentNavigationScenario = PaymentNavigationScenario.None,
             bool replaceMainPage = false,
-            BillingAddressPageStatus billingAddressPageStatus = default)
+            BillingAddressPageStatus billingAddressPageStatus = BillingAddressPageStatus.InProgress)
         {
-            // Callers that already know the status pass ShouldShow or ShouldNotShow to avoid a
-            // second remote call; only the default Unknown triggers the lookup.
-            if (billingAddressPageStatus == BillingAddressPageStatus.Unknown)
+            // Callers that already know the status pass Required or Skip to avoid a second remote
+            // call; only the default InProgress triggers the lookup.
+            if (billingAddressPageStatus == BillingAddressPageStatus.InProgress)
             {
                 billingAddressPageStatus = await IsBillingAddressPageRequired(
                     navigationParameters,
                     paymentNavigationScenario);
             }
 
-            // Registration always opens the billing address page, even when the status is
-            // ShouldNotShow; there the page gets CardTypeRequired so it can show card type selection
-            // instead of the address form.
-            if (billingAddressPageStatus == BillingAddressPageStatus.ShouldShow ||
-                paymentNavigationScenario == PaymentNavigationScenario.Registration)
+            // Registration always opens the billing address page, even when the status is Skip;
+            // there the page gets CardTypeRequired so it can show card type selection instead of
+            // the address form.
+            if (billingAddressPageStatus == BillingAddressPageStatus.Required ||
+                paymentNavigationScenario == PaymentNavigationScenario.RegistrationAddCard)
             {
-                if (billingAddressPageStatus == BillingAddressPageStatus.ShouldNotShow)
+                if (billingAddressPageStatus == BillingAddressPageStatus.Skip)
                 {
                     navigationParameters.Add(NavigationConstants.CardTypeRequired, true);
                 }
@@ -151,12 +152,12 @@ namespace GalroNex.Pantheon.Core.Common.Services
                ? await _paymentApi.GetAvailableCardTypes(paymentAccountId)
                : await _registrationPaymentApi.GetAvailableCardTypes(signupToken);
 
-            // A failed call, missing data or a false flag all fall back to ShouldNotShow, so service errors
+            // A failed call, missing data or a false flag all fall back to Skip, so service errors
             // never block card entry.
             var billingAddressPageStatus =
                 result.IsSuccessful && result.Data is not null && result.Data.IsBillingAddressInfoRequired
-                    ? BillingAddressPageStatus.ShouldShow
-                    : BillingAddressPageStatus.ShouldNotShow;
+                    ? BillingAddressPageStatus.Required
+                    : BillingAddressPageStatus.Skip;
 
             return billingAddressPageStatus;
         }

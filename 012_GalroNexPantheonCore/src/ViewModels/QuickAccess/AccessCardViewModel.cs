@@ -75,7 +75,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             _toastWarningAccessCardNumberChanged = new ToastItem
             {
                 ShowCloseIcon = false,
-                Type = ToastType.Info,
+                Type = ToastType.Information,
                 ShouldDismissAutomatically = false,
                 IsVisible = true
             };
@@ -184,22 +184,22 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                     case AccessCardStatus.Active:
                         SetAccessCardRegionState(false, true, drtReceivedAccessCardNumber);
                         break;
-                    case AccessCardStatus.Inactive:
+                    case AccessCardStatus.NoCard:
                         SetAccessCardRegionState(true, false, string.Empty);
                         break;
-                    case AccessCardStatus.ActivationFailed:
+                    case AccessCardStatus.ReadyToActivate:
                         SetAccessCardRegionState(true,
                             false,
                             string.Empty,
                             Translator[StringResources.PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate]);
                         break;
-                    case AccessCardStatus.DeactivationFailed:
+                    case AccessCardStatus.Deactivated:
                         SetAccessCardRegionState(false,
                             true,
                             drtReceivedAccessCardNumber,
                             Translator[StringResources.AccessCardUpdatePending]);
                         break;
-                    case AccessCardStatus.PendingActivation:
+                    case AccessCardStatus.PendingAssociation:
                         SetAccessCardRegionState(drtReceivedAccessCardNumber,
                             Translator[StringResources.PleaseConfirmTheAccessCardForUsage]);
                         break;
@@ -297,7 +297,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
             if (response.IsSuccessful)
             {
-                AccessCardStatus = AccessCardStatus.PendingActivation;
+                AccessCardStatus = AccessCardStatus.PendingAssociation;
 
                 // Shows the number that was just submitted, since the server reply carries no card
                 // data.
@@ -306,7 +306,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             }
             else
             {
-                AccessCardStatus = AccessCardStatus.ActivationFailed;
+                AccessCardStatus = AccessCardStatus.ReadyToActivate;
 
                 // Set after any unsuccessful activation. Together with RaiseCanExecuteChanged
                 // below, it keeps Activate disabled until one of the two fields is edited.
@@ -376,7 +376,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 // On failure, only the status changes. The flags, field and toast keep their
                 // current values.
-                AccessCardStatus = AccessCardStatus.DeactivationFailed;
+                AccessCardStatus = AccessCardStatus.Deactivated;
             }
 
             HideLoader();

@@ -9,6 +9,9 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
         Company,
         Unknown,
         Customer = User,
-        FinancialAccount = Company
+        FinancialAccount = Company,
+        Consumer = User,
+        Personal = User,
+        Agreement = Company
     }
 }

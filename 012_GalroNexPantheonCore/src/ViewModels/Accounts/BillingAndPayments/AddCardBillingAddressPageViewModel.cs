@@ -119,8 +119,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         #region Visuals
         public string PageTitle => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
-            ? Translator.Translate(StringKeys.CreatePersonalCardPageTitle, letterCase: LetterCase.Default)
-            : Translator.Translate(StringKeys.CreateCompanyCardPageTitle, letterCase: LetterCase.Default);
+            ? Translator.Translate(StringKeys.CreatePersonalCardPageTitle, letterCase: LetterCase.Title)
+            : Translator.Translate(StringKeys.CreateCompanyCardPageTitle, letterCase: LetterCase.Title);
 
         public string PageHeader => _uiConfigurationRemoteService.UiConfiguration.IsPersonalPaymentCardsEnabled
             ? Translator[StringKeys.CreatePersonalCardPageTitle]
@@ -417,7 +417,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // Credit review applies to a first company payment with credit, or when the
             // registration status parses to PendingCreditReview; an absent or unparsable status
             // parses to the enum default.
-            bool isCreditReview = (isCompanyPayment && companyHasCredit) || parsedRegistrationStatus == RegistrationStatus.ExistsWithoutLogin;
+            bool isCreditReview = (isCompanyPayment && companyHasCredit) || parsedRegistrationStatus == RegistrationStatus.PendingCreditReview;
 
             _paymentManager.UpdateCompanySetupStepper(IsRegistrationJourney, isCreditReview);
         }

@@ -98,7 +98,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         public bool IsRegistrationJourney => _registerJourney;
 
-        public string PageTitle => Translator.Translate(_headerTitleKey, null, LetterCase.Default);
+        public string PageTitle => Translator.Translate(_headerTitleKey, null, LetterCase.Sentence);
 
         public string PageHeader => Translator[_headerTitleKey];
 
@@ -164,7 +164,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // session is opened directly, unless the provider is unsupported.
             if (PaymentManager.HasCardBillingInfo)
             {
-                if (PaymentManager.PaymentProvider != PaymentProviderType.Unknown)
+                if (PaymentManager.PaymentProvider != PaymentProviderType.NotSupported)
                 {
                     using (BusyLoading(true))
                     {
@@ -360,7 +360,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
             // A primary card is not required when editing details in company setup, or once
             // registration is complete. && binds tighter than ||.
-            var isNotRequiredPrimaryPaymentCard = value && isUpdate || registrationStatus == RegistrationStatus.HasLogin;
+            var isNotRequiredPrimaryPaymentCard = value && isUpdate || registrationStatus == RegistrationStatus.Complete;
 
             PaymentManager.UpdateCompanySetupStepper(IsRegistrationJourney, isNotRequiredPrimaryPaymentCard);
         }
@@ -378,7 +378,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 PaymentManager.RaisePaymentMethodDependedPropertiesChanged();
 
                 // An unsupported provider gets no session and shows a generic error.
-                if (PaymentManager.PaymentProvider != PaymentProviderType.Unknown)
+                if (PaymentManager.PaymentProvider != PaymentProviderType.NotSupported)
                 {
                     await OnCreateHccSessionAsync(cancellationToken);
                 }
@@ -535,7 +535,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                             transaction.TransactionReference,
                             transaction.TransactionDate,
                             transaction.Price.Amount.GetValueOrDefault(),
-                            PaymentMethodType.PaymentCard,
+                            PaymentMethodType.WorldpayTokenInput,
                             transaction.Price.Currency.Id
                             );
                     }
@@ -593,19 +593,23 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                     ToastService.Success(null, Translator[TranslationKey.PaymentSucceded]);
                     break;
 
-                case PaymentResponseCode.RejectedByBank:
+                case PaymentResponseCode.PaymentFailed:
                     ToastService.Error(null, Translator[TranslationKey.PaymentPaymentFailed]);
                     break;
 
-                case PaymentResponseCode.CanceledByUser:
+                case PaymentResponseCode.UserCancelled:
                     ToastService.Error(null, Translator[TranslationKey.PaymentUserCancelled]);
                     break;
 
-                case PaymentResponseCode.CurrentlyUnable:
+                case PaymentResponseCode.Timeout:
                     ToastService.Error(null, Translator[TranslationKey.PaymentTimeout]);
                     break;
 
-                case PaymentResponseCode.UnknownError:
+                case PaymentResponseCode.Processing:
+                    ToastService.Error(null, Translator[TranslationKey.PaymentProcessing]);
+                    break;
+
+                case PaymentResponseCode.GenericError:
                     ToastService.Error(null, Translator[TranslationKey.PaymentGenericError]);
                     break;
             }
@@ -634,7 +638,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 if (isCardAdded)
                 {
                     AnalyticsService.PaymentMethodAddedSuccessTelemetry(GetEntityType(),
-                        PaymentMethodType.PaymentCard);
+                        PaymentMethodType.WorldpayTokenInput);
 
                     await OnAddCardCompletedAsync();
                 }
@@ -705,14 +709,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 // Needs _planPrice, which is only read in SetWebViewStartUrl when an invoice or
                 // membership change flag was passed. Without it this line throws
                 // NullReferenceException. The decimal total is cast to double for the session.
-                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.PreAuth,
+                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.ProductPayment,
                     (double)_planPrice.InitialTotalPrice.TotalPrice, captchaAnswer, cancellationToken);
             }
             else
             {
                 // Neither registration nor a product payment: the session is opened for a zero
                 // amount.
-                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.PreAuth,
+                isSessionCreated = await PaymentManager.CreateHccSession(GetCustomerId(), HccType.MembershipPayment,
                     0, captchaAnswer, cancellationToken);
             }
 
@@ -788,11 +792,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
                 case 1:
                     // A status message with no known result is reported as a generic error.
-                    await OnHandlePaymentResultStatusAsync(paymentResult ?? PaymentResponseCode.UnknownError);
+                    await OnHandlePaymentResultStatusAsync(paymentResult ?? PaymentResponseCode.GenericError);
                     break;
 
                 case 2:
-                    await OnHandlePaymentResultStatusAsync(PaymentResponseCode.CurrentlyUnable);
+                    await OnHandlePaymentResultStatusAsync(PaymentResponseCode.Processing);
                     break;
 
                 // An unknown urlType takes no action beyond removing the loader.
@@ -1037,8 +1041,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         private EntityType GetEntityType()
         {
             return PaymentManager.IsPersonalPaymentMethod
-                ? EntityType.User
-                : EntityType.Company;
+                ? EntityType.Consumer
+                : EntityType.Agreement;
         }
 
         private void RemovePagesFromStack(bool shouldNavigateToInvoices)

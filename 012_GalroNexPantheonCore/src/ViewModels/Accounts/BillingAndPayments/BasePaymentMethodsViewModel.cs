@@ -223,7 +223,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
             // Only cards are held in _cards, so a type filter that excludes Card yields an empty
             // result.
-            if (FilterState.Types.Any() && !FilterState.Types.Contains(PaymentMethodType.PaymentCard))
+            if (FilterState.Types.Any() && !FilterState.Types.Contains(PaymentMethodType.Card))
             {
                 return Enumerable.Empty<PaymentCard>();
             }
@@ -304,7 +304,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 return;
             }
 
-            if (itemViewModel.PaymentType != PaymentMethodType.PaymentCard)
+            if (itemViewModel.PaymentType != PaymentMethodType.Card)
             {
                 return;
             }
@@ -337,7 +337,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 }
 
                 AnalyticsService.PaymentMethodRemovedSuccessTelemetry(
-                    _isCompanyPayments ? EntityType.Company : EntityType.User,
+                    _isCompanyPayments ? EntityType.Company : EntityType.Personal,
                     itemViewModel.PaymentType);
 
                 ToastService.Success(null, Translator[$"{GetLocalizationCommonKeyStart()}_RemovePaymentMethodSuccess_message"]);
@@ -454,8 +454,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 items.Add(new FilterItem
                 {
                     Title = Translator["BillingPayment_FilterFolderPaymentMethodsType_invalid_label"],
-                    Item = PaymentMethodStatus.Expired,
-                    IsSelected = filterState.Statuses.Contains(PaymentMethodStatus.Expired),
+                    Item = PaymentMethodStatus.Invalid,
+                    IsSelected = filterState.Statuses.Contains(PaymentMethodStatus.Invalid),
                 });
             }
 
@@ -473,14 +473,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                 new FilterItem
                 {
                     Title = Translator["BillingPayment_FilterFolderPaymentMethodsType_card_label"],
-                    Item = PaymentMethodType.PaymentCard,
-                    IsSelected = filterState.Types.Contains(PaymentMethodType.PaymentCard),
+                    Item = PaymentMethodType.Card,
+                    IsSelected = filterState.Types.Contains(PaymentMethodType.Card),
                 },
                 new FilterItem
                 {
                     Title = Translator["BillingPayment_FilterFolderPaymentMethodsType_invoice_label"],
-                    Item = PaymentMethodType.OnAccount,
-                    IsSelected = filterState.Types.Contains(PaymentMethodType.OnAccount),
+                    Item = PaymentMethodType.Invoice,
+                    IsSelected = filterState.Types.Contains(PaymentMethodType.Invoice),
                 }
             };
         }

@@ -604,12 +604,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
 			// Statuses are checked in a fixed order: last payment first, then pending processing,
 			// then default method. Only the first match shows a popup.
-			if ((responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastPaymentMethodWithActiveMembership)
-				|| responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastAndDefaultPaymentMethod)))
+			if ((responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastRentPayment)
+				|| responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastAdditionalChargePayment)))
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotDeleteAsLastPayment] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[PagePaymentMethods.lblReplace] },
 					{ CommonStrings.ePopupCancelButtonText, Translator[CommonStrings.btnCancel] },
@@ -627,11 +627,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 				return false;
 			}
 
-			if (responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking))
+			if (responseData.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PendingPaymentMethodProcessing))
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotRemovePendingProcessing] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[CommonStrings.btnOK] },
 					{ CommonStrings.ePopupResult, Translator[CommonStrings.btnClose] }
@@ -646,7 +646,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 			{
 				var removedParameters = new NavigationParameters()
 				{
-					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Default) },
+					{ CommonStrings.ePopupTitle, Translator.Translate(CommonStrings.lblCannotRemove, letterCase:LetterCase.Sentence) },
 					{ CommonStrings.ePopupMessage, Translator[PagePaymentMethods.lblCannotDeleteAsLastPayment] },
 					{ CommonStrings.ePopupConfirmButtonText, Translator[CommonStrings.btnConfirm] },
 					{ CommonStrings.ePopupCancelButtonText, Translator[CommonStrings.btnCancel] },

@@ -60,7 +60,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 	/// </summary>
 	public bool HasAvailablePaymentMethods => _availablePaymentMethods != null &&
 	                                          (_availablePaymentMethods.Contains(
-		                                           PaymentMethodType.PaymentCard) || _availablePaymentMethods.Contains(
+		                                           PaymentMethodType.CreditDebitCard) || _availablePaymentMethods.Contains(
 		                                           PaymentMethodType.DirectDebit));
 
 	public bool InitialLoadComplete
@@ -170,7 +170,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 		
 		var responseDataAvailablePaymentMethods = await _paymentRemoteService
 		                                                .GetAvailableCompanyPaymentMethods(
-			                                                PaymentMethodsLocationType.AllLocations, null, ct);
+			                                                PaymentMethodsLocationType.WithMyCompanyList, null, ct);
 
 		if (responseDataAvailablePaymentMethods.IsSuccessful && responseDataAvailablePaymentMethods.Data != null)
 		{
@@ -211,7 +211,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 
 		ResponseData<IEnumerable<GetPaymentMethodResponse>> paymentMethodResults = await _paymentRemoteService
 																			  .GetPaymentMethods(
-																				  new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.All },
+																				  new GetPaymentMethodsRequest { ListType = PaymentMethodsListType.PaymentCardType },
 																				  ct);
 
 		if (paymentMethodResults != null && paymentMethodResults.IsSuccessful)
@@ -333,7 +333,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			{
 				directDebits.RemoveAll(o => !o.IsPending);
 			}
-			if (!FilterState.Statuses.Contains(PaymentMethodStatus.Pending))
+			if (!FilterState.Statuses.Contains(PaymentMethodStatus.InProcess))
 			{
 				directDebits.RemoveAll(o => o.IsPending);
 			}
@@ -419,7 +419,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			EditCommand = _editCardCommand,
 		};
 
-		var listOfCentres = GetListOfAllDefaultPayments(iPaymentItem.Id, PaymentMethodType.PaymentCard).ToList();
+		var listOfCentres = GetListOfAllDefaultPayments(iPaymentItem.Id, PaymentMethodType.CreditDebitCard).ToList();
 		itemViewModel.DefaultPaymentsText = listOfCentres.Any() ? string.Join(Environment.NewLine, listOfCentres) : string.Empty;
 
 		return itemViewModel;
@@ -439,7 +439,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 
 		// Direct debits cannot be removed from this screen, so they are rejected without calling
 		// the API.
-		if (itemViewModel.PaymentType == PaymentMethodType.PaymentCard)
+		if (itemViewModel.PaymentType == PaymentMethodType.CreditDebitCard)
 		{
 			apiResult = await _paymentRemoteService.DeletePaymentCard(cardId: itemViewModel.Id);
 		}
@@ -465,8 +465,8 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 		{
 			result = true;
 		}
-		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking) ||
-		         apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.PaymentMethodUsedByFutureShortStayBooking))
+		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.TransactionHappening) ||
+		         apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.HasPendingTransactions))
 		{
 			// Can't delete the card, but can go to an flow to try to solve
 			var navigationParameters = new NavigationParameters
@@ -491,7 +491,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			// Can't delete the card
 			return false;
 		}
-		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.LastPaymentMethodAndUsedByNotCompletedLongTermBooking))
+		else if (apiResult.Data.OperationStatus.Contains(DeletePaymentMethodOperationStatus.ContractRelated))
 		{
 			// Can't delete the card, but can go to an flow to try to solve
 			var navigationParameters = new NavigationParameters
@@ -507,7 +507,7 @@ public class ManagePaymentMethodsViewModel : BasePaymentMethodsViewModel
 			if (await PopupService.ShowPopupWithResult<ConfirmationPopupPageViewModel, bool>(navigationParameters))
 			{
 				// Change to the folder tab
-				await ChangeTab(ManagePaymentPages.ManageCompanyPaymentMethods, null);
+				await ChangeTab(ManagePaymentPages.Folders, null);
 			}
 
 			// Can't delete the card

@@ -109,13 +109,13 @@ private async Task GetMethodTypes(CancellationToken token = default)
         {
             if (_shouldReloadFromApi)
             {
-                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.ByLocationNumber, null, token));
+                var methodTypeResponse = await ProcessRequest(()=> _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.PAYMENTLOCATIONTYPE_PCC, null, token));
                 
                 if (methodTypeResponse.IsSuccessful)
                 {
                     // The card method counts as available only if the response lists the credit
                     // method type. A failed response leaves the previous value unchanged.
-                    IsCreditCardMethodAvailable = methodTypeResponse.Data is not null && methodTypeResponse.Data.Contains(PaymentMethodType.PaymentCard);
+                    IsCreditCardMethodAvailable = methodTypeResponse.Data is not null && methodTypeResponse.Data.Contains(PaymentMethodType.METHODTYPE_CREDIT);
                 }
             }
         }
@@ -172,7 +172,7 @@ private async Task GetMethodTypes(CancellationToken token = default)
                         [NavigationServiceParameters.IsPersonalPayment] = true,
                         [NavigationServiceParameters.IsPrimaryPersonalPaymentCard] = Items.IsNullOrEmpty(),
                         ["IsPageContainCards"] = true
-                    }, PaymentNavigationScenario.Payments);
+                    }, PaymentNavigationScenario.PAYMENTSCENARIO_DASHBOARD);
         }
 
         protected override Task<bool> CanBeRemoved(PaymentItemViewModel itemViewModel) => Task.FromResult(true);

@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             _enablePersonalPaymentCards = uiConfigurationRemoteService.UiConfiguration?.IsPersonalPaymentCardsEnabled ?? false;
             _showDefaultMethodLabel = true;
             _index = 0;
-            _paymentMethodType = PaymentMethodsListType.All;
+            _paymentMethodType = PaymentMethodsListType.AllPaymentMethods;
             _paymentItemSelectedCommand = new CustomAsyncCommand<PaymentItemViewModel>(OnItemSelected);
             _confirmCommand = new CustomAsyncCommand(OnConfirm, CanExecuteConfirm);
             _addPaymentMethodCommand = new CustomAsyncCommand(OnAddPaymentMethod);
@@ -139,8 +139,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
             // Personal and booking flows share one title; the company flow has another.
             Title = _isChangeBookingPayment || _isPersonalPaymentCardSelected
-                ? Translator.Translate(LanguageKeys.ReplacePersonalPaymentMethodCaption, letterCase: LetterCase.Default)
-                : Translator.Translate(LanguageKeys.ReplaceCompanyPaymentMethodCaption, letterCase: LetterCase.Default);
+                ? Translator.Translate(LanguageKeys.ReplacePersonalPaymentMethodCaption, letterCase: LetterCase.Title)
+                : Translator.Translate(LanguageKeys.ReplaceCompanyPaymentMethodCaption, letterCase: LetterCase.Title);
         }
 
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters,
@@ -254,12 +254,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                     if (!CanLoadMore && (_isPersonalPaymentCardSelected || _isChangeBookingPayment) && !_includePersonalPaymentConfirmation)
                     {
                         PaymentItemViewModel paymentConfirmationItem =
-                            new PaymentItemViewModel(PaymentMethodType.Other, Translator);
+                            new PaymentItemViewModel(PaymentMethodType.PaymentConfirmation, Translator);
 
                         // When the current default is payment confirmation, it takes the primary
                         // mark from every item on this page so only one item ends up primary.
                         if (_defaultPaymentItem is not null &&
-                            _defaultPaymentItem.PaymentType == PaymentMethodType.Other)
+                            _defaultPaymentItem.PaymentType == PaymentMethodType.PaymentConfirmation)
                         {
                             loadMoreItems.ForEach(x => x.IsPrimary = false);
 
@@ -345,7 +345,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             {
                 ResponseData<IEnumerable<PaymentMethodType>> responseMethods =
                     await ProcessRequest(() => _paymentRemoteService.GetAvailableCompanyPaymentMethods(
-                            PaymentMethodsLocationType.ByLocationNumber, null,
+                            PaymentMethodsLocationType.SubLocationNumber, null,
                             cancellationToken));
 
                 if (responseMethods.IsSuccessful && responseMethods.Data is not null)

@@ -13,5 +13,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         public const string PaymentTimeout = nameof(PaymentTimeout);
         public const string TapToAddPayment = nameof(TapToAddPayment);
         public const string Total = nameof(Total);
+        public const string TryAgain = nameof(TryAgain);
     }
 }

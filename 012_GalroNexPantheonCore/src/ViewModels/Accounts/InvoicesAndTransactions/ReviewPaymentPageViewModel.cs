@@ -531,10 +531,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             if (!challengeResult.HasValue)
             {
-                return PaymentResponseCode.CanceledByUser;
+                return PaymentResponseCode.Cancelled;
             }
 
-            return paymentResponseCode ?? PaymentResponseCode.ServerError;
+            return paymentResponseCode ?? PaymentResponseCode.HttpError;
         }
 
         private decimal? GetTotalPaymentAmount()
@@ -608,15 +608,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                 case PaymentResponseCode.Success:
                     this.ToastService.Success(title: null, message: this.Translator[LocalizedKeys.PaymentSuccessful]);
                     break;
-                case PaymentResponseCode.UnknownError:
+                case PaymentResponseCode.Failure:
                     this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.PaymentFailed]);
                     break;
-                case PaymentResponseCode.CurrentlyUnable:
+                case PaymentResponseCode.PaymentProviderTimeout:
                     this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.PaymentTimeout]);
                     break;
                 case PaymentResponseCode.ServerError:
                     this.ToastService.Error(title: null,
                         message: this.Translator[LocalizedKeys.PaymentInternalError]);
+                    break;
+                case PaymentResponseCode.HttpError:
+                    this.ToastService.Error(title: null, message: this.Translator[LocalizedKeys.TryAgain]);
                     break;
             }
         }

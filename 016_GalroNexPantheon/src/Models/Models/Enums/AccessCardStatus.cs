@@ -10,6 +10,10 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         Inactive,
         PendingDeactivation,
         ActivationFailed,
-        DeactivationFailed
+        DeactivationFailed,
+        NoCard = Inactive,
+        ReadyToActivate = ActivationFailed,
+        Deactivated = DeactivationFailed,
+        PendingAssociation = PendingActivation
     }
 }

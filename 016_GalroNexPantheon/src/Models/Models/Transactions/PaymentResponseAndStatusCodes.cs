@@ -8,7 +8,8 @@ namespace GalroNex.Pantheon.Models.Models.Transactions
         NoResult = -1,
         Success,
         Failure,
-        Pending
+        Pending,
+        Succeeded = Success
     }
 
     public enum PaymentResponseCode
@@ -21,5 +22,15 @@ namespace GalroNex.Pantheon.Models.Models.Transactions
         CanceledByUser = 10000,
         ExpiredCard = 20000,
         UnknownError = 30000,
+        Processing = 40000,
+        HttpError = 50000,
+        Failure = UnknownError,
+        PaymentFailed = RejectedByBank,
+        UserCancelled = CanceledByUser,
+        Cancelled = CanceledByUser,
+        Timeout = CurrentlyUnable,
+        PaymentProviderTimeout = CurrentlyUnable,
+        GenericError = UnknownError,
+        PRC_SystemError = ServerError,
     }
 }

@@ -125,11 +125,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
             PaymentType = type;
             switch (type)
             {
-                case PaymentMethodType.PaymentCard:
+                case PaymentMethodType.Apple:
                     Title = this.translator[TranslationKeys.ApplePay];
                     break;
 
-                case PaymentMethodType.Other:
+                case PaymentMethodType.Google:
+                    Title = this.translator[TranslationKeys.GooglePay];
+                    break;
+
+                case PaymentMethodType.PayPal:
                     Title = this.translator[TranslationKeys.PayPal];
                     break;
             }
@@ -261,7 +265,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
         /// <summary>
         /// Bank direct debits cannot be deleted from this item; every other type can.
         /// </summary>
-        public bool CanDelete => PaymentType != PaymentMethodType.DirectDebit;
+        public bool CanDelete => PaymentType != PaymentMethodType.Bacs;
 
         public bool IsPrimary
         {
@@ -302,9 +306,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
         /// </summary>
         void HandleDirectDebit(DirectDebitModel model)
         {
-            const DirectDebitCategory iban = DirectDebitCategory.DirectDebit;
+            const DirectDebitCategory iban = DirectDebitCategory.UkDc;
             Id = model.Id;
-            PaymentType = PaymentMethodType.DirectDebit;
+            PaymentType = PaymentMethodType.Bacs;
             CardHolderName = model.BankAccountName;
             BankName = model.BankName;
             IsPending = model.IsPending;
@@ -320,9 +324,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Componen
                         : string.Format(CultureInfo.CurrentCulture, "•••• •••• •••• {0}", model.Iban.Substring(Math.Max(0, model.Iban.Length - 4)));
                     break;
                 case null:
-                case DirectDebitCategory.PAD:
-                case DirectDebitCategory.ACH:
-                case DirectDebitCategory.Simple:
+                case DirectDebitCategory.CanPad:
+                case DirectDebitCategory.Eft:
+                case DirectDebitCategory.Checque:
+                case DirectDebitCategory.HandsIn:
                     Title = model.BankAccountNumber == null
                         ? string.Empty
                         : string.Format(CultureInfo.CurrentCulture, "•••• •••• •••• {0}", model.BankAccountNumber.Substring(Math.Max(0, model.BankAccountNumber.Length - 4)));

@@ -9,6 +9,12 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         DefaultPaymentMethod = 1,
         LastPaymentMethodAndUsedByNotCompletedLongTermBooking = 2,
         LastPaymentMethodWithActiveMembership = 3,
-        LastAndDefaultPaymentMethod = 4
+        LastAndDefaultPaymentMethod = 4,
+        TransactionHappening = PaymentMethodUsedByFutureShortStayBooking,
+        HasPendingTransactions = PaymentMethodUsedByFutureShortStayBooking,
+        PendingPaymentMethodProcessing = PaymentMethodUsedByFutureShortStayBooking,
+        ContractRelated = LastPaymentMethodAndUsedByNotCompletedLongTermBooking,
+        LastRentPayment = LastPaymentMethodWithActiveMembership,
+        LastAdditionalChargePayment = LastAndDefaultPaymentMethod
     }
 }

@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     public enum HccType
     {
         Token = 0,
-        PreAuth = 1
+        PreAuth = 1,
+        ProductPayment = PreAuth,
+        MembershipPayment = PreAuth
     }
 }

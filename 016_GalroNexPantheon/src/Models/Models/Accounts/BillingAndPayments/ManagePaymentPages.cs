@@ -6,6 +6,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     public enum ManagePaymentPages
     {
         ManageCompanyPaymentMethods = 0,
-        PaymentPreferences = 1
+        PaymentPreferences = 1,
+        Folders = ManageCompanyPaymentMethods
     }
 }

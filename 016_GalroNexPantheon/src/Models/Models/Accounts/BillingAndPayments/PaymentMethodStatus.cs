@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     {
         Active = 0,
         Expired = 1,
-        Pending = 2
+        Pending = 2,
+        InProcess = Pending,
+        Invalid = Expired
     }
 }

@@ -15,6 +15,16 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         BankDraft = 5000,
         BankTransfer = 6000,
         MembershipCard = 7000,
-        NewPaymentMethod = 9999999
+        NewPaymentMethod = 9999999,
+        CreditDebitCard = PaymentCard,
+        Card = PaymentCard,
+        METHODTYPE_CREDIT = PaymentCard,
+        WorldpayTokenInput = PaymentCard,
+        Bacs = DirectDebit,
+        Invoice = OnAccount,
+        PaymentConfirmation = Other,
+        Apple = 8000,
+        Google = 8100,
+        PayPal = 8200
     }
 }

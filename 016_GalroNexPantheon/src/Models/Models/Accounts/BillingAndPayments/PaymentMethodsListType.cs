@@ -12,6 +12,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Transaction = 4,
         Booking = 5,
         AvailableUserPaymentMethods = 6,
-        Online = 7
+        Online = 7,
+        PaymentCardType = All,
+        AllPaymentMethods = All
     }
 }

@@ -7,6 +7,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     {
         DefaultCentre = 0,
         AllLocations = 1,
-        ByLocationNumber = 2
+        ByLocationNumber = 2,
+        WithMyCompanyList = AllLocations,
+        PAYMENTLOCATIONTYPE_PCC = ByLocationNumber,
+        SubLocationNumber = ByLocationNumber
     }
 }

@@ -11,6 +11,15 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Booking = 3,
         PersonalPayment = 4,
         VirtualOffice = 5,
-        Membership = 6
+        Membership = 6,
+        None = -1,
+        RegistrationAddCard = Registration,
+        AccountOverviewAddCard = Payments,
+        PaymentScheduleAddCard = Invoices,
+        PaymentsHistoryAddCard = Booking,
+        RequestPaymentAddCard = PersonalPayment,
+        DashboardAddCard = VirtualOffice,
+        ManagePaymentsAddCard = Membership,
+        PAYMENTSCENARIO_DASHBOARD = Payments
     }
 }

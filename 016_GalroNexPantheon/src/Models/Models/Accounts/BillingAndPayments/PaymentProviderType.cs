@@ -14,6 +14,10 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         GooglePay = 6,
         SamsungPay = 7,
         Other = 8,
-        Undefined = Unknown
+        Undefined = Unknown,
+        NotSupported = Unknown,
+        HostedCollectionPage = DataCash,
+        WorldPay_Hpp = WorldPay,
+        Ingenico_Connect = IngenicoConnect
     }
 }

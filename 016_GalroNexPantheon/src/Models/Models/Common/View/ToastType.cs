@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.View
         SurveyBanner,
         NoInternet,
         ProvisionalBookingBanner,
-        Custom
+        Custom,
+        Information = Info
     }
 }

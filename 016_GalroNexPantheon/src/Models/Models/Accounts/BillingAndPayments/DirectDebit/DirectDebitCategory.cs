@@ -10,5 +10,10 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
         DirectDebit = 0x02,
         ACH = 0x03,
         PAD = 0x04,
+        UkDc = DirectDebit,
+        CanPad = PAD,
+        Eft = ACH,
+        Checque = Simple,
+        HandsIn = 0x05,
     }
 }
