@@ -67,6 +67,13 @@ namespace GalroNex.Pantheon.Core.ViewModels
         {
             public const string IncompatableStateWithFilterError = nameof(IncompatableStateWithFilterError);
         }
+        internal static class FilterKeys
+        {
+            public const string Date = Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter.TabFilterKeys.ExpiryDateRange;
+            public const string Locations = Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter.TabFilterKeys.Locations;
+            public const string Statuses = Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter.TabFilterKeys.Status;
+            public const string Types = Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter.TabFilterKeys.Type;
+        }
         internal static class I18NStrings
         {
             public const string SelectedCentre = nameof(SelectedCentre);

@@ -51,9 +51,9 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public Task<ResponseData<HccSession>> CreateHccSession(CreateHccSessionRequest requestContent, CancellationToken cancellationToken = default)
         {
-            requestContent.ReturnUrl = configuration.GetString(ConfigurationKeys.Navigation.ReturnUrl);
-            requestContent.ErrorUrl = configuration.GetString(ConfigurationKeys.Navigation.ErrorUrl);
-            requestContent.ExpiryUrl = configuration.GetString(ConfigurationKeys.Navigation.ExpiryUrl);
+            requestContent.ReturnUrl = configuration.GetString(CentresKeys.HccAddCardReturnUrl);
+            requestContent.ErrorUrl = configuration.GetString(CentresKeys.HccAddCardErrorUrl);
+            requestContent.ExpiryUrl = configuration.GetString(CentresKeys.HccAddCardExpiryUrl);
 
             return ExecuteAsync(() => paymentApi.CreateHccSession(PaymentMapper.ToHccSessionRequestDto(requestContent), cancellationToken), MapperFunctions.ToHccSession);
         }

@@ -118,13 +118,13 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 || !IsPersonalPaymentCardsEnabled;
 
         /// <summary>
-        /// Card type selection needs a payment, access to company methods, and the DataCash (hosted
-        /// card capture) provider.
+        /// Card type selection needs a payment, access to company methods, and a Spreedly or Hosted
+        /// Collection Page provider.
         /// </summary>
         public bool CanSelectCardType
             => IsPayment
             && _canAccessCompanyPaymentMethods
-            && PaymentProvider == PaymentProviderType.DataCash;
+            && (PaymentProvider == PaymentProviderType.Spreedly || PaymentProvider == PaymentProviderType.HostedCollectionPage);
 
         #endregion
 
@@ -449,7 +449,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             return response.IsSuccessful
                 && !response.Data.IsNullOrEmpty()
                 ? response.Data.First().ResponseCode
-                : PaymentResponseCode.ServerError;
+                : PaymentResponseCode.PRC_SystemError;
         }
 
         /// <summary>
@@ -501,14 +501,15 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var response = await ProcessRequest(GetTransactionDetails, null, false, false);
 
                 // A status and response code are returned only when the transaction is known not
-                // to have succeeded for the active provider (WorldPay or IngenicoConnect). Any other
+                // to have succeeded for the active provider. WorldPay_Hpp counts only Succeeded as
+                // success, while Ingenico_Connect also accepts SuceededAndNotified. Any other
                 // provider, a null body or a missing response code gives null.
                 if (response.IsSuccessful
                     && response.Data is not null
-                    && ((PaymentProvider == PaymentProviderType.WorldPay
-                         && response.Data.Status != PaymentTransactionStatus.Success)
-                        || (PaymentProvider == PaymentProviderType.IngenicoConnect
-                            && response.Data.Status != PaymentTransactionStatus.Success))
+                    && ((PaymentProvider == PaymentProviderType.WorldPay_Hpp
+                         && response.Data.Status != PaymentTransactionStatus.Succeeded)
+                        || (PaymentProvider == PaymentProviderType.Ingenico_Connect
+                            && response.Data.Status is not (PaymentTransactionStatus.Succeeded or PaymentTransactionStatus.SuceededAndNotified)))
                     && response.Data.ResponseCode.HasValue)
                 {
                     paymentResponse = response.Data.ResponseCode.Value;

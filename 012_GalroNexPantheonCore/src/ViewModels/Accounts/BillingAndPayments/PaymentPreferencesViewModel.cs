@@ -196,7 +196,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             var resultGetPaymentMethodInformation = await ProcessRequest(
                 () => _paymentRemoteService.GetPaymentMethods(new GetPaymentMethodsRequest()
                 {
-                    ListType = PaymentMethodsListType.All
+                    ListType = PaymentMethodsListType.AddedPayments
                 }, cancellationToken));
 
             if (resultGetPaymentMethodInformation?.IsSuccessful is true)

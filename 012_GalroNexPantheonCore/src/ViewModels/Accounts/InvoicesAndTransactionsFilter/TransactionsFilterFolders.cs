@@ -26,7 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
             return new MultiSelectFilterFolder()
             {
                 Title = title,
-                Key = TransactionsFilterKeys.LOCATION_FILTER_KEY,
+                Key = TransactionsFilterKeys.Location,
                 ItemSourceFetcher = BuildLocationStatusesSourceFetcher(locations),
                 HasMoreOptions = locations.Count > 1
             };
@@ -59,7 +59,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
             return new MultiSelectFilterFolder()
             {
                 Title = title,
-                Key = TransactionsFilterKeys.TYPE_FILTER_KEY,
+                Key = TransactionsFilterKeys.Type,
                 ItemSourceFetcher = BuildTypesSourceFetcher(types),
                 HasMoreOptions = types.Count > 1
             };
@@ -78,7 +78,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
                 // under the Type key, that stored list is returned as is, so the options first
                 // shown stay in place while a selection is active.
                 if (!state.Types.IsNullOrEmpty()
-                    && initialState.AvailableOptions.TryGetValue(TransactionsFilterKeys.TYPE_FILTER_KEY, out List<FilterItem> filterOptions)
+                    && initialState.AvailableOptions.TryGetValue(TransactionsFilterKeys.Type, out List<FilterItem> filterOptions)
                     && filterOptions?.IsNullOrEmpty() == false)
                 {
                     return filterOptions;
@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
             return new MultiSelectFilterFolder()
             {
                 Title = title,
-                Key = TransactionsFilterKeys.STATUS_FILTER_KEY,
+                Key = TransactionsFilterKeys.Status,
                 ItemSourceFetcher = BuildStatusesSourceFetcher(statuses),
                 HasMoreOptions = statuses.Count > 1
             };
@@ -118,7 +118,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
                 // Same remembered-options rule as for types: with statuses chosen and a non-empty
                 // stored list under the Status key, that list is reused.
                 if (!state.Statuses.IsNullOrEmpty()
-                    && initialState.AvailableOptions.TryGetValue(TransactionsFilterKeys.STATUS_FILTER_KEY, out List<FilterItem> filterOptions)
+                    && initialState.AvailableOptions.TryGetValue(TransactionsFilterKeys.Status, out List<FilterItem> filterOptions)
                     && filterOptions?.IsNullOrEmpty() == false)
                 {
                     return filterOptions;
@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
             return new DateRangeFilterFolder()
             {
                 Title = title,
-                Key = TransactionsFilterKeys.DATE_RANGE_FILTER_KEY,
+                Key = TransactionsFilterKeys.ExpiryDate,
                 ToDateSelector = (initialState) =>
                 {
                     var state = initialState as TransactionsFilterState;

@@ -27,7 +27,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
             // Each key expects a matching action type: MultiSelectFilterAction for the lists,
             // DateRangeFilterAction for the date range. Any other type leaves the "as" result null
             // and the next line throws.
-            if (action.Key == TransactionsFilterKeys.LOCATION_FILTER_KEY)
+            if (action.Key == TransactionsFilterKeys.Location)
             {
                 var multiSelectAction = action as MultiSelectFilterAction;
                 var locations = multiSelectAction.SelectedItems.Select(b => b.Item)
@@ -39,7 +39,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
                 state.Locations = locations.Select(b => b.Value).Cast<int>().ToList();
             }
 
-            if (action.Key == TransactionsFilterKeys.TYPE_FILTER_KEY)
+            if (action.Key == TransactionsFilterKeys.Type)
             {
                 var multiSelectAction = action as MultiSelectFilterAction;
                 var types = multiSelectAction.SelectedItems.Select(b => b.Item)
@@ -51,13 +51,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
                 // fetcher then reuses that list. The entry is never replaced or removed here, so a
                 // later, different option set is not picked up.
                 if (!state.Types.IsNullOrEmpty()
-                    && !state.AvailableOptions.ContainsKey(TransactionsFilterKeys.TYPE_FILTER_KEY))
+                    && !state.AvailableOptions.ContainsKey(TransactionsFilterKeys.Type))
                 {
-                    state.AvailableOptions.Add(TransactionsFilterKeys.TYPE_FILTER_KEY, multiSelectAction.AllItems.ToList());
+                    state.AvailableOptions.Add(TransactionsFilterKeys.Type, multiSelectAction.AllItems.ToList());
                 }
             }
 
-            if (action.Key == TransactionsFilterKeys.STATUS_FILTER_KEY)
+            if (action.Key == TransactionsFilterKeys.Status)
             {
                 var multiSelectAction = action as MultiSelectFilterAction;
                 var statuses = multiSelectAction.SelectedItems.Select(b => b.Item)
@@ -67,13 +67,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactionsFilt
                 // Same rule as for types: the full status list is stored only on the first
                 // non-empty selection.
                 if (!state.Statuses.IsNullOrEmpty()
-                    && !state.AvailableOptions.ContainsKey(TransactionsFilterKeys.STATUS_FILTER_KEY))
+                    && !state.AvailableOptions.ContainsKey(TransactionsFilterKeys.Status))
                 {
-                    state.AvailableOptions.Add(TransactionsFilterKeys.STATUS_FILTER_KEY, multiSelectAction.AllItems.ToList());
+                    state.AvailableOptions.Add(TransactionsFilterKeys.Status, multiSelectAction.AllItems.ToList());
                 }
             }
 
-            if (action.Key == TransactionsFilterKeys.DATE_RANGE_FILTER_KEY)
+            if (action.Key == TransactionsFilterKeys.ExpiryDate)
             {
                 var rangeAction = action as DateRangeFilterAction;
                 // Both ends are copied from the action as they are; nothing here checks that From

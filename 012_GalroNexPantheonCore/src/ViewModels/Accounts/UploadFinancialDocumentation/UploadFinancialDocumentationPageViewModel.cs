@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         private FileData selectedFile;
         private string specialInstructions;
         private bool canChangeFinDocumentationType;
-        private FinancialDocumentType documentationType = FinancialDocumentType.Unknown;
+        private FinancialDocumentType documentationType = FinancialDocumentType.NotSet;
         private string transactionNumber;
         private CentreTransaction centreTransaction;
         
@@ -108,7 +108,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
                 else 
                 {
                     CanChangeFinDocumentationType = true;
-                    DocumentationType = FinancialDocumentType.Unknown;
+                    DocumentationType = FinancialDocumentType.NotSet;
                 }
                 // SelectedDocumentTypeTitle is computed from documentationType, so it must be
                 // raised by hand after the type changes.
@@ -192,8 +192,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
             {
                 var fileTypes = new List<string>
                 {
-                    // Word (.doc, .docx) and PDF, as MIME types the platform pickers filter on.
-                    "application/msword", "application/vnd.openxmlformats-officedocument.wordprocessingml.document", "application/pdf"
+                    FileData.ContentType_DOC, FileData.ContentType_DOCX, FileData.ContentType_PDF
                 };
 
                 SelectedFile = await filePickerService.PickFile(maxFileSize, fileTypes);

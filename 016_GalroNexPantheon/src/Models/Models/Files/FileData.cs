@@ -7,6 +7,11 @@ namespace GalroNex.Pantheon.Models.Models.Files
     /// </summary>
     public sealed class FileData
     {
+        // The document MIME types the file pickers filter on: Word (.doc, .docx) and PDF.
+        public const string ContentType_DOC = "application/msword";
+        public const string ContentType_DOCX = "application/vnd.openxmlformats-officedocument.wordprocessingml.document";
+        public const string ContentType_PDF = "application/pdf";
+
         #region Fields
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _contentType;

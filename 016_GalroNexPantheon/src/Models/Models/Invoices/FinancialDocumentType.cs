@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         ProofOfPayment = 0,
         WithholdingTaxCertificate = 1,
         Normal = 2,
-        Archived = 3
+        Archived = 3,
+        NotSet = Unknown
     }
 }

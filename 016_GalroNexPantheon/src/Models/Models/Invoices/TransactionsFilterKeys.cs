@@ -14,5 +14,13 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         public const string STATUS_FILTER_KEY = "Status";
 
         public const string DATE_RANGE_FILTER_KEY = "DateRange";
+
+        public const string Location = LOCATION_FILTER_KEY;
+
+        public const string Type = TYPE_FILTER_KEY;
+
+        public const string Status = STATUS_FILTER_KEY;
+
+        public const string ExpiryDate = DATE_RANGE_FILTER_KEY;
     }
 }

@@ -9,7 +9,8 @@ namespace GalroNex.Pantheon.Models.Models.Transactions
         Success,
         Failure,
         Pending,
-        Succeeded = Success
+        Succeeded = Success,
+        SuceededAndNotified = Success
     }
 
     public enum PaymentResponseCode

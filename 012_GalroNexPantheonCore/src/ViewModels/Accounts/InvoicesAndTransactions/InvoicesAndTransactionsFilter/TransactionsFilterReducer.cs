@@ -31,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.Inv
             // Works on a copy so the caller's state stays untouched, and the returned state is a
             // new instance.
             var newState = oldState.Copy() as TransactionsFilterState;
-            if (action.Key is TabFilterKeys.Locations)
+            if (action.Key is Constants.FilterKeys.Locations)
             {
                 var locationsFilterAction = action as MultiSelectFilterAction;
                 // If the action isn't a MultiSelectFilterAction, the null-conditional yields null
@@ -43,7 +43,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.Inv
                 newState.Locations = selectedLocations.Select(e => e.Value).Cast<int>().ToList();
             }
 
-            if (action.Key is TabFilterKeys.Type)
+            if (action.Key is Constants.FilterKeys.Types)
             {
                 var transactionCategoriesFilterAction = action as MultiSelectFilterAction;
                 var selectedTypes = transactionCategoriesFilterAction?.SelectedItems
@@ -53,13 +53,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.Inv
 
                 // AllItems is recorded once, on the first non-empty selection; later type actions
                 // never replace the stored list.
-                if (!newState.Types.IsNullOrEmpty() && !newState.AvailableOptions.ContainsKey(TabFilterKeys.Type))
+                if (!newState.Types.IsNullOrEmpty() && !newState.AvailableOptions.ContainsKey(Constants.FilterKeys.Types))
                 {
-                    newState.AvailableOptions.Add(TabFilterKeys.Type, transactionCategoriesFilterAction?.AllItems.ToList());
+                    newState.AvailableOptions.Add(Constants.FilterKeys.Types, transactionCategoriesFilterAction?.AllItems.ToList());
                 }
             }
 
-            if (action.Key is TabFilterKeys.Status)
+            if (action.Key is Constants.FilterKeys.Statuses)
             {
                 var statusFilterAction = action as MultiSelectFilterAction;
                 var selectedStatus = statusFilterAction?.SelectedItems
@@ -71,13 +71,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.Inv
 
                 // Same one-time rule as types: the status list is kept from the first non-empty
                 // selection.
-                if (!newState.Statuses.IsNullOrEmpty() && !newState.AvailableOptions.ContainsKey(TabFilterKeys.Status))
+                if (!newState.Statuses.IsNullOrEmpty() && !newState.AvailableOptions.ContainsKey(Constants.FilterKeys.Statuses))
                 {
-                    newState.AvailableOptions.Add(TabFilterKeys.Status, statusFilterAction?.AllItems.ToList());
+                    newState.AvailableOptions.Add(Constants.FilterKeys.Statuses, statusFilterAction?.AllItems.ToList());
                 }
             }
 
-            if (action.Key is TabFilterKeys.ExpiryDateRange)
+            if (action.Key is Constants.FilterKeys.Date)
             {
                 // A non-null Date action that isn't a DateRangeFilterAction throws
                 // NullReferenceException here.

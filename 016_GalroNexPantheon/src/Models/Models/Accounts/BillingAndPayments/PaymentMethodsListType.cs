@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         AvailableUserPaymentMethods = 6,
         Online = 7,
         PaymentCardType = All,
-        AllPaymentMethods = All
+        AllPaymentMethods = All,
+        AddedPayments = All
     }
 }

@@ -17,6 +17,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Undefined = Unknown,
         NotSupported = Unknown,
         HostedCollectionPage = DataCash,
+        Spreedly = DataCash,
         WorldPay_Hpp = WorldPay,
         Ingenico_Connect = IngenicoConnect
     }
