@@ -15,6 +15,8 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         FlexRowDirection,
         Direction,
         PlusButtonTranslationX,
-        Rotation
+        Rotation,
+        Start = StartTextAlignment,
+        RotationY = Rotation
     }
 }

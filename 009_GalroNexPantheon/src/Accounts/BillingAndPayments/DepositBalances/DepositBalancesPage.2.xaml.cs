@@ -101,7 +101,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 			{
 				Margin = new Thickness(29d),
 				HorizontalOptions = LayoutOptions.Fill,
-				RotationY = (double)new FlowDirectionExtension { Key = FlowDirectionType.Rotation }.ProvideValue(null),
+				RotationY = (double)new FlowDirectionExtension { Key = FlowDirectionType.RotationY }.ProvideValue(null),
 				VerticalOptions = LayoutOptions.Fill,
 				Source = iconSource
 			};

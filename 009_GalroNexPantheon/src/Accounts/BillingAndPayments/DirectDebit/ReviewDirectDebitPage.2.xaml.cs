@@ -188,7 +188,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 			};
 			guaranteeHtmlLabel.HorizontalTextAlignment = (TextAlignment)((IMarkupExtension)new FlowDirectionExtension
 			{
-				Key = FlowDirectionType.StartTextAlignment
+				Key = FlowDirectionType.Start
 			}).ProvideValue(null);
 			guaranteeHtmlLabel.SetBinding(VisualElement.IsVisibleProperty, CreateGuaranteeVisibilityBinding());
 			guaranteeHtmlLabel.Style = (Style)FindResource("TextGray");
