@@ -12,6 +12,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Transaction = 4,
         Booking = 5,
         AvailableUserPaymentMethods = 6,
-        Online = 7
+        Online = 7,
+        PaymentCardType = All,
+        AllPaymentMethods = All,
+        AddedPayments = All
     }
 }
