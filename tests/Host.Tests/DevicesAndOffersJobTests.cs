@@ -35,6 +35,7 @@ namespace Host.Tests
             list = phone.Act("tap X", "B8:27:EB:9C:44:01");
             for (var i = 0; i < 20 && list.Contains("MACADDRESSREGISTRATIONSUCCESSMESSAGE"); i++)
             {
+                System.Threading.Thread.Sleep(300);
                 list = phone.Act("screen", "B8:27:EB:9C:44:01"); // until the toast is gone, the rows keep their numbers
             }
 
@@ -43,6 +44,7 @@ namespace Host.Tests
             list = phone.Act("tap REMOVEBUTTONLABEL", "A4:83:E7:12:34:56");
             for (var i = 0; i < 20 && list.Contains("B8:27:EB:9C:44:01"); i++)
             {
+                System.Threading.Thread.Sleep(300);
                 list = phone.Act("screen", "A4:83:E7:12:34:56"); // until the list is read again
             }
 

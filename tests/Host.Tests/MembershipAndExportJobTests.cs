@@ -16,7 +16,7 @@ namespace Host.Tests
             phone.Act("tab 5", "Mr Alex Morgan");
             phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01");
             var popup = phone.Act("tap QUICK_ACCESS.MEMBERSHIP.REVAL_QR_CODE", "popup QrCodePopupPage");
-            for (var i = 0; i < 20 && popup.Contains("busy"); i++) popup = phone.Act("screen", "QrCodePopupPage");
+            for (var i = 0; i < 20 && popup.Contains("busy"); i++, Thread.Sleep(300)) popup = phone.Act("screen", "QrCodePopupPage");
             Assert.DoesNotContain("busy", popup); // the QR image of the card came from the backend
         }
 

@@ -16,9 +16,9 @@ namespace Host.Tests
 
             phone.Act("tap QUICK_ACCESS.WORLD_KEY_PIN_VIEW.REQUEST_NEW_PIN_BUTTON", "QUICK_ACCESS.WORLD_KEY_PIN_VIEW.REQUEST_NEW_PIN_BUTTON");
             var pin = "482913";
-            for (var i = 0; i < 50 && (pin == "482913" || pin.Length == 0); i++)
+            for (var end = System.DateTime.UtcNow.AddSeconds(30); (pin == "482913" || pin.Length == 0) && System.DateTime.UtcNow < end; System.Threading.Thread.Sleep(300))
             {
-                pin = Regex.Match(phone.WaitFor("QUICK_ACCESS.WORLD_KEY_PIN_VIEW.REQUEST_NEW_PIN_BUTTON"), @"^\s*(\d{6})\s*$", RegexOptions.Multiline).Groups[1].Value;
+                pin = Regex.Match(phone.Act("screen", "QUICK_ACCESS.WORLD_KEY_PIN_VIEW.REQUEST_NEW_PIN_BUTTON"), @"^\s*(\d{6})\s*$", RegexOptions.Multiline).Groups[1].Value;
             }
 
             Assert.Matches(@"^\d{6}$", pin);
