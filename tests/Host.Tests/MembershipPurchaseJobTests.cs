@@ -31,6 +31,7 @@ namespace Host.Tests
             var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
             Assert.Contains("£97.00", confirmation);
             Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
+            Assert.Contains("£50.00", confirmation); // a price line: the activation fee
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
 
             // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.

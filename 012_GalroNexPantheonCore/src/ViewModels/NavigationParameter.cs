@@ -65,7 +65,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = "AmendId";
         public const string PRODUCT_DETAILS_ITEMS = nameof(PRODUCT_DETAILS_ITEMS);
         public const string PRODUCT_NAME = "ProductPlan";
-        public const string PRODUCT_PRICE_LINE_ITEMS = nameof(PRODUCT_PRICE_LINE_ITEMS);
+        public const string PRODUCT_PRICE_LINE_ITEMS = "PriceLineItems";
         public const string PRODUCT_PRICE_RATES = "ProductPlanPricing";
         public const string PRODUCT_TYPE = ProductType;
         public const string PageName = nameof(PageName);

@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         public const string NewProductDisplayedPrice = "ProductPlanPricing";
         public const string NewProductId = NavigationParameter.CENTRE_NUMBER;
         public const string NewProductPlan = "ProductPlan";
-        public const string NewProductPriceLineItems = "PRODUCT_PRICE_LINE_ITEMS";
+        public const string NewProductPriceLineItems = "PriceLineItems";
         public const string OriginalCompanyDetails = nameof(OriginalCompanyDetails);
         public const string ProductType = nameof(ProductType);
         public const string UserName = nameof(UserName);
