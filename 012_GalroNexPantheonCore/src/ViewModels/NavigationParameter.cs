@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AccountKeyContacts = nameof(AccountKeyContacts);
         public const string AgreementsAndMemberships = "ActiveAgreementProducts";
         public const string Attendees = nameof(Attendees);
-        public const string BillableProductVariantTypeIds = nameof(BillableProductVariantTypeIds);
+        public const string BillableProductVariantTypeIds = NavigationKeyNames.ListOfProductIds;
         public const string BookingId = nameof(BookingId);
         public const string BookingItem = nameof(BookingItem);
         public const string BookingModel = BookingItem;
@@ -75,7 +75,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Price = nameof(Price);
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
-        public const string ProductTypeID = nameof(ProductTypeID);
+        public const string ProductTypeID = Consts.NavigationKeys.ProductType;
         public const string RaiseQuestionAboutTabIndex = nameof(RaiseQuestionAboutTabIndex);
         public const string RaiseQuestionFrom = nameof(RaiseQuestionFrom);
         public const string Rebooking = IsRebook;
