@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AccountKeyContacts = nameof(AccountKeyContacts);
         public const string AgreementsAndMemberships = "ActiveAgreementProducts";
         public const string Attendees = nameof(Attendees);
-        public const string BillableProductVariantTypeIds = nameof(BillableProductVariantTypeIds);
+        public const string BillableProductVariantTypeIds = NavigationKeyNames.ListOfProductIds;
         public const string BookingId = nameof(BookingId);
         public const string BookingItem = nameof(BookingItem);
         public const string BookingModel = BookingItem;
@@ -65,7 +65,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = "AmendId";
         public const string PRODUCT_DETAILS_ITEMS = nameof(PRODUCT_DETAILS_ITEMS);
         public const string PRODUCT_NAME = "ProductPlan";
-        public const string PRODUCT_PRICE_LINE_ITEMS = nameof(PRODUCT_PRICE_LINE_ITEMS);
+        public const string PRODUCT_PRICE_LINE_ITEMS = "PriceLineItems";
         public const string PRODUCT_PRICE_RATES = "ProductPlanPricing";
         public const string PRODUCT_TYPE = ProductType;
         public const string PageName = nameof(PageName);
@@ -75,7 +75,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Price = nameof(Price);
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
-        public const string ProductTypeID = nameof(ProductTypeID);
+        public const string ProductTypeID = Consts.NavigationKeys.ProductType;
         public const string RaiseQuestionAboutTabIndex = nameof(RaiseQuestionAboutTabIndex);
         public const string RaiseQuestionFrom = nameof(RaiseQuestionFrom);
         public const string Rebooking = IsRebook;
