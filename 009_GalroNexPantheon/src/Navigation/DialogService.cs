@@ -34,5 +34,11 @@ namespace GalroNex.Pantheon.Navigation
             var chosen = await DisplayActionSheetAsync(title, cancel?.Text, destroy?.Text, others.Select(b => b.Text).ToArray());
             buttons.FirstOrDefault(b => b.Text == chosen)?.PressButton();
         }
+
+        public Task ShowAlertAsync(string title, string message, string acceptButton)
+            => DisplayAlertAsync(title, message, acceptButton);
+
+        public void ShowButtonAlert(Core.ViewModels.Search.ButtonAlertArguments alert)
+            => _ = DisplayAlertAsync(alert.Title, alert.Message, alert.AcceptButton);
     }
 }

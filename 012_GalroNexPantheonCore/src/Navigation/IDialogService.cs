@@ -21,5 +21,12 @@ namespace GalroNex.Pantheon.Core.Navigation
         Task<string> DisplayActionSheetAsync(string title, string cancelButton, string destroyButton, params string[] otherButtons);
 
         Task DisplayActionSheetAsync(string title, params IActionSheetButton[] buttons);
+
+        /// <summary>
+        /// The booking page's names: an alert with one button, awaited or shown and left.
+        /// </summary>
+        Task ShowAlertAsync(string title, string message, string acceptButton);
+
+        void ShowButtonAlert(ViewModels.Search.ButtonAlertArguments alert);
     }
 }

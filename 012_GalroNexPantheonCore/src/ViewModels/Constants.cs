@@ -25,6 +25,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PDF_FILE = ".pdf";
         public const string PRIVACY_POLICY_TITLE = nameof(PRIVACY_POLICY_TITLE);
         public const string PRODUCT_TYPE_KEY = NavigationParameterKeys.ProductType;
+        public const string PageHeader = GalroNex.Pantheon.Core.Common.NavigationConstants.NavigationKeys.TitleParameter;
         public const string PersonalPaymentCardParameter = nameof(PersonalPaymentCardParameter);
         public const string Plus = "+";
         public const string PolicyFile = ".pdf";

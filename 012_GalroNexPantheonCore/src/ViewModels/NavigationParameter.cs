@@ -40,6 +40,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string DataTitle = "Title";
         public const string DateTimeLatestEndDate = nameof(DateTimeLatestEndDate);
         public const string Description = nameof(Description);
+        public const string DisableSearch = nameof(DisableSearch);
         public const string Explanations = nameof(Explanations);
         public const string ExplanationsFooter = nameof(ExplanationsFooter);
         public const string FinancialAccountId = nameof(FinancialAccountId);

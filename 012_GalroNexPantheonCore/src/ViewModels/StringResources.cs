@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigationParameterRequestedCountryIsoCode = nameof(NavigationParameterRequestedCountryIsoCode);
         public const string NavigationParameterRoomType = nameof(NavigationParameterRoomType);
         public const string NavigationParameterTabRoutePrefix = GalroNex.Pantheon.Core.Consts.TabNavigationKeys.Account;
-        public const string NavigationParameterTeamMember = nameof(NavigationParameterTeamMember);
+        public const string NavigationParameterTeamMember = StringConstants.TeamMember;
         public const string PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate = nameof(PleaseCallDynamicsCrmToCompleteAccessCardNumberUpdate);
         public const string PleaseConfirmTheAccessCardDeactivation = nameof(PleaseConfirmTheAccessCardDeactivation);
         public const string PleaseConfirmTheAccessCardForUsage = nameof(PleaseConfirmTheAccessCardForUsage);

@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Search.AddService
             // Loads the XAML layout; named elements stay null until this runs.
             this.InitializeComponent();
 
-            // The selector's other three templates are built in code (AddServicePage.2.cs, .3, .4).
+            // The XAML's other three templates give way to the bound ones built in code (AddServicePage.2.cs, .3, .4).
             var selector = (ServiceDataTemplateSelector)Resources["ServiceDataTemplateSelector"];
             selector.SingleDeliveryItemTemplate = CreateSingleDeliveryItemTemplate();
             selector.PerHourDeliveryItemTemplate = CreatePerHourDeliveryItemTemplate();

@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
+using RCS = GalroNex.Pantheon.Core.Constants.ResourceStringsConstants;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Booking
 {
@@ -54,7 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
         public override Task InitializeAwareAsync(INavigationParameters navigationParameters)
         {
             // Without a contacts parameter both lists stay empty and HasContacts stays false.
-            if (navigationParameters.TryGetValue(ResourceStringsConstants.Contacts, out List<ContactLanguage> contacts))
+            if (navigationParameters.TryGetValue(RCS.Contacts, out List<ContactLanguage> contacts))
             {
                 // PreviousContacts gets its own list of the incoming items, so later adds or
                 // removes on Contacts do not change it.
@@ -62,12 +63,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                 PreviousContacts = new ObservableRangeCollection<ContactLanguage>(contacts);
                 // HasContacts is computed and raises nothing by itself, so it is notified after
                 // the collection is filled.
-                OnPropertyChanged(ResourceStringsConstants.HasContacts);
+                OnPropertyChanged(RCS.HasContacts);
             }
 
             // Without a languages parameter Languages stays an empty list and the picker has
             // nothing to show.
-            if (navigationParameters.TryGetValue(ResourceStringsConstants.Languages, out IList<Language> languages))
+            if (navigationParameters.TryGetValue(RCS.Languages, out IList<Language> languages))
             {
                 Languages = languages;
             }
@@ -101,10 +102,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
             
             var parameters = new NavigationParameters
             {
-                {ResourceStringsConstants.PickerParameters, pickerParameters},
-                {ResourceStringsConstants.Header, Translator[ResourceStringsConstants.SelectLanguage]},
-                {ResourceStringsConstants.ShowHeaderTitle, true},
-                {ResourceStringsConstants.Confirm, Translator[ResourceStringsConstants.Back]}
+                {RCS.PickerParameters, pickerParameters},
+                {RCS.Header, Translator[RCS.SelectLanguage]},
+                {RCS.ShowHeaderTitle, true},
+                {RCS.Confirm, Translator[RCS.Back]}
             };
 
             await NavigationService.NavigateAsync<LanguagePickerViewModel>(parameters);
@@ -116,7 +117,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
             // DoneCommand uses, so the previous screen reads either result the same way.
             if (navigationParameters.NavigationMode == NavigationMode.Back)
             {
-                navigationParameters.Add(ResourceStringsConstants.Contacts, PreviousContacts.ToList());
+                navigationParameters.Add(RCS.Contacts, PreviousContacts.ToList());
             }
 
             return base.OnNavigatedFromAsync(navigationParameters);
@@ -127,7 +128,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
         private async Task OnDoneCommandAsync()
         {
             // ToList passes a plain list copy rather than the observable collection itself.
-            var parameters = new NavigationParameters {{ResourceStringsConstants.Contacts, Contacts.ToList()}};
+            var parameters = new NavigationParameters {{RCS.Contacts, Contacts.ToList()}};
             await NavigationService.NavigateBackAsync(parameters);
         }
     }

@@ -133,6 +133,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public bool IsShowOnMapVisible => HasItems;
 
+        public List<ContactLanguage> SelectedContactLanguages => _selectedContactLanguages;
+
         /// <summary>
         /// Uses the same backing field as _isLastPageLoaded; it is set from whether the last batch
         /// had results.
@@ -153,11 +155,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (navigationParameters.TryGetValue(StringConstants.CityName, out string cityName))
             {
-                Title = Translator.Translate(cityName, null, LetterCase.Default);
+                Title = Translator.Translate(cityName, null, LetterCase.Sentence);
             }
             else
             {
-                Title = Translator.Translate(StringConstants.SearchResultsPageTitle, null, LetterCase.Default);
+                Title = Translator.Translate(StringConstants.SearchResultsPageTitle, null, LetterCase.Sentence);
             }
 
             if (navigationParameters.TryGetValue(StringConstants.Request, out CentreAvailabilityRequest centreAvailabilityRequest))
@@ -171,7 +173,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 _bookingItemModel = bookingItemModel;
             }
 
-            if (navigationParameters.TryGetValue("SelectedContactLanguages", out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
+            if (navigationParameters.TryGetValue(nameof(SelectedContactLanguages), out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
             {
                 _selectedContactLanguages = selectedContactLanguages;
             }
@@ -270,7 +272,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 _bookingItemModel = bookingItemModel;
             }
 
-            if (navigationParameters.TryGetValue("SelectedContactLanguages", out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
+            if (navigationParameters.TryGetValue(nameof(SelectedContactLanguages), out List<ContactLanguage> selectedContactLanguages) && selectedContactLanguages != null)
             {
                 _selectedContactLanguages = selectedContactLanguages;
             }
@@ -295,7 +297,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     { StringConstants.Request, Request },
                     { StringConstants.BookingItemModel, _bookingItemModel },
-                    { "SelectedContactLanguages", _selectedContactLanguages }
+                    { nameof(SelectedContactLanguages), _selectedContactLanguages }
                 }
             };
         }
@@ -679,7 +681,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 { StringConstants.CentreLocationSelectedCommand, new Func<SearchLocation, Task<StartingPointDetails>>(LoadResultsWithNewLocation) },
                 { StringConstants.ChangeFavouriteItem, ChangeFavoriteStatusCommand},
                 { StringConstants.StartingPoint, _startingPointDetails},
-                { "SelectedContactLanguages", _selectedContactLanguages },
+                { nameof(SelectedContactLanguages), _selectedContactLanguages },
                 { StringConstants.BookingItemModel, _bookingItemModel },
                 { nameof(StartingPointDetails.FormattedAddress), _startingPointDetails?.FormattedAddress }
             };
@@ -719,8 +721,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             var navParamsSecond = new NavigationParameters
             {
                 {StringConstants.ExpirationMessageList, subMessagesSecond},
-                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Default) },
-                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton2, null, LetterCase.Default) }
+                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Sentence) },
+                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton2, null, LetterCase.Sentence) }
             };
 
             var userResponse = await PopupService.ShowPopupWithResult<DiscountConfirmationPopupPageViewModel,
@@ -850,8 +852,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 { StringConstants.ExpirationMessageList, subMessages },
                 { StringConstants.LocationTimeSlotDiscount, true },
-                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupPositiveButton, null, LetterCase.Default) },
-                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Default) }
+                { ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupPositiveButton, null, LetterCase.Sentence) },
+                { ConfirmationPopupPageViewModel.CancelButtonTextParameterKey, Translator.Translate(StringConstants.DiscountPopupNegativeButton, null, LetterCase.Sentence) }
             };
 
             var userResponse = await PopupService.ShowPopupWithResult<DiscountConfirmationPopupPageViewModel,

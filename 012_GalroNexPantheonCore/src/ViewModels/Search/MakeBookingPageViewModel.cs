@@ -413,7 +413,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             // Closing an open suggestion popup consumes the navigation without reloading anything.
             if (IsBusy)
             {
-                MessagingCenter.Send<object>(this, MessagingKeys.EndActivityFeedbackAnimation);
+                MessagingCenterExtensions.InvokeMessage(MessagingKeys.EndActivityFeedbackAnimation);
                 return;
             }
 
@@ -437,7 +437,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
             finally
             {
-                MessagingCenter.Send<object>(this, MessagingKeys.EndActivityFeedbackAnimation);
+                MessagingCenterExtensions.InvokeMessage(MessagingKeys.EndActivityFeedbackAnimation);
             }
         }
 
@@ -681,7 +681,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Frame = AlertFrame.PopupPage,
                     PopUpDismissMode = PopupDismissMode.Outside
                 };
-                await DialogService.DisplayAlertAsync(alert.Title, alert.Message, alert.AcceptButton);
+                DialogService.ShowButtonAlert(alert);
                 return;
             }
 
@@ -730,7 +730,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Frame = AlertFrame.PopupPage,
                     PopUpDismissMode = PopupDismissMode.Outside
                 };
-                await DialogService.DisplayAlertAsync(alert.Title, alert.Message, alert.AcceptButton);
+                DialogService.ShowButtonAlert(alert);
                 return;
             }
 
@@ -1134,7 +1134,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
             catch (InvalidOperationException)
             {
-                await DialogService.DisplayAlertAsync(
+                await DialogService.ShowAlertAsync(
                     Translator[StringResources.MakeBookingViewModel_NoCentreSelectedDialogText],
                     string.Empty,
                     Translator[StringResources.MakeBookingViewModel_OkButtonText]);
@@ -1143,7 +1143,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 await HandleException(e);
 
-                await DialogService.DisplayAlertAsync(
+                await DialogService.ShowAlertAsync(
                     Translator[StringResources.MakeBookingViewModel_NoAvailabilityFoundErrorMessage],
                     string.Empty,
                     Translator[StringResources.MakeBookingViewModel_OkButtonText]);
@@ -1173,7 +1173,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 DeviceExtensions.InvokeOnMainThreadAndForget(async () =>
                 {
-                    await DialogService.DisplayAlertAsync(
+                    await DialogService.ShowAlertAsync(
                         Translator[StringResources.PleaseSelectRoomType],
                         string.Empty,
                         Translator[StringResources.MakeBookingViewModel_OkButtonText]);

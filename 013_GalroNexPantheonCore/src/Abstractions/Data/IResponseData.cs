@@ -55,6 +55,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         /// </summary>
         Success = Ok,
         SuccessNoContent = Ok,
+        NoContent = Ok,
         ServiceResultGeneric = Ok,
         ServiceResultGetProfile = Ok,
         ServiceResultUpdateProfile = Ok,

@@ -11,7 +11,6 @@ using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Models.Models.Common;
-using GalroNex.Pantheon.Core.ViewModels;
 
 namespace GalroNex.Pantheon.Core.Common.Services.Picker
 {
@@ -70,11 +69,11 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
 
             var navParameters = new NavigationParameters
             {
-                {Consts.NavigationKeys.PickerParameters, pickerParameters},
-                {Consts.NavigationKeys.Title, translationSource[Translations.PickerCountry]},
-                {Parameters.CanSelectMultipleEntries, true},
-                {Parameters.Subtitle, translationSource[Translations.PickerXSelected]},
-                {Consts.NavigationKeys.CountryPickerShowDialCodes, showDialCodes }
+                {Constants.Parameters.Data, pickerParameters},
+                {Constants.Parameters.Title, translationSource[Constants.Pages.Picker.Country]},
+                {Constants.Parameters.CanSelectMultipleEntries, true},
+                {Constants.Parameters.Subtitle, translationSource[Constants.Pages.Picker.XSelected]},
+                {Constants.Parameters.ShowDialCodes, showDialCodes }
 			};
 
             await navigationService.NavigateAsync<CountryPickerViewModel>(navParameters);
@@ -106,10 +105,10 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
 
             var navParameters = new NavigationParameters
             {
-                {Consts.NavigationKeys.Title, pickerLabel?.TrimEnd('*')},
-                {Consts.NavigationKeys.PickerParameters, pickerParameters},
-                {Parameters.CanSelectMultipleEntries, true},
-                {Parameters.Subtitle, translationSource[Translations.PickerXSelected]}
+                {Constants.Parameters.Title, pickerLabel?.TrimEnd('*')},
+                {Constants.Parameters.Data, pickerParameters},
+                {Constants.Parameters.CanSelectMultipleEntries, true},
+                {Constants.Parameters.Subtitle, translationSource[Constants.Pages.Picker.XSelected]}
             };
 
             await navigationService.NavigateAsync<SingleSelectionPickerViewModel>(navParameters);

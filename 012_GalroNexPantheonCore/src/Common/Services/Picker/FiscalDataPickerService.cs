@@ -9,7 +9,6 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
     using Core.Abstractions.Base;
     using Core.Abstractions.Contracts.Managers;
     using Core.Abstractions.Data;
-    using Consts;
     using Core.Extensions.Extensions;
     using Core.Managers.Helpers;
     using Models.Models.Common;
@@ -112,7 +111,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             {
                 { NavigationParameter.ItemParameters, pickerParameters },
                 { NavigationParameter.AcceptButtonTitle, _translator[DictResources.PickerTitlePrefix + selectedTypeExtDataFieldName] },
-                { NavigationKeys.IsSearchEnabled, false },
+                { NavigationParameter.DisableSearch, true },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // Opens the single selection picker. The user's pick comes back through
@@ -147,7 +146,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             {
                 { NavigationParameter.ItemParameters, pickerParameters },
                 { NavigationParameter.AcceptButtonTitle, fiscalDataManager.FiscalStatusTranslationKey?.TrimEnd('*') },
-                { NavigationKeys.IsSearchEnabled, false },
+                { NavigationParameter.DisableSearch, true },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // The accept button title is the fiscal status translation key with any trailing
@@ -202,7 +201,7 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
             {
                 { NavigationParameter.ItemParameters, pickerParameters },
                 { NavigationParameter.AcceptButtonTitle, _translator[DictResources.RegistrationPickerOperatorTitle] },
-                { NavigationKeys.IsSearchEnabled, false },
+                { NavigationParameter.DisableSearch, true },
                 { NavigationParameter.Title, _translator[DictResources.GlobalActionSelect] }
             };
             // The option list comes from the first extended data field of the fiscal status only.

@@ -322,7 +322,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                 };
 
                 var navigationParameters = new NavigationParameters {
-                    [GalroNex.Pantheon.Core.Common.NavigationConstants.NavigationKeys.TitleParameter] = Translator.Translate(StringResources.Translations.SelectTime),
+                    [Constants.PageHeader] = Translator.Translate(StringResources.Translations.SelectTime),
                     [GalroNex.Pantheon.Core.Common.NavigationConstants.NavigationKeys.StarAndEndTimePickerParameter] = starAndEndTimePickerParameters
                 };
 
@@ -371,7 +371,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
 
                 // A NoContent response is not treated as an error. It simply produces an empty
                 // slot list.
-                if (result.Status != ResponseStatus.Ok)
+                if (result.Status != ResponseStatus.NoContent)
                 {
                     HandleRequestError(result, new Dictionary<ResponseStatus, string>());
                 }

@@ -636,7 +636,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
         {
             var parameters = new NavigationParameters
             {
-                { NavigationConstants.Services, _oldServices },
+                { NavigationParameter.Services, _oldServices },
                 { NavigationConstants.Booking, BookingModel },
                 { NavigationConstants.Notes, BookingModel.ClientNotes }
             };

@@ -77,7 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
             _makeBookingCoordinator = dependencyWrapper.Get<IMakeBookingCoordinator>();
             _bookingRemoteService = dependencyWrapper.Get<IBookingRemoteService>();
-            Title = Translator.Translate(I18NKeys.CentreDetailsTitle, letterCase: LetterCase.Default);
+            Title = Translator.Translate(I18NKeys.CentreDetailsTitle, letterCase: LetterCase.Sentence);
             GetDirectionsCommand = new CustomAsyncCommand(GetDirections);
             CallCentreCommand = new CustomAsyncCommand(CallCentre);
             Images = new ObservableCollection<string>();

@@ -988,7 +988,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         {
             INavigationParameters navigationParameters = new NavigationParameters
             {
-                { StringConstants.TeamMember, teamMemberModel }
+                { StringResources.NavigationParameterTeamMember, teamMemberModel }
             };
             
             // The team member detail opens without animation.

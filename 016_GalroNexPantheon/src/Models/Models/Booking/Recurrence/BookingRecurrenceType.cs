@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
         Never = 0,
         Daily = 1,
         Weekly = 2,
-        Monthly = 3
+        Monthly = 3,
+        EveryWeekday = Daily
     }
 }

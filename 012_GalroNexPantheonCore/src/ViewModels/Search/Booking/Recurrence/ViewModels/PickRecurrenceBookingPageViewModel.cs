@@ -167,7 +167,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels
                 new BookingRecurrenceTypeItem
                 {
                     Title = base.Translator[aba.cpo.Or()],
-                    BookingRecurrenceType = BookingRecurrenceType.Daily,
+                    BookingRecurrenceType = BookingRecurrenceType.EveryWeekday,
                     BookingRecurrenceEndType = BookingRecurrenceEndType.None,
                     BookingRecurrenceEndTitle = base.Translator[aba.cpo.OS()],
                     BookingRecurrenceStartDate = _bookingStartDate

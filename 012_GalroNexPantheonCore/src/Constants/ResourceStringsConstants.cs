@@ -1,4 +1,4 @@
-namespace GalroNex.Pantheon.Core.ViewModels.Booking
+namespace GalroNex.Pantheon.Core.Constants
 {
     /// <summary>
     /// Keys used by ChangeLanguagePreferencesViewModel: translation keys and navigation parameter names.
