@@ -41,6 +41,7 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
         /// Settable, so callers can switch between map suggestions and API suggestions.
         /// </summary>
         bool ShouldShowMapSuggestions { get; set; }
+        bool? IsPopupOpened { get; set; }
         bool IsValidationEnabled { get; set; }
         Validatable<string> ValidatableText { get; set; }
     }

@@ -82,6 +82,15 @@ namespace GalroNex.Pantheon.Core.Common.Services
         }
 
         /// <summary>
+        /// The booking page's name for SuggestionsVisible.
+        /// </summary>
+        public bool? IsPopupOpened
+        {
+            get => SuggestionsVisible;
+            set => SuggestionsVisible = value.GetValueOrDefault();
+        }
+
+        /// <summary>
         /// A new command is built on every read of this property.
         /// </summary>
         public override IAsyncCommand ReturnCommand => new CustomAsyncCommand(ExecuteReturnCommand);

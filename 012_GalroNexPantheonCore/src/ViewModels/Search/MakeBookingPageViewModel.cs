@@ -420,9 +420,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             using var scope = Busy();
             try
             {
-                if (SearchWithSuggestionsContext.SuggestionsVisible)
+                if (SearchWithSuggestionsContext.IsPopupOpened.GetValueOrDefault())
                 {
-                    SearchWithSuggestionsContext.SuggestionsVisible = false;
+                    SearchWithSuggestionsContext.IsPopupOpened = false;
                     return;
                 }
 
@@ -485,7 +485,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             IsCheckAvailabilityEnabled = CanExecuteCheckAvailabilityCommand();
 
             CentreLocation location = innerContext;
-            centre = new Centre { CentreNumber = location.CentreNumber, Name = location.CentreName };
+            centre = location.AsCentre();
 
             RefreshRoomTypes();
             RefreshPricings();
