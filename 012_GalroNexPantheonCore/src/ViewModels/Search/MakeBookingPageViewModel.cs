@@ -346,7 +346,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (!deeplinkCentreId.IsNullOrEmpty())
             {
-                if (!navigationParameters.ContainsKey(ViewModelParameters.CentreId)) navigationParameters.Add(ViewModelParameters.CentreId, deeplinkCentreId);
+                navigationParameters.TryAdd(ViewModelParameters.CentreId, deeplinkCentreId);
                 deeplinkCentreId = null;
             }
 
