@@ -1,15 +1,20 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
     /// <summary>
-    /// Keys used by SearchHomePageViewModel: translation keys and navigation parameter names.
+    /// Keys used by SearchHomePageViewModel (the first commit names these classes _ and __):
+    /// translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
-    internal static class SearchHomeKeys
+    internal static class _
     {
-        public const string CentreNumber = nameof(CentreNumber);
         public const string CompletedSetup = nameof(CompletedSetup);
         public const string centre = Constants.NavigationParameters.SearchLocationRequest;
         public const string ey = nameof(ey);
         public const string roomType = nameof(roomType);
+    }
+
+    internal static class __
+    {
+        public const string CentreNumber = nameof(CentreNumber);
     }
 }
