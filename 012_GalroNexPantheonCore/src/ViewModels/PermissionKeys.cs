@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by 6 classes of this namespace: translation keys and navigation parameter names.
+    /// Keys used by 5 classes of this namespace: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class PermissionKeys
@@ -14,6 +14,5 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ReadInvoices = nameof(ReadInvoices);
         public const string ShowDirectionsCta = nameof(ShowDirectionsCta);
         public const string ViewContactSearchComponent = nameof(ViewContactSearchComponent);
-        public const string ViewPurchaseOrder = nameof(ViewPurchaseOrder);
     }
 }

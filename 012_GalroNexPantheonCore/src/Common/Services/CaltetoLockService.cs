@@ -9,6 +9,7 @@ using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Diagnostics;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
+using GalroNex.Pantheon.Models.Enums;
 using System.Collections.Generic;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
@@ -139,7 +140,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
         public void OpenLock()
         {
-            // Without a key the SDK is not called, and the app gets Error straight
+            // Without a key the SDK is not called, and the app gets ErrorCaltetoLockSdk straight
             // away.
             if (!_mobileKey.IsNullOrEmpty())
             {
@@ -147,7 +148,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             }
             else
             {
-                StateChanged?.Invoke(this, OpenDoorStates.Error);
+                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
             }
         }
 
@@ -168,7 +169,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 Initialised = false;
                 InitialisationError?.Invoke(this, EventArgs.Empty);
-                StateChanged?.Invoke(this, OpenDoorStates.Error);
+                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
                 // Thrown and caught at once so telemetry receives an exception object. The catch
                 // also swallows anything thrown by the event handlers above, so nothing reaches
                 // the caller.
@@ -192,9 +193,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                // Success is raised for every result. A result other than Success is then
+                // DoorOpened is raised for every result. A result other than Success is then
                 // reported to telemetry as an error.
-                StateChanged?.Invoke(this, OpenDoorStates.Success); //send event to app that door is open
+                StateChanged?.Invoke(this, OpenDoorStates.DoorOpened); //send event to app that door is open
                 if (result != ClayOperationResult.Success)
                 {
                     throw new CaltetoLockException(Intervene + message);
@@ -237,8 +238,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     throw new CaltetoLockException(NoAccess);
                 }
                 // Any other error, and any repeated "not found", ends the attempt with
-                // Error.
-                StateChanged?.Invoke(this, OpenDoorStates.Error); // this is used when we getting error like mobilekey not ready
+                // ErrorCaltetoLockSdk.
+                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk); // this is used when we getting error like mobilekey not ready
                 throw new CaltetoLockException(ProblemBleCommunication);
             }
             catch (Exception exception)
@@ -259,7 +260,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                StateChanged?.Invoke(this, OpenDoorStates.Error);
+                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
                 throw new CaltetoLockException(BleIssue);
             }
             catch (Exception exception)
@@ -280,7 +281,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                StateChanged?.Invoke(this, OpenDoorStates.Error);
+                StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
                 throw new CaltetoLockException(BleIssueTimeout);
             }
             catch (Exception exception)

@@ -33,19 +33,19 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <summary>
         /// Every call goes through ExecuteAsync on the base class, which applies the injected
         /// execution policy and exception handler and maps the DTO into the app model;
-        /// Canceled is passed throughout as the response status.
+        /// LogAndDisplayPage is passed throughout as the response status.
         /// </summary>
         public Task<ResponseData<IEnumerable<MembershipModel>>> GetMemberships(string contactId,
             CancellationToken cancellationToken = default)
             => ExecuteAsync<IEnumerable<MembershipDto>, IEnumerable<MembershipModel>>(()
                 => _membershipsApi.GetMemberships(contactId, cancellationToken), MapperFunctions.ToMemberships,
-                ResponseStatus.Canceled);
+                ResponseStatus.LogAndDisplayPage);
 
         public Task<ResponseData<IEnumerable<MembershipModel>>> GetMyMemberships(
             CancellationToken cancellationToken = default)
             => ExecuteAsync<IEnumerable<MembershipDto>, IEnumerable<MembershipModel>>(()
                 => _membershipsApi.GetMyMemberships(cancellationToken), MapperFunctions.ToMemberships,
-                ResponseStatus.Canceled);
+                ResponseStatus.LogAndDisplayPage);
 
         /// <summary>
         /// When classificationId is null no request is sent and the task completes with a null
@@ -53,13 +53,13 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// reading the result.
         /// </summary>
         public Task<ResponseData<string>> GetMyMembershipDiscountAsync(int? classificationId, CancellationToken cancellationToken = default)
-            => !classificationId.HasValue ? Task.FromResult<ResponseData<string>>(null) : ExecuteAsync<string>(() => _membershipsApi.GetMyMembershipDiscountAsync(classificationId.Value, cancellationToken), ResponseStatus.Canceled);
+            => !classificationId.HasValue ? Task.FromResult<ResponseData<string>>(null) : ExecuteAsync<string>(() => _membershipsApi.GetMyMembershipDiscountAsync(classificationId.Value, cancellationToken), ResponseStatus.LogAndDisplayPage);
 
         public Task<ResponseData<FilterMembershipOptions>> GetFilterAccountMembershipOptions(
             CancellationToken cancellationToken = default)
             => ExecuteAsync<FilterMembershipOptionsDto, FilterMembershipOptions>(() 
                 => _membershipsApi.GetFilterAccountMembershipOptions(cancellationToken), 
-                MapperFunctions.ToFilterMembershipOptions, ResponseStatus.Canceled);
+                MapperFunctions.ToFilterMembershipOptions, ResponseStatus.LogAndDisplayPage);
 
         /// <summary>
         /// The continuation token from the request is passed separately from the mapped request
@@ -71,19 +71,19 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             => ExecuteAsync<ContinuationListDto<MembershipDto>, MembershipsResponse>(()
                 => _membershipsApi.GetFilteredMemberships(request.ToMembershipsRequestDto(),
                     request.ContinuationToken, cancellationToken),
-                MapperFunctions.ToFilteredMemberships, ResponseStatus.Canceled);
+                MapperFunctions.ToFilteredMemberships, ResponseStatus.LogAndDisplayPage);
 
         public Task<ResponseData<MembershipUsage>> GetMyMembershipMonthlyUsage(
             CancellationToken cancellationToken = default)
             => ExecuteAsync<MembershipUsageDto, MembershipUsage>(()
                 => _membershipsApi.GetMyMembershipMonthlyUsage(cancellationToken),
-                MapperFunctions.ToMembershipUsage, ResponseStatus.Canceled);
+                MapperFunctions.ToMembershipUsage, ResponseStatus.LogAndDisplayPage);
 
         public Task<ResponseData<MembershipDetails>> GetMembershipById(int membershipId,
             CancellationToken cancellationToken = default)
             => ExecuteAsync<MembershipDetailsDto, MembershipDetails>((() =>
                     _membershipsApi.GetMembershipById(membershipId, cancellationToken)),
-                MapperFunctions.ToMembershipDetails, ResponseStatus.Canceled);
+                MapperFunctions.ToMembershipDetails, ResponseStatus.LogAndDisplayPage);
 
         /// <summary>
         /// Unlike the read methods, the termination calls take no cancellation token, so once
@@ -91,7 +91,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task<ResponseData<TerminationEnquiry>> CreateTerminationEnquiry(TerminationRequest request)
             => await ExecuteAsync<TerminationEnquiryDto, TerminationEnquiry>(()
-                => _membershipsApi.CreateTerminationEnquiry(request.ToTerminationRequestDto()), MapperFunctions.ToTerminationEnquiry, ResponseStatus.Canceled);
+                => _membershipsApi.CreateTerminationEnquiry(request.ToTerminationRequestDto()), MapperFunctions.ToTerminationEnquiry, ResponseStatus.LogAndDisplayPage);
 
         /// <summary>
         /// membershipId identifies the membership being terminated and goes to the API separately
@@ -99,6 +99,6 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task<ResponseData<TerminationEnquiry>> ConfirmTerminationFromEnquiry(int membershipId, TerminationConfirmRequest request)
             => await ExecuteAsync<TerminationEnquiryDto, TerminationEnquiry>(()
-                => _membershipsApi.ConfirmTerminationFromEnquiry(membershipId, request.ToTerminationCofirmRequestDto()), MapperFunctions.ToTerminationEnquiry, ResponseStatus.Canceled);
+                => _membershipsApi.ConfirmTerminationFromEnquiry(membershipId, request.ToTerminationCofirmRequestDto()), MapperFunctions.ToTerminationEnquiry, ResponseStatus.LogAndDisplayPage);
     }
 }

@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using Xamarin.CommunityToolkit.ObjectModel;
 using GalroNex.Pantheon.Core.Common.ViewModels;
+using OpenDoorState = GalroNex.Pantheon.Models.Models.QuickAccess.OpenDoorStates;
 
 namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 {
@@ -30,7 +31,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private readonly ITelemetryService _telemetryService;
         private readonly ILocationEnabledService _locationEnabledService;
 
-        private OpenDoorStates _currentState;
+        private OpenDoorState _currentState;
 
         public UnlockDoorViewModel(IBaseService baseService,
             IBluetoothProvider bluetoothProvider,
@@ -53,7 +54,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
 
         public IAsyncCommand NextCommand { get; }
 
-        public OpenDoorStates CurrentState
+        public OpenDoorState CurrentState
         {
             get => _currentState;
             set => SetProperty(ref _currentState, value);
@@ -84,7 +85,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private async Task CheckAccessEligibility()
         {
             ShowLoader(false);
-            CurrentState = OpenDoorStates.None;
+            CurrentState = OpenDoorState.DescriptionState;
 
             // Location is checked only after Bluetooth is granted, and only on Android.
             if (await CheckBluetoothEligibilityAsync())
@@ -102,7 +103,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             bool isGranted = await _bluetoothProvider.RequestPermission(SystemPermission.Bluetooth, Translator[StringResources.BluetoothPermissionRationale], stateHandler: this);
             // A refused permission is shown as the Bluetooth turn-on state, not as a separate
             // denied state.
-            CurrentState = isGranted ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            CurrentState = isGranted ? OpenDoorState.DescriptionState : OpenDoorState.BluetoothTurnOn;
             _telemetryService.TrackAnalyticsEvent("Bluetooth permissions", new Dictionary<string, string>
             {
                 {"Granted", isGranted.ToString()}
@@ -156,7 +157,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         /// </summary>
         public Task StateChanged(bool bluetoothEnabled)
         {
-            CurrentState = bluetoothEnabled ? OpenDoorStates.None : OpenDoorStates.BluetoothDisabled;
+            CurrentState = bluetoothEnabled ? OpenDoorState.DescriptionState : OpenDoorState.BluetoothTurnOn;
             return Task.CompletedTask;
         }
         #endregion

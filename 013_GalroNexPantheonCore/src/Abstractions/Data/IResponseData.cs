@@ -67,5 +67,9 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         HashCollisionOccurred = Conflict,
         EmailMalformed = BadRequest,
         SendSmsOtpAfterResetPasswordAndNotVerifiedMobile = PreconditionFailed,
+        /// <summary>
+        /// The status the membership calls leave out of the exception handler; nothing names its own value, so it is the default, Canceled.
+        /// </summary>
+        LogAndDisplayPage = Canceled,
     }
 }

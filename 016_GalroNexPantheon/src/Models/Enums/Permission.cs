@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Models.Enums
 {
     /// <summary>
-    /// Permission keys the home, financial documentation and network device pages check; each key is the member's own name.
+    /// Permission keys the home, financial documentation, network device and add virtual office pages check; each key is the member's own name.
     /// </summary>
     public static class Permission
     {
@@ -9,5 +9,6 @@ namespace GalroNex.Pantheon.Models.Enums
         public const string FavouriteCentresSetup = nameof(FavouriteCentresSetup);
         public const string Finance = nameof(Finance);
         public const string ViewContactSearchComponent = nameof(ViewContactSearchComponent);
+        public const string ViewPurchaseOrder = nameof(ViewPurchaseOrder);
     }
 }

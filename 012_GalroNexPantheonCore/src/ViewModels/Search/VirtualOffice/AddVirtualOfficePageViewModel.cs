@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Enums.Search;
 using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -15,7 +16,8 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.CommunityToolkit.ObjectModel;
-using GalroNex.Pantheon.Models.Models.Permissions;
+using static GalroNex.Pantheon.Core.Common.Enums.Translations.TranslationKeys;
+using GalroNex.Pantheon.Models.Enums;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 {
@@ -49,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             _centreRemoteService = centreRemoteService;
             _makeBookingCoordinator = makeBookingCoordinator;
 
-            SearchWithSuggestionsContext.Placeholder = Translator[TranslationKeys.SearchPageLocationEnterLabel];
+            SearchWithSuggestionsContext.Placeholder = Translator[SearchPageLocationEnterLabel];
 
             SearchWithSuggestionsContext.ValueObtainedCommand = new CustomAsyncCommand<object>(SearchWithSuggestionsValueChangedExecute);
             SearchWithSuggestionsContext.TextChangedCommand = new CustomAsyncCommand(SearchWithSuggestionsTextChangedExecute);
@@ -59,33 +61,33 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             {
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelLPI],
-                    Icon = TranslationKeys.ItemsIconLPI
+                    Label = Translator[ItemsLabelLPI],
+                    Icon = ItemsIconLPI
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelMobileOffice],
-                    Icon = TranslationKeys.ItemsIconMobileOffice
+                    Label = Translator[ItemsLabelMobileOffice],
+                    Icon = ItemsIconMobileOffice
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelPrinting],
-                    Icon = TranslationKeys.ItemsIconPrinting
+                    Label = Translator[ItemsLabelPrinting],
+                    Icon = ItemsIconPrinting
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelMailHandling],
-                    Icon = TranslationKeys.ItemsIconMailHandling
+                    Label = Translator[ItemsLabelMailHandling],
+                    Icon = ItemsIconMailHandling
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelPhoneAnswering],
-                    Icon = TranslationKeys.ItemsIconPhoneAnswering
+                    Label = Translator[ItemsLabelPhoneAnswering],
+                    Icon = ItemsIconPhoneAnswering
                 },
                 new IconLabelItem
                 {
-                    Label = Translator[TranslationKeys.ItemsLabelReceptionServices],
-                    Icon = TranslationKeys.ItemsIconReceptionServices
+                    Label = Translator[ItemsLabelReceptionServices],
+                    Icon = ItemsIconReceptionServices
                 }
             };
         }
@@ -164,7 +166,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             // When a centre arrives as a parameter, the search field is hidden and the name and
             // address come from that centre. Otherwise the name may still be set from an earlier
             // selection.
-            if (navigationParameters.TryGetValue(TranslationKeys.CentreKey, out Centre selectedCentre))
+            if (navigationParameters.TryGetValue(CentreKey, out Centre selectedCentre))
             {
                 _centre = selectedCentre;
                 CentreName = _centre.Name;
@@ -210,10 +212,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
             var navigationParameters = new NavigationParameters
             {
-                { TranslationKeys.PreviousNavigationKey, PreviousNavigation.Search },
-                { TranslationKeys.CentreAvailabilityRequestKey, request },
-                { TranslationKeys.CentreKey, _centre },
-                { TranslationKeys.SelectedProductType, ProductType.VirtualOffice },
+                { PreviousNavigationKey, PreviousNavigation.Search },
+                { CentreAvailabilityRequestKey, request },
+                { CentreKey, _centre },
+                { SelectedProductType, ProductType.VirtualOffice },
             };
 
             // _centre is set only when the screen was opened with a centre or a centre suggestion
@@ -228,8 +230,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 if (!isCentreAvailableForVoPurchase)
                 {
                     // The not-available page receives the centre's country ISO code under
-                    // TranslationKeys.VOCentre, added only on this route.
-                    navigationParameters.Add(TranslationKeys.VOCentre, _centre.Address.CountryIsoCode);
+                    // VOCentre, added only on this route.
+                    navigationParameters.Add(VOCentre, _centre.Address.CountryIsoCode);
 
                     await NavigationService.NavigateAsync<AddVirtualOfficeNotAvailablePageViewModel>(navigationParameters);
 
@@ -270,7 +272,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
             // Users without the view purchase order permission are shown the popup and then sent
             // back to the root page.
-            if (!UserContext.HasPermission(PermissionKeys.ViewPurchaseOrder))
+            if (!UserContext.HasPermission(Permission.ViewPurchaseOrder))
             {
                 await PopupService.ShowPopup<PurchaseVirtualOfficePopupPageViewModel>(new NavigationParameters());
                 await NavigationService.NavigateBackToRootAsync();
@@ -280,7 +282,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         private async Task CheckAccountAccessAsync()
         {
             var isAccountSuspendedOrBlocked = await _accountCoordinator.IsAccountSuspendedOrBlocked();
-            var hasPermission = UserContext.HasPermission(PermissionKeys.ViewPurchaseOrder);
+            var hasPermission = UserContext.HasPermission(Permission.ViewPurchaseOrder);
 
             // Leave the page when the account is suspended or blocked, or when the permission has
             // been lost while away from it.

@@ -16,6 +16,10 @@ namespace GalroNex.Pantheon.Models.Models.QuickAccess
         DoorIsClose = None,
         Bluetooth = BluetoothDisabled,
         LocationService = LocationDisabled,
-        BluetoothAndLocation = BluetoothAndLocationDisabled
+        BluetoothAndLocation = BluetoothAndLocationDisabled,
+        DescriptionState = None,
+        BluetoothTurnOn = BluetoothDisabled,
+        DoorOpened = Success,
+        ErrorCaltetoLockSdk = Error
     }
 }

@@ -1,4 +1,4 @@
-namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
+namespace GalroNex.Pantheon.Core.Common.Enums.Search
 {
     /// <summary>
     /// Keys used by AddVirtualOfficePageViewModel: translation keys and navigation parameter names.
