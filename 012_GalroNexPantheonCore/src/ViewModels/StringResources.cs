@@ -13,7 +13,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Add_billing_address = nameof(Add_billing_address);
         public const string AgreementLength = nameof(AgreementLength);
         public const string AgreementLengthNumberWithMonths = nameof(AgreementLengthNumberWithMonths);
-        public const string AutomationIdLoadPriceButton = "LoadPriceButton_{0}_{1}";
         public const string Availability_MakeABooking_Text = nameof(Availability_MakeABooking_Text);
         public const string BluetoothPermissionRationale = nameof(BluetoothPermissionRationale);
         public const string CanTransactonFor = nameof(CanTransactonFor);

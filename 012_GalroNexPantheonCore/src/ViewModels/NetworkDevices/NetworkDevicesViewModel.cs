@@ -417,7 +417,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     {
                         Item = UserContext.ContactId,
                         Title =
-                            UserContext.PersonalName.ToString(PersonalNameFormat.FullName,
+                            UserContext.PersonalName.ToString(PersonalNameFormat.LastNameThenFirstName,
                                 Translator.CurrentCultureInfo),
                         IsSelected = true
                     }
@@ -427,7 +427,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             var filterItems = Contacts.Select(contact => new FilterItem
             {
                 Item = contact.ContactId,
-                Title = contact.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo),
+                Title = contact.PersonalName.ToString(PersonalNameFormat.LastNameThenFirstName, Translator.CurrentCultureInfo),
                 IsSelected = filterState.SelectedContactId == contact.ContactId
             }).ToList();
 
@@ -706,7 +706,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 };
             }
             
-            var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.AllLocations);
+            var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.All);
 
             if (response.IsSuccessful && response.Data is not null)
             {
@@ -842,7 +842,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     { NavigationConstants.IsModal, true },
                     { NavigationConstants.IsFromNetworkDevices, true }
                 };
-                await _addCardCoordinator.NavigateToAddCardPage(addCardParams, PaymentNavigationScenario.Payments, false, BillingAddressPageStatus.Unknown);
+                await _addCardCoordinator.NavigateToAddCardPage(addCardParams, PaymentNavigationScenario.NetworkDevices, false, BillingAddressPageStatus.None);
             }
         }
 
@@ -869,7 +869,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             
             ShowLoader(true);
             var success = false;
-            var actionType = ActionType.Bulk;
+            var actionType = ActionType.DeleteSelectedNetworkDevices;
             // Select-all with no MAC filter deletes through the account-wide call scoped to the
             // selected contact, which also covers devices on pages not loaded yet. With a MAC
             // filter, only the loaded, selected, non-expired rows are deleted by id.
@@ -877,7 +877,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             {
                 var response = await ProcessRequest(DeleteAllNetworkDevices);
                 success = response.IsSuccessful;
-                actionType = ActionType.Bulk;
+                actionType = ActionType.DeleteSelectedNetworkDevices;
             }
             else
             {
@@ -889,7 +889,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 // The telemetry action depends on how many ids were sent. Example: 1 id is a
                 // single delete, 3 ids are a selected delete.
                 actionType =
-                    devicesToDelete.Count > 1 ? ActionType.Bulk : ActionType.Single;
+                    devicesToDelete.Count > 1 ? ActionType.DeleteSelectedNetworkDevices : ActionType.DeleteSingleNetworkDevice;
             }
 
             if (!success)
@@ -932,7 +932,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 return;
             }
 
-            AnalyticsService.NetworkDeviceRemovedSucessTelemetry(ActionType.Single);
+            AnalyticsService.NetworkDeviceRemovedSucessTelemetry(ActionType.DeleteSingleNetworkDevice);
             _isPageToBeRefreshed = true;
             await GetNetworkDevicesAsync(false);
             HideLoader();

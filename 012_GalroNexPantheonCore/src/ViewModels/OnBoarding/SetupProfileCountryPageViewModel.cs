@@ -278,7 +278,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                     case false:
 
-                        navigationParameters.Add(StringConstants.RegistrationStatus, RegistrationStatus.HasLogin);
+                        navigationParameters.Add(StringConstants.RegistrationStatus, RegistrationStatus.Registered);
                         navigationParameters.Add(StringConstants.NewCompanyAccountId, UserContext.AccountId);
                         navigationParameters.Add(StringConstants.NewCompanyContactId, UserContext.ContactId);
                         navigationParameters.Add(StringConstants.ShowAccountSetup, true);
@@ -312,7 +312,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                                 await _addCardCoordinator.NavigateToAddCardPage(
                                     navigationParameters,
-                                    PaymentNavigationScenario.Registration);
+                                    PaymentNavigationScenario.OnBoarding);
 
                                 break;
 
@@ -335,7 +335,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             NavigationParameters navigationParameters,
             IList<Invite> pendingInvitation)
         {
-            navigationParameters.Add(StringConstants.RegistrationStatus, RegistrationStatus.Unknown);
+            navigationParameters.Add(StringConstants.RegistrationStatus, RegistrationStatus.NotRegistered);
             navigationParameters.Add(StringConstants.ShowAccountSetup, true);
 
             // An empty or null invitation list leads to company account setup instead of the
@@ -363,7 +363,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             // The Data check runs only after IsSuccessful, so the contents are read only from a
             // successful response.
-            if (result.IsSuccessful && result.Data.Contains(PaymentMethodType.Other))
+            if (result.IsSuccessful && result.Data.Contains(PaymentMethodType.CompanyEmployeeOrSchoolOfSupervisor))
             {
                 // Adds the full list of payment methods so the card page can offer all of them,
                 // not only the one that was checked.
@@ -386,7 +386,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             _invitationRemoteService.GetInvitations();
 
         private Task<ResponseData<IEnumerable<PaymentMethodType>>> GetAvailableCompanyPaymentMethods() =>
-            _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.DefaultCentre);
+            _paymentRemoteService.GetAvailableCompanyPaymentMethods(PaymentMethodsLocationType.OnBoarding);
         #endregion
     }
 }

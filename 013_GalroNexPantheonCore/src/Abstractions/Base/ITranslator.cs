@@ -23,6 +23,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Default,
         Lower,
         Upper,
-        UpperCase = Upper
+        UpperCase = Upper,
+        Sentence
     }
 }

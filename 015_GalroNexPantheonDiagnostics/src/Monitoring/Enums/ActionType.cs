@@ -8,6 +8,8 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
         Single,
         Bulk,
         Undefined,
-        Touch = Single
+        Touch = Single,
+        DeleteSingleNetworkDevice = Single,
+        DeleteSelectedNetworkDevices = Bulk
     }
 }

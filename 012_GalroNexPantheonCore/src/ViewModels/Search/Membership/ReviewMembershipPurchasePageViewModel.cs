@@ -111,7 +111,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		protected override int CentreNumber => this.centreNumber;
 
 		/// <inheritdoc />
-		protected override ProductType ProductType => this.initialTotalPrice?.ProductType ?? ProductType.None;
+		protected override ProductType ProductType => this.initialTotalPrice?.ProductType ?? ProductType.Unknown;
 
 		/// <summary>
 		/// Gets the formatted price.
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		/// </value>
 		public bool IsMembershipUpgradeExisting
 		{
-			get { return this.purchaseType == MembershipPurchaseType.UpgradeExisting; }
+			get { return this.purchaseType == MembershipPurchaseType.MembershipUpgradeExisting; }
 		}
 
 		/// <inheritdoc />
@@ -231,7 +231,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 			await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
 
 			// user haven't added new card but still select membership upgrade so we don't have anything to show
-			if (this.purchaseType == MembershipPurchaseType.UpgradeExisting && this.paymentCard == null)
+			if (this.purchaseType == MembershipPurchaseType.MembershipUpgradeExisting && this.paymentCard == null)
 			{
 				this.ToastService.Error(null, this.Translator[TranslationConstants.VIRTUALOFFICE_MEMBERSHIP_UPGRADE_PAYMENT_METHOD_NOT_NULL]);
 			}
@@ -279,7 +279,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
 			// A new membership goes on to company details and nothing is confirmed on this page.
 			// Every other purchase type is confirmed right here through the upgrade call.
-			if (this.purchaseType == MembershipPurchaseType.PurchaseNew)
+			if (this.purchaseType == MembershipPurchaseType.MembershipUpgradeNew)
 			{
 				var navigationParameters = new NavigationParameters
 				{
@@ -465,7 +465,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 		{
 			var request = new GetPaymentMethodsRequest
 			{
-				ListType = PaymentMethodsListType.Company,
+				ListType = PaymentMethodsListType.Customer,
 			};
 
 			// The last argument is false here, while ConfirmUpgradePlan passes true. Payment

@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         private Country _countryFrom;
         private PlanAgreements _planAgreements;
         private DateTime _startDate;
-        private AgreementTypeRange _agreementType = AgreementTypeRange.AnnualRange;
+        private AgreementTypeRange _agreementType = AgreementTypeRange.TwelveMonths;
         private MembershipPurchaseType _membershipPurchaseType;
         private ResponseData<ProductPlanResponse> _productPlanResponse;
 
@@ -97,7 +97,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         /// For reinstatement the start date can be changed before any agreements are loaded, since
         /// the start date drives which upgrade plans are fetched.
         /// </summary>
-        public bool CanExecuteStartDatePickerCommand => _planAgreements != null || _membershipPurchaseType == MembershipPurchaseType.UpgradeExisting;
+        public bool CanExecuteStartDatePickerCommand => _planAgreements != null || _membershipPurchaseType == MembershipPurchaseType.Reinstatement;
 
         public bool CanExecutePriceSelectedCommand(ProductPlanPricing planPricing)
         {
@@ -288,7 +288,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                 productPlanPricing.ProductUsageDaysText = GetProductUsageDaysText(productPlanPricing.ProductUsageDays);
 
                 productPlanPricing.AutomationId = string.Format(
-                    StringResources.AutomationIdLoadPriceButton,
+                    Resources.Strings.AutomationIdLoadPriceButton,
                     productVariantId,
                     productPlanPricing.ProductUsageDays);
 
@@ -296,7 +296,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         }
 
         private string GetAgreementTypeString(AgreementTypeRange agreementType) =>
-            agreementType == AgreementTypeRange.MonthToMonth
+            agreementType == AgreementTypeRange.Anytime
                 ? Translator[StringResources.Terms] 
                 : Translator[StringResources.AgreementLengthNumberWithMonths].Interpolate(new Dictionary<string, string>
                 {
@@ -417,13 +417,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             Task.FromResult(new ResponseData<IEnumerable>(_planAgreements.Agreements.Where(a => a.AgreementType.HasValue), 200));
 
         private string AgreementTypePickerTitle(object i) =>
-            GetAgreementTypeString(((PlanAgreement) i).AgreementType ?? AgreementTypeRange.AnnualRange);
+            GetAgreementTypeString(((PlanAgreement) i).AgreementType ?? AgreementTypeRange.TwelveMonths);
 
         private bool CheckIsSelectedAgreement(object arg) => arg is PlanAgreement agreementType && agreementType.AgreementType == _agreementType;
 
         private async Task OnAgreementSelected(PlanAgreement agreementSelected)
         {
-            var agreementType = agreementSelected.AgreementType ?? AgreementTypeRange.AnnualRange;
+            var agreementType = agreementSelected.AgreementType ?? AgreementTypeRange.TwelveMonths;
 
             // Choosing the same length again does nothing, so no reload happens.
             if (agreementType != _agreementType)
@@ -505,7 +505,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             
             // Purchase types other than New and Reinstatement get a null response, which
             // RefreshPlans would dereference.
-            if (_membershipPurchaseType == MembershipPurchaseType.PurchaseNew)
+            if (_membershipPurchaseType == MembershipPurchaseType.New)
             {
                 responseData = await ProcessRequest(() => _productsRemoteService.GetAvailablePlans(
                     _centreNumber,
@@ -517,7 +517,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                 // requested for.
                 responseData.Data?.Plans?.ForEach(p => p.AgreementType = _agreementType);
             }
-            else if (_membershipPurchaseType == MembershipPurchaseType.UpgradeExisting)
+            else if (_membershipPurchaseType == MembershipPurchaseType.Reinstatement)
             {
                 responseData = await HandleReinstatementAsync(responseData, cancellationToken);
             }

@@ -50,7 +50,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             _productsRemoteService = productsRemoteService;
             _dateTimePickerDialog = dateTimePickerDialog;
-            _selectedAgreementType = AgreementTypeRange.MonthToMonth;
+            _selectedAgreementType = AgreementTypeRange.Undefined;
 
             ContinueCommand = new CustomAsyncCommand(ExecuteContinueCommand);
             SelectAgreementLengthCommand = new CustomAsyncCommand(ExecuteSelectAgreementLengthCommand);
@@ -140,7 +140,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                 // In this mode only the long-term agreement is offered as the
                                 // starting choice, and the flag is also sent to pricing as
                                 // IsBusinessContinuity.
-                                _selectedAgreementType = AgreementTypeRange.BiAnnualRange;
+                                _selectedAgreementType = AgreementTypeRange.LongTermAgreement;
                             }
                             else
                             {
@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                                 // values. Max throws if no agreement has such a type, so the
                                 // service must return at least one.
                                 _selectedAgreementType = (AgreementTypeRange)_planAgreements
-                                    .Agreements.Where(x => x.AgreementType.HasValue && x.AgreementType.Value < AgreementTypeRange.BiAnnualRange)
+                                    .Agreements.Where(x => x.AgreementType.HasValue && x.AgreementType.Value < AgreementTypeRange.LongTermAgreement)
                                     .Max(x => (int)x.AgreementType!.Value);
                             }
                             OnPropertyChanged(nameof(AgreementTypeString));
@@ -250,7 +250,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 { I18NStrings.RequestedStartDate, StartDate },
                 { I18NStrings.AgreementType, _selectedAgreementType },
                 { I18NStrings.IsVirtualOffice, true },
-                { I18NStrings.NextButtonTitle, Translator.Translate(I18NStrings.ContinueToCheckout, null, LetterCase.Default) }
+                { I18NStrings.NextButtonTitle, Translator.Translate(I18NStrings.ContinueToCheckout, null, LetterCase.Sentence) }
             };
             
             // The page stays in a loading state for the whole push to company account setup. This
@@ -330,7 +330,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             // Defined terms are shown by their numeric enum value. For example, a type whose value
             // is 12 fills NumberToken with "12".
-            return agreementTypeRange == AgreementTypeRange.BiAnnualRange ? 
+            return agreementTypeRange == AgreementTypeRange.LongTermAgreement ? 
                 Translator[I18NProductPlan.VirtualOfficeLongTermAgreement] :
                 Translator[I18NProductPlan.VirtualOfficeDefinedTermAgreement].Interpolate(
                     new Dictionary<string, string>{{ I18NStrings.NumberToken, ((int)agreementTypeRange).ToString("D") }});
@@ -354,7 +354,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         {
             // The picker only lists agreements with a non-null type, so the Undefined fallback
             // applies only to other callers.
-            AgreementTypeRange agreementTypeRange = ((PlanAgreement)obj).AgreementType  ?? AgreementTypeRange.MonthToMonth;
+            AgreementTypeRange agreementTypeRange = ((PlanAgreement)obj).AgreementType  ?? AgreementTypeRange.Undefined;
             return AgreementTypeToString(agreementTypeRange);
         }
 
@@ -365,7 +365,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         private void SelectedPickerAgreementTypeRange(PlanAgreement agreement)
         {
-            _selectedAgreementType = agreement.AgreementType ?? AgreementTypeRange.MonthToMonth;
+            _selectedAgreementType = agreement.AgreementType ?? AgreementTypeRange.Undefined;
             OnPropertyChanged(nameof(AgreementTypeString));
             // The picker confirmation is a synchronous Command, so pricing runs without being
             // awaited. The new label is raised before the price arrives.

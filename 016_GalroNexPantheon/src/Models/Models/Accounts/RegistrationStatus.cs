@@ -9,6 +9,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         ExistsWithoutLogin = 1,
         HasLogin = 2,
         DeactivatedUserProfile = 3,
-        FailedToComplete = 4
+        FailedToComplete = 4,
+        NotRegistered = Unknown,
+        Registered = HasLogin
     }
 }

@@ -16,6 +16,10 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         PaymentIncomplete = 8,
         CanBuyNew = PurchaseNew,
         CanUpgrade = UpgradeExisting,
-        BookingWithMembershipUpgradePurchase = UpgradeExisting
+        BookingWithMembershipUpgradePurchase = UpgradeExisting,
+        New = PurchaseNew,
+        MembershipUpgradeNew = PurchaseNew,
+        MembershipUpgradeExisting = UpgradeExisting,
+        Reinstatement = UpgradeExisting
     }
 }

@@ -12,6 +12,10 @@ namespace GalroNex.Pantheon.Models.Models.Products
         Rolling = 2000,
         Plan6 = 2006,
         Plan12 = 2012,
-        Plan24 = 2024
+        Plan24 = 2024,
+        TwelveMonths = AnnualRange,
+        LongTermAgreement = BiAnnualRange,
+        Anytime = MonthToMonth,
+        Undefined = MonthToMonth
     }
 }

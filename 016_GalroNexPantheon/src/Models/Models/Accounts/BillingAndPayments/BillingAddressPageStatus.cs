@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     {
         Unknown = 0,
         ShouldShow = 1,
-        ShouldNotShow = 2
+        ShouldNotShow = 2,
+        None = Unknown
     }
 }

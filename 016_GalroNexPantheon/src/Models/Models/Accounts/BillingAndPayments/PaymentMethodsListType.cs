@@ -12,6 +12,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Transaction = 4,
         Booking = 5,
         AvailableUserPaymentMethods = 6,
-        Online = 7
+        Online = 7,
+        Customer = Company
     }
 }

@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
     {
         DefaultCentre = 0,
         AllLocations = 1,
-        ByLocationNumber = 2
+        ByLocationNumber = 2,
+        All = AllLocations,
+        OnBoarding = DefaultCentre
     }
 }

@@ -11,6 +11,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Booking = 3,
         PersonalPayment = 4,
         VirtualOffice = 5,
-        Membership = 6
+        Membership = 6,
+        OnBoarding = Registration,
+        NetworkDevices = Payments
     }
 }

@@ -16,6 +16,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         FirstNameLastName = ShortName,
         FullNameDisplayOrder = FullName,
         GivenFamilyInformal = ShortName,
-        FirstLast = ShortName
+        FirstLast = ShortName,
+        LastNameThenFirstName = FullName
     }
 }
