@@ -159,7 +159,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             get
             {
-                return Translator.Translate(Labels.SignIn, letterCase: LetterCase.Default);
+                return Translator.Translate(Labels.SignIn, letterCase: LetterCase.CamelCase);
             }
         }
 
@@ -409,7 +409,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.AccessCard }
+                { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.Account }
             };
             await NavigationService.SelectTab(navigationParameters, GalroNex.Pantheon.Core.Consts.TabNavigationKeys.QuickAccess);
         }

@@ -20,6 +20,7 @@ using Rg.Plugins.Popup.Extensions;
 using Xamarin.CommunityToolkit.Converters;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using LoginType = GalroNex.Pantheon.Models.Models.Common.LoginType;
 
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {
@@ -38,7 +39,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         // This entity will be used for log in after registration
         private Validatable<string> _email;
 
-        private CaptchaProvider _captchaProvider = CaptchaProvider.None;
+        private CaptchaProvider _captchaProvider = CaptchaProvider.NoCaptcha;
 
         private RegistrationStatus _registrationStatus;
 
@@ -94,7 +95,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         public bool CanResendCode => !IsBusy && !IsCountdownStarted && Email.Validate();
 
-        private bool IsGenericMode => _captchaProvider != CaptchaProvider.None;
+        private bool IsGenericMode => _captchaProvider != CaptchaProvider.NoCaptcha;
 
         public Validatable<string> ConfirmationCode
         {
@@ -223,8 +224,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // loader.
             switch (_registrationStatus)
             {
-                case RegistrationStatus.Unknown:
-                case RegistrationStatus.ExistsWithoutLogin:
+                case RegistrationStatus.CognitoAccount:
+                case RegistrationStatus.PantheonBssNoAccount:
                 {
                     // The code is sent only for accounts that do not yet exist in the BSS. A
                     // failed send shows no success toast and leaves the login button unchanged.
@@ -241,7 +242,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                     break;
                 }
-                case RegistrationStatus.HasLogin:
+                case RegistrationStatus.PantheonBssAccount:
                 {
                     await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                     {
@@ -351,7 +352,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel,
                 LoginWelcomePageViewModel>(
                 new NavigationParameters { { StringConstants.NavigateToLoginPage, true }, 
-                    {StringConstants.Email, Email.Value }, { StringConstants.LoginType, GalroNex.Pantheon.Models.Models.Common.LoginType.Regular} });
+                    {StringConstants.Email, Email.Value }, { StringConstants.LoginType, LoginType.Otp} });
         }
 
         private void OnEmailValueChanged(object sender, EventArgs e)

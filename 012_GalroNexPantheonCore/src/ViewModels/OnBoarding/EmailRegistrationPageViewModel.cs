@@ -207,8 +207,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // call HideLoader.
             switch (response.Data)
             {
-                case RegistrationStatus.Unknown:
-                case RegistrationStatus.ExistsWithoutLogin:
+                case RegistrationStatus.Accepted:
+                case RegistrationStatus.NotActivated:
                     var otpErrors = new Dictionary<ResponseStatus, string>
                     {
                         { ResponseStatus.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile, Translator[Strings.SendSmsOtpAfterResetPasswordAndNotVerifiedMobile] },
@@ -233,7 +233,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     }
                     break;
                 
-                case RegistrationStatus.HasLogin:
+                case RegistrationStatus.AlreadyRegistered:
                     HideLoader();
                     // An already registered address replaces the navigation stack with the login
                     // flow, prefilled for password login.
@@ -245,7 +245,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     });
                     break;
                 
-                case RegistrationStatus.DeactivatedUserProfile:
+                case RegistrationStatus.PendingForApproval:
                     HideLoader();
                     // Pending approval only shows a message and stays on this page.
                     ToastService.Error(null, Translator[Strings.RegistrationPendingApproval]);

@@ -64,7 +64,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             _authService = authService;
 
             _invitationManager.Init(this);
-            Title = Translator["SetupYourAccount"];
+            Title = Translator.SetupYourAccount;
 
             _acceptInvitationCommand = new CustomAsyncCommand<object>(AcceptInvitation, _ => CanExecuteAcceptInvitationCommand());
             _rejectInvitationCommand = new CustomAsyncCommand<object>(RejectInvitation, _ => CanExecuteRejectInvitationCommand());
@@ -282,7 +282,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             // With no invitation accepted, and unless the status is CountryAvailable, the user
             // must first set up their own company account.
             if (!_invitationManager.InvitationAccepted
-                && _userRegistrationStatus != RegistrationStatus.Unknown)
+                && _userRegistrationStatus != RegistrationStatus.CountryAvailable)
             {
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync
                 <ApplicationNavigationPageViewModel, SetupCompanyAccountPageViewModel>(parameters);
@@ -300,9 +300,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 await _addCardCoordinator.NavigateToAddCardPage(
                     parameters,
-                    PaymentNavigationScenario.Payments,
+                    PaymentNavigationScenario.MainTabFlow,
                     true,
-                    BillingAddressPageStatus.ShouldShow);
+                    BillingAddressPageStatus.CountryNotSupported);
             }
             else
             {
@@ -511,12 +511,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                         await NavigateToLoginWelcomePage();
                         // The toast is raised after navigation so that it shows over the login
                         // welcome page.
-                        ToastService.Error(string.Empty, Translator["YouHaveAlreadyRejectedToJoinTheAccount"]);
+                        ToastService.Error(string.Empty, Translator.YouHaveAlreadyRejectedToJoinTheAccount);
                         break;
                     case AccountLinkInviteeStatus.NoPendingInvitationFound:
                         await LogoutIfLoggedIn();
                         await NavigateToLoginWelcomePage();
-                        ToastService.Error(string.Empty, Translator["WeCouldNotFindYourInvitationToJoinTheAccount"]);
+                        ToastService.Error(string.Empty, Translator.WeCouldNotFindYourInvitationToJoinTheAccount);
                         break;
                     default:
                         break;
@@ -527,7 +527,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             // A null status means the invite could not be resolved, so the user is told no
             // invitation was found but stays where they are.
-            ToastService.Error(string.Empty, Translator["WeCouldNotFindYourInvitationToJoinTheAccount"]);
+            ToastService.Error(string.Empty, Translator.WeCouldNotFindYourInvitationToJoinTheAccount);
 
             return false;
         }

@@ -16,6 +16,15 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         /// Takes only a key, with no fallback or case argument.
         /// </summary>
         string this[string key] { get; }
+
+        /// <summary>
+        /// The pending invitation page's texts, each the translation of its own name.
+        /// </summary>
+        string SetupYourAccount => this[nameof(SetupYourAccount)];
+
+        string YouHaveAlreadyRejectedToJoinTheAccount => this[nameof(YouHaveAlreadyRejectedToJoinTheAccount)];
+
+        string WeCouldNotFindYourInvitationToJoinTheAccount => this[nameof(WeCouldNotFindYourInvitationToJoinTheAccount)];
     }
 
     public enum LetterCase
@@ -24,6 +33,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Lower,
         Upper,
         UpperCase = Upper,
-        Sentence
+        Sentence,
+        CamelCase
     }
 }

@@ -11,6 +11,14 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         DeactivatedUserProfile = 3,
         FailedToComplete = 4,
         NotRegistered = Unknown,
-        Registered = HasLogin
+        Registered = HasLogin,
+        CountryAvailable = Unknown,
+        Accepted = Unknown,
+        NotActivated = ExistsWithoutLogin,
+        AlreadyRegistered = HasLogin,
+        PendingForApproval = DeactivatedUserProfile,
+        CognitoAccount = Unknown,
+        PantheonBssNoAccount = ExistsWithoutLogin,
+        PantheonBssAccount = HasLogin
     }
 }

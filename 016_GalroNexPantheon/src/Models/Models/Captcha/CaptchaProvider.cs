@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Captcha
     {
         Google = 0,
         HCaptcha = 1,
-        None = 2
+        None = 2,
+        NoCaptcha = None
     }
 }

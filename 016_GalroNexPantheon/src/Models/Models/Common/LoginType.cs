@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Normal = Regular,
         Onboarding = RegistrationProcessFinished,
         ForgotPassword = AttemptToRegisterExisting,
-        SignUp = SecureLinkExpired
+        SignUp = SecureLinkExpired,
+        Otp = Regular
     }
 }

@@ -12,5 +12,6 @@ namespace GalroNex.Pantheon.Models.Models.QuickAccess
         Benefits,
         AccessCard,
         AuthenticationCode,
+        Account = AccessCard
     }
 }

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Unknown = 0,
         ShouldShow = 1,
         ShouldNotShow = 2,
-        None = Unknown
+        None = Unknown,
+        CountryNotSupported = ShouldShow
     }
 }

@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         VirtualOffice = 5,
         Membership = 6,
         OnBoarding = Registration,
-        NetworkDevices = Payments
+        NetworkDevices = Payments,
+        MainTabFlow = Payments
     }
 }
