@@ -101,7 +101,7 @@ namespace GalroNex.Pantheon.QuickAccess
             Grid.SetRow(tabHostView, 1);
             tabHostView.SetValue(Element.AutomationIdProperty, "TabHostView");
             tabHostView.BackgroundColor = (Color)FindResource("LightBackgroundColor");
-            tabHostView.FlowDirection = (FlowDirection)ProvideValue(new FlowDirectionExtension { Key = FlowDirectionType.Direction });
+            tabHostView.FlowDirection = (FlowDirection)ProvideValue(new FlowDirectionExtension { Key = FlowDirectionType.LeftToRight });
             tabHostView.SetBinding(VisualElement.IsVisibleProperty, "IsAuthenticated");
             tabHostView.SetBinding(TabHostView.SelectedIndexProperty, new Binding("SelectedIndex", BindingMode.TwoWay, source: switcher));
             tabHostView.SetValue(TabHostView.TabTypeProperty, TabType.Scrollable);

@@ -15,6 +15,10 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         FlexRowDirection,
         Direction,
         PlusButtonTranslationX,
-        Rotation
+        Rotation,
+        /// <summary>
+        /// The pages' name for the direction, read as Direction as the key converter reads any other name.
+        /// </summary>
+        LeftToRight = Direction
     }
 }

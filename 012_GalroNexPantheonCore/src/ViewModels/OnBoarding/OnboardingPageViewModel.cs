@@ -7,7 +7,6 @@ using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
-using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Models.Models.Common;
 using System.Collections.Generic;
@@ -233,9 +232,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             var parameters = new NavigationParameters
             {
-                { NavigationKeys.PickerParameters, pickerParameters },
-                { NavigationKeys.ButtonText, Translator[TextConstants.CONFIRM] },
-                { NavigationKeys.Title, Translator[TextConstants.TITLE_PLEASE_SELECT_LANGUAGE] }
+                { PickerParameters.ViewModelBindingContextKey, pickerParameters },
+                { PickerParameters.ShowConfirmationButtonKey, true },
+                { PickerParameters.ConfirmationButtonTextKey, Translator[TextConstants.CONFIRM] },
+                { PickerParameters.HeaderTextKey, Translator[TextConstants.TITLE_PLEASE_SELECT_LANGUAGE] }
             };
 
             await NavigationService.NavigateAsync<LanguagePickerViewModel>(parameters);

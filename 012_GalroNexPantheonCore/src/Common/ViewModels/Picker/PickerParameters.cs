@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using System;
 using System.Windows.Input;
+using GalroNex.Pantheon.Core.Consts;
 
 namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
 {
@@ -12,6 +13,15 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
     /// </summary>
     public class PickerParameters
     {
+        /// <summary>
+        /// Navigation keys a picker page opens with: the parameters and the title are read under
+        /// the keys BasePickerPageViewModel reads.
+        /// </summary>
+        public const string ViewModelBindingContextKey = NavigationKeys.PickerParameters;
+        public const string ShowConfirmationButtonKey = nameof(ShowConfirmationButtonKey);
+        public const string ConfirmationButtonTextKey = NavigationKeys.ButtonText;
+        public const string HeaderTextKey = NavigationKeys.Title;
+
         public IEnumerable SelectedItems { get; set; }
 
         /// <summary>
