@@ -17,6 +17,10 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         PlusButtonTranslationX,
         Rotation,
         Start = StartTextAlignment,
-        RotationY = Rotation
+        RotationY = Rotation,
+        /// <summary>
+        /// The pages' name for the direction, read as Direction as the key converter reads any other name.
+        /// </summary>
+        LeftToRight = Direction
     }
 }

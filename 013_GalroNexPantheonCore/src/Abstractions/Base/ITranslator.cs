@@ -16,6 +16,15 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         /// Takes only a key, with no fallback or case argument.
         /// </summary>
         string this[string key] { get; }
+
+        /// <summary>
+        /// The pending invitation page's texts, each the translation of its own name.
+        /// </summary>
+        string SetupYourAccount => this[nameof(SetupYourAccount)];
+
+        string YouHaveAlreadyRejectedToJoinTheAccount => this[nameof(YouHaveAlreadyRejectedToJoinTheAccount)];
+
+        string WeCouldNotFindYourInvitationToJoinTheAccount => this[nameof(WeCouldNotFindYourInvitationToJoinTheAccount)];
     }
 
     public enum LetterCase
@@ -25,6 +34,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Upper,
         UpperCase = Upper,
         Sentence,
-        Title
+        Title,
+        CamelCase
     }
 }

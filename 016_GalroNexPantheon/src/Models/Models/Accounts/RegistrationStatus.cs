@@ -11,6 +11,16 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         DeactivatedUserProfile = 3,
         FailedToComplete = 4,
         Complete = HasLogin,
-        PendingCreditReview = ExistsWithoutLogin
+        PendingCreditReview = ExistsWithoutLogin,
+        NotRegistered = Unknown,
+        Registered = HasLogin,
+        CountryAvailable = Unknown,
+        Accepted = Unknown,
+        NotActivated = ExistsWithoutLogin,
+        AlreadyRegistered = HasLogin,
+        PendingForApproval = DeactivatedUserProfile,
+        CognitoAccount = Unknown,
+        PantheonBssNoAccount = ExistsWithoutLogin,
+        PantheonBssAccount = HasLogin
     }
 }

@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         ShouldNotShow = 2,
         InProgress = Unknown,
         Required = ShouldShow,
-        Skip = ShouldNotShow
+        Skip = ShouldNotShow,
+        None = Unknown,
+        CountryNotSupported = ShouldShow
     }
 }

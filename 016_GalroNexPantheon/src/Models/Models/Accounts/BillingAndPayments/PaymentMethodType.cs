@@ -25,6 +25,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         PaymentConfirmation = Other,
         Apple = 8000,
         Google = 8100,
-        PayPal = 8200
+        PayPal = 8200,
+        CompanyEmployeeOrSchoolOfSupervisor = Other
     }
 }

@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Online = 7,
         PaymentCardType = All,
         AllPaymentMethods = All,
-        AddedPayments = All
+        AddedPayments = All,
+        Customer = Company
     }
 }

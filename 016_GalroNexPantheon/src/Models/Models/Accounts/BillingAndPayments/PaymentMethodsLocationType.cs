@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         ByLocationNumber = 2,
         WithMyCompanyList = AllLocations,
         PAYMENTLOCATIONTYPE_PCC = ByLocationNumber,
-        SubLocationNumber = ByLocationNumber
+        SubLocationNumber = ByLocationNumber,
+        All = AllLocations,
+        OnBoarding = DefaultCentre
     }
 }

@@ -20,6 +20,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         RequestPaymentAddCard = PersonalPayment,
         DashboardAddCard = VirtualOffice,
         ManagePaymentsAddCard = Membership,
-        PAYMENTSCENARIO_DASHBOARD = Payments
+        PAYMENTSCENARIO_DASHBOARD = Payments,
+        OnBoarding = Registration,
+        NetworkDevices = Payments,
+        MainTabFlow = Payments
     }
 }
