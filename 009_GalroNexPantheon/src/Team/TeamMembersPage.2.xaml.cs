@@ -69,10 +69,14 @@ namespace GalroNex.Pantheon.Team
             Resources.Add(pageResources);
 
             // Item templates
-            var userItemTemplate = CreateTeamMemberTemplate();
+            var userItemTemplateLoader = new UserItemTemplateLoader { root = this };
+            var userItemTemplate = new DataTemplate(userItemTemplateLoader.LoadDataTemplate);
+            userItemTemplateLoader.parentValues = new object[] { userItemTemplate, this };
             Resources.Add("UserItemTemplate", userItemTemplate);
 
-            var memberItemTemplate = CreateMemberItemTemplate();
+            var memberItemTemplateLoader = new MemberItemTemplateLoader { root = this };
+            var memberItemTemplate = new DataTemplate(memberItemTemplateLoader.LoadDataTemplate);
+            memberItemTemplateLoader.parentValues = new object[] { memberItemTemplate, this };
             Resources.Add("MemberItemTemplate", memberItemTemplate);
 
             var dataTemplateSelector = new TeamMembersTemplateSelector
@@ -82,7 +86,9 @@ namespace GalroNex.Pantheon.Team
             };
             Resources.Add("DataTemplateSelector", dataTemplateSelector);
 
-            var selectTeamMemberItemTemplate = new DataTemplate(LoadDataTemplate);
+            var selectTeamMemberItemTemplateLoader = new SelectTeamMemberItemTemplateLoader { root = this };
+            var selectTeamMemberItemTemplate = new DataTemplate(selectTeamMemberItemTemplateLoader.LoadDataTemplate);
+            selectTeamMemberItemTemplateLoader.parentValues = new object[] { selectTeamMemberItemTemplate, this };
             Resources.Add("SelectTeamMemeberItemTemplate", selectTeamMemberItemTemplate);
 
             // Profile toolbar item
@@ -138,7 +144,9 @@ namespace GalroNex.Pantheon.Team
             collectionView.SetBinding(ItemsView.ItemsSourceProperty, new Binding("Items"));
             collectionView.SetBinding(ItemsView.RemainingItemsThresholdReachedCommandProperty, new Binding("LoadMoreCommand"));
 
-            var headerTemplate = new DataTemplate(new HeaderTemplateLoader(this).LoadDataTemplate);
+            var headerTemplateLoader = new HeaderTemplateLoader { root = this };
+            var headerTemplate = new DataTemplate(headerTemplateLoader.LoadDataTemplate);
+            headerTemplateLoader.parentValues = new object[] { headerTemplate, collectionView, refreshView, contentLayout, rootLayout, this };
             collectionView.HeaderTemplate = headerTemplate;
 
             // Empty view
@@ -230,6 +238,31 @@ namespace GalroNex.Pantheon.Team
             rootLayout.Children.Add(infoPageTemplateView);
 
             Content = rootLayout;
+        }
+
+        /// <summary>Loaders of the item templates: each call builds one item from the page's template.</summary>
+        private sealed class UserItemTemplateLoader
+        {
+            internal TeamMembersPage root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.CreateTeamMemberTemplate().CreateContent();
+        }
+
+        private sealed class MemberItemTemplateLoader
+        {
+            internal TeamMembersPage root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.CreateMemberItemTemplate().CreateContent();
+        }
+
+        private sealed class SelectTeamMemberItemTemplateLoader
+        {
+            internal TeamMembersPage root;
+            internal object[] parentValues;
+
+            internal object LoadDataTemplate() => root.LoadDataTemplate();
         }
     }
 }

@@ -28,6 +28,14 @@ namespace GalroNex.Pantheon.Team
                 this.page = page;
             }
 
+            public HeaderTemplateLoader()
+            {
+            }
+
+            internal TeamMembersPage root { init => page = value; }
+
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var grid = new Grid
@@ -149,7 +157,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadCsv, 1);
                 downloadCsv.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadCSVTeamMembersCommand");
-                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.CSV);
+                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Csv);
                 downloadGrid.Children.Add(downloadCsv);
 
                 grid.Children.Add(downloadGrid);

@@ -1,5 +1,6 @@
 #nullable enable
 using System;
+using System.Threading.Tasks;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using Xamarin.Forms;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -35,13 +36,13 @@ namespace GalroNex.Pantheon.Common.Components
            = BindableProperty.Create(nameof(Datetime), typeof(string), typeof(TeamMemberAccessRequestView), string.Empty);
 
         public static readonly BindableProperty EditAdminPermissionsCommandProperty
-           = BindableProperty.Create(nameof(EditAdminPermissionsCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
+           = BindableProperty.Create(nameof(EditAdminPermissionsCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
 
         public static readonly BindableProperty RejectCommandProperty
-             = BindableProperty.Create(nameof(RejectCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
+             = BindableProperty.Create(nameof(RejectCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
 
         public static readonly BindableProperty AcceptCommandProperty
-            = BindableProperty.Create(nameof(AcceptCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
+            = BindableProperty.Create(nameof(AcceptCommand), typeof(AsyncCommand<object>), typeof(TeamMemberAccessRequestView), default(AsyncCommand<object>));
 
         public static readonly BindableProperty CloseCommandProperty
             = BindableProperty.Create(nameof(CloseCommand), typeof(ICommand), typeof(TeamMemberAccessRequestView), default(ICommand));
@@ -102,21 +103,21 @@ namespace GalroNex.Pantheon.Common.Components
             set => SetValue(DatetimeProperty, value);
         }
 
-        public ICommand EditAdminPermissionsCommand
+        public AsyncCommand<object> EditAdminPermissionsCommand
         {
-            get => (ICommand)GetValue(EditAdminPermissionsCommandProperty);
+            get => (AsyncCommand<object>)GetValue(EditAdminPermissionsCommandProperty);
             set => SetValue(EditAdminPermissionsCommandProperty, value);
         }
 
-        public ICommand RejectCommand
+        public AsyncCommand<object> RejectCommand
         {
-            get => (ICommand)GetValue(RejectCommandProperty);
+            get => (AsyncCommand<object>)GetValue(RejectCommandProperty);
             set => SetValue(RejectCommandProperty, value);
         }
 
-        public ICommand AcceptCommand
+        public AsyncCommand<object> AcceptCommand
         {
-            get => (ICommand)GetValue(AcceptCommandProperty);
+            get => (AsyncCommand<object>)GetValue(AcceptCommandProperty);
             set => SetValue(AcceptCommandProperty, value);
         }
 
@@ -191,7 +192,7 @@ namespace GalroNex.Pantheon.Common.Components
                 length: 500,
                 easing: null,
                 finished: async (value, isFinished) => {
-                    await MainThread.InvokeOnMainThreadAsync(async () =>
+                    await RunUIThreadAsync(async () =>
                     {
                         // The animation-end command runs only when the collapse finished normally,
                         // not when it was aborted.
@@ -208,5 +209,7 @@ namespace GalroNex.Pantheon.Common.Components
                 }
             );
         }
+
+        private static Task RunUIThreadAsync(Func<Task> action) => MainThread.InvokeOnMainThreadAsync(action);
     }
 }
