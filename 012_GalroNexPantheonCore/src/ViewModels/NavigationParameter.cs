@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ExplanationsFooter = nameof(ExplanationsFooter);
         public const string FinancialAccountId = nameof(FinancialAccountId);
         public const string FiscalStatus = nameof(FiscalStatus);
-        public const string FiscalStatusType = nameof(FiscalStatusType);
+        public const string FiscalStatusType = "SelectedFiscalStatusType";
         public const string HideCancelButton = "HideCancelButton";
         public const string Host = nameof(Host);
         public const string IS_NEW_MEMBERSHIP = nameof(IS_NEW_MEMBERSHIP);
@@ -85,14 +85,14 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string SaleStatus = nameof(SaleStatus);
         public const string SelectedCentre = nameof(SelectedCentre);
         public const string SelectedExtendedDataFieldOption = nameof(SelectedExtendedDataFieldOption);
-        public const string SelectedExtendedSuggestOption = nameof(SelectedExtendedSuggestOption);
+        public const string SelectedExtendedSuggestOption = "SelectedExtendedDataSuggestOption";
         public const string SelectedQuickAccessPage = nameof(SelectedQuickAccessPage);
         public const string Services = nameof(Services);
         public const string StartDate = nameof(StartDate);
         public const string StatusCode = nameof(StatusCode);
         public const string Subtitle = "SubMessage";
         public const string TENANT_ISO_CODE = nameof(TENANT_ISO_CODE);
-        public const string TaxNumberSetting = nameof(TaxNumberSetting);
+        public const string TaxNumberSetting = "TaxNumberSettingOverrideId";
         public const string TerminationEnquiryResponse = "EndAgreementEnquiriesResponse";
         public const string Title = nameof(Title);
         public const string VIRTUAL_OFFICE_AGREEMENT_INFO = "PlanAgreements";

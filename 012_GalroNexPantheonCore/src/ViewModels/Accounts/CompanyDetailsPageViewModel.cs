@@ -31,6 +31,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         /// </summary>
         public const int SUCCESFUL_UPDATE_WITH_MANUAL_ACCOUNT_UPDATE_DAYS = 202;
 
+        // The keys the edit company details page hands back and reads.
+        private const string IS_AN_EDIT_REQUEST = NavigationParameter.IsCompanyUpdated;
+        private const string IS_A_SUCCESFUL_UPDATE = NavigationParameter.StatusCode;
+        private const string SelectedFiscalStatusType = NavigationParameter.FiscalStatusType;
+        private const string TaxNumberSettingOverrideId = NavigationParameter.TaxNumberSetting;
+        private const string Countries = NavigationParameter.Countries;
+        private const string SelectedExtendedDataFieldOption = NavigationParameter.SelectedExtendedDataFieldOption;
+        private const string SelectedExtendedDataSuggestOption = NavigationParameter.SelectedExtendedSuggestOption;
+
         private readonly ICountryManager _countryManager;
         private bool _canEditAccountDetails;
         private TaxNumberSetting _taxNumberSetting;
@@ -98,7 +107,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
             // Get account number from navigation param if it exists
             navigationParameters.TryGetValue(nameof(Account), out string accountNumber);
-            bool isAnEditRequest = navigationParameters.ContainsKey(NavigationParameter.IsCompanyUpdated);
+            bool isAnEditRequest = navigationParameters.ContainsKey(IS_AN_EDIT_REQUEST);
             // A back navigation keeps the data already loaded, unless the edit screen flagged an
             // edit request, in which case the account is reloaded and a warning shown.
             if ((navigationParameters.NavigationMode != NavigationMode.Back) || isAnEditRequest)
@@ -137,13 +146,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             NavigationParameters navigationParameters = new NavigationParameters
             {
-                {NavigationParameter.Account, CompanyManager.Account},
-                {NavigationParameter.FiscalStatus, FiscalDataManager.FiscalStatus},
-                {NavigationParameter.FiscalStatusType, FiscalDataManager.SelectedFiscalStatusType},
-                {NavigationParameter.TaxNumberSetting, _taxNumberSetting.ToString()},
-                {NavigationParameter.Countries, _countryManager.Countries},
-                {NavigationParameter.SelectedExtendedDataFieldOption, FiscalDataManager.SelectedExtendedDataFieldOption},
-                {NavigationParameter.SelectedExtendedSuggestOption, FiscalDataManager.SelectedExtendedDataSuggestOption}
+                {nameof(Account), CompanyManager.Account},
+                {nameof(FiscalStatus), FiscalDataManager.FiscalStatus},
+                {nameof(SelectedFiscalStatusType), FiscalDataManager.SelectedFiscalStatusType},
+                {nameof(TaxNumberSettingOverrideId), _taxNumberSetting},
+                {nameof(Countries), _countryManager.Countries},
+                {nameof(SelectedExtendedDataFieldOption), FiscalDataManager.SelectedExtendedDataFieldOption},
+                {nameof(SelectedExtendedDataSuggestOption), FiscalDataManager.SelectedExtendedDataSuggestOption}
             };
 
             await NavigationService.NavigateAsyncWithLoggedParameters<EditCompanyDetailsPageViewModel>(navigationParameters);
@@ -190,7 +199,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 // A missing or non-integer parameter leaves success at 0, which falls to the
                 // default pending-acceptance notice.
-                navigationParameters.TryGetValue(NavigationParameter.StatusCode, out int success);
+                navigationParameters.TryGetValue(IS_A_SUCCESFUL_UPDATE, out int success);
 
                 switch (success)
                 {
