@@ -28,6 +28,8 @@ namespace GalroNex.Pantheon.Core.Common.Abstractions
 
         bool IsCompanySetupCompleted { get; }
 
+        bool HasBookingsAccess { get; }
+
         string CompanyName { get; set; }
 
         string PrimaryFinancialAccountNumber { get; set; }

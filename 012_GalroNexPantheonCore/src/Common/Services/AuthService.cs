@@ -62,7 +62,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             Func<Task> onRestartLoginFlow,
             Action onLoginStarted)
         {
-            this.Log().LogMethodStart(LoggerTags.AUTH_SERVICE);
+            this.Log().LogMethodStart(tags: LoggerTags.AUTH_SERVICE);
 
             try
             {
@@ -123,14 +123,14 @@ namespace GalroNex.Pantheon.Core.Common.Services
                         onCompletion(true, null);
                     }
 
-                    this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                    this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                     return true;
                 }
 
                 onCompletion(false, null);
 
-                this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                 return false;
 
@@ -141,7 +141,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // and the method returns false without calling onCompletion.
                 _exceptionHandler.HandleException(ex);
 
-                this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                 return false;
             }
@@ -156,7 +156,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             Func<Task> onRestartFlow,
             Action onAuthorizationStarted)
         {
-            this.Log().LogMethodStart(LoggerTags.AUTH_SERVICE);
+            this.Log().LogMethodStart(tags: LoggerTags.AUTH_SERVICE);
 
             try
             {
@@ -170,7 +170,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     await onRestartFlow();
 
                     this.Log().Warn($"Wrong state on activation callback response - {authenticationCodeResponse.State}", LoggerTags.AUTH_SERVICE);
-                    this.Log().LogMethodEnd("END - EARLY EXIT #1");
+                    this.Log().LogMethodEnd("END - EARLY EXIT #1", tags: LoggerTags.AUTH_SERVICE);
                     return false;
                 }
 
@@ -195,14 +195,14 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
                     onCompletion(true);
 
-                    this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                    this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                     return true;
                 }
 
                 onCompletion(false);
 
-                this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                 return false;
             }
@@ -210,7 +210,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 _exceptionHandler.HandleException(ex);
 
-                this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+                this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
                 return false;
             }
@@ -221,7 +221,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         /// </summary>
         public async Task<bool> RefreshToken(bool bypassLastRefresh = false)
         {
-            this.Log().LogMethodStart(LoggerTags.AUTH_SERVICE);
+            this.Log().LogMethodStart(tags: LoggerTags.AUTH_SERVICE);
 
             var refreshTokenSucceeded = false;
 
@@ -266,7 +266,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 RefreshTokenSemaphore.Release();
             }
 
-            this.Log().LogMethodEnd(LoggerTags.AUTH_SERVICE);
+            this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
 
             return refreshTokenSucceeded;
         }

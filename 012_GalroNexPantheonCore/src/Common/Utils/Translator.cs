@@ -174,6 +174,7 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
         {
             LetterCase.Lower => value?.ToLower(CurrentCultureInfo), 
             LetterCase.Upper => value?.ToUpper(CurrentCultureInfo), 
+            LetterCase.CapitalizeEachWord => value == null ? null : CurrentCultureInfo.TextInfo.ToTitleCase(value),
             _ => value, 
         };
     }

@@ -98,9 +98,15 @@ public sealed class UserContext : ObservableObject, IUserContext, INotifyPropert
             if (SetProperty(ref _permissions, value, "Permissions"))
             {
                 OnPropertyChanged(aba.cpo.M());
+                OnPropertyChanged(nameof(HasBookingsAccess));
             }
         }
     }
+
+    /// <summary>
+    /// Gets a value indicating whether the user may see the bookings.
+    /// </summary>
+    public bool HasBookingsAccess => this.HasPermission(GalroNex.Pantheon.Core.ViewModels.Permissions.Bookings);
 
     /// <summary>
     /// Gets a value indicating whether the users company

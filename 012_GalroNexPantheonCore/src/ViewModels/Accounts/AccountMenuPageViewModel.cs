@@ -139,7 +139,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             base.OnUserContextPropertyChanged(sender, e);
 
-            if (e.PropertyName.Equals(nameof(UserContext.Permissions), StringComparison.OrdinalIgnoreCase))
+            if (e.PropertyName.Equals(nameof(UserContext.HasBookingsAccess), StringComparison.OrdinalIgnoreCase))
             {
                 // The access flag is computed once in the constructor and recomputed only when the
                 // bookings access property changes.
@@ -381,7 +381,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
         {
             var navigationParameters = new NavigationParameters
             {
-                { PageParameters.Base.Title , Translator.Translate(UiText.MailForwardingMenuItem, null, LetterCase.Default) },
+                { PageParameters.Base.Title , Translator.Translate(UiText.MailForwardingMenuItem, null, LetterCase.CapitalizeEachWord) },
                 { PageParameters.AccountMenu.ExternalDocumentUploadAvailability, true }
             };
 

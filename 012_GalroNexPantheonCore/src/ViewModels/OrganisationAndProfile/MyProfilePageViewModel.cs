@@ -398,7 +398,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             var response = await _paymentRemoteService.GetAvailablePersonalPaymentMethods(PaymentMethodsLocationType.DefaultCentre, cancellationToken: cancellationToken);
             // The flag is only ever set to true here, never reset, so once cards have been seen
             // they stay available for this view model.
-            if (response != null && response.IsSuccessful && response.Data.Contains(PaymentMethodType.PaymentCard))
+            if (response != null && response.IsSuccessful && response.Data.Contains(PaymentMethodType.Card))
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(() => IsPaymentsAvailable = true);
             }
@@ -594,7 +594,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             }
             else
             {
-                language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCultureInfo?.Name);
+                language = _languages.FirstOrDefault(a => a.CultureName == Translator.CurrentCulture);
             }
 
             var distanceSetting = settings.FirstOrDefault(a => a.PreferenceSettingType == PreferenceSettingType.DistanceUnit);

@@ -77,7 +77,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
     /// when no linked social account exists; with a linked account the external flow is used
     /// instead.
     /// </summary>
-    public bool CanExecuteUpdateVerificationMethodCommand => !IsBusy && CanUpdateVerificationMethod && _securityPreferences != null && (_securityPreferences.PreferredVerificationMethod != _preferredVerificationMethod && (_preferredVerificationMethod != PreferredVerificationMethod.SocialProvider || !CanUpdateSocialProvider));
+    public bool CanExecuteUpdateVerificationMethodCommand => !IsBusy && CanUpdateVerificationMethod && _securityPreferences != null && (_securityPreferences.PreferredVerificationMethod != _preferredVerificationMethod && (_preferredVerificationMethod != PreferredVerificationMethod.Social || !CanUpdateSocialProvider));
 
     public bool CanExecuteSecurityPreferenceExternallyCommand(object arg)
     {
@@ -87,10 +87,10 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
             return false;
 
         return !IsBusy && _securityPreferences != null
-                       && ((serviceUpdateType == ServiceUpdateType.LinkSocialProvider && CanUpdateVerificationMethod)
-                           || (serviceUpdateType == ServiceUpdateType.UpdatePrimaryEmail && CanUpdatePrimaryEmail)
-                           || (serviceUpdateType == ServiceUpdateType.UpdateTelephoneNumber && CanUpdatePhoneNumber)
-                           || (serviceUpdateType == ServiceUpdateType.UpdateSecondaryEmail && CanUpdateRecoveryEmail));
+                       && ((serviceUpdateType == ServiceUpdateType.VerificationMethod && CanUpdateVerificationMethod)
+                           || (serviceUpdateType == ServiceUpdateType.PrimaryEmail && CanUpdatePrimaryEmail)
+                           || (serviceUpdateType == ServiceUpdateType.PhoneNumber && CanUpdatePhoneNumber)
+                           || (serviceUpdateType == ServiceUpdateType.RecoveryEmail && CanUpdateRecoveryEmail));
     }
 
     public IAsyncCommand<ServiceUpdateType> UpdateSecurityPreferenceExternallyCommand => _updateSecurityPreferenceExternallyCommand;
@@ -199,7 +199,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
 
             // Matches the rule in SetVerificationMethod, so the flag holds the same value whether
             // it comes from loading or from a picker selection.
-            CanUpdateSocialProvider = _securityPreferences.PreferredVerificationMethod == PreferredVerificationMethod.SocialProvider && _securityPreferences.LinkedSocialAccount != null;
+            CanUpdateSocialProvider = _securityPreferences.PreferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null;
 
             // The command's enabled state depends on _securityPreferences, which has only now been
             // set, so bound controls must re-query it.
@@ -254,9 +254,9 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
     {
         // Social is not changed by request. It opens the external page for the verification
         // method, so the _verificationMethodUpdated flag stays false on this path.
-        if (_preferredVerificationMethod == PreferredVerificationMethod.SocialProvider)
+        if (_preferredVerificationMethod == PreferredVerificationMethod.Social)
         {
-            await OnUpdateSecurityPreferenceExternallyCommand(ServiceUpdateType.LinkSocialProvider);
+            await OnUpdateSecurityPreferenceExternallyCommand(ServiceUpdateType.VerificationMethod);
             return;
         }
 
@@ -295,7 +295,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
 
         // A fixed list is shown to the picker, wrapped as a response with status 200 to match the
         // ItemsSourceFactory contract.
-        var preferredVerificationMethods = new List<PreferredVerificationMethod> { PreferredVerificationMethod.Email, PreferredVerificationMethod.Phone, PreferredVerificationMethod.SocialProvider };
+        var preferredVerificationMethods = new List<PreferredVerificationMethod> { PreferredVerificationMethod.Email, PreferredVerificationMethod.SMS, PreferredVerificationMethod.Social };
 
         var pickerParameters = new PickerParameters
         {
@@ -304,7 +304,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
             {
                 // Social is labelled with the linked provider's name when an account is linked.
                 // For example, a linked provider named X shows as "<Social text> (X)".
-                if (x is PreferredVerificationMethod preferredVerificationMethod && preferredVerificationMethod == PreferredVerificationMethod.SocialProvider && _securityPreferences.LinkedSocialAccount != null)
+                if (x is PreferredVerificationMethod preferredVerificationMethod && preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null)
                     return $"{Translator[((PreferredVerificationMethod)x).GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})";
 
                 return Translator[((PreferredVerificationMethod)x).GetDescription()];
@@ -334,8 +334,8 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
         _preferredVerificationMethod = selectedMethod;
         // Uses the same label rule as the picker's TitleSelector so the page and the list read the
         // same.
-        VerificationMethod = _preferredVerificationMethod == PreferredVerificationMethod.SocialProvider && _securityPreferences.LinkedSocialAccount != null ? $"{Translator[_preferredVerificationMethod.GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})" : Translator[_preferredVerificationMethod.GetDescription()];
-        CanUpdateSocialProvider = _preferredVerificationMethod == PreferredVerificationMethod.SocialProvider && _securityPreferences.LinkedSocialAccount != null;
+        VerificationMethod = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null ? $"{Translator[_preferredVerificationMethod.GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})" : Translator[_preferredVerificationMethod.GetDescription()];
+        CanUpdateSocialProvider = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null;
         // A change of selection can flip both the difference check and the Social rule, so the
         // button state is re-evaluated.
         _updateVerificationMethodCommand.RaiseCanExecuteChanged();

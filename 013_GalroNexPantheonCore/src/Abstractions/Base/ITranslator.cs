@@ -13,6 +13,11 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         CultureInfo CurrentCultureInfo { get; set; }
 
         /// <summary>
+        /// The current culture's name, e.g. "en-GB".
+        /// </summary>
+        string CurrentCulture => CurrentCultureInfo?.Name;
+
+        /// <summary>
         /// Takes only a key, with no fallback or case argument.
         /// </summary>
         string this[string key] { get; }
@@ -23,6 +28,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Default,
         Lower,
         Upper,
-        UpperCase = Upper
+        UpperCase = Upper,
+        CapitalizeEachWord
     }
 }

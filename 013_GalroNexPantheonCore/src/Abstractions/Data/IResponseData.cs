@@ -67,5 +67,17 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         HashCollisionOccurred = Conflict,
         EmailMalformed = BadRequest,
         SendSmsOtpAfterResetPasswordAndNotVerifiedMobile = PreconditionFailed,
+        /// <summary>
+        /// The names the profile registration gives a taken e-mail and refused input.
+        /// </summary>
+        EmailDuplicate = Conflict,
+        ValidationError = BadRequest,
+        /// <summary>
+        /// The managers' names of a request with no response (status code -1) and of a cancelled one.
+        /// </summary>
+        IOException = Unknown,
+        NetworkUnavailable = Unknown,
+        InternetUnavailable = Unknown,
+        OperationCanceledException = Canceled,
     }
 }

@@ -45,8 +45,8 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             // a profile; translations are resolved once, at construction.
             _errorMessages = new Dictionary<ResponseStatus, string>()
             {
-                { ResponseStatus.Conflict, Translator[Strings.PanEmailExists] },
-                { ResponseStatus.BadRequest, Translator[Strings.ProfileInputValidationError] }
+                { ResponseStatus.EmailDuplicate, Translator[Strings.PanEmailExists] },
+                { ResponseStatus.ValidationError, Translator[Strings.ProfileInputValidationError] }
             };
         }
 
@@ -215,7 +215,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var setting = new PreferenceSetting()
                 {
                     ProfileId = profileId,
-                    PreferenceSettingType = PreferenceSettingType.Language,
+                    PreferenceSettingType = PreferenceSettingType.ProductCulture,
                     Value = cultureLCID
                 };
                 await ProcessRequest(() => _preferencesRemoteService.UpdatePreferenceSettings(new[] { setting }, Token));

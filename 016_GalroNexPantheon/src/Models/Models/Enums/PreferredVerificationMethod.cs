@@ -14,6 +14,13 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         Phone = 2,
 
         [Description("ORGANISATION_AND_PROFILE.SECURITY_PREFERENCES_PAGE.VERIFICATION_METHOD.SOCIAL_PROVIDER")]
-        SocialProvider = 3
+        SocialProvider = 3,
+
+        // The security preferences page's names of the phone and social methods.
+        [Description("ORGANISATION_AND_PROFILE.SECURITY_PREFERENCES_PAGE.VERIFICATION_METHOD.PHONE")]
+        SMS = Phone,
+
+        [Description("ORGANISATION_AND_PROFILE.SECURITY_PREFERENCES_PAGE.VERIFICATION_METHOD.SOCIAL_PROVIDER")]
+        Social = SocialProvider
     }
 }

@@ -11,6 +11,7 @@ namespace GalroNex.Pantheon.Models.Models.Preferences
         ExternalDocumentsUrl,
         LocaleId = Language,
         DistanceUnit = DistanceUnits,
-        ViewTeam = TeamAccessibility
+        ViewTeam = TeamAccessibility,
+        ProductCulture = Language
     }
 }

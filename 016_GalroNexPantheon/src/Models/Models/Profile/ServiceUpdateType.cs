@@ -8,6 +8,12 @@ namespace GalroNex.Pantheon.Models.Models.Profile
         UpdatePrimaryEmail,
         UpdateSecondaryEmail,
         UpdateTelephoneNumber,
-        LinkSocialProvider
+        LinkSocialProvider,
+
+        // The security preferences page's names: a social verification method is set by linking the provider.
+        PrimaryEmail = UpdatePrimaryEmail,
+        RecoveryEmail = UpdateSecondaryEmail,
+        PhoneNumber = UpdateTelephoneNumber,
+        VerificationMethod = LinkSocialProvider
     }
 }

@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         BankDraft = 5000,
         BankTransfer = 6000,
         MembershipCard = 7000,
-        NewPaymentMethod = 9999999
+        NewPaymentMethod = 9999999,
+        Card = PaymentCard
     }
 }
