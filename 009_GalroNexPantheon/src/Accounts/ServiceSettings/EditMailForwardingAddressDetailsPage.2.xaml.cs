@@ -22,10 +22,31 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings
         private EditMailForwardingAddressDetailsPage root;
 
         /// <summary>
-        /// Builds the page in code.
+        /// Loads the page's markup from the XAML the resource loader or file provider supplies.
+        /// </summary>
+        private void __InitComponentRuntime() => this.LoadFromXaml(typeof(EditMailForwardingAddressDetailsPage));
+
+        /// <summary>
+        /// Builds the page in code only when no resource loader or XAML file provider can supply
+        /// the markup; either of those takes over through __InitComponentRuntime and returns first.
         /// </summary>
         private void InitializeComponent()
         {
+            if (ResourceLoader.IsEnabled)
+            {
+                var __resourceLoadingQuery = new ResourceLoader.ResourceLoadingQuery {AssemblyName = typeof(EditMailForwardingAddressDetailsPage).GetTypeInfo().Assembly.GetName(), ResourcePath = "Accounts/ServiceSettings/EditMailForwardingAddressDetailsPage.xaml", Instance = this};
+                if (ResourceLoader.CanProvideContentFor(__resourceLoadingQuery))
+                {
+                    __InitComponentRuntime();
+                    return;
+                }
+            }
+            if (Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider != null && Xamarin.Forms.Xaml.Internals.XamlLoader.XamlFileProvider(GetType()) != null)
+            {
+                __InitComponentRuntime();
+                return;
+            }
+
             root = this;
             Title = Translate("ACCOUNT.MAIL_FORWADING_ADDRESS.EDIT_YOUR_DETAILS", isUppercase: true);
             AutomationId = "EditMailForwardingAddressDetailsPage";

@@ -52,6 +52,15 @@ namespace GalroNex.Pantheon.Core.Common.Logger
         public static void LogMethodEnd(this IEnableLogger enableLogger, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string methodName = null)
             => enableLogger.Log().LogMethodEnd(null, callerFilePath, methodName);
 
+        /// <summary>
+        /// Takes the caller's log tags too; a start or end line without a message carries the tags.
+        /// </summary>
+        public static void LogMethodStart(this ILoggingService loggingService, string message = null, string tags = null, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string methodName = null)
+            => loggingService.LogMethodStart(message ?? tags, callerFilePath, methodName);
+
+        public static void LogMethodEnd(this ILoggingService loggingService, string message = null, string tags = null, [CallerFilePath] string callerFilePath = null, [CallerMemberName] string methodName = null)
+            => loggingService.LogMethodEnd(message ?? tags, callerFilePath, methodName);
+
         #endregion
     }
 }

@@ -33,7 +33,7 @@ namespace GalroNex.Pantheon.Core.Common.Managers
         /// ignoredStatus (cancellation by default) are still returned but not passed to the
         /// exception handler.
         /// </summary>
-        protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+        protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.OperationCanceledException)
             => await ExecuteCoreAsync<object>(action, ignoredStatus, Execution.None, false).ConfigureAwait(false);
 
         protected async Task<ResponseData> ExecuteAsync(Func<Task<HttpResponseMessage>> action, Execution execution)

@@ -113,10 +113,10 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 }
             }
 
-            // Connection failures (no response, status Unknown) never raise this toast, and null
-            // responses are skipped. At most one generic toast is shown for the whole batch,
-            // however many responses failed.
-            if (showErrorMessage && responses.Exists(response => response != null && !response.IsSuccessful && response.Status != ResponseStatus.Unknown &&
+            // Connection failures (IOException, NetworkUnavailable, InternetUnavailable) never
+            // raise this toast, and null responses are skipped. At most one generic toast is shown
+            // for the whole batch, however many responses failed.
+            if (showErrorMessage && responses.Exists(response => response != null && !response.IsSuccessful && !(response.Status == ResponseStatus.IOException || response.Status == ResponseStatus.NetworkUnavailable || response.Status == ResponseStatus.InternetUnavailable) &&
                 (ignorableErrorStatusCodes == null || !ignorableErrorStatusCodes.Contains(response.StatusCode))))
             {
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Error(null, Translator[Data.StaticResources.UnknownErrorPleaseTryAgainLaterKey]));
@@ -126,7 +126,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         public void HandleRequestError(ResponseData response, Dictionary<ResponseStatus, string> customMessages)
         {
             if (response != null && !response.IsSuccessful
-                && response.Status != ResponseStatus.Unknown)
+                && !(response.Status == ResponseStatus.IOException || response.Status == ResponseStatus.NetworkUnavailable || response.Status == ResponseStatus.InternetUnavailable))
             {
                 string message = null;
                 // A custom message is used only when the dictionary has an entry for this exact

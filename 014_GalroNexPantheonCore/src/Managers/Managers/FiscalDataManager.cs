@@ -382,7 +382,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 var suggestOption =
                     SelectedFiscalStatusType?.ExtendedDataFields
                         ?.Find(x => x.ExtendedDataControlType == ExtendedDataControlType.Suggest ||
-                                    x.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
+                                    x.ExtendedDataControlType == ExtendedDataControlType.Picker)
                         ?.FieldOptions?.Find(option =>
                             option.OptionValue == selectedSuggestOption.OptionValue);
 
@@ -582,12 +582,12 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // Suggest and picker fields get their options and no regex rule; only text fields
                 // get a regex check.
                 if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Suggest ||
-                    extendedDataField.ExtendedDataControlType == ExtendedDataControlType.DropDownList)
+                    extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Picker)
                 {
                     extendedData.FieldOptions = extendedDataField.FieldOptions;
                     extendedData.IsPicker = true;
                 }
-                else if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.TextBox)
+                else if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Text)
                 {
                     extendedData.ValidatableValue.AddRule(
                         new RegExValidationRule<string>(extendedDataField.RegExp ?? "*", RegexOptions.None)

@@ -47,9 +47,17 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 			countryLayout = expandableLayout;
 
 			Resources = resources;
-			((IDataTemplate)centreItemTemplate).LoadTemplate = new CentreTemplate().LoadDataTemplate;
+			((IDataTemplate)centreItemTemplate).LoadTemplate = new nd
+			{
+				parentValues = new object[] { centreItemTemplate, resources, this },
+				root = this
+			}.LoadDataTemplate;
 			resources.Add("CentreItemTemplate", centreItemTemplate);
-			((IDataTemplate)serviceItemTemplate).LoadTemplate = LoadDataTemplate;
+			((IDataTemplate)serviceItemTemplate).LoadTemplate = new ne
+			{
+				parentValues = new object[] { serviceItemTemplate, resources, this },
+				root = this
+			}.LoadDataTemplate;
 			resources.Add("ServiceItemTemplate", serviceItemTemplate);
 
 			Padding = new Thickness(0, 0, 0, 1);
@@ -131,6 +139,23 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 
 			Grid.SetRow(separator, 1);
 			Children.Add(separator);
+		}
+
+		/// <summary>Loaders of the centre and service item templates: each call builds one item.</summary>
+		private sealed class nd
+		{
+			internal object[] parentValues;
+			internal ServiceSettingsItemTemplate root;
+
+			internal object LoadDataTemplate() => new CentreTemplate().LoadDataTemplate();
+		}
+
+		private sealed class ne
+		{
+			internal object[] parentValues;
+			internal ServiceSettingsItemTemplate root;
+
+			internal object LoadDataTemplate() => root.LoadDataTemplate();
 		}
 	}
 }

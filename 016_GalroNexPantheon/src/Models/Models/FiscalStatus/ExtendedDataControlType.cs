@@ -13,6 +13,8 @@ namespace GalroNex.Pantheon.Models.Models.FiscalStatus
         Welcome = 5,
         JourneyDetailsDialog = 6,
         JourneyDetailsCard = 7,
-        Undefined = None
+        Undefined = None,
+        Text = TextBox,
+        Picker = DropDownList
     }
 }
