@@ -2,6 +2,7 @@ using GalroNex.Pantheon.Common.Abstractions;
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Services;
 using GalroNex.Pantheon.Diagnostics;
+using GalroNex.Pantheon.Common.Views;
 using GalroNex.Pantheon.Core.Abstractions.Contracts;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Common;

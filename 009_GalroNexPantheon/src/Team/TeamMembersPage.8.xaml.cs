@@ -145,7 +145,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadExcel, 0);
                 downloadExcel.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadXLSTeamMembersCommand");
-                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Excel);
+                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Xls);
                 downloadGrid.Children.Add(downloadExcel);
 
                 var downloadCsv = new DownloadDocumentLinkComponent

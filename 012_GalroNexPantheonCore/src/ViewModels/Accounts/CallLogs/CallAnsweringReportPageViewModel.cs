@@ -421,7 +421,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 ContactLastName = FilterState.SelectedContact?.PersonalName.LastName,
                 SearchText = _searchText?.Trim(),
                 SortBy = SortModel?.SortCriteria?.Value,
-                SortDirection = SortModel?.SortDirection?.Value?.Equals(I18NLanguageConstants.Common.Descending) ?? false ? Models.Models.Common.SortDirectionType.Desc : Models.Models.Common.SortDirectionType.Asc
+                SortDirection = SortModel?.SortDirection?.Value?.Equals(I18NLanguageConstants.Common.Descending) ?? false ? Models.Models.Common.SortDirectionType.Descending : Models.Models.Common.SortDirectionType.Ascending
             };
 
             ResponseData<Models.Models.Common.PagedList<Models.Models.Accounts.CallLogs.CallLog>> responseData = await ProcessRequest(() => _remoteServices.GetCallLogs(request, cancellationToken));
@@ -447,7 +447,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
         private async Task InitContactFilterAsync(CallLogsFilterState filterState)
         {
             var contacts = await _callLogManager.GetCallLogsContactsAsync(SelectedCcaConfiguration.Id, _currentPage, SearchText, filterState.From, filterState.To, SortModel?.SortCriteria?.Value,
-                (SortModel?.SortDirection?.Value.Equals(I18NLanguageConstants.Common.Descending) ?? false) ? Models.Models.Common.SortDirectionType.Desc : Models.Models.Common.SortDirectionType.Asc);
+                (SortModel?.SortDirection?.Value.Equals(I18NLanguageConstants.Common.Descending) ?? false) ? Models.Models.Common.SortDirectionType.Descending : Models.Models.Common.SortDirectionType.Ascending);
 
             // The list instance is kept and refilled, because the contact filter folder is built
             // over this same list.

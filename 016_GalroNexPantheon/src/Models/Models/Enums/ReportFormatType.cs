@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         Pdf = 1,        
         CSV = 2,
         Csv = CSV,
-        XLSX = Excel
+        XLSX = Excel,
+        Xls = Excel
     }
 }
