@@ -323,6 +323,16 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
 
         protected Task ProcessRequests(IList<Func<Task<ResponseData>>> sequentialFuncs, bool showLoader) => ProcessRequests(sequentialFuncs, showFullscreenProgress: showLoader);
 
+        /// <summary>
+        /// One typed request with the fullscreen loader shown while it runs.
+        /// </summary>
+        protected async Task<ResponseData<TResult>> ProcessRequest<TResult>(Func<Task<ResponseData<TResult>>> func, bool showLoader)
+        {
+            ResponseData<TResult> response = null;
+            await ProcessRequests(new List<Func<Task<ResponseData>>> { async () => response = await func() }, showLoader);
+            return response;
+        }
+
         protected void HandleRequestError(ResponseData response, Dictionary<ResponseStatus, string> customMessages)
         {
             _baseManager.HandleRequestError(response, customMessages);

@@ -292,7 +292,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 Language = Translator.CurrentCultureInfo.Name
             };
 
-            var responseData = await ProcessRequest(() => _remoteServices.GetCallLogsReport(request));
+            var responseData = await ProcessRequest(() => _remoteServices.GetCallLogsReport(request), showLoader: true);
 
             // The file is saved only on a successful response. Failures go through
             // ProcessRequest's handling.
