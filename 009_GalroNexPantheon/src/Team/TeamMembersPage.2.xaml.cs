@@ -211,7 +211,7 @@ namespace GalroNex.Pantheon.Team
             {
                 AutomationId = "AddNewTeamMemberButton",
                 Style = (Style)appResources["FloatingAddButton"],
-                TranslationX = (double)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.PlusButtonTranslationX }).ProvideValue(null),
+                TranslationX = (double)((IMarkupExtension)new FlowDirectionExtension { Key = FlowDirectionType.FloatingButtonTranslationX }).ProvideValue(null),
                 TranslationY = -20d
             };
             AbsoluteLayout.SetLayoutBounds(addButton, new Rectangle(1d, 1d, 50d, 50d));

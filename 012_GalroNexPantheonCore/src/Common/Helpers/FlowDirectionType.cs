@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         FlexRowDirection,
         Direction,
         PlusButtonTranslationX,
-        Rotation
+        Rotation,
+        FloatingButtonTranslationX = PlusButtonTranslationX
     }
 }
