@@ -28,6 +28,14 @@ namespace GalroNex.Pantheon.Team
                 this.page = page;
             }
 
+            public HeaderTemplateLoader()
+            {
+            }
+
+            internal TeamMembersPage root { init => page = value; }
+
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var grid = new Grid
@@ -137,7 +145,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadExcel, 0);
                 downloadExcel.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadXLSTeamMembersCommand");
-                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Excel);
+                downloadExcel.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Xls);
                 downloadGrid.Children.Add(downloadExcel);
 
                 var downloadCsv = new DownloadDocumentLinkComponent
@@ -149,7 +157,7 @@ namespace GalroNex.Pantheon.Team
                 };
                 Grid.SetRow(downloadCsv, 1);
                 downloadCsv.SetBinding(DownloadDocumentLinkComponent.DownloadStatementCommandProperty, "DownloadCSVTeamMembersCommand");
-                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.CSV);
+                downloadCsv.SetValue(DownloadDocumentLinkComponent.ReportTypeProperty, ReportFormatType.Csv);
                 downloadGrid.Children.Add(downloadCsv);
 
                 grid.Children.Add(downloadGrid);

@@ -21,6 +21,7 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         /// <summary>
         /// The pages' name for the direction, read as Direction as the key converter reads any other name.
         /// </summary>
-        LeftToRight = Direction
+        LeftToRight = Direction,
+        FloatingButtonTranslationX = PlusButtonTranslationX
     }
 }

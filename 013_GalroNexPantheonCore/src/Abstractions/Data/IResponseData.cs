@@ -72,5 +72,17 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         /// The status the membership calls leave out of the exception handler; nothing names its own value, so it is the default, Canceled.
         /// </summary>
         LogAndDisplayPage = Canceled,
+        /// <summary>
+        /// The names the profile registration gives a taken e-mail and refused input.
+        /// </summary>
+        EmailDuplicate = Conflict,
+        ValidationError = BadRequest,
+        /// <summary>
+        /// The managers' names of a request with no response (status code -1) and of a cancelled one.
+        /// </summary>
+        IOException = Unknown,
+        NetworkUnavailable = Unknown,
+        InternetUnavailable = Unknown,
+        OperationCanceledException = Canceled,
     }
 }
