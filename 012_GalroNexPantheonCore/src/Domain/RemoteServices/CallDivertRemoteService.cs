@@ -28,12 +28,12 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
     #region Methods
     public async Task<ResponseData<IReadOnlyList<CallDivertPhones>>> GetCallDivertPhonesAsync(CancellationToken cancellationToken = default)
     {
-        // A failure the exception handler cannot classify is reported as ServerError, the
+        // A failure the exception handler cannot classify is reported as InternalServerError, the
         // fallback status every method here passes.
         return await ExecuteAsync<IReadOnlyList<TelephonyCallDivertSettingsDto>, IReadOnlyList<CallDivertPhones>>(
                                   () => _callDivertApi.GetTelephonySettings(cancellationToken),
                                   MapperFunctions.ToCallDivertPhones,
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }
@@ -50,7 +50,7 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
 
         return await ExecuteAsync(
                                   () => _callDivertApi.UpdateTelephonySettings(settingsDto),
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }
@@ -66,7 +66,7 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
 
         return await ExecuteAsync(
                                   () => _callDivertApi.CreateTelephonyAssignment(requestDto),
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }
@@ -77,7 +77,7 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
         return await ExecuteAsync<IReadOnlyList<TelephonyAssignmentModelDto>, IReadOnlyList<TelephonyAssignmentModel>>(
                                   () => _callDivertApi.GetTelephonyAssignment(cancellationToken),
                                   MapperFunctions.ToTelephonyAssignmentModelList,
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }
@@ -88,7 +88,7 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
         return await ExecuteAsync<IReadOnlyList<TelephonyCallDivertCentreDto>, IReadOnlyList<TelephonyCallDivertCentre>>(
                                   () => _callDivertApi.GetLocationTelephonySettings(cancellationToken),
                                   MapperFunctions.ToTelephonyCallDivertCentre,
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }
@@ -112,7 +112,7 @@ public sealed class CallDivertRemoteService : DataManagerBase, ICallDivertRemote
         return await ExecuteAsync<IReadOnlyList<TelephonyCallDivertSettingsDto>, IReadOnlyList<CallDivertPhones>>(
                                   () => _callDivertApi.ChangeLocationTelephonySettings(dto),
                                   MapperFunctions.ToCallDivertPhones,
-                                  ResponseStatus.ServerError
+                                  ResponseStatus.InternalServerError
                                   )
                     .ConfigureAwait(false);
     }

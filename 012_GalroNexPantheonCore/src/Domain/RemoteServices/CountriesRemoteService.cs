@@ -74,11 +74,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         public async Task<ResponseData<FiscalStatusTypesConfiguration>> GetFiscalStatusTypesConfiguration(string countryIsoCode,
                                                                                                            CancellationToken cancellationToken = default)
         {
-            // Unlike the other calls, this one passes ResponseStatus.Canceled to ExecuteAsync,
+            // Unlike the other calls, this one passes ResponseStatus.TypedError to ExecuteAsync,
             // so its failure is reported with that status rather than the base class's default.
             var responseModel = await ExecuteAsync<Api.PantheonApi.Dto.FiscalStatus.FiscalStatusTypesConfigurationDto, FiscalStatusTypesConfiguration>(() => _countriesApi.GetFiscalStatusTypesConfiguration(countryIsoCode, cancellationToken),
                                                     x => x.ToFiscalStatusTypesConfiguration(),
-                                                    ResponseStatus.Canceled);
+                                                    ResponseStatus.TypedError);
 
             return responseModel;
         }

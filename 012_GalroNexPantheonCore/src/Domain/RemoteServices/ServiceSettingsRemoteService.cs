@@ -119,7 +119,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             {
                 // Only failed downloads reach the error handler, which may be null. The flag tells
                 // it whether the failure was a connectivity one.
-                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Canceled);
+                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.ConnectivityFailure);
             }
             
             return responseData;

@@ -420,7 +420,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             var navigationParameters = new NavigationParameters
             {
                 { NavigationParameterConstants.IsReplaceNavigationRequired, true },
-                { NavigationParameterConstants.LoginType, LoginType.Regular}
+                { NavigationParameterConstants.LoginType, LoginType.User}
             };
             await authCoordinator.NavigateAuthenticatedDeeplink<MakeAReferralPageViewModel>(navigationParameters, null);
         }

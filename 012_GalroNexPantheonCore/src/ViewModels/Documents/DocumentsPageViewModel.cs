@@ -526,7 +526,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "covidtestrequired":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.HouseRules,
+                        DocumentType = DocumentType.CovidDocument,
                         Title = Translator[StringConstants.CovidLinkUpdates]
                     };
 
@@ -534,7 +534,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "sendanenquiry":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.CustomerCorrespondence,
+                        DocumentType = DocumentType.Enquiries,
                         Title = Translator[StringConstants.SendEnquiry]
                     };
 
@@ -542,7 +542,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "backtoworkguide":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.HouseRules,
+                        DocumentType = DocumentType.WorkSafeDocument,
                         Title = Translator[StringConstants.WorkSafeGuide]
                     };
 
@@ -550,7 +550,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
                 case "hygieneracheckli":
                     documentCategory = new DocumentCategory
                     {
-                        DocumentType = DocumentType.HouseRules,
+                        DocumentType = DocumentType.HygieneChecklist,
                         Title = Translator[StringConstants.HouseRules]
                     };
 

@@ -252,7 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             }),
             new Dictionary<ResponseStatus, string>
             {
-                { ResponseStatus.BadRequest, Translator[TranslationConstants.Invalid] },
+                { ResponseStatus.Validation, Translator[TranslationConstants.Invalid] },
             },
             true,
             true);

@@ -423,7 +423,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             InvitationSuccessful = true;
 
-            AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, _isAdmin, UploadType.Bulk);
+            AnalyticsService.AddMemberSuccessTelemetry(UserContext.AccountId, UserContext.CompanyName, _isAdmin, UploadType.Automatic);
             await NavigationService.NavigateBackAsync();
 
             ToastService.Success(string.Empty, toastSuccessfulMessage);

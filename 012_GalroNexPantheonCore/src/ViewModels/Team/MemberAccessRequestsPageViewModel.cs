@@ -129,7 +129,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             await _authCoordinator.NavigateAuthenticatedDeeplink<MemberAccessRequestsPageViewModel>(new NavigationParameters
             {
                 {ParameterKeys.IsChangeAccount, true},
-                {ParameterKeys.LoginType, LoginType.Regular}
+                {ParameterKeys.LoginType, LoginType.Email}
 
             }, navigationParameters);
             // False stops preloading until sign-in has completed.
@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 {
                     request.IsAccepted = true;
                     request.ContactId = response.Data.ContactId;
-                    AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.Company);
+                    AnalyticsService.AccountInvitationAcceptedSuccessTelemetry(EntityType.Account);
                 }
             }
             HideLoader();
@@ -187,7 +187,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 if (response.IsSuccessful)
                 {
                     request.IsRejected = true;
-                    AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.Company);
+                    AnalyticsService.AccountInvitationRejectedSuccessTelemetry(EntityType.Account);
                 }
             }
             HideLoader();
@@ -218,7 +218,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 // deferred, but it runs over the list built just above, so both enumerations yield
                 // the same request objects and the details filled in by SetAccountDetailsAsync
                 // appear in the collection built below.
-                var orderedAccessRequests = accessRequests.Where(h => h.Status == AccountLinkStatus.Requested).OrderBy(h => h.RequestDate);
+                var orderedAccessRequests = accessRequests.Where(h => h.Status == AccountLinkStatus.Pending).OrderBy(h => h.RequestDate);
                 var tasks = orderedAccessRequests.Select(SetAccountDetailsAsync);
                 // Account lookups run concurrently, one per pending request, and all must finish
                 // before the list is replaced.

@@ -472,7 +472,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
 
         var processingPopupParameters = new Dictionary<ResponseStatus, string>
         {
-            { ResponseStatus.Unknown, Translator[StringConstants.Processing] }
+            { ResponseStatus.None, Translator[StringConstants.Processing] }
         };
         IsLoading = true;
         var response = await ProcessRequest(DeleteContact, processingPopupParameters);
@@ -494,7 +494,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             
             ToastService.Success(null, Translator[StringConstants.UserDeleted].Interpolate(new Dictionary<string, string>
             {
-                [StringConstants.ContactName] = teamMember.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo)
+                [StringConstants.ContactName] = teamMember.PersonalName.ToString(PersonalNameFormat.FirstAndLastNames, Translator.CurrentCultureInfo)
             }));
         }
 
@@ -606,8 +606,8 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
 
             // The name is shown from the passed model straight away, then overwritten by the
             // fetched contact if that fetch succeeds.
-            Name = teamMember.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
-            Initials = teamMember.PersonalName.ToString(PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+            Name = teamMember.PersonalName.ToString(PersonalNameFormat.FirstAndLastNames, Translator.CurrentCultureInfo);
+            Initials = teamMember.PersonalName.ToString(PersonalNameFormat.InitialsWithLastName, Translator.CurrentCultureInfo);
             var contactTask = ProcessRequest(() => contactsRemoteService.GetContact(teamMember.Id, cancellationToken));
             var rolesTask = ProcessRequest(() => contactsRemoteService.GetRoles(teamMember.Id, true, cancellationToken));
             var accountKeyContactsTask = ProcessRequest(() => accountKeyContactsRemoteService.GetMyAccountKeyContacts(cancellationToken));
@@ -628,7 +628,7 @@ public sealed class TeamMemberDetailViewModel : BaseViewModel, IDeepLinkAware
             // so they wait for the first batch and are skipped if it failed.
             if (contactTask.Result is { IsSuccessful: true } && contactTask.Result.Data is { })
             {
-                Name = contactTask.Result.Data.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo);
+                Name = contactTask.Result.Data.PersonalName.ToString(PersonalNameFormat.FirstAndLastNames, Translator.CurrentCultureInfo);
                 Email = contactTask.Result.Data.EmailAddress;
                 Phone = contactTask.Result.Data.PrimaryPhoneNumber?.TelephoneNumber;
                 contactId = contactTask.Result.Data.ContactId;

@@ -38,6 +38,7 @@ using Xamarin.Forms;
 using SortCriteria = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortCriteria;
 using SortDirection = GalroNex.Pantheon.Core.ViewModels.Filters.Sort.SortDirection;
 using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
+using PreferenceValue = GalroNex.Pantheon.Models.Models.Preferences.TeamAccesibilityPreferenceType;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Team
 {
@@ -803,7 +804,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 _accountPreference = response.Data;
                 // The stored value is the enum's numeric byte as a string. Central team means all
                 // members are visible.
-                CanViewAllTeamMembers = _accountPreference.Value == ((byte) TeamAccesibilityPreferenceType.AllUsers).ToString();
+                CanViewAllTeamMembers = _accountPreference.Value == ((byte) PreferenceValue.CentralTeam).ToString();
             }
             else
             {

@@ -84,5 +84,15 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         NetworkUnavailable = Unknown,
         InternetUnavailable = Unknown,
         OperationCanceledException = Canceled,
+        /// <summary>
+        /// The names the team, call divert, countries, service settings, fiscal data and password pages give these outcomes.
+        /// </summary>
+        None = Unknown,
+        UnprocessableContent = BadRequest,
+        TypedError = Canceled,
+        InternalServerError = ServerError,
+        ConnectivityFailure = Canceled,
+        Validation = BadRequest,
+        Failed = NotFound,
     }
 }

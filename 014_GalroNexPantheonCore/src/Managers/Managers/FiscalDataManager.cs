@@ -220,7 +220,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
             // Caching is turned off so every load reads the account's current fiscal status
             // instead of a stored response.
             var fiscalStatus = await ProcessRequest(() =>
-                    _accountFinancialsRemoteService.GetFiscalStatus(account.Id, ResponseStatus.NotFound,
+                    _accountFinancialsRemoteService.GetFiscalStatus(account.Id, ResponseStatus.Failed,
                         cancellationToken));
 
             if (fiscalStatus.IsSuccessful)

@@ -153,13 +153,13 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                                             : await _paymentRemoteService
                                                 .GetAvailableCompanyPaymentMethods(
                                                     PaymentMethodsLocationType
-                                                        .DefaultCentre),
+                                                        .Visible),
                         async () => availablePaymentMethods = UseRegistrationToken
                             ? await _registrationPaymentRemoteService.GetPaymentMethods(Token)
                             : await _paymentRemoteService.GetPaymentMethods(
                                 new GetPaymentMethodsRequest
                                 {
-                                    ListType = PaymentMethodsListType.All
+                                    ListType = PaymentMethodsListType.Visible
                                 })
                     },
                     false,
@@ -172,7 +172,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // empty allowed list gives null.
                 return registrationPaymentMethods?.IsSuccessful == true
                        && !registrationPaymentMethods.Data.IsNullOrEmpty()
-                       && registrationPaymentMethods.Data.Contains(PaymentMethodType.PaymentCard)
+                       && registrationPaymentMethods.Data.Contains(PaymentMethodType.Cc)
                        && availablePaymentMethods?.IsSuccessful == true
                        && availablePaymentMethods.Data.IsNullOrEmpty()
                     ? registrationPaymentMethods.Data
@@ -202,7 +202,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 // the invite unchanged.
                 if (response.IsSuccessful)
                 {
-                    invitation.Status = InvitationStatus.Deleted;
+                    invitation.Status = InvitationStatus.Rejected;
                 }
 
                 return response.IsSuccessful;
@@ -264,7 +264,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                         : null;
                 }
 
-                invitation.Status = InvitationStatus.Linked;
+                invitation.Status = InvitationStatus.Accepted;
                 return (true, false);
             }
         }

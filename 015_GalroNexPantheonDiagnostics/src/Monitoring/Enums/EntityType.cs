@@ -12,6 +12,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
         FinancialAccount = Company,
         Consumer = User,
         Personal = User,
-        Agreement = Company
+        Agreement = Company,
+        Account = Company
     }
 }

@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Diagnostics.Monitoring.Enums
     {
         Manual,
         Bulk,
-        Editable = Manual
+        Editable = Manual,
+        Automatic = Bulk
     }
 }

@@ -43,5 +43,6 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
         /// </summary>
         public ICommand DataSelectionConfirmed { get; set; }
         public Func<object, bool> CheckIsSelectedFunc { get; set; }
+        public bool MultiSelectionEnabled { get; set; }
     }
 }

@@ -356,7 +356,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             var pickerParameters = new PickerParameters
             {
                 ItemsSourceFactory = LoadContactsAsync,
-                TitleSelector = data => (data as Contact).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName, this.Translator.CurrentCultureInfo),
+                TitleSelector = data => (data as Contact).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.LastnameFirstnameTitle, this.Translator.CurrentCultureInfo),
                 CheckIsSelectedFunc = IsContactSelected,
                 IdSelector = data => (data as Contact).ContactId,
                 SelectedItems = new List<Contact>() { this.selectedContact },
@@ -490,7 +490,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 
             // A null culture is passed here, while selections made in the picker format the name
             // with the translator's current culture.
-            this.SelectedContactLabel = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName, null);
+            this.SelectedContactLabel = contact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.LastnameFirstnameTitle, null);
         }
 
         private Address MapMfaAddressToAddress(MailForwardingAddress mfaAddress)
@@ -607,7 +607,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             this.selectedContact = item as Contact;
 
-            this.SelectedContactLabel = this.selectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName, this.Translator.CurrentCultureInfo);
+            this.SelectedContactLabel = this.selectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.LastnameFirstnameTitle, this.Translator.CurrentCultureInfo);
 
             // A different contact id counts as a change and can enable saving.
             this.OnPropertyChanged(nameof(this.CanExecuteUpdateCommand));

@@ -173,7 +173,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 				// New entries start with nothing chosen, which leaves every entry without rules.
 				InvokeOnMainThreadAndForget(() =>
 				{
-					PhoneRadio.SetPhoneType(CallDivertPhoneType.NoCallDivert);
+					PhoneRadio.SetPhoneType(CallDivertPhoneType.NoSelection);
 				});
 			}
 			else if (navigationParameters.TryGetValue(KnownNavigationParameters.CallDivertSelectedName, out CallDivertPhones phones))
@@ -182,7 +182,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 				{
 					// When the divert is inactive Selected is not read, so it may be null there;
 					// when active it must have a value or this throws.
-					PhoneRadio.SetPhoneType(phones.IsActive ? phones.Selected.Value :  CallDivertPhoneType.NoCallDivert);
+					PhoneRadio.SetPhoneType(phones.IsActive ? phones.Selected.Value :  CallDivertPhoneType.NoSelection);
 					// Recorded after SetPhoneType so IsInitialPhoneSelectedStateChanged compares
 					// against the loaded choice, not the default.
 					_initialSelectedState = PhoneRadio.PhoneType;
@@ -276,7 +276,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
 			return new CallDivertPhones
 			{
 				Diverts = GetSelectedPhones(),
-				IsActive = PhoneRadio.PhoneType != CallDivertPhoneType.NoCallDivert,
+				IsActive = PhoneRadio.PhoneType != CallDivertPhoneType.NoSelection,
 				Selected = PhoneRadio.PhoneType,
 				CentreNumber = _centreData.CentreNumber,
 				Name = _centreData.Name,

@@ -204,7 +204,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                     // failures are handled by ProcessRequest.
                     var popupErrorStatus = new Dictionary<ResponseStatus, string>
                     {
-                        [ResponseStatus.BadRequest] =
+                        [ResponseStatus.UnprocessableContent] =
                             Translator[CallManagementResource.UnableToSubmitCallDivertRequest]
                     };
                     
@@ -254,6 +254,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
             {
                 { PopupViewModelParameters.Title, Translator[CallManagementResource.SelectCentre] },
                 { nameof(PickerParameters), pickerParameters },
+                { nameof(PickerParameters.MultiSelectionEnabled), false }
             };
 
             await NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(navigationParameters);

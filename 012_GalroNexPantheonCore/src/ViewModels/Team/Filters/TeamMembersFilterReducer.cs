@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
 
             // The action key decides which field changes; an unknown key returns an unchanged
             // copy.
-            if (action.Key is nameof(TeamMembersFilterState.Centres))
+            if (action.Key is TeamMembersFilterState.CentresFacetField)
             {
                 var centres = action as MultiSelectFilterAction;
                 // A multi select action replaces the whole centre list, so an empty selection
@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 newState.Centres = centres.SelectedItems.Select(x => x.Item).Cast<int>().ToList();
             }
 
-            if (action.Key is nameof(TeamMembersFilterState.AdminPermissions))
+            if (action.Key is TeamMembersFilterState.AccessPermissionsField)
             {
                 var accessPermission = action as SingleSelectFilterAction;
 
@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 }
             }
 
-            if (action.Key is nameof(TeamMembersFilterState.MembershipSubscriptions))
+            if (action.Key is TeamMembersFilterState.MembershipSubscriptionField)
             {
                 var membershipSubscription = action as SingleSelectFilterAction;
 
@@ -58,7 +58,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 }
             }
 
-            if (action.Key is nameof(TeamMembersFilterState.ContactTypes))
+            if (action.Key is TeamMembersFilterState.ContactTypeField)
             {
                 var contactType = action as MultiSelectFilterAction;
                 // Items are cast straight to ContactType, so the items in this folder must hold
@@ -66,7 +66,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team.Filters
                 newState.ContactTypes = contactType.SelectedItems.Select(x => x.Item).Cast<ContactType>().ToList();
             }
 
-            if (action.Key is nameof(TeamMembersFilterState.NetworkDevices))
+            if (action.Key is TeamMembersFilterState.NetworkDevicesField)
             {
                 var networkDevice = action as SingleSelectFilterAction;
 

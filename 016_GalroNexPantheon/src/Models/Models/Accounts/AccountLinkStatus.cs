@@ -8,5 +8,6 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         Requested = 1,
         Linked = 2,
         Deleted = 3,
+        Pending = Requested,
     }
 }

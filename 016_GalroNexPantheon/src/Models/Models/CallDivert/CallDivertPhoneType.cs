@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.CallDivert
         Internal = 6,
         BAS = 7,
         WIL = 8,
-        Fenmetor = 9
+        Fenmetor = 9,
+        NoSelection = NoCallDivert
     }
 }

@@ -16,6 +16,8 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Onboarding = RegistrationProcessFinished,
         ForgotPassword = AttemptToRegisterExisting,
         SignUp = SecureLinkExpired,
-        Otp = Regular
+        Otp = Regular,
+        Email = Regular,
+        User = Regular
     }
 }

@@ -26,5 +26,6 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Desk = CoWorkingDesk,
         Boardroom = MeetingRoom,
         Classroom = TrainingRoom,
+        Non = None,
     }
 }

@@ -15,6 +15,10 @@ namespace GalroNex.Pantheon.Models.Models.Documents
         PaymentNotifications,
         ServiceAdditionsChanges,
         Communications,
-        HouseRules
+        HouseRules,
+        CovidDocument,
+        Enquiries,
+        WorkSafeDocument,
+        HygieneChecklist
     }
 }

@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Invitation
     {
         Requested = 0,
         Linked = 1,
-        Deleted = 2
+        Deleted = 2,
+        Rejected = Deleted,
+        Accepted = Linked
     }
 }

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Preferences
     public enum TeamAccesibilityPreferenceType : Byte
     {
         AllUsers,
-        AdminsOnly
+        AdminsOnly,
+        CentralTeam = AllUsers
     }
 }

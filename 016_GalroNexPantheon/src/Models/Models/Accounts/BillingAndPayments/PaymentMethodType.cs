@@ -26,6 +26,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         Apple = 8000,
         Google = 8100,
         PayPal = 8200,
-        CompanyEmployeeOrSchoolOfSupervisor = Other
+        CompanyEmployeeOrSchoolOfSupervisor = Other,
+        Cc = PaymentCard
     }
 }

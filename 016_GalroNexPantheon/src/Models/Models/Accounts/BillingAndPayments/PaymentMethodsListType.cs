@@ -16,6 +16,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         PaymentCardType = All,
         AllPaymentMethods = All,
         AddedPayments = All,
-        Customer = Company
+        Customer = Company,
+        Visible = All
     }
 }

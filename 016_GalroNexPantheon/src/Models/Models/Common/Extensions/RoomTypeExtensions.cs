@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.Extensions
         /// <param name="id">The identifier.</param>
         /// <param name="configurationId">The configuration identifier required for training room.</param>
         /// <returns>
-        /// Returns the <see cref="RoomType" /> value or <seealso cref="RoomType.None" /> if not found.
+        /// Returns the <see cref="RoomType" /> value or <seealso cref="RoomType.Non" /> if not found.
         /// </returns>
         public static RoomType ToRoomTypeFromId(this RoomType roomType, int id, int? configurationId = 0)
         {
@@ -31,12 +31,12 @@ namespace GalroNex.Pantheon.Models.Models.Common.Extensions
                 }
 
                 // Any other defined training configuration means a training room. An unknown one
-                // gives None rather than falling back to a meeting room.
+                // gives Non rather than falling back to a meeting room.
                 if (Enum.IsDefined(typeof(TrainingRoomConfigurationType), configurationId))
                 {
                     return RoomType.TrainingRoom;
                 }
-                return RoomType.None;
+                return RoomType.Non;
             }
 
             // With no configuration, or a null or zero one, id 3000 is taken to be a meeting room.
@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.Extensions
                 return (RoomType)id;
             }
 
-            return RoomType.None;
+            return RoomType.Non;
         }
 
         /// <summary>
