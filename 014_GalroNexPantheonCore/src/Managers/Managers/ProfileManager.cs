@@ -99,7 +99,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
         {
             // Returns the full list only when cash is among the offered methods; a successful
             // response without cash yields null, the same as a failed request.
-            var paymentMethodsResponse = await ProcessRequest(() => _registrationPaymentRemoteService.GetAvailablePaymentMethods(Token, PaymentMethodsLocationTypeDto.DefaultCentre), null);
+            var paymentMethodsResponse = await ProcessRequest(() => _registrationPaymentRemoteService.GetAvailablePaymentMethods(Token, PaymentMethodsLocationTypeDto.GoldService), null);
 
             if (paymentMethodsResponse.IsSuccessful && paymentMethodsResponse.Data.Contains(PaymentMethodType.Cash) )
                 return paymentMethodsResponse.Data;

@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts.BillingAndPayments
     {
         DefaultCentre,
         AllLocations,
-        ByLocationNumber
+        ByLocationNumber,
+        GoldService
     }
 }
