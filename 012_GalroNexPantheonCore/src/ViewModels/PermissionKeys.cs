@@ -11,7 +11,6 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Finance = nameof(Finance);
         public const string HideFavouriteCentres = nameof(HideFavouriteCentres);
         public const string MakeVirtualOfficeRenewal = nameof(MakeVirtualOfficeRenewal);
-        public const string ReadInvoices = nameof(ReadInvoices);
         public const string ShowDirectionsCta = nameof(ShowDirectionsCta);
         public const string ViewContactSearchComponent = nameof(ViewContactSearchComponent);
     }

@@ -58,6 +58,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CountryItem = nameof(CountryItem);
         public const string CovidLinkUpdates = nameof(CovidLinkUpdates);
         public const string CreatedOn = nameof(CreatedOn);
+        public const string CreditNote = nameof(CreditNote);
         public const string DateAddedLabel = nameof(DateAddedLabel);
         public const string Days = nameof(Days);
         public const string DefaultPaymentNoDetails = nameof(DefaultPaymentNoDetails);

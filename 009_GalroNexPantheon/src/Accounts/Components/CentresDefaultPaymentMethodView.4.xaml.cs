@@ -1,3 +1,5 @@
+using GalroNex.Pantheon.Core.Common;
+using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

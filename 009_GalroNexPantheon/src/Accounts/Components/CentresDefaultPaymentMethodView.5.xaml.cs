@@ -1,5 +1,6 @@
 using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.MarkupExtensions;
+using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -62,7 +63,7 @@ namespace GalroNex.Pantheon.Accounts.Components
 			descriptionLabel.Margin = GetFlowDirectionThickness(0, 10, 20, 16);
 			descriptionLabel.AutomationId = "DescriptionLabel";
 			descriptionLabel.FontSize = 14;
-			descriptionLabel.HorizontalTextAlignment = (TextAlignment)GetFlowDirectionValue(FlowDirectionType.StartTextAlignment);
+			descriptionLabel.HorizontalTextAlignment = (TextAlignment)GetFlowDirectionValue(FlowDirectionType.Left);
 			descriptionLabel.Style = FindStaticResource<Style>("ErrorLabel");
 			descriptionLabel.SetBinding(Label.TextProperty, new Binding("PlaceHolderText"));
 			descriptionLabel.VerticalOptions = LayoutOptions.Center;
@@ -90,7 +91,7 @@ namespace GalroNex.Pantheon.Accounts.Components
 			iconImage.HorizontalOptions = LayoutOptions.End;
 			// The rotation comes from the flow direction, so the icon can be mirrored in
 			// right-to-left layouts.
-			iconImage.RotationY = (double)GetFlowDirectionValue(FlowDirectionType.Rotation);
+			iconImage.RotationY = (double)GetFlowDirectionValue(FlowDirectionType.DefaultFlow);
 			iconImage.VerticalOptions = LayoutOptions.Center;
 			iconImage.Source = new FontImageSource
 			{

@@ -113,7 +113,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
             Grid.SetColumn(exchangePriceLabel, 3);
             exchangePriceLabel.Margin = FlowDirectionMargin(0, 0, 36, 0);
             exchangePriceLabel.AutomationId = "ExchangePrice";
-            exchangePriceLabel.HorizontalTextAlignment = FlowDirectionAlignment(FlowDirectionType.EndTextAlignment);
+            exchangePriceLabel.HorizontalTextAlignment = FlowDirectionAlignment(FlowDirectionType.RIGHT_TO_LEFT);
             exchangePriceLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding("ExchangePrice", source: this) {
                 Converter = (IValueConverter)FindStaticResource("NotNullOrEmptyConverter"),
                 FallbackValue = "False"
@@ -144,7 +144,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var paidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.Paid
+                Value = InvoicePaymentStatus.PAID
             };
             paidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = true });
             paidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillPaidColor") });
@@ -154,7 +154,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var unpaidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.Unpaid
+                Value = InvoicePaymentStatus.UNPAID
             };
             unpaidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = false });
             unpaidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillUnpaidColor") });
@@ -164,7 +164,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var partiallyPaidTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.PartiallyPaid
+                Value = InvoicePaymentStatus.PARTIALLY_PAID
             };
             partiallyPaidTrigger.Setters.Add(new Setter { Property = StatusPill.FilledProperty, Value = false });
             partiallyPaidTrigger.Setters.Add(new Setter { Property = StatusPill.ColorProperty, Value = FindStaticResource("StatusPillPartiallyPaidColor") });
@@ -174,7 +174,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
 
             var uninitiatedTrigger = new DataTrigger(typeof(StatusPill)) {
                 Binding = new Binding("Status", source: this),
-                Value = InvoicePaymentStatus.Unknown
+                Value = InvoicePaymentStatus.UNINITIATED
             };
             uninitiatedTrigger.Setters.Add(new Setter { Property = VisualElement.IsVisibleProperty, Value = false });
             statusPill.Triggers.Add(uninitiatedTrigger);

@@ -22,6 +22,9 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         /// The pages' name for the direction, read as Direction as the key converter reads any other name.
         /// </summary>
         LeftToRight = Direction,
-        FloatingButtonTranslationX = PlusButtonTranslationX
+        FloatingButtonTranslationX = PlusButtonTranslationX,
+        RIGHT_TO_LEFT = EndTextAlignment,
+        Left = StartTextAlignment,
+        DefaultFlow = Rotation
     }
 }

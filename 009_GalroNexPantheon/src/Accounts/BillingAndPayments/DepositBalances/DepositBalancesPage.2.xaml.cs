@@ -6,6 +6,7 @@ using GalroNex.Pantheon.Common.Components;
 using GalroNex.Pantheon.Common.Effects;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;

@@ -16,6 +16,8 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
         {
         }
 
+        public bool HideCloseButton { get; set; }
+
         /// <summary>
         /// Confirming is allowed only once some item is selected, including the "none" entry.
         /// </summary>

@@ -9,6 +9,7 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Configuration.Core;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Extensions;
+using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
@@ -417,7 +418,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             _navigationParameters.Update(NavigationServiceParameters.MerchantReference, PaymentManager.MerchantReference);
             _navigationParameters.Update(NavigationServiceParameters.TransactionId, PaymentManager.TransactionId);
 
-            await _productCoordinator.PurchaseProduct(_navigationParameters, ProductType.None, true);
+            await _productCoordinator.PurchaseProduct(_navigationParameters, ProductType.Time2Play, true);
 
             HideLoader();
         }
@@ -426,7 +427,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         {
             var navigationParameters = new NavigationParameters
             {
-                { NavigationServiceParameters.ProductType, ProductType.None },
+                { NavigationServiceParameters.ProductType, ProductType.Time2Play },
                 { NavigationServiceParameters.ConsumerId, _customerId }
             };
 

@@ -110,6 +110,8 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
     /// </summary>
     public bool IsPayBalance => SelectedCenterGroup?.IsSelected == false;
 
+    public List<int> Locations => FilterState.Locations;
+
     public TransactionSummaryItemModel SelectedCenterGroup
     {
         get => _selectedCenterGroup;
@@ -605,6 +607,7 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
 
                 FilterState.Locations = new List<int> { centreDetails.CentreNumber };
 
+                OnPropertyChanged(nameof(Locations));
                 OnPropertyChanged(nameof(IsPayBalance));
             }
 
@@ -678,13 +681,13 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
                     {
                         Title = Translator[TranslationConstants.DownloadInvoiceEnglishFileButtonText],
                         ButtonCode = (int)ReportTypeOption.English,
-                        ButtonStyle = ActionPopupButtonStyle.SecondaryButtonStyle
+                        ButtonStyle = ActionPopupButtonStyle.RegularWhite
                     },
                     new()
                     {
                         Title = Translator[TranslationConstants.DownloadInvoiceOriginalFileButtonText],
                         ButtonCode = (int)ReportTypeOption.Original,
-                        ButtonStyle = ActionPopupButtonStyle.PrimaryButtonStyle
+                        ButtonStyle = ActionPopupButtonStyle.LightOrange
                     }
                 }
             },

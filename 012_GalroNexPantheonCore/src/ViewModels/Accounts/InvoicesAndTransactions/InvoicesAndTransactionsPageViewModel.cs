@@ -27,16 +27,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         {
             // The permission is read once, when the view model is built, so a change later in the
             // session does not update NoAccess.
-            NoAccess = !UserContext.HasPermission(PermissionKeys.ReadInvoices);
+            NoAccess = !UserContext.HasPermission(Models.Authorisation.Permissions.ReadInvoices);
         }
 
         protected override async Task ExecuteCountryTransactionsDetailsCommand(Transaction selectedTransaction)
         {
-            // The details screen receives the selected Transaction under its
-            // transaction-details key.
+            // The details screen receives the selected Transaction under the
+            // Navigation.Transaction key.
             var navigationParameters = new NavigationParameters
             {
-                { NavigationParameterConstants.InvoiceOrCreditTransactionDetails, selectedTransaction }
+                { Models.Constants.Navigation.Transaction, selectedTransaction }
             };
 
             await NavigationService.NavigateAsync<InvoicesAndTransactionsDetailsPageViewModel>(navigationParameters);

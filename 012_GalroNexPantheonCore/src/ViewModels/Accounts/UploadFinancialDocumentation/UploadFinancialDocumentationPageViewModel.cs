@@ -149,8 +149,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         {
             switch (type)
             {
-                case FinancialDocumentType.ProofOfPayment:
+                case FinancialDocumentType.Invoice:
                     return Translator[StringConstants.Invoice];
+                case FinancialDocumentType.CreditNote:
+                    return Translator[StringConstants.CreditNote];
                 // NotSet and any other value show an empty title.
                 default:
                     return string.Empty;
@@ -166,8 +168,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
                     // allows.
                     return Task.FromResult(new ResponseData<IEnumerable>(new []
                     {
-                        FinancialDocumentType.ProofOfPayment,
-                        FinancialDocumentType.WithholdingTaxCertificate
+                        FinancialDocumentType.Invoice,
+                        FinancialDocumentType.CreditNote
                     }));
                 },
                 TitleSelector = type => GetDocumentTitle((FinancialDocumentType) type),

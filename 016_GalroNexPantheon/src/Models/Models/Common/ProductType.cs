@@ -47,6 +47,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Unknown = -1,
         HotDesking = 27000,
         InternetConnection = 28000,
-        BusinessContinuity = 29000
+        BusinessContinuity = 29000,
+        Time2Play = None
     }
 }

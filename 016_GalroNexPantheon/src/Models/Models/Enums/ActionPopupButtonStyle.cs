@@ -7,5 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     {
         PrimaryButtonStyle = 1,
         SecondaryButtonStyle,
+        RegularWhite = SecondaryButtonStyle,
+        LightOrange = PrimaryButtonStyle,
     }
 }

@@ -10,6 +10,8 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         WithholdingTaxCertificate = 1,
         Normal = 2,
         Archived = 3,
-        NotSet = Unknown
+        NotSet = Unknown,
+        Invoice = ProofOfPayment,
+        CreditNote = WithholdingTaxCertificate
     }
 }

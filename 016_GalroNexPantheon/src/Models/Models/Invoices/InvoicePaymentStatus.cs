@@ -18,6 +18,10 @@ namespace GalroNex.Pantheon.Models.Models.Invoices
         Paid,
         Settled,
         Open,
-        FullyPaid
+        FullyPaid,
+        PAID = Paid,
+        UNPAID = Unpaid,
+        PARTIALLY_PAID = PartiallyPaid,
+        UNINITIATED = Unknown
     }
 }

@@ -425,7 +425,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
             { PageNavigationParameters.PickerNavigationParameters, pickerParameters },
             { nameof(Title), this.Translator[nameof(AppResources.Currency)] },
             { nameof(GenericPickerPageViewModel.HeaderMessage), this.Translator[nameof(AppResources.PickerRequired)] },
-            { "HideCloseButton", true },
+            { nameof(SingleSelectionPickerViewModel.HideCloseButton), true },
         };
 
         await this.NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(parameters);
@@ -473,7 +473,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
             { PageNavigationParameters.PickerNavigationParameters, pickerParameters },
             { nameof(Title), this.Translator[nameof(AppResources.Key_) + this.bankCodesSuggestionSippName.Replace(' ', '_')] },
             { nameof(GenericPickerPageViewModel.HeaderMessage), this.Translator[nameof(AppResources.PickerRequired)] },
-            { "HideCloseButton", true },
+            { nameof(SingleSelectionPickerViewModel.HideCloseButton), true },
         };
 
         await this.NavigationService.NavigateAsync<SingleSelectionPickerViewModel>(parameters);

@@ -142,9 +142,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         {
             var centre = Centres.FirstOrDefault(e => e.IsSelected);
 
-            // Simple goes to account choice and SEPA to the simple form; every other type
+            // CustType goes to account choice and Direct to the simple form; every other type
             // falls through to a new direct debit form.
-            if (centre?.DirectDebitType is DirectDebitType.Simple)
+            if (centre?.DirectDebitType is DirectDebitType.CustType)
             {
                 await NavigationService.NavigateAsync<AccountSelectionPageViewModel>(
                     new NavigationParameters
@@ -153,7 +153,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                 return;
             }
 
-            if (centre?.DirectDebitType is DirectDebitType.SEPA)
+            if (centre?.DirectDebitType is DirectDebitType.Direct)
             {
                 await NavigationService.NavigateAsync<SimpleDirectDebitPageViewModel>(
                     new NavigationParameters
@@ -167,7 +167,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             await NavigationService.NavigateAsync<DirectDebitPageViewModel>(new NavigationParameters
             {
                 { Parameters.SELECTED_ITEM, centre },
-                { Parameters.DYNAMIC_TYPE, DirectDebitAccountType.Business },
+                { Parameters.DYNAMIC_TYPE, DirectDebitAccountType.New },
                 { Parameters.NAV_FROM, _navigationFromType }
             });
         }

@@ -140,7 +140,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             // The centre's debit type picks the form. CreditCard goes to account selection, Sepa
             // goes to the simple form, and every other value goes to the mandate form with the
             // AddExitsingPrepSidePaymentmeasure account type.
-            if (this.SelectedDirectDebitAccountCentre.DirectDebitType == DirectDebitType.Simple)
+            if (this.SelectedDirectDebitAccountCentre.DirectDebitType == DirectDebitType.CreditCard)
             {
                 await this.NavigationService.NavigateAsync<AccountSelectionPageViewModel>(new NavigationParameters
                 {
@@ -148,7 +148,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                     {NavigationConstants.Type, this._oldAccountType}
                 });
             }
-            else if (this.SelectedDirectDebitAccountCentre.DirectDebitType == DirectDebitType.SEPA)
+            else if (this.SelectedDirectDebitAccountCentre.DirectDebitType == DirectDebitType.Sepa)
             {
                 await this.NavigationService.NavigateAsync<SimpleDirectDebitPageViewModel>(new NavigationParameters
                 {
@@ -161,7 +161,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
                 await this.NavigationService.NavigateAsync<DirectDebitPageViewModel>(new NavigationParameters
                 {
                     {NavigationConstants.DirectDebitAccountCentre, this.SelectedDirectDebitAccountCentre},
-                    {NavigationConstants.DirectDebitAccountType, DirectDebitAccountType.Business},
+                    {NavigationConstants.DirectDebitAccountType, DirectDebitAccountType.AddExitsingPrepSidePaymentmeasure},
                     {NavigationConstants.Type, this._oldAccountType}
                 });
             }

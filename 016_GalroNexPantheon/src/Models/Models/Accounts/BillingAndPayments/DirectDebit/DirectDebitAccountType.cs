@@ -7,6 +7,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
     {
         Personal = 0,
         Business = 1,
-        Individual = Personal
+        Individual = Personal,
+        AddExitsingPrepSidePaymentmeasure = Business,
+        New = Business
     }
 }

@@ -14,5 +14,9 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DirectDebi
         BacsUk = DirectDebit,
         AchUSA = ACH,
         PadCanada = PAD,
+        CreditCard = Simple,
+        Sepa = SEPA,
+        CustType = Simple,
+        Direct = SEPA,
     }
 }

@@ -1,0 +1,7 @@
+namespace GalroNex.Pantheon.Models.Authorisation
+{
+    public static class Permissions
+    {
+        public const string ReadInvoices = nameof(ReadInvoices);
+    }
+}
