@@ -12,6 +12,8 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 
     public sealed partial class DepositBalancesPage : BaseContentPage<DepositBalancesPageViewModel>
     {
+        private static DataTemplate CreateDepositBalanceLocationTemplate() => DepositBalanceLocationTemplate;
+
         private DataTemplate CreateDepositBalanceCountryTemplate()
         {
             // The factory runs once per country item, and the bindings below resolve against that
@@ -49,7 +51,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
                 locationsLayout.Spacing = 0d;
                 // This runs inside the factory, so every country grid builds its own location
                 // template.
-                BindableLayout.SetItemTemplate(locationsLayout, DepositBalanceLocationTemplate);
+                BindableLayout.SetItemTemplate(locationsLayout, CreateDepositBalanceLocationTemplate());
                 grid.Children.Add(locationsLayout);
 
                 var filledSeparator = new HorizontalSeparatorFilled();
