@@ -15,5 +15,11 @@ namespace GalroNex.Pantheon.Core.Navigation
             parameters.Add(key, value);
             return true;
         }
+
+        /// <summary>
+        /// The value under the key, or defaultValue when the key is not there.
+        /// </summary>
+        public static T GetValue<T>(this INavigationParameters parameters, string key, T defaultValue)
+            => parameters.TryGetValue<T>(key, out var value) ? value : defaultValue;
     }
 }

@@ -27,5 +27,10 @@ public static class CloneObjectExtensions
         return JsonConvert.DeserializeObject<T>(serialized, deserializedSettings);
     }
 
+    /// <summary>
+    /// Reads the JSON text a sender wrote with JsonConvert.SerializeObject back as T.
+    /// </summary>
+    public static T ParseJson<T>(this string json) => JsonConvert.DeserializeObject<T>(json);
+
     #endregion Methods
 }

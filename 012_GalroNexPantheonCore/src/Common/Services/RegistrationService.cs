@@ -102,7 +102,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 var queryParams = HttpUtility.ParseQueryString(uri.Query);
                 var queryParamsDictionary = queryParams.ToDictionary();
 
-                if (queryParamsDictionary.ContainsKey(Constants.ResponseKeys.AUTHORIZATION_CODE))
+                if (queryParamsDictionary.ContainsKey(ContractKeys.Code))
                 {
                     // Only the first page of the flow is wrapped in the catch; exceptions thrown
                     // here, including a null uri, reach the caller instead of being handled.

@@ -37,10 +37,10 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <inheritdoc />
         public async Task<ResponseData<Contact>> GetContact(string token, string contactId, CancellationToken cancellationToken = default)
         {
-            // Canceled is passed to ExecuteAsync from
+            // Partial, Site and Network are combined as bit flags and passed to ExecuteAsync from
             // DataManagerBase; all four operations pass this same set, so a change to one method's
             // flags makes it behave unlike the others.
-            ResponseStatus responseStatus = ResponseStatus.Canceled;
+            ResponseStatus responseStatus = ResponseStatus.Partial | ResponseStatus.Site | ResponseStatus.Network;
 
             // The API call is passed as a lambda rather than awaited here so ExecuteAsync can run
             // it under the execution policy and route failures to the exception handler;
@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <inheritdoc />
         public async Task<ResponseData<IEnumerable<CentreRole>>> GetRoles(string token, string contactId, CancellationToken cancellationToken = default)
         {
-            ResponseStatus responseStatus = ResponseStatus.Canceled;
+            ResponseStatus responseStatus = ResponseStatus.Partial | ResponseStatus.Site | ResponseStatus.Network;
 
             // The roles come back as CentreRoleDto items and are mapped as a whole sequence by
             // ToCentreRoleList, so the result type stays IEnumerable of CentreRole.
@@ -65,7 +65,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <inheritdoc />
         public async Task<ResponseData<Contact>> CreateContact(string token, Contact contact)
         {
-            ResponseStatus responseStatus = ResponseStatus.Canceled;
+            ResponseStatus responseStatus = ResponseStatus.Partial | ResponseStatus.Site | ResponseStatus.Network;
 
             // ToContactDto runs inside the lambda, so the conversion happens each time the policy
             // invokes the call; contact must not be null when that happens.
@@ -77,7 +77,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// <inheritdoc />
         public async Task<ResponseData<Contact>> UpdateContact(string token, Contact contact)
         {
-            ResponseStatus responseStatus = ResponseStatus.Canceled;
+            ResponseStatus responseStatus = ResponseStatus.Partial | ResponseStatus.Site | ResponseStatus.Network;
 
             // The contact id is sent separately from the DTO, so contact.ContactId must identify
             // an existing contact for the update.

@@ -21,6 +21,7 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Membership;
 using Xamarin.CommunityToolkit.ObjectModel;
+using RenewalOption = GalroNex.Pantheon.Models.Models.Membership.MembershipRenewalType;
 
 #endregion
 
@@ -67,7 +68,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             membershipDataHelper = new MembershipDataHelper(baseService.Translator, flowDirectionHelper);
             this.settings = settings;
             // The base view model receives null for its second argument.
-            Title = Translator.Translate(LocalizationResourcesConstantsCommon.Membership, null, LetterCase.Default);
+            Title = Translator.Translate(LocalizationResourcesConstantsCommon.Membership, null, LetterCase.TitleCase);
             benefitsCommand = new CustomAsyncCommand(BenefitsCommandExecuteAsync);
             cancelMembershipCommand = new CustomAsyncCommand(CancelMembershipCommandExecuteAsync);
         }
@@ -124,7 +125,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
 
         public bool ShowBenefits => MembershipDetails != null && Enum.IsDefined(typeof(MembershipClassification), MembershipDetails.ClassificationId);
 
-        public bool ShowAgreementTerm => MembershipDetails != null && MembershipDetails.RenewalOption != MembershipRenewalType.NotSet;
+        public bool ShowAgreementTerm => MembershipDetails != null && MembershipDetails.RenewalOption != RenewalOption.NOT_APPLICABLE;
 
         /// <summary>
         /// The cancel button needs loaded details that allow termination and no termination already

@@ -411,7 +411,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             {
                 { NavigationParameter.SelectedQuickAccessPage, QuickAccessPages.Account }
             };
-            await NavigationService.SelectTab(navigationParameters, GalroNex.Pantheon.Core.Consts.TabNavigationKeys.QuickAccess);
+            await NavigationService.SelectTab(navigationParameters, Pages.QuickAccessPage);
         }
 
         private void SetupSortModels()
@@ -422,7 +422,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                 new SortCriteria
                 {
                     Title = Translator.Translate(Labels.Newest),
-                    Value = $"membershipId{Labels.Desc}"
+                    Value = $"{nameof(MembershipModel.MembershipId).ToCamelCase()}{Labels.Desc}"
                 },
                 SortDirection.Descending);
 
@@ -432,7 +432,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                     new SortCriteria
                     {
                         Title = Translator.Translate(Labels.Newest),
-                        Value = $"membershipId{Labels.Asc}"
+                        Value = $"{nameof(MembershipModel.MembershipId).ToCamelCase()}{Labels.Asc}"
                     },
                     SortDirection.Ascending),
                 newestSortModel

@@ -26,6 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
     using Models.Models.NetworkDevice;
     using Models.Validation.Abstractions;
     using Xamarin.Forms;
+    using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
     /// <summary>
     /// Edit screen for one network device. Renaming is open to every user, while reassigning the
@@ -262,7 +263,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                 ItemsSourceFactory = GetFirstPageAccountContacts,
                 ThresholdSourceLoadingFactory = GetNextPageAccountContacts,
                 SearchFactory = GetSearchContacts,
-                TitleSelector = p => ((Contact) p).PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo),
+                TitleSelector = p => ((Contact) p).PersonalName.ToString(PersonName.PersonalNameFormat.Initial, Translator.CurrentCultureInfo),
                 IdSelector = p => (p as Contact).ContactId,
                 SelectedItems = new List<Contact> {SelectedContact},
                 ItemSelected = (contact, isSelected) =>
@@ -271,7 +272,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
                     // contact. The display name uses the same initial-based format as the picker
                     // titles.
                     SelectedContact = contact as Contact;
-                    SelectedContactName = SelectedContact.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.Initials, Translator.CurrentCultureInfo);
+                    SelectedContactName = SelectedContact.PersonalName.ToString(PersonName.PersonalNameFormat.Initial, Translator.CurrentCultureInfo);
                     ((AsyncCommand) EditNetworkDeviceCommand).RaiseCanExecuteChanged();
                 },
                 CheckIsSelectedFunc = item => item is Contact contact && SelectedContact != default && contact.ContactId == SelectedContact.ContactId

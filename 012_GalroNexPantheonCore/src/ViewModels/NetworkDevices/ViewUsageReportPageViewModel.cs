@@ -260,8 +260,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
 
         public ChartType ChartType => UsageType switch
         {
-            UsageType.RunningTotal => ChartType.Area,
-            _ => ChartType.VerticalBar
+            UsageType.Cbs => ChartType.Scatter,
+            _ => ChartType.Pie
         };
 
         public IEnumerable<ChartSerieItem> ChartItems

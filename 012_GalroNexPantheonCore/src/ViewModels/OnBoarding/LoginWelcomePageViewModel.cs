@@ -255,7 +255,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// <param name="password">Password</param>
         /// <param name="cancellationToken">To cancel task</param>
         /// <returns>Task as async method</returns>
-        async Task LoginAsync(string? userName = default, LoginType loginType = default, string? password = default, CancellationToken cancellationToken = default)
+        async Task LoginAsync(string? userName = default, LoginType loginType = LoginType.Default, string? password = default, CancellationToken cancellationToken = default)
         {
             // The busy scope lasts until the login call completes and is released by the using
             // declaration even if it throws.

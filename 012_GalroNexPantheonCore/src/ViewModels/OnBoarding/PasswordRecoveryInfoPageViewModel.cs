@@ -156,7 +156,7 @@ public sealed class PasswordRecoveryInfoPageViewModel
     Dictionary<ResponseStatus, string> customResponseStatusActions =
       new Dictionary<ResponseStatus, string>
       {
-        {ResponseStatus.NotFound, Translator[StringConstants.EmailRecoveryFailedMessage]}
+        {ResponseStatus.NotFoundHeaders, Translator[StringConstants.EmailRecoveryFailedMessage]}
       };
 
     ResponseData responseData = await ProcessRequest(SendPasswordResetInstructionAsync, customResponseStatusActions);

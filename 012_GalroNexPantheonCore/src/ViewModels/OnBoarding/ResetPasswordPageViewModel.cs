@@ -116,8 +116,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             var errorMessages = new Dictionary<ResponseStatus, string>
             {
-                [ResponseStatus.Conflict] = Translator[StringLiterals.ServerBusinessError],
-                [ResponseStatus.BadRequest] = Translator[StringLiterals.BusinessValidationErrorMessage]
+                [ResponseStatus.InvalidStateTransition] = Translator[StringLiterals.ServerBusinessError],
+                [ResponseStatus.BusinessRuleValidationError] = Translator[StringLiterals.BusinessValidationErrorMessage]
             };
             ShowLoader();
 

@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 };
 
                 await _addCardCoordinator.NavigateToAddCardPage
-                (request, PaymentNavigationScenario.Payments);
+                (request, PaymentNavigationScenario.BuyOTP);
             });
         }
 
@@ -370,7 +370,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             }
 
             var response = await _paymentRemoteService.GetAvailableCompanyPaymentMethods
-                (PaymentMethodsLocationType.AllLocations, cancellationToken: cancellationToken);
+                (PaymentMethodsLocationType.OnlinePayment, cancellationToken: cancellationToken);
 
             // If the call fails, _availablePaymentMethods stays null and AddPaymentMethodCommand
             // falls back to the add-card flow.

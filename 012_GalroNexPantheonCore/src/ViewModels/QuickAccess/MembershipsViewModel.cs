@@ -232,9 +232,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             // The upgrade entry is shown only for Purchase or Upgrade. A failed request or missing
             // data leaves it hidden.
             ShowUpgradeMembership = userMembershipEligibility?.Data?.MembershipPurchaseType ==
-                                    MembershipPurchaseType.PurchaseNew ||
+                                    MembershipPurchaseType.Purchase ||
                                     userMembershipEligibility?.Data?.MembershipPurchaseType ==
-                                          MembershipPurchaseType.UpgradeExisting;
+                                          MembershipPurchaseType.Upgrade;
             return userMembershipEligibility;
         }
 

@@ -41,6 +41,7 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Sentence,
         Title,
         CamelCase,
-        CapitalizeEachWord
+        CapitalizeEachWord,
+        TitleCase = Title
     }
 }

@@ -84,5 +84,17 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         NetworkUnavailable = Unknown,
         InternetUnavailable = Unknown,
         OperationCanceledException = Canceled,
+        /// <summary>
+        /// The reset password and password recovery pages' names of a refused state change, a refused input and a code not found.
+        /// </summary>
+        InvalidStateTransition = Conflict,
+        BusinessRuleValidationError = BadRequest,
+        NotFoundHeaders = NotFound,
+        /// <summary>
+        /// The registration contacts calls' statuses, combined there into one mask; nothing names their own values, so each is Canceled, as that mask was mended to.
+        /// </summary>
+        Partial = Canceled,
+        Site = Canceled,
+        Network = Canceled,
     }
 }

@@ -301,7 +301,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                         // differ only by Id and label.
                         Id = ((int)MembershipEntitlementMonthType.Unlimited).ToString(),
                         Name = Translator.Translate(Translations.Membership_EntitlementMonth_Unlimited),
-                        EntitlementPerMonthType = "Eligible"
+                        EntitlementPerMonthType = nameof(MembershipEntitlementPerMonthType.Eligible)
                     }
                 },
                 {
@@ -309,7 +309,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                     {
                         Id = ((int)MembershipEntitlementMonthType.Business).ToString(),
                         Name = Translator.Translate(Translations.Membership_EntitlementMonth_Business),
-                        EntitlementPerMonthType = "Eligible"
+                        EntitlementPerMonthType = nameof(MembershipEntitlementPerMonthType.Eligible)
                     }
                 },
                 {
@@ -317,7 +317,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                     {
                         Id = ((int)MembershipEntitlementMonthType.Enterprise).ToString(),
                         Name = Translator.Translate(Translations.Membership_EntitlementMonth_Enterprise),
-                        EntitlementPerMonthType = "Eligible"
+                        EntitlementPerMonthType = nameof(MembershipEntitlementPerMonthType.Eligible)
                     }
                 },
                 {
@@ -328,7 +328,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                         // Literals.Comma. The other plans each carry a single category name.
                         Id = ((int)MembershipEntitlementMonthType.NotEligible).ToString(),
                         Name = Translator.Translate(Translations.Membership_EntitlementMonth_NotEligible),
-                        EntitlementPerMonthType = string.Join(Literals.Comma, new string[] { "Regular", "AllInclusive" })
+                        EntitlementPerMonthType = string.Join(Literals.Comma, new string[] { nameof(MembershipEntitlementPerMonthType.Regular), nameof(MembershipEntitlementPerMonthType.AllInclusive) })
                     }
                 }
             };

@@ -228,13 +228,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             // Otherwise they keep their earlier values.
             if (jsonCategoryItem != null)
             {
-                var categoryItemInfo = JsonConvert.DeserializeObject<CategoryItem>(jsonCategoryItem);
+                var categoryItemInfo = jsonCategoryItem.ParseJson<CategoryItem>();
 
                 CategoryItemInfo = categoryItemInfo;
                 CategoryName = categoryItemInfo.Name;
             }
 
-            bool isActive = !navigationParameters.TryGetValue(NavigationConstant.IsActive, out bool active) || active;
+            bool isActive = navigationParameters.GetValue(NavigationConstant.IsActive, true);
             IsActive = isActive;
 
             var fromDate = navigationParameters.GetValue<DateTime?>(NavigationConstant.FromDate);
@@ -242,7 +242,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             FromDate = fromDate;
             ToDate = toDate;
             
-            string centreName = navigationParameters.GetValue<string>(NavigationConstant.CentreName) ?? string.Empty;
+            string centreName = navigationParameters.GetValue(NavigationConstant.CentreName, string.Empty);
             CentreName = centreName;
         }
 

@@ -363,16 +363,16 @@ public sealed class ProductDetailsPageViewModel : BaseDetailsPageViewModel<Produ
             // as it was.
             switch (createResponse)
             {
-                case SaleConfigurationStatus.Activated:
-                    product.VoSaleStatus = SaleConfigurationStatus.Activated;
+                case SaleConfigurationStatus.Active:
+                    product.VoSaleStatus = SaleConfigurationStatus.Active;
                     // Navigation happens before the success toast, so the toast appears over the
                     // settings page.
                     await NavigationService.NavigateAsync<ServiceSettingsPageViewModel>();
                     ToastService.Success(null, Translator[AppStrings.ToastMessageCallAnsweringActivated]);
                     break;
 
-                case SaleConfigurationStatus.Processing:
-                    product.VoSaleStatus = SaleConfigurationStatus.Processing;
+                case SaleConfigurationStatus.InProgress:
+                    product.VoSaleStatus = SaleConfigurationStatus.InProgress;
                     await ShowActivationInProgressToastAsync();
                     break;
             }

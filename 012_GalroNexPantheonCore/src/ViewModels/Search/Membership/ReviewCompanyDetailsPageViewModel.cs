@@ -222,7 +222,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
 
             await _addCardCoordinator.NavigateToAddCardPage(
                 navigationParameters,
-                paymentNavigationScenario: PaymentNavigationScenario.Membership);
+                paymentNavigationScenario: PaymentNavigationScenario.FromMembershipTypeSelectionPageToCompanyDetailsPage);
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
                 HideLoader();
             }
-            else if (this.productType == ProductType.CoWorkingDesk)
+            else if (this.productType == ProductType.DedicatedDesk)
             {
                 await NavigationService.NavigateBackToRootAsync();
 
@@ -167,10 +167,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 parameters.Add(NavigationParameter.ContactWorkspaceType, ContactWorkspaceTypes.VirtualOffice);
 
             }
-            else if (this.productType == ProductType.CoWorkingDesk)
+            else if (this.productType == ProductType.DedicatedDesk)
             {
                 parameters.Add(NavigationParameter.CentreName, this.countryName);
-                parameters.Add(NavigationParameter.ContactWorkspaceType, ContactWorkspaceTypes.CoWorkingSpace);
+                parameters.Add(NavigationParameter.ContactWorkspaceType, ContactWorkspaceTypes.DedicatedDesk);
             }
 
             await NavigationService.NavigateAsync<SubmitEnquiryPageViewModel>(parameters);
@@ -192,7 +192,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         private async Task<string> GetFormattedSalePhoneNumberAsync()
         {
-            ResponseData<Models.Models.PhoneNumbers.FormattedPhoneNumber> response = await ProcessRequest(() => phoneNumbersRemoteService.GetFormattedSalePhoneNumber(PhoneNumberPurposeType.MainHotline, this.centreId));
+            ResponseData<Models.Models.PhoneNumbers.FormattedPhoneNumber> response = await ProcessRequest(() => phoneNumbersRemoteService.GetFormattedSalePhoneNumber(PhoneNumberPurposeType.Sale, this.centreId));
 
             if (response.IsSuccessful)
             {

@@ -200,7 +200,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
             {
                 From = DateTime.UtcNow,
                 To = DateTime.UtcNow,
-                ProductTypeId = ProductType.VirtualOffice
+                ProductTypeId = ProductType.VirtualOffices
             };
 
             // Resolve a centre picked from the suggestions by number before building the request,
@@ -215,7 +215,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 { PreviousNavigationKey, PreviousNavigation.Search },
                 { CentreAvailabilityRequestKey, request },
                 { CentreKey, _centre },
-                { SelectedProductType, ProductType.VirtualOffice },
+                { SelectedProductType, ProductType.VirtualOffices },
             };
 
             // _centre is set only when the screen was opened with a centre or a centre suggestion

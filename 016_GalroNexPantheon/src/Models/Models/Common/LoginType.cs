@@ -16,6 +16,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Onboarding = RegistrationProcessFinished,
         ForgotPassword = AttemptToRegisterExisting,
         SignUp = SecureLinkExpired,
-        Otp = Regular
+        Otp = Regular,
+        Default = Regular
     }
 }

@@ -47,6 +47,11 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Unknown = -1,
         HotDesking = 27000,
         InternetConnection = 28000,
-        BusinessContinuity = 29000
+        BusinessContinuity = 29000,
+
+        [Description("ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.VIRTUAL_OFFICE")]
+        VirtualOffices = VirtualOffice,
+        [Description("ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.COWORKING")]
+        DedicatedDesk = CoWorkingDesk
     }
 }

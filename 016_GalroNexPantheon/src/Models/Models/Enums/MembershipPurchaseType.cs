@@ -20,6 +20,8 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         New = PurchaseNew,
         MembershipUpgradeNew = PurchaseNew,
         MembershipUpgradeExisting = UpgradeExisting,
-        Reinstatement = UpgradeExisting
+        Reinstatement = UpgradeExisting,
+        Purchase = PurchaseNew,
+        Upgrade = UpgradeExisting
     }
 }

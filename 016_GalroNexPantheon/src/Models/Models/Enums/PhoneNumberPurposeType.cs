@@ -6,5 +6,6 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     public enum PhoneNumberPurposeType
     {
         MainHotline = 7000,
+        Sale = MainHotline,
     }
 }

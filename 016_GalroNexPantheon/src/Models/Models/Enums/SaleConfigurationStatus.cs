@@ -8,6 +8,11 @@ namespace GalroNex.Pantheon.Models.Models.Enums
         Activated = 1,
         NotEligible = 2,
         Processing = 3,
-        NotActivated = 4
+        NotActivated = 4,
+        Active = Activated,
+        InProgress = Processing,
+        Configured = Activated,
+        ActivationOnly = NotActivated,
+        Pending = Processing
     }
 }

@@ -9,6 +9,9 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         Limited,
         LimitedPerLocation,
         Unlimited,
-        Sellable
+        Sellable,
+        Eligible,
+        Regular,
+        AllInclusive
     }
 }

@@ -56,5 +56,6 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         public SaleType EndSaleType { get; set; }
         public MembershipRenewalType RenewalOption { get; set; }
         public bool IsExpired { get; set; }
+        public string MembershipId { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace GalroNex.Pantheon.Models.Models.Membership
         NonRenewing = 2000,
         ProjectTenant = 3000,
         Default = NotSet,
-        Auto = AutoRenewing
+        Auto = AutoRenewing,
+        NOT_APPLICABLE = NotSet
     }
 }

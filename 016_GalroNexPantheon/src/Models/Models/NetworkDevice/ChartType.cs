@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Models.Models.NetworkDevice
     public enum ChartType
     {
         VerticalBar,
-        Area
+        Area,
+        Scatter = Area,
+        Pie = VerticalBar
     }
 }

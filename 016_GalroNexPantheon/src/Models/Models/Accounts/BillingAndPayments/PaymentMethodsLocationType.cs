@@ -12,6 +12,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         PAYMENTLOCATIONTYPE_PCC = ByLocationNumber,
         SubLocationNumber = ByLocationNumber,
         All = AllLocations,
-        OnBoarding = DefaultCentre
+        OnBoarding = DefaultCentre,
+        OnlinePayment = AllLocations
     }
 }

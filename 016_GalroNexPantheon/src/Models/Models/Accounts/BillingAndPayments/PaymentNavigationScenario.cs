@@ -23,6 +23,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         PAYMENTSCENARIO_DASHBOARD = Payments,
         OnBoarding = Registration,
         NetworkDevices = Payments,
-        MainTabFlow = Payments
+        MainTabFlow = Payments,
+        FromMembershipTypeSelectionPageToCompanyDetailsPage = Membership,
+        BuyOTP = Payments
     }
 }

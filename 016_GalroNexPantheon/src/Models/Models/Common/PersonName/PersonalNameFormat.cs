@@ -17,6 +17,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         FullNameDisplayOrder = FullName,
         GivenFamilyInformal = ShortName,
         FirstLast = ShortName,
-        LastNameThenFirstName = FullName
+        LastNameThenFirstName = FullName,
+        Initial = Initials
     }
 }
