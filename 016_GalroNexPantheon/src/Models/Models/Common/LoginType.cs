@@ -18,6 +18,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         SignUp = SecureLinkExpired,
         Otp = Regular,
         Email = Regular,
-        User = Regular
+        User = Regular,
+        Default = Regular
     }
 }

@@ -48,6 +48,11 @@ namespace GalroNex.Pantheon.Models.Models.Common
         HotDesking = 27000,
         InternetConnection = 28000,
         BusinessContinuity = 29000,
-        Time2Play = None
+        Time2Play = None,
+
+        [Description("ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.VIRTUAL_OFFICE")]
+        VirtualOffices = VirtualOffice,
+        [Description("ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.COWORKING")]
+        DedicatedDesk = CoWorkingDesk
     }
 }

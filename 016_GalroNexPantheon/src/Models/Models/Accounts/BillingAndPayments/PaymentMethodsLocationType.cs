@@ -13,6 +13,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments
         SubLocationNumber = ByLocationNumber,
         All = AllLocations,
         OnBoarding = DefaultCentre,
-        Visible = DefaultCentre
+        Visible = DefaultCentre,
+        OnlinePayment = AllLocations
     }
 }

@@ -20,6 +20,7 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         LastNameThenFirstName = FullName,
         FirstAndLastNames = FullName,
         InitialsWithLastName = Initials,
-        LastnameFirstnameTitle = AddressName
+        LastnameFirstnameTitle = AddressName,
+        Initial = Initials
     }
 }
