@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
             switch (booking.BookingRecurrenceType)
             {
                 case BookingRecurrenceType.Daily:
-                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.Everyday ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
+                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.EveryDay ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
                 case BookingRecurrenceType.Weekly:
                     // Each selected day adds its weight from DayOfWeekValue, e.g. Monday plus
                     // Friday gives 21 + 3 = 24; a day listed twice is counted twice.

@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Search.Booking
                 BackgroundColor = StaticResource<Color>("LightBackgroundColor")
             };
             selectedAttendeesLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("SelectedAttendees"));
-            selectedAttendeesLayout.Direction = GetFlexDirection(FlowDirectionType.FlexRowDirection);
+            selectedAttendeesLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
             selectedAttendeesLayout.JustifyContent = FlexJustify.Start;
             selectedAttendeesLayout.Wrap = FlexWrap.Wrap;
             BindableLayout.SetItemTemplate(selectedAttendeesLayout, CreateAttendeePillTemplate());
@@ -184,7 +184,7 @@ namespace GalroNex.Pantheon.Search.Booking
                 BackgroundColor = StaticResource<Color>("LightBackgroundColor")
             };
             emailsLayout.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Emails"));
-            emailsLayout.Direction = GetFlexDirection(FlowDirectionType.FlexRowDirection);
+            emailsLayout.Direction = GetFlexDirection(FlowDirectionType.Row);
             emailsLayout.JustifyContent = FlexJustify.Start;
             emailsLayout.Wrap = FlexWrap.Wrap;
             BindableLayout.SetItemTemplate(emailsLayout, new DataTemplate(LoadDataTemplate));

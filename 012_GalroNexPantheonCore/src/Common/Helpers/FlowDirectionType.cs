@@ -22,6 +22,7 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         /// The pages' name for the direction, read as Direction as the key converter reads any other name.
         /// </summary>
         LeftToRight = Direction,
-        FloatingButtonTranslationX = PlusButtonTranslationX
+        FloatingButtonTranslationX = PlusButtonTranslationX,
+        Row = FlexRowDirection
     }
 }

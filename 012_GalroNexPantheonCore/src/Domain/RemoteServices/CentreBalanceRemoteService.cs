@@ -208,7 +208,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // the offline flag comes from the status that ResponseData derives, which this method
             // never sets itself.
             if (!responseData.IsSuccessful)
-                this.ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Canceled);
+                this.ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Offline);
 
             return responseData;
         }

@@ -407,7 +407,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                 {
                     // A contact with no displayable name is taken to be a typed address and shown
                     // as an email chip; otherwise it is shown as a selected colleague.
-                    if (string.IsNullOrWhiteSpace(item.Contact.PersonalName.ToString(PersonalNameFormat.FullName, Translator.CurrentCultureInfo)))
+                    if (string.IsNullOrWhiteSpace(item.Contact.PersonalName.ToString(PersonalNameFormat.FirstnameSurname, Translator.CurrentCultureInfo)))
                     {
                         BindEmailToContact(item);
                     }

@@ -303,7 +303,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                     Page = 1,
                     PageSize = _favouriteLocationsMaxNumber,
                     SortBy = FavouriteCentreSortByType.Alphabetically,
-                    SortDirection = SortDirectionType.Asc
+                    SortDirection = SortDirectionType.Ascending
                 },
                 cancellationToken);
 
@@ -367,7 +367,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             // A custom API error message is given only when adding, where the error is shown as
             // "already in favourites". Removals use the default messages.
             var errorMessage = !item.IsFavourite
-                ? new Dictionary<ResponseStatus, string> { { ResponseStatus.ServerError, this.Translator[PantheonLabels.LocationAlreadyInFavouriteMessage] } }
+                ? new Dictionary<ResponseStatus, string> { { ResponseStatus.ApiError, this.Translator[PantheonLabels.LocationAlreadyInFavouriteMessage] } }
                 : null;
 
             ResponseData response = await ProcessRequest(() => item.IsFavourite

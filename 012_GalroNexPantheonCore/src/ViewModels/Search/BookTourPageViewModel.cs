@@ -18,6 +18,7 @@ using GalroNex.Pantheon.Core.Extensions.Extensions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Policies;
 using GalroNex.Pantheon.Core.ViewModels.Search.Helpers;
+using GalroNex.Pantheon.Models.Enums;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Models.Models.Contacts;

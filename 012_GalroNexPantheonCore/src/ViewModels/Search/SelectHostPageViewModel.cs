@@ -21,6 +21,7 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Contacts;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms;
+using PersonName = GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
@@ -169,7 +170,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     SelectedHost = new FilterItem()
                     {
                         Item = selectedHost,
-                        Title = selectedHost.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName,
+                        Title = selectedHost.PersonalName.ToString(PersonName.PersonalNameFormat.MR_LAST_NAME,
                                                                     Translator.CurrentCultureInfo),
                         IsSelected = true,
                     };
@@ -419,7 +420,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     ContactName = _inputText,
                     SortBy = nameof(TeamMemberModel.PersonalName),
-                    SortDirection = SortDirectionType.Asc,
+                    SortDirection = SortDirectionType.Ascending,
                     PageSize = PageSize,
                     Page = _currentPage + 1
                 };
@@ -449,7 +450,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             return new FilterItem()
             {
                 Item = model,
-                Title = model.PersonalName.ToString(GalroNex.Pantheon.Models.Models.Common.PersonName.PersonalNameFormat.AddressName,
+                Title = model.PersonalName.ToString(PersonName.PersonalNameFormat.MR_LAST_NAME,
                                                     Translator.CurrentCultureInfo),
                 IsSelected = model.Id == (SelectedHost?.Item as TeamMemberModel)?.Id
             };

@@ -84,5 +84,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         NetworkUnavailable = Unknown,
         InternetUnavailable = Unknown,
         OperationCanceledException = Canceled,
+        /// <summary>
+        /// The centre balance service's name of the offline outcome and the favourite locations page's name of an API error.
+        /// </summary>
+        Offline = Canceled,
+        ApiError = ServerError,
     }
 }

@@ -218,7 +218,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
             if (navigationParameters.TryGetValue(NavigationParameterConstants.SelectedHost, out ContactSimple selectedHost))
             {
-                SelectedHost = selectedHost.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo);
+                SelectedHost = selectedHost.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo);
                 selectedHostContact = selectedHost;
             }
 
@@ -289,7 +289,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 {
                     // Each attendee is shown by formal name, or by e-mail address when the
                     // formatted name is blank, one per line.
-                    Attendees = string.Join(Environment.NewLine, contacts.Select(contact => !string.IsNullOrWhiteSpace(contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo)) ? contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.AddressName, Translator.CurrentCultureInfo) : contact.Contact.EmailAddress));
+                    Attendees = string.Join(Environment.NewLine, contacts.Select(contact => !string.IsNullOrWhiteSpace(contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo)) ? contact.Contact.PersonalName.ToString(Models.Models.Common.PersonName.PersonalNameFormat.Formal, Translator.CurrentCultureInfo) : contact.Contact.EmailAddress));
                     // The shared list is refilled in place rather than replaced, because it is
                     // readonly and is copied with ToList when passed to the invite screen.
                     contactLanguages.Clear();
@@ -306,7 +306,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
 
             // This needs selectedHostContact, which is set only when the SelectedHost parameter
             // was passed in. Without it, this line throws.
-            var emailResponse = await ProcessRequest(() => contactRemoteService.GetContact(selectedHostContact.Id.ToString(), cancellationToken));
+            var emailResponse = await ProcessRequest(() => contactRemoteService.GetContact(selectedHostContact.Id.ToString(), cancellationToken), showLoader: true);
             if (emailResponse.IsSuccessful)
             {
                 SelectedHostEmail = emailResponse.Data.EmailAddress;

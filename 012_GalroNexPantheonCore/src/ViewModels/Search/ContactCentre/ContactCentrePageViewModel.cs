@@ -8,6 +8,7 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Resources;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Popups;
@@ -327,7 +328,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
                         centreNumber: _centre.CentreNumber,
                         enquiry: new Enquiry
                         {
-                          RequestType = ContactRequestType.SubmitEnquiry,
+                          RequestType = ContactRequestType.Enquiry,
                           Email = Email.Value,
                           FirstName = FirstName.Value,
                           LastName = LastName.Value,
@@ -335,7 +336,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
                           Phone = PhoneNumberManager.PhonePrimary.Value,
                           PhoneDialingCode = PhoneNumberManager.PhonePrimaryCountry.DialCode,
                           PreferredApptDateTime = DateTime.UtcNow,
-                          ProductOfInterest = ContactWorkspaceTypes.NoN
+                          ProductOfInterest = ContactWorkspaceTypes.Unknown
                         });
 
       return response;

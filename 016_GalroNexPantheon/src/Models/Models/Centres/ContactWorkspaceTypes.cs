@@ -40,6 +40,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         PrivateOffice = OfficeSpace,
         Office = OfficeSpace,
         FlexPod = CoWorkingSpace,
-        OpenPlanDesk = CoWorkingSpace
+        OpenPlanDesk = CoWorkingSpace,
+        Unknown = NoN
     }
 }

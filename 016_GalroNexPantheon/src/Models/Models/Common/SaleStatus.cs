@@ -23,6 +23,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         NoShow = 10070,
         RollbackCancelled = 10080,
         ProvisionalOnlineLock = 10090,
-        OnlineLockCancelled = 10100
+        OnlineLockCancelled = 10100,
+        Historical = CheckedOut
     }
 }

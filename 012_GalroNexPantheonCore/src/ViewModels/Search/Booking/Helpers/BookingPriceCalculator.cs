@@ -104,9 +104,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             foreach (var service in additionalPriceServices)
             {
                 string serviceName = service.Name;
-                // A per-occupant service shows its quantity in the name only when more than one is
+                // A Decides service shows its quantity in the name only when more than one is
                 // ordered.
-                if (service.DeliveryTypeId == (int)ServiceDeliveryTypeEnum.PerOccupant && service.Quantity > 1)
+                if (service.DeliveryTypeId == (int)DeliveryType.Decides && service.Quantity > 1)
                 {
                     serviceName = string.Format(Constants.AdditionalCostDecidesTextFormat, serviceName,
                         service.Quantity);
@@ -128,7 +128,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
 
             // Check if the user has a sale active and coupon has been applied.
             // We then need to show the discount.
-            if (bookingPrice.PriceModifiers != null && bookingPrice.PriceModifiers.Any() && saleStatus != SaleStatus.CheckedOut)
+            if (bookingPrice.PriceModifiers != null && bookingPrice.PriceModifiers.Any() && saleStatus != SaleStatus.Historical)
             {
                 SetAdditionalPrices(bookingPrice.PriceModifiers, translator, additionalPrices, bookingPrice.Currency);
             }
@@ -194,7 +194,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers
             foreach (var service in selectedServices)
             {
                 var serviceName = service.Name;
-                if (service.ServiceDeliveryType.Id == (int)ServiceDeliveryTypeEnum.PerOccupant && service.Quantity > 1)
+                if (service.ServiceDeliveryType.Id == (int)DeliveryType.Decides && service.Quantity > 1)
                 {
                     serviceName = string.Format(Constants.AdditionalCostDecidesTextFormat, serviceName,
                         service.Quantity);

@@ -10,6 +10,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
         EveryWeekday = 2,
         EveryWeek = 3,
         EveryMonth = 4,
-        EveryNDay = Everyday
+        EveryNDay = Everyday,
+        EveryDay = Everyday
     }
 }

@@ -17,6 +17,9 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         FullNameDisplayOrder = FullName,
         GivenFamilyInformal = ShortName,
         FirstLast = ShortName,
-        LastNameThenFirstName = FullName
+        LastNameThenFirstName = FullName,
+        MR_LAST_NAME = AddressName,
+        Formal = AddressName,
+        FirstnameSurname = FullName
     }
 }
