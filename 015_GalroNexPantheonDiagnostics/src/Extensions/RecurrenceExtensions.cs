@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
                     return $"value[17]:{booking.SelectedWeek}: weeks on:{booking.RecursOnDays.Sum(DayOfWeekValue)}";
                 case BookingRecurrenceType.Monthly:
                     return $"value[18]:{booking.SelectedMonth}:{booking.SelectedDay}";
-                case BookingRecurrenceType.Never:
+                case BookingRecurrenceType.Unspecified:
                 default:
                     return string.Empty;
             }
@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
                     return "value[2]";
                 case BookingRecurrenceType.Monthly:
                     return "value[3]";
-                case BookingRecurrenceType.Never:
+                case BookingRecurrenceType.Unspecified:
                 default:
                     return string.Empty;
             }

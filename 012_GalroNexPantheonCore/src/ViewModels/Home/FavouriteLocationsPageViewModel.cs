@@ -302,7 +302,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 {
                     Page = 1,
                     PageSize = _favouriteLocationsMaxNumber,
-                    SortBy = FavouriteCentreSortByType.Alphabetically,
+                    SortBy = FavouriteCentreSortByType.CentreName,
                     SortDirection = SortDirectionType.Ascending
                 },
                 cancellationToken);

@@ -209,7 +209,7 @@ public sealed class CancelBookingPageViewModel : BaseViewModel
 
             var navigationParameters = new NavigationParameters
             {
-                {NavigationConstants.BookingSaleStatusParam, SaleStatus.Cancelled},
+                {NavigationConstants.BookingSaleStatusParam, SaleStatus.ConfirmedCancellation},
                 {NavigationConstants.BookingCancellationPriceParam, CancellationPrice}
             };
 

@@ -7,6 +7,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
     {
         Alphabetically = 0,
         MostRecent = 1,
-        DateCreated = MostRecent
+        DateCreated = MostRecent,
+        CentreName = Alphabetically
     }
 }

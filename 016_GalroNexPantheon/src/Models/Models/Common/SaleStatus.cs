@@ -24,6 +24,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         RollbackCancelled = 10080,
         ProvisionalOnlineLock = 10090,
         OnlineLockCancelled = 10100,
-        Historical = CheckedOut
+        Historical = CheckedOut,
+        ConfirmedCancellation = Cancelled
     }
 }

@@ -9,6 +9,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
         Daily = 1,
         Weekly = 2,
         Monthly = 3,
-        EveryWeekday = Daily
+        EveryWeekday = Daily,
+        Unspecified = Never
     }
 }
