@@ -29,14 +29,14 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
             switch (booking.BookingRecurrenceType)
             {
                 case BookingRecurrenceType.Daily:
-                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.Everyday ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
+                    return booking.BookingRecurrenceSubType == BookingRecurrenceSubType.EveryDay ? "value[3]" : $"value[1]:{booking.SelectedDay}: day";
                 case BookingRecurrenceType.Weekly:
                     // Each selected day adds its weight from DayOfWeekValue, e.g. Monday plus
                     // Friday gives 21 + 3 = 24; a day listed twice is counted twice.
                     return $"value[17]:{booking.SelectedWeek}: weeks on:{booking.RecursOnDays.Sum(DayOfWeekValue)}";
                 case BookingRecurrenceType.Monthly:
                     return $"value[18]:{booking.SelectedMonth}:{booking.SelectedDay}";
-                case BookingRecurrenceType.Never:
+                case BookingRecurrenceType.Unspecified:
                 default:
                     return string.Empty;
             }
@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Diagnostics.Extensions
                     return "value[2]";
                 case BookingRecurrenceType.Monthly:
                     return "value[3]";
-                case BookingRecurrenceType.Never:
+                case BookingRecurrenceType.Unspecified:
                 default:
                     return string.Empty;
             }

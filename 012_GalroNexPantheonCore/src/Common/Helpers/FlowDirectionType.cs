@@ -25,6 +25,7 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
         FloatingButtonTranslationX = PlusButtonTranslationX,
         RIGHT_TO_LEFT = EndTextAlignment,
         Left = StartTextAlignment,
-        DefaultFlow = Rotation
+        DefaultFlow = Rotation,
+        Row = FlexRowDirection
     }
 }

@@ -106,5 +106,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         Partial = Canceled,
         Site = Canceled,
         Network = Canceled,
+        /// <summary>
+        /// The centre balance service's name of the offline outcome and the favourite locations page's name of an API error.
+        /// </summary>
+        Offline = Canceled,
+        ApiError = ServerError,
     }
 }

@@ -41,6 +41,7 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         Office = OfficeSpace,
         FlexPod = CoWorkingSpace,
         OpenPlanDesk = CoWorkingSpace,
-        DedicatedDesk = CoWorkingSpace
+        DedicatedDesk = CoWorkingSpace,
+        Unknown = NoN
     }
 }

@@ -21,6 +21,9 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         FirstAndLastNames = FullName,
         InitialsWithLastName = Initials,
         LastnameFirstnameTitle = AddressName,
-        Initial = Initials
+        Initial = Initials,
+        MR_LAST_NAME = AddressName,
+        Formal = AddressName,
+        FirstnameSurname = FullName
     }
 }
