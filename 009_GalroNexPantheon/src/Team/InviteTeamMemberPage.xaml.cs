@@ -1,9 +1,14 @@
 using GalroNex.Pantheon.Core.ViewModels.Team;
 using GalroNex.Pantheon.Common.Pages;
+using GalroNex.Pantheon.Core;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using Xamarin.Essentials;
+using Plugin.Calendars;
 
 namespace GalroNex.Pantheon.Team
 {
-    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class InviteTeamMemberPage : BaseContentPage<InviteTeamMemberPageViewModel>
     {
         /// <summary>

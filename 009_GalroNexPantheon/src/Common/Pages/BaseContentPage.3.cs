@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Common.Pages
 
             this.Log().LogMethodStart(GetType().Name);
 
-            NavigationPage.SetHasNavigationBar(this, false);
+            SetHasNavigationBar(this, false);
 
             this.FlowDirection = FlowDirectionHelper.Instance.Direction;
 

@@ -17,6 +17,12 @@ namespace GalroNex.Pantheon.Common.Pages
         }
 
         /// <summary>
+        /// Shows or hides the navigation page's own bar over the given page (the app draws its own).
+        /// </summary>
+        protected static void SetHasNavigationBar(BindableObject page, bool value)
+            => NavigationPage.SetHasNavigationBar(page, value);
+
+        /// <summary>
         /// False until a page sets it. No change callback is attached, so readers must bind to it
         /// or poll it.
         /// </summary>

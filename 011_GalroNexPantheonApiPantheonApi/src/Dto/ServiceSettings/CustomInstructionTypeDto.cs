@@ -18,6 +18,11 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings
         /// <summary>
         /// The mappers' name for the voicemail redirect; declared after it, so the name sent stays CustomerUnavailable_TransferCallsToVoicemail.
         /// </summary>
-        Voicemail = CustomerUnavailable_TransferCallsToVoicemail
+        Voicemail = CustomerUnavailable_TransferCallsToVoicemail,
+
+        /// <summary>
+        /// The mappers' name for the e-mail redirect (the other custom instruction); declared after it, so the name sent stays CustomerUnavailable_SendEmail.
+        /// </summary>
+        Dialog = CustomerUnavailable_SendEmail
     }
 }

@@ -17,6 +17,13 @@ namespace GalroNex.Pantheon.Core.Common.Logger
         #region Methods
 
         /// <summary>
+        /// Logs an info line; secure: false marks a message that holds no personal data, which the
+        /// service logs as it is.
+        /// </summary>
+        public static void Info(this ILoggingService loggingService, string message, bool secure)
+            => loggingService.Info(message);
+
+        /// <summary>
         /// Logs off the navigation parameters
         /// </summary>
         /// <param name="loggingService">The instance of <see cref="ILoggingService"/> to use</param>

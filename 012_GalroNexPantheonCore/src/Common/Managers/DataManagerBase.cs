@@ -49,6 +49,12 @@ namespace GalroNex.Pantheon.Core.Common.Managers
             => ExecuteCoreAsync<TDto>(action, ResponseStatus.Canceled, execution, true);
 
         /// <summary>
+        /// A GET's form of ExecuteAsync: reads the body of a successful response as TDto.
+        /// </summary>
+        protected Task<ResponseData<TDto>> ExecuteGetAsync<TDto>(Func<Task<HttpResponseMessage>> action, ResponseStatus ignoredStatus = ResponseStatus.Canceled)
+            => ExecuteAsync<TDto>(action, ignoredStatus);
+
+        /// <summary>
         /// Reads the body as TDto and maps it; a null mapper passes a TDto that is already a
         /// TResult through unchanged. Failures keep their status and message with no data.
         /// </summary>

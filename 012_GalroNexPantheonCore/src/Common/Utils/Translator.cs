@@ -121,7 +121,7 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
     /// Whether to change the casing of the string, default
     /// is to leave unchanged.
     /// </param>
-    public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default)
+    public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Unchanged)
     {
         // Null, empty or whitespace keys return an empty string before any cache is read.
         if (string.IsNullOrWhiteSpace(key))
@@ -172,8 +172,8 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
         // can differ between languages.
         return letterCase switch
         {
-            LetterCase.Lower => value?.ToLower(CurrentCultureInfo), 
-            LetterCase.Upper => value?.ToUpper(CurrentCultureInfo), 
+            LetterCase.Lowercase => value?.ToLower(CurrentCultureInfo), 
+            LetterCase.Uppercase => value?.ToUpper(CurrentCultureInfo), 
             LetterCase.CapitalizeEachWord => value == null ? null : CurrentCultureInfo.TextInfo.ToTitleCase(value),
             _ => value, 
         };

@@ -54,7 +54,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// <returns>A void task</returns>
         protected virtual Task Dismiss()
         {
-            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}");
+            this.Log().Info($"Dismissing {GetType().Name} with {nameof(DefaultResult)}", secure: false);
 
             // DefaultResult is read at dismiss time, so setting it any time before closing changes
             // what callers receive.
@@ -68,7 +68,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
         /// </summary>
         public virtual void TrySetCanceled()
         {
-            this.Log().Info($"Attempts to cancelling {GetType().Name}");
+            this.Log().Info($"Attempts to cancelling {GetType().Name}", secure: false);
 
             // Awaiting Result after cancellation throws TaskCanceledException, so callers must
             // expect that instead of a value.

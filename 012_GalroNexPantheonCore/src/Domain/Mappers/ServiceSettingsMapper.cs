@@ -276,7 +276,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 CustomInstructions = contactConfiguration.AnswerMode == AnswerModeType.CustomInstructions
                     ? contactConfiguration.IsCustomInstructionVoicemail
                         ? CustomInstructionTypeDto.Voicemail
-                        : CustomInstructionTypeDto.CustomerUnavailable_SendEmail
+                        : CustomInstructionTypeDto.Dialog
                     : (CustomInstructionTypeDto?)null // This is needed by compiler
             };
         }

@@ -42,12 +42,12 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // Each call runs through the base class's ExecuteAsync under the shared execution
             // policy and exception handler, and the API DTO is mapped into the app model with
-            // MapperFunctions. ResponseStatus.ServerError is passed as the status to use
+            // MapperFunctions. ResponseStatus.InternalServerError is passed as the status to use
             // when the call does not produce a mapped result.
             return await ExecuteAsync<AccountKeyContactsDto, AccountKeyContacts>(
                 () => m_accountApi.UpdateCentreKeyContacts(requestBody),
                 MapperFunctions.ToAccountKeyContacts,
-                ResponseStatus.ServerError);
+                ResponseStatus.InternalServerError);
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync<AccountKeyContactsDto, AccountKeyContacts>(
                 () => m_accountApi.GetMyAccountKeyContacts(cancellationToken),
                 MapperFunctions.ToAccountKeyContacts,
-                ResponseStatus.ServerError);
+                ResponseStatus.InternalServerError);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             return await ExecuteAsync<CentreKeyContactsDto, CentreKeyContacts>(
                 () => m_accountApi.GetKeyContacts(centreNumber, cancellationToken),
                 MapperFunctions.ToCentreKeyContacts,
-                ResponseStatus.ServerError);
+                ResponseStatus.InternalServerError);
         }
     }
 }

@@ -40,7 +40,7 @@ public sealed class AccountNetworkConfigurationsRemoteService : DataManagerBase,
 		ResponseData<NetworkConfiguration> responseData =
 						await ExecuteAsync(() => this.accountNetworkConfigurationsApi.GetAccountNetworkConfiguration(cancellationToken),
 												MapperFunctions.ToNetworkConfiguration,
-												ResponseStatus.Canceled);
+												ResponseStatus.BlockAll);
 
 		return responseData;
 	}
@@ -50,7 +50,7 @@ public sealed class AccountNetworkConfigurationsRemoteService : DataManagerBase,
 		ResponseData<IsPriorityInternetEnabledResponse> responseData =
 						await ExecuteAsync(() => this.accountNetworkConfigurationsApi.GetIfUserHasPriorityInternetEnabled(cancellationToken),
 												MapperFunctions.ToPriorityInternetEnabledResponse,
-												ResponseStatus.Canceled);
+												ResponseStatus.BlockAll);
 
 		return responseData;
 	}
@@ -66,7 +66,7 @@ public sealed class AccountNetworkConfigurationsRemoteService : DataManagerBase,
 																												},
 																												cancellationToken),
 												MapperFunctions.ToUsernameAvailableResponse,
-												ResponseStatus.Canceled);
+												ResponseStatus.BlockAll);
 
 		return responseData;
 	}
@@ -78,7 +78,7 @@ public sealed class AccountNetworkConfigurationsRemoteService : DataManagerBase,
 		ResponseData<NetworkConfiguration> responseData =
 						await ExecuteAsync(() => this.accountNetworkConfigurationsApi.CreateAccountNetworkConfiguration(request.ToCreateNetworkConfigurationRequestDto(), cancellationToken),
 												MapperFunctions.ToNetworkConfiguration,
-												ResponseStatus.Canceled);
+												ResponseStatus.BlockAll);
 
 		return responseData;
 	}
@@ -91,7 +91,7 @@ public sealed class AccountNetworkConfigurationsRemoteService : DataManagerBase,
 		ResponseData<NetworkConfiguration> responseData =
 						await ExecuteAsync(() => this.accountNetworkConfigurationsApi.UpdateAccountNetworkConfiguration(request.ToUpdateNetworkConfigurationRequestDto(), cancellationToken),
 												MapperFunctions.ToNetworkConfiguration,
-												ResponseStatus.Canceled);
+												ResponseStatus.BlockAll);
 
 		return responseData;
 	}

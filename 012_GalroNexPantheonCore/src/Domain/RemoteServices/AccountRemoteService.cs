@@ -87,11 +87,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         /// <summary>
         /// The endpoint returns no body, so the result carries only a status, which is reported as
-        /// Ok.
+        /// Updated.
         /// </summary>
         public async Task<ResponseData> RejectAccountAccessRequest(string id)
             => await ExecuteAsync(() => 
-                _accountApi.RejectAccountAccessRequest(id), Abstractions.Data.ResponseStatus.Ok);
+                _accountApi.RejectAccountAccessRequest(id), Abstractions.Data.ResponseStatus.Updated);
 
         public async Task<ResponseData<CreateAccountResponse>> CreateCompanyAccount(Account companyAccount) 
             => await ExecuteAsync<CreateAccountResponseDto, CreateAccountResponse>(() => 
@@ -116,12 +116,12 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
         /// <summary>
         /// The request is mapped to its transfer object before sending. A successful result is
-        /// tagged with ResponseStatus.Ok.
+        /// tagged with ResponseStatus.Sent.
         /// </summary>
         public async Task<ResponseData<AccountAccessRequest>> SendJoinAccountRequest(JoinAccountRequest request) 
             => await ExecuteAsync<AccountAccessRequestDto, AccountAccessRequest>(() => 
                 _accountApi.SendJoinAccountRequest(request.ToJoinAccountRequestDto()), 
-                MapperFunctions.ToAccountAccessRequest, ResponseStatus.Ok);
+                MapperFunctions.ToAccountAccessRequest, ResponseStatus.Sent);
 
         /// <summary>
         /// account.Id is read for the route while the whole account is also sent as the body, so Id

@@ -15,7 +15,7 @@ using System.Threading.Tasks;
 namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 {
     /// <summary>
-    /// Each method passes the raw API call, a mapper from DTO to model and ResponseStatus.Ok
+    /// Each method passes the raw API call, a mapper from DTO to model and ResponseStatus.Complete
     /// to ExecuteAsync, so execution and error handling stay with the shared policy and handler
     /// given to the base class.
     /// </summary>
@@ -36,7 +36,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetPartnerOffers(countryThreeLettersCode, cancellationToken),
                 MapperFunctions.ToPartnerOffersList,
-                ResponseStatus.Ok
+                ResponseStatus.Complete
             );
 
         public async Task<ResponseData<IEnumerable<FreeVisit>>> GetFreeVisits(CancellationToken cancellationToken = default) =>
@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetFreeVisits(cancellationToken),
                 MapperFunctions.ToFreeVisitList,
-                ResponseStatus.Ok
+                ResponseStatus.Complete
             );
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetInternetAccessEntitlement(cancellationToken),
                 MapperFunctions.ToInternetAccessEntitlement,
-                ResponseStatus.Ok
+                ResponseStatus.Complete
             );
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             (
                 () => _benefitsApi.GetBusinessSavings(cancellationToken),
                 onlyHero ? MapperFunctions.ToBusinessSavingsHero : MapperFunctions.ToBusinessSavings,                
-                ResponseStatus.Ok
+                ResponseStatus.Complete
             );        
     }
 }

@@ -86,7 +86,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             {
                 // The handler is told whether the failure was a lost connection, judged from the
                 // status derived from the code stored above.
-                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Canceled);
+                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.ConnectivityError);
             }
 
             return responseData;
@@ -127,7 +127,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
             if (!responseData.IsSuccessful)
             {
-                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.Canceled);
+                ExceptionHandler?.HandleError(responseData.Message, responseData.Status == ResponseStatus.ConnectivityError);
             }
 
             return responseData;

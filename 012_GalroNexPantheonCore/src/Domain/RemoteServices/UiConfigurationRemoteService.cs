@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         /// </summary>
         public async Task UpdateSharedConfiguration()
         {
-            ResponseData<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto> uiConfigurationServiceResult = await ExecuteAsync<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto>(_uiConfigurationApi.GetSharedConfiguration, ResponseStatus.Ok);
+            ResponseData<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto> uiConfigurationServiceResult = await ExecuteGetAsync<Api.PantheonApi.Dto.UiConfiguration.UiConfigurationDto>(_uiConfigurationApi.GetSharedConfiguration, ResponseStatus.ConfigurationReceivedFromApi);
 
             if (uiConfigurationServiceResult is not null && uiConfigurationServiceResult.IsSuccessful && uiConfigurationServiceResult.Data is not null)
             {
@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
         {
             // The token is captured in the lambda so each retry of the execution policy uses the
             // same cancellation.
-            return await ExecuteAsync<Api.PantheonApi.Dto.DeepLink.DeepLinkDto, PantheonModels.DeepLink.DeepLink>(() => _uiConfigurationApi.GetDeepLinkRoutes(cancellationToken), MapperFunctions.ToDeepLink, ResponseStatus.Ok);
+            return await ExecuteAsync<Api.PantheonApi.Dto.DeepLink.DeepLinkDto, PantheonModels.DeepLink.DeepLink>(() => _uiConfigurationApi.GetDeepLinkRoutes(cancellationToken), MapperFunctions.ToDeepLink, ResponseStatus.ConfigurationReceivedFromApi);
         }
 
         /// <summary>

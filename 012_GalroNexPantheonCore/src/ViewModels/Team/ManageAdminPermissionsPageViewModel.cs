@@ -17,6 +17,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Data;
+using GalroNex.Pantheon.Core.Common.Resources;
 using Xamarin.CommunityToolkit.ObjectModel;
 using Xamarin.Forms.Internals;
 

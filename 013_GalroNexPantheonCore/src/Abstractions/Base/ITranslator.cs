@@ -41,6 +41,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Sentence,
         Title,
         CamelCase,
-        CapitalizeEachWord
+        CapitalizeEachWord,
+        Unchanged = Default,
+        Lowercase = Lower,
+        Uppercase = Upper,
+        SentenceCase = Sentence
     }
 }

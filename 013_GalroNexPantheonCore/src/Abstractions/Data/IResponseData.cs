@@ -84,5 +84,12 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         NetworkUnavailable = Unknown,
         InternetUnavailable = Unknown,
         OperationCanceledException = Canceled,
+        ConfigurationReceivedFromApi = Ok,
+        Complete = Ok,
+        Updated = Ok,
+        Sent = Ok,
+        BlockAll = Canceled,
+        ConnectivityError = Canceled,
+        InternalServerError = ServerError,
     }
 }

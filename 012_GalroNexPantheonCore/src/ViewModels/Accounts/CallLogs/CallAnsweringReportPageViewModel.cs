@@ -339,7 +339,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
             TimeRangeFilter = new List<TimeRangeFilter>
             {
                 new TimeRangeFilter { Id = TimeRange.Today.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Dashboard.Today) },
-                new TimeRangeFilter { Id = TimeRange.Today.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.Yesterday) },
+                new TimeRangeFilter { Id = TimeRange.Yesterday.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.Yesterday) },
                 new TimeRangeFilter { Id = TimeRange.ThisWeek.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.ThisWeek) },
                 new TimeRangeFilter { Id = TimeRange.ThisMonth.ToString(), TimeRange = Translator.Translate(I18NLanguageConstants.Picker.ThisMonth) }
             };

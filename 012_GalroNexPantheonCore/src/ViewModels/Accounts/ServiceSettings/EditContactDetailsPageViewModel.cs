@@ -253,15 +253,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             List<AnswerModeType> collection = new List<AnswerModeType>
             {
-                AnswerModeType.ColdTransfer,
-                AnswerModeType.SendToVoicemail
+                AnswerModeType.Auto,
+                AnswerModeType.Message
             };
 
             if (IsPremiumPlan)
             {
                 // Manual is placed between Auto and Message, so premium users see the options in
                 // the order Auto, Manual, Message.
-                collection.Insert(1, AnswerModeType.WarmTransfer);
+                collection.Insert(1, AnswerModeType.Manual);
             }
 
             Command<AnswerModeType> answerModeChangedCommand = new Command<AnswerModeType>((_) =>
@@ -325,7 +325,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             // A contact that only gets a message needs no valid phone number. This check lets such
             // a contact be saved with an empty or invalid number.
-            return ContactConfiguration.PhoneNumber.IsValid || ContactConfiguration.AnswerMode == AnswerModeType.SendToVoicemail;
+            return ContactConfiguration.PhoneNumber.IsValid || ContactConfiguration.AnswerMode == AnswerModeType.Message;
         }
 
         private async Task ValidatePhoneNumber((CcaContactConfiguration configuration, string value) values)

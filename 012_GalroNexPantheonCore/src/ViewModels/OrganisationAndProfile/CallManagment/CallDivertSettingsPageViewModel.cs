@@ -144,7 +144,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
             {
                 // The status key is built by appending the on or off suffix to the shared
                 // INACTIVE_ON prefix.
-                var translatedKey = Translator.Translate(LocalizationKeys.INACTIVE_ON + (callDivert.IsActive ? LocalizationKeys.INACTIVE_SWITCH_ON : LocalizationKeys.INACTIVE_SWITCH_OFF), letterCase: LetterCase.Default);
+                var translatedKey = Translator.Translate(LocalizationKeys.INACTIVE_ON + (callDivert.IsActive ? LocalizationKeys.INACTIVE_SWITCH_ON : LocalizationKeys.INACTIVE_SWITCH_OFF), letterCase: LetterCase.SentenceCase);
                 callDivert.SwitchLabel = Translator[LocalizationKeys.ENTRY_DIVERT_SETTINGS_SWITCH_LABEL].Interpolate(new Dictionary<string, string> { { LocalizationKeys.SZ_INACTIVE_ON_STATUS, translatedKey } });
                 callDivert.FormatedPhoneNumber = this.GetFormattedNumber(callDivert);
             }

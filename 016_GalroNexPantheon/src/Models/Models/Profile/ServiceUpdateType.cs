@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.Profile
         PrimaryEmail = UpdatePrimaryEmail,
         RecoveryEmail = UpdateSecondaryEmail,
         PhoneNumber = UpdateTelephoneNumber,
-        VerificationMethod = LinkSocialProvider
+        VerificationMethod = LinkSocialProvider,
+        SocialProvider = LinkSocialProvider
     }
 }

@@ -8,6 +8,7 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.CallLogs
         Today = 0,
         ThisWeek = 1,
         ThisMonth = 2,
-        LastMonth = 3
+        LastMonth = 3,
+        Yesterday = 4
     }
 }
