@@ -42,6 +42,10 @@ namespace GalroNex.Pantheon.Core.Abstractions.Base
         Title,
         CamelCase,
         CapitalizeEachWord,
-        TitleCase = Title
+        TitleCase = Title,
+        Unchanged = Default,
+        Lowercase = Lower,
+        Uppercase = Upper,
+        SentenceCase = Sentence
     }
 }

@@ -111,5 +111,14 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         /// </summary>
         Offline = Canceled,
         ApiError = ServerError,
+        /// <summary>
+        /// The remote services' names of a received, completed, updated or sent answer, and of a blocked or unreachable call.
+        /// </summary>
+        ConfigurationReceivedFromApi = Ok,
+        Complete = Ok,
+        Updated = Ok,
+        Sent = Ok,
+        BlockAll = Canceled,
+        ConnectivityError = Canceled,
     }
 }
