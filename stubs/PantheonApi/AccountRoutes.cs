@@ -103,6 +103,12 @@ namespace PantheonApi
                     LastName = user.LastName, Email = user.Email, IsAdmin = true
                 };
                 store.Contacts.Add(contact);
+                // A user with no contact yet (registering) becomes the new account's contact.
+                if (store.Contact(user.ContactId) == null)
+                {
+                    store.UseContact(user, http.SessionOf(), contact);
+                }
+
                 return Results.Json(new { accountId = account.Id, contactId = contact.Id });
             }));
 

@@ -687,7 +687,8 @@ namespace PantheonApi
             }));
 
             // ValidatePhoneNumberDto → FormattedPhoneNumberDto: the national number; the app puts the country's dialling code before it when it saves.
-            authed.MapPost("/PhoneNumbers/format", ([FromBody] JsonElement body, Store store) => Serve.Json(store, () =>
+            // A lookup: no token (the registering user has none yet).
+            app.MapPost("/PhoneNumbers/format", ([FromBody] JsonElement body, Store store) => Serve.Json(store, () =>
             {
                 var country = store.Countries.FirstOrDefault(c => string.Equals((string)c["isoCodeThreeLetter"], body.Str("countryIsoCode3"), StringComparison.OrdinalIgnoreCase));
                 var original = body.Str("originalNumber") ?? string.Empty;

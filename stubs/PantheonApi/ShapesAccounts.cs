@@ -187,7 +187,7 @@ namespace PantheonApi
                 lastName = c.LastName,
                 title = c.Title,
                 emailAddress = c.Email,
-                address = store.Account(c.AccountId)?.BillingAddress,
+                address = details?.Address ?? store.Account(c.AccountId)?.BillingAddress,
                 phoneNumbers = (details?.PrimaryPhoneNumber == null ? new Phone[0] : new[] { details.PrimaryPhoneNumber }).Concat(details?.PhoneNumbers ?? new List<Phone>()),
                 primaryPhoneNumber = details?.PrimaryPhoneNumber,
                 jobTitle = details?.JobTitle

@@ -391,6 +391,7 @@ namespace PantheonApi
     public sealed class ContactDetails
     {
         public string JobTitle { get; set; }
+        public Address Address { get; set; }
         public Phone PrimaryPhoneNumber { get; set; }
         public List<Phone> PhoneNumbers { get; set; } = new();
     }

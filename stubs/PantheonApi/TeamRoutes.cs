@@ -110,6 +110,22 @@ namespace PantheonApi
             authed.MapGet("/contacts/{contactId}", (string contactId, HttpContext http, Store store) => Serve.Do(store, () =>
                 Member(store, http, contactId) is { } contact ? Results.Json(ShapesAccounts.Contact(store, contact)) : Results.NotFound()));
 
+            // IRegistrationContactsApi.UpdateContact (ContactDto): the registering user's own contact, its address and phone numbers.
+            authed.MapPut("/contacts/{contactId}", (string contactId, [FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
+            {
+                if (Member(store, http, contactId) is not { } contact || contact.Id != http.SessionOf().ContactId)
+                {
+                    return Results.NotFound();
+                }
+
+                var phones = body.Arr("phoneNumbers").Select(p => new Phone { Type = p.Str("type"), CountryIsoCode = p.Str("countryIsoCode"), TelephoneNumber = p.Str("telephoneNumber") }).ToList();
+                var details = store.ContactDetails.GetValueOrDefault(contact.Id) ?? (store.ContactDetails[contact.Id] = new ContactDetails());
+                details.Address = body.Address("address");
+                details.PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? phones.FirstOrDefault();
+                details.PhoneNumbers = phones;
+                return Results.Json(ShapesAccounts.Contact(store, contact));
+            }));
+
             authed.MapPut("/contacts/{contactId}/homecentre", (string contactId, [FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var contact = Member(store, http, contactId);

@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ClosingPopupAction = nameof(ClosingPopupAction);
         public const string Countries = nameof(Countries);
         public const string Country = nameof(Country);
-        public const string DeeplinkUrl = nameof(DeeplinkUrl);
+        public const string DeeplinkUrl = "Invitation";
         public const string DirectDebitAccountCenter = "DirectDebitCentre";
         public const string EmailAddress = nameof(EmailAddress);
         public const string GoToPageType = "PushPage";

@@ -26,6 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
     public sealed class CompleteProfilePageViewModel : BaseUserProfileViewModel
     {
         private readonly IContactRemoteService _contactRemoteService;
+        private readonly IRegistrationContactsRemoteService _registrationContactsRemoteService;
 
         private Contact _contact;
         private double _pageWidth;
@@ -36,10 +37,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public CompleteProfilePageViewModel(
             IBaseService baseService,
             IContactRemoteService contactRemoteService,
+            IRegistrationContactsRemoteService registrationContactsRemoteService,
             IDependencyWrapper<BaseUserProfileViewModel> dependencyWrapper)
             : base(baseService, dependencyWrapper)
         {
             _contactRemoteService = contactRemoteService;
+            _registrationContactsRemoteService = registrationContactsRemoteService;
 
             NextCommand = new CustomAsyncCommand(SaveAndContinueAsync, () => CanExecuteNextCommand);
             SkipCommand = new CustomAsyncCommand(ContinueAsync, () => !IsBusy);
@@ -101,7 +104,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 await CountryManager.LoadCountries(cancellationToken);
 
-                var contactResponse = await ProcessRequest(() => _contactRemoteService.GetMyContact(cancellationToken));
+                // While registering, the contact is read (and saved) with the registration's token.
+                var contactResponse = RegistrationToken is { } token
+                    ? await ProcessRequest(() => _registrationContactsRemoteService.GetContact(token, RegistrationContactId, cancellationToken))
+                    : await ProcessRequest(() => _contactRemoteService.GetMyContact(cancellationToken));
                 if (contactResponse.IsSuccessful && contactResponse.Data != null)
                 {
                     _contact = contactResponse.Data;
@@ -167,7 +173,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             ResponseData<Contact> response;
             using (BusyLoading(true))
             {
-                response = await ProcessRequest(() => _contactRemoteService.UpdateMyContact(_contact));
+                response = RegistrationToken is { } token
+                    ? await ProcessRequest(() => _registrationContactsRemoteService.UpdateContact(token, _contact))
+                    : await ProcessRequest(() => _contactRemoteService.UpdateMyContact(_contact));
             }
 
             if (response.IsSuccessful)
@@ -176,8 +184,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             }
         }
 
-        private Task ContinueAsync() =>
-            NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, RegistrationCompletedPageViewModel>(_navigationParameters);
+        private string RegistrationToken => _navigationParameters?.TryGetValue(RegistrationResources.Token, out string token) == true ? token : null;
+
+        private string RegistrationContactId => _navigationParameters?.TryGetValue(RegistrationResources.ContactId, out string contactId) == true ? contactId : null;
+
+        private Task ContinueAsync()
+        {
+            // The completion page reads the registration's token under its own key (as the company step's Skip hands it).
+            if (RegistrationToken is { } token)
+            {
+                _navigationParameters.Update(NavigationConstants.RegistrationToken, token);
+            }
+
+            return NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, RegistrationCompletedPageViewModel>(_navigationParameters);
+        }
 
         private static PhoneNumber ToPhoneNumber(PhoneNumberType type, Country country, string number) => new PhoneNumber
         {

@@ -406,12 +406,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private void LoadInformationFromNavigationParameters(INavigationParameters navigationParameters)
         {
-            // Registration (RegistrationProfilePage) opens this page with its sign-in token.
-            if (navigationParameters.TryGetValue(RegistrationResources.FromRegistration, out bool fromRegistration))
-            {
-                IsRegistrationJourney = fromRegistration;
-                navigationParameters.TryGetValue(RegistrationResources.Token, out _registrationToken);
-            }
             if (navigationParameters.TryGetValue(NavigationParamsConstants.Countries, out IList<Country> countries))
             {
                 CountryManager.Countries = countries;
@@ -525,9 +519,24 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 await CountryManager.LoadCountries();
                 OnPropertyChanged(nameof(CanChangeCountry));
             }
-            // The profile country is preselected; a country passed in navigation replaces it, and
-            // with neither the first loaded country is used.
-            await GetProfileCountryIsoCode();
+            // Registration (RegistrationProfilePage) opens this page with its sign-in token.
+            if (navigationParameters.TryGetValue(RegistrationResources.FromRegistration, out bool fromRegistration))
+            {
+                IsRegistrationJourney = fromRegistration;
+                navigationParameters.TryGetValue(RegistrationResources.Token, out _registrationToken);
+            }
+            // The profile country is preselected (while registering, the registration profile's, read
+            // with its token); a country passed in navigation replaces it, and with neither the first
+            // loaded country is used.
+            if (IsRegistrationJourney)
+            {
+                var profileResponse = await ProcessRequest(() => _registrationService.GetProfile(_registrationToken));
+                ProfileCountryIsoCode = profileResponse.Data?.SelectedCountry?.IsoCodeThreeLetter;
+            }
+            else
+            {
+                await GetProfileCountryIsoCode();
+            }
             if (GetCountryModel(ProfileCountryIsoCode) is Country profileCountry)
             {
                 SelectedCountry = profileCountry;
@@ -843,10 +852,26 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             }
 
             ShowLoader(false);
-            var response = await _accountRemoteService.CreateCompanyAccount(account);
+            // While registering, the account is created with the registration's token.
+            var response = IsRegistrationJourney
+                ? await _accountRegistrationService.CreateCompanyAccount(_registrationToken, account)
+                : await _accountRemoteService.CreateCompanyAccount(account);
             HideLoader(false);
             if (!response.IsSuccessful)
             {
+                return;
+            }
+
+            // Registration goes on to the profile's last step (SetupCompanyAccountPageViewModel.5's CreateFirstCompanyAccountRequest).
+            if (IsRegistrationJourney)
+            {
+                await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, CompleteProfilePageViewModel>(new NavigationParameters
+                {
+                    { RegistrationResources.Token, _registrationToken },
+                    { RegistrationResources.AccountId, response.Data.AccountId },
+                    { RegistrationResources.ContactId, response.Data.ContactId },
+                    { RegistrationResources.FromRegistration, true },
+                });
                 return;
             }
 
