@@ -380,6 +380,8 @@ namespace Host
         static void Walk(Element e)
         {
             if (e is VisualElement ve && !ve.IsVisible) return;
+            // A view faded out and collapsed to no height (the app's FadeTriggerAction) is gone from the phone's screen.
+            if (e is View faded && faded.Opacity < 0.01 && faded.HeightRequest < -1) return;
             bool enabled = Enabled(e);
             var gestures = (e as View)?.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() ?? new List<TapGestureRecognizer>();
             // The head's tap effect (MainActivity's TapPlatformEffect): a view with a TapEffect command is tappable too.

@@ -51,27 +51,58 @@ namespace Host.Tests
             return phone.Act("tap " + Profile + "NEXT_BUTTON", next);
         }
 
-        [Fact]
-        public void RegisteringByEmail_RunsToRegistrationCompleted()
+        /// <summary>On CompleteProfilePage: types the mobile number and saves, on to RegistrationCompletedPage.</summary>
+        static string CompleteProfile(Phone phone)
         {
+            const string Complete = "ONBOARDING.COMPLETE_PROFILE_PAGE.";
+            phone.Act("type " + Complete + "PRIMARY_PHONE 7700 900123", "[7700 900123]");
+            phone.Act("done 19", Complete + "NEXT ]\n"); // the keyboard's return key: the phone number is checked
+            return phone.Act("tap " + Complete + "NEXT", "REGISTRATION_SUCCESSFUL_MESSAGE");
+        }
+
+        [Fact]
+        public void RegisteringByEmail_CreatesACompany_CompletesTheProfile_AndSkipsToLogin()
+        {
+            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
             using var phone = AtSignIn();
-            Register(phone, "sam.new@example.com", "SetupCompanyAccountPage");
-            var completed = phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
-            Assert.Contains("RegistrationCompletedPage", completed);
+            var company = Register(phone, "sam.new@example.com", "SetupCompanyAccountPage");
+            Assert.Contains("[ United Kingdom ]", company); // the profile's country
+            phone.Act("type " + Setup + "COMPANY_NAME Lee Design Ltd", "[Lee Design Ltd]");
+            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
+            phone.Act("type " + Setup + "CITY London", "[London]");
+            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
+            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
+            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
+            phone.Act("done 16", "[GB987654321]"); // the phone number is checked
+            phone.Act("done 17", "[ CONTINUEREGISTRATION ]\n");
+            // The new contact's address is the new company's, read back from the backend.
+            phone.Act("tap CONTINUEREGISTRATION", "ADDRESS_LINE_1: [5 Bermondsey Street]");
+            CompleteProfile(phone);
+            phone.Act("tap ONBOARDING.REGISTRATION_COMPLETED_PAGE.SKIP_TO_LOGIN", "LoginWelcomePage");
         }
 
         [Fact]
         public void AnInvitee_Registers_AcceptsOneInvitation_AndRejectsAnother()
         {
+            const string Email = "sam.lee@northwind.example";
             using var phone = AtSignIn();
-            var invitations = Register(phone, "sam.lee@northwind.example", "Northwind Studio Ltd");
-            // Morgan Consulting's invitation is listed first (newest), Northwind Studio's second.
+            var invitations = Register(phone, Email, "Northwind Studio Ltd");
+            // Morgan Consulting's invitation is listed first (newest), Northwind Studio's second; an answered one goes away.
             Assert.Contains("Morgan Consulting", invitations);
-            phone.Act("tap 5", "PENDING_INVITATION_PAGE.CONTINUE ]\n");
-            phone.Act("tap 2", "PENDING_INVITATION_PAGE.CONTINUE ]\n");
-            phone.Act("tap ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE", "CompleteProfilePage");
-            using var http = new HttpClient();
-            Assert.Contains("sam.lee@northwind.example joined Northwind Studio Ltd", http.GetStringAsync(Backend.Address + "/test/outbox?to=alex.morgan@northwind.example").Result);
+            phone.Act("tap 5", "[4] [ ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE ]\n");
+            phone.Act("tap ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE", "ADDRESS_LINE_1: [14 Tooley Street]");
+            CompleteProfile(phone);
+            using var http = new HttpClient { BaseAddress = new System.Uri(Backend.Address) };
+            Assert.Contains(Email + " joined Northwind Studio Ltd", http.GetStringAsync("/test/outbox?to=alex.morgan@northwind.example").Result);
+
+            // Signed in by the mailed link, Sam opens Morgan Consulting's invitation link and rejects it.
+            using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);
+            phone.Act("link " + outbox.RootElement.EnumerateArray().Select(m => m.GetProperty("link").GetString()).Last(l => l != null), "tabs: *Home*");
+            // The accepted invitation's row fades away: Morgan Consulting's alone stays.
+            var invitation = phone.Act("link pantheon://M248_PendingInvitationNotification?Invitation=ivt-3002", "[4] [ ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE ]");
+            Assert.Contains("Morgan Consulting", invitation);
+            Assert.DoesNotContain("Northwind Studio Ltd", invitation);
+            phone.Act("tap Reject", "[2] [ ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE ]\n");
         }
 
         [Fact]
@@ -85,10 +116,12 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void AGuestsLinks_ATabLinkSwitchesTabs_AndAnAccessRequestLinkSignsInFirst()
+        public void AGuestsLinks_ATabLinkSwitchesTabs_AndInvitationAndAccessRequestLinksSignInFirst()
         {
             using var phone = Guest();
             phone.Act("link pantheon://M47_SearchHomeScreen", "tabs: Home | *Search* | Team");
+            phone.Act("link pantheon://M248_PendingInvitationNotification?Invitation=ivt-3001", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.SKIP", "tabs: *Home*");
             phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "LoginWelcomePage");
             var requests = phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "jordan.ellis@northwind.example");
             Assert.Contains("MemberAccessRequestsPage", requests);
