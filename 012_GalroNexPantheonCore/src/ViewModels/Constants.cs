@@ -100,7 +100,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             {
                 public const string AccountKey = nameof(AccountKey);
                 public const string AddCardDefault = nameof(AddCardDefault);
-                public const string AddressKey = nameof(AddressKey);
+                public const string AddressKey = Accounts.BillingAndPayments.NavigationServiceParameters.ExtendedBillingAddress;
                 public const string CentreNumber = nameof(CentreNumber);
                 public const string CompanyHasCreditNodeKey = nameof(CompanyHasCreditNodeKey);
                 public const string CountriesKey = nameof(CountriesKey);
@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
                 public const string MembershipWithPriceKey = nameof(MembershipWithPriceKey);
                 public const string MigrationToken = nameof(MigrationToken);
                 public const string MultiplePaymentCardsRedirecting = nameof(MultiplePaymentCardsRedirecting);
-                public const string OnlyKeepWithFeatureToggle = nameof(OnlyKeepWithFeatureToggle);
+                public const string OnlyKeepWithFeatureToggle = Accounts.BillingAndPayments.NavigationServiceParameters.AvailablePaymentInfo;
                 public const string RegistrationStatus = nameof(RegistrationStatus);
                 public const string RegistrationToken = nameof(RegistrationToken);
                 public const string ScheduledTransactionsSpecificToCentreCredit = nameof(ScheduledTransactionsSpecificToCentreCredit);
