@@ -227,7 +227,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             var navigationParameters = new NavigationParameters
             {
-                [Parameters.Account.CurrentCcaConfiguration] = CurrentCcaConfiguration
+                [Parameters.Account.CurrentCcaConfiguration] = CurrentCcaConfiguration,
+                [Parameters.Account.UserId] = _userId
             };
 
             await NavigationService.NavigateAsync<ContactsSettingsPageViewModel>(navigationParameters);

@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
@@ -12,16 +14,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 {
     /// <summary>
     /// The contacts of one call-answering configuration, as the call-answering settings page
-    /// passes it; each contact opens its details for editing.
+    /// passes it; each contact opens its details for editing. After a saved edit the contacts are
+    /// read again from the backend, and the settings page is told to reload on the way back.
     /// </summary>
     public sealed class ContactsSettingsPageViewModel : BaseViewModel
     {
+        private readonly IServiceSettingsRemoteService _serviceSettingsRemoteService;
         private CcaConfiguration _configuration;
+        private int _centreNumber;
+        private bool _isSaved;
         private ObservableCollection<CcaContactConfiguration> _contacts = new ObservableCollection<CcaContactConfiguration>();
 
-        public ContactsSettingsPageViewModel(IBaseService baseService)
+        public ContactsSettingsPageViewModel(IBaseService baseService, IServiceSettingsRemoteService serviceSettingsRemoteService)
             : base(baseService)
         {
+            _serviceSettingsRemoteService = serviceSettingsRemoteService;
             EditContactCommand = new CustomAsyncCommand<CcaContactConfiguration>(EditContactAsync);
         }
 
@@ -37,13 +44,46 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
         {
             await base.InitializeAwareAsync(navigationParameters);
 
+            navigationParameters.TryGetValue(Parameters.Account.UserId, out _centreNumber);
             if (navigationParameters.TryGetValue(Parameters.Account.CurrentCcaConfiguration, out CcaConfiguration configuration))
             {
-                _configuration = configuration;
-                // Ordered by name, as on the call-answering settings page.
-                Contacts = new ObservableCollection<CcaContactConfiguration>(
-                    (configuration.CcaContactConfigurations ?? Enumerable.Empty<CcaContactConfiguration>()).OrderBy(c => c.PersonalName?.ToString()));
+                SetConfiguration(configuration);
             }
+        }
+
+        public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
+        {
+            await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
+
+            // The contact page hands back the saved flag: the configurations are read again.
+            if (navigationParameters.NavigationMode == NavigationMode.Back && navigationParameters.ContainsKey(Parameters.Common.UpdateList))
+            {
+                _isSaved = true;
+                var response = await ProcessRequest(() => _serviceSettingsRemoteService.GetCcaConfigurations(_centreNumber, cancellationToken));
+                var configuration = response.IsSuccessful ? response.Data?.FirstOrDefault(c => c.Id == _configuration?.Id) : null;
+                if (configuration != null)
+                {
+                    SetConfiguration(configuration);
+                }
+            }
+        }
+
+        public override Task OnNavigatedFromAsync(INavigationParameters navigationParameters)
+        {
+            if (navigationParameters.NavigationMode == NavigationMode.Back && _isSaved)
+            {
+                navigationParameters.Add(Parameters.Common.UpdateList, true);
+            }
+
+            return base.OnNavigatedFromAsync(navigationParameters);
+        }
+
+        private void SetConfiguration(CcaConfiguration configuration)
+        {
+            _configuration = configuration;
+            // Ordered by name, as on the call-answering settings page.
+            Contacts = new ObservableCollection<CcaContactConfiguration>(
+                (configuration.CcaContactConfigurations ?? Enumerable.Empty<CcaContactConfiguration>()).OrderBy(c => c.PersonalName?.ToString()));
         }
 
         private async Task EditContactAsync(CcaContactConfiguration contact)
