@@ -11,6 +11,8 @@ namespace GalroNex.Pantheon.Common.Components
     /// DebounceSearchDelay milliseconds without typing, DebounceSearchCommand, both with the text;
     /// the return key runs SearchReturnCommand, the clear mark empties the text and runs
     /// SearchCancelCommand, and focus changes run FocusChangedCommand with the focus state.
+    /// With a DebounceSearchCommand, Text takes the typed text only after that command has run
+    /// with it, so the command still sees the text searched before.
     /// </summary>
     public class SearchFilterComponent : StackLayout
     {
@@ -30,12 +32,13 @@ namespace GalroNex.Pantheon.Common.Components
         public static readonly BindableProperty IsTooltipVisibleProperty = Create(nameof(IsTooltipVisible), typeof(bool), false);
         public static readonly BindableProperty TooltipTextProperty = Create(nameof(TooltipText), typeof(string));
 
+        private readonly Entry _entry;
         private CancellationTokenSource _debounce;
 
         public SearchFilterComponent()
         {
-            var entry = new Entry { HorizontalOptions = LayoutOptions.FillAndExpand, ReturnType = ReturnType.Search };
-            entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+            var entry = _entry = new Entry { HorizontalOptions = LayoutOptions.FillAndExpand, ReturnType = ReturnType.Search };
+            entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.OneWay, source: this));
             entry.SetBinding(Entry.PlaceholderProperty, new Binding(nameof(Placeholder), source: this));
             entry.TextChanged += (sender, e) => OnTextChanged(e.NewTextValue);
             entry.Completed += (sender, e) => SearchReturnCommand?.Execute(Text);
@@ -88,19 +91,29 @@ namespace GalroNex.Pantheon.Common.Components
             _debounce?.Cancel();
             if (DebounceSearchCommand == null)
             {
+                Text = text;
                 return;
             }
 
             var debounce = _debounce = new CancellationTokenSource();
             Task.Delay(DebounceSearchDelay, debounce.Token).ContinueWith(
-                task => Device.BeginInvokeOnMainThread(() => DebounceSearchCommand?.Execute(text)),
+                task => Device.BeginInvokeOnMainThread(() =>
+                {
+                    if (debounce.IsCancellationRequested)
+                    {
+                        return;
+                    }
+
+                    DebounceSearchCommand?.Execute(text);
+                    Text = text;
+                }),
                 debounce.Token, TaskContinuationOptions.OnlyOnRanToCompletion, TaskScheduler.Default);
         }
 
         private void Cancel()
         {
-            Text = string.Empty;
-            SearchCancelCommand?.Execute(Text);
+            _entry.Text = string.Empty;
+            SearchCancelCommand?.Execute(string.Empty);
         }
     }
 }

@@ -435,6 +435,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 _currentPage = responseData.Data.Page + 1;
                 _numberOfCallLogs = responseData.Data.TotalCount;
                 OnPropertyChanged(nameof(NoResultsText));
+                OnPropertyChanged(nameof(NumberOfCallLogs));
                 OnPropertyChanged(nameof(ShouldShowNumberOfCallLogsAndDownload));
 
                 Items.AddRange(responseData.Data.Results);
@@ -453,6 +454,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
             // over this same list.
             _contactFilters.Clear();
             _contactFilters.AddRange(contacts);
+            filterState.Contacts = _contactFilters;
 
             // Drop the selected contact when it is no longer among the filter's contacts, so
             // requests are not narrowed by a contact the list cannot show.
