@@ -43,6 +43,15 @@ namespace Host.Tests
             var saved = phone.Act("tap Alex Morgan", "Creative director\n"); // the list, reloaded
             Assert.Contains("CallAnsweringSettingsPage", saved);
             Assert.Contains("+44 7700900456", saved);
+
+            // Edited from the contacts list, the list reads the saved contact back.
+            phone.Act("tap Contacts", "Alex Morgan · Creative director");
+            phone.Act("tap Alex Morgan", "[Creative director]");
+            phone.Act("type 6 Art director", "[Art director]");
+            phone.Act("type 5 7700900789", "[7700900789]");
+            phone.Act("done 5", "EDIT_CONTACT_DETAILS_PAGE.UPDATE ]\n");
+            var list = phone.Act("tap ACCOUNT.SERVICE_SETTINGS.EDIT_CONTACT_DETAILS_PAGE.UPDATE", "Alex Morgan · Art director");
+            Assert.Contains("ContactsSettingsPage", list);
         }
 
         [Fact]
@@ -58,6 +67,14 @@ namespace Host.Tests
             var saved = Path.Combine(phone.Data, "Downloads", "call-logs.csv");
             for (int i = 0; i < 50 && !File.Exists(saved); i++) Thread.Sleep(200);
             Assert.Contains("Claire Dubois", File.ReadAllText(saved));
+
+            // Filtered by the call's contact, the call is listed again.
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE", "FilterFoldersPopupPage");
+            phone.Act("tap CONTACT", "( ) Alex Morgan");
+            phone.Act("tap Alex Morgan", "(*) Alex Morgan");
+            phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "FILTER_POPUP.BUTTON_TEXT.CLEAR");
+            var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "+33 1 70 36 00 11");
+            Assert.DoesNotContain("NOSEARCHRESULTS", filtered);
 
             var details = phone.Act("tap +33 1 70 36 00 11", "France");
             Assert.Contains("CallLogDetailsPage", details);
@@ -115,17 +132,19 @@ namespace Host.Tests
 
             phone.Act("tab 4", "CREDITCARDONFILEMENUITEM");
             var cards = phone.Act("tap CREDITCARDONFILEMENUITEM", "· Test Holder"); // the new card, listed
+            phone.Act("tap •••• •••• •••• 4444", "ADDRESS_LINE_1: [14 Tooley Street]"); // its edit page: the billing address it was added with
+            phone.Act("back", "· Test Holder");
             phone.Act("tap " + Regex.Match(cards, @"Test Holder\n\[(\d+)\]").Groups[1].Value, "COMMON_REMOVE_BUTTON"); // its remove button: not a default, it may go
             var left = phone.Act("tap COMMON_REMOVE_BUTTON", "· Northwind Studio Ltd");
             Assert.DoesNotContain("Test Holder", left.Substring(left.LastIndexOf("ManagePaymentMethodsPage")));
         }
     }
 
-    /// <summary>Personal payment cards are on for this class's backend: a personal card is added, made primary and edited from My profile.</summary>
+    /// <summary>Personal payment cards are on for this class's backend: a personal card is added, made primary and edited from My profile, and the other card removed.</summary>
     public sealed class PersonalCardsJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void PersonalCards_ACardIsAdded_MadePrimary_AndEdited()
+        public void PersonalCards_ACardIsAdded_MadePrimary_Edited_AndTheOtherRemoved()
         {
             BackendModesJobTests.Post("/test/ui-configuration?isPersonalPaymentCardsEnabled=true");
             using var phone = Phone.SignedIn();
@@ -144,7 +163,12 @@ namespace Host.Tests
             phone.Act("tap 4", "14 Tooley Street"); // the company's address as billing address
             phone.Act("type 2 T Holder", "[T Holder]");
             phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.EDIT_CARD_PAGE.UPDATE", "CARDMANAGEMENTUPDATESUCCESSFULMESSAGE");
-            phone.WaitFor("4444\n  T Holder\n");
+            var edited = phone.WaitFor("4444\n  T Holder\n");
+
+            // The other card is removed.
+            phone.Act("tap " + Regex.Match(edited, @"5454\n(?:.*\n)*?\s*\[(\d+)\] \[ ACCOUNT.PERSONAL_PAYMENT_METHODS.CARD_REMOVE_BUTTON").Groups[1].Value, "ConfirmationPopupPage");
+            var left = phone.Act("tap COMMON_REMOVE_BUTTON", "REMOVEPAYMENTMETHODSUCCESS_MESSAGE");
+            Assert.DoesNotContain("5454", left.Substring(left.LastIndexOf("PersonalPaymentMethodsPage")));
         }
     }
 }
