@@ -75,7 +75,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MakeBookingViewModel_RoomTypeOfficeText = nameof(MakeBookingViewModel_RoomTypeOfficeText);
         public const string MakeBookingViewModel_RoomTypeTrainingRoomText = nameof(MakeBookingViewModel_RoomTypeTrainingRoomText);
         public const string MakeBookingViewModel_TrainingRoomConfigurationTypeFormat = nameof(MakeBookingViewModel_TrainingRoomConfigurationTypeFormat);
-        public const string NavigationParameterBookingId = nameof(NavigationParameterBookingId);
+        public const string NavigationParameterBookingId = NavigationParameter.BookingId;
         public const string NavigationParameterCentre = "Centre";
         public const string NavigationParameterCentreNumber = "CentreNumber";
         public const string NavigationParameterFavouriteCentreNumber = nameof(NavigationParameterFavouriteCentreNumber);

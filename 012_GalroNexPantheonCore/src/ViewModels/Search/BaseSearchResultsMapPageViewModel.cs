@@ -173,11 +173,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             await base.InitializeAwareAsync(navigationParameters);
 
             // Each parameter is optional. A missing key leaves the current field value in place.
-            if (navigationParameters.TryGetValue(StandardNavigationParameters.CentreLocationSelectedFromDistance, out CentreLocation centreLocationSelectedFromDistance))
-            {
-                CentreLocationSelectedFromDistance = centreLocationSelectedFromDistance;
-            }
-
             if (navigationParameters.TryGetValue(StandardNavigationParameters.SearchSpecialCentreCommand, out Func<SearchLocation, Task<StartingPointDetails>> searchSpecialCentreCommand))
             {
                 _searchSpecialCentreCommand = searchSpecialCentreCommand;
@@ -201,6 +196,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             if (navigationParameters.TryGetValue(StandardNavigationParameters.SearchStartingPoint, out StartingPointDetails searchStartingPoint))
             {
                 SearchStartingPoint = searchStartingPoint;
+            }
+
+            // After the starting point: the map spans its viewport from the starting point to this centre.
+            if (navigationParameters.TryGetValue(StandardNavigationParameters.CentreLocationSelectedFromDistance, out CentreLocation centreLocationSelectedFromDistance))
+            {
+                CentreLocationSelectedFromDistance = centreLocationSelectedFromDistance;
             }
 
             // Left null when the key is absent.
