@@ -68,6 +68,11 @@ namespace Host.Tests
             Assert.Contains("London Bridge Quarter · 32 London Bridge Street, London, SE1 9SG", page);
             Assert.Contains("Borough Room · 90010003", page);
 
+            // An upcoming booking of the centre opens with its details from the backend.
+            phone.Act("tap Borough Room", "BookingDetailsPage");
+            phone.WaitFor("Mon 15 Jul 2030, 10:00");
+            phone.Act("back", "ManageCentrePage");
+
             var contact = phone.Act("tap CENTRE_DETAILS.MANAGE_CENTRE.CONTACT_CENTRE", "[alex.morgan@northwind.example]");
             Assert.Contains("ContactCentrePage", contact);
             var message = Regex.Match(contact, @"\[(\d+)\] field: \[\]").Groups[1].Value;

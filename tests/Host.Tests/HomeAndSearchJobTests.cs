@@ -96,6 +96,28 @@ namespace Host.Tests
 
             phone.Act("tap " + Index(list, @"\[(\d+)\] \[ icon  \]"), "▸ BOOKING.MAP_PAGE.REFRESH_LIST"); // the map, no longer busy (its buttons were disabled)
             phone.Act("tap SEARCH.SEARCH_RESULTS_MAP.SHOW_LIST", "SearchForLocationPage");
+
+            // A result's distance opens the map at that centre.
+            phone.Act("tap 2.27 Km", "SearchForLocationMapPage");
+            phone.WaitFor("▸ BOOKING.MAP_PAGE.REFRESH_LIST");
+            phone.Act("tap SEARCH.SEARCH_RESULTS_MAP.SHOW_LIST", "SearchForLocationPage");
+
+            // Paris Opéra's heart takes it off the favourites, and on again (the other tests keep it); Home shows each once its tab is chosen again.
+            foreach (bool favourite in new[] { false, true })
+            {
+                phone.Act("tap " + Index(list, @"Paris Opéra\s+\[(\d+)\] \[ icon glyph \]"), "SearchForLocationPage");
+                var home = phone.Act("tab 1", "HOME.HOME_PAGE.ORDER_SERVICES");
+                for (int i = 0; i < 20 && home.Contains("8 Rue Auber") != favourite; i++)
+                {
+                    phone.Act("tab 2", "SearchHomePage");
+                    home = phone.Act("tab 1", "HOME.HOME_PAGE.ORDER_SERVICES");
+                }
+
+                Assert.Equal(favourite, home.Contains("8 Rue Auber"));
+                search = phone.Act("tab 2", "SearchHomePage");
+                phone.Act("type " + Index(search, @"\[(\d+)\] EY: \[") + " Paris", "▸ Paris, France");
+                list = phone.Act("tap Paris, France", " Km");
+            }
         }
 
         [Fact]

@@ -16,9 +16,10 @@ namespace Host.Tests
             phone.Act("type 3 Lee", "[Lee]");
             phone.Act("type 4 jamie.lee@contoso.example", "[jamie.lee@contoso.example]");
             phone.Act("type 6 7700 900456", "[7700900456]"); // leaving the field has the backend check and format the number
-            phone.Act("type 7 London", "London Bridge Quarter");
-            phone.Act("tap London Bridge Quarter", "TESTCENTRE: [London Bridge Quarter]");
-            phone.Act("toggle 8", "ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT ]\n");
+            phone.Act("type 7 Manchester", "TESTCENTRE: [Manchester]");
+            phone.WaitFor("▸ Manchester, UK"); // the place suggestions take the centres' place
+            phone.Act("tap Manchester, UK", "TESTCENTRE: [Manchester, UK]");
+            phone.Act("toggle 9", "ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT ]\n");
 
             var sent = phone.Act("tap ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT", "REFERRALINFORMATIONSENTMESSAGETEXT");
             Assert.Contains("MakeAReferralPage", sent);
