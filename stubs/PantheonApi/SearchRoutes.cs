@@ -552,7 +552,7 @@ namespace PantheonApi
                     .Where(b => includeCancelled || !b.IsCancelled)
                     .Where(b => from == null || Start(b) >= from)
                     .Where(b => to == null || Start(b) <= to)
-                    .Where(b => string.IsNullOrEmpty(centre) || b.CentreNumber.ToString(CultureInfo.InvariantCulture) == centre)
+                    .Where(b => string.IsNullOrEmpty(centre) || centre.Split(';', ',').Contains(b.CentreNumber.ToString(CultureInfo.InvariantCulture)))
                     .Where(b => string.IsNullOrEmpty(country) || string.Equals(store.Centre(b.CentreNumber).Address?.CountryIsoCode, country, StringComparison.OrdinalIgnoreCase));
                 found = (request.Query("orderBy") ?? string.Empty).Contains("desc", StringComparison.OrdinalIgnoreCase)
                     ? found.OrderByDescending(b => b.StartUtc)
