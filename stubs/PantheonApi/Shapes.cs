@@ -148,6 +148,8 @@ namespace PantheonApi
             var amount = room.IsCommunityMeetingRoom ? 0m : Math.Round(room.HourlyPrice * hours, 2);
             var tax = Math.Round(amount * centre.TaxRate, 2);
             var person = contact == null ? null : new { id = contact.Id, firstName = contact.FirstName, lastName = contact.LastName };
+            var hostContact = store.BookingExtras.TryGetValue(b.Id, out var extra) && extra.HostContactId != null ? store.Contact(extra.HostContactId) : contact;
+            var host = hostContact == null ? null : new { id = hostContact.Id, firstName = hostContact.FirstName, lastName = hostContact.LastName };
             return new
             {
                 id = b.Id,
@@ -195,7 +197,7 @@ namespace PantheonApi
                 },
                 contact = person,
                 billingContact = person,
-                hostContact = person,
+                hostContact = host,
                 purchaseOrderReference = (string)null,
                 saleStatus = b.IsCancelled ? 0 : 1,
                 meetingRoomTypeId = room.MeetingRoomTypeId,
