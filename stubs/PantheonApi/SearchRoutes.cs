@@ -741,7 +741,7 @@ namespace PantheonApi
                 var extra = store.ExtraOf(b.Id);
                 extra.Services.Clear();
                 extra.Services.AddRange(ordered);
-                extra.ServiceNotes = body.Notes;
+                b.ClientNotes = body.Notes;
                 return Results.Ok();
             }));
         }

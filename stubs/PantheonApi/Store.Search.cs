@@ -449,7 +449,6 @@ namespace PantheonApi
         public string InviteComments { get; set; }
         public List<Attendee> Attendees { get; } = new();
         public List<BookedService> Services { get; } = new();
-        public string ServiceNotes { get; set; }
         public string HostContactId { get; set; }
         public string BillingContactId { get; set; }
         public string PurchaseOrderReference { get; set; }

@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreListingResult = nameof(CentreListingResult);
         public const string CentreName = nameof(CentreName);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string ClientNotes = nameof(ClientNotes);
+        public const string ClientNotes = "Notes";
         public const string CompanyId = nameof(CompanyId);
         public const string ContactId = nameof(ContactId);
         public const string ContactWorkspaceType = nameof(ContactWorkspaceType);
