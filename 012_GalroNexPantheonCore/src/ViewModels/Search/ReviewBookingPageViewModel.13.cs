@@ -13,6 +13,7 @@ using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
+using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Helpers;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence.ViewModels;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Booking;
@@ -80,7 +81,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             TemporaryReservation = temporaryReservation;
             RoomName = Slots.FirstOrDefault()?.RoomName;
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
-            BookingPrice = Slots.FirstOrDefault()?.Price;
             CalculateBookingPrice();
         }
 
@@ -131,10 +131,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private bool CanCompleteCommand() => CanExecuteCompleteBookingCommand;
 
         /// <summary>
-        /// The total shown is the booking price's total; the additional prices are display rows.
+        /// The booking price is the sum over the slots booked, as ConfirmBookingPage computes it;
+        /// the additional prices are display rows.
         /// </summary>
         private void CalculateBookingPrice()
         {
+            BookingPrice = Slots?.Count > 0 ? BookingPriceCalculator.GetBookingPrice(Slots) : null;
             if (BookingPrice == null)
             {
                 return;
@@ -210,6 +212,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 TemporaryReservation.Slots.AddRange(response.Data);
                 TemporaryReservation = TemporaryReservation;
                 ShowRecurringSlots = Slots.Count > 1;
+                CalculateBookingPrice();
             }
         }
 
@@ -369,6 +372,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 {
                     TemporaryReservation.Slots[index] = response.Data;
                     TemporaryReservation = TemporaryReservation;
+                    CalculateBookingPrice();
                 }
             }
 
