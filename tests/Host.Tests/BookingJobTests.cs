@@ -32,14 +32,39 @@ namespace Host.Tests
                 Assert.Contains("ReviewBookingPage", review);
                 Assert.Contains("£48.00", review); // an hour of Dockside Room: 40 + 20 % tax
 
-                var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010004");
+                var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "9001000"); // the booking's reference (the desk test may book first)
                 Assert.Contains("ConfirmBookingPage", confirmed);
                 Assert.Contains("Dockside Room", confirmed);
                 Assert.Contains("Canary Wharf 24/7", confirmed);
             }
 
             using var again = Phone.SignedIn();
-            again.WaitFor("Dockside Room · 90010004 · Canary Wharf 24/7");
+            again.WaitFor("Dockside Room · 9001000");
+        }
+
+        // The coworking desks of Canary Wharf 24/7 are found and booked like a meeting room, from their own room type.
+        [Fact]
+        public void ACoworkingDesk_IsBookedAtCanaryWharf()
+        {
+            Phone.BeforeElevenPm(() =>
+            {
+                using var phone = Phone.SignedIn();
+                phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+                phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
+                phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
+                phone.Act("tap MakeBookingViewModel_RoomTypeFlexDeskText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
+                phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
+                phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
+                phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_14000");
+                var review = phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
+                Assert.Contains("Dockside Desks", review);
+                Assert.Contains("£9.60", review); // an hour of a desk: 8 + 20 % tax
+
+                var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "BOOKING.CONFIRM_BOOKING.ADD_TO_CALENDAR");
+                Assert.Contains("ConfirmBookingPage", confirmed);
+                Assert.Contains("Dockside Desks", confirmed);
+            });
         }
     }
 }

@@ -1122,7 +1122,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 availabilityRequest = new CentreAvailabilityRequest
                 {
-                    ProductTypeId = roomType.ToProductTypeFromRoomType(),
+                    ProductTypeId = (ProductType)roomType.ToIdFromRoomType(),
+                    RoomConfigurationId = roomType == RoomType.TrainingRoom ? (int)trainingRoomConfigurationType : null,
                     From = StartTime,
                     To = EndTime,
                     Page = 1,
