@@ -16,6 +16,12 @@ namespace Host.Tests
             Assert.Contains("Borough Room · 90010003", list);
             Assert.DoesNotContain("90010002", list); // the past booking is not upcoming
 
+            // The sort picked applies at once: latest check-in first puts Borough Room (July) above Thames Room (June).
+            phone.Act("tap SEARCH_FILTER_COMPONENT.SORT_TITLE", "SORT_POPUP.BUTTON_TEXT.DONE");
+            phone.Act("tap (SORTPAGEPOPUPVMDESCENDINGSORTDIRECTIONTITLE)", "SORT_POPUP.BUTTON_TEXT.DONE");
+            var sorted = phone.Act("tap SORT_POPUP.BUTTON_TEXT.DONE", "[6] ▸ Borough Room · 90010003");
+            Assert.Contains("[7] ▸ Thames Room · 90010001", sorted);
+
             phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER BY CENTRE");
             phone.Act("tap FILTER BY CENTRE", "Manchester Spinningfields"); // the centres of the user's bookings
             phone.Act("tap Manchester Spinningfields", "FILTER_POPUP.BUTTON_TEXT.APPLY");

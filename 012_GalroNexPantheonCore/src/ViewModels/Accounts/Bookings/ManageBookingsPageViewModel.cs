@@ -281,6 +281,11 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         SortModel = bookingsType == ManageBookingsType.ShowPastBookings ? currentSort : historySort;
     }
 
+    /// <summary>
+    /// The sort picked in the sort popup (already set as SortModel) applies at once: the list is reloaded in its order.
+    /// </summary>
+    public override Task ExecuteApplySortCommand(SortModel sortModel) => ReloadData();
+
     public override async Task ExecuteRefreshCommand()
     {
         // This guard drops refreshes that overlap. The finally block always clears the flags, even
