@@ -17,6 +17,11 @@ namespace Host.Tests
             phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01");
             phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "United Kingdom");
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
+            // A tapped plan row is the plan reviewed: Virtual Office first, then back to Business Address.
+            phone.Act("tap Virtual Office", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
+            Assert.Contains("Virtual Office - ", phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£174.34"));
+            phone.Act("back", "SelectMembershipPlanPage");
+            phone.Act("tap Business Address", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
             var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
             Assert.Contains("Business Address", review);
             phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre

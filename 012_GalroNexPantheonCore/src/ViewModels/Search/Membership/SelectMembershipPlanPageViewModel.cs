@@ -66,6 +66,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             PriceSelectedCommand = new Command<ProductPlanPricing>(OnPriceSelected,
                 CanExecutePriceSelectedCommand);
             PriceRadioButtonStateChangedCommand = new CustomAsyncCommand<ProductPlanPricing>(OnPriceRadioButtonStateChanged);
+            OnItemPlanTappedCommand = new CustomAsyncCommand<ProductPlan>(OnItemPlanTapped);
 
             SelectAgreementLengthCommand = new CustomAsyncCommand(HandleAgreementLengthPickerCommand, CanExecuteAgreementLengthPicker);
             SelectStartDateCommand = new CustomAsyncCommand(HandleStartDatePickerCommand, CanExecuteStartDatePicker);
@@ -82,6 +83,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         public ICommand PriceSelectedCommand { get; }
 
         public IAsyncCommand<ProductPlanPricing> PriceRadioButtonStateChangedCommand { get; }
+
+        public IAsyncCommand<ProductPlan> OnItemPlanTappedCommand { get; }
 
         public IAsyncCommand SelectAgreementLengthCommand { get; }
 
@@ -191,6 +194,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             OnPropertyChanged(nameof(CanExecuteAgreementLengthPickerCommand));
 
             HideLoader();
+        }
+
+        /// <summary>
+        /// A tapped plan is chosen with its last enabled price, as the plan picked first is.
+        /// </summary>
+        private Task OnItemPlanTapped(ProductPlan plan)
+        {
+            var planPricing = plan?.Pricing?.LastOrDefault(p => !p.IsDisabled);
+            if (planPricing == null)
+            {
+                return Task.CompletedTask;
+            }
+
+            planPricing.IsSelected = true;
+            return OnPriceRadioButtonStateChanged(planPricing);
         }
 
         private void OnPriceSelected(ProductPlanPricing planPricing)

@@ -135,6 +135,11 @@ namespace GalroNex.Pantheon.Models.Models.Products
         public IList<ProductPlanPricing> Pricing { get; set; }
 
         public IList<ProductPlanOption> Options { get; set; }
+
+        /// <summary>The plan's row on the plan page: its name.</summary>
+        public string DisplayString => Content?.Name;
+
+        public string ButtonAutomationId => $"MembershipPlanButton_{Content?.Name}";
     }
 
     public class ProductPlanOption
