@@ -27,6 +27,11 @@ namespace Host.Tests
             // The company step shows the user's own company, and Continue is enabled.
             var company = phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.REVIEW_COMPANY_DETAILS", "[Northwind Studio Ltd]");
             Assert.Contains("[14 Tooley Street]", company);
+            // Other details are typed: the purchase's account carries them (the tax number is checked when its field is done).
+            phone.Act("type 4 Bluefin Labs Ltd", "[Bluefin Labs Ltd]");
+            phone.Act("type 6 5 Tooley Street", "[5 Tooley Street]");
+            phone.Act("type 18 GB987654321", "[GB987654321]");
+            phone.Act("done 18", "[GB987654321]");
             phone.Act("tap GENERAL.YES", "(*) GENERAL.YES");
             phone.WaitFor("SIGNUP ]\n");
 
@@ -44,6 +49,10 @@ namespace Host.Tests
             Assert.Contains("£94.94", confirmation);
             Assert.Contains("3 Hardman Street", confirmation); // the reviewed details: the centre's address
             Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
+
+            // The purchase made the company account of the typed details.
+            phone.Act("tab 1", "NORTHWIND STUDIO LTD");
+            phone.Act("tap NORTHWIND STUDIO LTD", "Bluefin Labs Ltd");
         }
 
         [Fact]

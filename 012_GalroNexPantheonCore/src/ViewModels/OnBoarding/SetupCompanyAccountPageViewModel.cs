@@ -800,23 +800,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private async Task ExecuteContinueCommand()
         {
-            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
-            if (IsVOJourney)
-            {
-                await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
-                {
-                    { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
-                    { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
-                }, PaymentNavigationScenario.VirtualOffice);
-                return;
-            }
-
-            if (!CreateNewAccount)
-            {
-                await SendJoinAccountRequestAsync();
-                return;
-            }
-
             var account = new Account
             {
                 Name = CompanyManager.CompanyName.Value,
@@ -840,6 +823,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             else
             {
                 SetSelectedFiscalStatusAndDescription(account);
+            }
+
+            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
+            // The purchase takes the details the form holds now, not the account loaded earlier.
+            if (IsVOJourney)
+            {
+                _account = account;
+                await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
+                {
+                    { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
+                    { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
+                }, PaymentNavigationScenario.VirtualOffice);
+                return;
+            }
+
+            if (!CreateNewAccount)
+            {
+                await SendJoinAccountRequestAsync();
+                return;
             }
 
             ShowLoader(false);
