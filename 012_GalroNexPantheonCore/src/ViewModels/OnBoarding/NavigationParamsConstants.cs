@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         }
         internal static class Membership
         {
-            public const string IsMembershipJourney = nameof(IsMembershipJourney);
+            public const string IsMembershipJourney = Search.Membership.PropConstants.FromMembershipTypeSelectionPageToCompanyDetailsPage;
         }
         internal static class PriceModel
         {
@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             public const string ActualEnd = "SelectedCentreNumber";
             public const string ActualStart = "RequestedStartDate";
             public const string Currency = nameof(Currency);
-            public const string CurrentAccount = nameof(CurrentAccount);
+            public const string CurrentAccount = Search.Membership.PropConstants.OriginalCompanyDetails;
             public const string IsVoJourney = "IsVirtualOffice";
             public const string ProductListItems = nameof(ProductListItems);
             public const string ProductLocationPlan = "SelectedProductPlan";

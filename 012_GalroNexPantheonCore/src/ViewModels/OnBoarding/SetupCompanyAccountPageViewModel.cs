@@ -330,7 +330,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public bool IsMembershipJourney
         {
             get => _isMembershipJourney;
-            set => SetProperty(ref _isMembershipJourney, value);
+            set
+            {
+                SetProperty(ref _isMembershipJourney, value);
+                OnPropertyChanged(nameof(NextButtonText));
+            }
         }
         
         /// <summary>
@@ -533,15 +537,26 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 SelectedCountry = profileCountry;
             }
             LoadInformationFromNavigationParameters(navigationParameters);
-            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8).
+            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8);
+            // a membership's review hands the company whose details are edited.
             if (IsVOJourney && (await CompanyManager.LoadAccount(UserContext.AccountId)) is { IsSuccessful: true, Data: not null } accountResponse)
             {
                 _account = accountResponse.Data;
+            }
+            if ((IsVOJourney || IsMembershipJourney) && _account != null)
+            {
                 SelectedCountry = GetCountryModel(_account.BillingAddress.CountryIsoCode) ?? SelectedCountry;
                 CompanyManager.PopulateCompanyNameField(_account);
                 BillingAddressManager.PopulateBillingAddressFields(_account.BillingAddress);
                 await PhoneNumberManager.SetPhonePrimary(_account.PrimaryPhoneNumber, null, _account.BillingAddress.CountryIsoCode, CountryManager.Countries, true);
                 TaxManager.PopulateTaxVatNumberData(TaxManager.TaxNumberSetting, _account);
+                ValidateMandatoryVat(); // the company's number is checked as one typed for its country
+            }
+            // The membership journey takes the signed-in user's name (SetupCompanyAccountPageViewModel.8).
+            if (IsMembershipJourney)
+            {
+                FirstName.Value = UserContext.PersonalName.FirstName;
+                LastName.Value = UserContext.PersonalName.LastName;
             }
             // A booking that found inaccurate company details passes the centre's country code.
             if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
@@ -835,6 +850,18 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
                     { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
                 }, PaymentNavigationScenario.VirtualOffice);
+                return;
+            }
+
+            // A membership purchase's company details, edited from its review, go back to the review.
+            if (IsMembershipJourney && _account != null)
+            {
+                _account.Name = account.Name;
+                _account.BillingAddress = account.BillingAddress;
+                _account.TaxVat = account.TaxVat;
+                _account.PrimaryPhoneNumber = account.PrimaryPhoneNumber;
+                _account.SecondaryPhoneNumber = account.SecondaryPhoneNumber;
+                await NavigationService.NavigateBackAsync(new NavigationParameters { { NavigationParamsConstants.VirtualOffice.CurrentAccount, _account } });
                 return;
             }
 

@@ -143,6 +143,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                     await ProcessAccountAsync(account, cancellationToken);
                 }
             }
+            else if (navigationParameters.TryGetValue(PropConstants.OriginalCompanyDetails, out Account editedAccount))
+            {
+                // Back from SetupCompanyAccountPage with the company details edited there.
+                await ProcessAccountAsync(editedAccount, cancellationToken);
+            }
         }
 
         #endregion
