@@ -330,7 +330,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         public bool IsMembershipJourney
         {
             get => _isMembershipJourney;
-            set => SetProperty(ref _isMembershipJourney, value);
+            set
+            {
+                SetProperty(ref _isMembershipJourney, value);
+                OnPropertyChanged(nameof(NextButtonText));
+            }
         }
         
         /// <summary>
@@ -542,15 +546,26 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 SelectedCountry = profileCountry;
             }
             LoadInformationFromNavigationParameters(navigationParameters);
-            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8).
+            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8);
+            // a membership's review hands the company whose details are edited.
             if (IsVOJourney && (await CompanyManager.LoadAccount(UserContext.AccountId)) is { IsSuccessful: true, Data: not null } accountResponse)
             {
                 _account = accountResponse.Data;
+            }
+            if ((IsVOJourney || IsMembershipJourney) && _account != null)
+            {
                 SelectedCountry = GetCountryModel(_account.BillingAddress.CountryIsoCode) ?? SelectedCountry;
                 CompanyManager.PopulateCompanyNameField(_account);
                 BillingAddressManager.PopulateBillingAddressFields(_account.BillingAddress);
                 await PhoneNumberManager.SetPhonePrimary(_account.PrimaryPhoneNumber, null, _account.BillingAddress.CountryIsoCode, CountryManager.Countries, true);
                 TaxManager.PopulateTaxVatNumberData(TaxManager.TaxNumberSetting, _account);
+                ValidateMandatoryVat(); // the company's number is checked as one typed for its country
+            }
+            // The membership journey takes the signed-in user's name (SetupCompanyAccountPageViewModel.8).
+            if (IsMembershipJourney)
+            {
+                FirstName.Value = UserContext.PersonalName.FirstName;
+                LastName.Value = UserContext.PersonalName.LastName;
             }
             // A booking that found inaccurate company details passes the centre's country code.
             if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
@@ -809,23 +824,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private async Task ExecuteContinueCommand()
         {
-            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
-            if (IsVOJourney)
-            {
-                await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
-                {
-                    { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
-                    { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
-                }, PaymentNavigationScenario.VirtualOffice);
-                return;
-            }
-
-            if (!CreateNewAccount)
-            {
-                await SendJoinAccountRequestAsync();
-                return;
-            }
-
             var account = new Account
             {
                 Name = CompanyManager.CompanyName.Value,
@@ -849,6 +847,37 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             else
             {
                 SetSelectedFiscalStatusAndDescription(account);
+            }
+
+            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
+            // The purchase takes the details the form holds now, not the account loaded earlier.
+            if (IsVOJourney)
+            {
+                _account = account;
+                await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
+                {
+                    { NavigationServiceParameters.ShouldShowMembershipPaymentDetails, true },
+                    { NavigationServiceParameters.SelectedPlanPrice, _planPrice },
+                }, PaymentNavigationScenario.VirtualOffice);
+                return;
+            }
+
+            // A membership purchase's company details, edited from its review, go back to the review.
+            if (IsMembershipJourney && _account != null)
+            {
+                _account.Name = account.Name;
+                _account.BillingAddress = account.BillingAddress;
+                _account.TaxVat = account.TaxVat;
+                _account.PrimaryPhoneNumber = account.PrimaryPhoneNumber;
+                _account.SecondaryPhoneNumber = account.SecondaryPhoneNumber;
+                await NavigationService.NavigateBackAsync(new NavigationParameters { { NavigationParamsConstants.VirtualOffice.CurrentAccount, _account } });
+                return;
+            }
+
+            if (!CreateNewAccount)
+            {
+                await SendJoinAccountRequestAsync();
+                return;
             }
 
             ShowLoader(false);
