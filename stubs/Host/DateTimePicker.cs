@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Common.Abstractions;
@@ -10,12 +11,24 @@ using GalroNex.Pantheon.Core.Common.Helpers.Duration;
 namespace Host
 {
     /// <summary>
-    /// Each picker takes the next answer a host or test queued (null: the user cancels), else the
+    /// Each picker takes the next answer a host or test queued (made from the proposed value; null: the user cancels), else the
     /// one the dialog proposes; answers are kept within the dialog's limits, as its wheels are.
     /// </summary>
     public sealed class DateTimePickerDialog : IDateTimePickerDialog
     {
-        public static ConcurrentQueue<DateTime?> Answers { get; } = new ConcurrentQueue<DateTime?>();
+        public static ConcurrentQueue<Func<DateTime, DateTime?>> Answers { get; } = new ConcurrentQueue<Func<DateTime, DateTime?>>();
+
+        /// <summary>The user's answer to the next picker: "2026-12-21 14:00", a date alone or a time alone (the rest as proposed).</summary>
+        public static void Queue(string typed)
+        {
+            DateTime? date = null;
+            TimeSpan? time = null;
+            foreach (var part in typed.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                if (DateTime.TryParseExact(part, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var day)) date = day;
+                else time = TimeSpan.ParseExact(part, @"h\:mm", CultureInfo.InvariantCulture);
+            if (date == null && time == null) throw new FormatException("answer takes a date (yyyy-MM-dd) and/or a time (HH:mm)");
+            Answers.Enqueue(proposed => (date ?? proposed.Date) + (time ?? proposed.TimeOfDay));
+        }
 
         public static ConcurrentQueue<Duration> DurationAnswers { get; } = new ConcurrentQueue<Duration>();
 
@@ -64,7 +77,7 @@ namespace Host
         static DateTime? Answer(string kind, string title, DateTime proposed, DateTime? min, DateTime? max)
         {
             Record(kind, title);
-            var picked = Answers.TryDequeue(out var answer) ? answer : proposed;
+            var picked = Answers.TryDequeue(out var answer) ? answer(proposed) : proposed;
             if (picked < min) picked = min;
             if (picked > max) picked = max;
             return picked;

@@ -5,7 +5,7 @@ namespace Host
 {
     public static partial class Program
     {
-        const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | done <n|placeholder> | pick <n> <index> | toggle <n> | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | offline | online | screen | quit (start with --offline: no network at first)";
+        const string Usage = "acts: tap <text|n> | type <n|placeholder> <text> | done <n|placeholder> | pick <n> <index> | toggle <n> | answer <yyyy-MM-dd> <HH:mm> (the next date/time picker; either alone) | scroll [n] | back | tab <title|n> | link <uri> | sleep | resume | offline | online | screen | quit (start with --offline: no network at first)";
 
         /// <summary>Starts the app through the head (AppStart.cs); leaves screen null while that file is out of the build.</summary>
         static partial void StartApp(ref string screen);
@@ -38,6 +38,7 @@ namespace Host
                         "type" => Screen.Type(two[0], arg2),
                         "pick" => Screen.Pick(two[0], int.Parse(arg2)),
                         "done" => Screen.Done(rest),
+                        "answer" => Screen.Answer(rest),
                         "scroll" => Screen.Scroll(rest.Length == 0 ? 0 : int.Parse(rest)),
                         "back" => Screen.Back(),
                         "tab" => Screen.Tab(rest),

@@ -40,7 +40,7 @@ namespace Host
         static readonly StringBuilder text = new StringBuilder();
         static readonly ConditionalWeakTable<Element, Dictionary<object, View>> realized = new ConditionalWeakTable<Element, Dictionary<object, View>>();
         static List<Page> shown = new List<Page>();
-        static int depth, errorsShown, browserShown;
+        static int depth, errorsShown, browserShown, launcherShown;
         static bool numbering, started;
         static string note, browserNote;
 
@@ -90,6 +90,9 @@ namespace Host
         public static string Pick(string picker, int index) => Perform(picker, true, a => a.Type(index.ToString()));
 
         public static string Toggle(string element) => Tap(element);
+
+        /// <summary>Answers the next native date or time picker the app opens with what the user types (DateTimePicker.cs).</summary>
+        public static string Answer(string typed) => Run(() => DateTimePickerDialog.Queue(typed));
 
         /// <summary>Airplane mode off or on: the phone's network access changes and the app hears of it.</summary>
         public static string Network(bool online) => Run(() => Xamarin.Essentials.Connectivity.NetworkAccess =
@@ -277,6 +280,9 @@ namespace Host
             lock (Xamarin.Essentials.Browser.Opened)
                 for (; browserShown < Xamarin.Essentials.Browser.Opened.Count; browserShown++)
                     browserNote = "(opened in the browser: " + Xamarin.Essentials.Browser.Opened[browserShown] + ")";
+            lock (Xamarin.Essentials.Launcher.Opened)
+                for (; launcherShown < Xamarin.Essentials.Launcher.Opened.Count; launcherShown++)
+                    browserNote = "(opened through the launcher: " + Xamarin.Essentials.Launcher.Opened[launcherShown] + ")";
             if (browserNote != null) Write(browserNote); // until the user's next act
             if (HostPlatform.QuitRequested) Write("(the app asked to quit)");
             if (note != null) Write(note);
