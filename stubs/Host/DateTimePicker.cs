@@ -57,7 +57,7 @@ namespace Host
         {
             var picked = Answer("time", title, currentTime ?? minTime ?? DateTime.Now, minTime, maxTime);
             if (picked == null) return Task.FromResult<DateTime?>(null);
-            var time = new DateTime(picked.Value.Year, picked.Value.Month, picked.Value.Day, picked.Value.Hour, picked.Value.Minute, 0, picked.Value.Kind);
+            var time = DateTime.Today + new TimeSpan(picked.Value.Hour, picked.Value.Minute, 0); // as the head's time-set listener: today at the picked time
             if (intervalInMinutes > 0) time = time.AddMinutes(-(time.Minute % intervalInMinutes.Value));
             return Task.FromResult<DateTime?>(time);
         }

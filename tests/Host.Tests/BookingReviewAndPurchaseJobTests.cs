@@ -1,5 +1,6 @@
 // Tests of the booking review page (its texts, the meeting host, recurrence), driven through the host stand-in against the backend stand-in.
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -63,6 +64,37 @@ namespace Host.Tests
             Assert.Contains("Borough Room", confirmed);
             Assert.DoesNotContain("Thames Room", confirmed);
         }
+
+        [Fact]
+        public void AMeetingRoom_IsBookedForALaterDay_ItsSlotMovedThereWithTheDatePicker() => InLondonTime(() =>
+        {
+            using var phone = Phone.SignedIn();
+            ToReview(phone, 5, out var start); // clear of the other tests' hours
+            // Repeated the next day (daily, two bookings), the slots are listed, each with its day.
+            phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
+            phone.Act("tap 4", "BOOKING.PICK_RECURRENCE.RECURS_EVERY"); // daily, the second type
+            phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
+            phone.Act("tap EVERY NTH DAYS", "PICKER.SELECT ]\n");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
+            phone.Act("tap 8", "RecurrenceEndPage ----");
+            phone.Act("tap NUMBEROFINSTANCES", "NO_OF_INSTANCE_POPUP.DONE");
+            phone.Act("tap +", "\n2\n");
+            phone.Act("tap BOOKING.PICK_RECURRENCE_NO_OF_INSTANCE_POPUP.DONE", "NUMBEROFINSTANCES · 2");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE ]\n");
+            var slots = phone.Act("tap BOOKING.PICK_RECURRENCE.DONE", "BOOKING.ADD_SERVICES.REMOVE");
+
+            // The first slot's day, answered in the date picker, moves it; the backend checks the room is free then.
+            var later = DateTime.UtcNow.Date.AddYears(5); // after the seeded upcoming bookings, which Home lists first
+            var day = Regex.Match(slots, @"\[(\d+)\] \w{3} \d+ \w{3} \d{4}\n").Groups[1].Value;
+            phone.Act("answer " + later.ToString("yyyy-MM-dd"), "BOOKING.REVIEW_BOOKING.ADD_WORKSPACE");
+            phone.Act("tap " + day, later.ToString("ddd d MMM yyyy", CultureInfo.InvariantCulture));
+            slots = phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "MeetingRoom, " + later.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + " " + start);
+            var repeatRemove = Regex.Matches(slots, @"\[(\d+)\] \[ BOOKING.ADD_SERVICES.REMOVE \]")[^1].Groups[1].Value;
+            phone.Act("tap " + repeatRemove, "MEETING_HOST"); // one slot left: the booking's own view again
+
+            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", later.ToString("ddd d MMM yyyy", CultureInfo.InvariantCulture) + ", " + start);
+            Assert.Contains("ConfirmBookingPage", confirmed);
+        });
 
         /// <summary>Books the hour of the slot-th start offered today; start is its start time as the slot dialog shows it.</summary>
         static string ToReview(Phone phone, int slot, out string start)

@@ -55,12 +55,36 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
             slotsLayout.Spacing = 0d;
 
             // The slot template's XamlC loader (BookingSlotsView_Statics) is not in the repository:
-            // each slot shows its name through SlotNameConverter.
+            // each slot shows its name through SlotNameConverter, then its day and its times (tapped, the
+            // page's date and start-and-end pickers for the slot), its availability check once changed, and its removal.
             BindableLayout.SetItemTemplate(slotsLayout, new DataTemplate(() =>
             {
-                var slotLabel = new Label { Margin = new Thickness(16d, 10d), Style = (Style)Application.Current.Resources["TextGray"] };
+                var slotLabel = new Label { Style = (Style)Application.Current.Resources["TextGray"] };
                 slotLabel.SetBinding(Label.TextProperty, new Binding(".", converter: (IValueConverter)Resources["SlotNameConverter"]));
-                return slotLabel;
+                var dayLabel = new Label();
+                dayLabel.SetBinding(Label.TextProperty, new Binding("StartTime", stringFormat: "{0:ddd d MMM yyyy}"));
+                var timesLabel = new Label();
+                timesLabel.SetBinding(Label.TextProperty, new MultiBinding { StringFormat = "{0:HH:mm} - {1:HH:mm}", Bindings = { new Binding("StartTime"), new Binding("EndTime") } });
+                var checkButton = new Button { Text = Translate("BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY") };
+                checkButton.SetBinding(VisualElement.IsVisibleProperty, "ShouldCheckAvailability");
+                var removeButton = new Button { Text = Translate("BOOKING.ADD_SERVICES.REMOVE") };
+                // Each runs the page's command for this slot.
+                var dayTap = new TapGestureRecognizer();
+                var timesTap = new TapGestureRecognizer();
+                dayLabel.GestureRecognizers.Add(dayTap);
+                timesLabel.GestureRecognizers.Add(timesTap);
+                foreach (var (target, command, parameter, name) in new[]
+                {
+                    (dayTap, TapGestureRecognizer.CommandProperty, TapGestureRecognizer.CommandParameterProperty, "SelectDateCommand"),
+                    (timesTap, TapGestureRecognizer.CommandProperty, TapGestureRecognizer.CommandParameterProperty, "SelectStartAndEndTimeCommand"),
+                    ((BindableObject)checkButton, Button.CommandProperty, Button.CommandParameterProperty, "CheckAvailabilitySlotCommand"),
+                    (removeButton, Button.CommandProperty, Button.CommandParameterProperty, "RemoveSlotCommand"),
+                })
+                {
+                    target.SetBinding(command, new Binding("BindingContext." + name, source: this));
+                    target.SetBinding(parameter, ".");
+                }
+                return new StackLayout { Padding = new Thickness(16d, 10d), Spacing = 4d, Children = { slotLabel, dayLabel, timesLabel, checkButton, removeButton } };
             }));
             rootLayout.Children.Add(slotsLayout);
 
@@ -76,5 +100,7 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
 
             Content = rootLayout;
         }
+
+        private static string Translate(string key) => (string)((IMarkupExtension)new StaticTranslateExtension { Key = key }).ProvideValue(null);
     }
 }

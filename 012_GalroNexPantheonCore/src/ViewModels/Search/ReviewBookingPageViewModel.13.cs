@@ -350,7 +350,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var request = new AvailabilityCheckRequest
             {
-                InventoryId = Reservation?.InventoryId ?? default,
+                InventoryId = Reservation?.InventoryId ?? timeSlot.InventoryId, // no room named: the slot's own
                 InventoryConfigurationTypeId = timeSlot.RoomConfigurationId,
                 ProductTypeId = timeSlot.WorkspaceTypeId,
                 SlotId = timeSlot.Id,
