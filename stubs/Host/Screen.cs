@@ -39,6 +39,7 @@ namespace Host
         static readonly List<Act> acts = new List<Act>();
         static readonly StringBuilder text = new StringBuilder();
         static readonly ConditionalWeakTable<Element, Dictionary<object, View>> realized = new ConditionalWeakTable<Element, Dictionary<object, View>>();
+        static readonly ConditionalWeakTable<Dictionary<object, View>, object> watched = new ConditionalWeakTable<Dictionary<object, View>, object>();
         static List<Page> shown = new List<Page>();
         static int depth, errorsShown, browserShown;
         static bool numbering, started;
@@ -499,10 +500,16 @@ namespace Host
 
         static void Focus(VisualElement v, bool focused) => v.SetValue(VisualElement.IsFocusedPropertyKey, focused);
 
-        /// <summary>One view per list item, made from the item template once and kept while the list lives.</summary>
+        /// <summary>One view per list item, made from the item template once and kept while the list lives; an item
+        /// replaced in its list (even by itself) gets a fresh view, as the phone's list binds a changed row anew.</summary>
         static View Realize(Element list, object item, DataTemplate template)
         {
             var views = realized.GetOrCreateValue(list);
+            if ((list as ItemsView)?.ItemsSource is System.Collections.Specialized.INotifyCollectionChanged source && (!watched.TryGetValue(views, out var seen) || seen != source))
+            {
+                watched.AddOrUpdate(views, source);
+                source.CollectionChanged += (_, e) => { if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace) foreach (var n in e.NewItems) views.Remove(n); };
+            }
             if (item != null && views.TryGetValue(item, out var view)) return view;
             if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, list);
             object content = template?.CreateContent();

@@ -172,7 +172,11 @@ namespace PantheonApi
                     return Results.NotFound();
                 }
 
-                var admin = body.Arr("centres").Where(r => r.Bool("isAdmin")).Select(r => r.Int("centreNumber") ?? 0).ToList();
+                // The app sends only the changed roles: the others keep what the member has.
+                var changed = body.Arr("centres").ToList();
+                var admin = (store.Account(contact.AccountId)?.Centres ?? new List<int>())
+                    .Where(n => store.IsAdminAt(contact, n) && !changed.Any(r => r.Int("centreNumber") == n))
+                    .Concat(changed.Where(r => r.Bool("isAdmin")).Select(r => r.Int("centreNumber") ?? 0)).ToList();
                 if (admin.Count == 0 && contact.IsAdmin && !store.Contacts.Any(c => c != contact && c.AccountId == contact.AccountId && c.IsAdmin))
                 {
                     return Serve.Error("The account needs at least one admin.", StatusCodes.Status409Conflict);

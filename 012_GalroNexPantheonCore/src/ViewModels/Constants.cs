@@ -137,7 +137,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string Centre = nameof(Centre);
             public const string CentreNumber = nameof(CentreNumber);
             public const string ChangeFavoriteStatusCommand = nameof(ChangeFavoriteStatusCommand);
-            public const string ExternalUrl = nameof(ExternalUrl);
+            public const string ExternalUrl = "WebUpdateSecurityPreferenceUrl";
             public const string GetStartingPointFunc = Search.StandardNavigationParameters.SearchSpecialCentreCommand;
             public const string IntentSearchText = nameof(IntentSearchText);
             public const string Message = "Message";
@@ -158,7 +158,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string Title = nameof(Title);
             public const string TitleTextResourceKey = "Title";
             public const string UpdateSearchResultsPageDataFunc = Search.StandardNavigationParameters.ShowMoreItemsFetcher;
-            public const string VerificationMethodUpdateSuccessful = nameof(VerificationMethodUpdateSuccessful);
+            public const string VerificationMethodUpdateSuccessful = "IsFromAccountChanges";
             public const string WeekDays = nameof(WeekDays);
             internal static class AvailableTimesParameters
             {
