@@ -40,9 +40,18 @@ namespace Host.Tests
             phone.Act("tap MY_TEAM.COMPANY_INFO.DONE", "[ YES ]");
             phone.Act("tap YES", "ADMINISTRATOR_PERMISSIONS · Manchester Spinningfields");
 
+            // A second grant (the other centre) keeps the first one.
             phone.Act("tap MY_TEAM.TEAM_MEMBER_DETAIL_PAGE.ADMINISTRATOR_PERMISSIONS", "[ MY_TEAM.COMPANY_INFO.DONE ]");
             phone.Act("tap 2", "[ MY_TEAM.COMPANY_INFO.DONE ]");
-            phone.Act("tap 2", "[ MY_TEAM.COMPANY_INFO.DONE ]");
+            phone.Act("tap MY_TEAM.COMPANY_INFO.DONE", "[ YES ]");
+            phone.Act("tap YES", "ADMINISTRATOR_PERMISSIONS · OPSCENTRE (United Kingdom), Manchester Spinningfields");
+
+            // Back on the open member list, the member's row shows the ADMIN pill.
+            phone.Act("back", "PS · Priya Shah · MY_TEAM.TEAM_MEMBER_DETAIL_PAGE.ADMIN");
+
+            phone.Act("tap Priya Shah", "ADMINISTRATOR_PERMISSIONS · OPSCENTRE (United Kingdom), Manchester Spinningfields");
+            phone.Act("tap MY_TEAM.TEAM_MEMBER_DETAIL_PAGE.ADMINISTRATOR_PERMISSIONS", "[ MY_TEAM.COMPANY_INFO.DONE ]");
+            phone.Act("tap 2", "[ icon  ]");
             phone.Act("tap MY_TEAM.COMPANY_INFO.DONE", "ADMINISTRATOR_PERMISSIONS · NONE");
         }
 
@@ -214,9 +223,10 @@ namespace Host.Tests
             var update = Regex.Matches(edit, @"\[(\d+)\] \[ ORGANISATION_AND_PROFILE.EDIT_SECURITY_PREFERENCES_PAGE.UPDATE \]").Last().Groups[1].Value; // the verification method's, last
             phone.Act("tap " + update, "VERIFICATIONMETHODUPDATE");
 
-            // Opened again, the page shows what the backend holds.
-            phone.Act("back", "MyProfilePage");
-            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.SECURITY_PREFERENCES", Security + "VERIFICATION_METHOD.PHONE");
+            // The page returned to reads the new method back from the backend at once.
+            var back = phone.WaitFor("SecurityPreferencesPage");
+            Assert.Contains(Security + "VERIFICATION_METHOD.PHONE", back);
+            Assert.DoesNotContain(Security + "VERIFICATION_METHOD.EMAIL", back);
         }
     }
 }
