@@ -182,7 +182,8 @@ namespace Host.Tests
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.REGISTER", "link: terms and conditions");
             var terms = phone.Act("tap terms and conditions", "Invoices are due 30 days after issue.");
             Assert.Contains("TermsConditionsPopupPage: TERMS AND CONDITIONS", terms);
-            var cookies = phone.Act("tap ] Cookie policy <[", "Cookies that keep you signed in and remember your language.");
+            Assert.Contains("See the Cookie policy for the cookies we use.", terms);
+            var cookies = phone.Act("tap Cookie policy", "Cookies that keep you signed in and remember your language.");
             Assert.Contains("CookiePolicyPopupPage: COOKIE POLICY", cookies);
         }
     }
