@@ -15,7 +15,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CallSaleInfoKeyName = nameof(CallSaleInfoKeyName);
         public const string CancelButtonName = nameof(CancelButtonName);
         public const string CategoryItemCentreParameterName = NavigationParameter.CentreInfo;
-        public const string CategoryName = nameof(CategoryName);
+        public const string CategoryName = Accounts.PageParameters.DocumentsTab.DocumentCategory;
         public const string ConfiguredCallAnsweringNotificationMessage = nameof(ConfiguredCallAnsweringNotificationMessage);
         public const string DirectDebitCentre = nameof(DirectDebitCentre);
         public const string FinancialAccountTitle = nameof(FinancialAccountTitle);
@@ -25,7 +25,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PositiveButtonTextPopupParameterName = "ConfirmButtonText";
         public const string ProductCountViolationStatus = nameof(ProductCountViolationStatus);
         public const string ProductTypeIdParameterName = nameof(ProductTypeIdParameterName);
-        public const string SelectedCentreParameterName = nameof(SelectedCentreParameterName);
+        public const string SelectedCentreParameterName = NavigationParameterKeys.Centre;
         public const string ShouldReload = nameof(ShouldReload);
         public const string TermCallAnsweringIconCode = nameof(TermCallAnsweringIconCode);
         public const string TermProductIconCode = nameof(TermProductIconCode);

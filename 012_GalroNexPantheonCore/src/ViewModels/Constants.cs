@@ -152,7 +152,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
             public const string SearchLoader = Search.StandardNavigationParameters.SearchLoaderHelper;
             public const string SearchLocationRequest = nameof(SearchLocationRequest);
             public const string SecurityPreferences = nameof(SecurityPreferences);
-            public const string SelectedLocation = nameof(SelectedLocation);
+            public const string SelectedLocation = Search.StandardNavigationParameters.CentreLocationSelectedFromDistance;
             public const string SortModel = nameof(SortModel);
             public const string StartingPointDetails = Search.StandardNavigationParameters.SearchStartingPoint;
             public const string Title = nameof(Title);

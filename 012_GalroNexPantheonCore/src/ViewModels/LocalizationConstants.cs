@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
     internal static class LocalizationConstants
     {
         public const string BlockHubTabNavigation = nameof(BlockHubTabNavigation);
-        public const string ContactCentreTag = nameof(ContactCentreTag);
+        public const string ContactCentreTag = NavigationParameterKeys.Centre;
         public const string Description = "Message";
         public const string FavouritesLocationsAddingLimit = nameof(FavouritesLocationsAddingLimit);
         public const string FirstButtonText = "ConfirmButtonText";

@@ -23,7 +23,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CallLog = nameof(CallLog);
         public const string CancelButtonText = "CancelButtonText";
         public const string Centre = nameof(Centre);
-        public const string CentreDetails = nameof(CentreDetails);
+        public const string CentreDetails = Search.VirtualOffice.I18NStrings.SelectedCentre;
         public const string CentreInfo = nameof(CentreInfo);
         public const string CentreKeyContacts = nameof(CentreKeyContacts);
         public const string CentreListingResult = nameof(CentreListingResult);
@@ -38,7 +38,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Countries = nameof(Countries);
         public const string CountryIsoCodeThreeLetter = nameof(CountryIsoCodeThreeLetter);
         public const string DataTitle = "Title";
-        public const string DateTimeLatestEndDate = nameof(DateTimeLatestEndDate);
+        public const string DateTimeLatestEndDate = Search.VirtualOffice.I18NStrings.RequestedStartDate;
         public const string Description = nameof(Description);
         public const string DisableSearch = nameof(DisableSearch);
         public const string Explanations = nameof(Explanations);
@@ -51,7 +51,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IS_NEW_MEMBERSHIP = nameof(IS_NEW_MEMBERSHIP);
         public const string Id = nameof(Id);
         public const string IsCompanyUpdated = nameof(IsCompanyUpdated);
-        public const string IsMandatory = nameof(IsMandatory);
+        public const string IsMandatory = Search.VirtualOffice.I18NStrings.IsBusinessContinuity;
         public const string IsPremium = nameof(IsPremium);
         public const string IsRebook = nameof(IsRebook);
         public const string ItemParameters = Consts.NavigationKeys.PickerParameters;
@@ -74,7 +74,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PopupMessage = "Message";
         public const string PopupTitle = "Title";
         public const string Price = nameof(Price);
-        public const string ProductPlan = nameof(ProductPlan);
+        public const string ProductPlan = NavigationParameterKeys.SelectedProduct;
         public const string ProductType = nameof(ProductType);
         public const string ProductTypeID = Consts.NavigationKeys.ProductType;
         public const string RaiseQuestionAboutTabIndex = nameof(RaiseQuestionAboutTabIndex);

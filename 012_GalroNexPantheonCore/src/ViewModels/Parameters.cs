@@ -10,12 +10,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CentreNumber = "call-centre-id";
         public const string DYNAMIC_TYPE = "DirectDebitAccountType";
         public const string Email = nameof(Email);
-        public const string EmailAddress = nameof(EmailAddress);
+        public const string EmailAddress = ParameterKeys.UserName;
         public const string Guest = nameof(Guest);
         public const string NAV_FROM = "PushPage";
         public const string LoginType = nameof(LoginType);
         public const string Name = nameof(Name);
-        public const string Navigated = nameof(Navigated);
+        public const string Navigated = ParameterKeys.NavigateAfterRegistration;
         public const string PickerParameters = nameof(PickerParameters);
         public const string PolicyAccepted = nameof(PolicyAccepted);
         public const string PreserveOtpData = nameof(PreserveOtpData);
@@ -52,7 +52,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         // the keys AccountCoordinator sends: ReviewCompanyDetailsPageViewModel and ConfirmationPopupPageViewModel read them under their own keys
         public const string BODY = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.MessageParameterKey;
         public const string BUTTON_TEXT = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.ConfirmButtonTextParameterKey;
-        public const string COUNTRY_ISO_CODE = nameof(COUNTRY_ISO_CODE);
+        public const string COUNTRY_ISO_CODE = NavigationKeyNames.CountryCode;
         public const string NAVIGATION_TITLE = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.TitleParameterKey;
         public const string PERSONAL_INFORMATION = Search.Membership.PropConstants.OriginalCompanyDetails;
         public const string SECONDARY_BUTTON_TEXT = GalroNex.Pantheon.Core.Common.ViewModels.Popups.ConfirmationPopupPageViewModel.CancelButtonTextParameterKey;

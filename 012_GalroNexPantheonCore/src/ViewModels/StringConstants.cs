@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string AlreadyHaveAnAccount = nameof(AlreadyHaveAnAccount);
         public const string AreYouSureLeavePage = nameof(AreYouSureLeavePage);
         public const string AreYouSureYouWantToLeave = nameof(AreYouSureYouWantToLeave);
-        public const string AvailabilityProductTypeId = nameof(AvailabilityProductTypeId);
+        public const string AvailabilityProductTypeId = NavigationParameter.ProductType;
         public const string AvailabilitySelectedCommand = nameof(AvailabilitySelectedCommand);
         public const string AvailablePaymentMethodTypes = nameof(AvailablePaymentMethodTypes);
         public const string Back = nameof(Back);
@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CaptchaProvider = nameof(CaptchaProvider);
         public const string Category = nameof(Category);
         public const string Centre = nameof(Centre);
-        public const string CentreLocation = nameof(CentreLocation);
+        public const string CentreLocation = Search.StandardNavigationParameters.CentreLocationSelectedFromDistance;
         public const string CentreLocationSelectedCommand = nameof(CentreLocationSelectedCommand);
         public const string CentreName = nameof(CentreName);
         public const string CentreNameField = nameof(CentreNameField);
@@ -53,7 +53,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string CountSelectedMultiplePlaces = nameof(CountSelectedMultiplePlaces);
         public const string CountSelectedPlace = nameof(CountSelectedPlace);
         public const string CountriesList = nameof(CountriesList);
-        public const string CountryCode = nameof(CountryCode);
+        public const string CountryCode = NavigationParameter.CountryIsoCodeThreeLetter;
         public const string CountryFolderName = nameof(CountryFolderName);
         public const string CountryItem = nameof(CountryItem);
         public const string CovidLinkUpdates = nameof(CovidLinkUpdates);
@@ -149,7 +149,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PageTitle = "Title";
         public const string PendingInvitation = nameof(PendingInvitation);
         public const string Percentage = nameof(Percentage);
-        public const string PhoneNumberVerificationCode = nameof(PhoneNumberVerificationCode);
+        public const string PhoneNumberVerificationCode = OnBoarding.RegistrationResources.VerificationCode;
         public const string PickerSourceParameter = "PickerParameters";
         public const string PleaseUploadTheCorrectlyFilledDirectDebitMandateAsWordPadOrPdf = nameof(PleaseUploadTheCorrectlyFilledDirectDebitMandateAsWordPadOrPdf);
         public const string PolicyDocumentType = nameof(PolicyDocumentType);

@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
     /// </summary>
     internal static class NavigationParameterKeyConstants
     {
-        public const string CentreIsFavourite = nameof(CentreIsFavourite);
+        public const string CentreIsFavourite = ParameterKeys.IsFavourite;
         public const string NeedsLocationListRefresh = nameof(NeedsLocationListRefresh);
-        public const string SelectedCentreNumber = nameof(SelectedCentreNumber);
+        public const string SelectedCentreNumber = ParameterKeys.CentreNumber;
     }
 }

@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
     {
         public const string CentreLocationSelectedFromDistance = nameof(CentreLocationSelectedFromDistance);
         public const string CentreNumber = nameof(CentreNumber);
-        public const string IsFavorite = nameof(IsFavorite);
+        public const string IsFavorite = ParameterKeys.IsFavourite;
         public const string ListOfCentres = nameof(ListOfCentres);
         public const string LocationCategoryName = nameof(LocationCategoryName);
         public const string OpenDetailsCommand = nameof(OpenDetailsCommand);

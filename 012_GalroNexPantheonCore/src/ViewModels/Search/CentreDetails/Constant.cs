@@ -10,10 +10,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         public const string CENTRE_NUMBER = "CentreNumber";
         public const string IMAGES = nameof(IMAGES);
         public const string IS_CTA_VISIBLE = nameof(IS_CTA_VISIBLE);
-        public const string IS_FAVOURITE = nameof(IS_FAVOURITE);
+        public const string IS_FAVOURITE = ParameterKeys.IsFavourite;
         public const string MESSAGE_PARAMETER = "Message";
         public const string PRIMARY_IMAGE = nameof(PRIMARY_IMAGE);
-        public const string ROOM_TYPE = nameof(ROOM_TYPE);
+        public const string ROOM_TYPE = NavigationParameter.RoomType;
         public const string SUB_TITLE_PARAMETER = "SubMessage";
         public const string TITLE_PARAMETER = "Title";
     }

@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         public const string ProductPlanPricing = nameof(ProductPlanPricing);
         public const string ProductType = nameof(ProductType);
         public const string ProductUsageDays = nameof(ProductUsageDays);
-        public const string ProductVariantIds = nameof(ProductVariantIds);
+        public const string ProductVariantIds = NavigationKeyNames.ListOfProductIds;
         public const string ShowSearch = nameof(ShowSearch);
         public const string StartDate = nameof(StartDate);
         public const string Title = nameof(Title);

@@ -16,6 +16,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         public const string ProductPlan = nameof(ProductPlan);
         public const string ProductType = nameof(ProductType);
         public const string VoCountry = "CountryFrom";
-        public const string VoCountryIsoCode = nameof(VoCountryIsoCode);
+        public const string VoCountryIsoCode = NavigationParameter.CountryIsoCodeThreeLetter;
     }
 }
