@@ -43,10 +43,10 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsResume = nameof(IsResume);
         public const string IsSingleSelection = nameof(IsSingleSelection);
         public const string IsUpgradeMembership = nameof(IsUpgradeMembership);
-        public const string IsUsageReportForAllDevices = nameof(IsUsageReportForAllDevices);
+        public const string IsUsageReportForAllDevices = NavigationParameterConstants.IsContactIdKey;
         public const string LoginAuthUrl = nameof(LoginAuthUrl);
         public const string LogoutType = nameof(LogoutType);
-        public const string MacAddresses = nameof(MacAddresses);
+        public const string MacAddresses = NavigationParameterConstants.MacAddressKey;
         public const string NavigateToAvailabilityCallback = nameof(NavigateToAvailabilityCallback);
         public const string NavigateToDetailsCallback = nameof(NavigateToDetailsCallback);
         public const string NetworkDevice = nameof(NetworkDevice);

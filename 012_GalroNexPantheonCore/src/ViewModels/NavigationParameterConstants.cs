@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ActionPopupButtons = "PopupOtherButtons";
         public const string AdditionalDataKey = GalroNex.Pantheon.Core.Consts.NavigationKeys.FilterState;
         public const string AdditionalPrices = nameof(AdditionalPrices);
-        public const string AlreadySelectedContacts = nameof(AlreadySelectedContacts);
+        public const string AlreadySelectedContacts = "Contacts";
         public const string BillingHost = nameof(BillingHost);
         public const string Booking = nameof(Booking);
         public const string BookingId = nameof(BookingId);
@@ -54,11 +54,11 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PurchaseOrderReference = nameof(PurchaseOrderReference);
         public const string PushPage = nameof(PushPage);
         public const string Recurrence = nameof(Recurrence);
-        public const string RelationshipMemberIdKey = nameof(RelationshipMemberIdKey);
+        public const string RelationshipMemberIdKey = NavigationConstants.ContactId;
         public const string ReopenPopup = nameof(ReopenPopup);
         public const string Reservation = nameof(Reservation);
         public const string SelectedHost = nameof(SelectedHost);
-        public const string SelectedStartTime = nameof(SelectedStartTime);
+        public const string SelectedStartTime = NavigationParameter.StartDate;
         public const string Services = nameof(Services);
         public const string ShouldClearHistory = nameof(ShouldClearHistory);
         public const string TemporaryReservation = nameof(TemporaryReservation);
