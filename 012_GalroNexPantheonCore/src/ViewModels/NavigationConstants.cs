@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ContactId = nameof(ContactId);
         public const string ContactLanguages = nameof(ContactLanguages);
         public const string Country = nameof(Country);
-        public const string CurrentViewModel = nameof(CurrentViewModel);
+        public const string CurrentViewModel = Accounts.BillingAndPayments.ViewModelParametersKeys.ParentPage;
         public const string DirectDebitAccountCentre = "DirectDebitCentre";
         public const string DirectDebitAccountType = "DirectDebitAccountType";
         public const string FiltersIsChanged = nameof(FiltersIsChanged);
@@ -56,7 +56,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PageTitle = "Title";
         public const string PageTitleText = nameof(PageTitleText);
         public const string PaymentMethodSummary = nameof(PaymentMethodSummary);
-        public const string PaymentMethodTypes = nameof(PaymentMethodTypes);
+        public const string PaymentMethodTypes = Accounts.BillingAndPayments.ViewModelParametersKeys.SupportedPaymentMethods;
         public const string PickerParameter = "PickerParameters";
         public const string PickerParameters = nameof(PickerParameters);
         public const string PinVerification = nameof(PinVerification);
@@ -71,7 +71,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ShouldNavigateToBillingAddressAndCompletePurchase = nameof(ShouldNavigateToBillingAddressAndCompletePurchase);
         public const string ShowKeyboardOnAppearing = nameof(ShowKeyboardOnAppearing);
         public const string ShowPickerIsSelectedProvider = nameof(ShowPickerIsSelectedProvider);
-        public const string SourcePage = nameof(SourcePage);
+        public const string SourcePage = Accounts.BillingAndPayments.ViewModelParametersKeys.ParentPage;
         public const string StarAndEndDateTimePickerParameters = nameof(StarAndEndDateTimePickerParameters);
         public const string StartAndEndTimePickerParameters = nameof(StartAndEndTimePickerParameters);
         public const string SubTitle = "SubMessage";

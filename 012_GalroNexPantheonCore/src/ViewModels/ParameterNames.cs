@@ -26,7 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ShouldResetList = nameof(ShouldResetList);
         public const string Title = "Title";
         public const string TitleKey = "Title";
-        public const string UsedFromProfilePage = nameof(UsedFromProfilePage);
+        public const string UsedFromProfilePage = Accounts.BillingAndPayments.ViewModelParametersKeys.IsFromMyAccount;
         public const string YesKey = "ConfirmButtonText";
     }
 }

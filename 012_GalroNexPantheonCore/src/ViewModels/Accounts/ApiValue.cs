@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
     /// </summary>
     internal static class ApiValue
     {
-        public const string AccountIdKey = nameof(AccountIdKey);
+        public const string AccountIdKey = "Account";
         public const string AccountTypeMusik = nameof(AccountTypeMusik);
         public const string AccountTypePartner = nameof(AccountTypePartner);
         public const string MessageKey = "Message";
