@@ -97,6 +97,7 @@ namespace Host.Tests
 
             // Signed in by the mailed link, Sam opens Morgan Consulting's invitation link and rejects it.
             using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);
+            http.PostAsync("/test/identity/sign-in-page-next", null).Result.EnsureSuccessStatusCode(); // the link's sign-in goes past the form
             phone.Act("link " + outbox.RootElement.EnumerateArray().Select(m => m.GetProperty("link").GetString()).Last(l => l != null), "tabs: *Home*");
             // The accepted invitation's row fades away: Morgan Consulting's alone stays.
             var invitation = phone.Act("link pantheon://M248_PendingInvitationNotification?Invitation=ivt-3002", "[4] [ ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE ]");
