@@ -43,12 +43,18 @@ namespace Host.Tests
             phone.Act("tap ONBOARDING.CONFIRM_EMAIL_PAGE.NEXT", "RegistrationProfilePage");
             phone.Act("type " + Profile + "FISRT_NAME Sam", "[Sam]");
             phone.Act("type " + Profile + "SURNAME Lee", "[Lee]");
-            var countries = phone.Act("tap " + Profile + "COUNTRY_PICKER", "United Kingdom");
-            phone.Act("tap " + Regex.Match(countries, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*United Kingdom").Groups[1].Value, "(*)");
-            phone.Act("tap PICKER.SELECT", "COUNTRY_PICKER* · United Kingdom");
+            PickCountry(phone, Profile + "COUNTRY_PICKER", "United Kingdom", "COUNTRY_PICKER* · United Kingdom");
             phone.Act("type " + Profile + "PASSWORD Register2Now", "PASSWORD*: [•");
             phone.Act("type " + Profile + "CONFIRM_PASSWORD Register2Now", "NEXT_BUTTON ]\n");
             return phone.Act("tap " + Profile + "NEXT_BUTTON", next);
+        }
+
+        /// <summary>Opens a country picker by the tap given and picks the country.</summary>
+        static string PickCountry(Phone phone, string picker, string country, string next)
+        {
+            var countries = phone.Act("tap " + picker, country);
+            phone.Act("tap " + Regex.Match(countries, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*" + country).Groups[1].Value, "(*)");
+            return phone.Act("tap PICKER.SELECT", next);
         }
 
         /// <summary>On CompleteProfilePage: types the mobile number and saves, on to RegistrationCompletedPage.</summary>
@@ -67,6 +73,9 @@ namespace Host.Tests
             using var phone = AtSignIn();
             var company = Register(phone, "sam.new@example.com", "SetupCompanyAccountPage");
             Assert.Contains("[ United Kingdom ]", company); // the profile's country
+            // A company not created yet takes its country's fiscal status: a country change shows no error.
+            Assert.DoesNotContain("UNKNOWNERROR", PickCountry(phone, "2", "France", "[ +33 ]"));
+            Assert.DoesNotContain("UNKNOWNERROR", PickCountry(phone, "2", "United Kingdom", "[ +44 ]"));
             phone.Act("type " + Setup + "COMPANY_NAME Lee Design Ltd", "[Lee Design Ltd]");
             phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
             phone.Act("type " + Setup + "CITY London", "[London]");
@@ -75,8 +84,10 @@ namespace Host.Tests
             phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
             phone.Act("done 16", "[GB987654321]"); // the phone number is checked
             phone.Act("done 17", "[ CONTINUEREGISTRATION ]\n");
-            // The new contact's address is the new company's, read back from the backend.
-            phone.Act("tap CONTINUEREGISTRATION", "ADDRESS_LINE_1: [5 Bermondsey Street]");
+            // The new contact's name, e-mail and address (the new company's) are read back from the backend.
+            var profile = phone.Act("tap CONTINUEREGISTRATION", "ADDRESS_LINE_1: [5 Bermondsey Street]");
+            Assert.Contains("FIRST_NAME: [Sam]", profile);
+            Assert.Contains("EMAIL: [sam.new@example.com]", profile);
             CompleteProfile(phone);
             phone.Act("tap ONBOARDING.REGISTRATION_COMPLETED_PAGE.SKIP_TO_LOGIN", "LoginWelcomePage");
         }

@@ -111,6 +111,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 if (contactResponse.IsSuccessful && contactResponse.Data != null)
                 {
                     _contact = contactResponse.Data;
+                    FirstName.Value = _contact.PersonalName?.FirstName;
+                    LastName.Value = _contact.PersonalName?.LastName;
+                    Email.InitValue(_contact.EmailAddress);
                     BillingAddressManager.PopulateBillingAddressFields(_contact.Address);
                     SelectedCountry = CountryManager.Countries?.FirstOrDefault(country => country.IsoCodeThreeLetter == _contact.Address?.CountryIsoCode);
                     await LoadStates(cancellationToken);

@@ -617,10 +617,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             string countryIsoCode = UpdateFiscalTypeCountry();
             if (!string.IsNullOrEmpty(countryIsoCode) && FiscalDataManager.FiscalStatus?.CountryIsoCode != countryIsoCode)
             {
-                await FiscalDataManager.LoadFiscalStatus(_account ?? new Account
+                if (_account?.Id != null)
                 {
-                    BillingAddress = new Address { CountryIsoCode = countryIsoCode },
-                });
+                    await FiscalDataManager.LoadFiscalStatus(_account);
+                }
+                // A company not created yet has only its country: its country's fiscal status is read (as TaxManager reads it).
+                else if (await ProcessRequest(() => _countriesRemoteService.GetFiscalStatus(countryIsoCode)) is { IsSuccessful: true } fiscalStatus)
+                {
+                    FiscalDataManager.FiscalStatus = fiscalStatus.Data;
+                    FiscalDataManager.IsEInvoicing = fiscalStatus.Data?.Types?.Count == 0 && fiscalStatus.Data.ExtendedDataFields?.Count > 0;
+                }
             }
 
             UpdateFiscalData(_account);
@@ -656,7 +662,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 countryIsoCode,
                 TaxManager.TaxVatNumber.Value,
                 StateManager.GetApiTaxVatValidationStateId(countryIsoCode),
-                FiscalDataManager.SelectedFiscalStatusType?.Id);
+                FiscalDataManager.SelectedFiscalStatusType?.Id,
+                _registrationToken); // while registering, checked with the registration's token
             NextCommand.RaiseCanExecuteChanged();
         }
 
