@@ -173,12 +173,15 @@ namespace Host.Tests
         }
 
         [Fact]
-        public void TheMailedAutoLoginLink_SignsTheNewUserIn()
+        public void ANewUserAsksToJoinACompany_AndTheMailedAutoLoginLinkSignsThemIn()
         {
-            const string Email = "sam.park@example.com";
+            const string Email = "sam.park@example.com", Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
             using var phone = AtSignIn();
             Register(phone, Email, "SetupCompanyAccountPage");
-            phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
+            // The request to join the account FA-300100 is sent with the registration's token; registration ends.
+            phone.Act("tap 1", Setup + "REFERENCE_NUMBER");
+            phone.Act("type " + Setup + "REFERENCE_NUMBER FA-300100", "[ CONTINUEREGISTRATION ]\n");
+            phone.Act("tap CONTINUEREGISTRATION", "REGISTRATION_SUCCESSFUL_MESSAGE");
 
             using var http = new HttpClient { BaseAddress = new System.Uri(Backend.Address) };
             using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);

@@ -930,15 +930,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private async Task SendJoinAccountRequestAsync()
         {
             ShowLoader(false);
-            var response = await _accountRemoteService.SendJoinAccountRequest(new JoinAccountRequest
+            var request = new JoinAccountRequest
             {
                 ReferenceNumber = ReferenceNumber.Value,
                 ReferenceType = SelectedReferenceType.ReferenceType,
-            });
+            };
+            // While registering, the request is sent with the registration's token.
+            var response = IsRegistrationJourney
+                ? await _accountRegistrationService.SendJoinAccountRequest(_registrationToken, request)
+                : await _accountRemoteService.SendJoinAccountRequest(request);
             HideLoader(false);
             if (response.IsSuccessful)
             {
-                await NavigationService.NavigateBackAsync();
+                // As Skip leaves: registration ends on its completion page, otherwise back.
+                await ExecuteSkipCommand();
             }
         }
     }
