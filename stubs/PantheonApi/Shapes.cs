@@ -58,7 +58,9 @@ namespace PantheonApi
                 lastName = u.LastName,
                 title = u.Title,
                 homeCenter = contact?.HomeCentre ?? -1,
-                permissions = u.Permissions.Select(p => new { name = p }).ToList(),
+                // The user's place: a company's administrator (its creator, or an invitee given admin access), a member who joined, or no company.
+                // With no company the set stays empty: the app reads any other set as a company set up (UserContext.IsCompanySetupCompleted).
+                permissions = store.PermissionSets[contact == null ? "NoCompany" : contact.IsAdmin ? "Administrator" : "Member"].Select(p => new { name = p }).ToList(),
                 primaryFinancialAccountNumber = account?.PrimaryFinancialAccount?.Id,
                 customerTypeId = account?.CustomerTypeId,
                 accountCreateDate = account?.CreateDate,

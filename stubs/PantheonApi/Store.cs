@@ -14,6 +14,7 @@ namespace PantheonApi
     {
         public List<User> Users { get; set; } = new();
         public List<Contact> Contacts { get; set; } = new();
+        public Dictionary<string, List<string>> PermissionSets { get; set; } = new();
         public List<Account> Accounts { get; set; } = new();
         public List<Centre> Centres { get; set; } = new();
         public List<Membership> Memberships { get; set; } = new();
@@ -124,7 +125,6 @@ namespace PantheonApi
         public string CountryIsoCode { get; set; }
         public string Locale { get; set; }
         public string ContactId { get; set; }
-        public List<string> Permissions { get; set; } = new();
         public Dictionary<string, bool> ContextOptions { get; set; } = new();
         public List<int> FavouriteCentres { get; set; } = new();
         public List<Preference> Preferences { get; set; } = new();
