@@ -94,7 +94,13 @@ namespace PantheonApi
                     Id = Store.NextNumberedId("acc-", store.Accounts.Select(a => a.Id), 2001), Name = body.Str("name"), CreateDate = DateTime.UtcNow, CustomerTypeId = 2,
                     BillingAddress = body.Address("billingAddress"), PrimaryPhoneNumber = body.Phone("primaryPhoneNumber"),
                     TaxVat = body.Get("taxVat") is { } tax ? new TaxVat { Number = tax.Str("number") } : null,
-                    TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks))
+                    TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks)),
+                    // Its financial account is held at the first centre in the company's country.
+                    PrimaryFinancialAccount = new FinancialAccount
+                    {
+                        Id = Store.NextNumberedId("FA-", store.Accounts.Select(a => a.PrimaryFinancialAccount?.Id), 300100), ClassificationId = 1, CustomerType = "Business", AccountOpenedDate = DateTime.UtcNow,
+                        CentreNumber = store.Centres.FirstOrDefault(c => c.Address?.CountryIsoCode == body.Address("billingAddress")?.CountryIsoCode)?.CentreNumber ?? 0
+                    }
                 };
                 store.Accounts.Add(account);
                 var contact = new Contact
