@@ -276,7 +276,9 @@ namespace PantheonApi
                 var invitation = store.Invitations.FirstOrDefault(i => i.Id == invitationId);
                 var session = SearchRoutes.OptionalSession(http, store);
                 var signedIn = session == null ? null : store.User(session.UserId);
-                var status = invitation == null || invitation.Status != "Requested" ? "InvalidInvite"
+                var status = invitation == null ? "NotFound"
+                    : invitation.Status == "Linked" ? "RegisteredMemberHasCurrentAccount"
+                    : invitation.Status != "Requested" ? "InvalidInvite"
                     : signedIn != null && !string.Equals(signedIn.Email, invitation.Email, StringComparison.OrdinalIgnoreCase) ? "InvalidRecipient"
                     : store.UserByEmail(invitation.Email) != null ? "ActiveProfile"
                     : "NoProfile";
