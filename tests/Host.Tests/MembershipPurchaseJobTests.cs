@@ -41,11 +41,32 @@ namespace Host.Tests
 
             // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
             phone.Act("tab 1", "Thames Room · 90010001");
-            // The new account, whose centre the picker doesn't know yet, ends the list (the picker may tick the current row a moment later).
-            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Northwind Studio Ltd\n[");
+            // The new account, with a new financial account (FA-3002..) at London Bridge Quarter, ends the list (the picker may tick the current row a moment later).
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Business\n    FA-3002");
             phone.Act("tap " + Regex.Matches(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \(.\) \n\s*Northwind Studio Ltd").Last().Groups[1].Value, "HomePage");
             phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
             Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
+        }
+
+        [Fact]
+        public void ANewUserWithNoCompany_SetsOneUp_AndGoesOnToThePlans()
+        {
+            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
+            using var phone = RegistrationJobTests.NewUserWithNoCompany("sam.buyer@example.com");
+            phone.Act("tab 2", "SearchHomePage");
+            phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "MEMBERSHIPNEEDSCOMPANYSETUPPOPUP_CONFIRM ]");
+            phone.Act("tap MEMBERSHIPNEEDSCOMPANYSETUPPOPUP_CONFIRM", "SetupCompanyAccountPage");
+            phone.Act("type " + Setup + "COMPANY_NAME Lee Trading Ltd", "[Lee Trading Ltd]");
+            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
+            phone.Act("type " + Setup + "CITY London", "[London]");
+            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
+            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
+            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
+            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
+            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
+            // The new company's user goes on: the country, then the plans.
+            phone.Act("tap CONTINUEREGISTRATION", "▸ United Kingdom"); // the new company's country
+            phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
         }
     }
 }

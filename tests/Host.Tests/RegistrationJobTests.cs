@@ -104,6 +104,11 @@ namespace Host.Tests
             Assert.Contains("Morgan Consulting", invitation);
             Assert.DoesNotContain("Northwind Studio Ltd", invitation);
             phone.Act("tap Reject", "[2] [ ONBOARDING.PENDING_INVITATION_PAGE.CONTINUE ]\n");
+            // Sam joined Northwind as a member: the Account tab is Northwind's.
+            phone.Act("tab 4", "NORTHWIND STUDIO LTD · FA-300100");
+            // Northwind's accepted invitation's link is an accepted one, not a rejected one: the app signs out and stays.
+            phone.Act("link pantheon://M248_PendingInvitationNotification?Invitation=ivt-3001", "COMPANYPICKER_LOGINTOACCESS");
+            Assert.DoesNotContain("LoginWelcomePage", phone.Act("screen", "tabs: "));
         }
 
         [Fact]
@@ -161,20 +166,26 @@ namespace Host.Tests
             Assert.Contains("jordan.ellis@northwind.example", requests);
         }
 
-        [Fact]
-        public void TheMailedAutoLoginLink_SignsTheNewUserIn()
+        /// <summary>A new user who registered with no company, signed in by the mailed link.</summary>
+        internal static Phone NewUserWithNoCompany(string email)
         {
-            const string Email = "sam.park@example.com";
-            using var phone = AtSignIn();
-            Register(phone, Email, "SetupCompanyAccountPage");
+            var phone = AtSignIn();
+            Register(phone, email, "SetupCompanyAccountPage");
             phone.Act("tap ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.SKIP", "REGISTRATION_SUCCESSFUL_MESSAGE");
 
             using var http = new HttpClient { BaseAddress = new System.Uri(Backend.Address) };
-            using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + Email).Result);
+            using var outbox = JsonDocument.Parse(http.GetStringAsync("/test/outbox?to=" + email).Result);
             var link = outbox.RootElement.EnumerateArray().Select(m => m.GetProperty("link").GetString()).Last(l => l != null);
             // The sign-in page's own address shows the identity page's form; the link's sign-in goes past it.
             http.PostAsync("/test/identity/sign-in-page-next", null).Result.EnsureSuccessStatusCode();
             phone.Act("link " + link, "tabs: *Home*");
+            return phone;
+        }
+
+        [Fact]
+        public void TheMailedAutoLoginLink_SignsTheNewUserIn()
+        {
+            using var phone = NewUserWithNoCompany("sam.park@example.com");
             phone.Act("tab 4", "▸ SL"); // Sam Lee, signed in
         }
     }

@@ -78,6 +78,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private string _registrationToken;
         private bool _isVoJourney;
         private bool _isMembershipJourney;
+        private bool _isAssignUserToAccount;
         private bool _vatYesSelection;
         private bool _vatNoSelection;
         private bool _isInitialLoad = true;
@@ -518,6 +519,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             ShowLoader(false);
             LoadInformationFromNavigationParametersVO(navigationParameters);
+            navigationParameters.TryGetValue(Parameter.IsAssignUserToAccountRelatedDependencies, out _isAssignUserToAccount);
             if (!CountryManager.HasCountries)
             {
                 await CountryManager.LoadCountries();
@@ -902,6 +904,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     { RegistrationResources.FromRegistration, true },
                 });
                 return;
+            }
+
+            // A purchase that needs a company (AddMembershipPage) goes on as the new account's user (SetupCompanyAccountPageViewModel.5).
+            if (_isAssignUserToAccount)
+            {
+                await ProcessRequest(() => _loginRemoteService.SwitchAccount(response.Data.ContactId));
             }
 
             UserContext.CompanyName = account.Name;
