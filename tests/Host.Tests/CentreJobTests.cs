@@ -68,6 +68,12 @@ namespace Host.Tests
             Assert.Contains("London Bridge Quarter · 32 London Bridge Street, London, SE1 9SG", page);
             Assert.Contains("Borough Room · 90010003", page);
 
+            // The administrator manages the centre's team and key contacts: a member's card opens the member, the key contacts row the centre's.
+            phone.Act("tap " + Regex.Match(page, @"\[(\d+)\] ▸ AM · Alex Morgan").Groups[1].Value, "TeamMemberDetailPage: Mr Alex Morgan");
+            phone.Act("back", "ManageCentrePage");
+            phone.Act("tap CENTRE_DETAILS.MANAGE_CENTRE.KEY_CONTACTS", "PRIMARY_CONTACT · Alex Morgan");
+            phone.Act("back", "ManageCentrePage");
+
             // An upcoming booking of the centre opens with its details from the backend.
             phone.Act("tap Borough Room", "BookingDetailsPage");
             phone.WaitFor("Mon 15 Jul 2030, 10:00");

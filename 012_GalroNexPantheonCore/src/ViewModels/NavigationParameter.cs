@@ -84,7 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ReturnKey = nameof(ReturnKey);
         public const string RoomType = nameof(RoomType);
         public const string SaleStatus = nameof(SaleStatus);
-        public const string SelectedCentre = nameof(SelectedCentre);
+        public const string SelectedCentre = Centre;
         public const string SelectedExtendedDataFieldOption = nameof(SelectedExtendedDataFieldOption);
         public const string SelectedExtendedSuggestOption = "SelectedExtendedDataSuggestOption";
         public const string SelectedQuickAccessPage = nameof(SelectedQuickAccessPage);

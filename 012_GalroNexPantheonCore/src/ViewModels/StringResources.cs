@@ -79,7 +79,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string NavigationParameterCentre = "Centre";
         public const string NavigationParameterCentreNumber = "CentreNumber";
         public const string NavigationParameterFavouriteCentreNumber = nameof(NavigationParameterFavouriteCentreNumber);
-        public const string NavigationParameterIsCentre = nameof(NavigationParameterIsCentre);
+        public const string NavigationParameterIsCentre = NavigationParameterConstants.OvernightCheckout;
         public const string NavigationParameterIsFavourite = nameof(NavigationParameterIsFavourite);
         public const string NavigationParameterIsResuming = NavigationParameter.IsRebook;
         public const string NavigationParameterIsTeamMemberLocal = nameof(NavigationParameterIsTeamMemberLocal);
