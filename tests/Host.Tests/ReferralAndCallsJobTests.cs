@@ -13,13 +13,13 @@ namespace Host.Tests
             phone.Act("tab 4", "MAKEAREFERRALMENUITEM");
             phone.Act("tap MAKEAREFERRALMENUITEM", "REFERRALREWARDMESSAGETEXT");
             phone.Act("type 2 Jamie", "[Jamie]");
-            phone.Act("type 3 Lee", "[Lee]");
-            phone.Act("type 4 jamie.lee@contoso.example", "[jamie.lee@contoso.example]");
-            phone.Act("type 6 7700 900456", "[7700900456]"); // leaving the field has the backend check and format the number
-            phone.Act("type 7 Manchester", "TESTCENTRE: [Manchester]");
+            phone.Act("type 4 Lee", "[Lee]");
+            phone.Act("type 6 jamie.lee@contoso.example", "[jamie.lee@contoso.example]");
+            phone.Act("type 9 7700 900456", "[7700900456]"); // leaving the field has the backend check and format the number
+            phone.Act("type 10 Manchester", "TESTCENTRE: [Manchester]");
             phone.WaitFor("▸ Manchester, UK"); // the place suggestions take the centres' place
             phone.Act("tap Manchester, UK", "TESTCENTRE: [Manchester, UK]");
-            phone.Act("toggle 9", "ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT ]\n");
+            phone.Act("toggle 12", "ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT ]\n");
 
             var sent = phone.Act("tap ACCOUNT.MAKE_A_REFERRAL_PAGE.SUBMIT", "REFERRALINFORMATIONSENTMESSAGETEXT");
             Assert.Contains("MakeAReferralPage", sent);
