@@ -36,6 +36,9 @@ namespace Host.Tests
             var row = phone.Act("tap Alex Morgan", "(con-1001ActionsMenu)"); // the contact's row opens
             phone.Act("tap " + Regex.Match(row, @"\[(\d+)\] ▸ \(con-1001ActionsMenu\)").Groups[1].Value, "BUTTONEDIT");
             phone.Act("tap BUTTONEDIT", "TRANSFER_NUMBER: [7700900123]"); // the contact, filled in
+            phone.Act("tap CALL_HANDLING_STATUS", "DIRECTLY_VOICEMAIL"); // the standard plan's answer modes
+            phone.Act("tap COLD_TRANSFER", "[6] [ PICKER.SELECT ]\n");
+            phone.Act("tap PICKER.SELECT", "CALL_HANDLING_STATUS · ACCOUNT.SERVICE_SETTINGS.CONTACTS_SETTINGS_PAGE.COLD_TRANSFER");
             phone.Act("type 6 Creative director", "[Creative director]");
             phone.Act("type 5 7700900456", "[7700900456]");
             phone.Act("done 5", "EDIT_CONTACT_DETAILS_PAGE.UPDATE ]\n"); // the number checked: update is enabled
@@ -43,6 +46,7 @@ namespace Host.Tests
             var saved = phone.Act("tap Alex Morgan", "Creative director\n"); // the list, reloaded
             Assert.Contains("CallAnsweringSettingsPage", saved);
             Assert.Contains("+44 7700900456", saved);
+            Assert.Contains("CONTACTS_SETTINGS_PAGE.COLD_TRANSFER", saved);
 
             // Edited from the contacts list, the list reads the saved contact back.
             phone.Act("tap Contacts", "Alex Morgan · Creative director");

@@ -23,12 +23,12 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string IsPromotionWithPaymentCardsJourney = nameof(IsPromotionWithPaymentCardsJourney);
         public const string IsRebook = nameof(IsRebook);
         public const string IsSingleSignUpForm = nameof(IsSingleSignUpForm);
-        public const string ItemsPickerKey = nameof(ItemsPickerKey);
+        public const string ItemsPickerKey = Consts.NavigationKeys.PickerParameters;
         public const string ListOfCentres = nameof(ListOfCentres);
         public const string LoginType = nameof(LoginType);
         public const string MultiSelect = nameof(MultiSelect);
         public const string NavigateAfterRegistration = "OpenAuthenticator";
-        public const string NeedHelpReasonHashId = nameof(NeedHelpReasonHashId);
+        public const string NeedHelpReasonHashId = Help.RaiseQuestionPageViewModel.QuestionIdParameterKey;
         public const string NetworkDeviceAdded = "RefreshNeeded";
         public const string NumberOfAttendees = nameof(NumberOfAttendees);
         public const string OnNavigatedBackWithSavedSettings = Parameters.Common.UpdateList;
@@ -45,7 +45,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string TimeSlotDiscount = nameof(TimeSlotDiscount);
         public const string TypeOfRoom = nameof(TypeOfRoom);
         public const string UserName = nameof(UserName);
-        public const string ViewTitle = nameof(ViewTitle);
+        public const string ViewTitle = Consts.NavigationKeys.Title;
         public const string selectedLocationType = nameof(selectedLocationType);
         public const string Account = Search.Membership.PropConstants.OriginalCompanyDetails;
         // read by ProductConfirmationPageViewModel under its own property name
