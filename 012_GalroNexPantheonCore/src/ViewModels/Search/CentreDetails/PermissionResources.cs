@@ -8,8 +8,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
     {
         public const string CanAddRemoveFavouriteCentres = nameof(CanAddRemoveFavouriteCentres);
         public const string CanManageFavouriteCentres = nameof(CanManageFavouriteCentres);
-        public const string CanManageTeamAndKeyContacts = nameof(CanManageTeamAndKeyContacts);
-        public const string CanManageThisCentre = nameof(CanManageThisCentre);
+        public const string CanManageTeamAndKeyContacts = Models.Models.Permissions.PermissionsKeys.CanManageTeamAndKeyContacts;
+        public const string CanManageThisCentre = Models.Models.Permissions.PermissionsKeys.CanAccessManageThisCentre;
         public const string CanViewFavouriteCentres = nameof(CanViewFavouriteCentres);
     }
 }
