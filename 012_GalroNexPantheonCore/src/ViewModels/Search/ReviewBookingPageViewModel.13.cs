@@ -10,6 +10,7 @@ using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Consts;
+using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.Components;
 using GalroNex.Pantheon.Core.ViewModels.Search.Booking;
@@ -79,6 +80,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             CanAmendBooking = true;
             TemporaryReservation = temporaryReservation;
+            OnPropertyChanged(nameof(HasAvailableServices));
             RoomName = Slots.FirstOrDefault()?.RoomName;
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
             CalculateBookingPrice();
@@ -100,6 +102,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             if (navigationParameters.TryGetValue(NavigationConstants.BillingContact, out TeamMemberModel invoiceContact))
             {
                 SelectedInvoiceContact = new ContactSimple { Id = invoiceContact.Id, PersonalName = invoiceContact.PersonalName };
+            }
+
+            if (navigationParameters.TryGetValue(NavigationConstants.Services, out List<ServiceModel> services))
+            {
+                Slots[0].AllAvailableServiceModels = services;
+                BookingPriceCalculator.UpdateServices(Slots[0], Slots);
+                _selectedServiceList = services.Where(s => s.IsSelected).ToList();
+                OnPropertyChanged(nameof(SelectedServices));
+                CalculateBookingPrice();
             }
 
             if (navigationParameters.TryGetValue(aba.cpo.WA(), out BookingRecurrenceTypeItem recurrence))
@@ -159,7 +170,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             });
         }
 
-        private Task OnSelectServicesTapped() => NavigateToAddServiceAsync(_selectedServiceList);
+        /// <summary>
+        /// Offers the first slot's services (the page's services row books them for that slot,
+        /// and for the others where the user applies them to all).
+        /// </summary>
+        private Task OnSelectServicesTapped()
+        {
+            foreach (var slot in Slots)
+            {
+                slot.AllAvailableServiceModels ??= slot.AvailableServices?.Select(ServiceMapper.ToServiceModel).ToList();
+            }
+
+            return NavigateToAddServiceAsync(Slots[0].AllAvailableServiceModels);
+        }
 
         private Task OnChooseServicesTapped(TimeSlot timeSlot)
         {
@@ -172,6 +195,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             await NavigationService.NavigateAsync<AddServicePageViewModel>(new NavigationParameters
             {
                 { NavigationConstants.Services, services },
+                { NavigationConstants.Booking, new BookingModel { StartDate = Slots[0].StartTime.Value, EndDate = Slots[0].EndTime.Value, NumberOfOccupants = Reservation.NumberOfPeople } },
                 { NavigationConstants.IsApplyToAllSlotsVisible, IsMultipleSlotsAdded }
             });
         }
@@ -299,7 +323,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             var request = new ConfirmTemporaryReservationRequest
             {
-                Reservations = Slots.Select(s => new SlotReservation { TemporaryReservationSlotId = s.Id }).ToList(),
+                Reservations = Slots.Select(s => new SlotReservation
+                {
+                    TemporaryReservationSlotId = s.Id,
+                    RequestedServices = s.AllAvailableServiceModels?.Where(x => x.IsSelected).Select(x => x.ToServiceReservation(null, Reservation.NumberOfPeople)).ToList()
+                }).ToList(),
                 HostContactId = SelectedHost?.Id,
                 BillingContactId = SelectedInvoiceContact?.Id,
                 PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.Unknown,
