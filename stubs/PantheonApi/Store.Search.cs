@@ -149,9 +149,10 @@ namespace PantheonApi
             return !booked && !held;
         }
 
-        /// <summary>Rooms of a product type (0 = any) that seat the party and have the asked configuration.</summary>
+        /// <summary>Rooms of a product type (0 = any) that seat the party and have the asked configuration; the app asks for
+        /// training rooms (2000) as meeting rooms (3000) in a training configuration.</summary>
         public static IEnumerable<Room> RoomsFitting(Centre c, int productTypeId, int? numberOfPeople, int? roomConfigurationId, bool? communityMeetingRoom = false) =>
-            c.Rooms.Where(r => (productTypeId <= 0 || r.ProductTypeId == productTypeId)
+            c.Rooms.Where(r => (productTypeId <= 0 || r.ProductTypeId == productTypeId || productTypeId == 3000 && r.ProductTypeId == 2000 && roomConfigurationId > 0)
                                && (numberOfPeople == null || r.Capacity >= numberOfPeople)
                                && (roomConfigurationId == null || roomConfigurationId <= 0 || r.RoomConfigurationId == roomConfigurationId)
                                && (communityMeetingRoom == null || r.IsCommunityMeetingRoom == communityMeetingRoom));
