@@ -66,5 +66,34 @@ namespace Host.Tests
                 Assert.Contains("Dockside Desks", confirmed);
             });
         }
+
+        // A classroom training room for twelve (the picker offers up to the room's 20) is booked and lists with the other bookings.
+        [Fact]
+        public void ATrainingRoom_IsBookedForSeveralPeople_AndListsWithTheOtherBookings()
+        {
+            Phone.BeforeElevenPm(() =>
+            {
+                using var phone = Phone.SignedIn();
+                phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+                phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
+                phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
+                phone.Act("tap MakeBookingViewModel_RoomTypeTrainingRoomText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_CONFIGURATION", "---- dialog: TrainingRoomConfigurationType ----");
+                phone.Act("tap Classroom", "BOOKING.MAKE_BOOKING.NUMBER_OF_PEOPLE");
+                phone.Act("tap BOOKING.MAKE_BOOKING.NUMBER_OF_PEOPLE", "[ 20 ]");
+                phone.Act("tap 12", "NUMBER_OF_PEOPLE · 12 ·");
+                phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
+                phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
+                phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
+                phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.TRAINING_ROOM");
+                phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
+                phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "12 PEOPLETEXT");
+
+                phone.Act("tab 1", "HOME.BOOKINGS.TRAINING_ROOM · 9001");
+                phone.Act("tab 4", "BOOKINGSMENUITEM");
+                var list = phone.Act("tap BOOKINGSMENUITEM", "HOME.BOOKINGS.TRAINING_ROOM · 9001");
+                Assert.Contains("Thames Room · 90010001", list);
+            });
+        }
     }
 }

@@ -22,7 +22,16 @@ namespace Host.Tests
             phone.Act("tap BOOKING.REVIEW_BOOKING.MEETING_HOST", "( ) Priya");
             phone.Act("tap Priya", "(*) Priya");
             phone.Act("tap PICKER.DONE", "MEETING_HOST · Priya Shah");
-            phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "\nPriya\n9001"); // the booking's host, above its reference
+
+            // A service chosen on the review (the room's services show once the hold is made) goes with the booking too.
+            phone.Act("tap BOOKING.REVIEW_BOOKING.SERVICES", "Video conference kit");
+            phone.Act("tap Tea and coffee", "BOOKING.ADD_SERVICES.ADD");
+            phone.Act("tap BOOKING.ADD_SERVICES.ADD", "BOOKING.ADD_SERVICES.REMOVE");
+            phone.Act("tap BOOKING.ADD_SERVICES.DONE", "SERVICES · Tea and coffee");
+            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "\nPriya\n9001"); // the booking's host, above its reference
+            var reference = Regex.Match(confirmed, @"\nPriya\n(\d+)").Groups[1].Value;
+            phone.Act("tab 1", reference);
+            phone.Act("tap " + reference, "Tea and coffee"); // the booking's details, as the backend keeps them
         });
 
         [Fact]

@@ -107,7 +107,7 @@ namespace Host.Tests
             phone.WaitFor("· English ·");
             phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
-            phone.WaitFor("Thames Room · 90010001"); // Home's bookings load after the account line: a tap before that finds no row
+            phone.WaitFor("· Alex Morgan\n"); // Home's bookings (the first three, each with its host) load after the account line: a tap before that finds no row
             return phone;
         }
 
