@@ -107,7 +107,7 @@ namespace Host.Tests
             phone.WaitFor("· English ·");
             phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
             phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD");
-            phone.WaitFor("· Alex Morgan\n"); // Home's bookings (the first three, each with its host) load after the account line: a tap before that finds no row
+            phone.WaitFor(" · 9001"); // Home's bookings (the first three, each with its reference number) load after the account line: a tap before that finds no row
             return phone;
         }
 
