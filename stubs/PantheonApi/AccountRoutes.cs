@@ -141,6 +141,10 @@ namespace PantheonApi
             app.MapGet("/Countries/v2/{countryIsoCode}/fiscalStatus", (string countryIsoCode, Store store) => Serve.Do(store, () =>
                 store.FiscalStatuses.TryGetValue(countryIsoCode.ToUpperInvariant(), out var status) ? Results.Json(status) : Results.NotFound()));
 
+            // FiscalStatusTypesConfigurationDto: the fiscal status type ids for companies inside and outside the country.
+            app.MapGet("/countries/{countryIsoCode}/fiscalStatusTypes", (string countryIsoCode, Store store) => Serve.Do(store, () =>
+                store.FiscalStatusTypesConfigurations.TryGetValue(countryIsoCode.ToUpperInvariant(), out var types) ? Results.Json(types) : Results.NotFound()));
+
             authed.MapGet("/AccountFinancials/v2/{accountId}/fiscalStatus", (string accountId, Store store) => Serve.Do(store, () =>
             {
                 var iso = store.Account(accountId)?.BillingAddress?.CountryIsoCode ?? string.Empty;

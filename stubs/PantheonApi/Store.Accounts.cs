@@ -38,6 +38,7 @@ namespace PantheonApi
         public List<JsonObject> Countries { get; set; } = new();
         public List<JsonObject> States { get; set; } = new();
         public Dictionary<string, JsonObject> FiscalStatuses { get; set; } = new();
+        public Dictionary<string, JsonObject> FiscalStatusTypesConfigurations { get; set; } = new();
         public Dictionary<string, JsonObject> RetainerConfigurations { get; set; } = new();
         public Dictionary<string, JsonObject> DirectDebitCountries { get; set; } = new();
         public List<JsonObject> Banks { get; set; } = new();
