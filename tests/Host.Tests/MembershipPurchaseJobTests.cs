@@ -28,11 +28,14 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
             phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "ADD_PAYMENT_DETAILS ]\n"); // Continue enabled
 
-            // A card is added on the provider's page (the stand-in's), and the membership is bought with it:
-            // the stand-in's card payments stay pending unless a test approves them, so approve the next one.
+            // A card is added on the provider's page (the stand-in's); its payments stay pending unless a test approves one,
+            // so the first try goes unpaid and the company details open for editing, from where the user pays again.
+            phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
+            phone.Act("tap Use test card 5555 5555 5555 4444", "CONTINUETOPAY ]");
+            phone.Act("type 4 Northwind Studio Limited", "[Northwind Studio Limited]");
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
-            phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
+            phone.Act("tap CONTINUETOPAY", "Use test card");
             var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
             Assert.Contains("£97.00", confirmation);
             Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
@@ -41,9 +44,9 @@ namespace Host.Tests
 
             // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
             phone.Act("tab 1", "Thames Room · 90010001");
-            // The new account, whose centre the picker doesn't know yet, ends the list (the picker may tick the current row a moment later).
+            // The new account holds the edited name (the picker may tick the current row a moment later).
             var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Northwind Studio Ltd\n[");
-            phone.Act("tap " + Regex.Matches(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \(.\) \n\s*Northwind Studio Ltd").Last().Groups[1].Value, "HomePage");
+            phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \(.\) \n\s*Northwind Studio Limited").Groups[1].Value, "HomePage");
             phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
             Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
         }

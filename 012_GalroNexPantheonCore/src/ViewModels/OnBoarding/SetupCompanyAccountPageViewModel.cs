@@ -64,6 +64,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private Validatable<string> _referenceNumber;
         private Account _account;
         private PlanPrice _planPrice;
+        private INavigationParameters _membershipDetails;
         private List<ProductPriceLineItem> _productPriceLineItems;
         private List<ProductDetailsItem> _productDetailsItems;
         private ProductPlan _productPlan;
@@ -566,6 +567,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             {
                 FirstName.Value = UserContext.PersonalName.FirstName;
                 LastName.Value = UserContext.PersonalName.LastName;
+                _membershipDetails = navigationParameters;
             }
             // A booking that found inaccurate company details passes the centre's country code.
             if (navigationParameters.TryGetValue(NavigationKeyNames.CountryCode, out string countryCode) &&
@@ -862,7 +864,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            // A membership purchase's company details, edited from its review, go back to the review.
+            // A membership purchase's company details, edited from its review, are paid for with a card added next,
+            // with the membership's details the review handed (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
             if (IsMembershipJourney && _account != null)
             {
                 _account.Name = account.Name;
@@ -870,7 +873,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 _account.TaxVat = account.TaxVat;
                 _account.PrimaryPhoneNumber = account.PrimaryPhoneNumber;
                 _account.SecondaryPhoneNumber = account.SecondaryPhoneNumber;
-                await NavigationService.NavigateBackAsync(new NavigationParameters { { NavigationParamsConstants.VirtualOffice.CurrentAccount, _account } });
+                var navigationParameters = new NavigationParameters
+                {
+                    { PropConstants.JustEnteredJourney, true },
+                    { PropConstants.OriginalCompanyDetails, _account },
+                    { PropConstants.UserName, new PersonalName(FirstName.Value, LastName.Value, aba.cpo.aC()) },
+                };
+                foreach (var detail in _membershipDetails)
+                {
+                    navigationParameters.Add(detail.Key, detail.Value);
+                }
+                await _cardCoordinator.NavigateToAddCardPage(navigationParameters, PaymentNavigationScenario.FromMembershipTypeSelectionPageToCompanyDetailsPage);
                 return;
             }
 

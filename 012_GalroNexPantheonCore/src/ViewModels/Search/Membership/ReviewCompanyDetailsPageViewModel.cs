@@ -143,11 +143,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
                     await ProcessAccountAsync(account, cancellationToken);
                 }
             }
-            else if (navigationParameters.TryGetValue(PropConstants.OriginalCompanyDetails, out Account editedAccount))
-            {
-                // Back from SetupCompanyAccountPage with the company details edited there.
-                await ProcessAccountAsync(editedAccount, cancellationToken);
-            }
         }
 
         #endregion
