@@ -768,7 +768,7 @@ namespace PantheonApi
                     return Results.Json(new
                     {
                         centreNumber = c.CentreNumber,
-                        productType = p.ProductType,
+                        productType = TypeName(productType),
                         productVariantId = p.ProductVariantId,
                         productUsageDays = request.QueryInt(0, "productUsageDays"),
                         defaultStartDate = QDate(request, "customStartDate") ?? start,
@@ -805,7 +805,7 @@ namespace PantheonApi
                     return Results.Json(new
                     {
                         centreNumber = c.CentreNumber,
-                        productType = p.ProductType,
+                        productType = TypeName(productType),
                         productVariantId = p.ProductVariantId,
                         initialTotalLocalPrice = ShapesSearch.Price(c, initial, initial, "Item", 3),
                         price = ShapesSearch.Price(c, monthly, monthly, "Month", 4),
@@ -930,7 +930,7 @@ namespace PantheonApi
 
                     var start = body.StartDate == default ? DateTime.UtcNow.Date.AddDays(1) : body.StartDate;
                     var months = ShapesSearch.Months(ShapesSearch.AgreementName(body.AgreementType));
-                    if (p.ProductType == "VirtualOffice")
+                    if (TypeName(productType) == "VirtualOffice")
                     {
                         if (account.VirtualOffices.Any(v => v.CentreNumber == c.CentreNumber && v.ValidTo > start))
                         {

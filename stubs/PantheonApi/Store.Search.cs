@@ -212,8 +212,10 @@ namespace PantheonApi
             return payment;
         }
 
+        /// <summary>Business continuity's plans are offered as virtual office products (the offer answers them so), and are configured and bought as such.</summary>
         public ProductPlan Plan(string productType, int variantId) =>
-            ProductPlans.FirstOrDefault(p => p.ProductVariantId == variantId && string.Equals(p.ProductType, productType, StringComparison.OrdinalIgnoreCase));
+            ProductPlans.FirstOrDefault(p => p.ProductVariantId == variantId && string.Equals(p.ProductType, productType, StringComparison.OrdinalIgnoreCase))
+            ?? (string.Equals(productType, "VirtualOffice", StringComparison.OrdinalIgnoreCase) ? Plan("BusinessContinuity", variantId) : null);
 
         public IEnumerable<ProductPlan> PlansAt(string productType, int centreNumber) =>
             ProductPlans.Where(p => string.Equals(p.ProductType, productType, StringComparison.OrdinalIgnoreCase) && p.Centres.Contains(centreNumber));

@@ -6,23 +6,48 @@ namespace Host.Tests
     /// <summary>J42's business continuity for the seeded user: agr-6001 (Office 3.12) can be waived.</summary>
     public sealed class BusinessContinuityJobTests : IClassFixture<Backend>
     {
-        [Fact]
-        public void BusinessContinuity_TheFreePlanIsReviewed_AndTheEndIsConfirmed()
+        /// <summary>Ends Office 3.12 from the products and services list; the business continuity plans show.</summary>
+        internal static string OpenPlans(Phone phone)
         {
-            using var phone = Phone.SignedIn();
             phone.Act("tab 4", "PRODUCTSANDSERVICESMENUITEM");
             phone.Act("tap PRODUCTSANDSERVICESMENUITEM", "IT services");
             phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.MANAGE_ACTION", "Office 3.12");
             phone.Act("tap Office 3.12", "Alex Morgan");
             phone.Act("tap 2", "TERMINATEBUTTONNAME"); // select all
             phone.Act("tap TERMINATEBUTTONNAME", "TERMINATIONPOPUPPOSITIVEBUTTON");
-            var plans = phone.Act("tap TERMINATIONPOPUPPOSITIVEBUTTON", "BUSINESS_CONTINUITY_PAGE.CONTINUE");
+            return phone.Act("tap TERMINATIONPOPUPPOSITIVEBUTTON", "BUSINESS_CONTINUITY_PAGE.CONTINUE ]");
+        }
+
+        [Fact]
+        public void BusinessContinuity_TheFreePlanIsReviewed_AndTheEndIsConfirmed()
+        {
+            using var phone = Phone.SignedIn();
+            var plans = OpenPlans(phone);
             Assert.Contains("Business continuity · ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.3_MONTHS_ONLY", plans);
 
             var review = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.CONTINUE", "ReviewBusinessContinuitySummaryPage");
             Assert.Contains("OFFICE：Office 3.12", review);
             phone.Act("tap 2", "[ GENERAL.CONFIRM ]\n"); // the terms, then Confirm is enabled
             phone.Act("tap GENERAL.CONFIRM", "EndAgreementConfirmationPage");
+        }
+    }
+
+    /// <summary>The other plan, the virtual office tier: compared with the free one, then configured (a backend of its own: the agreement ends on the way).</summary>
+    public sealed class BusinessContinuityConfigureJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void BusinessContinuity_TheVirtualOfficePlanIsCompared_AndConfigured()
+        {
+            using var phone = Phone.SignedIn();
+            BusinessContinuityJobTests.OpenPlans(phone);
+            phone.Act("tap Virtual office", "COMPARE_PLANS");
+            Assert.Contains("DESKSENTENCECASE\nVIRTUALOFFICE", phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.COMPARE_PLANS", "VIRTUALOFFICE")); // both plans' headers
+            phone.Act("tap 2", "BUSINESSCONTINUITY_PLANPRICETEXT_REGULAR"); // closed
+            phone.Act("tap 8", "[8] (*)"); // the virtual office plan
+
+            // The plan, its centre and the day after the agreement's end are configured: the price is asked for them.
+            var configure = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.CONTINUE", "£45.90");
+            Assert.Contains("START_DATE · 1 January 2032", configure);
         }
     }
 }
