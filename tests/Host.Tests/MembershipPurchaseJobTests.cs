@@ -54,19 +54,11 @@ namespace Host.Tests
         [Fact]
         public void ANewUserWithNoCompany_SetsOneUp_AndGoesOnToThePlans()
         {
-            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
             using var phone = RegistrationJobTests.NewUserWithNoCompany("sam.buyer@example.com");
             phone.Act("tab 2", "SearchHomePage");
             phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "MEMBERSHIPNEEDSCOMPANYSETUPPOPUP_CONFIRM ]");
             phone.Act("tap MEMBERSHIPNEEDSCOMPANYSETUPPOPUP_CONFIRM", "SetupCompanyAccountPage");
-            phone.Act("type " + Setup + "COMPANY_NAME Lee Trading Ltd", "[Lee Trading Ltd]");
-            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
-            phone.Act("type " + Setup + "CITY London", "[London]");
-            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
-            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
-            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
-            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
-            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
+            RegistrationJobTests.TypeCompany(phone, "Lee Trading Ltd");
             // The new company's user goes on: the country, then the plans.
             phone.Act("tap CONTINUEREGISTRATION", "▸ United Kingdom"); // the new company's country
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded

@@ -152,14 +152,7 @@ namespace Host.Tests
             phone.Act("tab 4", "▸ AM");
             phone.Act("tap AM", "alex.morgan@northwind.example");
             phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
-            phone.Act("type " + Setup + "COMPANY_NAME Lee Design Ltd", "[Lee Design Ltd]");
-            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
-            phone.Act("type " + Setup + "CITY London", "[London]");
-            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
-            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
-            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
-            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
-            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
+            TypeCompany(phone, "Lee Design Ltd");
             phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
 
             // The new account is in the company picker.
@@ -175,6 +168,20 @@ namespace Host.Tests
             phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
             var requests = phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "alex.morgan@northwind.example");
             Assert.Contains("jordan.ellis@northwind.example", requests);
+        }
+
+        /// <summary>Types a London company into SetupCompanyAccountPage's form, until its Continue enables.</summary>
+        internal static void TypeCompany(Phone phone, string name)
+        {
+            const string Setup = "ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.";
+            phone.Act("type " + Setup + "COMPANY_NAME " + name, "[" + name + "]");
+            phone.Act("type " + Setup + "ADDRESS_LINE_1 5 Bermondsey Street", "[5 Bermondsey Street]");
+            phone.Act("type " + Setup + "CITY London", "[London]");
+            phone.Act("type " + Setup + "POSTCODE SE1 3UW", "[SE1 3UW]");
+            phone.Act("type " + Setup + "PRIMARY_PHONE 20 7946 0199", "[20 7946 0199]");
+            phone.Act("type TAXNUMBERLABEL_DEFAULT GB987654321", "[GB987654321]");
+            phone.Act("done 17", "[GB987654321]"); // the keyboard's return key: the phone number is checked
+            phone.Act("done 18", "[ CONTINUEREGISTRATION ]\n");
         }
 
         /// <summary>A new user who registered with no company (or only asked to join FA-300100), signed in by the mailed link.</summary>
