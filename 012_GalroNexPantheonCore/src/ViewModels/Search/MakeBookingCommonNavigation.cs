@@ -18,9 +18,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
     public static class MakeBookingCommonNavigation
     {
         /// <summary>
-        /// The request carries the room type, times, people and the chosen room; the centre found
-        /// available names the results page. Nothing is opened for a centre that is not
-        /// available or when cancelled.
+        /// The request carries the room type, times, people and the chosen room; the results page
+        /// opens for the checked centre, and marks it not available when it is not (as
+        /// MakeBookingPageViewModel.4's IsDateTimeEligible lets a new booking go on to the results).
+        /// Nothing is opened for an existing booking whose centre is not available, or when cancelled.
         /// </summary>
         public static async Task GotoAvailabilityPageAsync(Page page, IDateTimePickerDialog dateTimePickerDialog,
             BookingItemModel booking, Address centreAddress, CentreAvailability centreAvailability,
@@ -28,7 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             int numberOfPeople, List<ContactLanguage> contactLanguages, string centreInformation, DateTime startTime,
             DateTime endTime, InventoryAvailability selectedRoom, CancellationToken cancellationToken = default)
         {
-            if (centreAvailability == null || !centreAvailability.IsAvailable || cancellationToken.IsCancellationRequested)
+            if (centreAvailability == null || (!centreAvailability.IsAvailable && booking != null) || cancellationToken.IsCancellationRequested)
             {
                 return;
             }
