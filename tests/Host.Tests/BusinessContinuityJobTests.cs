@@ -41,7 +41,7 @@ namespace Host.Tests
             using var phone = Phone.SignedIn();
             BusinessContinuityJobTests.OpenPlans(phone);
             phone.Act("tap Virtual office", "COMPARE_PLANS");
-            Assert.Contains("DESKSENTENCECASE\nVIRTUALOFFICE", phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.COMPARE_PLANS", "VIRTUALOFFICE")); // both plans' headers
+            Assert.Contains("DESKSENTENCECASE\nVIRTUALOFFICE", phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.COMPARE_PLANS", "VIRTUALOFFICE\nIncluded\nBusiness address")); // both plans' headers, then their benefit rows
             phone.Act("tap 2", "BUSINESSCONTINUITY_PLANPRICETEXT_REGULAR"); // closed
             phone.Act("tap 8", "[8] (*)"); // the virtual office plan
 

@@ -47,7 +47,7 @@ namespace GalroNex.Pantheon.Models.Models.Common
         Unknown = -1,
         HotDesking = 27000,
         InternetConnection = 28000,
-        BusinessContinuity = 29000,
+        BusinessContinuity = VirtualOffice,
         Time2Play = None,
 
         [Description("ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.VIRTUAL_OFFICE")]
