@@ -475,6 +475,18 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
+            // J69: CentreBaseDto[] of the user's centres: the account's centres and its financial account's, the home centre, and the centres of the user's memberships, bookings and agreements.
+            authed.MapGet("/Profiles/my/centres", (HttpContext http, Store store) => Serve.Json(store, () =>
+            {
+                var session = http.SessionOf();
+                var account = store.Account(session.AccountId);
+                return (account?.Centres ?? new List<int>()).Append(account?.PrimaryFinancialAccount?.CentreNumber ?? 0).Append(store.Contact(session.ContactId)?.HomeCentre ?? 0)
+                    .Concat(store.Memberships.Where(m => m.ContactId == session.ContactId).Select(m => m.CentreNumber))
+                    .Concat(store.Bookings.Where(b => b.ContactId == session.ContactId).Select(b => b.CentreNumber))
+                    .Concat(store.Agreements.Where(a => a.AccountId == session.AccountId).Select(a => a.CentreNumber))
+                    .Distinct().Select(store.Centre).Where(c => c != null).OrderBy(c => c.Name).Select(ShapesAccounts.CentreBase).ToList();
+            }));
+
             // J10: the app profile (the sign-in) goes with its sessions; the company's contact record of the person stays.
             authed.MapDelete("/Profiles/my", (HttpContext http, Store store) => Serve.Do(store, () =>
             {

@@ -55,4 +55,38 @@ namespace Host.Tests
             Assert.Contains("The kitchen on floor 3 was not cleaned", Outbox());
         }
     }
+
+    /// <summary>Alex Morgan without a home centre asks a question (a class of its own: its backend keeps the change).</summary>
+    public sealed class NoHomeCentreHelpJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void AHelpQuestion_WithoutAHomeCentre_GoesToTheCentrePicked()
+        {
+            using (var team = Phone.SignedIn())
+            {
+                team.Act("tab 3", "MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM");
+                team.Act("tap MY_TEAM.ADMIN_MENU_PAGE.MANAGE_TEAM", "Priya Shah");
+                team.Act("tap Alex Morgan", "HOME_LOCATION · London Bridge Quarter");
+                team.Act("tap MY_TEAM.TEAM_MEMBER_DETAIL_PAGE.HOME_LOCATION", "PICKERNONEOPTION");
+                team.Act("tap PICKERNONEOPTION", "[3] (*)");
+                team.Act("tap PICKER.SELECT", "HOME_LOCATION · NONE");
+            }
+
+            // Signed in again, the user has no home centre: the question's centre is picked from the user's centres.
+            using var phone = Phone.SignedIn();
+            phone.Act("tap HelpToolbarButton", "HelpCentreLandingPage");
+            phone.Act("tap CTA.HELP.SEARCH_F_A_QS", "I have a question about an invoice");
+            phone.Act("tap I have a question about an invoice", "Tell us the invoice number and what looks wrong.");
+            var form = phone.Act("tap HELP.RAISE_QUESTION.YES", "HELP.RAISE_QUESTION.CENTRE* · >");
+            phone.Act("tap HELP.RAISE_QUESTION.CENTRE*", "Manchester Spinningfields");
+            phone.Act("tap Manchester Spinningfields", "(*)");
+            phone.Act("tap PICKER.SELECT", "CENTRE* · Manchester Spinningfields");
+            var comment = Regex.Match(form, @"\[(\d+)\] field: \[\]").Groups[1].Value;
+            phone.Act($"type {comment} Invoice 4712 names the wrong centre", "[Invoice 4712 names the wrong centre]");
+
+            phone.Act("tap HELP.RAISE_QUESTION.SUBMIT", "HELP.RAISE_QUESTION.SUCCESS");
+            using var http = new HttpClient { BaseAddress = new Uri(Backend.Address) };
+            Assert.Contains("Invoice 4712 names the wrong centre", http.GetStringAsync("/test/outbox?to=spinningfields@centres.example").Result);
+        }
+    }
 }
