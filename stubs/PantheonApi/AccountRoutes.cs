@@ -71,6 +71,7 @@ namespace PantheonApi
                 account.BillingAddress = body.Address("billingAddress") ?? account.BillingAddress;
                 account.PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? account.PrimaryPhoneNumber;
                 account.SecondaryPhoneNumber = body.Phone("secondaryPhoneNumber");
+                account.FiscalStatus = body.Get("fiscalStatus") is { } fiscal ? Wire.Node(fiscal) : null;
                 if (body.Get("taxVat") is { } tax)
                 {
                     account.TaxVat = new TaxVat { Number = tax.Str("number"), IsOptedOut = tax.Bool("isOptedOut") };
@@ -94,6 +95,7 @@ namespace PantheonApi
                     Id = Store.NextNumberedId("acc-", store.Accounts.Select(a => a.Id), 2001), Name = body.Str("name"), CreateDate = DateTime.UtcNow, CustomerTypeId = 2,
                     BillingAddress = body.Address("billingAddress"), PrimaryPhoneNumber = body.Phone("primaryPhoneNumber"),
                     TaxVat = body.Get("taxVat") is { } tax ? new TaxVat { Number = tax.Str("number") } : null,
+                    FiscalStatus = body.Get("fiscalStatus") is { } fiscal ? Wire.Node(fiscal) : null,
                     TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks)),
                     // Its financial account is held at the first centre in the company's country.
                     PrimaryFinancialAccount = new FinancialAccount

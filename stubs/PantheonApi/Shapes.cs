@@ -251,7 +251,7 @@ namespace PantheonApi
                 isBlocked = a.IsBlocked,
                 isSuspended = a.IsSuspended,
                 timeStamp = a.TimeStamp,
-                fiscalStatus = (object)null,
+                fiscalStatus = a.FiscalStatus,
                 createDate = a.CreateDate,
                 contactId,
                 primaryFinancialAccount = fa == null ? null : new

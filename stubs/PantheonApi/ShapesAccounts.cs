@@ -170,7 +170,7 @@ namespace PantheonApi
             timeStamp = a.TimeStamp,
             isBlocked = a.IsBlocked,
             isSuspended = a.IsSuspended,
-            fiscalStatus = (object)null,
+            fiscalStatus = a.FiscalStatus,
             createDate = a.CreateDate
         };
 

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 
 namespace PantheonApi
 {
@@ -165,6 +166,7 @@ namespace PantheonApi
         public Phone PrimaryPhoneNumber { get; set; }
         public Phone SecondaryPhoneNumber { get; set; }
         public TaxVat TaxVat { get; set; }
+        public JsonNode FiscalStatus { get; set; }
         public FinancialAccount PrimaryFinancialAccount { get; set; }
         public List<int> Centres { get; set; } = new();
         public List<string> AvailablePaymentMethods { get; set; } = new();
