@@ -1,4 +1,4 @@
-// Tests of the booking review page (its texts, the meeting host, recurrence), driven through the host stand-in against the backend stand-in.
+// Tests of the booking review page (its texts, the meeting host, each slot's services, recurrence), driven through the host stand-in against the backend stand-in.
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -10,7 +10,7 @@ namespace Host.Tests
     public sealed class BookingReviewAndPurchaseJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void TheReviewPage_ShowsTheRoomTimeAndHost_AndAChosenHostGoesWithTheBooking() => InLondonTime(() =>
+        public void TheReviewPage_ShowsTheRoomTimeAndHost_AndAChosenHostAndEachSlotsServicesGoWithTheBooking() => InLondonTime(() =>
         {
             using var phone = Phone.SignedIn();
             var review = ToReview(phone, 1, out var start);
@@ -28,10 +28,28 @@ namespace Host.Tests
             phone.Act("tap Tea and coffee", "BOOKING.ADD_SERVICES.ADD");
             phone.Act("tap BOOKING.ADD_SERVICES.ADD", "BOOKING.ADD_SERVICES.REMOVE");
             phone.Act("tap BOOKING.ADD_SERVICES.DONE", "SERVICES · Tea and coffee");
-            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "\nPriya\n9001"); // the booking's host, above its reference
-            var reference = Regex.Match(confirmed, @"\nPriya\n(\d+)").Groups[1].Value;
-            phone.Act("tab 1", reference);
-            phone.Act("tap " + reference, "Tea and coffee"); // the booking's details, as the backend keeps them
+
+            // Repeated the next day, the second slot's options (opened by its name) take its own services: lunch for two, with special requirements.
+            var slots = RepeatDaily(phone);
+            var second = Regex.Matches(slots, @"\[(\d+)\] MeetingRoom, [^\n]*\n\[\d+\] (\w{3} \d+ \w{3}) ")[1].Groups;
+            var options = phone.Act("tap " + second[1].Value, "BOOKING.REVIEW_BOOKING.SERVICES ·");
+            phone.Act("tap " + Regex.Match(options, @"\[(\d+)\] ▸ BOOKING.REVIEW_BOOKING.SERVICES").Groups[1].Value, "Sandwich lunch");
+            var lunch = phone.Act("tap Sandwich lunch", "BOOKING.ADD_SERVICES.APPLY_TO_ALL_SLOTS"); // offered with several slots
+            phone.Act("tap " + Regex.Match(lunch, @"\[(\d+)\] \[ \+ \]").Groups[1].Value, "\n2\n");
+            phone.Act("type " + Regex.Match(lunch, @"\[(\d+)\] BOOKING.ADD_SERVICES.PLACEHOLDER").Groups[1].Value + " Lunch at one", "[Lunch at one]");
+            phone.Act("tap BOOKING.ADD_SERVICES.ADD", "BOOKING.ADD_SERVICES.REMOVE");
+            var review2 = phone.Act("tap BOOKING.ADD_SERVICES.DONE", "SERVICES · Sandwich lunch");
+            Assert.Matches(@"\nTea and coffee\n\W*£4\.50\W*\nSandwich lunch\n\W*£24\.00", review2); // the payment details list each slot's service
+            phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "ConfirmBookingPage");
+
+            // The second booking's details, as the backend keeps them: its host, its lunch for two (£24 and tax) and the requirements.
+            var home = phone.Act("tab 1", " · Canary Wharf 24/7 · " + second[2].Value + " · " + start);
+            var reference = Regex.Match(home, @" · (\d+) · Canary Wharf 24/7 · " + second[2].Value).Groups[1].Value;
+            var details = phone.Act("tap " + reference, "Sandwich lunch");
+            Assert.Contains("Priya", details);
+            Assert.DoesNotContain("Tea and coffee", details);
+            var ordered = phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_SERVICES", "[Lunch at one]");
+            Assert.Contains("£28.80", ordered);
         });
 
         [Fact]
@@ -64,6 +82,8 @@ namespace Host.Tests
         public void AmendingACommunityRoomBooking_ConfirmsItsOwnRoom()
         {
             using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "BOOKINGSMENUITEM");
+            phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003"); // the bookings list (Home lists the first three, the other tests' first)
             phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
             phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK ]");
             var review = phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]");
@@ -79,18 +99,7 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             ToReview(phone, 5, out var start); // clear of the other tests' hours
-            // Repeated the next day (daily, two bookings), the slots are listed, each with its day.
-            phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
-            phone.Act("tap 4", "BOOKING.PICK_RECURRENCE.RECURS_EVERY"); // daily, the second type
-            phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
-            phone.Act("tap EVERY NTH DAYS", "PICKER.SELECT ]\n");
-            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
-            phone.Act("tap 8", "RecurrenceEndPage ----");
-            phone.Act("tap NUMBEROFINSTANCES", "NO_OF_INSTANCE_POPUP.DONE");
-            phone.Act("tap +", "\n2\n");
-            phone.Act("tap BOOKING.PICK_RECURRENCE_NO_OF_INSTANCE_POPUP.DONE", "NUMBEROFINSTANCES · 2");
-            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE ]\n");
-            var slots = phone.Act("tap BOOKING.PICK_RECURRENCE.DONE", "BOOKING.ADD_SERVICES.REMOVE");
+            var slots = RepeatDaily(phone);
 
             // The first slot's day, answered in the date picker, moves it; the backend checks the room is free then.
             var later = DateTime.UtcNow.Date.AddYears(5); // after the seeded upcoming bookings, which Home lists first
@@ -118,6 +127,22 @@ namespace Host.Tests
             phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
             phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
             return phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
+        }
+
+        /// <summary>Repeats the booking the next day (daily, two bookings); the slots are listed, each with its day.</summary>
+        static string RepeatDaily(Phone phone)
+        {
+            phone.Act("tap BOOKING.REVIEW_BOOKING.RECURS", "[10] [ BOOKING.PICK_RECURRENCE.DONE ]");
+            phone.Act("tap 4", "BOOKING.PICK_RECURRENCE.RECURS_EVERY"); // daily, the second type
+            phone.Act("tap BOOKING.PICK_RECURRENCE.RECURS_EVERY", "---- popup RecursEveryPage ----");
+            phone.Act("tap EVERY NTH DAYS", "PICKER.SELECT ]\n");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE");
+            phone.Act("tap 8", "RecurrenceEndPage ----");
+            phone.Act("tap NUMBEROFINSTANCES", "NO_OF_INSTANCE_POPUP.DONE");
+            phone.Act("tap +", "\n2\n");
+            phone.Act("tap BOOKING.PICK_RECURRENCE_NO_OF_INSTANCE_POPUP.DONE", "NUMBEROFINSTANCES · 2");
+            phone.Act("tap PICKER.SELECT", "PICK_RECURRENCE.DONE ]\n");
+            return phone.Act("tap BOOKING.PICK_RECURRENCE.DONE", "BOOKING.ADD_SERVICES.REMOVE");
         }
 
         /// <summary>The phones started in it keep London's winter time, two hours ahead in the day's last hour (see BookingJobTests).</summary>

@@ -9,6 +9,7 @@ using Xamarin.Forms.Xaml;
 namespace GalroNex.Pantheon.Search.ReviewBooking
 {
     using Application = Xamarin.Forms.Application;
+    using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
     public sealed partial class BookingSlotsView : ContentView
     {
@@ -55,8 +56,10 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
             slotsLayout.Spacing = 0d;
 
             // The slot template's XamlC loader (BookingSlotsView_Statics) is not in the repository:
-            // each slot shows its name through SlotNameConverter, then its day and its times (tapped, the
-            // page's date and start-and-end pickers for the slot), its availability check once changed, and its removal.
+            // each slot shows its name through SlotNameConverter (tapped, it opens or closes the slot's
+            // options), then its day and its times (tapped, the page's date and start-and-end pickers for
+            // the slot), its options once opened (its people, room, duration and services, each running
+            // the page's command for the slot), its availability check once changed, and its removal.
             BindableLayout.SetItemTemplate(slotsLayout, new DataTemplate(() =>
             {
                 var slotLabel = new Label { Style = (Style)Application.Current.Resources["TextGray"] };
@@ -65,26 +68,44 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
                 dayLabel.SetBinding(Label.TextProperty, new Binding("StartTime", stringFormat: "{0:ddd d MMM yyyy}"));
                 var timesLabel = new Label();
                 timesLabel.SetBinding(Label.TextProperty, new MultiBinding { StringFormat = "{0:HH:mm} - {1:HH:mm}", Bindings = { new Binding("StartTime"), new Binding("EndTime") } });
+                var peoplePicker = new Picker { Text = Translate("BOOKING.MAKE_BOOKING.NUMBER_OF_PEOPLE") };
+                peoplePicker.SetBinding(Picker.SelectedTextProperty, "NumberOfPeople");
+                var roomPicker = new Picker { Text = Translate("BOOKING.MAKE_BOOKING.ROOM") };
+                roomPicker.SetBinding(Picker.SelectedTextProperty, "RoomName");
+                var durationPicker = new Picker { Text = Translate("BOOKING.MAKE_A_BOOKING_PAGE.DURATION") };
+                durationPicker.SetBinding(Picker.SelectedTextProperty, new Binding("SelectedDuration", converter: (IValueConverter)Resources["DiscountTimesFormatConverter"]));
+                var servicesPicker = new Picker { Text = Translate("BOOKING.REVIEW_BOOKING.SERVICES") };
+                servicesPicker.SetBinding(Picker.SelectedTextProperty, new Binding("ServicesDisplayText") { TargetNullValue = Translate("BOOKING.REVIEW_BOOKING.SELECTED_NONE") });
+                servicesPicker.SetBinding(VisualElement.IsVisibleProperty, "HasAvailableServices");
+                var optionsLayout = new StackLayout { Spacing = 0d, Children = { peoplePicker, roomPicker, durationPicker, servicesPicker } };
+                optionsLayout.SetBinding(VisualElement.IsVisibleProperty, "IsExpanded");
                 var checkButton = new Button { Text = Translate("BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY") };
                 checkButton.SetBinding(VisualElement.IsVisibleProperty, "ShouldCheckAvailability");
                 var removeButton = new Button { Text = Translate("BOOKING.ADD_SERVICES.REMOVE") };
                 // Each runs the page's command for this slot.
+                var headerTap = new TapGestureRecognizer();
                 var dayTap = new TapGestureRecognizer();
                 var timesTap = new TapGestureRecognizer();
+                slotLabel.GestureRecognizers.Add(headerTap);
                 dayLabel.GestureRecognizers.Add(dayTap);
                 timesLabel.GestureRecognizers.Add(timesTap);
                 foreach (var (target, command, parameter, name) in new[]
                 {
+                    (headerTap, TapGestureRecognizer.CommandProperty, TapGestureRecognizer.CommandParameterProperty, "ExpanderHeaderCommand"),
                     (dayTap, TapGestureRecognizer.CommandProperty, TapGestureRecognizer.CommandParameterProperty, "SelectDateCommand"),
                     (timesTap, TapGestureRecognizer.CommandProperty, TapGestureRecognizer.CommandParameterProperty, "SelectStartAndEndTimeCommand"),
-                    ((BindableObject)checkButton, Button.CommandProperty, Button.CommandParameterProperty, "CheckAvailabilitySlotCommand"),
+                    ((BindableObject)peoplePicker, Picker.CommandProperty, Picker.CommandParameterProperty, "ChooseNumberofPeopleCommand"),
+                    (roomPicker, Picker.CommandProperty, Picker.CommandParameterProperty, "ChooseMeetingRoomCommand"),
+                    (durationPicker, Picker.CommandProperty, Picker.CommandParameterProperty, "SelectDurationCommand"),
+                    (servicesPicker, Picker.CommandProperty, Picker.CommandParameterProperty, "ChooseServicesCommand"),
+                    (checkButton, Button.CommandProperty, Button.CommandParameterProperty, "CheckAvailabilitySlotCommand"),
                     (removeButton, Button.CommandProperty, Button.CommandParameterProperty, "RemoveSlotCommand"),
                 })
                 {
                     target.SetBinding(command, new Binding("BindingContext." + name, source: this));
                     target.SetBinding(parameter, ".");
                 }
-                return new StackLayout { Padding = new Thickness(16d, 10d), Spacing = 4d, Children = { slotLabel, dayLabel, timesLabel, checkButton, removeButton } };
+                return new StackLayout { Padding = new Thickness(16d, 10d), Spacing = 4d, Children = { slotLabel, dayLabel, timesLabel, optionsLayout, checkButton, removeButton } };
             }));
             rootLayout.Children.Add(slotsLayout);
 

@@ -35,6 +35,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
     public sealed partial class ReviewBookingPageViewModel
     {
         /// <summary>
+        /// The special requirements typed on the services page, sent with the confirmation.
+        /// </summary>
+        private string _bookingNotes;
+
+        /// <summary>
         /// Takes what MakeBookingCoordinator.NavigateToReviewPage passes. A guest arrives with the
         /// hold made before sign-in (none if that failed); a signed-in user's hold is made here.
         /// </summary>
@@ -106,9 +111,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             if (navigationParameters.TryGetValue(NavigationConstants.Services, out List<ServiceModel> services))
             {
-                Slots[0].AllAvailableServiceModels = services;
-                BookingPriceCalculator.UpdateServices(Slots[0], Slots);
+                SelectedTimeSlotForNavigate.AllAvailableServiceModels = services;
+                BookingPriceCalculator.UpdateServices(SelectedTimeSlotForNavigate, Slots);
                 _selectedServiceList = services.Where(s => s.IsSelected).ToList();
+                navigationParameters.TryGetValue(NavigationConstants.Notes, out _bookingNotes);
                 OnPropertyChanged(nameof(SelectedServices));
                 CalculateBookingPrice();
             }
@@ -143,11 +149,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         /// <summary>
         /// The booking price is the sum over the slots booked, as ConfirmBookingPage computes it;
-        /// the additional prices are display rows.
+        /// the additional prices (the services chosen and the price modifiers) are display rows.
         /// </summary>
         private void CalculateBookingPrice()
         {
-            BookingPrice = Slots?.Count > 0 ? BookingPriceCalculator.GetBookingPrice(Slots) : null;
+            var bookingPrice = Slots?.Count > 0 ? BookingPriceCalculator.GetBookingPrice(Slots) : null;
+            BookingPrice = bookingPrice;
             if (BookingPrice == null)
             {
                 return;
@@ -155,6 +162,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             TotalPrice = BookingPrice.TotalPrice;
             TotalPriceFormatted = DisplayBookingTotalPrice;
+            AdditionalPrices = BookingPriceCalculator.GetAdditionalPrices(bookingPrice, Slots, Translator);
+            BookingPriceCalculator.SetAdditionalPrices(Slots, Translator);
         }
 
         private Task OnSelectMeetingHostTapped() => NavigateToSelectHostAsync(SelectedHost, NavigationConstants.SelectedHost);
@@ -171,31 +180,27 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         }
 
         /// <summary>
-        /// Offers the first slot's services (the page's services row books them for that slot,
-        /// and for the others where the user applies them to all).
+        /// The page's services row (one slot) offers the first slot's services.
         /// </summary>
-        private Task OnSelectServicesTapped()
+        private Task OnSelectServicesTapped() => OnChooseServicesTapped(Slots[0]);
+
+        /// <summary>
+        /// Offers the slot's services for its times (books them for that slot, and for the others
+        /// where the user applies them to all), as the other version's NavigateToAddServiceAsync does.
+        /// </summary>
+        private async Task OnChooseServicesTapped(TimeSlot timeSlot)
         {
             foreach (var slot in Slots)
             {
                 slot.AllAvailableServiceModels ??= slot.AvailableServices?.Select(ServiceMapper.ToServiceModel).ToList();
             }
 
-            return NavigateToAddServiceAsync(Slots[0].AllAvailableServiceModels);
-        }
-
-        private Task OnChooseServicesTapped(TimeSlot timeSlot)
-        {
             SelectedTimeSlotForNavigate = timeSlot;
-            return NavigateToAddServiceAsync(_selectedServiceList);
-        }
-
-        private async Task NavigateToAddServiceAsync(List<ServiceModel> services)
-        {
             await NavigationService.NavigateAsync<AddServicePageViewModel>(new NavigationParameters
             {
-                { NavigationConstants.Services, services },
-                { NavigationConstants.Booking, new BookingModel { StartDate = Slots[0].StartTime.Value, EndDate = Slots[0].EndTime.Value, NumberOfOccupants = Reservation.NumberOfPeople } },
+                { NavigationConstants.Services, timeSlot.AllAvailableServiceModels },
+                { NavigationConstants.Booking, new BookingModel { Capacity = Reservation.Workspace.Capacity, StartDate = timeSlot.StartTime.Value, EndDate = timeSlot.EndTime.Value, NumberOfOccupants = Reservation.NumberOfPeople } },
+                { NavigationConstants.Notes, _bookingNotes },
                 { NavigationConstants.IsApplyToAllSlotsVisible, IsMultipleSlotsAdded }
             });
         }
@@ -331,6 +336,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 HostContactId = SelectedHost?.Id,
                 BillingContactId = SelectedInvoiceContact?.Id,
                 PaymentMethodTypeId = PaymentMethod?.PaymentType ?? PaymentMethodType.Unknown,
+                Notes = _bookingNotes,
                 PurchaseOrderReference = PurchaseOrderReference
             };
 
@@ -398,6 +404,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                 if (index >= 0)
                 {
+                    response.Data.IsExpanded = true; // the checked slot's options stay open, as the other version's CheckTimeSlotAvailabilityAsync keeps them
+                    response.Data.SelectedDuration = timeSlot.SelectedDuration;
                     TemporaryReservation.Slots[index] = response.Data;
                     TemporaryReservation = TemporaryReservation;
                     CalculateBookingPrice();
