@@ -155,10 +155,10 @@ namespace Host.Tests
             TypeCompany(phone, "Lee Design Ltd");
             phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
 
-            // The new account is in the company picker.
-            phone.Act("back", "FA-300100");
-            phone.Act("tap FA-300100", "Lee Design Ltd");
-            phone.Act("back", "FA-300100");
+            // The user goes on as the new account's contact: the picker names it, and Northwind is chosen again from it.
+            phone.Act("back", "LEE DESIGN LTD · FA-");
+            phone.Act("tap LEE DESIGN LTD", "Northwind Studio Ltd");
+            phone.Act("tap Northwind Studio Ltd", "NORTHWIND STUDIO LTD · FA-300100");
 
             // A request to join the account with number FA-300100 is among its access requests.
             phone.Act("tap AM", "alex.morgan@northwind.example");
@@ -214,6 +214,19 @@ namespace Host.Tests
         {
             using var phone = NewUserWithNoCompany("sam.park@example.com", asksToJoin: true);
             phone.Act("tab 4", "▸ SL"); // Sam Lee, signed in
+        }
+
+        [Fact]
+        public void ANewUserWithNoCompany_SetsOneUpFromThePicker_AndGetsItsAccountMenu()
+        {
+            using var phone = NewUserWithNoCompany("sam.founder@example.com");
+            phone.Act("tab 4", "COMPANYPICKER_SETUPACCOUNT");
+            phone.Act("tap COMPANYPICKER_SETUPACCOUNT", "SetupCompanyAccountPage");
+            TypeCompany(phone, "Park Studio Ltd");
+            // The user goes on as the new company's contact: the picker names it, and the Account tab, chosen again, shows its menu.
+            phone.Act("tap CONTINUEREGISTRATION", "PARK STUDIO LTD · FA-");
+            phone.Act("tab 1", "HomePage");
+            phone.Act("tab 4", "COMPANYDETAILSMENUITEM");
         }
     }
 }

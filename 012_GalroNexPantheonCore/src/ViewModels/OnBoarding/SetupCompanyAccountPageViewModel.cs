@@ -9,6 +9,7 @@ using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Utils;
@@ -79,7 +80,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private string _registrationToken;
         private bool _isVoJourney;
         private bool _isMembershipJourney;
-        private bool _isAssignUserToAccount;
         private bool _vatYesSelection;
         private bool _vatNoSelection;
         private bool _isInitialLoad = true;
@@ -520,7 +520,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
             ShowLoader(false);
             LoadInformationFromNavigationParametersVO(navigationParameters);
-            navigationParameters.TryGetValue(Parameter.IsAssignUserToAccountRelatedDependencies, out _isAssignUserToAccount);
             if (!CountryManager.HasCountries)
             {
                 await CountryManager.LoadCountries();
@@ -926,11 +925,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            // A purchase that needs a company (AddMembershipPage) goes on as the new account's user (SetupCompanyAccountPageViewModel.5).
-            if (_isAssignUserToAccount)
-            {
-                await ProcessRequest(() => _loginRemoteService.SwitchAccount(response.Data.ContactId));
-            }
+            // The user goes on as the new account's contact (SetupCompanyAccountPageViewModel.5's CreateAdditionalCompanyAccountRequest).
+            await ProcessRequest(() => _loginRemoteService.SwitchAccount(response.Data.ContactId));
 
             UserContext.CompanyName = account.Name;
             _account = account;
@@ -950,6 +946,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private async Task SendJoinAccountRequestAsync()
         {
+            // These statuses get their own translated error messages for the join request (SetupCompanyAccountPageViewModel.5).
+            var responseMessageOverride = new Dictionary<ResponseStatus, string>
+            {
+                { ResponseStatus.membershipNumberInvalidResponse, Translator[TranslationKeys.InvalidReferenceDetailsError] },
+                { ResponseStatus.joinAccountInvalidSwitch, Translator[TranslationKeys.InvalidReferenceSwitch] },
+                { ResponseStatus.invalidSubscriptionStatusCode, Translator[TranslationKeys.BillingDetailsCannotBeLinkedToMembership] },
+            };
             ShowLoader(false);
             var request = new JoinAccountRequest
             {
@@ -957,9 +960,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 ReferenceType = SelectedReferenceType.ReferenceType,
             };
             // While registering, the request is sent with the registration's token.
-            var response = IsRegistrationJourney
-                ? await _accountRegistrationService.SendJoinAccountRequest(_registrationToken, request)
-                : await _accountRemoteService.SendJoinAccountRequest(request);
+            var response = await ProcessRequest<AccountAccessRequest>(() => IsRegistrationJourney
+                ? _accountRegistrationService.SendJoinAccountRequest(_registrationToken, request)
+                : _accountRemoteService.SendJoinAccountRequest(request), responseMessageOverride);
             HideLoader(false);
             if (response.IsSuccessful)
             {

@@ -120,5 +120,13 @@ namespace GalroNex.Pantheon.Core.Abstractions.Data
         Sent = Ok,
         BlockAll = Canceled,
         ConnectivityError = Canceled,
+        /// <summary>
+        /// The company set-up's names of a refused request to join an account: a reference that names no account
+        /// (the backend's 404), and a switch or a subscription the account refuses, which no answer's code names:
+        /// their own values, so they stay apart.
+        /// </summary>
+        membershipNumberInvalidResponse = NotFound,
+        joinAccountInvalidSwitch = 1 << 16,
+        invalidSubscriptionStatusCode = 1 << 17,
     }
 }
