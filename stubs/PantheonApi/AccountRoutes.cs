@@ -983,9 +983,9 @@ namespace PantheonApi
                 Shapes.Paged(store.HouseRules.Where(r => string.Equals((string)r["countryIsoCode"], countryIsoCode, StringComparison.OrdinalIgnoreCase)).ToList(),
                     http.Request.QueryInt(1, "page"), http.Request.QueryInt(0, "pageSize"))));
 
-            // IPreferencesApi.2 UpdateAccountPreferences: PreferenceSettingDto[] (team accessibility, external documents URL).
+            // IPreferencesApi.2 UpdateAccountPreferences: PreferenceSettingDto[] (team accessibility, external documents URL), kept on the signed-in contact's account.
             authed.MapPost("/preferences/update-account-preferences", ([FromBody] JsonElement body, HttpContext http, Store store) =>
-                Serve.Do(store, () => UpdatePreferences(store, store.UserOf(http.SessionOf()), body)));
+                Serve.Do(store, () => store.Account(http.SessionOf().AccountId) is { } account ? UpdatePreferences(store, account.Preferences, body) : Results.NotFound()));
         }
 
         // J41, J42: products (agreements) and services, ending them, business continuity, service configuration.
@@ -1387,15 +1387,15 @@ namespace PantheonApi
             }));
         }
 
-        private static IResult UpdatePreferences(Store store, User user, JsonElement body)
+        private static IResult UpdatePreferences(Store store, List<Preference> preferences, JsonElement body)
         {
             foreach (var item in body.Arr())
             {
                 var type = item.Enum("preferenceSettingType", PreferenceTypes, new[] { 1, 2, 3, 4 });
-                var preference = user.Preferences.FirstOrDefault(p => string.Equals(p.Type, type, StringComparison.OrdinalIgnoreCase));
+                var preference = preferences.FirstOrDefault(p => string.Equals(p.Type, type, StringComparison.OrdinalIgnoreCase));
                 if (preference == null)
                 {
-                    user.Preferences.Add(preference = new Preference { Id = user.Preferences.Select(p => p.Id).DefaultIfEmpty(0).Max() + 1, Type = type });
+                    preferences.Add(preference = new Preference { Id = preferences.Select(p => p.Id).DefaultIfEmpty(0).Max() + 1, Type = type });
                 }
 
                 preference.Value = item.Str("value");
@@ -1404,7 +1404,7 @@ namespace PantheonApi
             return Results.NoContent();
         }
 
-        public static IResult UpdateMyPreferences(Store store, User user, JsonElement body) => UpdatePreferences(store, user, body);
+        public static IResult UpdateMyPreferences(Store store, User user, JsonElement body) => UpdatePreferences(store, user.Preferences, body);
 
         private static string Enum(string value, string[] names, int[] values = null) => Wire.EnumOf(value, names, values);
 

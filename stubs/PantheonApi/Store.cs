@@ -170,6 +170,7 @@ namespace PantheonApi
         public List<string> AvailablePaymentMethods { get; set; } = new();
         public List<int> MailForwardingCentres { get; set; } = new();
         public List<VirtualOffice> VirtualOffices { get; set; } = new();
+        public List<Preference> Preferences { get; set; } = new();
     }
 
     public sealed class Address

@@ -120,7 +120,8 @@ namespace PantheonApi
             authed.MapGet("/KeyContacts/roles", (Store store) =>
                 Read(store, () => store.KeyContactRoles.Select(r => new { id = r.Id, name = r.Name }).ToList()));
 
-            // IPreferencesApi: /preferences/account-preference (.2) or /preferences/{accountId} (.cs), both with ?preferenceSettingType=.
+            // IPreferencesApi: /preferences/account-preference (.2) or /preferences/{accountId} (.cs), both with ?preferenceSettingType=:
+            // the signed-in contact's account's preference, the same for every user of the account; one not set yet has an empty value.
             IResult Preference(HttpContext http, Store store)
             {
                 lock (store)
@@ -128,11 +129,14 @@ namespace PantheonApi
                     var session = http.SessionOf();
                     var asked = http.Request.Query("preferenceSettingType") ?? string.Empty;
                     var type = int.TryParse(asked, out var number) && number > 0 && number < PreferenceTypes.Length ? PreferenceTypes[number] : asked;
-                    var preference = store.User(session.UserId).Preferences.FirstOrDefault(p => string.Equals(p.Type, type, StringComparison.OrdinalIgnoreCase));
-                    if (preference == null)
+                    var account = store.Account(session.AccountId);
+                    if (account == null)
                     {
                         return Results.NotFound();
                     }
+
+                    var preference = account.Preferences.FirstOrDefault(p => string.Equals(p.Type, type, StringComparison.OrdinalIgnoreCase))
+                                     ?? new Preference { Type = type, Value = string.Empty };
 
                     return Results.Json(new
                     {

@@ -27,6 +27,10 @@ namespace Host.Tests
                 phone.Act("type " + field++ + " " + part, "field: [" + part + "]");
             }
 
+            // The administrator assigns the device to a contact of the account.
+            phone.Act("tap " + Devices + "ADD_NETWORK_DEVICE.ASSIGNED_CONTACT*", "Priya Shah");
+            phone.Act("tap Alex Morgan", "(*)");
+            phone.Act("tap PICKER.SELECT", "ASSIGNED_CONTACT* · Alex Morgan");
             phone.Act("type 11 Alex's phone", "DEVICE_NAME: [Alex's phone]");
             phone.Act("tap " + Devices + "ADD_NETWORK_DEVICE.ADD_NETWORK_DEVICE", "MACADDRESSREGISTRATIONSUCCESSMESSAGE");
             Assert.Contains("Alex's phone", phone.WaitFor("B8:27:EB:9C:44:01"));

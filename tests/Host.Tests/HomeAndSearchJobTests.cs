@@ -120,6 +120,18 @@ namespace Host.Tests
             }
         }
 
+        // London Bridge Quarter is a long-term centre of the account: its search row opens the centre hub, not the centre's details.
+        [Fact]
+        public void ALongTermCentre_FoundBySearch_OpensItsHub()
+        {
+            using var phone = Phone.SignedIn();
+            var search = phone.Act("tab 2", "SearchHomePage");
+            phone.Act("type " + Index(search, @"\[(\d+)\] EY: \[\]") + " London", "▸ London, UK");
+            phone.Act("tap London, UK", "London Bridge Quarter");
+            phone.Act("tap London Bridge Quarter", "ManageCentrePage: London Bridge Quarter");
+            phone.WaitFor("CENTRE_DETAILS.MANAGE_CENTRE.CONTACT_CENTRE");
+        }
+
         [Fact]
         public void ASalesEnquiry_FromACentrePage_ReachesTheCentre()
         {
