@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.Constants
         public const string Confirm = nameof(Confirm);
         public const string Contacts = nameof(Contacts);
         public const string HasContacts = nameof(HasContacts);
-        public const string Header = nameof(Header);
+        public const string Header = "Title";
         public const string Languages = nameof(Languages);
         public const string PickerParameters = nameof(PickerParameters);
         public const string SelectLanguage = nameof(SelectLanguage);

@@ -55,7 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class Common
         {
-            public const string DataContext = nameof(DataContext);
+            public const string DataContext = "PickerParameters";
             public const string MessageContent = "Message";
             public const string Price = nameof(Price);
         }

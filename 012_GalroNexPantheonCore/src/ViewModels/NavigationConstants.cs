@@ -97,7 +97,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class PageHeaderNavigationParameters
         {
-            public const string PageTitle = nameof(PageTitle);
+            public const string PageTitle = "Title";
         }
         internal static class Policy
         {
@@ -106,7 +106,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class SelectionPickerParams
         {
-            public const string NavigationParameters = nameof(NavigationParameters);
+            public const string NavigationParameters = "PickerParameters";
             public const string ShowSearchBar = nameof(ShowSearchBar);
         }
         public const string AddCardDebitOnlyScenario = nameof(AddCardDebitOnlyScenario);

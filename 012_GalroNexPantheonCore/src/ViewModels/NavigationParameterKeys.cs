@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ParameterKeyBacsPaymentItemViewModel = nameof(ParameterKeyBacsPaymentItemViewModel);
         public const string ParameterKeyCardPaymentItemViewModel = nameof(ParameterKeyCardPaymentItemViewModel);
         public const string ParameterMakeDefaultNavigation = nameof(ParameterMakeDefaultNavigation);
-        public const string Picker = nameof(Picker);
+        public const string Picker = "PickerParameters";
         public const string PickerParameters = nameof(PickerParameters);
         public const string PlaceholderText = nameof(PlaceholderText);
         public const string PlanPrice = NavigationParameter.PRODUCT_PRICE_RATES;
@@ -63,7 +63,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         }
         internal static class SelectionPickerPage
         {
-            public const string SelectionPickerParametersKeys = nameof(SelectionPickerParametersKeys);
+            public const string SelectionPickerParametersKeys = "PickerParameters";
         }
         // WebAuthenticationPageViewModel reads these two under its own keys
         public const string CallbackUrl = OnBoarding.WebAuthenticationParameterConstants.CallbackUrl;

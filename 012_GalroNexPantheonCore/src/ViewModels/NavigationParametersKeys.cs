@@ -34,7 +34,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string ProductType = nameof(ProductType);
         public const string Reservation = nameof(Reservation);
         public const string RoomType = nameof(RoomType);
-        public const string PickerParametersInstanceKey = nameof(PickerParametersInstanceKey);
+        public const string PickerParametersInstanceKey = "PickerParameters";
         public const string SearchBarPlaceholder = nameof(SearchBarPlaceholder);
         public const string SearchLocation = nameof(SearchLocation);
         public const string SelectedDate = nameof(SelectedDate);

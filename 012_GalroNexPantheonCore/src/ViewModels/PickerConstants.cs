@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string PickerParameters = nameof(PickerParameters);
         public const string PlaceholderText = nameof(PlaceholderText);
         public const string Searchable = nameof(Searchable);
-        public const string TitleText = nameof(TitleText);
+        public const string TitleText = "Title";
         public const string UseThresholdLoading = nameof(UseThresholdLoading);
     }
 }

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
 {
     // Translation keys and navigation parameter names the pickers of this namespace read; each key
-    // is the member's own name.
+    // is the member's own name unless the senders hand it under a shared key (the title, "Title").
     internal static class Constants
     {
         internal static class ResourceKeys
@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker
         internal static class NavigationConstants
         {
             public const string QuantityPickerParameters = nameof(QuantityPickerParameters);
-            public const string TitleKey = nameof(TitleKey);
+            public const string TitleKey = "Title";
         }
     }
 }

@@ -19,7 +19,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         public const string SelectStartDate = nameof(SelectStartDate);
         public const string SelectedCentre = "Centre";
         public const string SelectedCentreNumber = nameof(SelectedCentreNumber);
-        public const string SelectionPickerTitle = nameof(SelectionPickerTitle);
+        public const string SelectionPickerTitle = "Title";
         public const string VirtualOfficeExistingSubscriptionDuration = nameof(VirtualOfficeExistingSubscriptionDuration);
     }
 }

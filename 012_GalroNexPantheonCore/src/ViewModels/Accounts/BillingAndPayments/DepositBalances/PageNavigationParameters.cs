@@ -6,6 +6,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
     /// </summary>
     internal static class PageNavigationParameters
     {
-        public const string PickerNavigationParameters = nameof(PickerNavigationParameters);
+        public const string PickerNavigationParameters = "PickerParameters";
     }
 }
