@@ -1,4 +1,5 @@
 // Tests of the Account tab's deposit return and mail forwarding jobs, driven through the host stand-in against the backend stand-in.
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -49,6 +50,29 @@ namespace Host.Tests
             // Opened again, the details page reads the address from the backend.
             phone.Act("back", "MANAGE");
             phone.Act("tap ACCOUNT.SERVICE_SETTINGS.SERVICE_SETTINGS_PAGE.MANAGE", "14 Tooley Street, Floor 3, London");
+        }
+
+        [Fact]
+        public void MailForwardingAddressType_Residential_IsPickedSavedAndShown()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "MAILFORWARDINGMENUITEM");
+            phone.Act("tap MAILFORWARDINGMENUITEM", "London Bridge Quarter");
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.SERVICE_SETTINGS_PAGE.MANAGE", "14 Tooley Street");
+            phone.Act("tap ACCOUNT.MAIL_FORWADING_ADDRESS.EDIT_BUTTON", "ADDRESS_TYPE_LABEL* · ADDRESSTYPEBUSINESS");
+
+            // The picker gets its settings and offers each address type once.
+            var picker = phone.Act("tap ACCOUNT.MAIL_FORWADING_ADDRESS.ADDRESS_TYPE_LABEL*", "[ PICKER.SELECT ]");
+            Assert.Contains("SingleSelectPickerPage: SELECTADDRESSTYPETEXT", picker);
+            Assert.Single(Regex.Matches(picker, "ADDRESSTYPEBUSINESS"));
+            phone.Act("tap ADDRESSTYPERESIDENTIAL", "(*) \n    ADDRESSTYPERESIDENTIAL");
+            phone.Act("tap PICKER.SELECT", "ADDRESS_TYPE_LABEL* · ADDRESSTYPERESIDENTIAL");
+            var saved = phone.Act("tap ACCOUNT.MAIL_FORWADING_ADDRESS.UPDATE_BUTTON", "MAILFORWARDINGEDITEDSUCCESSFULLY");
+            Assert.Contains("MAIL_FORWARDING_CONFIGURATION_ADDRESS_TYPE_RESIDENTIAL", saved);
+
+            // Opened again, the details page reads the address type from the backend.
+            phone.Act("back", "MANAGE");
+            phone.Act("tap ACCOUNT.SERVICE_SETTINGS.SERVICE_SETTINGS_PAGE.MANAGE", "MAIL_FORWARDING_CONFIGURATION_ADDRESS_TYPE_RESIDENTIAL");
         }
     }
 }

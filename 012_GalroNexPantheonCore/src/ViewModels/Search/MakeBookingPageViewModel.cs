@@ -519,11 +519,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             trainingRoomConfigurationTypes = new List<PickerImageItem>()
             {
-                new PickerImageItem { Item = TrainingRoomConfigurationType.U_Shaped, Image = StringResources.ic_type_priced_room },
-                new PickerImageItem { Item = TrainingRoomConfigurationType.Cabaret, Image = StringResources.ic_type_training_boardroom },
+                new PickerImageItem { Item = TrainingRoomConfigurationType.ArrowLayout, Image = StringResources.ic_type_priced_room },
+                new PickerImageItem { Item = TrainingRoomConfigurationType.Boardroom, Image = StringResources.ic_type_training_boardroom },
                 new PickerImageItem { Item = TrainingRoomConfigurationType.Classroom, Image = StringResources.ic_type_training_classroom },
-                new PickerImageItem { Item = TrainingRoomConfigurationType.U_Shaped, Image = StringResources.ic_type_training_horseshoe },
-                new PickerImageItem { Item = TrainingRoomConfigurationType.Theater, Image = StringResources.ic_type_training_theatre }
+                new PickerImageItem { Item = TrainingRoomConfigurationType.Horseshoe, Image = StringResources.ic_type_training_horseshoe },
+                new PickerImageItem { Item = TrainingRoomConfigurationType.Theatre, Image = StringResources.ic_type_training_theatre }
             };
         }
 

@@ -438,8 +438,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             // Only these two address types are offered in the picker, in this order.
             this.addressTypes = new List<AddressType>
             {
-                AddressType.Business,
-                AddressType.Business
+                AddressType.GarageAddress,
+                AddressType.DeliveryAndInvoice
             };
         }
 

@@ -10,5 +10,10 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         Classroom = 10500,
         Cabaret = 10600,
         Data = 10700,
+        // The booking page's layout picker offers the layouts under these names.
+        ArrowLayout = Data,
+        Boardroom = Cabaret,
+        Horseshoe = U_Shaped,
+        Theatre = Theater,
     }
 }

@@ -6,6 +6,9 @@ namespace GalroNex.Pantheon.Models.Models.Enums
     public enum AddressType
     {
         Residential = 1,
-        Business
+        Business,
+        // The mail-forwarding address picker offers the two types under these names.
+        GarageAddress = Residential,
+        DeliveryAndInvoice = Business
     }
 }
