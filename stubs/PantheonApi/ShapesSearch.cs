@@ -169,7 +169,8 @@ namespace PantheonApi
             {
                 serviceId = b.ServiceId,
                 name = s?.Name,
-                deliveryTimes = b.DeliveryTimes,
+                // Each serving's time of day ("HH:mm"), the form the app reads back (ServiceMapper.ToServingModels); it sends them as whole dates.
+                deliveryTimes = b.DeliveryTimes.Select(t => DateTime.TryParse(t, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d.ToString("HH:mm", CultureInfo.InvariantCulture) : t).ToList(),
                 startTime = b.StartTime,
                 endTime = b.EndTime,
                 quantity = b.Quantity,

@@ -7,7 +7,7 @@ namespace Host.Tests
     public sealed class BookingServicesJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void AddServices_OrdersTeaAndCoffeeForFour_AndTheBookingKeepsIt()
+        public void AddServices_OrdersTeaAndCoffeeForFourAt10_AndTheBookingKeepsIt()
         {
             using (var phone = Phone.SignedIn())
             {
@@ -15,6 +15,10 @@ namespace Host.Tests
                 phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_SERVICES", "Video conference kit"); // the services the centre offers
                 var picker = phone.Act("tap Tea and coffee", "BOOKING.ADD_SERVICES.NUMBER_OF_PEOPLE");
                 Assert.Contains("[ - ]\n5\n", picker); // one per occupant at first
+                var times = phone.Act("tap BOOKINGSUMMARYPAGE_ITEM_SERVINGNAME", "10:30"); // the serving's time: the booking's half hours
+                Assert.Contains("09:00", times);
+                phone.Act("tap 10:00", "(*) \n    10:00");
+                phone.Act("tap PICKER.SELECT", "12 Jun 2030, 10:00 · >");
                 phone.Act("tap -", "[ - ]\n4\n");
                 var added = phone.Act("tap BOOKING.ADD_SERVICES.ADD", "BOOKING.ADD_SERVICES.REMOVE");
                 Assert.Contains("18.00", added); // 4 x 4.50
@@ -29,6 +33,7 @@ namespace Host.Tests
             again.Act("tap BOOKING.BOOKING_DETAILS.ADD_SERVICES", "BOOKING.ADD_SERVICES.REMOVE");
             var reopened = again.Act("tap Tea and coffee", "BOOKING.ADD_SERVICES.NUMBER_OF_PEOPLE");
             Assert.Contains("[ - ]\n4\n", reopened);
+            Assert.Contains(", 10:00 · >", reopened); // the chosen serving time (read back as a time of day)
         }
     }
 }
