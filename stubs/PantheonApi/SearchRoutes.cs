@@ -89,6 +89,20 @@ namespace PantheonApi
                 };
             }));
 
+            // Reverse geocoding ("Near me"): the seeded place nearest the phone's latlng, within the search radius.
+            app.MapGet("/maps/api/geocode/json", (HttpRequest request, Store store) => Read(store, () =>
+            {
+                var latLng = (request.Query("latlng") ?? string.Empty).Split(',');
+                var place = latLng.Length == 2 && double.TryParse(latLng[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat) && double.TryParse(latLng[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lng)
+                    ? store.Places.Where(p => Store.DistanceKm(lat, lng, p.Latitude, p.Longitude) <= SearchRadiusKm).OrderBy(p => Store.DistanceKm(lat, lng, p.Latitude, p.Longitude)).FirstOrDefault()
+                    : null;
+                return new
+                {
+                    results = place == null ? new object[0] : new object[] { new { formatted_address = place.FormattedAddress, place_id = place.Name, geometry = new { location = new { lat = place.Latitude, lng = place.Longitude } }, types = new[] { "locality" } } },
+                    status = place == null ? "ZERO_RESULTS" : "OK"
+                };
+            }));
+
             app.MapGet("/CentreFeatures", (Store store) => Read(store, () =>
                 store.Centres.SelectMany(c => c.Features).GroupBy(f => f.Id).OrderBy(g => g.Key)
                     .Select(g => new { id = g.Key.ToString(CultureInfo.InvariantCulture), name = g.First().Name, isDeleted = false }).ToList()));
@@ -158,7 +172,7 @@ namespace PantheonApi
                     .Where(c => (body.FeatureIds ?? new List<int>()).All(f => c.Features.Any(x => x.Id == f)))
                     .Select(c => (Centre: c, Distance: place == null ? (double?)null : Store.DistanceKm(place.Latitude, place.Longitude, c.Latitude, c.Longitude)))
                     .Where(x => (x.Distance == null || x.Distance <= SearchRadiusKm)
-                                && Store.RoomsFitting(x.Centre, TypeOf(body.ProductTypeId, body.InventoryTypeId), body.NumberOfPeople, body.RoomConfigurationId).Any())
+                                && (Store.RoomsFitting(x.Centre, TypeOf(body.ProductTypeId, body.InventoryTypeId), body.NumberOfPeople, body.RoomConfigurationId).Any() || OffersVirtualOffice(store, x.Centre, body)))
                     .OrderBy(x => x.Distance ?? 0).ThenBy(x => x.Centre.Name)
                     .Select(x => CentreAvailability(store, x.Centre, x.Distance, body)).ToList();
                 return new { searchStartingPoint = ShapesSearch.StartingPoint(place), pagedResult = PagedByToken(results, request) };
@@ -1142,11 +1156,15 @@ namespace PantheonApi
                 distance = new { value = distance ?? 0.0, unit = "km" },
                 lowestPrice = price,
                 lowestLocalPrice = price,
-                isAvailable = free.Count > 0,
+                isAvailable = free.Count > 0 || OffersVirtualOffice(store, c, body),
                 isProvisional = false,
                 isVcSuitable = false
             };
         }
+
+        /// <summary>A virtual office search finds the centres that offer a virtual office plan (a virtual office is no room).</summary>
+        private static bool OffersVirtualOffice(Store store, Centre c, AvailabilityBody body) =>
+            TypeOf(body.ProductTypeId, body.InventoryTypeId) == ProductTypes["VirtualOffice"] && store.PlansAt("VirtualOffice", c.CentreNumber).Any();
 
         private static IEnumerable<Room> InventoryQuery(Centre c, HttpRequest request) =>
             Store.RoomsFitting(c, request.QueryInt(0, "inventoryTypeId"), QInt(request, "numberOfPeople"), QInt(request, "roomConfigurationId"), null);

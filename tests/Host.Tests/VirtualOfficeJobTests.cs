@@ -69,6 +69,21 @@ namespace Host.Tests
             Assert.Contains("TermsConditionsHouseRulesPopupPage: TERMS AND CONDITIONS", rules);
         }
 
+        [Fact]
+        public void ATypedPlace_SearchesForVirtualOffices_AndListsTheCentresNearIt()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
+            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
+            phone.Act("type 2 Manchester", "Manchester, UK");
+
+            // The search's request reaches the results page, which asks for the centres offering a virtual office near the place.
+            var results = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "CENTRE_ITEM.VIEW_DETAILS");
+            Assert.Contains("InventorySearchResultsPage", results);
+            Assert.Contains("Manchester Spinningfields", results);
+            Assert.DoesNotContain("London Bridge Quarter", results);
+        }
+
         static string ToConfigurePage(Phone phone)
         {
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");

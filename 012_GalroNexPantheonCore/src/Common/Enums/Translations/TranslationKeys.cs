@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Core.Common.Enums.Translations
     /// </summary>
     internal static class TranslationKeys
     {
-        public const string CentreAvailabilityRequestKey = nameof(CentreAvailabilityRequestKey);
+        public const string CentreAvailabilityRequestKey = "Request";
         public const string CentreKey = "Centre";
         public const string ItemsIconLPI = nameof(ItemsIconLPI);
         public const string ItemsIconMailHandling = nameof(ItemsIconMailHandling);
