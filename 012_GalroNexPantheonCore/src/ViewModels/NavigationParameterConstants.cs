@@ -46,7 +46,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string LoginType = nameof(LoginType);
         public const string MacAddressKey = nameof(MacAddressKey);
         public const string Message = "Message";
-        public const string OvernightCheckout = nameof(OvernightCheckout);
+        public const string OvernightCheckout = Centre;
         public const string PAYMENT_PAGE_TYPE = "PushPage";
         public const string PaymentItemViewModel = nameof(PaymentItemViewModel);
         public const string PaymentResponse = nameof(PaymentResponse);

@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         public const string CompletedSetup = nameof(CompletedSetup);
         public const string centre = Constants.NavigationParameters.SearchLocationRequest;
         public const string ey = nameof(ey);
-        public const string roomType = nameof(roomType);
+        public const string roomType = NavigationParameter.RoomType;
     }
 
     internal static class __

@@ -33,7 +33,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
         public const string RegisterJourney = nameof(RegisterJourney);
         public const string RegistrationStatus = nameof(RegistrationStatus);
         public const string RegistrationToken = nameof(RegistrationToken);
-        public const string SelectedCentre = nameof(SelectedCentre);
+        public const string SelectedCentre = NavigationParameterConstants.Centre;
         public const string SelectedPlanPrice = Search.Membership.PropConstants.NewProductDisplayedPrice;
         public const string ShouldNavigateToInvoices = nameof(ShouldNavigateToInvoices);
         public const string ShouldShowMembershipPaymentDetails = nameof(ShouldShowMembershipPaymentDetails);
