@@ -20,7 +20,8 @@ namespace GalroNex.Pantheon.Common.Extensions
         }
 
         /// <summary>
-        /// Fades the view out and then takes it out of its parent layout or content view.
+        /// Fades the view out and then takes it out of its parent layout, or hides it in its content view:
+        /// a content view's Content is bound (the page template's toast slot), and a value set there would drop the binding.
         /// </summary>
         public static async Task RemoveWithAnimationAsync(this View view)
         {
@@ -32,7 +33,7 @@ namespace GalroNex.Pantheon.Common.Extensions
                     layout.Children.Remove(view);
                     break;
                 case ContentView contentView when contentView.Content == view:
-                    contentView.Content = null;
+                    view.IsVisible = false;
                     break;
             }
         }
