@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Common.Components
             BindableProperty.Create(nameof(Errors), typeof(List<string>), typeof(BaseTextField));
 
         public static readonly BindableProperty IsDirtyProperty =
-            BindableProperty.Create(nameof(IsDirty), typeof(bool), typeof(BaseTextField), false);
+            BindableProperty.Create(nameof(IsDirty), typeof(bool), typeof(BaseTextField), false, BindingMode.TwoWay);
 
         public static readonly BindableProperty IsValidProperty =
             BindableProperty.Create(nameof(IsValid), typeof(bool), typeof(BaseTextField), true);

@@ -68,7 +68,12 @@ namespace GalroNex.Pantheon.Common.Components
             Control.SetBinding(Entry.IsPasswordProperty, new Binding(nameof(IsPassword), source: this));
             Control.Completed += (sender, e) => Execute(OnCompleteCommand, this);
             Control.Focused += (sender, e) => Execute(OnFocusChangedCommand, true);
-            Control.Unfocused += (sender, e) => Execute(OnFocusChangedCommand, false);
+            Control.Unfocused += (sender, e) =>
+            {
+                // Leaving the entry marks the field dirty, as MultilinePlaceholderTextField does: its errors show from then on.
+                IsDirty = true;
+                Execute(OnFocusChangedCommand, false);
+            };
             Control.TextChanged += OnControlTextChanged;
 
             var leadingImage = new Image { VerticalOptions = LayoutOptions.Center };
