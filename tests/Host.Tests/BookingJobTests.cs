@@ -23,7 +23,7 @@ namespace Host.Tests
                 phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
                 phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·"); // the room row shows once the centre is loaded
                 phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
-                phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");
                 phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
                 phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n"); // the first slot offered; the check is enabled, no sheet open
                 phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
@@ -52,7 +52,7 @@ namespace Host.Tests
                 phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
                 phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
                 phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
-                phone.Act("tap MakeBookingViewModel_RoomTypeFlexDeskText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap MakeBookingViewModel_RoomTypeFlexDeskText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Coworking desk");
                 phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
                 phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
                 phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
@@ -77,7 +77,7 @@ namespace Host.Tests
                 phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
                 phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
                 phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
-                phone.Act("tap MakeBookingViewModel_RoomTypeTrainingRoomText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                phone.Act("tap MakeBookingViewModel_RoomTypeTrainingRoomText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Training room");
                 phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_CONFIGURATION", "---- dialog: TrainingRoomConfigurationType ----");
                 phone.Act("tap Classroom", "BOOKING.MAKE_BOOKING.NUMBER_OF_PEOPLE");
                 phone.Act("tap BOOKING.MAKE_BOOKING.NUMBER_OF_PEOPLE", "[ 20 ]");

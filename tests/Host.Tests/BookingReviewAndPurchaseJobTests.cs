@@ -120,7 +120,7 @@ namespace Host.Tests
             phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
             phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·");
             phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
-            phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+            phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");
             var slots = phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
             start = Regex.Match(slots, $@"\[{slot}\] \[ (\d\d:\d\d) - ").Groups[1].Value;
             phone.Act("tap " + slot, "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");

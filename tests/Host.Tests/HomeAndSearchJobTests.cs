@@ -16,7 +16,7 @@ namespace Host.Tests
             Phone.BeforeElevenPm(() =>
             {
                 using var phone = Phone.SignedIn();
-                var page = phone.Act("tap BOOKING.BOOKING_DETAILS.REBOOK", "ROOM_TYPE · MAKEBOOKINGVIEWMODEL_ROOMTYPEFORMAT");
+                var page = phone.Act("tap BOOKING.BOOKING_DETAILS.REBOOK", "ROOM_TYPE · Meeting room");
                 Assert.Contains("3 Hardman Street, Manchester", page);
                 phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
                 phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");

@@ -70,7 +70,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string MakeBookingViewModel_NoRoomPreference = nameof(MakeBookingViewModel_NoRoomPreference);
         public const string MakeBookingViewModel_OkButtonText = nameof(MakeBookingViewModel_OkButtonText);
         public const string MakeBookingViewModel_RoomTypeFlexDeskText = nameof(MakeBookingViewModel_RoomTypeFlexDeskText);
-        public const string MakeBookingViewModel_RoomTypeFormat = nameof(MakeBookingViewModel_RoomTypeFormat);
+        public const string MakeBookingViewModel_RoomTypeFormat = "{0}";
         public const string MakeBookingViewModel_RoomTypeMeetingText = nameof(MakeBookingViewModel_RoomTypeMeetingText);
         public const string MakeBookingViewModel_RoomTypeOfficeText = nameof(MakeBookingViewModel_RoomTypeOfficeText);
         public const string MakeBookingViewModel_RoomTypeTrainingRoomText = nameof(MakeBookingViewModel_RoomTypeTrainingRoomText);

@@ -2,10 +2,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 {
     /// <summary>
     /// Keys used by EndAgreementConfirmationPageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// ResourceKeyPrefix is the ContactWorkspaceTypes Description keys without their code.
     /// </summary>
     internal static class ContactWorkspaceType
     {
-        public const string ResourceKeyPrefix = nameof(ResourceKeyPrefix);
+        public const string ResourceKeyPrefix = "CENTRE_DETAILS.CENTRE.CONTACT_WORKSPACE_TYPE.";
     }
 }
