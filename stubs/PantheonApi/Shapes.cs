@@ -69,7 +69,8 @@ namespace PantheonApi
             };
         }
 
-        /// <summary>OpeningHoursDto for each day of the week (Order is DayOfWeek + 1, Sunday first): the centre's opens and closes times.</summary>
+        /// <summary>OpeningHoursDto for each day of the week (Order is DayOfWeek + 1, Sunday first): the centre's opens and closes times;
+        /// a centre closing at the day's end (closes "1.00:00:00", open around the clock) closes at 23:59:59, a time of that day.</summary>
         private static List<object> OpeningHours(Centre c) =>
             !TimeSpan.TryParse(c.Opens, CultureInfo.InvariantCulture, out var opens) || !TimeSpan.TryParse(c.Closes, CultureInfo.InvariantCulture, out var closes)
                 ? new List<object>()
@@ -79,7 +80,7 @@ namespace PantheonApi
                     dayOfWeekId = ((int)d).ToString(CultureInfo.InvariantCulture),
                     name = d.ToString(),
                     openingTime = DateTime.MinValue.Date + opens,
-                    closingTime = DateTime.MinValue.Date + closes,
+                    closingTime = DateTime.MinValue.Date + (closes.Days > 0 ? closes - TimeSpan.FromSeconds(1) : closes),
                     order = (int)d + 1,
                     isDeleted = false
                 }).ToList();

@@ -365,9 +365,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         }
 
         /// <summary>
-        /// Takes the centre, room type, booking item and rebook flag the page is opened with; a
-        /// booking item's centre replaces a centre passed on its own, but the name and address
-        /// labels keep the values from that earlier centre.
+        /// Takes the centre (or its number), room type, booking item, rebook flag and date the page
+        /// is opened with; a booking item's centre replaces a centre passed on its own, but the
+        /// name and address labels keep the values from that earlier centre.
         /// </summary>
         public override async Task Resume(INavigationParameters parameters)
         {
@@ -376,6 +376,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 this.centre = centre;
                 CentreInformation = centre.Name;
                 CentreAddress = centre.Address;
+            }
+
+            // A centre handed by its number alone (a Search home pill) is loaded by that number.
+            if (parameters.TryGetValue(NavigationParameter.CentreNumber, out int centreNumber))
+            {
+                this.centre = (await centreRemoteService.GetCentreByCentreNumber(centreNumber)).Data;
+                CentreInformation = this.centre.Name;
+                CentreAddress = this.centre.Address;
             }
 
             if (parameters.TryGetValue(NavigationParameter.RoomType, out RoomType roomType))
@@ -403,6 +411,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 RefreshRoomTypes();
                 RefreshPricings();
                 await RefreshNumberOfPeopleAsync();
+            }
+
+            // A date handed with the page (the centre's today, from the coordinator) is its date.
+            if (parameters.TryGetValue(NavigationParametersKeys.SelectedDate, out DateTime selectedDate))
+            {
+                StartTime = selectedDate;
             }
         }
 
