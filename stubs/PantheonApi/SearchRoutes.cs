@@ -233,13 +233,14 @@ namespace PantheonApi
                 return Results.Json(ShapesSearch.AvailableInventory(c, room, HalfHours(store, c, room, day, day.AddDays(1), includeUnavailable), Store.UtcOf(c, day.AddHours(9)), Store.UtcOf(c, day.AddHours(10))));
             }));
 
-            // IReservationApi: community meeting rooms' half hours between From and To ([Query] InventoryTypeId, From, To).
+            // IReservationApi: community meeting rooms' open half hours between From and To ([Query] InventoryTypeId, From, To); those booked or already begun are not available
+            // (the coordinator's GetOpenAvailabilities marks an amended booking's own half hours available again).
             authed.MapGet("/centres/{centreNumber:int}/inventories/cmr/availabilityBreakdown", (int centreNumber, HttpRequest request, Store store) => WithCentre(store, centreNumber, c =>
             {
                 var from = (QDate(request, "from") ?? Store.LocalOf(c, DateTime.UtcNow)).Date;
                 var to = QDate(request, "to") ?? from.AddDays(1);
                 return Results.Json(c.Rooms.Where(r => r.IsCommunityMeetingRoom)
-                    .Select(r => ShapesSearch.AvailableInventory(c, r, HalfHours(store, c, r, from, to, false), Store.UtcOf(c, from.AddHours(9)), Store.UtcOf(c, from.AddHours(10)))).ToList());
+                    .Select(r => ShapesSearch.AvailableInventory(c, r, HalfHours(store, c, r, from, to, true), Store.UtcOf(c, from.AddHours(9)), Store.UtcOf(c, from.AddHours(10)))).ToList());
             }));
 
             // IFavouriteCentresApi: add (body: the centre number) and remove; reads are in TabRoutes.
@@ -1175,7 +1176,7 @@ namespace PantheonApi
             {
                 var start = Store.UtcOf(c, t);
                 var open = Store.WithinOpeningHours(c, start, start.AddMinutes(30));
-                var free = open && store.RoomFree(c, room, start, start.AddMinutes(30));
+                var free = open && start >= DateTime.UtcNow && store.RoomFree(c, room, start, start.AddMinutes(30));
                 if (open && (free || includeUnavailable))
                 {
                     yield return ShapesSearch.Availability(c, start, start.AddMinutes(30), free, open);

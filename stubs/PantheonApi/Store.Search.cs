@@ -150,9 +150,9 @@ namespace PantheonApi
         }
 
         /// <summary>Rooms of a product type (0 = any) that seat the party and have the asked configuration; the app asks for
-        /// training rooms (2000) as meeting rooms (3000) in a training configuration.</summary>
+        /// training rooms (2000) as meeting rooms (3000) in a training configuration, and the centre's community meeting rooms as 14002.</summary>
         public static IEnumerable<Room> RoomsFitting(Centre c, int productTypeId, int? numberOfPeople, int? roomConfigurationId, bool? communityMeetingRoom = false) =>
-            c.Rooms.Where(r => (productTypeId <= 0 || r.ProductTypeId == productTypeId || productTypeId == 3000 && r.ProductTypeId == 2000 && roomConfigurationId > 0)
+            productTypeId == 14002 ? RoomsFitting(c, 0, numberOfPeople, roomConfigurationId, true) : c.Rooms.Where(r => (productTypeId <= 0 || r.ProductTypeId == productTypeId || productTypeId == 3000 && r.ProductTypeId == 2000 && roomConfigurationId > 0)
                                && (numberOfPeople == null || r.Capacity >= numberOfPeople)
                                && (roomConfigurationId == null || roomConfigurationId <= 0 || r.RoomConfigurationId == roomConfigurationId)
                                && (communityMeetingRoom == null || r.IsCommunityMeetingRoom == communityMeetingRoom));

@@ -92,6 +92,11 @@ namespace Host.Tests
             var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010003\n");
             Assert.Contains("Borough Room", confirmed);
             Assert.DoesNotContain("Thames Room", confirmed);
+
+            // Holding that booking, the tile's "already booked" popup offers the booking page, opened on the community room type.
+            phone.Act("tab 2", "CTA.OFFICE_TYPES.CMR");
+            phone.Act("tap CTA.OFFICE_TYPES.CMR", "GLOBAL_CLOSE_BUTTON");
+            phone.Act("tap GLOBAL_CLOSE_BUTTON", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Community meeting room");
         }
 
         [Fact]

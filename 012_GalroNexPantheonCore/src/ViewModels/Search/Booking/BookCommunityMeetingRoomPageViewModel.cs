@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Extensions;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
@@ -86,8 +87,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
             AnyAvailableInventory = inventory;
 
             // An amendment starts from the booked times; a new booking from the first open,
-            // available slot of the room.
-            var firstSlot = inventory?.Availabilities?.FirstOrDefault(a => a.IsOpen && a.IsAvailable && a.From.HasValue && a.To.HasValue);
+            // available slot of the room still ahead at the centre (its local time).
+            var centreNow = DateTime.UtcNow.ConvertToLocalDateTimeWithOffset(centre.UtcOffset);
+            var firstSlot = inventory?.Availabilities?.FirstOrDefault(a => a.IsOpen && a.IsAvailable && a.From >= centreNow && a.To.HasValue);
             StartTime = _amendBooking?.StartDate ?? firstSlot?.From ?? DateTime.Now;
             EndTime = _amendBooking?.EndDate ?? firstSlot?.To ?? StartTime.AddHours(1);
         }
