@@ -25,6 +25,7 @@ using GalroNex.Pantheon.Models.Models.Home;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.Workspace;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Enums;
 using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
 using Xamarin.Forms;
 using PickerKeys = GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker.NavigationParametersKeys;
@@ -89,6 +90,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             RoomName = Slots.FirstOrDefault()?.RoomName;
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
             CalculateBookingPrice();
+            await LoadPriceDurations();
         }
 
         /// <summary>
@@ -495,25 +497,36 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         }
 
         /// <summary>
-        /// Sets the slot's end to its start plus the picked duration.
+        /// Offers the durations loaded for the slot; a picked discount's times become the slot's
+        /// start and end (on their own days), as the other version's TimeSlotDiscountAlias_Async sets them.
         /// </summary>
         private async Task OnSelectDurationCommand(TimeSlot timeSlot)
         {
-            if (timeSlot?.StartTime == null || Durations == null || !Durations.Any())
+            if (timeSlot?.StartTime == null || timeSlot.EndTime == null)
             {
                 return;
             }
 
+            SelectedTimeSlotForNavigate = timeSlot;
+            await LoadPriceDurations();
+
             var pickerParameters = new PickerParameters
             {
                 ItemsSourceFactory = () => Task.FromResult(new ResponseData<IEnumerable>(Durations, 200)),
-                TitleSelector = item => (item as TimeSlotDiscount)?.ToString(),
+                TitleSelector = item => item is TimeSlotDiscount duration ? GalroNex.Pantheon.Core.Common.Helpers.ExtensionsBase.GetFormattedTimeRange(duration.DiscountAppliedFrom, duration.DiscountAppliedTo) : null,
                 DataSelectionConfirmed = new Command<object>(item =>
                 {
                     if (item is TimeSlotDiscount duration)
                     {
                         timeSlot.SelectedDuration = duration;
-                        MarkSlotForAvailabilityCheck(timeSlot);
+
+                        // The custom range (no discount type) leaves the slot's times as they are.
+                        if (duration.DiscountType != PriceModifierType.Unknown)
+                        {
+                            timeSlot.EndTime = timeSlot.EndTime.Value.Date.Add(duration.DiscountAppliedTo);
+                            timeSlot.StartTime = timeSlot.StartTime.Value.Date.Add(duration.DiscountAppliedFrom);
+                            MarkSlotForAvailabilityCheck(timeSlot);
+                        }
                     }
                 })
             };
@@ -522,6 +535,67 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             {
                 { NavigationKeys.PickerParameters, pickerParameters }
             });
+        }
+
+        /// <summary>
+        /// The review's kind; no page hands one to this review, so it is never RentLook here.
+        /// </summary>
+        private string ViewCenterReviewType { get; set; }
+
+        private string GetDiscountTypeName(TimeSlotDiscount discount) =>
+            Translator[string.Format("MakeBookingPage_Presets_DiscountLabel_DiscountType_{0}", discount.DiscountType)];
+
+        private async Task LoadPriceDurations()
+        {
+            // The first entry always holds the reservation's own start and end times as a selected
+            // custom range, so the list is never empty even when no discounts are loaded.
+            Durations = new List<TimeSlotDiscount>
+            {
+                new TimeSlotDiscount
+                {
+                    DiscountAppliedFrom = Reservation.StartDate.TimeOfDay,
+                    DiscountAppliedTo = Reservation.EndDate.TimeOfDay,
+                    DiscountType = PriceModifierType.Unknown,
+                    DiscountTypeLabel = Translator[ResourceKeys.Custom],
+                    IsCustomTimeRange = true,
+                    IsSelected = true
+                }
+            };
+
+            var productTypeId = Reservation.MeetingRoomTypeId.GetValueOrDefault();
+            var numberOfPeople = Reservation.NumberOfPeople;
+
+            // A time slot picked for editing overrides the reservation's product type and head
+            // count, so discounts and free visits are checked against that slot.
+            if (SelectedTimeSlotForNavigate is not null)
+            {
+                productTypeId = SelectedTimeSlotForNavigate.ProductTypeId.GetValueOrDefault();
+                numberOfPeople = SelectedTimeSlotForNavigate.NumberOfPeople;
+            }
+
+            // Discounts are fetched only when the view is not RentLook and no free visit for this
+            // product type covers the party size (the account's free visits, which carry no centre);
+            // a covered visit shows just the custom range.
+            var freeVisit = _freeVisits.Find(fv => fv.ProductTypeId == productTypeId);
+
+            if (ViewCenterReviewType != CenterReviewType.RentLook &&
+                (freeVisit is null || numberOfPeople > freeVisit.MaxNumberOfPeople))
+            {
+                var timeSlotDiscounts = await ProcessRequest(() => _workspacesDiscountsRemoteService.GetLocationTimeSlotsDiscounts(Reservation.Centre.CentreNumber, productTypeId, Enum.Parse<WeekDayType>(Reservation.StartDate.DayOfWeek.ToString())));
+
+                if (timeSlotDiscounts.IsSuccessful && timeSlotDiscounts.Data != null)
+                {
+                    foreach (var discount in timeSlotDiscounts.Data.Discounts)
+                    {
+                        Durations.Add(new TimeSlotDiscount { DiscountAppliedFrom = discount.DiscountAppliedFrom, DiscountAppliedTo = discount.DiscountAppliedTo, DiscountPercentage = discount.DiscountPercentage, DiscountType = discount.DiscountType, DiscountTypeLabel = GetDiscountTypeName(discount) });
+                    }
+                }
+            }
+
+            // Durations is replaced with a fresh list instance so that bindings watching the
+            // property see a new value; items added above to the existing list alone would not
+            // raise a property change.
+            Durations = new List<TimeSlotDiscount>(Durations);
         }
 
         /// <summary>
