@@ -40,7 +40,9 @@ namespace Host.Tests
             phone.Act("tap BOOKING.ADD_SERVICES.ADD", "BOOKING.ADD_SERVICES.REMOVE");
             var review2 = phone.Act("tap BOOKING.ADD_SERVICES.DONE", "SERVICES · Sandwich lunch");
             Assert.Matches(@"\nTea and coffee\n\W*£4\.50\W*\nSandwich lunch\n\W*£24\.00", review2); // the payment details list each slot's service
-            phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "ConfirmBookingPage");
+            // The confirmation lists each slot's service, and its ex-tax line counts them (two hours with tax, £96, and £28.50 of services).
+            var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "£124.50");
+            Assert.Matches(@"ConfirmBookingPage[\s\S]*\nTea and coffee\n\W*£4\.50\W*\nSandwich lunch\n\W*£24\.00", confirmed);
 
             // The second booking's details, as the backend keeps them: its host, its lunch for two (£24 and tax) and the requirements.
             var home = phone.Act("tab 1", " · Canary Wharf 24/7 · " + second[2].Value + " · " + start);

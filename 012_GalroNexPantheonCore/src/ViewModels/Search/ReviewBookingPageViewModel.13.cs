@@ -347,10 +347,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
+            TemporaryReservation.IsConfirmed = response.Data.IsConfirmed;
+            TemporaryReservation.Confirmation = response.Data.Confirmation;
+            TemporaryReservation.Slots = Slots.ToList(); // the slots as reviewed, with their chosen services, as piece .6 hands them
+
             await NavigationService.NavigateAsync<ConfirmBookingPageViewModel>(new NavigationParameters
             {
                 { NavigationParameterConstants.Reservation, Reservation },
-                { NavigationParameterConstants.TemporaryReservation, response.Data ?? TemporaryReservation },
+                { NavigationParameterConstants.TemporaryReservation, TemporaryReservation },
                 { NavigationParameterConstants.SelectedHost, SelectedHost },
                 { NavigationParameterConstants.BillingHost, BillingContact },
                 { NavigationParameterConstants.AdditionalPrices, AdditionalPrices },
