@@ -1,4 +1,5 @@
 // Test of ending an office agreement through business continuity, driven through the host stand-in against the backend stand-in.
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -29,6 +30,13 @@ namespace Host.Tests
             Assert.Contains("OFFICE：Office 3.12", review);
             phone.Act("tap 2", "[ GENERAL.CONFIRM ]\n"); // the terms, then Confirm is enabled
             phone.Act("tap GENERAL.CONFIRM", "EndAgreementConfirmationPage");
+
+            // A workspace in its place: of the picker's five, "Office" alone is ticked, and it leads to the enquiry form.
+            var picker = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.CONFIRMATION_PAGE.WORKSPACE_OPTION", "Virtual office");
+            var ticked = phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \( \) \n\s*Office\n").Groups[1].Value, "(*) \n    Office\n");
+            Assert.Single(Regex.Matches(ticked.Substring(ticked.LastIndexOf("SingleSelectPickerPage")), @"\(\*\)"));
+            phone.Act("tap PICKER.SELECT", "· Office · >");
+            phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.CONFIRMATION_PAGE.ADD_WORKSPACE", "SubmitEnquiryPage");
         }
     }
 

@@ -130,6 +130,8 @@ namespace Host.Tests
             var list = phone.Act("tap CREDITCARDONFILEMENUITEM", "LOCATIONS_LABEL");
             phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\n").Groups[1].Value, "ADD_CREDIT_DEBIT_CARD");
             phone.Act("tap ACCOUNT.ADD_PAYMENT_METHOD_PAGE.ADD_CREDIT_DEBIT_CARD", "USE_COMPANY_ACCOUNT");
+            phone.Act("type Town/City Leeds", "[Leeds]");
+            phone.Act("type Town/City ", "ENTERPOSTTOWNCITYVALIDATIONERROR"); // emptied, it shows its error
             phone.Act("tap 2", "14 Tooley Street"); // the company's address as billing address
             phone.Act("tap Next", "Use test card"); // the provider's page (the stand-in's)
             phone.Act("tap Use test card 5555 5555 5555 4444", "HomePage"); // the card is captured and added

@@ -165,7 +165,7 @@ namespace Host.Tests
             phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.COMPLETE_PROFILE", "SetupCompanyAccountPage");
             phone.Act("tap 2", Setup + "REFERENCE_NUMBER");
             phone.Act("type " + Setup + "REFERENCE_NUMBER FA-300100", "[ CONTINUEREGISTRATION ]\n");
-            phone.Act("tap CONTINUEREGISTRATION", "MyProfilePage");
+            phone.Act("tap CONTINUEREGISTRATION", "ACCOUNTCREATEDSUCCESFULLYMESSAGE"); // the success toast, on Home
             var requests = phone.Act("link pantheon://M130_ManageMemberAccessRequestScreen", "alex.morgan@northwind.example");
             Assert.Contains("jordan.ellis@northwind.example", requests);
         }

@@ -22,12 +22,14 @@ using GalroNex.Pantheon.Core.Managers;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
+using GalroNex.Pantheon.Core.ViewModels.Main;
 using GalroNex.Pantheon.Core.Common.ViewModels;
 using GalroNex.Pantheon.Diagnostics.Extensions;
 using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
+using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
 using GalroNex.Pantheon.Models.Models.Onboarding;
@@ -966,8 +968,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             HideLoader(false);
             if (response.IsSuccessful)
             {
-                // As Skip leaves: registration ends on its completion page, otherwise back.
-                await ExecuteSkipCommand();
+                // Registration ends on its completion page, as Skip leaves.
+                if (IsRegistrationJourney)
+                {
+                    await ExecuteSkipCommand();
+                    return;
+                }
+
+                // Otherwise the main page is replaced and the success toast shown after the switch (SetupCompanyAccountPageViewModel.7).
+                await NavigationService.ReplaceMainPageAsync<MainAuthorizedTabbedPageViewModel>();
+                ToastService.Toast(null, Translator[MessageResourceKeyConstants.AccountCreatedSuccesfullyMessage], ToastType.Success);
             }
         }
     }

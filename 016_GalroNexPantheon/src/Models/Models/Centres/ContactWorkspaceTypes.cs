@@ -38,9 +38,9 @@ namespace GalroNex.Pantheon.Models.Models.Centres
         BreakoutSpace = CoWorkingSpace,
         NotSet = NoN,
         PrivateOffice = OfficeSpace,
-        Office = OfficeSpace,
+        Office = 2000,
         FlexPod = CoWorkingSpace,
-        OpenPlanDesk = CoWorkingSpace,
+        OpenPlanDesk = 6000,
         DedicatedDesk = CoWorkingSpace,
         Unknown = NoN
     }
