@@ -34,6 +34,22 @@ namespace PantheonApi
             MapServiceSettings(authed);
         }
 
+        /// <summary>The company details an AccountDto body sends, kept on the account.</summary>
+        private static void Keep(Account account, JsonElement body)
+        {
+            account.Name = body.Str("name") ?? account.Name;
+            account.BillingAddress = body.Address("billingAddress") ?? account.BillingAddress;
+            account.PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? account.PrimaryPhoneNumber;
+            account.SecondaryPhoneNumber = body.Phone("secondaryPhoneNumber");
+            account.FiscalStatus = body.Get("fiscalStatus") is { } fiscal ? Wire.Node(fiscal) : null;
+            if (body.Get("taxVat") is { } tax)
+            {
+                account.TaxVat = new TaxVat { Number = tax.Str("number"), IsOptedOut = tax.Bool("isOptedOut") };
+            }
+
+            account.TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks));
+        }
+
         // J31, J32: company details, fiscal status, the accounts to switch to, unlinking one.
         private static void MapCompany(WebApplication app, RouteGroupBuilder authed)
         {
@@ -67,27 +83,25 @@ namespace PantheonApi
                     return Serve.Error("The account was changed meanwhile.", StatusCodes.Status409Conflict);
                 }
 
-                account.Name = body.Str("name") ?? account.Name;
-                account.BillingAddress = body.Address("billingAddress") ?? account.BillingAddress;
-                account.PrimaryPhoneNumber = body.Phone("primaryPhoneNumber") ?? account.PrimaryPhoneNumber;
-                account.SecondaryPhoneNumber = body.Phone("secondaryPhoneNumber");
-                account.FiscalStatus = body.Get("fiscalStatus") is { } fiscal ? Wire.Node(fiscal) : null;
-                if (body.Get("taxVat") is { } tax)
-                {
-                    account.TaxVat = new TaxVat { Number = tax.Str("number"), IsOptedOut = tax.Bool("isOptedOut") };
-                }
-
-                account.TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks));
+                Keep(account, body);
                 return Results.Json(ShapesAccounts.Account(account));
             }));
 
             // AccountDto body: a new company account with the user as its admin contact (CreateAccountResponseDto).
+            // A body naming an account the user belongs to (a purchase for the user's company) keeps its details there and answers the user's contact.
             authed.MapPost("/Accounts", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var user = store.UserOf(http.SessionOf());
                 if (string.IsNullOrWhiteSpace(body.Str("name")))
                 {
                     return Serve.Error("The company name is required.");
+                }
+
+                var own = store.LinkedContacts(user).FirstOrDefault(c => c.AccountId == body.Str("id"));
+                if (own != null && store.Account(own.AccountId) is { } existing)
+                {
+                    Keep(existing, body);
+                    return Results.Json(new { accountId = existing.Id, contactId = own.Id });
                 }
 
                 var account = new Account

@@ -1,7 +1,6 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
 using System.Linq;
 using System.Net.Http;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -10,7 +9,7 @@ namespace Host.Tests
     public sealed class MembershipPurchaseJobTests : IClassFixture<Backend>
     {
         [Fact]
-        public void AddMembership_ChoosesAPlan_BuysItWithACard_AndQuickAccessListsIt()
+        public void AddMembership_ChoosesAPlan_AndPaysWithACard_ForTheUsersCompany()
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 5", "Mr Alex Morgan");
@@ -36,19 +35,17 @@ namespace Host.Tests
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap CONTINUETOPAY", "Use test card");
-            var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
-            Assert.Contains("£97.00", confirmation);
-            Assert.Contains("United Kingdom", confirmation); // the reviewed details: the plan's country
-            Assert.Contains("£50.00", confirmation); // a price line: the activation fee
-            Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
+            // The purchase is the user's company's (not a copy's), and the plan is London Bridge Quarter's virtual office,
+            // which the company already holds: it is refused, the approved payment left unspent.
+            phone.Act("tap Use test card 5555 5555 5555 4444", "ERRORMESSAGE");
+            var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;
+            Assert.Contains("\"accountId\":\"acc-2001\"", payments);
+            Assert.DoesNotContain("\"status\":\"Paid\"", payments);
 
-            // The purchase made a company account of its own (ProductCoordinator creates it): switched to, Quick access lists the plan.
+            // The company took the edited name; the picker lists no copy of it.
             phone.Act("tab 1", "Thames Room · 90010001");
-            // The new account holds the edited name (the picker may tick the current row a moment later).
-            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "Northwind Studio Limited");
-            phone.Act("tap " + Regex.Match(picker, @"\[(\d+)\] ▸\n\s*\[\d+\] \(.\) \n\s*Northwind Studio Limited").Groups[1].Value, "HomePage");
-            phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
-            Assert.Contains("London Bridge Quarter", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
+            var picker = phone.Act("tap FA-300100", "Northwind Studio Limited");
+            Assert.DoesNotContain("FA-300201", picker);
         }
 
         [Fact]

@@ -28,7 +28,6 @@ namespace Host.Tests
             var company = phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.REVIEW_COMPANY_DETAILS", "[Northwind Studio Ltd]");
             Assert.Contains("[14 Tooley Street]", company);
             // Other details are typed: the purchase's account carries them (the tax number is checked when its field is done).
-            phone.Act("type 4 Bluefin Labs Ltd", "[Bluefin Labs Ltd]");
             phone.Act("type 6 5 Tooley Street", "[5 Tooley Street]");
             phone.Act("type 18 GB987654321", "[GB987654321]");
             phone.Act("done 18", "[GB987654321]");
@@ -48,11 +47,14 @@ namespace Host.Tests
             var confirmation = phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.CONFIRM", "ProductConfirmationPage");
             Assert.Contains("£94.94", confirmation);
             Assert.Contains("3 Hardman Street", confirmation); // the reviewed details: the centre's address
-            Assert.Contains("\"status\":\"Paid\"", http.GetStringAsync(Backend.Address + "/test/payments").Result);
+            var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;
+            Assert.Contains("\"status\":\"Paid\"", payments);
+            Assert.Contains("\"accountId\":\"acc-2001\"", payments); // bought for the user's company (Northwind), not a copy of it
 
-            // The purchase made the company account of the typed details.
+            // The picker lists the user's company once, under its own number.
             phone.Act("tab 1", "NORTHWIND STUDIO LTD");
-            phone.Act("tap NORTHWIND STUDIO LTD", "Bluefin Labs Ltd");
+            var picker = phone.Act("tap NORTHWIND STUDIO LTD", "FA-300100");
+            Assert.DoesNotContain("FA-300201", picker); // a copy would take the next number
         }
 
         [Fact]

@@ -84,6 +84,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         private bool _vatNoSelection;
         private bool _isInitialLoad = true;
         private FiscalStatusType _fiscalStatusType;
+        private bool _isUpdatingFiscalData;
         private Validatable<string> _firstName = new Validatable<string>();
         private Validatable<string> _lastName = new Validatable<string>();
 
@@ -632,7 +633,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 }
             }
 
-            UpdateFiscalData(_account);
+            // A stored fiscal type restored here resets the VAT flag, whose handler asks for this update again: the inner ask is left out.
+            if (!_isUpdatingFiscalData)
+            {
+                _isUpdatingFiscalData = true;
+                UpdateFiscalData(_account);
+                _isUpdatingFiscalData = false;
+            }
             OnPropertyChanged(nameof(ShouldShowVatSection));
             NextCommand.RaiseCanExecuteChanged();
         }
@@ -860,9 +867,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             }
 
             // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
-            // The purchase takes the details the form holds now, not the account loaded earlier.
+            // The purchase takes the details the form holds now, for the account loaded earlier (its id).
             if (IsVOJourney)
             {
+                account.Id = _account?.Id;
                 _account = account;
                 await _cardCoordinator.NavigateToAddCardPage(new NavigationParameters
                 {
