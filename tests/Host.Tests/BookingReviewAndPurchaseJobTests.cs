@@ -152,11 +152,12 @@ namespace Host.Tests
             return phone.Act("tap BOOKING.PICK_RECURRENCE.DONE", "BOOKING.ADD_SERVICES.REMOVE");
         }
 
-        /// <summary>The phones started in it keep London's winter time, two hours ahead in the day's last hour (see BookingJobTests).</summary>
+        /// <summary>The phones started in it keep London's winter time, five hours ahead from 20:00 (the fifth start offered today,
+        /// which a test books, needs the day's hours up to 00:30; see BookingJobTests).</summary>
         static void InLondonTime(Action test)
         {
             var zone = Environment.GetEnvironmentVariable("TZ");
-            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 23 ? "UTC" : "Etc/GMT-2");
+            Environment.SetEnvironmentVariable("TZ", DateTime.UtcNow.Hour < 20 ? "UTC" : "Etc/GMT-5");
             try
             {
                 test();
