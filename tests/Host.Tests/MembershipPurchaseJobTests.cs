@@ -12,16 +12,16 @@ namespace Host.Tests
         public void AddMembership_ChoosesAPlan_AndPaysWithACard_ForTheUsersCompany()
         {
             using var phone = Phone.SignedIn();
+            // A plan in a country other than the company's sets up a new company (AccountCoordinator.NavigateToCompanyDetails), and
+            // Northwind's country's plan is London Bridge Quarter's, whose virtual office it holds: the user buys for Morgan Consulting (France).
+            phone.Act("tap FA-300100", "Morgan Consulting");
+            phone.Act("tap Morgan Consulting", "MORGAN CONSULTING · FA-300200");
             phone.Act("tab 5", "Mr Alex Morgan");
-            phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "BW00 0070 01");
-            phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "United Kingdom");
+            phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.MEMBERSHIPS", "PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON");
+            phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "▸ France"); // the company's country
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
-            // A tapped plan row is the plan reviewed: Virtual Office first, then back to Business Address.
-            phone.Act("tap Virtual Office", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
-            Assert.Contains("Virtual Office - ", phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£174.34"));
-            phone.Act("back", "SelectMembershipPlanPage");
             phone.Act("tap Business Address", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
-            var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "£97.00");
+            var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "€97.00");
             Assert.Contains("Business Address", review);
             phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre
             phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
@@ -31,21 +31,25 @@ namespace Host.Tests
             // so the first try goes unpaid and the company details open for editing, from where the user pays again.
             phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
             phone.Act("tap Use test card 5555 5555 5555 4444", "CONTINUETOPAY ]");
-            phone.Act("type 4 Northwind Studio Limited", "[Northwind Studio Limited]");
+            phone.Act("type 4 Morgan Consulting SARL", "[Morgan Consulting SARL]");
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap CONTINUETOPAY", "Use test card");
-            // The purchase is the user's company's (not a copy's), and the plan is London Bridge Quarter's virtual office,
-            // which the company already holds: it is refused, the approved payment left unspent.
-            phone.Act("tap Use test card 5555 5555 5555 4444", "ERRORMESSAGE");
+            var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
+            Assert.Contains("€97.00", confirmation);
+            Assert.Contains("France", confirmation); // the reviewed details: the plan's country
+            Assert.Contains("€50.00", confirmation); // a price line: the activation fee
             var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;
-            Assert.Contains("\"accountId\":\"acc-2001\"", payments);
-            Assert.DoesNotContain("\"status\":\"Paid\"", payments);
+            Assert.Contains("\"status\":\"Paid\"", payments);
+            Assert.Contains("\"accountId\":\"acc-2002\"", payments); // the user's company's, not a copy's
 
-            // The company took the edited name; the picker lists no copy of it.
-            phone.Act("tab 1", "Thames Room · 90010001");
-            var picker = phone.Act("tap FA-300100", "Northwind Studio Limited");
+            // The company took the edited name and the picker lists no copy of it; Quick access lists the plan's centre.
+            phone.Act("tab 1", "HomePage");
+            var picker = phone.Act("tap FA-300200", "Morgan Consulting SARL");
             Assert.DoesNotContain("FA-300201", picker);
+            phone.Act("back", "HomePage");
+            phone.Act("tab 5", "QUICK_ACCESS_PAGE.VIRTUAL_OFFICES");
+            Assert.Contains("Paris Opéra", phone.Act("tap QUICK_ACCESS.QUICK_ACCESS_PAGE.VIRTUAL_OFFICES", "EXPIRYDATE"));
         }
 
         [Fact]
