@@ -14,16 +14,16 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "▸ AM");
-            phone.Act("tap AM", "English, LABELDISTANCEUNIT"); // the settings row, once the preferences are loaded
-            phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_KM");
+            phone.Act("tap AM", "English, Kilometres"); // the settings row, once the preferences are loaded
+            phone.Act("tap English, Kilometres", Settings + "DISTANCE_UNITS · Kilometres");
 
             var languages = phone.Act("tap " + Settings + "LANGUAGE", "Français");
             phone.Act("tap " + Regex.Match(languages, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) Français").Groups[1].Value, "(*) Français");
             phone.Act("tap PICKER.SELECT", "LANGUAGE · Français");
 
-            var units = phone.Act("tap " + Settings + "DISTANCE_UNITS", Settings + "DISTANCE_UNIT_MI");
-            phone.Act("tap " + Regex.Match(units, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*" + Regex.Escape(Settings + "DISTANCE_UNIT_MI")).Groups[1].Value, "(*) ");
-            phone.Act("tap PICKER.SELECT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_MI");
+            var units = phone.Act("tap " + Settings + "DISTANCE_UNITS", "Miles");
+            phone.Act("tap " + Regex.Match(units, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) \s*\n\s*Miles").Groups[1].Value, "(*) ");
+            phone.Act("tap PICKER.SELECT", Settings + "DISTANCE_UNITS · Miles");
 
             // Saved, the tabs are built again in French.
             var home = phone.Act("tap " + Settings + "DONE", "*Accueil* | Rechercher | Équipe | Compte | Accès rapide");
@@ -31,8 +31,8 @@ namespace Host.Tests
 
             // Reopened, the page shows the saved choices.
             phone.Act("tab 4", "▸ AM");
-            phone.Act("tap AM", "Français, LABELDISTANCEUNIT");
-            phone.Act("tap LABELDISTANCEUNIT", Settings + "DISTANCE_UNITS · " + Settings + "DISTANCE_UNIT_MI");
+            phone.Act("tap AM", "Français, Miles");
+            phone.Act("tap Français, Miles", Settings + "DISTANCE_UNITS · Miles");
 
             // Back to English, for the other tests.
             languages = phone.Act("tap " + Settings + "LANGUAGE", "English");

@@ -103,10 +103,12 @@ namespace Host.Tests
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "NETWORKDEVICESMENUITEM");
             phone.Act("tap NETWORKDEVICESMENUITEM", "A4:83:E7:12:34:56");
-            phone.Act("tap ACCOUNT.NETWORK_DEVICES.SETTINGS", Pi + "CONFIRM ] (disabled)");
+            Assert.DoesNotContain("VALIDATIONREQUIRED", phone.Act("tap ACCOUNT.NETWORK_DEVICES.SETTINGS", Pi + "CONFIRM ] (disabled)")); // no errors before a field is touched
+            phone.Act("type " + Pi + "USERNAME", "VALIDATIONREQUIRED"); // an emptied field shows its error
             phone.Act("type " + Pi + "USERNAME northwind.pi", "[northwind.pi]");
             phone.Act("done " + Pi + "USERNAME", "[northwind.pi]");
             phone.Act("type " + Pi + "PASSWORD Priority2Net", "PASSWORD: [Priority2Net]");
+            phone.Act("type " + Pi + "CONFIRM_PASSWORD Priority2Nex", "CONFIRMATIONPASSWORDMATCHERROR");
             phone.Act("type " + Pi + "CONFIRM_PASSWORD Priority2Net", "[ " + Pi + "CONFIRM ]\n");
             var created = phone.Act("tap " + Pi + "CONFIRM", Pi + "EDIT_DETAILS");
             Assert.Contains("PI-NorthwindStudioLtd", created);

@@ -2,7 +2,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
 {
     /// <summary>
     /// Keys used by MyProfilePageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// Each key is the member's own name unless a receiver reads it under a shared key;
+    /// LabelDistanceUnit is the settings page's distance unit key, formatted with the unit.
     /// </summary>
     internal static class StringResourcesKeys
     {
@@ -13,7 +14,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         internal static class MyProfilePage
         {
             public const string DescriptionEnabledCard = nameof(DescriptionEnabledCard);
-            public const string LabelDistanceUnit = nameof(LabelDistanceUnit);
+            public const string LabelDistanceUnit = "ORGANISATION_AND_PROFILE.SETTINGS_AND_PREFERENCES_PAGE.DISTANCE_UNIT_{0}";
         }
         internal static class SettingsPage
         {
