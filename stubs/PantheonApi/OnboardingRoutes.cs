@@ -168,7 +168,7 @@ namespace PantheonApi
                 }
             });
 
-            // The plans offered at the first centre in the user's country.
+            // The plans offered at the first centre in the user's country, each once (on its first agreement type).
             authed.MapGet("/Registration/products/{productType}/plans", (string productType, HttpContext http, Store store) =>
             {
                 lock (store)
@@ -176,7 +176,7 @@ namespace PantheonApi
                     var type = SearchRoutes.TypeName(productType);
                     var country = store.User(http.SessionOf().UserId).CountryIsoCode;
                     var centre = store.Centres.FirstOrDefault(c => string.Equals(c.Address?.CountryIsoCode, country, StringComparison.OrdinalIgnoreCase) && store.PlansAt(type, c.CentreNumber).Any());
-                    return centre == null ? Results.NotFound() : Results.Json(ShapesSearch.PlanResponse(centre, type, store.PlansAt(type, centre.CentreNumber), null));
+                    return centre == null ? Results.NotFound() : Results.Json(ShapesSearch.PlanResponse(centre, type, store.PlansAt(type, centre.CentreNumber), null, oncePerPlan: true));
                 }
             });
         }

@@ -379,7 +379,7 @@ namespace PantheonApi
         };
 
         /// <summary>ProductPlanResponseDto.</summary>
-        public static object PlanResponse(Centre c, string productType, IEnumerable<ProductPlan> plans, int? agreementLength, string amendId = null, object remaining = null)
+        public static object PlanResponse(Centre c, string productType, IEnumerable<ProductPlan> plans, int? agreementLength, string amendId = null, object remaining = null, bool oncePerPlan = false)
         {
             var list = plans.ToList();
             var agreement = agreementLength == null ? null : AgreementName(agreementLength.Value.ToString(CultureInfo.InvariantCulture));
@@ -389,7 +389,7 @@ namespace PantheonApi
                 centreNumber = (int?)c.CentreNumber,
                 productType,
                 plans = list.SelectMany(p => p.AgreementTypes.Where(a => agreement == null || string.Equals(AgreementName(a), agreement, StringComparison.OrdinalIgnoreCase))
-                    .Select(a => PlanDetails(c, p, a))).ToList(),
+                    .Select(a => PlanDetails(c, p, a)).Take(oncePerPlan ? 1 : int.MaxValue)).ToList(),
                 defaultStartDate = (DateTime?)start,
                 countryIsoCode = c.Address?.CountryIsoCode,
                 amendId,

@@ -21,6 +21,8 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "▸ France"); // the company's country
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
             phone.Act("tap Business Address", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
+            Assert.Contains("6 months", phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.AGREEMENT_LENGTH", "Month-to-month")); // the lengths' texts
+            phone.Act("back", "AGREEMENT_LENGTH · 12 months");
             var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "€97.00");
             Assert.Contains("Business Address", review);
             phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre

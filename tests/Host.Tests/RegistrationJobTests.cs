@@ -89,6 +89,7 @@ namespace Host.Tests
             Assert.Contains("FIRST_NAME: [Sam]", profile);
             Assert.Contains("EMAIL: [sam.new@example.com]", profile);
             CompleteProfile(phone);
+            phone.WaitFor("Office days\n  [4] [ ONBOARDING.REGISTRATION_COMPLETED_PAGE.UPGRADE_MEMBERSHIP ]"); // each plan once: Businessworld, Businessworld Plus
             phone.Act("tap ONBOARDING.REGISTRATION_COMPLETED_PAGE.SKIP_TO_LOGIN", "LoginWelcomePage");
         }
 
