@@ -141,9 +141,13 @@ namespace Host.Tests
             Assert.Contains("8 Rue Auber", form); // the centre in place of the search field
             Assert.DoesNotContain("UNKNOWNERRORPLEASETRYAGAINLATER", form);
 
-            phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.WORKSPACE_TYPE*", "CONTACTWORKSPACETYPES3000");
-            phone.Act("tap CONTACTWORKSPACETYPES3000", "PICKER.SELECT");
-            phone.Act("tap PICKER.SELECT", "WORKSPACE_TYPE* · CONTACTWORKSPACETYPES3000");
+            // Seven rows, none ticked; the hot desk is ticked alone and may be booked by the hour.
+            Assert.Equal(7, Regex.Matches(phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.WORKSPACE_TYPE*", "Not sure yet"), @"\( \) ").Count);
+            Assert.Single(Regex.Matches(phone.Act("tap Hot desk", "(*)"), @"\(\*\)"));
+            phone.Act("tap PICKER.SELECT", "WORKSPACE_TYPE* · Hot desk");
+            phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.BOOKING_DURATION", "Hourly");
+            phone.Act("tap Hourly", "[ PICKER.SELECT ]\n");
+            phone.Act("tap PICKER.SELECT", "BOOKING_DURATION · Hourly");
             phone.Act("tap CENTRE_DETAILS.SUBMIT_ENQUIRY_PAGE.SUBMIT_ENQUIRY", "CentreDetailsPage");
 
             using var http = new HttpClient { BaseAddress = new Uri(Backend.Address) };

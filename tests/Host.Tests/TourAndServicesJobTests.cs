@@ -27,9 +27,9 @@ namespace Host.Tests
 
             // The day and time: the picker offers the first free slot, which is taken.
             phone.Act("tap CENTRE_DETAILS.BOOK_A_TOUR_PAGE.START_END_TIME", "BookTourPage");
-            phone.Act("tap CENTRE_DETAILS.BOOK_A_TOUR_PAGE.WORKSPACE_TYPE", "SingleSelectPickerPage");
-            phone.Act("tap 1000", "[ PICKER.SELECT ]\n"); // office space
-            form = phone.Act("tap PICKER.SELECT", "WORKSPACE_TYPE* · 1000");
+            phone.Act("tap CENTRE_DETAILS.BOOK_A_TOUR_PAGE.WORKSPACE_TYPE", "Not sure"); // the rows read as texts
+            phone.Act("tap Office", "[ PICKER.SELECT ]\n");
+            form = phone.Act("tap PICKER.SELECT", "WORKSPACE_TYPE* · Office");
             var info = Regex.Match(form, @"ADDITIONAL_INFORMATION\*\s+\[(\d+)\] field: \[\]").Groups[1].Value;
             phone.Act($"type {info} We would like to see the offices.", "[ CENTRE_DETAILS.BOOK_A_TOUR_PAGE.BOOK_A_TOUR ]\n");
 
