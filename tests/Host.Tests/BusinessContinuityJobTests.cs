@@ -53,9 +53,10 @@ namespace Host.Tests
             phone.Act("tap 2", "BUSINESSCONTINUITY_PLANPRICETEXT_REGULAR"); // closed
             phone.Act("tap 8", "[8] (*)"); // the virtual office plan
 
-            // The plan, its centre and the day after the agreement's end are configured: the price is asked for them.
-            var configure = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.CONTINUE", "£45.90");
+            // The plan, its centre and the day after the agreement's end are configured: the price is asked for them, month-to-month.
+            var configure = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.CONTINUE", "£62.10");
             Assert.Contains("START_DATE · 1 January 2032", configure);
+            Assert.Contains("AGREEMENT_LENGTH · Long-term agreement", configure);
         }
     }
 }

@@ -16,6 +16,10 @@ namespace Host.Tests
             Assert.Contains("ConfigureVirtualOfficePage", configure);
             Assert.Contains("PRODUCTS.VIRTUAL_OFFICE_CONFIRMATION_PAGE.TOTAL", configure);
             Assert.DoesNotContain("1 January 0001", configure); // the start date came from the agreements
+
+            // The plan's lengths: month-to-month is the long-term agreement.
+            var lengths = phone.Act("tap PRODUCTS.CONFIGURE_VIRTUAL_OFFICE_PAGE.AGREEMENT_LENGTH", "[ PICKER.SELECT ]");
+            Assert.Matches(@"6-month agreement\n[\s\S]*12-month agreement\n[\s\S]*Long-term agreement\n", lengths);
         }
 
         [Fact]

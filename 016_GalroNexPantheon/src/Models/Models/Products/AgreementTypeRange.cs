@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Models.Models.Products
         Plan12 = 2012,
         Plan24 = 2024,
         TwelveMonths = AnnualRange,
-        LongTermAgreement = BiAnnualRange,
+        LongTermAgreement = MonthToMonth,
         Anytime = MonthToMonth,
         Undefined = MonthToMonth
     }
