@@ -12,6 +12,7 @@ using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Managers;
 using GalroNex.Pantheon.Core.Common.Services.Cache;
 using GalroNex.Pantheon.Core.Common.Services.Polly;
@@ -243,6 +244,15 @@ namespace Pantheon.Tests {
             Assert.Equal(TelephonyCallDivertType.Home, back.Selected);
             Assert.Equal(new TelephonyCallDivertType?[] { TelephonyCallDivertType.VoiceMail, TelephonyCallDivertType.NotDefined },
                 new List<CallDivertNumberDto>(back.Diverts).ConvertAll(d => d.Type));
+        }
+
+        // ---- ExtensionsBase.GetTimePickerRange: the booking page's start times, all of today ----
+
+        [Theory]
+        [InlineData(22, 31, 1)] // 23:00 - 00:00
+        [InlineData(23, 31, 0)] // the next half hour is tomorrow's
+        public void TheTimePickerOffersNoSlotPastTheEndOfToday(int hour, int minute, int slots) {
+            Assert.Equal(slots, ExtensionsBase.GetTimePickerRange(new DateTime(2026, 12, 14, hour, minute, 0), null).Count);
         }
 
         // ---- Translator and TranslationManager: where a text comes from ----

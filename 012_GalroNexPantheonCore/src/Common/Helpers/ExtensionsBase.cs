@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
                 : now;
 
             var slots = new List<TimeSlotDiscount>();
-            var from = DateExtensions.RoundUp(localNow, TimeSpan.FromMinutes(30)).TimeOfDay;
+            var from = DateExtensions.RoundUp(localNow, TimeSpan.FromMinutes(30)) - localNow.Date; // from today's midnight: a start on the next day leaves no slot
             for (var to = from + TimeSpan.FromHours(1); to <= TimeSpan.FromDays(1); from += TimeSpan.FromMinutes(30), to += TimeSpan.FromMinutes(30))
             {
                 slots.Add(new TimeSlotDiscount
