@@ -1,6 +1,7 @@
 // Buying a membership from Quick access, driven through the host stand-in against the backend stand-in.
 using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -23,7 +24,9 @@ namespace Host.Tests
             phone.Act("tap Business Address", "PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE ]\n");
             Assert.Contains("6 months", phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.AGREEMENT_LENGTH", "Month-to-month")); // the lengths' texts
             phone.Act("back", "AGREEMENT_LENGTH · 12 months");
-            var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "€97.00");
+            var review = phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "€50.00"); // the activation fee; the prorated fee and so the total follow today's date
+            var total = Regex.Match(review, @"CONFIRMATION_PAGE\.TOTAL\n\W*(€\d+\.\d\d)").Groups[1].Value;
+            Assert.StartsWith("€", total);
             Assert.Contains("Business Address", review);
             phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre
             phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
@@ -38,7 +41,7 @@ namespace Host.Tests
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap CONTINUETOPAY", "Use test card");
             var confirmation = phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage");
-            Assert.Contains("€97.00", confirmation);
+            Assert.Contains(total, confirmation);
             Assert.Contains("France", confirmation); // the reviewed details: the plan's country
             Assert.Contains("€50.00", confirmation); // a price line: the activation fee
             var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;

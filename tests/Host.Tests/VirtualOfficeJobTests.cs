@@ -41,7 +41,10 @@ namespace Host.Tests
             // A card is added on the provider's page (the stand-in's), then the purchase is reviewed.
             phone.Act("tap SIGNUP", "Use test card");
             phone.Act("tap Use test card 5555 5555 5555 4444", "ReviewAndConfirmPurchasePage");
-            Assert.Contains("Manchester", phone.Act("screen", "£94.94"));
+            var review = phone.Act("screen", "£50.00"); // the activation fee; the prorated fee and so the total follow today's date
+            Assert.Contains("Manchester", review);
+            var total = Regex.Match(review, @"CONFIRMATION_PAGE\.TOTAL\n\W*(£\d+\.\d\d)").Groups[1].Value;
+            Assert.StartsWith("£", total);
 
             // The stand-in's card payments stay pending unless a test approves them: approve the next one.
             using var http = new HttpClient();
@@ -49,7 +52,7 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.MONTHLY_INVOICE_AGREEMENT", "[x]");
             phone.Act("tap 5", "CONFIRM ]\n");
             var confirmation = phone.Act("tap PRODUCTS.REVIEW_CONFIRM_PURCHASE.CONFIRM", "ProductConfirmationPage");
-            Assert.Contains("£94.94", confirmation);
+            Assert.Contains(total, confirmation);
             Assert.Contains("3 Hardman Street", confirmation); // the reviewed details: the centre's address
             var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;
             Assert.Contains("\"status\":\"Paid\"", payments);
