@@ -29,6 +29,12 @@ namespace Host.Tests
             var home = phone.Act("tap " + Settings + "DONE", "*Accueil* | Rechercher | Équipe | Compte | Accès rapide");
             Assert.Contains("HomePage", home);
 
+            // Signed out and in again, the app stays in French.
+            phone.Act("tab 4", "▸ AM");
+            phone.Act("tap AM", "Français, Miles");
+            phone.Act("tap ORGANISATION_AND_PROFILE.MY_PROFILE_PAGE.LOG_OUT", "LoginWelcomePage");
+            Assert.Contains("tabs: *Accueil*", phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.LOGIN", "NORTHWIND STUDIO LTD"));
+
             // Reopened, the page shows the saved choices.
             phone.Act("tab 4", "▸ AM");
             phone.Act("tap AM", "Français, Miles");

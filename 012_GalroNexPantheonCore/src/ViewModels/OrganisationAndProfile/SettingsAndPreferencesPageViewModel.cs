@@ -29,6 +29,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     public sealed class SettingsAndPreferencesPageViewModel : BaseViewModel
     {
         private readonly IPreferencesRemoteService _preferencesRemoteService;
+        private readonly ISettings _settingsService;
         private readonly ITranslationManager _translationManager;
 
         private string _profileId;
@@ -40,10 +41,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
         public SettingsAndPreferencesPageViewModel(
             IBaseService baseService,
             IPreferencesRemoteService preferencesRemoteService,
+            ISettings settings,
             ITranslationManager translationManager)
             : base(baseService)
         {
             _preferencesRemoteService = preferencesRemoteService;
+            _settingsService = settings;
             _translationManager = translationManager;
 
             LanguagePickerCommand = new CustomAsyncCommand(OpenLanguagePickerAsync);
@@ -188,6 +191,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             if (SelectedLanguage != null && SelectedLanguage.CultureName != oldCulture)
             {
                 Translator.CurrentCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
+                _settingsService.DeviceCultureInfo = Translator.CurrentCultureInfo;
                 await _translationManager.UpdateTranslations(Translator.CurrentCultureInfo, CancellationToken.None);
                 AnalyticsService.LanguageChangedRequestSuccessTelemetry(oldCulture, SelectedLanguage.CultureName);
 
