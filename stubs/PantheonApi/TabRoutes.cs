@@ -88,7 +88,7 @@ namespace PantheonApi
                 suggestions.AddRange(store.Bookings.Where(b => b.ContactId == session.ContactId).OrderByDescending(b => b.StartUtc).Select(b => (b.CentreNumber, "PreviouslyBooked")));
                 return suggestions.GroupBy(s => s.Number).Select(g => g.First())
                     .Where(s => store.Centre(s.Number) != null)
-                    .Select(s => new { centreNumber = s.Number, centreName = store.Centre(s.Number).Name, type = s.Type }).ToList();
+                    .Select(s => new { centreNumber = s.Number, centreName = store.Centre(s.Number).Name, timeZoneId = store.Centre(s.Number).TimeZoneId, type = s.Type }).ToList();
             }));
 
             authed.MapGet("/benefits/CMREligibility/{centreNumber:int}", (int centreNumber, HttpContext http, Store store) =>

@@ -1,5 +1,6 @@
 // Test of job J18 (find and book a workspace), driven through the host stand-in against the backend stand-in.
 using System;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Host.Tests
@@ -21,6 +22,14 @@ namespace Host.Tests
             using (var phone = Phone.SignedIn())
             {
                 phone.Act("tap HOME.HOME_PAGE.MAKE_A_BOOKING", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+                // Paris Opéra, the other favourite, offers the rest of its own day (none from 22:31 there), an hour ahead of London's
+                phone.Act("tap Paris Opéra", "BOOKING.MAKE_BOOKING.ROOM ·");
+                phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
+                phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");
+                var paris = TimeZoneInfo.ConvertTime(DateTime.UtcNow, TimeZoneInfo.FindSystemTimeZoneById("Europe/Paris"));
+                var first = Regex.Match(phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----"), @"\[1\] \[ (\d\d:\d\d) - ").Groups[1].Value;
+                Assert.True(first == "" || paris.Hour == 23 || string.CompareOrdinal(first, paris.ToString("HH:mm")) >= 0, first + " offered at " + paris.ToString("HH:mm") + " in Paris");
+                phone.Act("back", "] ▸ BOOKING.MAKE_BOOKING.START_TIME"); // the dialog closed: the rows are numbered again
                 phone.Act("tap Canary Wharf 24/7", "BOOKING.MAKE_BOOKING.ROOM ·"); // the room row shows once the centre is loaded
                 phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
                 phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");

@@ -487,7 +487,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (context is CentreSuggestion suggestion)
             {
-                context = new CentreLocation { CentreNumber = suggestion.CentreNumber, CentreName = suggestion.CentreName };
+                context = new CentreLocation { CentreNumber = suggestion.CentreNumber, CentreName = suggestion.CentreName, Timezone = suggestion.TimeZoneId };
             }
 
             if (context is not CentreLocation innerContext)

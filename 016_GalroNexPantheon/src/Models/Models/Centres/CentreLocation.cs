@@ -60,4 +60,6 @@ public sealed class CentreLocation
 	public string CentreName { get; set; }
 
 	public DateTime DateOpened { get; set; }
+
+	public string Timezone { get; set; }
 }

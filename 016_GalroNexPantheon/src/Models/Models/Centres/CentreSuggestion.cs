@@ -9,5 +9,7 @@ public class CentreSuggestion
 
 	public string CentreName { get; set; }
 
+	public string TimeZoneId { get; set; }
+
 	public CentreSuggestionType Type { get; set; }
 }
