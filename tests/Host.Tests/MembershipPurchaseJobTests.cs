@@ -28,6 +28,7 @@ namespace Host.Tests
             var total = Regex.Match(review, @"CONFIRMATION_PAGE\.TOTAL\n\W*(€\d+\.\d\d)").Groups[1].Value;
             Assert.StartsWith("€", total);
             Assert.Contains("Business Address", review);
+            Assert.Matches(@"PURCHASE_REVIEW_AGREEMENT_TYPE\n\W*12 months", review); // the length picked
             phone.Act("tap FaqToolbarItem", "When can I use my address?"); // the product's questions, for the plan's centre
             phone.Act("tap PRODUCTS.FREQUENTLY_ASKED_QUESTIONS_PAGE.DONE", "ReviewMembershipPurchasePage");
             phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "ADD_PAYMENT_DETAILS ]\n"); // Continue enabled

@@ -24,6 +24,7 @@ namespace Host.Tests
             var details = phone.Act("tap Office 3.12", "Alex Morgan");
             Assert.Contains("ProductDetailsPage", details);
             Assert.Contains("£1,850.00", details);
+            Assert.Contains("End: 31 Dec 2031", details); // an agreement term line
         }
 
         [Fact]

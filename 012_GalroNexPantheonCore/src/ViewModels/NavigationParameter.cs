@@ -62,7 +62,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string Memberships = nameof(Memberships);
         public const string Message = "Message";
         public const string NEW_MEMBERSHIP_TYPE_DEAL_CODE = nameof(NEW_MEMBERSHIP_TYPE_DEAL_CODE);
-        public const string NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME = nameof(NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME);
+        public const string NEW_MEMBERSHIP_TYPE_FEES_OFFER_NAME = "AgreementTypeString";
         public const string NEW_MEMBERSHIP_TYPE_MEMBER_ID = "AmendId";
         public const string PRODUCT_DETAILS_ITEMS = nameof(PRODUCT_DETAILS_ITEMS);
         public const string PRODUCT_NAME = "ProductPlan";
