@@ -804,9 +804,7 @@ namespace PantheonApi
                     var agreement = request.Query("agreementType") ?? p.AgreementTypes.FirstOrDefault();
                     var days = request.QueryInt(0, "productUsageDays");
                     var start = (QDate(request, "startDate") ?? DateTime.UtcNow.Date.AddDays(1)).Date;
-                    var monthly = ShapesSearch.MonthlyAmount(p, agreement, days);
-                    var monthEnd = new DateTime(start.Year, start.Month, DateTime.DaysInMonth(start.Year, start.Month));
-                    var proRata = Math.Round(monthly * ((monthEnd - start).Days + 1) / DateTime.DaysInMonth(start.Year, start.Month), 2);
+                    var (monthly, proRata, monthEnd) = FirstMonth(p, agreement, days, start);
                     var initial = proRata + p.ActivationFee;
                     var lines = new List<object>
                     {
@@ -921,12 +919,12 @@ namespace PantheonApi
                         return Results.BadRequest(new { error = "account and payment card are required" });
                     }
 
-                    var first = ShapesSearch.MonthlyAmount(p, ShapesSearch.AgreementName(body.AgreementType), body.ProductUsageDays) + p.ActivationFee;
+                    var first = FirstMonth(p, ShapesSearch.AgreementName(body.AgreementType), body.ProductUsageDays, (body.StartDate == default ? DateTime.UtcNow.Date.AddDays(1) : body.StartDate).Date).ProRata + p.ActivationFee;
                     var payment = store.TakeCardPayment(p.ProductType + " " + p.Name, body.AccountId, Math.Round(first * (1 + c.TaxRate), 2), c.Currency, body.PaymentCard.PaymentProviderReference);
                     return Results.Json(new { isThreeDsChallenged = false, threeDsChallengeUrl = (string)null, paymentPreauthorizationId = payment.Id });
                 }));
 
-            // LtoPaymentPurchaseRequestDto: with an authorised payment, adds the virtual office or membership; 422 when the contact already has one there.
+            // LtoPaymentPurchaseRequestDto: with an authorised payment, adds the virtual office (and its agreement, listed among products) or membership; 422 when the contact already has one there.
             authed.MapPost("/Products/{productType}/plans/{productVariantId:int}/purchase", (string productType, int productVariantId, PurchaseBody body, Store store) =>
                 WithPlan(store, productType, productVariantId, body.CentreNumber, (c, p) =>
                 {
@@ -953,6 +951,13 @@ namespace PantheonApi
                         }
 
                         account.VirtualOffices.Add(new VirtualOffice { CentreNumber = c.CentreNumber, FreeVisitsPerMonth = p.FreeVisitsPerMonth, EndSaleType = "Renewal", ValidFrom = start, ValidTo = start.AddMonths(months) });
+                        store.Agreements.Add(new Agreement
+                        {
+                            Id = store.NextNumber().ToString(), AccountId = account.Id, ContactId = contact.Id, CentreNumber = c.CentreNumber, ProductTypeId = ProductTypes["VirtualOffice"],
+                            InventoryName = p.Name, StartDate = start, EndDate = start.AddMonths(months),
+                            MonthlyPrice = ShapesSearch.MonthlyAmount(p, ShapesSearch.AgreementName(body.AgreementType), body.ProductUsageDays),
+                            IsMonthToMonth = ShapesSearch.AgreementName(body.AgreementType) == "MonthToMonth"
+                        });
                     }
                     else
                     {
@@ -1029,6 +1034,14 @@ namespace PantheonApi
 
         private static double? QDouble(HttpRequest request, params string[] names) =>
             double.TryParse(request.Query(names), NumberStyles.Float, CultureInfo.InvariantCulture, out var d) ? d : null;
+
+        /// <summary>The monthly price, and the pro-rata part of it for the rest of the start month (the first payment's fee, as priced and as charged).</summary>
+        private static (decimal Monthly, decimal ProRata, DateTime MonthEnd) FirstMonth(ProductPlan p, string agreement, int days, DateTime start)
+        {
+            var monthly = ShapesSearch.MonthlyAmount(p, agreement, days);
+            var monthEnd = new DateTime(start.Year, start.Month, DateTime.DaysInMonth(start.Year, start.Month));
+            return (monthly, Math.Round(monthly * ((monthEnd - start).Days + 1) / DateTime.DaysInMonth(start.Year, start.Month), 2), monthEnd);
+        }
 
         /// <summary>Refit sends query dates invariant ("06/12/2030 09:00:00") or ISO; both parse.</summary>
         public static DateTime? QDate(HttpRequest request, params string[] names) =>

@@ -57,6 +57,13 @@ namespace Host.Tests
             var payments = http.GetStringAsync(Backend.Address + "/test/payments").Result;
             Assert.Contains("\"status\":\"Paid\"", payments);
             Assert.Contains("\"accountId\":\"acc-2001\"", payments); // bought for the user's company (Northwind), not a copy of it
+            Assert.Contains("\"amount\":" + total.Substring(1), payments); // the card is charged the reviewed total
+
+            // The bought virtual office is among the account's products: Manchester's workspaces are the coworking desk and it.
+            phone.Act("tab 4", "PRODUCTSANDSERVICESMENUITEM");
+            phone.Act("tap PRODUCTSANDSERVICESMENUITEM", "IT services");
+            var workspaces = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.WORKSPACES (2)", "AGREEMENTS.CATEGORY.COWORKING_DESKS");
+            Assert.Contains("AGREEMENTS.CATEGORY.VIRTUAL_OFFICES", workspaces);
 
             // The picker lists the user's company once, under its own number.
             phone.Act("tab 1", "NORTHWIND STUDIO LTD");
