@@ -1171,7 +1171,7 @@ namespace PantheonApi
                 lowestPrice = price,
                 lowestLocalPrice = price,
                 isAvailable = free.Count > 0 || OffersVirtualOffice(store, c, body),
-                isProvisional = false,
+                isProvisional = TypeOf(body.ProductTypeId, body.InventoryTypeId) == ProductTypes["VirtualOffice"] && !OffersVirtualOffice(store, c, body),
                 isVcSuitable = false
             };
         }

@@ -86,6 +86,16 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void ACentreWithoutAVirtualOfficePlan_OpensTheNotAvailablePage()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
+            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
+            phone.Act("tap Canary Wharf 24/7", "[Canary Wharf 24/7]");
+            Assert.Contains("AddVirtualOfficeNotAvailablePage", phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "PURCHASE_VIRTUAL_OFFICE.NOT_AVAILABLE_INFO"));
+        }
+
+        [Fact]
         public void ATypedPlace_SearchesForVirtualOffices_AndListsTheCentresNearIt()
         {
             using var phone = Phone.SignedIn();
