@@ -92,7 +92,9 @@ namespace Host.Tests
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
             phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
             phone.Act("tap Canary Wharf 24/7", "[Canary Wharf 24/7]");
-            Assert.Contains("AddVirtualOfficeNotAvailablePage", phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "PURCHASE_VIRTUAL_OFFICE.NOT_AVAILABLE_INFO"));
+            var page = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "PURCHASE_VIRTUAL_OFFICE.NOT_AVAILABLE_INFO");
+            Assert.Contains("AddVirtualOfficeNotAvailablePage", page);
+            Assert.Contains("[ SUBMIT_ENQUIRY_VIRTUAL_OFFICE ]", page); // the product type reaches the page
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace GalroNex.Pantheon.Core.Common.Enums.Translations
         public const string ItemsLabelReceptionServices = nameof(ItemsLabelReceptionServices);
         public const string PreviousNavigationKey = nameof(PreviousNavigationKey);
         public const string SearchPageLocationEnterLabel = nameof(SearchPageLocationEnterLabel);
-        public const string SelectedProductType = nameof(SelectedProductType);
-        public const string VOCentre = nameof(VOCentre);
+        public const string SelectedProductType = "ProductType";
+        public const string VOCentre = "CountryIsoCodeThreeLetter";
     }
 }
