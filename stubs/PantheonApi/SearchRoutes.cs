@@ -54,10 +54,11 @@ namespace PantheonApi
                 found = place != null && !string.Equals(request.Query("sortBy"), "Name", StringComparison.OrdinalIgnoreCase)
                     ? found.OrderBy(x => x.Distance).ToList()
                     : found.OrderBy(x => x.Centre.Name).ToList();
+                var unit = UnitOf(request.HttpContext, store);
                 return new
                 {
                     searchStartingPoint = ShapesSearch.StartingPoint(place),
-                    pagedResult = PagedByToken(found.Select(x => ShapesSearch.Centre(store, x.Centre, x.Distance)).ToList(), request)
+                    pagedResult = PagedByToken(found.Select(x => ShapesSearch.Centre(store, x.Centre, InUnit(x.Distance, unit), unit)).ToList(), request)
                 };
             }));
 
@@ -168,13 +169,14 @@ namespace PantheonApi
                 var place = body.Location?.Latitude != null && body.Location.Longitude != null
                     ? new Place { Name = body.Location.Name ?? "Location", Latitude = body.Location.Latitude.Value, Longitude = body.Location.Longitude.Value }
                     : store.Geocode(body.Location?.Name);
+                var unit = UnitOf(request.HttpContext, store);
                 var results = store.Centres.Where(c => c.DateClosed == null && c.WebBookable)
                     .Where(c => (body.FeatureIds ?? new List<int>()).All(f => c.Features.Any(x => x.Id == f)))
                     .Select(c => (Centre: c, Distance: place == null ? (double?)null : Store.DistanceKm(place.Latitude, place.Longitude, c.Latitude, c.Longitude)))
                     .Where(x => (x.Distance == null || x.Distance <= SearchRadiusKm)
                                 && (Store.RoomsFitting(x.Centre, TypeOf(body.ProductTypeId, body.InventoryTypeId), body.NumberOfPeople, body.RoomConfigurationId).Any() || OffersVirtualOffice(store, x.Centre, body)))
                     .OrderBy(x => x.Distance ?? 0).ThenBy(x => x.Centre.Name)
-                    .Select(x => CentreAvailability(store, x.Centre, x.Distance, body)).ToList();
+                    .Select(x => CentreAvailability(store, x.Centre, InUnit(x.Distance, unit), body, unit)).ToList();
                 return new { searchStartingPoint = ShapesSearch.StartingPoint(place), pagedResult = PagedByToken(results, request) };
             }));
 
@@ -1156,7 +1158,13 @@ namespace PantheonApi
             };
         }
 
-        private static object CentreAvailability(Store store, Centre c, double? distance, AvailabilityBody body)
+        /// <summary>The signed-in profile's distance unit: "mi" when its DistanceUnits preference is Mi (2), else "km" (also for guests).</summary>
+        private static string UnitOf(HttpContext http, Store store) =>
+            OptionalSession(http, store) is { } session && store.UserOf(session).Preferences.Any(p => p.Type == "DistanceUnits" && p.Value == "2") ? "mi" : "km";
+
+        private static double? InUnit(double? km, string unit) => unit == "mi" && km != null ? Math.Round(km.Value / 1.609344, 2) : km;
+
+        private static object CentreAvailability(Store store, Centre c, double? distance, AvailabilityBody body, string unit = "km")
         {
             var start = Store.UtcOf(c, body.From);
             var end = Store.UtcOf(c, body.To);
@@ -1166,8 +1174,8 @@ namespace PantheonApi
             var price = cheapest == null ? null : ShapesSearch.RoomPrice(c, cheapest, start, end);
             return new
             {
-                centre = ShapesSearch.Centre(store, c, distance),
-                distance = new { value = distance ?? 0.0, unit = "km" },
+                centre = ShapesSearch.Centre(store, c, distance, unit),
+                distance = new { value = distance ?? 0.0, unit },
                 lowestPrice = price,
                 lowestLocalPrice = price,
                 isAvailable = free.Count > 0 || OffersVirtualOffice(store, c, body),

@@ -15,11 +15,12 @@ namespace PantheonApi
             ["SemiAnnualRange"] = 6, ["AnnualRange"] = 12, ["BiAnnualRange"] = 24, ["MonthToMonth"] = 1
         };
 
-        /// <summary>CentreDto with the distance from a search point.</summary>
-        public static JsonNode Centre(Store store, Centre c, double? distanceKm)
+        /// <summary>CentreDto with the distance from a search point, in the unit given ("km" or "mi").</summary>
+        public static JsonNode Centre(Store store, Centre c, double? distance, string unit)
         {
             var node = JsonSerializer.SerializeToNode(Shapes.Centre(store, c), Store.Json);
-            node["distance"] = distanceKm ?? 0.0;
+            node["distance"] = distance ?? 0.0;
+            node["distanceUnit"] = unit;
             return node;
         }
 

@@ -45,6 +45,11 @@ namespace Host.Tests
             phone.Act("tap " + Regex.Match(languages, @"\[(\d+)\] ▸\s*\n\s*\[\d+\] \( \) English").Groups[1].Value, "(*) English");
             phone.Act("tap PICKER.SELECT", "LANGUAGE · English");
             phone.Act("tap " + Settings + "DONE", "*Home* | Search");
+
+            // Search results read in miles (Paris Opéra is 2.27 km from Paris).
+            var search = phone.Act("tab 2", "SearchHomePage");
+            phone.Act("type " + Regex.Match(search, @"\[(\d+)\] EY: \[\]").Groups[1].Value + " Paris", "▸ Paris, France");
+            Assert.Contains("1.41 Mi", phone.Act("tap Paris, France", " Mi"));
         }
 
         [Fact]
