@@ -173,11 +173,11 @@ namespace PantheonApi
                 return store.FiscalStatuses.TryGetValue(iso, out var status) ? Results.Json(status) : Results.StatusCode(StatusCodes.Status422UnprocessableEntity);
             }));
 
-            // TaxNumberValidationRequestDto: the number must fit the tax number pattern of the centre's country (taxNumberRegex in the seed's fiscal status).
+            // TaxNumberValidationRequestDto: the number must fit the tax number pattern of the request's country, else the centre's or the account's (taxNumberRegex in the seed's fiscal status).
             authed.MapPost("/AccountFinancials/tax-number-validation", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Json(store, () =>
             {
                 var centre = store.Centre(body.Int("centreNumber") ?? 0);
-                var iso = centre?.Address?.CountryIsoCode ?? store.Account(http.SessionOf().AccountId)?.BillingAddress?.CountryIsoCode ?? string.Empty;
+                var iso = body.Str("countryIsoCode")?.ToUpperInvariant() ?? centre?.Address?.CountryIsoCode ?? store.Account(http.SessionOf().AccountId)?.BillingAddress?.CountryIsoCode ?? string.Empty;
                 var pattern = store.FiscalStatuses.TryGetValue(iso, out var status) ? (string)status["taxNumberRegex"] : null;
                 var number = body.Str("vatNumber") ?? string.Empty;
                 var valid = pattern == null ? number.Length > 0 : Regex.IsMatch(number.Replace(" ", string.Empty), pattern);

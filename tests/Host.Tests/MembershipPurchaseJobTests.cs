@@ -71,4 +71,30 @@ namespace Host.Tests
             phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH"); // the plans loaded
         }
     }
+
+    /// <summary>Alex Morgan buys a plan in another country than his company's; a class of its own, as its backend keeps Morgan Consulting chosen.</summary>
+    public sealed class MembershipPurchaseInAnotherCountryJobTests : IClassFixture<Backend>
+    {
+        [Fact]
+        public void AddMembership_InAnotherCountry_SetsUpTheCompanyAsTheMembershipJourney_AndPays()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tap FA-300100", "Morgan Consulting");
+            phone.Act("tap Morgan Consulting", "MORGAN CONSULTING · FA-300200"); // a French company
+            phone.Act("tab 2", "UPGRADE_MEMBERSHIP_TILE.BUTTON");
+            phone.Act("tap PRODUCTS.UPGRADE_MEMBERSHIP_TILE.BUTTON", "▸ France");
+            phone.Act("tap France", "United Kingdom");
+            phone.Act("tap United Kingdom", "(*)");
+            phone.Act("tap PICKER.SELECT", "▸ United Kingdom");
+            phone.Act("tap PRODUCTS.ADD_MEMBERSHIP_PAGE.BUTTON", "AGREEMENT_LENGTH");
+            phone.Act("tap Virtual Office", "CONTINUE ]");
+            phone.Act("tap PRODUCTS.SELECT_MEMBERSHIP_PLAN_PAGE.CONTINUE", "REVIEW_COMPANY_DETAILS ]");
+            // The review hands the membership journey's flag: the company's details are filled in and the user goes on to pay.
+            Assert.Contains("[Morgan Consulting]", phone.Act("tap PRODUCTS.REVIEW_MEMBERSHIP_PURCHASE_PAGE.REVIEW_COMPANY_DETAILS", "CONTINUETOPAY ]"));
+            using var http = new HttpClient();
+            Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
+            phone.Act("tap CONTINUETOPAY", "Use test card");
+            Assert.Contains("United Kingdom", phone.Act("tap Use test card 5555 5555 5555 4444", "ProductConfirmationPage"));
+        }
+    }
 }

@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.ViewModels
         public const string FiscalStatusType = "SelectedFiscalStatusType";
         public const string HideCancelButton = "HideCancelButton";
         public const string Host = nameof(Host);
-        public const string IS_NEW_MEMBERSHIP = nameof(IS_NEW_MEMBERSHIP);
+        public const string IS_NEW_MEMBERSHIP = Search.Membership.PropConstants.FromMembershipTypeSelectionPageToCompanyDetailsPage;
         public const string Id = nameof(Id);
         public const string IsCompanyUpdated = nameof(IsCompanyUpdated);
         public const string IsMandatory = Search.VirtualOffice.I18NStrings.IsBusinessContinuity;
