@@ -1788,7 +1788,7 @@ namespace PantheonApi
                 }));
 
         private static bool IsActive(Agreement a) =>
-            a.StartDate <= DateTime.UtcNow.AddYears(1) && a.EndDate > DateTime.UtcNow && (a.TerminationDate == null || a.TerminationDate > DateTime.UtcNow);
+            a.EndDate > DateTime.UtcNow && (a.TerminationDate == null || a.TerminationDate > DateTime.UtcNow);
 
         private static bool Terminable(Agreement a) => IsActive(a) && a.NoticedOn == null;
 

@@ -201,7 +201,7 @@ namespace PantheonApi
                 contact = person,
                 billingContact = person,
                 hostContact = host,
-                purchaseOrderReference = (string)null,
+                purchaseOrderReference = extra?.PurchaseOrderReference,
                 saleStatus = b.IsCancelled ? 0 : 1,
                 meetingRoomTypeId = room.MeetingRoomTypeId,
                 roomConfigurationId = room.RoomConfigurationId,

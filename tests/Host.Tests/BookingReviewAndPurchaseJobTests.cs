@@ -91,6 +91,7 @@ namespace Host.Tests
             var review = phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]");
             Assert.Contains("Borough Room\nMon 15 Jul, 10:00 - 11:00", review);
             Assert.DoesNotContain("ADD_WORKSPACE", review); // an amendment gets no repeats
+            phone.Act("type " + Regex.Match(review, @"\[(\d+)\] BOOKING.REVIEW_BOOKING.ENTER_PO_NUMBER").Groups[1].Value + " PO-8812", "[PO-8812]");
             var confirmed = phone.Act("tap BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING", "90010003\n");
             Assert.Contains("Borough Room", confirmed);
             Assert.DoesNotContain("Thames Room", confirmed);
@@ -99,6 +100,13 @@ namespace Host.Tests
             phone.Act("tab 2", "CTA.OFFICE_TYPES.CMR");
             phone.Act("tap CTA.OFFICE_TYPES.CMR", "GLOBAL_CLOSE_BUTTON");
             phone.Act("tap GLOBAL_CLOSE_BUTTON", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Community meeting room");
+
+            // The PO number the amendment was confirmed with stays with the booking: amending it again starts with it.
+            phone.Act("tab 4", "BOOKINGSMENUITEM");
+            phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
+            phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
+            phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK ]");
+            phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "ENTER_PO_NUMBER: [PO-8812]");
         }
 
         [Fact]

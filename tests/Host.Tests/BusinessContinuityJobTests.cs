@@ -37,6 +37,12 @@ namespace Host.Tests
             Assert.Single(Regex.Matches(ticked.Substring(ticked.LastIndexOf("SingleSelectPickerPage")), @"\(\*\)"));
             phone.Act("tap PICKER.SELECT", "· Office · >");
             phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.CONFIRMATION_PAGE.ADD_WORKSPACE", "SubmitEnquiryPage");
+
+            // The virtual office that starts on 1 Jan 2032 has not ended: the expired tab lists the ended parking alone.
+            phone.Act("back", "EndAgreementConfirmationPage");
+            phone.Act("back", "ProductsAndServicesPage");
+            var expired = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.WORKSPACES_AND_SERVICES_LIST_PAGE.EXPIRED", "AGREEMENTS.CATEGORY.PARKING_SPACES");
+            Assert.DoesNotContain("VIRTUAL_OFFICES", expired);
         }
     }
 

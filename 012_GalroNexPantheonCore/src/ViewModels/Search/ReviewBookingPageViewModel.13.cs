@@ -68,6 +68,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             Reservation = reservation;
             Booking = booking;
             IsAddToSlotsVisible = booking == null; // an amended booking gets no repeats or added workspaces
+            PurchaseOrderReference = booking?.PurchaseOrderReference; // an amendment starts with the booking's PO number
             if (SelectedHost == null && UserContext.IsCompanySetupCompleted)
             {
                 SelectedHost = new ContactSimple { Id = UserContext.ContactId, PersonalName = UserContext.PersonalName };
