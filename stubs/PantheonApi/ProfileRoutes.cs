@@ -710,6 +710,12 @@ namespace PantheonApi
                 var valid = country != null && national.Length >= 6 && national.Length <= 12;
                 return new { countryIsoCode2 = (string)country?["isoCodeTwoLetter"], formattedNumber = valid ? national : original, isValid = valid };
             }));
+
+            // IPhoneNumbersApi.GetFormattedSalePhoneNumber → FormattedPhoneNumberDto: the country's sales number (purpose 7000, the only one).
+            app.MapGet("/PhoneNumbers/{countryIsoCode}", (string countryIsoCode, Store store) => Serve.Do(store, () =>
+                store.Countries.FirstOrDefault(c => string.Equals((string)c["isoCodeThreeLetter"], countryIsoCode, StringComparison.OrdinalIgnoreCase)) is JsonObject country
+                    ? Results.Json(new { countryIsoCode2 = (string)country["isoCodeTwoLetter"], formattedNumber = (string)country["salesPhoneNumber"], isValid = true })
+                    : Results.NotFound()));
         }
 
         // J69, J70, J72: help questions, raising a question, a suggestion, reporting an issue, policies.

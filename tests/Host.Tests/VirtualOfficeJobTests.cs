@@ -92,8 +92,10 @@ namespace Host.Tests
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
             phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.FAVOURITE · Canary Wharf 24/7");
             phone.Act("tap Canary Wharf 24/7", "[Canary Wharf 24/7]");
-            var page = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "PURCHASE_VIRTUAL_OFFICE.NOT_AVAILABLE_INFO");
+            var page = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "+44 20 7946 0500.");
             Assert.Contains("AddVirtualOfficeNotAvailablePage", page);
+            Assert.Contains("in the app in United Kingdom yet.", page); // the country's name
+            Assert.Contains("To buy it in United Kingdom, send us an enquiry or call our sales team on +44 20 7946 0500.", page); // and its sales number, from GET /PhoneNumbers/GBR
             Assert.Contains("[ SUBMIT_ENQUIRY_VIRTUAL_OFFICE ]", page); // the product type reaches the page
         }
 
