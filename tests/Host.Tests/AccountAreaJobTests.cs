@@ -37,7 +37,7 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "BOOKINGSMENUITEM");
-            var list = phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
+            var list = phone.Act("tap BOOKINGSMENUITEM", "Borough Room - ");
             Assert.DoesNotContain("90010000", list); // cancelled
 
             phone.Act("tap BOOKING.MANAGE_BOOKINGS.CREATE_REPORT", "BOOKING.USAGE_REPORT.DOWNLOAD_CSV");

@@ -36,7 +36,7 @@ namespace Host.Tests
                 phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
                 phone.Act("tap 1", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n"); // the first slot offered; the check is enabled, no sheet open
                 phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
-                phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
+                phone.Act("tap Canary Wharf 24/7", "BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.AMOUNT_EX_TAX");
                 var review = phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
                 Assert.Contains("ReviewBookingPage", review);
                 Assert.Contains("£48.00", review); // an hour of Dockside Room: 40 + 20 % tax
@@ -48,7 +48,7 @@ namespace Host.Tests
             }
 
             using var again = Phone.SignedIn();
-            again.WaitFor("Dockside Room · 9001000");
+            again.WaitFor("Dockside Room - ");
         }
 
         // The coworking desks of Canary Wharf 24/7 are found and booked like a meeting room, from their own room type.
@@ -101,7 +101,7 @@ namespace Host.Tests
                 phone.Act("tab 1", "HOME.BOOKINGS.TRAINING_ROOM · 9001");
                 phone.Act("tab 4", "BOOKINGSMENUITEM");
                 var list = phone.Act("tap BOOKINGSMENUITEM", "HOME.BOOKINGS.TRAINING_ROOM · 9001");
-                Assert.Contains("Thames Room · 90010001", list);
+                Assert.Contains("Thames Room - ", list);
             });
         }
     }

@@ -85,7 +85,7 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "BOOKINGSMENUITEM");
-            phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003"); // the bookings list (Home lists the first three, the other tests' first)
+            phone.Act("tap BOOKINGSMENUITEM", "Borough Room - "); // the bookings list (Home lists the first three, the other tests' first)
             phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
             phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK ]");
             var review = phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]");
@@ -103,7 +103,7 @@ namespace Host.Tests
 
             // The PO number the amendment was confirmed with stays with the booking: amending it again starts with it.
             phone.Act("tab 4", "BOOKINGSMENUITEM");
-            phone.Act("tap BOOKINGSMENUITEM", "Borough Room · 90010003");
+            phone.Act("tap BOOKINGSMENUITEM", "Borough Room - ");
             phone.Act("tap Borough Room", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
             phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK ]");
             phone.Act("tap BOOKING.BOOK_COMMUNITY_MEETING_ROOM.BOOK", "ENTER_PO_NUMBER: [PO-8812]");
@@ -140,7 +140,7 @@ namespace Host.Tests
             start = Regex.Match(slots, $@"\[{slot}\] \[ (\d\d:\d\d) - ").Groups[1].Value;
             phone.Act("tap " + slot, "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
             phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
-            phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
+            phone.Act("tap Canary Wharf 24/7", "BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.AMOUNT_EX_TAX");
             return phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
         }
 

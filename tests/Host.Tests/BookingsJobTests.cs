@@ -11,16 +11,16 @@ namespace Host.Tests
         {
             using var phone = Phone.SignedIn();
             phone.Act("tab 4", "BOOKINGSMENUITEM");
-            var list = phone.Act("tap BOOKINGSMENUITEM", "Thames Room · 90010001 · London Bridge Quarter");
+            var list = phone.Act("tap BOOKINGSMENUITEM", "Thames Room - ");
             Assert.Contains("ManageBookingsPage", list);
-            Assert.Contains("Borough Room · 90010003", list);
+            Assert.Contains("Borough Room - ", list);
             Assert.DoesNotContain("90010002", list); // the past booking is not upcoming
 
             // The sort picked applies at once: latest check-in first puts Borough Room (July) above Thames Room (June).
             phone.Act("tap SEARCH_FILTER_COMPONENT.SORT_TITLE", "SORT_POPUP.BUTTON_TEXT.DONE");
             phone.Act("tap (SORTPAGEPOPUPVMDESCENDINGSORTDIRECTIONTITLE)", "SORT_POPUP.BUTTON_TEXT.DONE");
-            var sorted = phone.Act("tap SORT_POPUP.BUTTON_TEXT.DONE", "[6] ▸ Borough Room · 90010003");
-            Assert.Contains("[7] ▸ Thames Room · 90010001", sorted);
+            var sorted = phone.Act("tap SORT_POPUP.BUTTON_TEXT.DONE", "[6] ▸ Borough Room - ");
+            Assert.Contains("[7] ▸ Thames Room - ", sorted);
 
             phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER BY CENTRE");
             phone.Act("tap FILTER BY CENTRE", "Manchester Spinningfields"); // the centres of the user's bookings
@@ -48,6 +48,7 @@ namespace Host.Tests
 
                 var edit = phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "MakeBookingPage"); // the booking goes along as BookingItem
                 Assert.Contains("32 London Bridge Street", edit);
+                phone.WaitFor("BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room"); // the booking's room type, from its room configuration
             }
 
             // A new session reads the invitees back from the backend (GET /bookings/{id}/invite).

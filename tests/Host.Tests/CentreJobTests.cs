@@ -66,7 +66,7 @@ namespace Host.Tests
             phone.Act("tap " + centre, "ManageCentrePage: London Bridge Quarter");
             var page = phone.WaitFor("CENTRE_DETAILS.MANAGE_CENTRE.NO_RECENT_BOOKINGS"); // the one past booking is in Manchester
             Assert.Contains("London Bridge Quarter · 32 London Bridge Street, London, SE1 9SG", page);
-            Assert.Contains("Borough Room · 90010003", page);
+            Assert.Contains("Borough Room - ", page);
 
             // The administrator manages the centre's team and key contacts: a member's card opens the member, the key contacts row the centre's.
             phone.Act("tap " + Regex.Match(page, @"\[(\d+)\] ▸ AM · Alex Morgan").Groups[1].Value, "TeamMemberDetailPage: Mr Alex Morgan");

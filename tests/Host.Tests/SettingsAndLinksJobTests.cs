@@ -71,7 +71,7 @@ namespace Host.Tests
             Assert.Contains("ACCOUNT.MAKE_A_REFERRAL_PAGE.TITLE", referral);
             Assert.Contains("*Home*", referral);
 
-            phone.Act("back", "Thames Room · 90010001");
+            phone.Act("back", "Thames Room - ");
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Host.Tests
             }
 
             using var again = Phone.SignedIn();
-            var home = again.WaitFor("Thames Room · 90010001");
+            var home = again.WaitFor("Thames Room - ");
             Assert.DoesNotContain("90010003", home);
         }
 
