@@ -1105,7 +1105,7 @@ namespace PantheonApi
                     basePrice = ShapesAccounts.Price(total, centre),
                     productPlanResponse = agreements.All(a => a.CustomerCanWaive) ? ShapesSearch.PlanResponse(centre, "VirtualOffice", store.PlansAt("BusinessContinuity", centre.CentreNumber), null) : null,
                     businessContinuityUiContent = agreements.Any(a => a.ProductTypeId == 1000)
-                        ? new { title = "Keep your business address", paragraphs = new[] { "Move to a virtual office at " + centre?.Name + " for " + ShapesAccounts.Money(store.BusinessContinuityPrice, centre) + " a month." } }
+                        ? new { title = "Keep your business address", paragraphs = new[] { "Move to a virtual office at " + centre?.Name + " for " + ShapesAccounts.Money(store.PlansAt("BusinessContinuity", centre.CentreNumber).Max(p => ShapesSearch.MonthlyAmount(p, p.AgreementTypes[0], p.UsageDays[0])), centre) + " a month." } }
                         : null
                 });
             }));

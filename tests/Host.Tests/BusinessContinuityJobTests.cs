@@ -53,7 +53,7 @@ namespace Host.Tests
         public void BusinessContinuity_TheVirtualOfficePlanIsCompared_AndConfigured()
         {
             using var phone = Phone.SignedIn();
-            BusinessContinuityJobTests.OpenPlans(phone);
+            var plans = BusinessContinuityJobTests.OpenPlans(phone);
             phone.Act("tap Virtual office", "COMPARE_PLANS");
             Assert.Contains("DESKSENTENCECASE\nVIRTUALOFFICE", phone.Act("tap PRODUCTS.SELECT_VIRTUAL_OFFICE_PLAN_PAGE.COMPARE_PLANS", "VIRTUALOFFICE\nIncluded\nBusiness address")); // both plans' headers, then their benefit rows
             phone.Act("tap 2", "BUSINESSCONTINUITY_PLANPRICETEXT_REGULAR"); // closed
@@ -63,6 +63,8 @@ namespace Host.Tests
             var configure = phone.Act("tap ACCOUNT.WORKSPACES_AND_SERVICES.END_AGREEMENT.BUSINESS_CONTINUITY_PAGE.CONTINUE", "£62.10");
             Assert.Contains("START_DATE · 1 January 2032", configure);
             Assert.Contains("AGREEMENT_LENGTH · Long-term agreement", configure);
+            Assert.Contains("for GBP 51.75 a month.", plans); // the page states the month's price the plan is configured at
+            Assert.Contains("VIRTUALOFFICEPRORATEFEEDESCRIPTIONTOKEN\n\u200e£51.75\u200e", configure);
         }
     }
 }
