@@ -153,6 +153,8 @@ namespace PantheonApi
             var person = contact == null ? null : new { id = contact.Id, firstName = contact.FirstName, lastName = contact.LastName };
             var hostContact = store.BookingExtras.TryGetValue(b.Id, out var extra) && extra.HostContactId != null ? store.Contact(extra.HostContactId) : contact;
             var host = hostContact == null ? null : new { id = hostContact.Id, firstName = hostContact.FirstName, lastName = hostContact.LastName };
+            var billingContact = extra?.BillingContactId != null ? store.Contact(extra.BillingContactId) : contact;
+            var billing = billingContact == null ? null : new { id = billingContact.Id, firstName = billingContact.FirstName, lastName = billingContact.LastName };
             return new
             {
                 id = b.Id,
@@ -199,7 +201,7 @@ namespace PantheonApi
                     priceModifiers = new object[0]
                 },
                 contact = person,
-                billingContact = person,
+                billingContact = billing,
                 hostContact = host,
                 purchaseOrderReference = extra?.PurchaseOrderReference,
                 saleStatus = b.IsCancelled ? 0 : 1,

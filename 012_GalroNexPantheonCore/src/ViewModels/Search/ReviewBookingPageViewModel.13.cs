@@ -69,6 +69,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             Booking = booking;
             IsAddToSlotsVisible = booking == null; // an amended booking gets no repeats or added workspaces
             PurchaseOrderReference = booking?.PurchaseOrderReference; // an amendment starts with the booking's PO number
+            SelectedHost = booking?.HostContact; // and with its host and invoice contact, as piece .10 takes them
+            SelectedInvoiceContact = booking?.InvoiceContact;
             if (SelectedHost == null && UserContext.IsCompanySetupCompleted)
             {
                 SelectedHost = new ContactSimple { Id = UserContext.ContactId, PersonalName = UserContext.PersonalName };
@@ -88,6 +90,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             CanAmendBooking = true;
             TemporaryReservation = temporaryReservation;
             OnPropertyChanged(nameof(HasAvailableServices));
+            if (booking?.BookedServices != null)
+            {
+                // An amendment starts with the booking's services on its slot, as piece .10 builds them.
+                SelectedTimeSlotForNavigate = Slots.FirstOrDefault();
+                SelectedTimeSlotForNavigate.AllAvailableServiceModels = booking.BookedServices;
+                BookingPriceCalculator.UpdateServices(SelectedTimeSlotForNavigate, Slots);
+                _selectedServiceList = booking.BookedServices.Where(s => s.IsSelected).ToList();
+                OnPropertyChanged(nameof(SelectedServices));
+            }
+
             RoomName = Slots.FirstOrDefault()?.RoomName;
             InfoMessages = InfoMessages.Where(message => message != _impossibleReservationBookingInfoMessages).ToList();
             CalculateBookingPrice();
