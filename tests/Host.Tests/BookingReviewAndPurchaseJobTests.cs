@@ -56,13 +56,11 @@ namespace Host.Tests
             // Amended to the day's last hour (clear of the other tests' hours) without touching its services, the booking
             // keeps its lunch: the review starts with it and with the booking's host, and the backend keeps it.
             phone.Act("back", "BOOKING.BOOKING_DETAILS.AMEND_BOOKING");
-            phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "MakeBookingPage");
-            phone.Act("tap BOOKING.MAKE_BOOKING.ROOM_TYPE", "---- dialog: RoomType ----");
-            phone.Act("tap MakeBookingViewModel_RoomTypeMeetingText", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");
+            phone.Act("tap BOOKING.BOOKING_DETAILS.AMEND_BOOKING", "BOOKING.MAKE_BOOKING.ROOM_TYPE · Meeting room");
             phone.Act("tap BOOKING.MAKE_BOOKING.START_TIME", "---- dialog: TimeSelection ----");
             phone.Act("tap 23:00 - 00:00", "] [ BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY ]\n");
             phone.Act("tap BOOKING.MAKE_BOOKING.CHECK_AVAILABILITY", "CENTRE_ITEM.VIEW_DETAILS");
-            phone.Act("tap Canary Wharf 24/7", "HOME.BOOKINGS.PRODUCTYPE_3000");
+            phone.Act("tap Canary Wharf 24/7", "BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.AMOUNT_EX_TAX");
             var amend = phone.Act("tap BOOKING.AVAILABILITY.SELECT_ROOM_TYPE.NEXT", "] [ BOOKING.REVIEW_BOOKING.CONFIRM_BOOKING ]\n");
             Assert.Contains("MEETING_HOST · Priya Shah", amend);
             Assert.Matches(@"SERVICES · Sandwich lunch[\s\S]*\nSandwich lunch\n", amend); // listed and priced
