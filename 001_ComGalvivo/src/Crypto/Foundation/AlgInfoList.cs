@@ -73,7 +73,7 @@ namespace Com.Galvivo.Crypto.Foundation {
 
 			try {
 
-				var __r = _members.InstanceMethods.StartCreateInstance ("()V", this, null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", (this).GetType (), null);
 				// The handle is registered before the Java constructor runs, so any callback
 				// during construction finds this peer. The local reference is taken over and
 				// released.
