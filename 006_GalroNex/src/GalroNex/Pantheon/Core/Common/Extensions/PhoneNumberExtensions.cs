@@ -34,9 +34,10 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
                 return telephoneNumber;
             }
 
-            // The code is removed wherever it occurs, not just as a prefix, then the regex strips
-            // what remains; a code repeated inside the number is lost as well.
-            return Regex.Replace(telephoneNumber.Replace(phoneNumberCountryCode, string.Empty), Constants.String.REMOVE_NUMBERS_REGEX, string.Empty);
+            // The code is removed only as a leading prefix (after any non-digit characters such as
+            // '+'), then the regex strips what remains; digits inside the number are kept.
+            var withoutCode = Regex.Replace(telephoneNumber, "^\\D*" + Regex.Escape(phoneNumberCountryCode), string.Empty);
+            return Regex.Replace(withoutCode, Constants.String.REMOVE_NUMBERS_REGEX, string.Empty);
         }
 
         /// <summary>
