@@ -231,7 +231,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
             textField.SetBinding(TextField.TextProperty, "BillingAddressManager." + fieldName + ".Value");
             // Bound through the page's BindingContext, so address fields are disabled while
             // UseCompanyAddress is true.
-            textField.SetBinding(IsEnabledProperty, new Binding("BindingContext.UseCompanyAddress", converter: FindResource<IValueConverter>("inverseBoolConverter"), source: this));
+            textField.SetBinding(IsEnabledProperty, new Binding("BindingContext.UseCompanyAddress", converter: FindResource<IValueConverter>("InvertedBoolConverter"), source: this));
             return textField;
         }
 
