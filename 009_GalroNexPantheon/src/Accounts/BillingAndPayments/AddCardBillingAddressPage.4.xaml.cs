@@ -42,11 +42,21 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments
         }
 
         ///<inheritdoc/>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // Reattaches the handler detached in OnDisappearing without subscribing it twice.
+            LocateAddress.Clicked -= OnLocateAddressClicked;
+            LocateAddress.Clicked += OnLocateAddressClicked;
+        }
+
+        ///<inheritdoc/>
         protected override void OnDisappearing()
         {
             LogHelper.WriteEnterMethod();
 
-            // Detaches the handler attached in the constructor.
+            // Detaches the handler; OnAppearing attaches it again.
             LocateAddress.Clicked -= OnLocateAddressClicked;
 
             base.OnDisappearing();
