@@ -96,7 +96,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments {
             placeholderLabel.SetBinding(VisualElement.IsVisibleProperty, "ShowPlaceholder");
             footerLayout.Children.Add(placeholderLabel);
 
-            var rootView = this.FindByName<object>("RootView");
+            var rootView = this.FindByName<object>("root");
 
             var paymentMethodsLoader = new Loader {
                 AutomationId = "PaymentMethodsLoader",
