@@ -55,7 +55,8 @@ namespace GalroNex.Pantheon.Accounts.CallLog
 
             // One representative log per distinct caller name: GroupBy keeps first-seen order, so
             // First() is the earliest call by StartDate; the result is then sorted by name. Each
-            // run appends to ItemsSource without clearing it.
+            // run clears ItemsSource before adding.
+            CallerNameView.ItemsSource.Clear();
             foreach ( var item in flexServiceReportList.GroupBy( a => a.Caller.Name )
                                                        .Select( a => a.First() )
                                                        .OrderBy( a => a.Caller.Name ) )
@@ -69,6 +70,7 @@ namespace GalroNex.Pantheon.Accounts.CallLog
 
             // Same pattern as the name filter, keyed on company, so one entry per distinct
             // company.
+            CallerCompanyView.ItemsSource.Clear();
             foreach ( var item in flexServiceReportList.GroupBy( a => a.Caller.Company )
                                                        .Select( a => a.First() )
                                                        .OrderBy( a => a.Caller.Company ) )
