@@ -98,8 +98,6 @@ namespace GalroNex.Pantheon.Accounts.CallLogs
               = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
             cropImageGesture.Tapped += CropImageGestureTapped;
 
-            cropImageGesture.Command = new Command(ViewModel.OnPlayAudio);
-
             listenTap.GestureRecognizers.Add(cropImageGesture);
         }
 
