@@ -110,6 +110,8 @@ namespace GalroNex.Pantheon.Accounts.Components
 
         #region METHODS
 
+        private View _selectorLayout;
+
         /// <summary>
         /// Runs on every binding-context change and builds the selector from the IsSingleSelection
         /// value at that moment, so a later change to IsSingleSelection alone does not swap radio
@@ -146,7 +148,11 @@ namespace GalroNex.Pantheon.Accounts.Components
                 // the detail rows.
                 dynamicLayout.SetValue(Grid.RowSpanProperty, 6);
 
+                if (_selectorLayout != null)
+                    invoiceDetailsExpandedItemRoot.Children.Remove(_selectorLayout);
+
                 invoiceDetailsExpandedItemRoot.Children.Add(dynamicLayout);
+                _selectorLayout = dynamicLayout;
             }
         }
         #endregion
