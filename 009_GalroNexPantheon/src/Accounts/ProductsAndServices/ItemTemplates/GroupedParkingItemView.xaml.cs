@@ -60,7 +60,8 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 // Looks through ContentView wrappers, because in the product row template the
                 // checkbox sits inside a ContentView that is a direct child of the grid. Only the
                 // first checkbox found is toggled.
-                if (grid.Children.Select(i => i is ContentView contentView ? contentView.Content : i).FirstOrDefault(i => i is Checkbox) is Checkbox checkbox)
+                var item = grid.Children.FirstOrDefault(i => (i is ContentView contentView ? contentView.Content : i) is Checkbox);
+                if (item != null && item.IsEnabled && (item is ContentView wrapper ? wrapper.Content : item) is Checkbox checkbox && checkbox.IsEnabled)
                     checkbox.IsChecked = !checkbox.IsChecked;
             }
         }
