@@ -14,7 +14,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
     [XamlFilePath("Accounts/ProductsAndServices/ItemTemplates/ProductsAndServicesTemplate.xaml")]
     [SuppressMessage("ReSharper", "RedundantExtendsListEntry")]
     [SuppressMessage("ReSharper", "PartialTypeWithSinglePart")]
-    public class ProductsAndServicesTemplate : Grid
+    public partial class ProductsAndServicesTemplate : Grid
     {
         #region Workspaces
 
