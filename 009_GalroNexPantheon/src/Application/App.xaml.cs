@@ -90,9 +90,16 @@ namespace GalroNex.Pantheon.Application
                     this.Log().Debug("Calling InitializeApplicationAsync");
                     // The continuation runs whether initialization succeeded, faulted or was
                     // cancelled, and runs on the UI context captured here.
-                    _ = appSetupProvider
+                    appSetupProvider
                            .InitializeApplicationAsync(false)
-                           .ContinueWith(_ => CheckMobileVersionAsync(), TaskScheduler.FromCurrentSynchronizationContext());
+                           .ContinueWith(t =>
+                           {
+                               if (t.IsFaulted)
+                                   this.Log().Fatal($"InitializeApplicationAsync failed: {t.Exception}");
+                               return CheckMobileVersionAsync();
+                           }, TaskScheduler.FromCurrentSynchronizationContext())
+                           .Unwrap()
+                           .FireAndForgetSafeAsync();
                 }
                 else
                 {
