@@ -54,7 +54,7 @@ namespace GalroNex.Pantheon.Bookings
                 return color;
             }
 
-            var appResources = Application.Current?.Resources;
+            var appResources = global::Xamarin.Forms.Application.Current?.Resources;
             if (appResources != null && appResources.TryGetValue(key, out var appValue) && appValue is Color appColor)
             {
                 return appColor;
