@@ -14,6 +14,7 @@ namespace GalroNex.Pantheon.Common.Behaviors
         protected override void OnAttachedTo(T bindable)
         {
             this.AssociatedObject = bindable;
+            this.BindingContext = bindable.BindingContext;
             bindable.BindingContextChanged += Bindable_BindingContextChanged;
             base.OnAttachedTo(bindable);
         }
@@ -26,8 +27,7 @@ namespace GalroNex.Pantheon.Common.Behaviors
         }
 
         /// <summary>
-        /// Runs only on a change: a context set before attaching is not copied until it changes
-        /// again.
+        /// Runs only on a change: a context set before attaching is copied in OnAttachedTo.
         /// </summary>
         private void Bindable_BindingContextChanged(object? sender, System.EventArgs e)
         {
