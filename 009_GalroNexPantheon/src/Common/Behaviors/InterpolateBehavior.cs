@@ -151,9 +151,9 @@ namespace GalroNex.Pantheon.Common.Behaviors
             if (_targetProperty != null)
             {
                 var target = Text;
-                // ToDictionary throws on a duplicate or null key, so each Key must be set and
-                // unique.
-                var interpolations = Interpolations?.ToDictionary(i => i.Key, i => i.Value) ?? new Dictionary<string, string>();
+                // ToDictionary throws on a null key, so each Key must be set. For a repeated key
+                // the last value wins.
+                var interpolations = Interpolations?.GroupBy(i => i.Key).ToDictionary(g => g.Key, g => g.Last().Value) ?? new Dictionary<string, string>();
 
                 var updateValue = target.Interpolate(interpolations);
 
