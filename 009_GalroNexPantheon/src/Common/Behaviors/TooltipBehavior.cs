@@ -137,7 +137,7 @@ namespace GalroNex.Pantheon.Common.Behaviors
         {
             base.OnDetachingFrom(bindable);
 
-            AssociatedObject.GestureRecognizers.Remove(_gestureRecognizer);
+            bindable.GestureRecognizers.Remove(_gestureRecognizer);
         }
 
         private void Toggle()
