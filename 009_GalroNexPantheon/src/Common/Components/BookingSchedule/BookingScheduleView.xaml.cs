@@ -32,6 +32,7 @@ namespace GalroNex.Pantheon.Common.Components.BookingSchedule
         private readonly TouchTrackingEffect _startTouchEffect;
         private readonly TouchTrackingEffect _endTouchEffect;
         private List<string> _oldScheduleTimesSource = new List<string>();
+        private CustomCollectionView _scheduleTimeDisplay;
         private int _totalHeight;
         private int _startFilledIndex;
         private int _endFilledIndex;
@@ -382,6 +383,9 @@ namespace GalroNex.Pantheon.Common.Components.BookingSchedule
                         HeightRequest = _totalHeight,
                         ItemsSource = scheduleTimesSource
                     };
+                    if (_scheduleTimeDisplay is not null)
+                        scheduleView.Children.Remove(_scheduleTimeDisplay);
+                    _scheduleTimeDisplay = scheduleTimeDisplay;
                     scheduleView.Children.Add(scheduleTimeDisplay, 0, 0);
                 });
             }
