@@ -205,8 +205,8 @@ namespace GalroNex.Pantheon.Common.Components
         {
             var currentBar = bindable as CircleProgressBar;
 
-            // The label and ring update only when both values are positive. While either is zero,
-            // the label keeps its earlier text and no redraw is requested from here. The label
+            // The label shows the steps only when both values are positive. While either is zero,
+            // the label is cleared; the ring is redrawn in every case. The label
             // colour is also set only here, so changing EnabledColor alone does not recolour it.
             if (currentBar.TotalSteps > 0 && currentBar.CurrentStep > 0)
             {
@@ -222,9 +222,13 @@ namespace GalroNex.Pantheon.Common.Components
                 }
 
                 (bindable as CircleProgressBar).progressTitle.TextColor = currentBar.EnabledColor;
-
-                (bindable as CircleProgressBar).sKCanvasView.InvalidateSurface();
             }
+            else
+            {
+                currentBar.progressTitle.Text = string.Empty;
+            }
+
+            currentBar.sKCanvasView.InvalidateSurface();
         }
 
         private static void OnFontFamilyPropertyChanged(BindableObject bindable, object oldValue, object newValue)
