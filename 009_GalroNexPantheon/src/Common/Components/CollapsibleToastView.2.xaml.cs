@@ -446,6 +446,13 @@ namespace GalroNex.Pantheon.Common.Components
                 Grid.SetColumn(itemTitleLabel, 1);
                 itemGrid.Children.Add(itemTitleLabel);
 
+                var itemExpandGesture = new TapGestureRecognizer();
+                itemExpandGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding
+                {
+                    Source = this,
+                    Path = "ExpandCommand"
+                });
+
                 var itemCloseImage = new Image
                 {
                     Source = new FontImageSource
@@ -454,6 +461,10 @@ namespace GalroNex.Pantheon.Common.Components
                         Glyph = "\uE978",
                         Size = 16d,
                         Color = (Color)GetStaticResource("DarkTextColor")
+                    },
+                    GestureRecognizers =
+                    {
+                        itemExpandGesture
                     },
                     Margin = new Thickness(16d, 8d, 16d, 8d),
                     AutomationId = "ToastCloseImage",
