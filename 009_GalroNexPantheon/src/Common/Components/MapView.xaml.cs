@@ -243,7 +243,7 @@ namespace GalroNex.Pantheon.Common.Components
 				if (map != null)
 				{
 					map.IsLoading = false;
-					map.MapInitialized.Execute(null);
+					map.MapInitialized?.Execute(null);
 				}
 			}
 		}
