@@ -12,7 +12,7 @@ using Xamarin.Forms.Internals;
 namespace GalroNex.Pantheon.Common.Components
 {
     [Preserve(AllMembers = true)]
-    public class MultilineTextField : BaseTextField
+    public partial class MultilineTextField : BaseTextField
     {
         /// <summary>
         /// Declared as float, so code must assign a float, not a double; default height 70, the
