@@ -127,13 +127,13 @@ namespace GalroNex.Pantheon.Common.Components
         }
 
         /// <summary>
-        /// Only the first section in which the tag matches is split. Later sections are left
-        /// untouched for this tag.
+        /// Every section in which the tag matches is split.
         /// </summary>
         private static void HandleSecondProcess(List<StringSection> processedTags, Tag tag, string pattern)
         {
-            foreach (StringSection processedTag in processedTags)
+            for (int i = processedTags.Count - 1; i >= 0; i--)
             {
+                StringSection processedTag = processedTags[i];
                 List<StringSection> recentlyProcessedTags = ProcessTag(processedTag.Text, pattern, tag);
                 // A section with no match comes back as a single section equal to its input, so it
                 // is skipped.
@@ -151,14 +151,13 @@ namespace GalroNex.Pantheon.Common.Components
                 processedTags[processedTagIndex] = recentlyProcessedTags.FirstOrDefault();
                 if (recentlyProcessedTags.Count <= 1)
                 {
-                    break;
+                    continue;
                 }
 
-                // The loop must stop once the list has changed, because continuing a foreach over
-                // a modified List throws.
+                // The list is walked from the end, so inserting after the current section does not
+                // shift the sections still to be visited.
                 processedTags.InsertRange(processedTagIndex + 1,
                                           recentlyProcessedTags.GetRange(1, recentlyProcessedTags.Count - 1));
-                break;
             }
         }
 
