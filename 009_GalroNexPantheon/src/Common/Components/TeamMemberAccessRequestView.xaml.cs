@@ -191,12 +191,12 @@ namespace GalroNex.Pantheon.Common.Components
                 ),
                 length: 500,
                 easing: null,
-                finished: async (value, isFinished) => {
+                finished: async (value, isCancelled) => {
                     await RunUIThreadAsync(async () =>
                     {
                         // The animation-end command runs only when the collapse finished normally,
                         // not when it was aborted.
-                        if (isFinished)
+                        if (!isCancelled)
                         {
                             // AnimationEndCommand is optional; without a binding, or when
                             // CanExecute is false, the collapse ends silently.
