@@ -82,11 +82,14 @@ namespace GalroNex.Pantheon.Common.Components
         {
             if (bindable is TeamMemberCard card)
             {
-                // A null PhotoUrl fails this pattern match, so clearing the URL to null leaves
-                // AreInitialsVisible unchanged; only an empty string shows the initials again.
+                // A null or empty PhotoUrl shows the initials again; any other URL hides them.
                 if (newValue is string photoUrl)
                 {
                     card.AreInitialsVisible = string.IsNullOrEmpty(photoUrl);
+                }
+                else if (newValue == null)
+                {
+                    card.AreInitialsVisible = true;
                 }
             }
         }
