@@ -36,7 +36,8 @@ namespace GalroNex.Pantheon.Common.Components
         /// ErrorColor while Text is null or empty.
         /// </summary>
         public static readonly BindableProperty TargetEmptyNullValueProperty =
-            BindableProperty.Create("TargetEmptyNullValue", typeof(string), typeof(TextView), null, BindingMode.TwoWay);
+            BindableProperty.Create("TargetEmptyNullValue", typeof(string), typeof(TextView), null, BindingMode.TwoWay, null,
+                (bindable, oldvalue, newvalue) => TextValueChanged(bindable, null, ((TextView)bindable).Text));
 
         /// <summary>
         /// The default is read from the application resources once, when the type is first used.
@@ -100,8 +101,8 @@ namespace GalroNex.Pantheon.Common.Components
         }
 
         /// <summary>
-        /// This runs only when Text changes, so setting TargetEmptyNullValue afterwards does not
-        /// refresh the label. It fires after the new value is stored, so Text equals newvalue here.
+        /// This runs when Text or TargetEmptyNullValue changes. It fires after the new value is
+        /// stored, so Text equals newvalue here.
         /// </summary>
         private static void TextValueChanged(BindableObject bindable, object oldvalue, object newvalue)
         {
