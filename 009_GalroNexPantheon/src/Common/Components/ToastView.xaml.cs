@@ -128,7 +128,10 @@ namespace GalroNex.Pantheon.Common.Components {
         /// <summary>
         /// How long this toast should be displayed
         /// </summary>
-        public int AutoDismissInterval { get; set; }
+        public int AutoDismissInterval {
+            get => (int)GetValue(AutoDismissIntervalProperty);
+            set => SetValue(AutoDismissIntervalProperty, value);
+        }
 
         /// <summary>
         /// A close command in case <see cref="ShouldDismissAutomatically"/> is true
