@@ -12,9 +12,9 @@ namespace GalroNex.Pantheon.Common.Converters
 
             if (value is string str)
             {
-                // int.Parse throws on text that is not a whole number, such as "0.0" or an empty
-                // string, rather than returning false.
-                result = int.Parse(str) == 0;
+                // Text that is not a whole number, such as "0.0" or an empty
+                // string, reports false.
+                result = int.TryParse(str, out int parsed) && parsed == 0;
             }
             else if (value is int iValue)
             {
