@@ -44,7 +44,7 @@ namespace GalroNex.Pantheon.Common.Utils
 
             // The comparison is exact and case-sensitive. All matches are applied in list order,
             // so the last matching condition wins.
-            foreach (var stateCondition in conditions.Where(x => x.State.Equals(newValue.ToString())))
+            foreach (var stateCondition in conditions.Where(x => x.State != null && x.State.Equals(newValue?.ToString())))
             {
                 container.Content = stateCondition.Content;
             }
