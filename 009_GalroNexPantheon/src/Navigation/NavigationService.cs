@@ -182,9 +182,10 @@ namespace GalroNex.Pantheon.Navigation
 
                 if (removePagesAfter)
                 {
-                    // Every page except the tab's current page is removed and destroyed, including
-                    // the root. This leaves a one-page stack before the insert.
-                    foreach (var page in targetTab.Navigation.NavigationStack.Where(p => p != targetTab.CurrentPage).ToList())
+                    // Every page except the tab's current page and the before page is removed and
+                    // destroyed, including the root. This leaves the current page, plus the before
+                    // page when one was found, before the insert.
+                    foreach (var page in targetTab.Navigation.NavigationStack.Where(p => p != targetTab.CurrentPage && p != beforePage).ToList())
                     {
                         targetTab.Navigation.RemovePage(page);
                         page.Destroy();
@@ -493,7 +494,7 @@ namespace GalroNex.Pantheon.Navigation
                 var previousPage = _pageTracker.PreviousPage ?? throw new NavigationStackException("Previous Page is null.");
                 tracker.SetTelemetryData(_pageTracker.CurrentPage.GetType().Name, previousPage.GetType().Name, typeof(TViewModel).Name);
 
-                if (!navigation.NavigationStack.Any(p => p.BindingContext is TViewModel))
+                if (!navigation.NavigationStack.Any(p => p != _pageTracker.CurrentPage && p.BindingContext is TViewModel))
                     throw new NotSupportedViewException("Target page not found in navigation stack.");
 
                 // Each pass removes the page just below the current one and re-reads PreviousPage
