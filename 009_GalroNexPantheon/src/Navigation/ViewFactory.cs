@@ -25,9 +25,9 @@ namespace GalroNex.Pantheon.Navigation
             try
             {
                 // Resolving inside one scope lets the view and view model share scoped
-                // dependencies; the scope is disposed on return, so scoped services bound to the
-                // view outlive it.
-                using (var scope = ResolverContext.OpenScope(AppContainer.Instance))
+                // dependencies; the scope is left open, so scoped services bound to the view stay
+                // usable for its lifetime.
+                var scope = ResolverContext.OpenScope(AppContainer.Instance);
                 {
                     var viewModel = scope.Resolve<BaseViewModel>(viewModelTypeName);
                     var view = scope.Resolve<IWView>(viewModelTypeName);
