@@ -363,6 +363,9 @@ namespace GalroNex.Pantheon.NetworkDevices.Components
 
             // Adds 5% headroom above the highest value so the top of a bar or area does not touch
             // the plot edge.
+            // A chart with no usage still needs a non-empty range and a non-zero step.
+            if (maxY <= 0)
+                maxY = 1;
             var padding = maxY * 0.05d;
             var maximum = maxY + padding;
             var valueAxis = new LinearAxis() //y
