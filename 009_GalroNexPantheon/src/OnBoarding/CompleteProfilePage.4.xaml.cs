@@ -47,7 +47,9 @@ namespace GalroNex.Pantheon.OnBoarding
                 // PageId is passed so the view model can tell which page asked.
                 viewModel.ShowCurrentEmail (PageId);
 
+                BindingContextChanged -= OnBindingContextChanged;
                 BindingContext = viewModel;
+                BindingContextChanged += OnBindingContextChanged;
             }
         }
 
