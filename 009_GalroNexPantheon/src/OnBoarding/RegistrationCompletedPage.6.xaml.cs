@@ -32,13 +32,13 @@ namespace GalroNex.Pantheon.OnBoarding
                 (button) =>
                 {
                     var index = ButtonsGrid.Children.IndexOf(button);
-                    foreach (var expandedButton in ButtonsGrid.Children.Where(x => x is CustomButton).Cast<CustomButton>().Where(x => x.IsShowingMore))
+                    foreach (var expandedButton in ButtonsGrid.Children.Where(x => x is CustomButton).Cast<CustomButton>().Where(x => x.IsShowingMore).ToList())
                     {
                         expandedButton.IsShowingMore = false;
                         // Insert and RemoveAt run in this order so the child after the button is
-                        // placed ahead of it before the old slot at index + 1 is cleared.
+                        // placed ahead of it before its old entry, now at index + 2, is cleared.
                         this.ButtonsGrid.Children.Insert(index, this.ButtonsGrid.Children[index + 1]);
-                        this.ButtonsGrid.Children.RemoveAt(index + 1);
+                        this.ButtonsGrid.Children.RemoveAt(index + 2);
                         // After reordering, whichever child is first spans all three columns.
                         ButtonsGrid.Children[0].SetValue(Grid.ColumnSpanProperty, 3);
                     }
@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.OnBoarding
                 {
                     int index = ButtonsGrid.Children.IndexOf(button);
                     this.ButtonsGrid.Children.Insert(index, this.ButtonsGrid.Children[index + 1]);
-                    this.ButtonsGrid.Children.RemoveAt(index + 1);
+                    this.ButtonsGrid.Children.RemoveAt(index + 2);
                     ButtonsGrid.Children[0].SetValue(Grid.ColumnSpanProperty, 3);
                 });
 
@@ -114,8 +114,14 @@ namespace GalroNex.Pantheon.OnBoarding
             if (index == 0)
             {
                 string animationInfo = GetAnimationInfo();
+                bool expanded = false;
                 Animation animation = new Animation(callback: f =>
                 {
+                    if (expanded)
+                    {
+                        return;
+                    }
+                    expanded = true;
                     // animationInfo is read as "start,end": the text before the first comma is the
                     // start colour and the text after it is the end colour.
                     ControlResources.ProductPlanControlResources.StartColor = animationInfo.Split(',')[0];
@@ -144,6 +150,7 @@ namespace GalroNex.Pantheon.OnBoarding
                 ControlResources.ProductPlanControlResources.StartColor = animationInfo.Split(',')[0];
                 ControlResources.ProductPlanControlResources.EndColor = animationInfo.Split(',')[1];
                 expandAction.Invoke(this.ButtonsGrid.Children[index] as CustomButton);
+                button.Opacity = 1;
                 // This moves the child before the button into the button's slot, matching the
                 // reorder done in expandAction.
                 this.ButtonsGrid.Children.Move(index - 1, index);
