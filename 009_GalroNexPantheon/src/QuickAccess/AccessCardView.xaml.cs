@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Input;
 using DryIoc;
@@ -23,6 +24,7 @@ namespace GalroNex.Pantheon.QuickAccess
     {
         private readonly ApplicationTabbedPage _mainPage;
         private readonly IKeyboardService _keyboardService;
+        private readonly Action<double, bool> _keyboardToggledHandler;
 
         public AccessCardView()
         {
@@ -39,14 +41,24 @@ namespace GalroNex.Pantheon.QuickAccess
                 // bar is toggled.
                 _mainPage = pageTracker.MainPage as ApplicationTabbedPage;
                 _keyboardService = scope.Resolve<IKeyboardService>();
-                _keyboardService.KeyboardToggled += KeyboardServiceOnKeyboardToggled;
             }
-            
+
+            // The service holds the view only weakly, so a discarded view can be collected and its
+            // finalizer unsubscribes.
+            var view = new WeakReference<AccessCardView>(this);
+            _keyboardToggledHandler = (keyboardHeight, isVisible) =>
+            {
+                if (view.TryGetTarget(out var target))
+                {
+                    target.KeyboardServiceOnKeyboardToggled(keyboardHeight, isVisible);
+                }
+            };
+            _keyboardService.KeyboardToggled += _keyboardToggledHandler;
         }
 
         ~AccessCardView()
         {
-            _keyboardService.KeyboardToggled -= KeyboardServiceOnKeyboardToggled;
+            _keyboardService.KeyboardToggled -= _keyboardToggledHandler;
         }
 
         public ICommand FocusChangedCommand { get; }
