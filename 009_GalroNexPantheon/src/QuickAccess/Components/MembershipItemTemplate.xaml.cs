@@ -147,7 +147,7 @@ namespace GalroNex.Pantheon.QuickAccess.Components
         protected void OnCardNumberSizeChanged(object sender, EventArgs e)
         {
             // Do nothing if the window width is not defined.
-            if (membershipItemTemplate.Width < 0)
+            if (membershipItemTemplate.Width <= 0)
                 return;
 
             // Reads the label's Text rather than MembershipNumber, so sizing uses whatever the
