@@ -29,7 +29,6 @@ namespace GalroNex.Pantheon.Search
             {
                 StyleId = "AddServiceRoot";
             }
-            AddServiceRoot = this;
 
             var resources = new ResourceDictionary();
             Resources = resources;
