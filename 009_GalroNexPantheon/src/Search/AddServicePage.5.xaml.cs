@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("Search/AddService/AddServicePage.xaml")]
     public partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
