@@ -90,11 +90,14 @@ namespace GalroNex.Pantheon.Search.CentreDetails
 
             // Team members also lose PersonCalendarAssessibility here; key contacts keep theirs
             // until the result overwrites it.
-            foreach (var item in ViewModel.TeamMembers)
+            if (ViewModel.TeamMembers != null)
             {
-                item.AvailableAllDay = false;
-                item.PersonAvailabiltyState = null;
-                item.PersonCalendarAssessibility = false;
+                foreach (var item in ViewModel.TeamMembers)
+                {
+                    item.AvailableAllDay = false;
+                    item.PersonAvailabiltyState = null;
+                    item.PersonCalendarAssessibility = false;
+                }
             }
 
             var assessbilityTask = ViewModel.GetTeamAndKeycontactsAssessbilities(canGetToday: true);
@@ -130,7 +133,7 @@ namespace GalroNex.Pantheon.Search.CentreDetails
                 {
                     foreach (var personToBeUpdated in result.TeamMembersToUpdate)
                     {
-                        var teamMember = ViewModel.TeamMembers.FirstOrDefault(x => x.OriginalPhoneNumber == personToBeUpdated.OriginalPhoneNumber);
+                        var teamMember = ViewModel.TeamMembers?.FirstOrDefault(x => x.OriginalPhoneNumber == personToBeUpdated.OriginalPhoneNumber);
 
                         if (teamMember != null)
                         {
