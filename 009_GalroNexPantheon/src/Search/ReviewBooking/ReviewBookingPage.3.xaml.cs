@@ -215,13 +215,14 @@ public sealed partial class ReviewBookingPage : BaseContentPage<ReviewBookingPag
     {
         if (!_isCompanyDetailsClicked)
         {
+            AddCompanyDetailsCommand_OnCanExecuteChanged(sender, args);
+
             // A null UserContext counts as setup completed here, so the sheet stays hidden when
             // there is no user context.
             AddCompanyDetailsBottomSheet.IsVisible =
                 ViewModel?.AddCompanyDetailsCommand?.CanExecute(null) == true &&
+                ViewModel.IsTenancyPreferenceLoaded &&
                 (!ViewModel.UserContext?.IsCompanySetupCompleted ?? false);
-
-            AddCompanyDetailsCommand_OnCanExecuteChanged(sender, args);
         }
     }
 
