@@ -68,7 +68,10 @@ namespace GalroNex.Pantheon.iOS
 	    			label.IsAccessibilityElement = true;
 	    			label.AccessibilityLabel = label.Text;
 	    			label.AccessibilityTraits = UIAccessibilityTrait.StaticText;
-				label.Enabled = false;
+				label.AccessibilityElementsHidden = false;
+				label.AccessibilityEnabled = true;
+				label.Hidden = false;
+				label.Enabled = true;
 			}
 		}
     }
