@@ -28,6 +28,7 @@ namespace GalroNex.Pantheon.Droid.Components
         /// </summary>
         public int IntervalInMinutes { get; set; } = 1;
         private readonly TimePickerDialog.IOnTimeSetListener _timeSetListener;
+        private readonly EventHandler<TimeSetEventArgs> _timeSetHandler;
         private readonly bool _is24HourView;
 
         private TimePicker _timePicker;
@@ -98,13 +99,19 @@ namespace GalroNex.Pantheon.Droid.Components
                                 EventHandler<TimeSetEventArgs> callBack,
                                 int hourOfDay, int minute, bool is24HourView)
                                 : base(context, callBack, hourOfDay, minute, is24HourView)
-        { }
+        {
+            _timeSetHandler = callBack;
+            _is24HourView = is24HourView;
+        }
 
         public CustomTimePickerDialog(Context context, int theme,
                                 EventHandler<TimeSetEventArgs> callBack, int hourOfDay,
                                 int minute, bool is24HourView)
                                 : base(context, theme, callBack, hourOfDay, minute, is24HourView)
-        { }
+        {
+            _timeSetHandler = callBack;
+            _is24HourView = is24HourView;
+        }
 
         /// <summary>
         /// Used by the runtime when wrapping an existing Java instance.
@@ -115,8 +122,8 @@ namespace GalroNex.Pantheon.Droid.Components
         }
 
         /// <summary>
-        /// Only the listener constructors store the listener and the 12/24-hour flag; with the
-        /// event-handler constructors SetTime reports nothing.
+        /// The listener constructors store the listener and the event-handler constructors store
+        /// the handler; both kinds store the 12/24-hour flag.
         /// </summary>
         public CustomTimePickerDialog(
                 Context context,
@@ -156,6 +163,11 @@ namespace GalroNex.Pantheon.Droid.Components
 
         public override void UpdateTime(int hourOfDay, int minuteOfHour)
         {
+            if (_timePicker == null)
+            {
+                base.UpdateTime(hourOfDay, minuteOfHour);
+                return;
+            }
             _timePicker.Hour = hourOfDay;
             // The spinner holds an index, not a minute: 30 with a 15-minute step becomes index 2.
             _timePicker.Minute = minuteOfHour / IntervalInMinutes;
@@ -189,7 +201,10 @@ namespace GalroNex.Pantheon.Droid.Components
                 _minutesSpinner = (NumberPicker)_timePicker.FindViewById(minutesSpinnerId); 
                 _minutesSpinner.MinValue = 0;
                 // One position per step: a 15-minute step gives MaxValue 3, four positions.
-                _minutesSpinner.MaxValue = (60 / IntervalInMinutes) - 1;
+                var stepMaxValue = (60 / IntervalInMinutes) - 1;
+                var minuteIndex = _minutesSpinner.MaxValue == stepMaxValue ? _minutesSpinner.Value : _minutesSpinner.Value / IntervalInMinutes;
+                _minutesSpinner.MaxValue = stepMaxValue;
+                _minutesSpinner.Value = minuteIndex;
 
                 var startMinute = 0;
                 if (MinTime.HasValue)
@@ -209,6 +224,7 @@ namespace GalroNex.Pantheon.Droid.Components
                     displayedValues.Add(i.ToString("00"));
                     _availableMinutes.Add(i);
                 }
+                _minutesSpinner.MaxValue = displayedValues.Count - 1;
                 _minutesSpinner.SetDisplayedValues(displayedValues.ToArray());
 
                 // Without both limits the spinner still shows stepped minutes, but no clamping
@@ -255,7 +271,7 @@ namespace GalroNex.Pantheon.Droid.Components
 
         private void SetTime()
         {
-            if (_timeSetListener != null)
+            if (_timeSetListener != null || _timeSetHandler != null)
             {
                 // now we set the time on the listener with an inverse calculation
                 var time = _timePicker.Hour;
@@ -268,15 +284,17 @@ namespace GalroNex.Pantheon.Droid.Components
                     {
                         time -= 12;
                     }
-                    else if (_amPmSpinner.Value == 1 && time <= 12)
+                    else if (_amPmSpinner.Value == 1 && time < 12)
                     {
                         time += 12;
                     }
                 }
 
-                // Index times step restores the real minute: index 2 with a 15-minute step gives
-                // 30.
-                _timeSetListener.OnTimeSet(_timePicker, time, _timePicker.Minute * IntervalInMinutes);
+                // The index maps through the list to the real minute: index 2 with a 15-minute
+                // step gives 30.
+                var minute = _availableMinutes[_timePicker.Minute];
+                _timeSetListener?.OnTimeSet(_timePicker, time, minute);
+                _timeSetHandler?.Invoke(_timePicker, new TimeSetEventArgs(_timePicker, time, minute));
             }
         }
 
@@ -329,6 +347,11 @@ namespace GalroNex.Pantheon.Droid.Components
             if (currentHourValue < _minHour)
             {
                 _hourSpinner.Value = _minHour;                
+                if (handleAmPm)
+                {
+                    _hourSpinner.Value = _minHour % 12 == 0 ? 12 : _minHour % 12;
+                    _amPmSpinner.Value = _minType;
+                }
                 if (selectedMinute < _minMinute)
                 {
                     UpdateMinuteSpinner();
@@ -380,6 +403,7 @@ namespace GalroNex.Pantheon.Droid.Components
             if (currentHourValue > _maxHour)
             {
                 _hourSpinner.Value = _maxHour;
+                currentHourValue = _maxHour;
             }
 
             var selectedMinute = _availableMinutes[_minutesSpinner.Value];
