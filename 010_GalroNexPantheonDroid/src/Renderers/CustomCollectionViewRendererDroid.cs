@@ -31,10 +31,13 @@ public class CustomCollectionViewRendererDroid : CollectionViewRenderer
         base.OnElementChanged(elementChangedEvent);
 
         if (elementChangedEvent.NewElement is CustomCollectionView customCollectionView)
+        {
+            _isScrollingEnabled = customCollectionView.IsScrollingEnabled;
             customCollectionView.ScrollToPositionAction = async (position) =>
             {
                 await ScrollToYPosition(position);
             };
+        }
 
         // The old element's action is cleared so it no longer points at this renderer.
         if (elementChangedEvent.OldElement is CustomCollectionView oldCustomCollectionView)
@@ -51,14 +54,13 @@ public class CustomCollectionViewRendererDroid : CollectionViewRenderer
 
     private async Task ScrollToYPosition(int position)
     {
-        // It scrolls only forward. ScrollBy is relative, so it moves by the whole position, not by
-        // the gap from the current offset; for example, at offset 100 with position 300 it scrolls
-        // 300 pixels.
+        // It scrolls only forward. ScrollBy is relative, so it moves by the gap from the current
+        // offset; for example, at offset 100 with position 300 it scrolls 200 pixels.
         if (position - ComputeVerticalScrollOffset() > 0)
         {
             // The 200 ms wait gives the layout time to settle before the scroll.
             await Task.Delay(200);
-            ScrollBy(0, position);
+            ScrollBy(0, position - ComputeVerticalScrollOffset());
         }
     }
 
