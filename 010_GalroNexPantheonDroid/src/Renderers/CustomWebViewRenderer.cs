@@ -183,9 +183,9 @@ namespace GalroNex.Pantheon.Droid.Renderers
                 {
                     if (!string.IsNullOrEmpty(result))
                     {
-                        // Parsed with the current culture; the number JavaScript returns uses a
+                        // Parsed with the invariant culture; the number JavaScript returns uses a
                         // dot as the decimal mark.
-                        if (double.TryParse(result, out var value))
+                        if (double.TryParse(result, NumberStyles.Float, CultureInfo.InvariantCulture, out var value))
                         {
                             await ScrollToCursor(value, true);
                         }
@@ -295,7 +295,7 @@ namespace GalroNex.Pantheon.Droid.Renderers
                 // Only scrolls while the keyboard is shown; the height is 0 when it is hidden.
                 if (_webViewRenderer.TryGetTarget(out CustomWebViewRenderer cwv) && cwv._keyboardHeight > 0)
                 {
-                    cwv.ScrollToCursor(result, false).FireAndForgetSafeAsync();
+                    MainThread.BeginInvokeOnMainThread(() => cwv.ScrollToCursor(result, false).FireAndForgetSafeAsync());
                 }
             }
 
