@@ -60,9 +60,52 @@ namespace GalroNex.Pantheon.Droid.Renderers
                         ?.ReplaceTag(_tagOlRegex, "OLC")
                         ?.ReplaceTag(_tagLiRegex, "LIC")
                         ?.Replace("\n", "")
-                        ?.Replace("\r", ""), FromHtmlOptions.ModeLegacy);
+                        ?.Replace("\r", ""), FromHtmlOptions.ModeLegacy, null, new ListTagHandler());
 			}
 
+		}
+
+		private class ListTagHandler : Java.Lang.Object, Html.ITagHandler
+		{
+			// -1 marks an unordered list; otherwise the next item number.
+			private readonly System.Collections.Generic.Stack<int> _counters = new System.Collections.Generic.Stack<int>();
+
+			public void HandleTag(bool opening, string tag, IEditable output, Org.Xml.Sax.IXMLReader xmlReader)
+			{
+				switch (tag?.ToUpperInvariant())
+				{
+					case "ULC":
+					case "OLC":
+						if (opening)
+							_counters.Push(tag.ToUpperInvariant() == "OLC" ? 1 : -1);
+						else if (_counters.Count > 0)
+							_counters.Pop();
+						EnsureNewLine(output);
+						break;
+					case "LIC":
+						EnsureNewLine(output);
+						if (opening)
+						{
+							if (_counters.Count > 0 && _counters.Peek() > 0)
+							{
+								var number = _counters.Pop();
+								output.Append(new Java.Lang.String(number + ". "));
+								_counters.Push(number + 1);
+							}
+							else
+							{
+								output.Append(new Java.Lang.String("\u2022 "));
+							}
+						}
+						break;
+				}
+			}
+
+			private static void EnsureNewLine(IEditable output)
+			{
+				if (output.Length() > 0 && output.CharAt(output.Length() - 1) != '\n')
+					output.Append(new Java.Lang.String("\n"));
+			}
 		}
 	}
 }
