@@ -32,7 +32,7 @@ namespace GalroNex.Pantheon.Droid.Renderers
       if (e.OldElement != null)
       {
         Control.RemoveJavascriptInterface("jsBridge");
-        ((HybridWebView)Element).Cleanup();
+        ((HybridWebView)e.OldElement).Cleanup();
       }
       if (e.NewElement != null)
       {
