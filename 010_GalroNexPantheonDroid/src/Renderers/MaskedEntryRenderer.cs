@@ -111,7 +111,7 @@ namespace GalroNex.Pantheon.Droid.Renderers
             var entry = sender as MaskedEntry;
 
             // Reaching exactly the mask length hides the keyboard by removing focus.
-            if (e.NewTextValue.Length == entry.Length)
+            if (e.NewTextValue != null && e.NewTextValue.Length == entry.Length)
             {
                 entry.Unfocus();
             }
