@@ -18,7 +18,11 @@ namespace GalroNex.Pantheon.Droid.Renderers
     {
       base.OnElementChanged(args);
 
-      Element.SizeChanged += Element_SizeChanged;
+      if (args.OldElement != null)
+        args.OldElement.SizeChanged -= Element_SizeChanged;
+
+      if (args.NewElement != null)
+        args.NewElement.SizeChanged += Element_SizeChanged;
     }
 
     private void Element_SizeChanged(object sender, EventArgs e)
