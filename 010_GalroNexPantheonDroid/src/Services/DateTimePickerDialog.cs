@@ -175,6 +175,11 @@ namespace GalroNex.Pantheon.Droid.Services
                     tcs.TrySetResult(null);
                 });
 
+                dialog.CancelEvent += (sender, args) =>
+                {
+                    tcs.TrySetResult(null);
+                };
+
                 // Only set the title if one was specified, as this is usually not the desired behaviour
                 if (!string.IsNullOrEmpty(title))
                 {
