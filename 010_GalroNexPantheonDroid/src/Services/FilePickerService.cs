@@ -160,9 +160,11 @@ namespace GalroNex.Pantheon.Droid.Services
                                ? Android.App.Application.Context.ContentResolver.OpenInputStream(fileUri)
                                : System.IO.File.OpenRead(file.FilePath))
                     {
-                        byte[] bytes = new byte[(int)stream.Length];
-                        stream.Read(bytes, 0, (int)stream.Length);
-                        file.Content = bytes;
+                        using (var memory = new MemoryStream())
+                        {
+                            stream.CopyTo(memory);
+                            file.Content = memory.ToArray();
+                        }
                     }
                 }
                 catch (Exception ex)
