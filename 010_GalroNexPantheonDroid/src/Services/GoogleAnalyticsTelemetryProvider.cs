@@ -181,7 +181,7 @@ public class GoogleAnalyticsTelemetryProvider : ITelemetryProvider
             PutStringParameter(eventBundle, FirebaseAnalytics.Param.ItemCategory5, ecommerceData.ItemCategory5);
             PutStringParameter(eventBundle, FirebaseAnalytics.Param.ItemId, ecommerceData.ItemId);
             PutStringParameter(eventBundle, FirebaseAnalytics.Param.ItemName, ecommerceData.ItemName);
-            PutDoubleParameter(eventBundle, FirebaseAnalytics.Param.Price, ecommerceData.Price.Value);
+            PutDoubleParameter(eventBundle, FirebaseAnalytics.Param.Price, ecommerceData.Price);
             PutIntParameter(eventBundle, FirebaseAnalytics.Param.Quantity, (int)ecommerceData.Quantity);
         }
 
