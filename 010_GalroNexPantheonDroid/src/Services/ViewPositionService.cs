@@ -79,9 +79,9 @@ public class ViewPositionService : IViewPositionService
 		if (Application.Context?.Resources?.DisplayMetrics?.Density is float density)
 		{
 			var height = ViewGroup.LayoutParams.WrapContent;
-			var width = AView.MeasureSpec.MakeMeasureSpec(initialSize, MeasureSpecMode.AtMost);
+			var width = AView.MeasureSpec.MakeMeasureSpec((int)(initialSize * density), MeasureSpecMode.AtMost);
 			// The spec from initialSize is passed as the height argument and WrapContent as width,
-			// and initialSize is not scaled by density.
+			// and initialSize is scaled from device-independent units to pixels.
 			textView.Measure(height, width);
 			return new Xamarin.Forms.Size(textView.MeasuredWidth / density, textView.MeasuredHeight / density);
 		}
