@@ -95,12 +95,14 @@ namespace GalroNex.Pantheon.Droid
                         appIntent.SetData(Intent.Data);
                     }
 
-                    // Any exception in the handler is swallowed, so if initialisation or the URI
-                    // parse fails, MainActivity is not started.
+                    // If initialisation or the URI parse fails, the exception is logged and
+                    // MainActivity is started without the link.
                     StartActivity(appIntent);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Android.Util.Log.Error("SplashActivity", ex.ToString());
+                    StartActivity(new Intent(this, typeof(MainActivity)));
                 }
             };
 
