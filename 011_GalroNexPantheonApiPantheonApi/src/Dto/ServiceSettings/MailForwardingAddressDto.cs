@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings;
 /// </summary>
 public sealed class MailForwardingAddressDto
 {
-    [System.Text.Json.Serialization.JsonConverter(typeof(StringEnumConverter))]
+    [Newtonsoft.Json.JsonConverter(typeof(StringEnumConverter))]
     public AddressTypeDto AddressType { get; set; }
 
     /// <summary>
