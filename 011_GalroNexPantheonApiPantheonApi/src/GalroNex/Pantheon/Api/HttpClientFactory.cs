@@ -18,31 +18,34 @@ public sealed class HttpClientFactory : IHttpClientFactory
 
     public HttpClient CreateHttpClient(string name, IApiConfiguration apiConfiguration)
     {
-        // The first configuration seen for a name wins; a later call with the same name gets the
-        // cached client and its other settings are ignored.
-        if (_httpClients.ContainsKey(name))
+        lock (_httpClients)
         {
-            return _httpClients[name];
-        }
-
-        // The pipeline delegate runs only when a client is first created, so each handler chain is
-        // built at most once per cached name.
-        var httpClient = new HttpClient(apiConfiguration.ConfigureHttpMessageHandler.Invoke())
-        {
-            BaseAddress = new(apiConfiguration.BaseAddress),
-            Timeout = TimeSpan.FromSeconds(150)
-        };
-
-        if (apiConfiguration.DefaultHeaders != null)
-        {
-            foreach (var item in apiConfiguration.DefaultHeaders)
+            // The first configuration seen for a name wins; a later call with the same name gets the
+            // cached client and its other settings are ignored.
+            if (_httpClients.ContainsKey(name))
             {
-                httpClient.DefaultRequestHeaders.Add(item.Key, item.Value);
+                return _httpClients[name];
             }
+
+            // The pipeline delegate runs only when a client is first created, so each handler chain is
+            // built at most once per cached name.
+            var httpClient = new HttpClient(apiConfiguration.ConfigureHttpMessageHandler.Invoke())
+            {
+                BaseAddress = new(apiConfiguration.BaseAddress),
+                Timeout = TimeSpan.FromSeconds(150)
+            };
+
+            if (apiConfiguration.DefaultHeaders != null)
+            {
+                foreach (var item in apiConfiguration.DefaultHeaders)
+                {
+                    httpClient.DefaultRequestHeaders.Add(item.Key, item.Value);
+                }
+            }
+
+            _httpClients[name] = httpClient;
+
+            return httpClient;
         }
-
-        _httpClients[name] = httpClient;
-
-        return httpClient;
     }
 }
