@@ -102,7 +102,11 @@ namespace GalroNex.Pantheon.Core.Accounts
         public ObservableCollection<MenuGroupModel> MenuItems
         {
             get => _menuItems;
-            set => _menuItems = value;
+            set
+            {
+                _menuItems = value;
+                OnPropertyChanged(nameof(MenuItems));
+            }
         }
 
         public INavigationBar NavigationBar => _navigationBar;
@@ -152,21 +156,32 @@ namespace GalroNex.Pantheon.Core.Accounts
 
         private async Task LoadAccount(CancellationToken cancellationToken = default)
         {
-            // The loader is shown before the parallel loads start and hidden only after the menu
-            // is built. If a load throws, HideLoader is not reached.
+            // The loader is shown before the parallel loads start and hidden once they finish,
+            // whether or not a load throws. A failed load clears the recorded account number.
             ShowLoader(false);
-            // The three loads run in parallel. LoadMenuData reads the country code, the
-            // payment-method flag and the external documents URL they fill, so it must run only
-            // after all three complete. If any one faults, the await throws and the menu is not
-            // built.
-            await Task.WhenAll(new List<Task>
-                               {
-                                   _switchableAccountManager.LoadCurrentAccount(cancellationToken),
-                                   _switchableAccountManager.GetExternalDocumentsUrl(cancellationToken),
-                                   _companyManager.LoadAvailableCompanyPaymentMethods(cancellationToken)
-                               });
-            LoadMenuData();
-            HideLoader(false);
+            try
+            {
+                // The three loads run in parallel. LoadMenuData reads the country code, the
+                // payment-method flag and the external documents URL they fill, so it must run only
+                // after all three complete. If any one faults, the await throws and the menu is not
+                // built.
+                await Task.WhenAll(new List<Task>
+                                   {
+                                       _switchableAccountManager.LoadCurrentAccount(cancellationToken),
+                                       _switchableAccountManager.GetExternalDocumentsUrl(cancellationToken),
+                                       _companyManager.LoadAvailableCompanyPaymentMethods(cancellationToken)
+                                   });
+                LoadMenuData();
+            }
+            catch
+            {
+                _accountNumber = null;
+                throw;
+            }
+            finally
+            {
+                HideLoader(false);
+            }
         }
 
         /// <summary>
@@ -225,8 +240,7 @@ namespace GalroNex.Pantheon.Core.Accounts
             menuItems.Add(networkSection);
             menuItems.Add(forwardDocumentsSection);
             // The whole collection is replaced in one step instead of cleared and refilled. The
-            // setter raises no change notification, so the view is refreshed through the
-            // IsRefreshing notification below.
+            // setter raises the change notification for MenuItems.
             MenuItems = menuItems;
 
             // The notification is raised on the main thread because LoadMenuData can run after
@@ -357,9 +371,9 @@ namespace GalroNex.Pantheon.Core.Accounts
             var manageForwardDocumentsSubItem = MenuItems.FirstOrDefault(IsForwardDocumentsGroup);
             var downloadDocumentsSubItem = manageForwardDocumentsSubItem.FirstOrDefault(IsDownloadDocumentsItem);
 
-            // Unlike the menu build, this dereferences the preference with no null check.
+            // As in the menu build, a null preference counts as an empty URL.
             if (downloadDocumentsSubItem == null
-             && !_switchableAccountManager.ExternalDocumentsUrlPreference.Value.IsNullOrEmpty())
+             && _switchableAccountManager.ExternalDocumentsUrlPreference?.Value.IsNullOrEmpty() == false)
             {
                 // Index 4 places the entry right after the four fixed document entries and before
                 // the settings entry, the same position CreateForwardDocumentsSection uses.
@@ -370,7 +384,7 @@ namespace GalroNex.Pantheon.Core.Accounts
             }
 
             if (downloadDocumentsSubItem != null
-             && _switchableAccountManager.ExternalDocumentsUrlPreference.Value.IsNullOrEmpty())
+             && _switchableAccountManager.ExternalDocumentsUrlPreference?.Value.IsNullOrEmpty() != false)
             {
                 manageForwardDocumentsSubItem.Remove(downloadDocumentsSubItem);
             }
