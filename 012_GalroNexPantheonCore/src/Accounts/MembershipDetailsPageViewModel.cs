@@ -192,6 +192,7 @@ namespace GalroNex.Pantheon.Core.Accounts
                         OnPropertyChanged(nameof(IsCancleMembershipButtonVisible));
                         OnPropertyChanged(nameof(ShowBenefits));
                         OnPropertyChanged(nameof(ShowAgreementTerm));
+                        OnPropertyChanged(nameof(IsMembershipTerminated));
                         OnPropertyChanged(nameof(MembershipDetails));
 
                         // A terminated membership gets a description with the expiry date
