@@ -164,7 +164,7 @@ namespace GalroNex.Pantheon.Core.Accounts.MembershipsFilter
                         {
                             Title = f.Name,
                             Item = f,
-                            IsSelected = filterState.Brands.Select(b => b.Id).Contains(f.Id)
+                            IsSelected = filterState.Regions.Select(r => r.Id).Contains(f.Id)
                         }
                     );
                 },
