@@ -345,7 +345,7 @@ namespace GalroNex.Pantheon.Core.Accounts
             // Filter options and contacts are fetched on every page, but the filter manager is
             // loaded only once per reload cycle; ExecuteRefreshCommand clears the flag so a
             // pull-to-refresh rebuilds them.
-            if (!_areFiltersLoaded)
+            if (!_areFiltersLoaded && filterResponse?.Data != null && contactsResponse?.Data != null)
             {
                 // Facets are taken only from the first membership response that carries them, so
                 // later filtered pages never narrow the facet-based options; a refresh leaves this
