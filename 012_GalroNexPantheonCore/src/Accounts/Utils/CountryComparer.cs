@@ -1,5 +1,6 @@
 namespace GalroNex.Pantheon.Core.Accounts.Utils
 {
+    using System;
     using System.Collections.Generic;
     using GalroNex.Pantheon.Models.Models.Booking;
 
@@ -16,7 +17,7 @@ namespace GalroNex.Pantheon.Core.Accounts.Utils
 
         public override int GetHashCode(CountryFilter obj)
         {
-            return obj.CountryIsoCode.GetHashCode();
+            return StringComparer.CurrentCultureIgnoreCase.GetHashCode(obj.CountryIsoCode);
         }
     }
 }
