@@ -171,7 +171,7 @@ namespace GalroNex.Pantheon.Core.Availability
                     // gives 1.00:00 + 1 day - 30 min = 24:30 (1.00:30).
                     if (lastAvailability.To.Value.Date > firstAvailability.From.Value.Date)
                     {
-                        EndOfTheDay = EndOfTheDay.Add(new TimeSpan((lastAvailability.To.Value - firstAvailability.From.Value).Days, 0, 0, 0)) - TimeSpan.FromMinutes(30);
+                        EndOfTheDay = EndOfTheDay.Add(new TimeSpan((lastAvailability.To.Value.Date - firstAvailability.From.Value.Date).Days, 0, 0, 0)) - TimeSpan.FromMinutes(30);
                     }
                 }
             }
