@@ -202,6 +202,7 @@ namespace GalroNex.Pantheon.Core.Availability
                         // replacing the Workspaces property.
                         OnPropertyChanged(nameof(Request));
                         OnPropertyChanged(nameof(HasWorkspaces));
+                        OnPropertyChanged(nameof(IsNextButtonVisible));
                     });
                 }
             }
