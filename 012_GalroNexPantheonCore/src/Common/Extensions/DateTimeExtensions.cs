@@ -13,12 +13,12 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
         /// </summary>
         public static long ToUnixTime(this DateTime dateTime)
         {
-            // The epoch is built with Unspecified kind, so the input is not converted to UTC
-            // first; a local time gives milliseconds offset by the local zone.
+            // A local-kind input is converted to UTC first; other kinds are taken as UTC.
             var epochDateTime = new DateTime(1970, 1, 1);
+            var utcDateTime = dateTime.Kind == DateTimeKind.Local ? dateTime.ToUniversalTime() : dateTime;
             // Milliseconds, not seconds: 1970-01-01 00:00:01 gives 1000. The cast to long
             // truncates any fractional part.
-            var unixTimeStamp = (dateTime - epochDateTime).TotalMilliseconds;
+            var unixTimeStamp = (utcDateTime - epochDateTime).TotalMilliseconds;
             return (long)unixTimeStamp;
         }
 
