@@ -19,10 +19,11 @@ namespace GalroNex.Pantheon.Core.Common.Extensions
             // 3. Search for a nearest possible time range
             var sortedItems = ranges.Select(s => s.BeginningDateTime.TimeOfDay).OrderBy(s => s.Ticks).ToList();
             // If desiredStartTime is not one of the range start times, IndexOf gives -1, and the
-            // gap is then measured to the first range.
+            // gap is then measured to the first range starting after it.
             var desiredTimeIndex = sortedItems.IndexOf(desiredStartTime);
             var availableTimeLeft = TimeSpan.Zero;
-            var nextItemIndex = desiredTimeIndex + 1;
+            var nextItemIndex = desiredTimeIndex >= 0 ? desiredTimeIndex + 1 : sortedItems.FindIndex(s => s > desiredStartTime);
+            if (nextItemIndex < 0) nextItemIndex = sortedItems.Count;
 
             if (nextItemIndex != sortedItems.Count)
             {
