@@ -26,6 +26,11 @@ namespace GalroNex.Pantheon.Core.Common.Filters.SingleSelect
             get => null;
             set
             {
+                foreach (var item in FilterItems)
+                {
+                    item.IsSelected = false;
+                }
+
                 value.IsSelected = true;
                 OnPropertyChanged(nameof(Selection));
             }
