@@ -38,12 +38,13 @@ namespace GalroNex.Pantheon.Core.Common.Filters.ViewModels
         }
 
         /// <summary>
-        /// Sets IsSelected on the chosen model but never clears the others; a null value throws.
+        /// Sets IsSelected on the chosen model and clears the others; a null value throws.
         /// </summary>
         public new SortModel Selection
         {
             set
             {
+                SortCriterias?.ForEach(sortModel => sortModel.IsSelected = false);
                 value.IsSelected = true;
                 OnPropertyChanged(nameof(Selection));
             }
