@@ -43,9 +43,9 @@ namespace GalroNex.Pantheon.Core.Common.Helpers
                     {
                         await methodToExecute.Invoke();
                         _debounceAsyncTokenSource = null;
-                    }, _debounceAsyncTokenSource.Token, TaskContinuationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
+                    }, _debounceAsyncTokenSource.Token, TaskContinuationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).Unwrap();
             }
-            catch
+            catch (OperationCanceledException)
             {
                 // We are disposing of this task, ignore Cancellation Exceptions
             }
