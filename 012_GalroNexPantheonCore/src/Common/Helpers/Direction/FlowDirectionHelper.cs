@@ -65,9 +65,9 @@ public class FlowDirectionHelper : IFlowDirectionHelper
     public double PlusButtonTranslationX => Direction == RightToLeft ? 20 : -20;
 
     /// <summary>
-    /// Gives a column layout, reversed for right-to-left, not a row.
+    /// Gives a row layout, reversed for right-to-left.
     /// </summary>
-    public FlexDirection FlexRowDirection => Direction == RightToLeft ? FlexDirection.ColumnReverse : FlexDirection.Column;
+    public FlexDirection FlexRowDirection => Direction == RightToLeft ? FlexDirection.RowReverse : FlexDirection.Row;
 
     #endregion Properties
 
