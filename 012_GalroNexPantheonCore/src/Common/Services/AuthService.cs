@@ -225,10 +225,14 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             var refreshTokenSucceeded = false;
 
-            // The wait result is ignored: after five seconds the refresh proceeds even without the
-            // semaphore, and the finally block still releases it, which can raise the count above
-            // one.
-            await RefreshTokenSemaphore.WaitAsync(SemaphoreWaitTime);
+            // If the semaphore is not acquired within five seconds, the method returns false
+            // without refreshing and without releasing it.
+            if (!await RefreshTokenSemaphore.WaitAsync(SemaphoreWaitTime))
+            {
+                this.Log().LogMethodEnd(tags: LoggerTags.AUTH_SERVICE);
+
+                return false;
+            }
 
             try
             {
