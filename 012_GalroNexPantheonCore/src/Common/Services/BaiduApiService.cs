@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Net.Http;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Base;
@@ -45,9 +46,9 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                // The query goes into the URL exactly as typed, with no escaping, so any reserved
-                // URL characters in it reach the request unchanged.
-                var uri = string.Format(BaiduApiUrl, query, _platformConfigurationService.BaiduApiKey);
+                // The query is escaped before it goes into the URL, so reserved URL characters in
+                // it cannot change the request.
+                var uri = string.Format(BaiduApiUrl, Uri.EscapeDataString(query ?? string.Empty), _platformConfigurationService.BaiduApiKey);
 
                 var response = await _httpClient.GetAsync(uri);
                 var jsonResponse = await response.Content.ReadAsStringAsync();
@@ -72,7 +73,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 // The reverse geocoding template takes its arguments in a different order from the
                 // suggestions one: {0} is the key, {1} is latitude and {2} is longitude.
-                var uri = string.Format(BaiduReverseGeocodingUrl, _platformConfigurationService.BaiduApiKey,
+                var uri = string.Format(CultureInfo.InvariantCulture, BaiduReverseGeocodingUrl, _platformConfigurationService.BaiduApiKey,
                     coordinates.Latitude, coordinates.Longitude);
 
                 var response = await _httpClient.GetAsync(uri);
