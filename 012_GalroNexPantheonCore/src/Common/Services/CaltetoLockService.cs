@@ -193,13 +193,14 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                // DoorOpened is raised for every result. A result other than Success is then
-                // reported to telemetry as an error.
-                StateChanged?.Invoke(this, OpenDoorStates.DoorOpened); //send event to app that door is open
+                // DoorOpened is raised only for Success. A result other than Success is reported
+                // to the app as ErrorCaltetoLockSdk and to telemetry as an error.
                 if (result != ClayOperationResult.Success)
                 {
+                    StateChanged?.Invoke(this, OpenDoorStates.ErrorCaltetoLockSdk);
                     throw new CaltetoLockException(Intervene + message);
                 }
+                StateChanged?.Invoke(this, OpenDoorStates.DoorOpened); //send event to app that door is open
                 _telemetryService.TrackTraceEvent(TrackingConstants.TelemetryEvents.OpenDoorSuccess, new Dictionary<string, string>
                 {
                     {
