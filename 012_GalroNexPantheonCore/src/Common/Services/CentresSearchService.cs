@@ -344,6 +344,11 @@ namespace GalroNex.Pantheon.Core.Common.Services
             {
                 // show the result
                 var remoteResult = await centreLocationService.GetAutoCompleteSuggestionsAsync(mapProvider, value);
+                // ignore the response when the text has changed since the request was made
+                if (!string.Equals(value, text))
+                {
+                    return;
+                }
                 // Without results the previous suggestions and the map suggestions flag are left
                 // as they were.
                 if (remoteResult.HasResults)
