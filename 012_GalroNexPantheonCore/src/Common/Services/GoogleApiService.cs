@@ -31,8 +31,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                // The query is placed into the format string as given, with no escaping here.
-                var response = await _client.GetAsync(string.Format(_autocompleteUrl, query, _platformConfigurationService.GoogleApiKey));
+                // The query is escaped as URL data before it is placed into the format string.
+                var response = await _client.GetAsync(string.Format(_autocompleteUrl, Uri.EscapeDataString(query ?? string.Empty), _platformConfigurationService.GoogleApiKey));
                 // The body is deserialized whatever the HTTP status, so an error response yields
                 // whatever model the JSON maps to.
                 var resultString = await response.Content.ReadAsStringAsync();
