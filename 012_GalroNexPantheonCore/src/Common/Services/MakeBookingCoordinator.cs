@@ -99,6 +99,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
             if (!canNavigate)
             {
+                SetLoaderVisible(false);
                 return;
             }
 
@@ -175,7 +176,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 // Virtual offices are checked against the centre's real availability. When a
                 // centre is given and its availability is provisional or cannot be fetched, the
                 // user is sent to the "not available" page with the centre's country code. The
-                // loader is not hidden on either virtual office path here.
+                // loader is hidden after the switch on these paths.
                 case Models.Models.Common.RoomType.VirtualOffice:
                     // The flag starts true only when a centre is present, and the check then
                     // replaces it. With no centre, the plan page is opened with a null centre.
@@ -204,6 +205,8 @@ namespace GalroNex.Pantheon.Core.Common.Services
                     await navigationService.NavigateAsync<SelectVirtualOfficePlanPageViewModel>(vontavailabilityNavigationParameters);
                     break;
             }
+
+            SetLoaderVisible(false);
         }
 
         private async Task<WorkspaceAvailability> GetWorkspaceAvailability(int centreNumber, CentreAvailabilityRequest availabilityRequest)
@@ -529,7 +532,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // for the current culture name, so the page opened matches the app's language. Only
             // the first argument is matched literally, so a link without that exact segment is
             // opened unchanged.
-            var url = uiConfigurationRemoteService.UiConfiguration.EventSpaceLink.Replace("/chn/", Translator.CurrentCultureInfo.Name);
+            var url = uiConfigurationRemoteService.UiConfiguration.EventSpaceLink.Replace("/chn/", $"/{Translator.CurrentCultureInfo.Name}/");
             analyticsService.TileClickSuccessTelemetry(pageTracker.CurrentPage.GetType().Name, url);
             await launcher.OpenAsync(url);
         }
