@@ -344,10 +344,12 @@ namespace GalroNex.Pantheon.Core.Common.Services
             // Reloads the labels so they follow a culture change made since construction.
             this.HandleProperties();
             this.pickedFiles?.Clear();
-            // Clears the list in place, so the Files setter does not run and no refresh
-            // notifications are raised here.
+            // Clears the list in place, so the Files setter does not run; the refresh
+            // notifications are raised explicitly below.
             this.Files?.Clear();
             this.isErrorVisible = false;
+            this.OnPropertyChanged(nameof(this.Files));
+            this.RefreshUI();
             // The loading action must be set again after a reset; until then StartLoading does
             // nothing.
             this.LoadingCommand = null;
@@ -424,6 +426,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             this.OnPropertyChanged(nameof(this.IsButtonVisible));
             this.OnPropertyChanged(nameof(this.IsErrorVisible));
+            this.OnPropertyChanged(nameof(this.MoreFiles));
             this.OnPropertyChanged(nameof(this.MoreFilesText));
         }
     }
