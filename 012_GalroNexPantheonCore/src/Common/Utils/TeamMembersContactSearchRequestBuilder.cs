@@ -171,13 +171,13 @@ namespace GalroNex.Pantheon.Core.Common.Utils
 
         /// <summary>
         /// Maps a single-selection filter to a nullable flag: None sends no filter (null), Disabled
-        /// maps to true, and every other state maps to false.
+        /// maps to false, and every other state maps to true.
         /// </summary>
         private bool? SetFilterStateForSearchRequest(FilterSingleSelectionState state) => state switch
         {
-            FilterSingleSelectionState.Disabled => true,
+            FilterSingleSelectionState.Disabled => false,
             FilterSingleSelectionState.None => null,
-            _ => false,
+            _ => true,
         };
     }
 }
