@@ -158,7 +158,7 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
             // With a valid company name the number is wrapped in the localized format; otherwise
             // the raw number is shown as is, which may be null.
             return UserContext.CompanyName.IsValid()
-                ? string.Format(AppResourceKeys.CompanyPicker_AccountNumberFormat, UserContext.PrimaryFinancialAccountNumber)
+                ? string.Format(Translator[AppResourceKeys.CompanyPicker_AccountNumberFormat], UserContext.PrimaryFinancialAccountNumber)
                 : UserContext.PrimaryFinancialAccountNumber;
         }
 
