@@ -552,9 +552,9 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels
             _ = Task.Delay(200)
                 .ContinueWith(x =>
                 {
-                    // Acts only when the page should have a tab bar and it is hidden right now.
-                    // Once the bar is shown, this handler never hides it again.
-                    if (ShouldHaveBottomNavigationBar && !HasBottomNavigationBar)
+                    // Acts only when the page should have a tab bar.
+                    // The bar is hidden while the keyboard is visible and shown again after.
+                    if (ShouldHaveBottomNavigationBar)
                     {
                         HasBottomNavigationBar = !IsKeyboardVisible;
                     }
