@@ -108,7 +108,13 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePic
         public bool HasDateChanged
         {
             get => hasDateChanged;
-            set => this.SetProperty(ref this.hasDateChanged, value);
+            set
+            {
+                if (this.SetProperty(ref this.hasDateChanged, value))
+                {
+                    this.CompleteSelectionCommand.RaiseCanExecuteChanged();
+                }
+            }
         }
 
         public ObservableCollection<TimeSlotDiscount> DiscountTimeSlots
