@@ -51,7 +51,10 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Popups
 
         protected override async Task Dismiss()
         {
-            UnSubscribe();
+            if (_connectivityTracker.IsConnected)
+            {
+                UnSubscribe();
+            }
             await base.Dismiss();
         }
 
