@@ -127,7 +127,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 EndDate         = dto.EndDate,
                 RenewalStartDate = dto.RenewalStartDate,
                 RenewalEndDate   = dto.RenewalEndDate,
-                PriceInfo       = string.Format(LocalizationKeys.XPerY, dto.PriceInfo.Currency.ToRoundedPriceWithCurrency(dto.PriceInfo.AmountExTax),
+                PriceInfo       = dto.PriceInfo == null ? null : string.Format(LocalizationKeys.XPerY, dto.PriceInfo.Currency.ToRoundedPriceWithCurrency(dto.PriceInfo.AmountExTax),
                     Translator.Instance[AgreementsMapperLocalizationKey.PerMonth]),
                 PersonalName = dto.ContactSummary == null ? new Models.Models.Common.PersonName.PersonalName() : new Models.Models.Common.PersonName.PersonalName(dto.ContactSummary.FirstName, dto.ContactSummary.LastName, LocalizationKeys.No),
                 AgreementTerms = dto.GetAgreementTerms(),
@@ -364,8 +364,8 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
             {
                 // Compares status names against the term configuration. If RenewalInfo and
                 // TermConfigurationType are both null, both sides are null and compare equal, so
-                // the hot desk branch is taken. That branch then reads
-                // RenewalInfo.RenewalInventoryName directly.
+                // the hot desk branch is taken. That branch lists the next membership only when
+                // RenewalInfo is present.
                 if (dto.RenewalInfo?.InventorySaleRenewalStatusName == configType?.HotDesksStatusEnd)
                 {
                     AddHotDesksAgreementTerms(result, dto);
@@ -386,9 +386,9 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         static void AddHotDesksAgreementTerms(List<string> result, ProductDto dto)
         {
             result.Add(string.Format(Translator.Instance[LocalizationKeys.XColonY], Translator.Instance[AgreementsMapperLocalizationKey.HotDeskEnds], dto.EndDate.ToShortDateFormat(Translator.Instance.CurrentCultureInfo)));
-            // RenewalInfo is dereferenced without a null check; callers reach this only through
-            // the status-name match above.
-            if (!dto.RenewalInfo.RenewalInventoryName.IsNullOrEmpty())
+            // The next membership is listed only when renewal info is present; callers reach this
+            // only through the status-name match above.
+            if (dto.RenewalInfo != null && !dto.RenewalInfo.RenewalInventoryName.IsNullOrEmpty())
             {
                 result.Add(string.Format(Translator.Instance[LocalizationKeys.XColonY],Translator.Instance[AgreementsMapperLocalizationKey.TheNextMembershipIs], dto.RenewalInfo.RenewalInventoryName));
             }
