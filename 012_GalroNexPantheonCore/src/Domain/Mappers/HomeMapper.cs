@@ -247,7 +247,9 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                 Price = centreAvailability.LowestPrice,
                 CentreNumber = centreAvailability.Centre.CentreNumber,
                 IsHomeLocation = isHomeCentre,
-                IsComingSoon = centreAvailability.Centre.DateOpened > requestedDateTime,
+                IsComingSoon = requestedDateTime == default
+                    ? !centreAvailability.Centre.IsOpenedDateInThePast
+                    : centreAvailability.Centre.DateOpened > requestedDateTime,
                 IsVcSuitable = centreAvailability.IsVcSuitable,
                 IsProvisional = centreAvailability.IsProvisional,
                 IsAvailable = centreAvailability.IsAvailable,
