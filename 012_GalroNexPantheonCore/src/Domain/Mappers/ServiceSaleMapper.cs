@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
 			// Month-to-month agreements use a fixed key instead of a month count worked out from
 			// the dates.
-			var renewalMonths = isMonthToMonth ? "Common.AgreementTermMonthToMonth" : AgreementsMapper.CheckRenewalMonths(startDate, renewalStartDate.Value);
+			var renewalMonths = isMonthToMonth ? Translator.Instance["Common.AgreementTermMonthToMonth"] : AgreementsMapper.CheckRenewalMonths(startDate, renewalStartDate.Value);
 			var renewalString = Translator.Instance["ProductsAndServices.ServiceRenewal"];
 
 			return renewalString.Interpolate(new Dictionary<string, string>
