@@ -68,14 +68,16 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
             if (response is not null && response.IsSuccessStatusCode)
             {
-                // Reading MaxAge.Value assumes the server always sends a Cache-Control max-age; a
-                // success response without one throws here instead of falling through to the empty
-                // list.
-                var maxAgeTimeSpan = response.Headers.CacheControl.MaxAge.Value;
+                // The server may omit the Cache-Control max-age; in that case the list is returned
+                // without being cached.
+                var maxAgeTimeSpan = response.Headers.CacheControl?.MaxAge;
                 var stronglyCachedLatestPublicationDate = response.Content.ToLanguageList();
                 // The entry lives exactly as long as the server allows, e.g. a max-age of 3600
                 // seconds keeps the list for one hour.
-                this.fileStorageCache.Set(key, stronglyCachedLatestPublicationDate, maxAgeTimeSpan);
+                if (maxAgeTimeSpan.HasValue)
+                {
+                    this.fileStorageCache.Set(key, stronglyCachedLatestPublicationDate, maxAgeTimeSpan.Value);
+                }
 
                 return stronglyCachedLatestPublicationDate;
             }
