@@ -41,8 +41,8 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
             // Builds a new Policy holding only href and rel from response.Data.
             var policy = new Policy
             {
-                href = response.Data.href,
-                rel = response.Data.rel
+                href = response?.Data?.href,
+                rel = response?.Data?.rel
             };
 
             return policy;
