@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
 
             // Only a successful response whose value is true counts as supported; a null result or
             // failed call returns false.
-            return result is { IsSuccessful: true };
+            return result is { IsSuccessful: true, Data: true };
         }
     }
 }
