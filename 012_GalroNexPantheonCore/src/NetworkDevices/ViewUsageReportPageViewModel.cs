@@ -210,7 +210,11 @@ namespace GalroNex.Pantheon.Core.NetworkDevices
         public UsageType UsageType
         {
             get => usageType;
-            set => SetProperty(ref usageType, value);
+            set
+            {
+                SetProperty(ref usageType, value);
+                OnPropertyChanged(nameof(ChartType));
+            }
         }
 
         public bool IncludeRoamingData
@@ -458,11 +462,14 @@ namespace GalroNex.Pantheon.Core.NetworkDevices
         {
             ShowLoader(true);
 
-            // With no centres picked, CentreNumbers keeps its previous value rather than being
-            // replaced with an empty list.
+            // With no centres picked, CentreNumbers is replaced with an empty list.
             if (!selectedCentres.IsNullOrEmpty())
             {
                 request.CentreNumbers = selectedCentres.Select(x => x.CentreNumber).ToList();
+            }
+            else
+            {
+                request.CentreNumbers = new List<int>();
             }
 
             request.IncludeRoamingData = IncludeRoamingData;
@@ -740,8 +747,9 @@ namespace GalroNex.Pantheon.Core.NetworkDevices
             if (response.IsSuccessful)
             {
                 await downloadsManager.SaveFile(response.Data);
-                HideLoader();
             }
+
+            HideLoader();
         }
     }
 }
