@@ -156,9 +156,15 @@ namespace GalroNex.Pantheon.Core.OnBoarding
         private async Task TryLoginAsync(string email = null, LoginType loginType = default, string idToken = null, System.Threading.CancellationToken cancellationToken = default)
         {
             IDisposable busyScope = this.Busy();
-            this.ShowLoader(false);
-            await _loginService.TryLoginAsync(email, loginType, idToken, cancellationToken);
-            busyScope?.Dispose();
+            try
+            {
+                this.ShowLoader(false);
+                await _loginService.TryLoginAsync(email, loginType, idToken, cancellationToken);
+            }
+            finally
+            {
+                busyScope?.Dispose();
+            }
         }
 
         /// <summary>
