@@ -183,7 +183,10 @@ namespace GalroNex.Pantheon.Core.OnBoarding
                 }
 
                 // Store the resolved culture so later visits match it on the first lookup.
-                _settings.DeviceCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
+                if (SelectedLanguage != null)
+                {
+                    _settings.DeviceCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
+                }
 
                 // The picker stays disabled until the language list has loaded, because the
                 // picker's data factory serves only that cached list.
