@@ -405,7 +405,7 @@ namespace GalroNex.Pantheon.Core.OnBoarding
             navigationParameters.Add(ParameterNames.MPSRegistration, _accepted);
             navigationParameters.Add(ParameterNames.ShouldHideCardOnSuccess, _showCompleteProfile);
 
-            var addCardResult = await TryRefreshTokenAndAddPaymentMethodAsync(_companyName, _email, navigationParameters);
+            var addCardResult = await TryRefreshTokenAndAddPaymentMethodAsync(_email, _companyName, navigationParameters);
 
             // Profile completion is shown when the card check fails or the accepted invitation had
             // no admin access. Only an admin with a card to add reaches the add-card page.
