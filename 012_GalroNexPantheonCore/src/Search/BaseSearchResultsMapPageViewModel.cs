@@ -405,8 +405,14 @@ namespace GalroNex.Pantheon.Core.Search
             // The map's current camera centre becomes the new search origin, narrowed to float for
             // SearchLocation. The caller's callback runs the search and returns the new starting
             // point shown on the page.
-            SearchStartingPoint = await _locationUpdatedCommand(new SearchLocation((float)CameraPosition.Latitude, (float)CameraPosition.Longitude));
-            HideLoader();
+            try
+            {
+                SearchStartingPoint = await _locationUpdatedCommand(new SearchLocation((float)CameraPosition.Latitude, (float)CameraPosition.Longitude));
+            }
+            finally
+            {
+                HideLoader();
+            }
         }
 
         protected abstract Task ShowCentreDetailsPopUp(int centreNumber);
