@@ -438,7 +438,7 @@ namespace GalroNex.Pantheon.Core.Search
                 // When the first unavailable entry falls on today, the start moves to the first
                 // day after the run of unavailable days, keeping the time of day of the next
                 // available slot.
-                if (_unavailability.FirstOrDefault().Date.Date.Equals(_dateProvider.Today.Date))
+                if (_unavailability.FirstOrDefault()?.Date.Date.Equals(_dateProvider.Today.Date) == true)
                 {
                     DateTimeOffset date = GetFirstAvailableDate();
                     StartTime = date.DateTime.Add(responseData.Data.NextAvailableSlot.TimeOfDay);
@@ -456,7 +456,7 @@ namespace GalroNex.Pantheon.Core.Search
                         DateTimeOffset date = GetFirstAvailableDate();
                         // OpeningHours.Order counts days from 1, with Sunday as 1: DayOfWeek is 0
                         // for Sunday, so 0 + 1 = 1.
-                        DateTime? openingTime = _centre.OpeningHours.FirstOrDefault(j => j.Order == (int)date.DayOfWeek + 1).OpeningTime;
+                        DateTime? openingTime = _centre.OpeningHours.FirstOrDefault(j => j.Order == (int)date.DayOfWeek + 1)?.OpeningTime;
                         StartTime = !openingTime.HasValue ? date.DateTime : date.Date.Add(openingTime.Value.TimeOfDay);
                     }
                     else
@@ -468,7 +468,7 @@ namespace GalroNex.Pantheon.Core.Search
                 // The minimum is the opening time on the chosen start day, not the start time
                 // itself. An unchanged form therefore still compares equal only if StartTime
                 // equals this value.
-                DateTime? time = _centre.OpeningHours.FirstOrDefault(j => j.Order == (int)StartTime.DayOfWeek + 1).OpeningTime;
+                DateTime? time = _centre.OpeningHours.FirstOrDefault(j => j.Order == (int)StartTime.DayOfWeek + 1)?.OpeningTime;
                 _minStartTime = GetMinStartTime(time);
             }
         }
