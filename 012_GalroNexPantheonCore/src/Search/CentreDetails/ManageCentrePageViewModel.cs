@@ -787,7 +787,7 @@ public class ManageCentrePageViewModel : BaseViewModel
 
     private async Task LoadFavouriteCentres(CancellationToken cancellationToken = default)
     {
-        if (!UserContext.HasAnyPermission(Permission.ViewFavouriteCenters, Permission.EditFavouriteCenters))
+        if (UserContext.HasAnyPermission(Permission.ViewFavouriteCenters, Permission.EditFavouriteCenters))
         {
             ResponseData<IEnumerable<int>>? response = await _favouriteCentresRemoteService.GetFavouriteCentreIds(cancellationToken);
 
