@@ -193,7 +193,7 @@ namespace GalroNex.Pantheon.Core.Search
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
             await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
-            InitParameters(navigationParameters, cancellationToken);
+            await InitParameters(navigationParameters, cancellationToken);
             // An external payment that is already confirmed, a pending availability check, or an
             // earlier error skips every remote load below. The screen then shows only what came in
             // through the navigation parameters.
@@ -248,7 +248,7 @@ namespace GalroNex.Pantheon.Core.Search
             {
                 return;
             }
-            PrepareReservationAsync(cancellationToken);
+            await PrepareReservationAsync(cancellationToken);
         }
 
         private async Task InitExtendParameters(INavigationParameters navigationParameters, CancellationToken cancellationToken = default)
@@ -383,7 +383,7 @@ namespace GalroNex.Pantheon.Core.Search
             {
                 // The reservation's own slot-change state decides whether a new check is needed.
                 // Loading ends only when no new check is needed.
-                ShouldCheckAvailability = !Reservation.SlotsChanged();
+                ShouldCheckAvailability = Reservation.SlotsChanged();
                 CreateInfoMessagesIfNeed(Reservation, TemporaryReservation);
                 if(!ShouldCheckAvailability)
                     IsLoading = false;
