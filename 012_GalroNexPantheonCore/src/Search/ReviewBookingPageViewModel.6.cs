@@ -217,10 +217,10 @@ namespace GalroNex.Pantheon.Core.Search
                     {
                         paymentMethod =
                             !string.IsNullOrEmpty(PaymentMethod.CardHolderName)
-                               ? GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARD + PaymentMethod.CardNumber +
-                                 GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARDHOLDERNAME +
+                               ? Translator[GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARD] + PaymentMethod.CardNumber +
+                                 Translator[GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARDHOLDERNAME] +
                                    PaymentMethod.CardHolderName
-                               : GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARD +
+                               : Translator[GalroNex.Pantheon.Core.Common.Localization.TranslationKeys.PAYMENT_METHOD_CARD] +
                                  PaymentMethod.CardNumber;
                     }
                 }
