@@ -340,7 +340,7 @@ namespace GalroNex.Pantheon.Core.Team
             if (CentreKeyContacts != null)
             {
                 var _tasks = new List<Task>();
-                if (Centre == null)
+                if (Centre == null && CentreKeyContacts.Count > 0)
                 {
                     // First() needs at least one key contact whenever Centre is still null.
                     _tasks.Add(GetCentre(CentreKeyContacts.First().CentreNumber, cancellationToken));
