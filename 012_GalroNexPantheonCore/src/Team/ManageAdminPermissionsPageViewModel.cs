@@ -242,14 +242,15 @@ namespace GalroNex.Pantheon.Core.Team
                 .Select(r => r.CentreNumber)
                 .ToList();
 
-            // True when an existing admin centre was unticked, or when nothing is ticked but the
-            // member holds any role. For example, selected [10, 20] and ticked [10] gives true.
-            var isChanged = !allSelectedCentres.All(r => allAvailableCentres.Contains(r)) ||
+            // True when a ticked centre the current user can manage is not yet an admin centre,
+            // meaning rights are being granted, or when nothing is ticked but the member holds any role.
+            var isChanged = allAvailableCentres.Any(r => !allSelectedCentres.Contains(r) && centreRoles.Any(c => c.CentreNumber == r)) ||
                             (allAvailableCentres.Count == 0 && selectedRoles.Count > 0);
 
-            // True when a ticked centre is not yet an admin centre, meaning rights are being
-            // granted; that case asks for confirmation before saving.
-            var hasKeyContacts = allAvailableCentres.Any(r => !allSelectedCentres.Contains(r));
+            // True when an existing admin centre was unticked, meaning rights are being removed;
+            // that case asks for confirmation before saving. For example, selected [10, 20] and
+            // ticked [10] gives true.
+            var hasKeyContacts = !allSelectedCentres.All(r => allAvailableCentres.Contains(r));
 
             if (hasKeyContacts)
             {
