@@ -404,7 +404,12 @@ public class AddMissingCardBillingAddressPageViewModel : BaseViewModel
         SelectedCountry = _countries.FirstOrDefault(CheckForBillingAddressCountry);
         if (PhoneCountry == null || SelectedCountry == null)
         {
+            var cardPhoneCountry = PhoneCountry;
             await InitializeDefaultCountries();
+            if (cardPhoneCountry != null)
+            {
+                PhoneCountry = cardPhoneCountry;
+            }
         }
     }
 
@@ -602,6 +607,7 @@ public class AddMissingCardBillingAddressPageViewModel : BaseViewModel
     private void StatesListChanged()
     {
         OnPropertyChanged(nameof(NewAddressComponent));
+        OnPropertyChanged(nameof(IsStatePickerVisible));
     }
 
     /// <summary>
