@@ -792,9 +792,8 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
 
     private bool IsMandatoryFieldInvalid(RetainerInputItem item)
     {
-        // MandatoryFields is not null-checked here. ShouldNotValidateMandatoryFields returns early
-        // when it is null and IBAN is not supported.
-        return (this.RetainerConfiguration.MandatoryFields.Contains(item.FieldName) && !item.ValidatableValue.IsValid)
+        // MandatoryFields may be null when IBAN is supported; it then matches no field.
+        return (this.RetainerConfiguration.MandatoryFields?.Contains(item.FieldName) == true && !item.ValidatableValue.IsValid)
             || (this.RetainerConfiguration.IsIbanSupported
                 && item.FieldName.ToLowerInvariant() == nameof(StringExtensions.TJ).ToLowerInvariant()
                 && !item.ValidatableValue.IsValid);
@@ -822,7 +821,7 @@ public sealed class RequestDepositReturnPageViewModel : BaseViewModel
         // FieldRules holds the Field objects of the cached configuration, so writing Value here
         // changes those objects in place.
         var fields = retainerConfiguration.FieldRules
-            .Where(kvp => retainerConfiguration.MandatoryFields.Contains(kvp.Key))
+            .Where(kvp => retainerConfiguration.MandatoryFields?.Contains(kvp.Key) == true)
             .Select(kvp => kvp.Value)
             .ToList();
 
