@@ -205,9 +205,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DepositB
                     }
                     else
                     {
-                        // Removal is only local; _totalCount is not decremented, so a later
-                        // removal still compares against the count from the last page fetch.
+                        // Removal is only local; _totalCount is decremented, so a later
+                        // removal compares against the count of accounts still remaining.
                         Items.Remove(bankAccount);
+                        _totalCount--;
 
                         // If the removed account was the chosen destination, the choice is cleared
                         // so submit cannot send a deleted account id.
