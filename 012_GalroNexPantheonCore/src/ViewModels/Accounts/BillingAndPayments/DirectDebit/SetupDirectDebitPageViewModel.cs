@@ -179,10 +179,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             this.SelectedDirectDebitAccountCentre = arg as DirectDebitAccountCentre;
 
             // An account with a single centre has that centre selected for it. When the account
-            // has several centres, the previously selected centre is left as it was.
+            // has several centres, the previously selected centre is kept only if it belongs to it.
             if (this.SelectedDirectDebitAccountCentre.Centres.Count == 1)
             {
                 this.SelectedDirectDebitCentre = this.SelectedDirectDebitAccountCentre.Centres[0];
+            }
+            else if (!this.SelectedDirectDebitAccountCentre.Centres.Contains(this.SelectedDirectDebitCentre))
+            {
+                this.SelectedDirectDebitCentre = null;
             }
             
             // A new selection can change whether Next is allowed.
