@@ -169,9 +169,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             // selection and text are kept.
             if (resultData != null)
             {
+                _selectedFile = resultData;
                 SelectedFileName = resultData.FileName;
                 FilePickerText = Translator[StringConstants.SelectedDirectDebitMandateFile];
-                _selectedFile = resultData;
             }
         }
         private async Task Next()
@@ -180,8 +180,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
             {
                 ShowLoader();
 
-                // The upload uses the current _selectedFile, which can still be null if no file
-                // was picked.
+                // The upload uses the current _selectedFile, which Next requires to be set.
                 var result = await ProcessRequest(() => UploadTemplate());
 
                 if (result.IsSuccessful && result.Data != null)
@@ -219,10 +218,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDe
         }
 
         /// <summary>
-        /// Next stays enabled only while nothing is running and the template has been downloaded.
-        /// Having picked a file is not part of the condition, so Next can run with no selected
-        /// file.
+        /// Next stays enabled only while nothing is running, the template has been downloaded and
+        /// a file has been picked.
         /// </summary>
-        private bool CanExecuteNext() => !IsBusy && !IsLoading && InstructionDownloaded;
+        private bool CanExecuteNext() => !IsBusy && !IsLoading && InstructionDownloaded && _selectedFile != null;
     }
 }
