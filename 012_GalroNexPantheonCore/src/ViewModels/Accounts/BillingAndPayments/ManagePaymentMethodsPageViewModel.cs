@@ -584,6 +584,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 			}
 			else if (itemViewModel.PaymentType == PaymentMethodType.DirectDebit)
 			{
+				HideLoader(true);
 				return false;
 			}
 
@@ -913,9 +914,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
 						// The centre is matched by its first centre number and its financial
 						// account, the same pair that was used to build the item. A non-numeric
-						// number makes int.Parse throw.
+						// number does not match.
 						if (centreNumber != null &&
-							int.Parse(centreNumber) == defaultPaymentMethod.SubLocationNumber &&
+							int.TryParse(centreNumber, out int parsedCentreNumber) &&
+							parsedCentreNumber == defaultPaymentMethod.SubLocationNumber &&
 							item.FinancialAccountId == defaultPaymentMethod.PrimaryFinancialAccountId)
 						{
 							// The new default is applied locally, so the location list shows the
