@@ -87,7 +87,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
                         // Matches only on the first entry of CentreNumber. Entries whose first
                         // number is null are copied through unchanged.
                         if (paymentMethod.CentreNumber.FirstOrDefault() != null &&
-                            int.Parse(paymentMethod.CentreNumber.FirstOrDefault()) == paymentItem.SubLocationNumber)
+                            int.TryParse(paymentMethod.CentreNumber.FirstOrDefault(), out var centreNumber) &&
+                            centreNumber == paymentItem.SubLocationNumber)
                             paymentMethod.DefaultPaymentMethod = new PaymentMethodValue
                             {
                                 PaymentMethodId = paymentItem.Id,
