@@ -218,6 +218,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             // Paging restarts from the first page; without this a second push would skip the pages
             // already read.
             _index = 0;
+            CanLoadMore = true;
+            await DeviceExtensions.InvokeOnMainThreadAsync(() => Items.Clear());
 
             await ExecuteLoadMoreCommand();
 
