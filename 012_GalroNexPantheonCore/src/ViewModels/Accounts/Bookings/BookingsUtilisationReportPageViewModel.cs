@@ -91,7 +91,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Bookings
     }
 
     public string TooltipText => string.Format(
-      "DownloadFormatTypePlaceholder",
+      Translator["DownloadFormatTypePlaceholder"],
       Translator["Excel"],
       Translator["CSV"]);
 
