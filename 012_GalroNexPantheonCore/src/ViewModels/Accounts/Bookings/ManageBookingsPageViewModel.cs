@@ -89,7 +89,7 @@ public sealed class ManageBookingsPageViewModel : BaseListViewModel<BookingItemM
         SelectBookingCommand = new CustomAsyncCommand<BookingItemModel>(ExecuteTapBookingCommand);
         CreateReportCommand = new CustomAsyncCommand(ExecuteDownloadBookingsUtilisationReport, CanExecuteDownloadBookingsUtilisationReport);
         CanDownloadBookingsUtilisationReport = UserContext.HasAnyPermission(Models.Security.SecurityPermissions.DownloadBookingsUtilisationReport);
-        _isAdmin = UserContext.HasPermission(Models.Security.SecurityPermissions.AccessAdministrationSectionInApp);
+        IsAdmin = UserContext.HasPermission(Models.Security.SecurityPermissions.AccessAdministrationSectionInApp);
     }
     public Xamarin.CommunityToolkit.ObjectModel.IAsyncCommand OpenMakeBookingPageCommand { get; }
     public CustomAsyncCommand<BookingItemModel> SelectBookingCommand { get; }
