@@ -252,7 +252,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
         {
             // Call logs are reloaded before the configurations. The refresh indicator is cleared
             // only after both finish.
-            await LoadCallLogs();
+            await LoadCallLogs(isSearchOrFilterApplied: true);
             await LoadCcaConfigurations();
 
             IsRefreshing = false;
@@ -387,7 +387,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
                 CcaConfigurations = services.Data.ToList();
                 // The list now holds freshly loaded instances, so the current selection is looked
                 // up again by Id. If that Id is no longer returned, the selection becomes null.
-                SelectedCcaConfiguration = CcaConfigurations.FirstOrDefault(x => x.Id == SelectedCcaConfiguration.Id);
+                SelectedCcaConfiguration = CcaConfigurations.FirstOrDefault(x => x.Id == SelectedCcaConfiguration?.Id);
             }
 
             HideLoader(false);
@@ -494,15 +494,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
             // load happens.
             _debounceTask = Task
                 .Delay(1000)
-                .ContinueWith(ExecuteDebounceTaskAsync, _debounceTaskCancellationSource.Token);
+                .ContinueWith(ExecuteDebounceTaskAsync, _debounceTaskCancellationSource.Token,
+                    TaskContinuationOptions.None, TaskScheduler.FromCurrentSynchronizationContext());
         }
 
         private async Task ExecuteDebounceTaskAsync(Task task)
         {
             // Passing isSearchOrFilterApplied restarts the list at page 1 for the new search text.
-            await LoadCallLogs(isSearchOrFilterApplied: true);
-            _debounceTaskCancellationSource?.Dispose();
-            _debounceTask = null;
+            var source = _debounceTaskCancellationSource;
+            await LoadCallLogs(isSearchOrFilterApplied: true, cancellationToken: source.Token);
+            if (source == _debounceTaskCancellationSource)
+            {
+                _debounceTaskCancellationSource?.Dispose();
+                _debounceTask = null;
+            }
         }
         #endregion
 
