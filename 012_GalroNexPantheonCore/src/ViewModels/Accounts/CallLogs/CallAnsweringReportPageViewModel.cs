@@ -215,7 +215,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
         {
             // Call logs are loaded before the configurations list. IsRefreshing is cleared only
             // after both calls finish.
-            await LoadCallLogs();
+            await LoadCallLogs(clearState: true);
             await LoadCcaConfigurations();
             
             IsRefreshing = false;
@@ -447,6 +447,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
 
         private async Task InitContactFilterAsync(CallLogsFilterState filterState)
         {
+            if (SelectedCcaConfiguration is null)
+            {
+                _contactFilters.Clear();
+                return;
+            }
+
             var contacts = await _callLogManager.GetCallLogsContactsAsync(SelectedCcaConfiguration.Id, _currentPage, SearchText, filterState.From, filterState.To, SortModel?.SortCriteria?.Value,
                 (SortModel?.SortDirection?.Value.Equals(I18NLanguageConstants.Common.Descending) ?? false) ? Models.Models.Common.SortDirectionType.Descending : Models.Models.Common.SortDirectionType.Ascending);
 
