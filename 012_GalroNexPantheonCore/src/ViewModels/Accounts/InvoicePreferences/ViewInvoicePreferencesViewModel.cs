@@ -187,7 +187,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicePreferences
             foreach (var rm in groupedByCountry)
             {
                 // A country code with no match still forms a group, but with a null name.
-                var country = countriesResponse.Data.FirstOrDefault(c => c.IsoCodeThreeLetter == rm.Key);
+                var country = countriesResponse.Data?.FirstOrDefault(c => c.IsoCodeThreeLetter == rm.Key);
 
                 var centres = new List<GroupedObservableCollection<CentreInvoicePreference, InvoicePreference>>();
 
