@@ -29,7 +29,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
             {
                 return _transactions;
             }
-            set => SetProperty(ref _transactions, value);
+            set
+            {
+                if (SetProperty(ref _transactions, value))
+                {
+                    OnPropertyChanged(nameof(HasTransactions));
+                    OnPropertyChanged(nameof(ShowPlaceholder));
+                }
+            }
         }
 
         public bool HasTransactions => Transactions?.Any() == true;
