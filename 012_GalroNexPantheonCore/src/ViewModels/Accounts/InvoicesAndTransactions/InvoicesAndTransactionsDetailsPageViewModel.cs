@@ -563,8 +563,8 @@ public sealed class InvoicesAndTransactionsDetailsPageViewModel : BaseInvoicesAn
         // within related centres.
         if (Items.Count > 1 && _selectedCenterGroupTransaction != null && !_selectedCenterGroupTransaction.IsSingleSelection)
         {
-            var centres = OriginTransactionSummaries.Where(i => i.TransactionSummary.CentreNumbers.Any(n =>
-                _selectedCenterGroupTransaction.LocalCentreNumbers.Any(l => !l.Equals(n))));
+            var centres = OriginTransactionSummaries.Where(i => !i.TransactionSummary.CentreNumbers.Any(n =>
+                _selectedCenterGroupTransaction.LocalCentreNumbers.Any(l => l.Equals(n))));
             centres.ForEach(c => c.CentreTransactions?.ForEach(d => d.IsSelected = false));
         }
 
