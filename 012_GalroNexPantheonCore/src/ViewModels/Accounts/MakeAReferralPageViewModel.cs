@@ -307,6 +307,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             if (response.IsSuccessful && response.Data != null)
             {
                 termsAndConditionsUrl = response.Data.TermsAndConditionsUrl;
+                TermsAndConditionCommand.RaiseCanExecuteChanged();
 
                 // The amount and currency id are formatted into one price string. The same value
                 // then replaces the PriceWithNumber placeholder in both the headline and the
