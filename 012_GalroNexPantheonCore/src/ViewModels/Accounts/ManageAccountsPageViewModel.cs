@@ -163,6 +163,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                 {
                     ItemSelectedCommand.RaiseCanExecuteChanged();
                     SwitchAccountCommand.RaiseCanExecuteChanged();
+                    UnlinkAccountCommand.RaiseCanExecuteChanged();
 
                     AddCompanyCommand.RaiseCanExecuteChanged();
                 });
