@@ -355,11 +355,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
                 // The facets are taken only from the first response that carries them, and a
                 // refresh leaves them unchanged.
                 _membershipsFacets ??= membershipsResult.Data?.MembershipsFacets;
-                // This step runs even when the memberships request failed, and it dereferences the
-                // filter-options result without a null check, so that request has to return data
-                // here.
-                _membershipsFilterManager.LoadFilterOptions(filterMembershipsResult.Data.MembershipBrands, filterMembershipsResult.Data.MembershipRegions, accountContactsResult.Data, _membershipsFacets);
-                _filterOptionsLoaded = true;
+                // This step runs even when the memberships request failed; when the filter-options or
+                // contacts request returns no data, the options are left to be built on a later load.
+                if (filterMembershipsResult?.Data != null && accountContactsResult?.Data != null)
+                {
+                    _membershipsFilterManager.LoadFilterOptions(filterMembershipsResult.Data.MembershipBrands, filterMembershipsResult.Data.MembershipRegions, accountContactsResult.Data, _membershipsFacets);
+                    _filterOptionsLoaded = true;
+                }
             }
 
             // On failure the spinner is cleared and null is returned, so callers keep the items
