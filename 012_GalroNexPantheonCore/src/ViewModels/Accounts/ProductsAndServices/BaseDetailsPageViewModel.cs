@@ -365,7 +365,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
         private bool CanLoadMore()
         {
-            return !IsLoading && !IsLoadingMore && !IsActive && HasItemsLeft;
+            return !IsLoading && !IsLoadingMore && HasItemsLeft;
         }
 
         protected abstract Task ExecuteBottomButtonCommand();
