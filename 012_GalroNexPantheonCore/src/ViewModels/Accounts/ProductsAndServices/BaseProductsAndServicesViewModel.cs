@@ -269,6 +269,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             if (filter.Categories?.Count > 0)
                 foreach (var item in values.ToList())
                     if (!item.CentreSummary.IsNullOrEmpty())
+                    {
                         foreach (var centre in item.CentreSummary.ToList())
                         {
                             ApplyWorkspaceFilter(filter, centre);
@@ -277,6 +278,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                             // removal reflect what is left after the category filter.
                             FilterEmptyCentreSummaryAndAgreement(centre, item);
                         }
+
+                        if (item.CentreSummary.Count < 1)
+                            values.Remove(item);
+                    }
         }
 
         private void ApplyWorkspaceFilter(ProductsAndServicesFilterState filter, CentreSummary center)
@@ -306,8 +311,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             centre.IsServicesExpanded = centre.Services.Count == 1;
 
             // A centre is removed only when both sums are zero, so entries whose counts are all
-            // zero also drop the centre. The agreement itself is kept even if this leaves it with
-            // no centres.
+            // zero also drop the centre. An agreement left with no centres is dropped by the
+            // caller.
             if ((centre.WorkspaceCount == 0) && (centre.ServiceCount == 0))
                 agreementSummary.CentreSummary.Remove(centre);
         }
