@@ -67,10 +67,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
         protected override async Task<bool> GetProductAndServiceSummary(CancellationToken cancellationToken = default)
         {
-            // Both bounds are converted to UTC and cut to midnight before the request, so a null
+            // Both bounds are cut to their calendar day and sent as UTC midnight of that day, so a null
             // bound stays null and leaves that side of the range open.
-            DateTime? fromDate = FilterState.From?.ToUniversalTime().Date;
-            DateTime? toDate = FilterState.To?.ToUniversalTime().Date;
+            DateTime? fromDate = FilterState.From.HasValue ? DateTime.SpecifyKind(FilterState.From.Value.Date, DateTimeKind.Utc) : (DateTime?)null;
+            DateTime? toDate = FilterState.To.HasValue ? DateTime.SpecifyKind(FilterState.To.Value.Date, DateTimeKind.Utc) : (DateTime?)null;
             
             var response = await ProcessRequest(() => ProductsAndServicesRemoteService.GetProductAndServiceSummary(true,
                     false, 
