@@ -107,10 +107,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
       if (remoteResult.IsSuccessful && remoteResult.Data)
       {
         await ourInstance.NavigationService.NavigateAsync<EndAgreementConfirmationPageViewModel>(ourInstance._navigationParameters);
-        // The loader is hidden only on the success path; after a failure or a false result it is
-        // not hidden here.
+        // The loader is hidden here on the success path; after a failure or a false result it is
+        // hidden in the else branch.
         ourInstance.HideLoader();
       }
+      else
+        ourInstance.HideLoader();
     }
   }
 }
