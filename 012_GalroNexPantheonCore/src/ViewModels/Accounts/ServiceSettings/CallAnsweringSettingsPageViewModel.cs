@@ -119,13 +119,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
                 // Keeps the user's chosen line across reloads by matching on Id; on the first load
                 // the first line is selected.
                 CurrentCcaConfiguration = CurrentCcaConfiguration != null
-                    ? _accountSettings.FirstOrDefault(_ => _.Id == CurrentCcaConfiguration.Id)
+                    ? _accountSettings.FirstOrDefault(_ => _.Id == CurrentCcaConfiguration.Id) ?? _accountSettings.FirstOrDefault()
                     : _accountSettings.FirstOrDefault();
                 if (!CurrentCcaConfiguration.CcaContactConfigurations.IsNullOrEmpty())
                 {
                     AssignMenuItemsForContactItems(CurrentCcaConfiguration.CcaContactConfigurations);
                     // Contacts are shown ordered by the string form of PersonalName.
                     Items.ReplaceRange(CurrentCcaConfiguration.CcaContactConfigurations.OrderBy(section => section.PersonalName.ToString()).ToList());
+                }
+                else
+                {
+                    Items = new ObservableRangeCollection<CcaContactConfiguration>();
                 }
                 // Raised explicitly so bindings refresh even when the items collection instance
                 // did not change.
@@ -155,11 +159,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
             // ProductType value; unknown ids fall back to the title without a product name.
             if (Enum.IsDefined(typeof(ProductType), CurrentCcaConfiguration.ProductTypeId))
                 Title = string.Format(CultureInfo.CurrentCulture,
-                    TranslationConstants.CallAnsweringSettingsForTitle,
+                    Translator[TranslationConstants.CallAnsweringSettingsForTitle],
                     _title, Translator[((ProductType) CurrentCcaConfiguration.ProductTypeId).GetDescription()], premiumServicePlantValue).ToUpper(Translator.CurrentCultureInfo);
             else
                 Title = string.Format(CultureInfo.CurrentCulture,
-                    TranslationConstants.CallAnsweringSettingsTitle,
+                    Translator[TranslationConstants.CallAnsweringSettingsTitle],
                     _title, premiumServicePlantValue).ToUpper(Translator.CurrentCultureInfo);
         }
 
