@@ -108,13 +108,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
                 && !(selectedContactId is null)
                 && !(_ccaConfiguration is null))
             {
-                // FirstOrDefault returns null for an unknown id, and the Clone call below would
-                // then throw.
+                // FirstOrDefault returns null for an unknown id, in which case nothing is
+                // cloned.
                 CcaContactConfiguration response = _ccaConfiguration.CcaContactConfigurations.FirstOrDefault(_ => _.Id == selectedContactId);
 
                 _initialContactConfiguration = response;
 
-                ContactConfiguration = _initialContactConfiguration.Clone();
+                ContactConfiguration = _initialContactConfiguration?.Clone();
             }
         }
 
