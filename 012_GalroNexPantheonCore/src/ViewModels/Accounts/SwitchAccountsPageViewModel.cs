@@ -88,10 +88,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             if (navigationParameters?.NavigationMode == NavigationMode.Back)
                 return;
 
-            await LoadAccountsAsync(true, cancellationToken);
-
-            HideLoader();
-            RaiseCanExecuteChangedCommands();
+            try
+            {
+                await LoadAccountsAsync(true, cancellationToken);
+            }
+            finally
+            {
+                HideLoader();
+                RaiseCanExecuteChangedCommands();
+            }
         }
 
         public override async Task ExecuteRefreshCommand()
