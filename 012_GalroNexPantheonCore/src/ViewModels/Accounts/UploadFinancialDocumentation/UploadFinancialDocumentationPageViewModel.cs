@@ -71,10 +71,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.UploadFinancialDocumentatio
         }
 
         /// <summary>
-        /// Upload needs a valid picked file and no work in progress; the document type is not part
-        /// of this check.
+        /// Upload needs a valid picked file, a chosen document type and no work in progress.
         /// </summary>
-        public bool CanExecuteUploadCommand => !IsBusy && SelectedFile!=null && SelectedFile.IsValidFile;
+        public bool CanExecuteUploadCommand => !IsBusy && SelectedFile!=null && SelectedFile.IsValidFile
+            && DocumentationType != FinancialDocumentType.NotSet;
 
         public UploadFinancialDocumentationPageViewModel(IBaseService baseService,
             IFilePickerService filePickerService,
