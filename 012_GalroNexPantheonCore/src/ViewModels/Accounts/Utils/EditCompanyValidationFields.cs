@@ -250,7 +250,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                 && City.IsValid && PhonePrimary.IsValid
                 && PhoneSecondary.Value.CheckSecondPhoneNumberValidity(PhoneSecondary.IsValid)
                 && Postcode.IsValid
-                && (SelectedCountry?.Options.IsStateMandatory ?? false ? State != null : true)
+                && (SelectedCountry?.Options?.IsStateMandatory ?? false ? State != null : true)
                 && FiscalStatusData.All(x => x.ValidatableValue.IsValid)
                 && (!ShouldPopulateExtendFiscalData || FiscalStatusData.Count > 0);
         }
