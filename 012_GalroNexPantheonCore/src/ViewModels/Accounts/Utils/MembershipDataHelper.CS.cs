@@ -77,7 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
                             new MembershipCardItemModel
                             {
                                 CardNumber = this.GetMembershipNumberFormatted(membership.CardNumber),
-                                RegionName = membership.RegionName.Equals("Corporate")
+                                RegionName = string.Equals(membership.RegionName, "Corporate")
                                                  ? this.translator[TranslationConstants.MyAccountPageiWGFocus]
                                                  : membership.RegionName,
                                 Unlimited = membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited,
@@ -466,10 +466,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             string memberSince = this.translator[TranslationConstants.MembershipPageMemberSince];
 
             // The extended wording applies only to limited plans with a positive entitlement.
-            // Those branches read ClassificationId.Value, so a classification id must be present
-            // there.
+            // Those branches read ClassificationId.Value, so they apply only when a classification
+            // id is present.
             if (membership.EntitlementPerMonthType != MembershipEntitlementPerMonthType.Unlimited
-                && !membership.Unlimited && membership.EntitlementPerMonth > 0)
+                && !membership.Unlimited && membership.EntitlementPerMonth > 0
+                && membership.ClassificationId.HasValue)
             {
                 if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
                     || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
@@ -490,11 +491,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
         {
             var result = $"{this.translator[TranslationConstants.MyAccountPageListBrand]}";
 
-            if (membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited
-                || membership.Unlimited)
+            if ((membership.EntitlementPerMonthType == MembershipEntitlementPerMonthType.Unlimited
+                || membership.Unlimited) && membership.ClassificationId.HasValue)
             {
-                // These branches read ClassificationId.Value, so unlimited memberships are
-                // expected to carry a classification id.
+                // These branches read ClassificationId.Value, so they apply only when a
+                // classification id is present.
                 if (membership.ClassificationId.Value == (int)MembershipClassification.AccessOpenDesks
                     || membership.ClassificationId.Value == (int)MembershipClassification.AccessPrivateOffices)
                 {
