@@ -560,9 +560,9 @@ namespace GalroNex.Pantheon.Core.ViewModels
             // context to exist at that point.
             Task.Delay(200).ContinueWith(_ =>
             {
-                // Only acts while the bar is hidden on a screen that should have one, and shows it
-                // again once the keyboard has closed.
-                if (ShouldHaveBottomNavigationBar && !HasBottomNavigationBar)
+                // Only acts on a screen that should have a bar: hides it while the keyboard is open
+                // and shows it again once the keyboard has closed.
+                if (ShouldHaveBottomNavigationBar)
                 {
                     HasBottomNavigationBar = !IsKeyboardVisible;
                 }
