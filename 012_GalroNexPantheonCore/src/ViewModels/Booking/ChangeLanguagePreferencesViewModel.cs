@@ -45,6 +45,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
         public IAsyncCommand DoneCommand { get; }
         
         public IList<Language> Languages { get; set; }
+
+        private List<Language> _previousLanguages = new List<Language>();
         
         public bool HasContacts => Contacts.Count > 0;
 
@@ -61,6 +63,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                 // removes on Contacts do not change it.
                 Contacts.AddRange(contacts);
                 PreviousContacts = new ObservableRangeCollection<ContactLanguage>(contacts);
+                _previousLanguages = contacts.Select(c => c?.SelectedLanguage).ToList();
                 // HasContacts is computed and raises nothing by itself, so it is notified after
                 // the collection is filled.
                 OnPropertyChanged(RCS.HasContacts);
@@ -113,10 +116,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
 
         public override Task OnNavigatedFromAsync(INavigationParameters navigationParameters)
         {
-            // Only back navigation adds PreviousContacts under the same Contacts key that
-            // DoneCommand uses, so the previous screen reads either result the same way.
-            if (navigationParameters.NavigationMode == NavigationMode.Back)
+            // Only a back navigation without Done's result restores the languages found on arrival
+            // and adds PreviousContacts under the same Contacts key that DoneCommand uses, so the
+            // previous screen reads either result the same way.
+            if (navigationParameters.NavigationMode == NavigationMode.Back && !navigationParameters.ContainsKey(RCS.Contacts))
             {
+                for (var i = 0; i < PreviousContacts.Count && i < _previousLanguages.Count; i++)
+                {
+                    if (PreviousContacts[i] != null)
+                    {
+                        PreviousContacts[i].SelectedLanguage = _previousLanguages[i];
+                    }
+                }
+
                 navigationParameters.Add(RCS.Contacts, PreviousContacts.ToList());
             }
 
