@@ -727,11 +727,21 @@ namespace GalroNex.Pantheon.Core.ViewModels.Booking
                         Attendees = BookingMapper.ToAttendees(Contacts)
                     };
 
-                    await _bookingRemoteService.MakeBookingInvites(_centreCode, model);
+                    var response = await _bookingRemoteService.MakeBookingInvites(_centreCode, model);
+
+                    // A failed request comes back as a status, not an exception, and stays on the
+                    // screen the same way.
+                    if (!response.IsSuccessful)
+                    {
+                        HideLoader(false);
+                        return;
+                    }
                 }
                 catch (Exception exception)
                 {
                     _telemetryService.TrackError(exception);
+                    HideLoader(false);
+                    return;
                 }
 
                 // Contacts is passed back so the booking screen receives the chosen invitees and
