@@ -26,6 +26,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Bookings
         readonly IAsyncCommand<ContactLanguage> selectContactLanguageCommand;
         readonly IAsyncCommand doneCommand;
         IList<Language> languages;
+        IList<Language> previousLanguages = new List<Language>();
 
         public ChangeLanguagePreferencesViewModel(IBaseService baseService) : base(baseService)
         {
@@ -54,6 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Bookings
                 // without changing it. The items are the same ContactLanguage instances in both
                 // collections.
                 PreviousContacts = new ObservableRangeCollection<ContactLanguage>(con);
+                previousLanguages = con.Select(c => c.SelectedLanguage).ToList();
                 // HasContacts is computed and has no setter that raises change notices, so it is
                 // raised here once the contacts arrive.
                 OnPropertyChanged(nameof(HasContacts));
@@ -102,12 +104,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Bookings
 
         public override Task OnNavigatedFromAsync(INavigationParameters navigationParameters)
         {
-            if (navigationParameters.NavigationMode == NavigationMode.Back)
+            if (navigationParameters.NavigationMode == NavigationMode.Back && !navigationParameters.ContainsKey(ContactLanguages))
             {
                 // Going back hands the previous screen the list captured on arrival instead of the
                 // edited one, so leaving without Done returns the contacts it was given. This runs
-                // only for back navigation, which keeps it from overriding the parameters Done
-                // sends.
+                // only for back navigation without the contacts Done sends, which keeps it from
+                // overriding them.
+                for (var i = 0; i < PreviousContacts.Count && i < previousLanguages.Count; i++)
+                {
+                    PreviousContacts[i].SelectedLanguage = previousLanguages[i];
+                }
+
                 navigationParameters.Add(ContactLanguages, PreviousContacts.ToList());
             }
 
