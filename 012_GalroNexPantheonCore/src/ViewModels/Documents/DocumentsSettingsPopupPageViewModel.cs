@@ -71,7 +71,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
         {
             get
             {
-                return string.Format(LanguageConstants.Preferences.GENERAL_FORMAT_PART2, Translator[LanguageConstants.Preferences.GENERAL], Translator[LanguageConstants.Preferences.GENERAL_FORMAT_PART1]);
+                return string.Format(Translator[LanguageConstants.Preferences.GENERAL_FORMAT_PART2], Translator[LanguageConstants.Preferences.GENERAL], Translator[LanguageConstants.Preferences.GENERAL_FORMAT_PART1]);
             }
         }
 
@@ -107,9 +107,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
 
         protected override async Task Dismiss()
         {
-            // Compares against _account.Value, which UpdateWebsite overwrites before the request,
-            // so after a failed save the edit no longer counts as unsaved and closing skips the
-            // confirmation.
+            // Compares against _account.Value, which UpdateWebsite restores after a failed save,
+            // so an unsaved edit still asks for confirmation before closing.
             if (_account.Value != Website.Value)
             {
                 var navigationParameters = new NavigationParameters
@@ -127,7 +126,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
         private async Task UpdateWebsite()
         {
             // Mutates the same PreferenceSetting instance passed in through navigation, before the
-            // request completes, so the caller's object changes even if the save fails.
+            // request completes; the loaded value is put back if the save fails.
             _account.Value = Website.Value;
 
             var preferencesResponse = await ProcessRequest(() => _preferencesRemoteService.UpdateAccountPreferences(new List<PreferenceSetting> { _account }));
@@ -136,6 +135,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Documents
             if (preferencesResponse.IsSuccessful)
             {
                 TrySetResult(true);
+            }
+            else
+            {
+                _account.Value = _oldWebsiteValue;
             }
         }
     }
