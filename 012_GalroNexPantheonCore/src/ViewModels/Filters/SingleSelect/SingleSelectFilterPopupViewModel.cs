@@ -33,6 +33,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.SingleSelect
             get => null;
             set
             {
+                foreach (var filterItem in FilterItems.Where(filterItem => filterItem != value))
+                {
+                    filterItem.IsSelected = false;
+                }
+
                 value.IsSelected = true;
                 OnPropertyChanged(nameof(Selection));
             }
