@@ -47,6 +47,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.ViewModels
             {
                 //only one sortModel can be selected but two selections can be done (sortCriteria, sortDirection)
                 //so sortModel has to be selected from here
+                SortCriterias?.ForEach(sortModel => sortModel.IsSelected = false);
                 value.IsSelected = true;
                 SetProperty(ref _selection, value);
             }
