@@ -77,6 +77,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home.BusinessSavings
                 // Held in a field rather than a property because only ArrangeEstimateSavings reads
                 // it; it stays null if navigation supplied no program.
                 _techSavingsUrl = userSavingsDeal.TechSavingsProgram.Url;
+                EstimateSavingsCommand.RaiseCanExecuteChanged();
                 AnalyticsPartnerLogo = userSavingsDeal.TechSavingsProgram.PartnerLogo;
                 if (userSavingsDeal.TechSavingsProgram.Vendors != null)
                 {
@@ -89,6 +90,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home.BusinessSavings
         #region Command Actions and Helpers
         private async Task ArrangeEstimateSavings()
         {
+            if (string.IsNullOrEmpty(_techSavingsUrl))
+                return;
+
             // Analytics is recorded before the browser opens, so the event is logged even if
             // opening the page fails.
             AnalyticsService.BusinessSavingsDealsAndSavings(UserContext.CountryIsoCode, UserContext.HomeLocation,
@@ -109,7 +113,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home.BusinessSavings
 		/// Takes object because the non-generic command's can-execute delegate passes one; the
 		/// argument is ignored.
 		/// </summary>
-		private bool CanArrangeEstimateSavings(object arg) => !IsBusy;
+		private bool CanArrangeEstimateSavings(object arg) => !IsBusy && !string.IsNullOrEmpty(_techSavingsUrl);
 		#endregion
 	}
 }
