@@ -246,7 +246,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                                                           .Distinct();
 
             // FilterOptions is only set after a successful features request.
-            foreach (var featureOption in this.FilterOptions.Where(x => locationIds.Contains(x.Id)))
+            foreach (var featureOption in (this.FilterOptions ?? Enumerable.Empty<CentreFeatureFilterOptions>()).Where(x => locationIds.Contains(x.Id)))
             {
                 builder.WithFolder(
                     FeaturesFilterFolders.FromFeature(featureOption, newFilterState.SelectedFeatures.Contains(featureOption.Id)));
