@@ -214,6 +214,7 @@ public sealed class PriorityInternetPasswordSettingsViewModel : BaseViewModel, I
         // already belongs to this account.
         if (IsEditNetworkConfiguration && NetworkConfiguration.Username == Username.Value)
         {
+            _initialUserName = Username.Value;
             Username.IsValid = true;
             IsConfirmButtonEnabled();
         }
