@@ -166,6 +166,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
             set
             {
                 SetProperty(ref _usageType, value);
+                OnPropertyChanged(nameof(ChartType));
             }
         }
 
@@ -506,13 +507,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.NetworkDevices
         {
             ShowLoader(true);
 
-            // With no centres selected the previous CentreNumbers are kept rather than cleared.
-            // After a run with centres, clearing the selection leaves those numbers in the
-            // request, and the count check in IsReportDataMatchingCurrentSelection keeps reporting
-            // a mismatch.
+            // With no centres selected the CentreNumbers are cleared, so the request covers all
+            // centres.
             if (!_currentSelectedCentres.IsNullOrEmpty())
             {
                 _currentSearchRequest.CentreNumbers = _currentSelectedCentres.Select(c => c.CentreNumber).ToList();
+            }
+            else
+            {
+                _currentSearchRequest.CentreNumbers = new List<int>();
             }
 
             _currentSearchRequest.IncludeRoamingData = IncludeRoamingData;
