@@ -153,7 +153,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 {
                     // Neither the device culture nor the current UI culture matched, so pick the
                     // entry whose Lcid is 2057; if no entry has it, SelectedLanguage stays null
-                    // and the CultureInfo built below gets a null name.
+                    // and no device culture is saved below.
                     SelectedLanguage = _availLanguages.FirstOrDefault(l => l.Lcid == 2057); 
                     
                     // Read the direction before resetting it, since SetDirection overwrites the
@@ -180,7 +180,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
                 // Runs on every successful load, so the matched or fallback language is saved as
                 // the device culture even when the user never opens the picker.
-                _settings.DeviceCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
+                if (SelectedLanguage is not null)
+                    _settings.DeviceCultureInfo = new CultureInfo(SelectedLanguage.CultureName);
 
                 // The picker stays disabled until a non-empty list has filled _availLanguages,
                 // which ItemsSourceFactory hands to the picker; an empty response leaves it
