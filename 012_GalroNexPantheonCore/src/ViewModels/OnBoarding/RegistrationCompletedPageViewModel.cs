@@ -179,7 +179,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             return new NavigationParameters
             {
                 [NavigationConstants.IsUpgradeMembership] = true,
-                [NavigationConstants.RegistrationToken] = _memberId
+                [NavigationConstants.RegistrationToken] = _registrationToken
             };
         }
 
