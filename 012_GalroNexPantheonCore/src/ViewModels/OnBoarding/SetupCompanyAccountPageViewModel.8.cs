@@ -22,10 +22,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         {
             if (!TokenIsValid())
             {
-                // With an invalid session token, the refresh result is returned directly and the
-                // captcha is not checked on this call, so a true result here only means the
-                // session was refreshed.
-                return await tokenManagementService.RefreshToken(true);
+                // With an invalid session token, the session is refreshed first; if the refresh
+                // fails, the captcha is not checked and false is returned.
+                if (!await tokenManagementService.RefreshToken(true))
+                    return false;
             }
 
             ResponseData<TokenResponse> response = await ProcessRequest(() => user.ValidateRecaptchaV3Token(recaptchaToken, recaptchaAction), null, true, false);
