@@ -80,12 +80,16 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                 await NavigationService.NavigateBackAsync();
             }
 
-            // Reads model.Selected!.Value, so an inactive model with no selection throws here
-            // after navigation.
-            AnalyticsService.CallDivertConfiguredSuccessTelemetry(
-                model.CentreNumber,
-                model.Name,
-                model.Selected!.Value);
+            // Uses model.Selected, or the first divert's type that an inactive save sends; with
+            // neither there is no type to report.
+            var selectedType = model.Selected ?? model.Diverts.FirstOrDefault()?.Type;
+            if (selectedType.HasValue)
+            {
+                AnalyticsService.CallDivertConfiguredSuccessTelemetry(
+                    model.CentreNumber,
+                    model.Name,
+                    selectedType.Value);
+            }
 
             HideLoader(false);
         }
