@@ -176,13 +176,13 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
 
         ShowLoader();
 
-        // Each flag is true only when the option key is present and its value is true. A missing
-        // key yields false.
-        CanUpdatePrimaryEmail = UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdatePrimaryEmailDisabled, out var isPrimaryEmailDisabled) && isPrimaryEmailDisabled;
-        CanUpdatePhoneNumber = UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdatePhoneNumberDisabled, out var isPhoneNumberDisabled) && isPhoneNumberDisabled;
-        CanUpdateRecoveryEmail = UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdateRecoveryEmailDisabled, out var isRecoveryEmailDisabled) && isRecoveryEmailDisabled;
-        CanUpdateVerificationMethod = UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdateVerificationMethodDisabled, out var isVerificationMethodDisabled) && isVerificationMethodDisabled;
-        CanDisplayRecoveryEmail = UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodDisplayRecoveryEmailDisabled, out var isRecoveryEmailDisplayDisabled) && isRecoveryEmailDisplayDisabled;
+        // Each flag is false only when the option key is present and its value is true. A missing
+        // key yields true.
+        CanUpdatePrimaryEmail = !(UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdatePrimaryEmailDisabled, out var isPrimaryEmailDisabled) && isPrimaryEmailDisabled);
+        CanUpdatePhoneNumber = !(UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdatePhoneNumberDisabled, out var isPhoneNumberDisabled) && isPhoneNumberDisabled);
+        CanUpdateRecoveryEmail = !(UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdateRecoveryEmailDisabled, out var isRecoveryEmailDisabled) && isRecoveryEmailDisabled);
+        CanUpdateVerificationMethod = !(UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodUpdateVerificationMethodDisabled, out var isVerificationMethodDisabled) && isVerificationMethodDisabled);
+        CanDisplayRecoveryEmail = !(UserContext.ContextOptions.TryGetValue(ApplicationOptions.IsVerificationMethodDisplayRecoveryEmailDisabled, out var isRecoveryEmailDisplayDisabled) && isRecoveryEmailDisplayDisabled);
 
         // _preferredVerificationMethod holds the working selection, and _securityPreferences keeps
         // the loaded value. Comparing the two is how the page detects unsaved changes. If no
@@ -225,7 +225,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
         // Only back and tab-switch navigation with a changed but unsaved method asks for
         // confirmation. The popup result decides whether navigation goes ahead, so true means the
         // user accepted losing the selection.
-        if (navigationParameters?.NavigationMode is NavigationMode.Back or NavigationMode.TabSelection && _securityPreferences.PreferredVerificationMethod != _preferredVerificationMethod)
+        if (navigationParameters?.NavigationMode is NavigationMode.Back or NavigationMode.TabSelection && _securityPreferences != null && _securityPreferences.PreferredVerificationMethod != _preferredVerificationMethod)
         {
             // While the leave popup is open, any further navigation request is refused by the
             // check above, so a second popup cannot stack. The flag is cleared once the popup
@@ -304,7 +304,7 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
             {
                 // Social is labelled with the linked provider's name when an account is linked.
                 // For example, a linked provider named X shows as "<Social text> (X)".
-                if (x is PreferredVerificationMethod preferredVerificationMethod && preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null)
+                if (x is PreferredVerificationMethod preferredVerificationMethod && preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences?.LinkedSocialAccount != null)
                     return $"{Translator[((PreferredVerificationMethod)x).GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})";
 
                 return Translator[((PreferredVerificationMethod)x).GetDescription()];
@@ -334,8 +334,8 @@ public class UpdateSecurityPreferencesPageViewModel : BaseViewModel
         _preferredVerificationMethod = selectedMethod;
         // Uses the same label rule as the picker's TitleSelector so the page and the list read the
         // same.
-        VerificationMethod = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null ? $"{Translator[_preferredVerificationMethod.GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})" : Translator[_preferredVerificationMethod.GetDescription()];
-        CanUpdateSocialProvider = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences.LinkedSocialAccount != null;
+        VerificationMethod = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences?.LinkedSocialAccount != null ? $"{Translator[_preferredVerificationMethod.GetDescription()]} ({_securityPreferences.LinkedSocialAccount.ProviderName})" : Translator[_preferredVerificationMethod.GetDescription()];
+        CanUpdateSocialProvider = _preferredVerificationMethod == PreferredVerificationMethod.Social && _securityPreferences?.LinkedSocialAccount != null;
         // A change of selection can flip both the difference check and the Social rule, so the
         // button state is re-evaluated.
         _updateVerificationMethodCommand.RaiseCanExecuteChanged();
