@@ -74,10 +74,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Policies
             INavigationParameters navigationParameters,
             CancellationToken cancellationToken)
         {
-            // TryGetValue writes the out field directly; if the key is absent, the field's value
-            // is whatever that method assigns to the out argument, not necessarily the default set
-            // above.
-            navigationParameters.TryGetValue(NavigationConstants.Policy.ShowCloseButton, out this.showCloseButton);
+            // The field is only overwritten when the key is present; otherwise the default set
+            // above is kept.
+            if (navigationParameters.TryGetValue(NavigationConstants.Policy.ShowCloseButton, out bool showClose))
+            {
+                this.showCloseButton = showClose;
+            }
 
             using (BusyLoading(true))
             {
