@@ -286,10 +286,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 && OtpCode != _envoyOneTimePasswordResponse.Password)
             {
                 OtpCode = _envoyOneTimePasswordResponse.Password;
+                IsCountDownStarted = false;
+                IsCountDownStarted = true;
             }
             else
             {
                 OtpCode = string.Empty;
+                await RefreshOtpCodeAsync();
             }
 
             await Task.CompletedTask;
