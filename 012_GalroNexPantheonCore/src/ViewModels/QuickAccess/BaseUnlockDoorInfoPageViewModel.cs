@@ -314,7 +314,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         /// </summary>
         public async Task StateChanged(bool bluetoothEnabled)
         {
-            CurrentState = bluetoothEnabled ? OpenDoorStates.DoorIsClose : OpenDoorStates.Bluetooth;
+            bool locationMissing = CurrentState == OpenDoorStates.LocationService || CurrentState == OpenDoorStates.BluetoothAndLocation
+                || (_deviceInfo.Platform == Xamarin.Essentials.DevicePlatform.Android && !_locationEnabledService.IsLocationEnabled());
+
+            CurrentState = bluetoothEnabled ? (locationMissing ? OpenDoorStates.LocationService : OpenDoorStates.DoorIsClose) : OpenDoorStates.Bluetooth;
 
             await InitCaltetoSDK();
 
