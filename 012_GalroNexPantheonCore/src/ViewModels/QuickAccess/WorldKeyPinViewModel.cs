@@ -174,8 +174,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                 {
-                    var memoryStream = new MemoryStream(responseData.Data);
-                    QrCode = ImageSource.FromStream(() => memoryStream);
+                    var qrCodeData = responseData.Data;
+                    QrCode = ImageSource.FromStream(() => new MemoryStream(qrCodeData));
                 });
 
                 // Send telemetry
@@ -224,6 +224,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             if (!string.IsNullOrEmpty(worldKeyPin))
             {
                 WorldKeyPin = worldKeyPin;
+
+                // Update QR code
+                ShowLoader();
+
+                await ProcessRequest(
+                    () => GetQrCode(true));
+
+                HideLoader();
             }
         }
 
