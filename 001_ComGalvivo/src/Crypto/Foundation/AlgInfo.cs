@@ -77,7 +77,7 @@ namespace Com.Galvivo.Crypto.Foundation {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null argument is passed to Java as null.
 				__args [0] = new JniArgumentValue (info == null ? IntPtr.Zero : info.Handle);
-				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/galvivo/crypto/foundation/AlgInfo;)V", this, __args);
+				var __r = _members.InstanceMethods.StartCreateInstance ("(Lcom/galvivo/crypto/foundation/AlgInfo;)V", ((object) this).GetType (), __args);
 				// The handle is set before FinishCreateInstance runs the Java constructor, so
 				// callbacks made during construction can find this peer. TransferLocalRef makes
 				// this object take over the local reference and release it.
