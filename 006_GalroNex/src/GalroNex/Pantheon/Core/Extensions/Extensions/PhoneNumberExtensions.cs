@@ -8,8 +8,8 @@ namespace GalroNex.Pantheon.Core.Extensions.Extensions
     public static class PhoneNumberExtensions
     {
         /// <summary>
-        /// Removes every occurrence of the code, not only a leading one, then strips whatever the
-        /// cleanup pattern matches.
+        /// Removes the code only as a leading prefix (after any non-digits such as '+'), then strips
+        /// whatever the cleanup pattern matches; digits inside the number are kept.
         /// </summary>
         public static string GetPhoneWithoutDialCode(this string telephoneNumber, string phoneNumberCountryCode)
         {
@@ -23,7 +23,7 @@ namespace GalroNex.Pantheon.Core.Extensions.Extensions
                 return telephoneNumber;
             }
 
-            var cleanTelephoneNumber = telephoneNumber.Replace(phoneNumberCountryCode, string.Empty);
+            var cleanTelephoneNumber = Regex.Replace(telephoneNumber, "^\\D*" + Regex.Escape(phoneNumberCountryCode), string.Empty);
             return Regex.Replace(cleanTelephoneNumber, LazyStrings.PhoneCleanupPattern(), string.Empty);
         }
 
