@@ -9,6 +9,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class AddCardBillingAddressPage : BaseContentPage<AddCardBillingAddressPageViewModel>
     {
         private void InitializeComponent()
