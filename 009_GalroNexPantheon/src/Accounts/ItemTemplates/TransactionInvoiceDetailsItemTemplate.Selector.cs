@@ -6,6 +6,8 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
 {
     public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid
     {
+        private View _selector;
+
         private void RootViewOnBindingContextChanged(object sender, EventArgs e)
         {
             if (BindingContext == null)
@@ -20,7 +22,10 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
                 Grid.SetRow(selector, 1);
                 Grid.SetColumn(selector, 0);
                 Grid.SetRowSpan(selector, 6);
+                if (_selector != null)
+                    invoiceDetailsExpandedItemRoot.Children.Remove(_selector);
                 invoiceDetailsExpandedItemRoot.Children.Add(selector);
+                _selector = selector;
             }
         }
     }
