@@ -182,7 +182,7 @@ public class GoogleAnalyticsTelemetryProvider : ITelemetryProvider
             PutStringParameter(eventBundle, FirebaseAnalytics.Param.ItemId, ecommerceData.ItemId);
             PutStringParameter(eventBundle, FirebaseAnalytics.Param.ItemName, ecommerceData.ItemName);
             PutDoubleParameter(eventBundle, FirebaseAnalytics.Param.Price, ecommerceData.Price);
-            PutIntParameter(eventBundle, FirebaseAnalytics.Param.Quantity, (int)ecommerceData.Quantity);
+            PutIntParameter(eventBundle, FirebaseAnalytics.Param.Quantity, ecommerceData.Quantity);
         }
 
         firebaseAnalytics.LogEvent(GetEventName(eventName), eventBundle);
