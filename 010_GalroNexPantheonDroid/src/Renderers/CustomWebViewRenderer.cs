@@ -466,7 +466,7 @@ namespace GalroNex.Pantheon.Droid.Renderers
                         {
                             if (!string.IsNullOrEmpty(result))
                             {
-                                if (double.TryParse(result, out var resultDouble))
+                                if (double.TryParse(result, NumberStyles.Float, CultureInfo.InvariantCulture, out var resultDouble))
                                 {
                                     UpdateWebViewHeight(resultDouble);
                                 }
