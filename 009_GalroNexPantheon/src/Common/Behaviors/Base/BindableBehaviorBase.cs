@@ -15,6 +15,7 @@ namespace GalroNex.Pantheon.Common.Behaviors.Base
         protected override void OnAttachedTo(T bindable)
         {
             this.AssociatedObject = bindable;
+            this.BindingContext = bindable.BindingContext;
             bindable.BindingContextChanged += this.AssociatedObjectBindingContextChanged;
             base.OnAttachedTo(bindable);
         }
