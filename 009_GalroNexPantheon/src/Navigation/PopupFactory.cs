@@ -8,13 +8,13 @@ namespace GalroNex.Pantheon.Navigation
 {
     /// <summary>
     /// Builds a popup and its view model from one DryIoc scope opened on AppContainer.Instance. The
-    /// scope is disposed before the caller gets either object.
+    /// scope is left open, so scoped services bound to the popup stay usable for its lifetime.
     /// </summary>
     public sealed class PopupFactory : IPopupFactory
     {
         public (PopupPage popupPage, TPopupViewModel popupViewModel) CreatePopupPageAndViewModel<TPopupViewModel>()
         {
-            using (var scope = DryIoc.ResolverContext.OpenScope(AppContainer.Instance))
+            var scope = DryIoc.ResolverContext.OpenScope(AppContainer.Instance);
             {
                 var viewModel = scope.Resolve<TPopupViewModel>();
                 // The view is looked up by its view model type. A registration that is not a

@@ -49,7 +49,7 @@ namespace GalroNex.Pantheon.Navigation
         {
             try
             {
-                using (var scope = ResolverContext.OpenScope(AppContainer.Instance))
+                var scope = ResolverContext.OpenScope(AppContainer.Instance);
                 {
                     var viewModel = scope.Resolve<TViewModel>();
                     var view = scope.Resolve<IView<TViewModel>>();
@@ -69,7 +69,7 @@ namespace GalroNex.Pantheon.Navigation
         {
             try
             {
-                using (var scope = ResolverContext.OpenScope(AppContainer.Instance))
+                var scope = ResolverContext.OpenScope(AppContainer.Instance);
                 {
                     var viewModel = scope.Resolve(viewModelType);
                     // The view key is the short type name, so two view model types with the same
