@@ -105,9 +105,9 @@ namespace GalroNex.Pantheon.QuickAccess.ItemTemplates
 
     protected void OnCardNumberSizeChanged(object sender, EventArgs e)
     {
-      // Width is negative until the first layout pass. Returning here leaves the cached number
-      // unset, so a later call still fits it.
-      if (membershipItemTemplate.Width < 0) { return; }
+      // Width is negative or zero until a layout pass gives the card its size. Returning here
+      // leaves the cached number unset, so a later call still fits it.
+      if (membershipItemTemplate.Width <= 0) { return; }
 
       var text = membershipNumberLabel.Text;
       // Fitting runs once per distinct number text. A width change alone with the same text keeps
