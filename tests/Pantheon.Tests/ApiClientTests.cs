@@ -8,11 +8,13 @@ using System.Threading.Tasks;
 using GalroNex.Pantheon.Api;
 using GalroNex.Pantheon.Api.Abstractions;
 using GalroNex.Pantheon.Api.PantheonApi.Dto.Accounts;
+using GalroNex.Pantheon.Api.PantheonApi.Dto.ServiceSettings;
 using GalroNex.Pantheon.Api.PantheonApi.Services;
 using GalroNex.Pantheon.Configuration;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Models.Authentication;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using Xunit;
 
 namespace Pantheon.Tests {
@@ -59,6 +61,16 @@ namespace Pantheon.Tests {
             Assert.Equal("Galro Ltd", account.Name);
             Assert.True(account.IsBlocked);
             Assert.Equal("Leeds", account.BillingAddress.City);
+        }
+
+        [Fact]
+        public void MailForwardingAddressTypeIsSentByName() {
+            // The app's Refit serializer: Newtonsoft with camel-case names; the backend keeps the type by name (seed.json).
+            var settings = new JsonSerializerSettings { ContractResolver = new CamelCasePropertyNamesContractResolver() };
+
+            string json = JsonConvert.SerializeObject(new MailForwardingAddressDto { AddressType = AddressTypeDto.Business }, settings);
+
+            Assert.Contains("\"addressType\":\"Business\"", json);
         }
 
         private static int FreePort() {
