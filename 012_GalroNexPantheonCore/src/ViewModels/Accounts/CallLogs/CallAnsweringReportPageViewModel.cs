@@ -329,7 +329,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
                 // Reselect by Id so the selection points at the instance in the freshly loaded
                 // list. If no configuration with that Id comes back, the selection becomes null.
                 // The setter also rebuilds the sort options.
-                SelectedCcaConfiguration = CcaConfigurations.FirstOrDefault(e => e.Id == SelectedCcaConfiguration.Id);
+                SelectedCcaConfiguration = CcaConfigurations.FirstOrDefault(e => e.Id == SelectedCcaConfiguration?.Id);
             }
             HideLoader();
         }
