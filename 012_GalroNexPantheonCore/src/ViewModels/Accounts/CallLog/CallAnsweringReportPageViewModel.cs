@@ -555,6 +555,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLog
 
         private async Task LoadFilterOptions(CallLogsFilterState filterState, CancellationToken cancellationToken = default)
         {
+            if (SelectedCcaConfiguration == null)
+            {
+                _filterContacts.Clear();
+                return;
+            }
+
             // This uses the same "desc" to direction mapping as the call log request, so contacts
             // are fetched in the same order.
             var sortDirection = SortModel?.SortDirection?.Value.Equals("desc") == true
