@@ -9,6 +9,8 @@ using Picker = GalroNex.Pantheon.Common.Components.Picker;
 
 namespace GalroNex.Pantheon.Accounts
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlFilePath("Accounts\\EditCompanyDetailsPage.xaml")]
     public sealed partial class EditCompanyDetailsPage : BaseContentPage<EditCompanyDetailsPageViewModel>
     {

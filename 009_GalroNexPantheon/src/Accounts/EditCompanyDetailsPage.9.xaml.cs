@@ -8,6 +8,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Accounts
 {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class EditCompanyDetailsPage : BaseContentPage<EditCompanyDetailsPageViewModel>
 	{
 		#nullable disable

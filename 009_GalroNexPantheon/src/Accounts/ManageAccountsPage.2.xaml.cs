@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ManageAccountsPage : BaseContentPage<ManageAccountsPageViewModel>
     {
         private ManageAccountsPage root;

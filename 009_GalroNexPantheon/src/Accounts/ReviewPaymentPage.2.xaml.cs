@@ -12,6 +12,8 @@ using Xamarin.Forms.Xaml.Internals;
 
 namespace GalroNex.Pantheon.Accounts
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ReviewPaymentPage : BaseContentPage<ReviewPaymentPageViewModel>
     {

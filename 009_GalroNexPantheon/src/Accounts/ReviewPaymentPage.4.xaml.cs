@@ -4,6 +4,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Accounts
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class ReviewPaymentPage : BaseContentPage<ReviewPaymentPageViewModel>
     {
         private sealed partial class ky

@@ -20,6 +20,8 @@ using Task = System.Threading.Tasks.Task;
 
 namespace GalroNex.Pantheon.Home
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class HomePage : BaseContentPage<HomePageViewModel>, IScrollToTopAware
     {
         private sealed partial class VendorLogoTemplate

@@ -14,6 +14,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Home
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class HomePage : BaseContentPage<HomePageViewModel>, IScrollToTopAware
     {

@@ -14,6 +14,8 @@ using GalroNex.Pantheon.Core.ViewModels.Home;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Home {
+    using Application = Xamarin.Forms.Application;
+
     
     
     public sealed partial class HomePage : BaseContentPage<HomePageViewModel>, IScrollToTopAware {

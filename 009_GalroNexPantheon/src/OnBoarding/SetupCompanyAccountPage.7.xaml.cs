@@ -6,6 +6,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.OnBoarding
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class SetupCompanyAccountPage : BaseContentPage<SetupCompanyAccountPageViewModel>
     {
         private sealed partial class dd

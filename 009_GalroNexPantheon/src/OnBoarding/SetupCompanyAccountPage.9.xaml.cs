@@ -10,6 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.OnBoarding
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlFilePath("OnBoarding\\SetupCompanyAccountPage.xaml")]
     public sealed partial class SetupCompanyAccountPage : BaseContentPage<SetupCompanyAccountPageViewModel>
     {

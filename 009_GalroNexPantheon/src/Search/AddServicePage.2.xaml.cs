@@ -9,6 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
         public AddServicePage() : base()

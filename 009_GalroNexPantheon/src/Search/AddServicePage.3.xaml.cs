@@ -8,6 +8,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Search
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class AddServicePage : BaseContentPage<AddServicePageViewModel>
     {
         private AddServicePageViewModel addServicePageViewModel;

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Team {
+    using Application = Xamarin.Forms.Application;
+
 	public sealed partial class TeamMemberDetailPage : GalroNex.Pantheon.Common.Pages.BaseContentPage<GalroNex.Pantheon.Core.ViewModels.Team.TeamMemberDetailViewModel> {
 		private sealed partial class u {
 			/// <summary>

@@ -8,6 +8,8 @@ using Xamarin.Forms.Platform.Android;
 
 namespace GalroNex.Pantheon.Droid.Renderers
 {
+    using Application = Xamarin.Forms.Application;
+
     public class CustomButtonRenderer : ButtonRenderer
     {
         public CustomButtonRenderer(Context context) : base(context)

@@ -11,6 +11,8 @@ using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments;
 
 namespace GalroNex.Pantheon.Accounts.BillingAndPayments
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ReplacePaymentPage : BaseContentPage<ReplacePaymentPageViewModel>
     {
         private sealed partial class DefaultPaymentTemplate

@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.CallLog
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Call logs page.
     /// </summary>

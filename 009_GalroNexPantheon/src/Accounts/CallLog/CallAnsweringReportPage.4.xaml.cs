@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.CallLog
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     [XamlFilePath("Accounts/CallLog/CallAnsweringReportPage.xaml")]
     public partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel>

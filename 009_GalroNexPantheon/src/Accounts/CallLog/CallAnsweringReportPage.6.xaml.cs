@@ -6,6 +6,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.CallLog
 {
+    using Application = Xamarin.Forms.Application;
+
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel>
 	{

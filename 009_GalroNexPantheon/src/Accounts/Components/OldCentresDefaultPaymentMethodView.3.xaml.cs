@@ -12,6 +12,8 @@ using GalroNex.Pantheon.Core.Managers;
 
 namespace GalroNex.Pantheon.Accounts.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// Row that visualizes a given Payment Method and handles tapping behavior
     /// </summary>

@@ -6,6 +6,8 @@ using GalroNex.Pantheon.Core.Common.Helpers.Direction;
 
 namespace GalroNex.Pantheon.Accounts.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class OldCentresDefaultPaymentMethodView : StackLayout
 	{
         /// <summary>

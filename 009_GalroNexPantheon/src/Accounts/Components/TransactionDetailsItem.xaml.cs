@@ -7,6 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class TransactionDetailsItem : Grid
     {
         /// <summary>

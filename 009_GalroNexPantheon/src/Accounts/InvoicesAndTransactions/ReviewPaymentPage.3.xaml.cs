@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Accounts.InvoicesAndTransactions
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ReviewPaymentPage : BaseContentPage<ReviewPaymentPageViewModel>
     {
         /// <summary>

@@ -14,6 +14,8 @@ using Components = GalroNex.Pantheon.Common.Components;
 
 namespace GalroNex.Pantheon.Accounts.ServiceSettings
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// The page that can show the info/edit call answering settings.
     /// </summary>

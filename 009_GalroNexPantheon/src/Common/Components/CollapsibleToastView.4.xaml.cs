@@ -5,6 +5,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class CollapsibleToastView : StackLayout
     {
         private sealed partial class ii

@@ -4,6 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class ConfirmPasswordWithValidationsComponent : Grid
     {
         /// <summary>

@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Models.Models.Workspace;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class DiscountsTimeRangesView : Grid
     {
         private sealed partial class ik

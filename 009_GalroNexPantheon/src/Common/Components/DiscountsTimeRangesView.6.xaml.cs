@@ -12,6 +12,8 @@ using GalroNex.Pantheon.Common.ViewModels;
 
 namespace GalroNex.Pantheon.Common.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class DiscountsTimeRangesView : Grid
     {

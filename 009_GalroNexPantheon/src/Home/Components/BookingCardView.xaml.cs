@@ -2,6 +2,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Home.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class BookingCardView : BaseBookingView
     {
         public BookingCardView() : base()

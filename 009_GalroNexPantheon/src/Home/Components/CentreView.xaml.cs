@@ -7,6 +7,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Home.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class CentreView : ContentView
     {
         /// <summary>

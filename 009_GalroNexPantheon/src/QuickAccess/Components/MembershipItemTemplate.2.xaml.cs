@@ -12,6 +12,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.QuickAccess.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class MembershipItemTemplate : Grid
     {
         public MembershipItemTemplate() {

@@ -6,6 +6,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.QuickAccess.Components
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class MembershipItemTemplate : Grid
     {
         #region private variables

@@ -36,6 +36,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class CentreDetailsPage : BaseContentPage<CentreDetailsPageViewModel>
     {
 

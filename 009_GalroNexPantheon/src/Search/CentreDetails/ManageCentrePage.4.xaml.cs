@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Models.Models.Common.PersonName;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    using Application = Xamarin.Forms.Application;
+
     public sealed partial class ManageCentrePage : BaseContentPage<ManageCentrePageViewModel>
     {
         /// <summary>

@@ -7,6 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.CentreDetails
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public sealed partial class ManageCentrePage : BaseContentPage<ManageCentrePageViewModel>
     {

@@ -7,6 +7,8 @@ using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Search.CentreDetails;
 
+using Application = Xamarin.Forms.Application;
+
 public sealed partial class ManageCentrePage : BaseContentPage<ManageCentrePageViewModel>
 {
     /// <summary>

@@ -14,6 +14,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.ContactCentre
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class ContactCentrePage : BaseContentPage<ContactCentrePageViewModel>
     {
         private void InitializeComponent()

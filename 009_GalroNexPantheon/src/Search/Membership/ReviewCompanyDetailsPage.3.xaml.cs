@@ -6,6 +6,8 @@ using GalroNex.Pantheon.Models.Models.Common;
 
 namespace GalroNex.Pantheon.Search.Membership
 {
+    using Application = Xamarin.Forms.Application;
+
 	public partial class ReviewCompanyDetailsPage : BaseContentPage<ReviewCompanyDetailsPageViewModel>
 	{
 		private sealed partial class bf

@@ -10,6 +10,8 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 
 namespace GalroNex.Pantheon.Search.Membership
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectMembershipPlanPage : BaseContentPage<SelectMembershipPlanPageViewModel>
     {

@@ -7,6 +7,8 @@ using GalroNex.Pantheon.Common.Pages;
 
 namespace GalroNex.Pantheon.Search.VirtualOffice
 {
+    using Application = Xamarin.Forms.Application;
+
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SelectVirtualOfficePlanPage : BaseContentPage<SelectVirtualOfficePlanPageViewModel>
     {

@@ -6,6 +6,8 @@ using GalroNex.Pantheon.Common.MarkupExtensions;
 
 namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 {
+    using Application = Xamarin.Forms.Application;
+
     public partial class ProductsAndServicesTemplate : Grid
     {
         private sealed partial class lj

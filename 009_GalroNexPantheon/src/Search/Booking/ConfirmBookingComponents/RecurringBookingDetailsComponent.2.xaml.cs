@@ -8,6 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace GalroNex.Pantheon.Search.Booking.ConfirmBookingComponents
 {
+    using Application = Xamarin.Forms.Application;
+
     /// <summary>
     /// A Stack Layout-derived page model for the recurring booking details component
     /// </summary>
