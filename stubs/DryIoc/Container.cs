@@ -121,8 +121,7 @@ namespace DryIoc
                 return ResolveCore(serviceType, serviceKey);
         }
 
-        /// <summary>The container disposes the disposable instances it holds. A scope disposes nothing:
-        /// ViewFactory and PopupFactory hand out what they resolved after their scope is disposed.</summary>
+        /// <summary>The container disposes the disposable instances it holds. A scope disposes nothing.</summary>
         public void Dispose()
         {
             if (_root != this)
