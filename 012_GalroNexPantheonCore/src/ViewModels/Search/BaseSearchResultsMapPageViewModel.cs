@@ -324,10 +324,15 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             ShowLoader();
             // Searches around the current camera centre. Coordinates are narrowed from double to
             // float, so some precision is lost. Throws if no SearchSpecialCentreCommand parameter
-            // was passed. If it does throw, HideLoader is never reached, because there is no
-            // finally here.
-            SearchStartingPoint = await _searchSpecialCentreCommand(new SearchLocation((float)CameraPosition.Latitude, (float)CameraPosition.Longitude));
-            HideLoader();
+            // was passed. The finally still hides the loader.
+            try
+            {
+                SearchStartingPoint = await _searchSpecialCentreCommand(new SearchLocation((float)CameraPosition.Latitude, (float)CameraPosition.Longitude));
+            }
+            finally
+            {
+                HideLoader();
+            }
         }
 
         public MapProvider MapProvider
