@@ -420,7 +420,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                         if (lastAvailability.To.Value.Date > firstAvailability.From.Value.Date)
                         {
                             //End Date Is On The Next Day!
-                            EndOfTheDay = EndOfTheDay.Add(new TimeSpan((lastAvailability.To.Value - firstAvailability.From.Value).Days, 0, 0, 0)) - TimeSpan.FromMinutes(30);
+                            EndOfTheDay = EndOfTheDay.Add(new TimeSpan((lastAvailability.To.Value.Date - firstAvailability.From.Value.Date).Days, 0, 0, 0)) - TimeSpan.FromMinutes(30);
                         }
                     }
                     
