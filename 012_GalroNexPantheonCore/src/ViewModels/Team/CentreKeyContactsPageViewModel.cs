@@ -284,11 +284,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
             {
                 List<Task> tasks = new();
 
-                if (Centre == null)
+                if (Centre == null && CentreKeyContacts.Count > 0)
                 {
                     // Needed when the contacts were passed in without a centre. The centre number
                     // is taken from the first entry, which assumes every entry belongs to the same
-                    // centre. The list must not be empty here, or First() throws.
+                    // centre. An empty list leaves Centre unset.
                     tasks.Add(LoadCentreAsync(CentreKeyContacts.First().CentreNumber, cancellationToken));
                 }
 
