@@ -296,7 +296,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
             // For current {5} and ticked {5, 7}, centre 7 is new, so the confirmation popup is
             // shown.
-            bool hasNewEditRights = modelSelectedCentres.Exists(_ => !memberAdminCentres.Contains(_));
+            bool hasNewEditRights = modelSelectedCentres.Exists(_ => !memberAdminCentres.Contains(_) && allCentreRoles.Exists(role => role.CentreNumber == _));
 
             // Granting rights always needs confirmation, even if rights are removed in the same
             // save; declining leaves the page open and sends nothing.
