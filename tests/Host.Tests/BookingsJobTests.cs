@@ -22,12 +22,12 @@ namespace Host.Tests
             var sorted = phone.Act("tap SORT_POPUP.BUTTON_TEXT.DONE", "[6] ▸ Borough Room - ");
             Assert.Contains("[7] ▸ Thames Room - ", sorted);
 
-            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER BY CENTRE");
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (2)", "FILTER BY CENTRE"); // from today, and only own bookings: the user may not search the account's bookings
             phone.Act("tap FILTER BY CENTRE", "Manchester Spinningfields"); // the centres of the user's bookings
             phone.Act("tap Manchester Spinningfields", "FILTER_POPUP.BUTTON_TEXT.APPLY");
             phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "FilterFoldersPopupPage");
             var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "REVISE YOUR FILTERS"); // Manchester has no upcoming booking
-            Assert.Contains("FILTER_EMPTY_TITLE (2)", filtered);
+            Assert.Contains("FILTER_EMPTY_TITLE (3)", filtered);
             Assert.DoesNotContain("Thames Room", filtered);
         }
 
