@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Invoices;
+using GalroNex.Pantheon.Models.Models.Membership;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using Xunit;
 
@@ -104,6 +108,30 @@ namespace Pantheon.Tests
             Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(null));
             Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(-1)));
             Assert.Equal(bound.AddDays(1), ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(1)));
+        }
+    }
+
+    /// <summary>
+    /// Membership details: a membership without a classification id still gets its plan wording.
+    /// </summary>
+    public class MembershipDataHelperTests
+    {
+        [Fact]
+        public void ThePlanOfAMembershipWithoutAClassificationIdIsWorded()
+        {
+            var helper = new MembershipDataHelper(new KeyTranslator(), null);
+
+            Assert.Equal("MembershipPagePlan", helper.GetPlan(new MembershipDetails { EntitlementPerMonthType = MembershipEntitlementPerMonthType.Limited, EntitlementPerMonth = 5 }));
+            Assert.Equal("PlanUnlimited", helper.GetPlan(new MembershipDetails { Unlimited = true }));
+        }
+
+        private sealed class KeyTranslator : ITranslator
+        {
+            public CultureInfo CurrentCultureInfo { get; set; } = CultureInfo.InvariantCulture;
+
+            public string this[string key] => key;
+
+            public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default) => key;
         }
     }
 }
