@@ -47,11 +47,11 @@ namespace Host.Tests
             Assert.True(File.Exists(saved));
 
             phone.Act("back", "ManageBookingsPage");
-            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (1)", "FILTER OUT CANCELLED BOOKINGS");
+            phone.Act("tap SEARCH_FILTER_COMPONENT.FILTER_EMPTY_TITLE (2)", "FILTER OUT CANCELLED BOOKINGS"); // from today, and only own bookings
             phone.Act("tap outside the popup", "FilterFoldersPopupPage"); // a full-page popup stays open
             phone.Act("tap FILTER OUT CANCELLED BOOKINGS", "[x]");
             var filtered = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "90010000");
-            Assert.Contains("FILTER_EMPTY_TITLE (2) ]\n", filtered.Replace("\r", ""));
+            Assert.Contains("FILTER_EMPTY_TITLE (3) ]\n", filtered.Replace("\r", ""));
         }
 
         [Fact]
