@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.Common.Services
         {
             try
             {
-                var response = await _client.GetAsync(string.Format(_getPlaceDetailsUrl, address, _platformConfigurationService.GoogleApiKey));
+                var response = await _client.GetAsync(string.Format(_getPlaceDetailsUrl, Uri.EscapeDataString(address ?? string.Empty), _platformConfigurationService.GoogleApiKey));
                 var resultString = await response.Content.ReadAsStringAsync();
                 return JsonConvert.DeserializeObject<GooglePlaceDetailsResponse>(resultString);
             }
