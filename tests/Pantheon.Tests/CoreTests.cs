@@ -19,6 +19,7 @@ using GalroNex.Pantheon.Core.Common.Services.Polly;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Domain.Mappers;
+using GalroNex.Pantheon.Core.Domain.RemoteServices;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using Refit;
 using Xunit;
@@ -317,6 +318,18 @@ namespace Pantheon.Tests {
             Assert.Equal(1, api.Calls);
         }
 
+        // ---- VersionUpdateRemoteService: the server's answer decides whether this version is supported ----
+
+        [Theory]
+        [InlineData("true", true)]
+        [InlineData("false", false)]
+        public async Task TheVersionIsSupportedOnlyWhenTheServerAnswersTrue(string body, bool supported) {
+            var handler = new RecordingExceptionHandler();
+            var service = new VersionUpdateRemoteService(new FakeVersioningApi(body), new ApiExecutionPolicy(handler, new CountingMaintenance()), handler);
+
+            Assert.Equal(supported, await service.CheckIsVersionSupported());
+        }
+
         // ---- helpers ----
 
         public sealed class SampleDto {
@@ -453,6 +466,14 @@ namespace Pantheon.Tests {
             public bool TryAdd<TService>() => false;
 
             public TService Get<TService>() => _services.TryGetValue(typeof(TService), out var service) ? (TService)service : default;
+        }
+
+        private sealed class FakeVersioningApi : IMobileVersioningApi {
+            private readonly string _body;
+
+            public FakeVersioningApi(string body) => _body = body;
+
+            public Task<HttpResponseMessage> IsSupported() => Respond(HttpMethod.Get, HttpStatusCode.OK, _body);
         }
     }
 }
