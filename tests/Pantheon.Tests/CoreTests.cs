@@ -14,12 +14,16 @@ using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Core.Common.Managers;
+using GalroNex.Pantheon.Core.Common.Services;
 using GalroNex.Pantheon.Core.Common.Services.Cache;
 using GalroNex.Pantheon.Core.Common.Services.Polly;
 using GalroNex.Pantheon.Core.Common.Services.Translation;
 using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Domain.RemoteServices;
+using GalroNex.Pantheon.Diagnostics.Abstractions;
+using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.QuickAccess;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using Refit;
 using Xunit;
@@ -330,6 +334,22 @@ namespace Pantheon.Tests {
             Assert.Equal(supported, await service.CheckIsVersionSupported());
         }
 
+        // ---- CaltetoLockService: what the app is told after the lock's operation ----
+
+        [Theory]
+        [InlineData(ClayOperationResult.Success, OpenDoorStates.DoorOpened)]
+        [InlineData(ClayOperationResult.Failure, OpenDoorStates.ErrorCaltetoLockSdk)]
+        public void OnlyASuccessfulLockOperationReportsTheDoorOpen(ClayOperationResult result, OpenDoorStates told) {
+            var manager = new FakeLockManager();
+            var service = new CaltetoLockService(new LockSetup(manager));
+            var states = new List<OpenDoorStates>();
+            service.StateChanged += (_, state) => states.Add(state);
+
+            manager.OnSuccess(result, "done");
+
+            Assert.Equal(new[] { told }, states);
+        }
+
         // ---- helpers ----
 
         public sealed class SampleDto {
@@ -474,6 +494,33 @@ namespace Pantheon.Tests {
             public FakeVersioningApi(string body) => _body = body;
 
             public Task<HttpResponseMessage> IsSupported() => Respond(HttpMethod.Get, HttpStatusCode.OK, _body);
+        }
+
+        private sealed class FakeLockManager : ICaltetoLockManager {
+            public Action OnLockFound { get; set; }
+            public Action OnAlreadyRunning { get; set; }
+            public Action<ClayOperationResult, string> OnSuccess { get; set; }
+            public Action OnTimeout { get; set; }
+            public Action<string> OnBluetoothError { get; set; }
+            public Action<string> OnCaltetoLockError { get; set; }
+            public string Init(string originalApiKey, string savedInstallationId, IUserContext userContext, ICaltetoLockInitAware caltetoLockAware) => null;
+            public void OpenDoor(string originalDoorKey) {
+            }
+            public string GetPublicKey() => null;
+        }
+
+        private sealed class LockSetup : IDependencyWrapper<ICaltetoLockService> {
+            private readonly Dictionary<Type, object> _services = new Dictionary<Type, object>();
+
+            public LockSetup(ICaltetoLockManager manager) {
+                _services[typeof(ICaltetoLockManager)] = manager;
+                _services[typeof(ITelemetryService)] = ManagersTests.Fake<ITelemetryService>.Create();
+                _services[typeof(IUserContext)] = ManagersTests.Fake<IUserContext>.Create();
+            }
+
+            public bool TryAdd<TService>() => false;
+
+            public TService Get<TService>() => _services.TryGetValue(typeof(TService), out var service) ? (TService)service : default;
         }
     }
 }
