@@ -37,7 +37,7 @@ namespace Host.Tests
             // so the first try goes unpaid and the company details open for editing, from where the user pays again.
             phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
             phone.Act("tap Use test card 5555 5555 5555 4444", "CONTINUETOPAY ]");
-            phone.Act("type 4 Morgan Consulting SARL", "[Morgan Consulting SARL]");
+            phone.Act("type ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.COMPANY_NAME Morgan Consulting SARL", "[Morgan Consulting SARL]"); // by its label: the error banner's row arrow now takes a number
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
             phone.Act("tap CONTINUETOPAY", "Use test card");
