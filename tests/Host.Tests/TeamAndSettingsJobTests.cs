@@ -136,41 +136,22 @@ namespace Host.Tests
             phone.Act("tap London Bridge Quarter", "[ FILTER_POPUP.BUTTON_TEXT.APPLY ]");
             phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "LOCATION · London Bridge Quarter");
             phone.Act("tap " + Report + "CREATE_REPORT", "(UsageChart)");
-            phone.Act("tap " + Report + "DOWNLOAD_AS_CSV", "ViewUsageReportPage");
+            var page = phone.Act("tap " + Report + "DOWNLOAD_AS_CSV", "ViewUsageReportPage");
 
             var csv = Path.Combine(phone.Data, "Downloads", "network-usage-2026-11.csv");
             for (var i = 0; i < 50 && !File.Exists(csv); i++) Thread.Sleep(200);
             var rows = File.ReadAllLines(csv);
             Assert.True(rows.Length > 1);
             Assert.All(rows.Skip(1), row => Assert.Contains(",101,2026-11-", row));
-        }
 
-        [Fact]
-        public void UsageReport_LocationCleared_CoversAllCentresAgain()
-        {
-            const string Report = "ACCOUNT.NETWORK_DEVICES.USAGE_REPORT.";
-            using var phone = Phone.SignedIn();
-            phone.Act("tab 4", "NETWORKDEVICESMENUITEM");
-            var list = phone.Act("tap NETWORKDEVICESMENUITEM", "A4:83:E7:12:34:56");
-            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\s*ACCOUNT.NETWORK_DEVICES.FULL_NAME").Groups[1].Value, "ACCOUNT.NETWORK_DEVICES.CREATE_USAGE_REPORT");
-            phone.Act("tap ACCOUNT.NETWORK_DEVICES.CREATE_USAGE_REPORT", "PERIOD · December 2026");
-            phone.Act("tap " + Report + "PERIOD", "Nov 2026");
-            phone.Act("tap Nov 2026", "(*) Nov 2026");
-            phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "PERIOD · November 2026");
-            phone.Act("tap " + Report + "LOCATION", "London Bridge Quarter");
-            phone.Act("tap London Bridge Quarter", "[ FILTER_POPUP.BUTTON_TEXT.APPLY ]");
-            var page = phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "LOCATION · London Bridge Quarter");
+            // Roaming data included and London Bridge Quarter unticked again: the next report is of every centre, Manchester's roaming hour too.
+            File.Delete(csv);
             phone.Act("tap " + Regex.Match(page, @"\[(\d+)\] \[ icon  \]\s*" + Report + "INCLUDE_ROAMING_DATA").Groups[1].Value, "ViewUsageReportPage");
-            phone.Act("tap " + Report + "CREATE_REPORT", "(UsageChart)");
-
-            // London Bridge Quarter unticked again: the next report is of every centre, Manchester's roaming hour too.
             phone.Act("tap " + Report + "LOCATION", "London Bridge Quarter");
             phone.Act("tap London Bridge Quarter", "[ FILTER_POPUP.BUTTON_TEXT.APPLY ]");
             phone.Act("tap FILTER_POPUP.BUTTON_TEXT.APPLY", "LOCATION · ALLCENTRESKEY");
             phone.Act("tap " + Report + "CREATE_REPORT", "(UsageChart)");
             phone.Act("tap " + Report + "DOWNLOAD_AS_CSV", "ViewUsageReportPage");
-
-            var csv = Path.Combine(phone.Data, "Downloads", "network-usage-2026-11.csv");
             for (var i = 0; i < 50 && !File.Exists(csv); i++) Thread.Sleep(200);
             Assert.Contains(",103,2026-11-10", File.ReadAllText(csv));
         }
