@@ -102,23 +102,13 @@ namespace Host.Tests
             phone.Act("tap guest.one@example.com", "PICKER.SELECT");
             phone.Act("tap 4", "(*) Français"); // the row of the second language
             phone.Act("tap PICKER.SELECT", "guest.one@example.com · Français");
-            phone.Act("tap PICKER.DONE", "InviteAttendeesPage");
-            phone.Act("tap 6", "guest.one@example.com · Français");
-        }
-
-        [Fact]
-        public void AnInviteesLanguage_ChosenButLeftWithBack_KeepsTheFirstLanguage()
-        {
-            using var phone = Phone.SignedIn();
-            phone.Act("tap Thames Room", "BOOKING.BOOKING_DETAILS.ADD_ATTENDEES");
-            phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_ATTENDEES", "InviteAttendeesPage");
-            phone.Act("type 3 guest.one@example.com", "CHANGE_LANGUAGE_PREFERENCES");
+            phone.Act("back", "InviteAttendeesPage"); // left without Done: the first language stays
             phone.Act("tap 6", "guest.one@example.com · English");
             phone.Act("tap guest.one@example.com", "PICKER.SELECT");
             phone.Act("tap 4", "(*) Français");
             phone.Act("tap PICKER.SELECT", "guest.one@example.com · Français");
-            phone.Act("back", "InviteAttendeesPage"); // left without Done
-            phone.Act("tap 6", "guest.one@example.com · English");
+            phone.Act("tap PICKER.DONE", "InviteAttendeesPage");
+            phone.Act("tap 6", "guest.one@example.com · Français");
         }
     }
 }
