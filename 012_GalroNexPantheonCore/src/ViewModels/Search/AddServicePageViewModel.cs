@@ -115,7 +115,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         public bool CanExecuteUpdateBookingCommand
         {
             get => _canExecuteUpdateBookingCommand;
-            set => SetProperty(ref _canExecuteUpdateBookingCommand, value);
+            set
+            {
+                SetProperty(ref _canExecuteUpdateBookingCommand, value);
+                _updateBookingCommand?.RaiseCanExecuteChanged();
+            }
         }
 
         #endregion
@@ -210,9 +214,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 if (!(service.StartDateTime != null && service.EndDateTime != null))
                     return;
 
-                // TimeSpan.Hours is the hours component only, so 09:00 to 12:00 gives a quantity
+                // TimeSpan.TotalHours counts whole days as well, so 09:00 to 12:00 gives a quantity
                 // of 3. Both pickers step in 60-minute intervals, so the range is in whole hours.
-                service.Quantity = (service.EndDateTime - service.StartDateTime).Value.Hours;
+                service.Quantity = (int)(service.EndDateTime - service.StartDateTime).Value.TotalHours;
             }
 
             service.IsSelected = true;
@@ -396,9 +400,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
                 // Awaited before navigating back, so the previous screen receives services that
                 // have already been saved. If the call throws, the screen stays open.
-                await AddBookingServicesMethod();
-
-                HideLoader();
+                try
+                {
+                    await AddBookingServicesMethod();
+                }
+                finally
+                {
+                    HideLoader();
+                }
             }
 
             var parameters = new NavigationParameters
@@ -516,7 +525,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     if (service.Price.Unit.Id == (int)PriceUnitTypeEnum.Hour)
                     {
                         if (service.StartDateTime != null && service.EndDateTime != null)
-                            service.Quantity = (service.EndDateTime - service.StartDateTime).Value.Hours;
+                            service.Quantity = (int)(service.EndDateTime - service.StartDateTime).Value.TotalHours;
                     }
                     else
                     {
