@@ -251,7 +251,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
 
             // Telemetry is sent before navigating, so it records the selection as it was when the
             // user confirmed.
-            SendRoomOptionSelectedTelemetry();
+            if (SelectedWorkspace != null)
+                SendRoomOptionSelectedTelemetry();
 
             // The coordinator receives the raw item, not the radio wrapper. It gets null when
             // nothing is selected.
