@@ -697,7 +697,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 var openHours = _centre.OpeningHours.FirstOrDefault(x => x.Order == (int)newDate.Value.DayOfWeek + 1);
                 // Days with no opening-hours entry, and days listed as unavailable, are rejected
                 // with a toast. StartTime is not changed in that case.
-                if (openHours is null || _unavailablePeriods.Any(x => x.Date.Date == newDate.Value.Date))
+                if (openHours is null || _unavailablePeriods?.Any(x => x.Date.Date == newDate.Value.Date) == true)
                 {
                     _lastToast = ToastService.Error(null, Translator[TranslationConstants.RestrictedOpeningTimeText]);
                     return;
