@@ -170,7 +170,7 @@ public sealed class CancelBookingPageViewModel : BaseViewModel
 
             // Only a nonzero services amount shows the services row; with zero,
             // IsServicesAvailable keeps its previous value and ServicesPrice stays unset.
-            if (cancelBookingResponse.Data.ServicesToPayPrice.AmountExTax != decimal.Zero)
+            if ((cancelBookingResponse.Data.ServicesToPayPrice?.AmountExTax ?? decimal.Zero) != decimal.Zero)
             {
                 IsServicesAvailable = true;
                 ServicesPrice = cancelBookingResponse.Data.ServicesToPayPrice;
@@ -178,15 +178,14 @@ public sealed class CancelBookingPageViewModel : BaseViewModel
                     ServicesPrice.AmountExTax.ToPriceFormat(ServicesPrice.Currency, Translator);
             }
 
-            // ServicesFee is read with .Value below; when ServicesToPayPrice is null it stays null
-            // and the total cannot be built. The branch above already reads ServicesToPayPrice
-            // without a null check.
+            // ServicesFee stays null when ServicesToPayPrice is null; the total then counts services
+            // as zero.
             CancellationPrice.ServicesFee = cancelBookingResponse.Data.ServicesToPayPrice?.AmountExTax;
             // Total is fee plus services, both ex tax, in the fee's currency; a fee of 40.00 with
             // services of 15.50 gives 55.50.
             CancellationTotal = new Price
             {
-                AmountExTax = CancellationPrice.AmountExTax + CancellationPrice.ServicesFee.Value,
+                AmountExTax = CancellationPrice.AmountExTax + CancellationPrice.ServicesFee.GetValueOrDefault(),
                 Currency = CancellationPrice.Currency
             };
             CancellationTotal.AmountExTaxFormatted =
