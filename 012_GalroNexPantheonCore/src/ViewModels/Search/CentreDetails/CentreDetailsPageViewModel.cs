@@ -194,10 +194,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             if (navigationParameters.NavigationMode != NavigationMode.Back && navigationParameters.TryGetValue(Constant.CENTRE_NUMBER, out int parameter))
             {
                 await SetCentreInfo(parameter, cancellationToken);
-                AnalyticsService.CentreDetailsViewSuccessTelemetry(parameter, this.Centre.Name);
-                // This is compared against the user's home location, so the home badge follows the
-                // user context, not the centre data.
-                IsHomeCentre = Centre.CentreNumber == this.UserContext.HomeLocation;
+                if (this.Centre != null)
+                {
+                    AnalyticsService.CentreDetailsViewSuccessTelemetry(parameter, this.Centre.Name);
+                    // This is compared against the user's home location, so the home badge follows the
+                    // user context, not the centre data.
+                    IsHomeCentre = Centre.CentreNumber == this.UserContext.HomeLocation;
+                }
             }
 
             HideLoader();
