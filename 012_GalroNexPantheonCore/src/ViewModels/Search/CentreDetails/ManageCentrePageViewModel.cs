@@ -596,7 +596,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             
             // A failed eligibility call keeps the empty CmrEligibility created in
             // InitializeAwareAsync, so ShowCommunityMeetingRoom stays at its default.
-            if (responseData.IsSuccessful)
+            if (responseData.IsSuccessful && responseData.Data != null)
             {
                 CmrEligibility = responseData.Data;
             }
@@ -844,12 +844,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         }
 
         /// <summary>
-        /// First throws when the member is not in the list, for example when TeamMembers was never
-        /// loaded.
+        /// Nothing is removed when the member is not in the list, for example when TeamMembers was
+        /// never loaded.
         /// </summary>
         private void RemoveTeamMember(TeamMemberModel teamMember)
         {
-            TeamMemberModel memberToRemove = TeamMembers.First(member => member.Id == teamMember.Id);
+            TeamMemberModel memberToRemove = TeamMembers?.FirstOrDefault(member => member.Id == teamMember.Id);
+
+            if (memberToRemove == null)
+            {
+                return;
+            }
 
             DeviceExtensions.InvokeOnMainThreadAndForget(() =>
             {
@@ -877,8 +882,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
                 if (CtaItems.All(item => item.Id != StringResources.CmrCtaItemId))
                 {
                     // Index 5 puts CMR after the first five booking shortcuts when they are
-                    // present. Insert throws if the collection holds fewer than 5 items.
-                    CtaItems.Insert(5, cmrItemBuilder.GetFirstItemFromCollection());
+                    // present. With fewer than 5 items it is added at the end.
+                    CtaItems.Insert(Math.Min(5, CtaItems.Count), cmrItemBuilder.GetFirstItemFromCollection());
                 }
             });
         }
@@ -1017,12 +1022,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
         }
 
         /// <summary>
-        /// When the member holds either favourite permission, this returns early and IsFavourite
+        /// When the member holds neither favourite permission, this returns early and IsFavourite
         /// keeps its current value.
         /// </summary>
         private async Task GetFavouriteCentreStatus(CancellationToken cancellationToken = default)
         {
-            if (UserContext.HasAnyPermission(new [] { PermissionResources.CanViewFavouriteCentres, PermissionResources.CanManageFavouriteCentres}))
+            if (!UserContext.HasAnyPermission(new [] { PermissionResources.CanViewFavouriteCentres, PermissionResources.CanManageFavouriteCentres}))
             {
                 return;
             }
