@@ -185,6 +185,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
         : null;
 
       await ProcessRequests(requests, secondaryRequests, true, true, false, null);
+      OnPropertyChanged(nameof(Location));
 
       // These values are applied after all requests finish, so they replace whatever the user
       // typed while loading. For a guest, UserContext may be null, which is why this block is
@@ -399,6 +400,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.ContactCentre
         {
           CentreName = _centre.Name;
           OnPropertyChanged("CentreName");
+          OnPropertyChanged(nameof(Location));
         });
       }
     }
