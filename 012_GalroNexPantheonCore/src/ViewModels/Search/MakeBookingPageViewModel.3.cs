@@ -166,7 +166,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private void OnMeetingRoomSelected(InventoryAvailability x)
         {
             // A real room caps the head count at its capacity: a room for 8 with 12 people set
-            // lowers NumberOfPeople to 8, and the upper bound shrinks to at most 8.
+            // lowers NumberOfPeople to 8, and the upper bound becomes 8.
             if (x.InventoryId != -1)
             {
                 var interval = x.Capacity;
@@ -175,7 +175,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     NumberOfPeople = interval;
                 }
 
-                exf = Math.Min(exf, interval);
+                exf = interval;
             }
             else
             {
