@@ -219,9 +219,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// </summary>
         private async Task LoadCentre()
         {
-            // Requests the centre only when _centre is already set and no centre number is held,
+            // Requests the centre only when _centre is not yet set and a centre number is held,
             // and keeps the old value if the request fails.
-            if (_centre != null && !_centreNumber.HasValue)
+            if (_centre == null && _centreNumber.HasValue)
             {
                 var result = await ProcessRequest(RequestCentreAsync);
 
