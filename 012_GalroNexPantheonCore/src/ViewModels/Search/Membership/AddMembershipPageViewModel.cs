@@ -210,6 +210,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         
         private async Task Continue()
         {
+            if (SelectedCountry is null)
+                return;
+
             ShowLoader();
 
             // Both outcomes share these parameters. The purchase type is PurchaseNew on this path,
