@@ -119,10 +119,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
 
             // Coming back after ContinueAsync set _isNavigatingForward, this opens the edit page
-            // again instead of staying on the review; the flag is never cleared here, so every
-            // later back-navigation to this page repeats it.
+            // again instead of staying on the review; the flag is cleared here, so later
+            // back-navigations to this page stay on the review.
             if (navigationParameters.NavigationMode == NavigationMode.Back && _isNavigatingForward)
             {
+                _isNavigatingForward = false;
                 await OpenEditCompanyDetailsAsync();
             }
             else if (navigationParameters.NavigationMode != NavigationMode.Back)
