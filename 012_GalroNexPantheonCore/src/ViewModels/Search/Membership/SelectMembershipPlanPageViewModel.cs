@@ -151,7 +151,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
             {
                 { NavParameters.ProductVariantIds, Items.Select(m => m.ProductVariantId).ToList() },
                 { NavParameters.ProductType, ProductType.VirtualOffice },
-                { NavParameters.CountryIsoCode, _countryFrom.IsoCodeThreeLetter }
+                { NavParameters.CountryIsoCode, _countryFrom?.IsoCodeThreeLetter }
             };
 
             await PopupService.ShowPopup<CompareProductsPopupViewModel>(popupParameters);
