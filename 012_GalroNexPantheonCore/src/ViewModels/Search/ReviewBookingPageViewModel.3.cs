@@ -137,9 +137,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             // The booking button follows the server's verdict for the updated slots and is set on
             // the UI thread because it is bound to the view.
-            await InvokeOnUIThreadAsync(() => IsBookingButtonActive = response.Response.CanBookReservation);
+            await InvokeOnUIThreadAsync(() => IsBookingButtonActive = response?.Response?.CanBookReservation ?? false);
 
-            if (response.Response?.Warnings?.Length > 0)
+            if (response?.Response?.Warnings?.Length > 0)
             {
                 SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
 
@@ -289,8 +289,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 }
 
                 // Reached only when the availability response carries no error message; a null
-                // response with no message would fail on this access.
-                if (response.Response.Warnings?.Length > 0)
+                // response or body shows no warnings.
+                if (response?.Response?.Warnings?.Length > 0)
                 {
                     SetAlertStatus(true, Models.Models.Common.View.ToastType.OrangeWarning, Title, response.Response.Warnings);
 
