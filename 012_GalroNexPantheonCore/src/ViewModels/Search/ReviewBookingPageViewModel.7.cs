@@ -209,7 +209,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             };
 
             // Without a temporary reservation no availability call is made, and the loader shown
-            // above is not hidden on this path.
+            // above is hidden directly on this path.
             if (TemporaryReservation != null)
             {
                 var response = await TemporaryReservationService.GetAvailability(TemporaryReservation.Id, request);
@@ -239,6 +239,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     Slots[Slots.IndexOf(timeSlot)].Id = Guid.NewGuid().ToString();
                     UpdateTimeSlot(timeSlot, false);
                 }
+            }
+            else
+            {
+                HideLoader();
             }
 
             // Runs on every path, including failures and when there is no temporary reservation,
