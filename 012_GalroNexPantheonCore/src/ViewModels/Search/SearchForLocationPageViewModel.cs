@@ -201,9 +201,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 this.FilterState = savedFilterState;
             }
 
-            // Favourite numbers are fetched before restoring centres. Items are not rebuilt here,
-            // and centres loaded after the first page are restored only if they were saved in
-            // Centres.
+            // Favourite numbers are fetched before restoring centres. Items are rebuilt from them
+            // below, and centres loaded after the first page are restored only if they were saved
+            // in Centres.
             if (navigationParameters.TryGetValue(Constants.NavigationParameters.SavedCentres, out ObservableRangeCollection<Centre> savedCentres))
             {
                 await this.GetFavouriteCentreIds();
@@ -211,6 +211,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
 
             this.HomeLocation = this.UserContext.HomeLocation;
+            // Resume runs off the main thread, and Items is bound to the UI.
+            await DeviceExtensions.InvokeOnMainThreadAsync(() =>
+            {
+                this.Items.ReplaceRange(Mapper(this.Centres.ToList()));
+                OnPropertyChanged(nameof(IsShowOnMapVisible));
+            });
             // Marking the page initialized makes OnNavigatedToAsync skip the full reload.
             this.Initialized = true;
         }
@@ -388,13 +394,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         /// <summary>
         /// Favourites are fetched only when the user is signed in, the company setup is complete
-        /// and the user lacks the GetFavouriteLocations permission. Otherwise it returns null and
+        /// and the user holds the GetFavouriteLocations permission. Otherwise it returns null and
         /// the previous list is kept.
         /// </summary>
         private async Task<ResponseData> GetFavouriteCentreIds(CancellationToken cancellationToken = default)
         {
             ResponseData<IEnumerable<int>> response = null;
-            if (this.authService.IsAuthenticated && this.UserContext.IsCompanySetupCompleted && !this.UserContext.HasPermission(UserPermissions.GetFavouriteLocations))
+            if (this.authService.IsAuthenticated && this.UserContext.IsCompanySetupCompleted && this.UserContext.HasPermission(UserPermissions.GetFavouriteLocations))
             {
 
                 response = await this.favouriteCentresRemoteService.GetFavouriteCentreIds(cancellationToken);
