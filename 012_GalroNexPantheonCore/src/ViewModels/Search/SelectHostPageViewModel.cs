@@ -40,6 +40,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private string _description;
         private int _totalPages;
         private int _currentPage;
+        private int _searchPage;
         private int _lastPageNumberLoaded;
         private FilterItem _selectedHost;
         private ObservableRangeCollection<FilterItem> _teamMembers;
@@ -292,7 +293,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 return;
             }
 
-            var response = await ProcessRequest(() => _contactRemoteService.GetContacts(BuildRequest(), cancellationToken));
+            var response = await ProcessRequest(() => _contactRemoteService.GetContacts(BuildListRequest(), cancellationToken));
 
             IEnumerable<TeamMemberModel> list;
 
@@ -397,13 +398,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         private async Task ExecuteSearchTeamMembers()
         {
             // Resetting the page makes every search return the first page of matches.
-            _currentPage = 0;
+            _searchPage = 0;
             var response = await ProcessRequest(RefreshDataAsync);
 
             // Both a failed request and an empty result leave an empty suggestion list.
             if (response.Data is not null && response.Data.Results.Any())
             {
-                _currentPage = response.Data.Page;
+                _searchPage = response.Data.Page;
                 SuggestedTeamMembers = new ObservableRangeCollection<TeamMemberModel>(response.Data.Results);
             }
             else
@@ -422,10 +423,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     SortBy = nameof(TeamMemberModel.PersonalName),
                     SortDirection = SortDirectionType.Ascending,
                     PageSize = PageSize,
-                    Page = _currentPage + 1
+                    Page = _searchPage + 1
                 };
             }
 
+            return new ContactSearchRequest()
+            {
+                PageSize = PageSize,
+                Page = _currentPage + 1
+            };
+        }
+
+        private ContactSearchRequest BuildListRequest()
+        {
             return new ContactSearchRequest()
             {
                 PageSize = PageSize,
@@ -440,7 +450,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private async Task<ResponseData<PagedList<TeamMemberModel>>> GetDataAsync()
         {
-            var info = await _contactRemoteService.GetContacts(BuildRequest());
+            var info = await _contactRemoteService.GetContacts(BuildListRequest());
 
             return info;
         }
