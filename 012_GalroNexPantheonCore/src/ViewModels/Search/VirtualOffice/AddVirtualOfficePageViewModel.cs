@@ -356,6 +356,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 CentreAddress = null;
             }
 
+            // Text that no longer matches the chosen centre name drops the chosen centre.
+            if (SearchWithSuggestionsContext.Text != CentreName)
+            {
+                _centreNumber = null;
+                _centre = null;
+            }
+
             // The command's enabled state depends on the text and the name, so it is re-evaluated
             // after every text change.
             CheckAvailabilityCommand.RaiseCanExecuteChanged();
