@@ -126,6 +126,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                             // pricing was chosen before. Pricing is non-empty here because plans
                             // without pricing were filtered out.
                             SelectedPlan.Pricing.First().IsSelected = true;
+
+                            ContinueCommand.RaiseCanExecuteChanged();
                         }
                     }
                 }
