@@ -280,10 +280,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 .Where(_ => _.IsAllowed)
                 .Select(_ => _.CentreNumber)
                 .ToList();
-            // Only admin roles at centres listed in allCentreRoles count as the member's current
-            // rights; admin roles at other centres are ignored when working out changes.
+            // Every admin role of the member counts as a current right, including centres not
+            // listed in allCentreRoles, which stay ticked and locked on the page.
             List<int> memberAdminCentres = memberCentreRoles
-                .Where(role => allCentreRoles.Exists(_ => _.CentreNumber == role.CentreNumber) && role.IsAdmin)
+                .Where(role => role.IsAdmin)
                 .Select(_ => _.CentreNumber)
                 .ToList();
 
