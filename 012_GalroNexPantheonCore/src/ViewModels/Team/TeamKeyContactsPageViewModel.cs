@@ -108,9 +108,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 			if ( navigationParameters.TryGetValue( NavigationParameter.AccountKeyContacts, out AccountKeyContacts accKeyContacts ) )
 				AccountKeyContacts = accKeyContacts;
 
-			await ManageAccountKeyContactAsync( cancellationToken );
-
-			HideLoader( false );
+			try
+			{
+				await ManageAccountKeyContactAsync( cancellationToken );
+			}
+			finally
+			{
+				HideLoader( false );
+			}
 		}
 
 		public override async Task OnNavigatedFromAsync( INavigationParameters navigationParameters )
@@ -193,9 +198,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 
 			await Task.WhenAll( contactTaskList );
 
-			// This reads Result.Data for every task. A response with null Data makes contact null,
-			// and the FullName loop would then throw on contact.ContactId.
-			IEnumerable<Contact>    contacts = contactTaskList.Select( task => task.Result.Data );
+			// This reads Result.Data for every task. A response with null Data is skipped, so the
+			// matching models keep no FullName.
+			IEnumerable<Contact>    contacts = contactTaskList.Select( task => task.Result?.Data ).Where( contact => contact != null );
 
 			foreach ( Contact contact in contacts )
 			{
@@ -245,8 +250,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 			foreach ( IGrouping<string, CentreKeyContacts> keyContacts in list )
 			{
 				// If no country matches the code, the section title is null rather than the code.
-				// This also throws if the countries request returned null Data.
-				Country matchedCountry = countryRes.Data.FirstOrDefault( u => u.IsoCodeThreeLetter == keyContacts.Key );
+				// The same happens if the countries request returned null Data.
+				Country matchedCountry = countryRes?.Data?.FirstOrDefault( u => u.IsoCodeThreeLetter == keyContacts.Key );
 
 				List<GroupedObservableCollection<CentreKeyContacts, CompanyKeyContactModel>>
 					keyContactGroupList = new List<GroupedObservableCollection<CentreKeyContacts, CompanyKeyContactModel>>();
@@ -295,7 +300,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
 				ContactCentreRoles = centreRoleResponseTask.Result.Data.ToList();
 
 			// If AccountKeyContacts is still null here, because nothing was passed in and the
-			// request failed, this throws.
+			// request failed, there is nothing to show.
+			if ( AccountKeyContacts == null )
+				return;
+
 			CurrentCompanyTitle = AccountKeyContacts.AccountName;
 
 			ObservableCollection<NestedGroupedCollection<CentreKeyContacts, CompanyKeyContactModel>> list = await GetNestedList( AccountKeyContacts, cancellationToken );
