@@ -375,8 +375,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
                 }
 
                 // A detail page returning an edited member swaps that one row in place, with no
-                // reload. The member must already be in Items; UpdateTeamMember uses First, which
-                // throws when no row matches.
+                // reload. A member that is not in Items is left out of the list.
                 if (navigationParameters.TryGetValue(StringConstants.MemberUpdated, out TeamMemberModel teamMember))
                 {
                     await DeviceExtensions.InvokeOnMainThreadAsync(() => UpdateTeamMember(teamMember));
@@ -625,7 +624,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             // Replaces the row by position rather than remove and insert, so the list keeps its
             // order.
-            var existingTeamMember = Items.First(t => t.Id == teamMember.Id);
+            var existingTeamMember = Items.FirstOrDefault(t => t.Id == teamMember.Id);
+            if (existingTeamMember == null)
+            {
+                return;
+            }
+
             var index = Items.IndexOf(existingTeamMember);
             Items[index] = teamMember;
             // Raised for Items as a whole in addition to the collection's own change event.
@@ -927,7 +931,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Team
         {
             // Fixed arguments 1 and 10 are passed to GetCentres as they stand.
             var response = await _accountRemoteService.GetCentres(1, 10, true, ct);
-            // Ops centres are left out. The code expects response.Data to be non-null.
+            if (!response.IsSuccessful || response.Data == null)
+            {
+                return response;
+            }
+
+            // Ops centres are left out. A failed request keeps the earlier centres.
             Centres = response.Data.Where(x => !x.IsOpsCentre).ToList();
             // A synthetic "all centres" entry with centre number 0 always comes first.
             Centres.Insert(0, new Centre {Name = Translator[TeamMembersPageConstants.AllCentres], CentreNumber = 0});
