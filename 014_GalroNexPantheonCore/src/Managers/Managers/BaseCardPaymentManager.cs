@@ -261,7 +261,7 @@ public abstract class BaseCardPaymentManager : BaseManager, IBaseCardPaymentMana
         {
             // 2 step for registration 
             CurrentStep = CurrentSetupPaymentMethodStep.Step2.GetDescription();
-            TotalSteps = CurrentSetupPaymentMethodStep.Step1.GetDescription();
+            TotalSteps = CurrentSetupPaymentMethodStep.Step2.GetDescription();
         }
     }
 
