@@ -56,10 +56,10 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 HandleRequestError(response, customMessages);
             }
 
-            foreach (IValidatable validatable in validatables)
+            foreach (IValidatable validatable in response != null ? validatables : Enumerable.Empty<IValidatable>())
             {
                 // Validators are queued on the main thread without being awaited, so they can
-                // still be running after this method returns. A null response throws here.
+                // still be running after this method returns. A null response skips validation.
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => validatable.ValidateApi(response.StatusCode));
             }
 
