@@ -187,7 +187,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 return true;
             }
 
-            // The stored snapshot is ordered by FieldName, so this comparison must sort the same
+            // The stored snapshot is ordered by Key, which holds the FieldName, so this comparison must sort the same
             // way; an empty FiscalStatusData never counts as a change here, even if a snapshot was
             // taken.
             if (FiscalStatusData.Any() &&
@@ -309,7 +309,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
 
             // E-invoice rows come from the top-level extended fields, not from a type, because an
             // e-invoice status has no types.
-            if (_isEInvoice && _fiscalStatus.ExtendedDataFields is not null)
+            if (_isEInvoice && _fiscalStatus.ExtendedDataFields is not null && account.FiscalStatus.ExtendedData is not null)
             {
                 foreach (var extendedDataElement in account.FiscalStatus.ExtendedData.Where(x =>
                              _fiscalStatus.ExtendedDataFields.Exists(field => field.FieldName == x.Key)))
@@ -500,7 +500,8 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
 
             if (FiscalStatusData != null)
             {
-                FiscalStatusData.ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
+                FiscalStatusData.Where(x => x.ValidatableValue is not null).ToList()
+                    .ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
                 FiscalStatusData.Clear();
             }
 
@@ -517,9 +518,9 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 };
                 extendedData.ValidatableValue = GetEInvoicingValidatableValue(extendedDataField, account);
 
-                // A missing pattern falls back to "*"; the rule is added before the required rule,
+                // A missing pattern falls back to ".*"; the rule is added before the required rule,
                 // so both run on every value.
-                extendedData.ValidatableValue.AddRule(new RegExValidationRule<string>(extendedDataField.RegExp ?? "*",
+                extendedData.ValidatableValue.AddRule(new RegExValidationRule<string>(extendedDataField.RegExp ?? ".*",
                     RegexOptions.None)
                 {
                     ValidationMessage = Translator["TaxVATRegExMessage." + extendedDataField.FieldName]
@@ -590,7 +591,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 else if (extendedDataField.ExtendedDataControlType == ExtendedDataControlType.Text)
                 {
                     extendedData.ValidatableValue.AddRule(
-                        new RegExValidationRule<string>(extendedDataField.RegExp ?? "*", RegexOptions.None)
+                        new RegExValidationRule<string>(extendedDataField.RegExp ?? ".*", RegexOptions.None)
                         {
                             ValidationMessage =
                                 Translator["FiscalStatusDynamicTootlipLabelRegExCheck." + extendedDataField.FieldName]
@@ -810,9 +811,9 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                 _initialextendedDataFieldOptionValue = extendedDataFieldOption.Value;
             }
 
-            // Values are sorted by FieldName to match the order used when comparing for changes;
+            // Values are sorted by Key, which holds the FieldName, to match the order used when comparing for changes;
             // null elements are stored as null values.
-            foreach (var extendedDataElement in account.FiscalStatus.ExtendedData.OrderBy(x => x.FieldName))
+            foreach (var extendedDataElement in account.FiscalStatus.ExtendedData.OrderBy(x => x.Key))
             {
                 _initialfiscalStatusDataList.Add(extendedDataElement?.Value);
             }
