@@ -240,7 +240,7 @@ namespace GalroNex.Pantheon.Core.Managers.Managers
                     if (string.IsNullOrEmpty(accountId) && !isRegistration)
                     {
                         ResponseData<bool> switchAccountResponse =
-                            await _loginRemoteService.SwitchAccount(invitation.AccountId);
+                            await _loginRemoteService.SwitchAccount(response.Data);
                         // A failed switch, or a switch answered with false, still counts as
                         // accepted because the server accepted the invitation. ChangeAccount =
                         // true tells the caller the switch is left to it, and the manager state
