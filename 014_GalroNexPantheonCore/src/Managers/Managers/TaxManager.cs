@@ -144,9 +144,8 @@ public sealed class TaxManager : BaseManager, ITaxManager
             TaxVatNumber.Value = account.TaxVat.Number;
         }
 
-        // Checks the account's stored number, not the possibly edited field, so with
-        // resetTaxVatNumber false a typed value can be overwritten by this branch.
-        if (string.IsNullOrWhiteSpace(account.TaxVat.Number))
+        // Checks the current field value, so with resetTaxVatNumber false a typed value is kept.
+        if (string.IsNullOrWhiteSpace(TaxVatNumber.Value))
         {
             switch (taxNumberSetting)
             {
@@ -361,12 +360,16 @@ public sealed class TaxManager : BaseManager, ITaxManager
 
     private void ClearTaxVatNumber()
     {
-        // The new instance has no rules or handlers attached, so later edits no longer raise the
-        // stored handler or SetValueChanged.
+        // The new instance has no rules; the handlers are moved over from the old instance, so
+        // later edits still raise the stored handler and SetValueChanged.
+        TaxVatNumber.ValueChanged -= SetValueChanged;
+        TaxVatNumber.ValueChanged -= _taxVatValueChanged;
         TaxVatNumber = new Validatable<string>
         {
             Value = string.Empty,
         };
+        TaxVatNumber.ValueChanged += SetValueChanged;
+        TaxVatNumber.ValueChanged += _taxVatValueChanged;
         TaxVatNumberValidValue = TaxVatNumber.Value;
     }
 
