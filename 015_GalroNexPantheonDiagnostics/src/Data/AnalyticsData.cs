@@ -166,7 +166,7 @@ namespace GalroNex.Pantheon.Diagnostics.Data
 
         public const string Company_id = "company_id";//Example value: K 666 S07
 
-        public const string Company_country = "company_name";//Example value: GBP
+        public const string Company_country = "company_country";//Example value: GBP
 
         public const string Entity = "entity";
 
