@@ -230,9 +230,9 @@ namespace GalroNex.Pantheon.Core.Common.Data.Validation
             // Every API rule gets the same response code before any is evaluated.
             ApiValidationRules.ForEach(r => r.ResponseCode = responseCode);
             var errors = ApiValidationRules.Where(r => !r.Validate()).Select(r => r.ValidationMessage).ToList();
-            // API messages go first, ahead of everything Errors already holds; only Validate
-            // clears earlier API messages.
-            errors.AddRange(this.Errors);
+            // API messages go first, ahead of the current local rule messages; earlier API
+            // messages are not carried over.
+            errors.AddRange(ValidationRules.Where(r => !r.Validate(this.Value)).Select(r => r?.ValidationMessage));
             this.Errors = errors;
             this.IsValid = this.Errors.Count == 0;
             return this.IsValid;
