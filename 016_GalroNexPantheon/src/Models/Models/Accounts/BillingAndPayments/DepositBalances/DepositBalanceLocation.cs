@@ -49,14 +49,14 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBal
         public bool IsPartial => DepositAction == DepositBalanceAction.RequestPartialDepositReturn || DepositAction == DepositBalanceAction.AmendBankDetailsForPartialDepositReturn;
 
         /// <summary>
-        /// NoActionAvailable only when there is no full or partial retainer and no earlier return
+        /// NoActionAvailable only when there is no full or partial retainer and no earlier dated return
         /// request; any one of the three leads to a real action.
         /// </summary>
         public DepositBalanceAction DepositAction
         {
             get 
             {
-                if (!HasPartialRetainer && !HasRetainer && LastReturnOfRetainerRequest == null)
+                if (!HasPartialRetainer && !HasRetainer && (LastReturnOfRetainerRequest == null || !LastReturnOfRetainerRequest.CreateDate.HasValue))
                     return DepositBalanceAction.NoActionAvailable;
                 else
                     return DetermineDepositBalanceAction();
