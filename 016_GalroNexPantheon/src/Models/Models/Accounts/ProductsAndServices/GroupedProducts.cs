@@ -65,17 +65,17 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices
         /// </summary>
         public bool IsSelected
         {
-            get => TerminableProducts.Any() && TerminableProducts.All(p => p.IsSelected == true);
+            get => TerminableProducts is { } terminableProducts && terminableProducts.Any() && terminableProducts.All(p => p.IsSelected == true);
             set
             {
                 // Deselecting is ignored while any product is still unselected, so clearing a
                 // partly selected group does nothing. Selecting always applies to every terminable
                 // product.
-                if(TerminableProducts.Any(p => p.IsSelected == false) && value == false)
+                if(TerminableProducts?.Any(p => p.IsSelected == false) == true && value == false)
                 {
                     return;
                 }
-                foreach(var product in TerminableProducts)
+                foreach(var product in TerminableProducts ?? Enumerable.Empty<Product>())
                 {
                     product.IsSelected = value;
                 }
