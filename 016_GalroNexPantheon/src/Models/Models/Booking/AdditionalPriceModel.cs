@@ -83,8 +83,8 @@ namespace GalroNex.Pantheon.Models.Models.Booking
             // Only Key feeds the hash. This stays consistent with Equals, because models that are
             // equal always share a key.
             var num = 13;
-            num = (num * 7) + Key.GetHashCode();
-            num = (num * 7) + Key.GetHashCode();
+            num = (num * 7) + (Key?.GetHashCode() ?? 0);
+            num = (num * 7) + (Key?.GetHashCode() ?? 0);
             return num;
         }
     }
