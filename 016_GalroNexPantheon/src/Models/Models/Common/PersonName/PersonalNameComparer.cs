@@ -85,13 +85,13 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonName
         /// </summary>
         private int CompareFull((string firstNameOne, string firstNameTwo) firstPair, (string lastNameOne, string lastNameTwo) secondPair)
         {
-            // String.CompareTo uses the current culture, not cultureInfo. A null left value counts
+            // String.Compare uses the current culture, not cultureInfo. Two null values count
             // as equal. A non-null value sorts after null.
-            var innerPairResult = firstPair.firstNameOne?.CompareTo(firstPair.firstNameTwo) ?? 0;
+            var innerPairResult = string.Compare(firstPair.firstNameOne, firstPair.firstNameTwo);
             if (0 != innerPairResult)
                 return innerPairResult;
 
-            var outerPairResult = secondPair.lastNameOne?.CompareTo(secondPair.lastNameTwo) ?? 0;
+            var outerPairResult = string.Compare(secondPair.lastNameOne, secondPair.lastNameTwo);
             if (0 != outerPairResult)
                 return outerPairResult;
             
