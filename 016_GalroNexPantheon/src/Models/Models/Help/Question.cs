@@ -67,7 +67,7 @@ namespace GalroNex.Pantheon.Models.Models.Help
             // children are always cleared recursively.
             IsSelected = isParent && IsSelected;
 
-            var subquestions = SubQuestions.Where(q => q.IsSelected);
+            var subquestions = SubQuestions?.Where(q => q.IsSelected) ?? Enumerable.Empty<Question>();
 
             if (subquestions.Any())
             {
