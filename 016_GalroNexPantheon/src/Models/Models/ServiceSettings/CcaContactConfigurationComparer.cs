@@ -28,10 +28,21 @@ namespace GalroNex.Pantheon.Models.Models.ServiceSettings
         }
 
         /// <summary>
-        /// Uses reference hashing, so two contacts that this comparer calls equal can hash
-        /// differently. Hash-based collections will therefore not treat them as duplicates.
+        /// Hashes only fields that Equals compares exactly, so two contacts that this comparer
+        /// calls equal always hash alike.
         /// </summary>
-        public int GetHashCode(CcaContactConfiguration obj) => obj.GetHashCode();
+        public int GetHashCode(CcaContactConfiguration obj)
+        {
+            unchecked
+            {
+                var hash = 17;
+                hash = hash * 31 + (obj.PersonalName.FirstName?.GetHashCode() ?? 0);
+                hash = hash * 31 + (obj.PersonalName.LastName?.GetHashCode() ?? 0);
+                hash = hash * 31 + obj.IsMobilePhoneType.GetHashCode();
+                hash = hash * 31 + obj.AnswerMode.GetHashCode();
+                return hash;
+            }
+        }
 
         private bool PhoneNumbersEqual(PhoneNumber a, PhoneNumber b)
         {
