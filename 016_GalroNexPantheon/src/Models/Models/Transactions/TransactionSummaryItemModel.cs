@@ -188,6 +188,8 @@ public sealed class TransactionSummaryItemModel : ObservableObject
         // The next load starts at page 1 again, and the more button may show once items arrive.
         currentPage = 1;
         isMoreButtonVisible = true;
+        OnPropertyChanged(nameof(IsMoreButtonVisible));
+        OnPropertyChanged(nameof(HasCentreTransactions));
     }
     
     /// <summary>
