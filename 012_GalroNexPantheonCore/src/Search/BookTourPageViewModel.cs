@@ -565,7 +565,7 @@ namespace GalroNex.Pantheon.Core.Search
 
                 // A weekday with no opening-hours entry counts as closed, just like a listed
                 // unavailable date.
-                bool dayIsUnavailable = selectedDateCentreOpeningHours == null || _unavailability.Any(j => j.Date.Date == date.Value.Date);
+                bool dayIsUnavailable = selectedDateCentreOpeningHours == null || _unavailability?.Any(j => j.Date.Date == date.Value.Date) == true;
 
                 if (dayIsUnavailable)
                 {
