@@ -302,8 +302,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                     availabilities = result.Data.Availabilities.ToList();
                 }
 
-                // This relies on TimeSlotDiscounts having been loaded by SetTimeSlotDiscounts. If
-                // that call failed or was skipped, TimeSlotDiscounts is null.
+                // TimeSlotDiscounts is loaded by SetTimeSlotDiscounts. If that call failed or was
+                // skipped, it is null and the picker opens without discount slots.
                 SetTimeSlotDiscountState(availabilities);
 
                 StarAndEndTimePickerParameters starAndEndTimePickerParameters = new StarAndEndTimePickerParameters
@@ -317,7 +317,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
                     IsMultiDate = false,
                     StarDateTime = TimeSlotStartTime,
                     EndDateTime = TimeSlotEndTime,
-                    DiscountTimeSlots = TimeSlotDiscounts.Discounts,
+                    DiscountTimeSlots = TimeSlotDiscounts?.Discounts,
                     Availabilities = availabilities
                 };
 
@@ -336,8 +336,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
 
         private async Task SelectedTimeRangeAsync()
         {
-            // If SelectedTimeRange is null, the null-conditional makes this check true. The
-            // assignment below then dereferences null, and no catch handles it in this method.
+            if (SelectedTimeRange == null) return;
+
+            // SelectedTimeRange is set here, so this check is true only when no discount is
+            // attached yet.
             if (SelectedTimeRange?.TimeSlotDiscount == null)
             {
                 SelectedTimeRange.TimeSlotDiscount = new TimeSlotDiscount { DiscountType = PriceModifierType.Unknown };
@@ -602,6 +604,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
 
         private void SetTimeSlotDiscountState(IEnumerable<AvailabilityInfo> availabilities)
         {
+            if (TimeSlotDiscounts?.Discounts == null) return;
+
             var discounts = TimeSlotDiscounts.Discounts.ToList();
             foreach (var discount in discounts)
             {
