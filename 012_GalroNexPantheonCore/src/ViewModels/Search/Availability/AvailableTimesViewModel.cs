@@ -685,6 +685,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             SelectedTimeRange.TimeSlotDiscount.IsSelected = false;
             SelectedTimeRange.TimeSlotDiscount.DiscountType = PriceModifierType.Unknown;
 
+            if (TimeSlotDiscounts?.Discounts == null) return;
+
             foreach (var discount in TimeSlotDiscounts.Discounts)
             {
                 if (SelectedTimeRange.TimeSlotDiscount.DiscountAppliedFrom == discount.DiscountAppliedFrom &&
