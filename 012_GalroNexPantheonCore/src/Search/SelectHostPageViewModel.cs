@@ -28,6 +28,7 @@ namespace GalroNex.Pantheon.Core.Search
         private string description;
         private int totalPages;
         private int currentPage;
+        private int searchPage;
         private int pageSize;
         private FilterItem selectedHost;
         private ObservableRangeCollection<TeamMemberModel> suggestedTeamMembers;
@@ -215,7 +216,7 @@ namespace GalroNex.Pantheon.Core.Search
                 return;
             }
 
-            var suggestedHosts = await ProcessRequest<PagedList<TeamMemberModel>>(() => contactRemoteService.GetContacts(CreateContactsModel(), cancellationToken));
+            var suggestedHosts = await ProcessRequest<PagedList<TeamMemberModel>>(() => contactRemoteService.GetContacts(CreateListContactsModel(), cancellationToken));
             OnPropertyChanged(nameof(ShowLoadingIcon));
 
             var items = suggestedHosts.Data == null ? new List<TeamMemberModel>() : suggestedHosts.Data.Results;
@@ -301,8 +302,7 @@ namespace GalroNex.Pantheon.Core.Search
         private async Task Search(string searchTerm)
         {
             searchText = searchTerm;
-            // An empty or null term clears the suggestions. It also makes later loads unfiltered,
-            // because SearchTextIsValid then fails.
+            // An empty or null term clears the suggestions.
             if (string.IsNullOrEmpty(searchTerm))
             {
                 ClearSuggestedHost();
@@ -332,17 +332,16 @@ namespace GalroNex.Pantheon.Core.Search
 
         private async Task GetSuggestedHosts()
         {
-            // currentPage is shared with the host list paging. After a suggestion search it holds
-            // the suggestion page, or 0 when nothing was found, and the next load-more request is
-            // built from that value.
-            currentPage = 0;
+            // searchPage is kept apart from the host list paging, so a search leaves the next
+            // load-more request of the list as it was.
+            searchPage = 0;
             var response = await ProcessRequest<PagedList<TeamMemberModel>>(GetSuggestedTeamMembers);
 
             // A missing or empty result is shown as an empty suggestion list rather than keeping
             // the old suggestions.
             if (response.Data != null && response.Data.Results != null && response.Data.Results.Any())
             {
-                currentPage = response.Data.Page;
+                searchPage = response.Data.Page;
                 SuggestedTeamMembers = new ObservableRangeCollection<TeamMemberModel>(response.Data.Results);
             }
             else
@@ -369,7 +368,7 @@ namespace GalroNex.Pantheon.Core.Search
 
         private async Task<ResponseData<PagedList<TeamMemberModel>>> GetTeamMembers()
         {
-            return await contactRemoteService.GetContacts(CreateContactsModel());
+            return await contactRemoteService.GetContacts(CreateListContactsModel());
         }
 
         private async Task<ResponseData<PagedList<TeamMemberModel>>> GetSuggestedTeamMembers()
@@ -379,9 +378,8 @@ namespace GalroNex.Pantheon.Core.Search
 
         private ContactSearchRequest CreateContactsModel()
         {
-            // searchText is only changed by Search, and ClearSearch leaves it as it is. Full loads
-            // and further pages therefore stay filtered by the last search term until an empty
-            // term is searched.
+            // Only suggestion searches use this; full loads and further pages of the host list use
+            // CreateListContactsModel, which carries no search term.
             if (SearchTextIsValid())
             {
                 return new ContactSearchRequest
@@ -389,10 +387,18 @@ namespace GalroNex.Pantheon.Core.Search
                     ContactName = searchText,
                     SortBy = "PersonalName.LastName",
                     SortDirection = Domain.Models.Common.SortDirectionType.Asc,
-                    Page = currentPage + 1
+                    Page = searchPage + 1
                 };
             }
 
+            return new ContactSearchRequest
+            {
+                Page = currentPage + 1
+            };
+        }
+
+        private ContactSearchRequest CreateListContactsModel()
+        {
             return new ContactSearchRequest
             {
                 Page = currentPage + 1
