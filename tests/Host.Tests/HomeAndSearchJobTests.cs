@@ -122,6 +122,24 @@ namespace Host.Tests
             }
         }
 
+        // A guest's sign-in from the help questions rebuilds the pages under them: the results page takes back its saved centres.
+        [Fact]
+        public void AGuestsSearchResults_StayListed_AfterSigningInFromTheirHelpPage()
+        {
+            using var phone = new Phone();
+            phone.WaitFor("· English ·");
+            phone.Act("tap ONBOARDING.ONBOARDING_PAGE.SKIP", "LoginWelcomePage");
+            phone.Act("tap ONBOARDING.LOGIN_WELCOME_PAGE.SKIP", "tabs: *Home*");
+            var search = phone.Act("tab 2", "SearchHomePage");
+            phone.Act("type " + Index(search, @"\[(\d+)\] EY: \[\]") + " Paris", "▸ Paris, France");
+            var list = phone.Act("tap Paris, France", " Km");
+            phone.Act("tap " + Index(list, @"\[(\d+)\] ▸ \(HelpToolbarButton\)"), "CTA.HELP.SEARCH_F_A_QS");
+            phone.Act("tap CTA.HELP.SEARCH_F_A_QS", "ONBOARDING.SUGGEST_AUTHENTICATE_POPUP.LOGIN");
+            phone.Act("tap ONBOARDING.SUGGEST_AUTHENTICATE_POPUP.LOGIN", "HelpQuestionsPage");
+            phone.Act("back", "HelpCentreLandingPage");
+            Assert.Contains("Paris Opéra", phone.Act("back", "==== SearchForLocationPage"));
+        }
+
         // London Bridge Quarter is a long-term centre of the account: its search row opens the centre hub, not the centre's details.
         [Fact]
         public void ALongTermCentre_FoundBySearch_OpensItsHub()
