@@ -232,7 +232,7 @@ public class ManageCentrePageViewModel : BaseViewModel
     {
         var result = await _reservationRemoteService.GetCmrEligibility(_centreNumber, cancellationToken);
 
-        if (result.IsSuccessful)
+        if (result is { IsSuccessful: true, Data: not null })
         {
             CmrEligibility = result.Data;
         }
@@ -750,9 +750,14 @@ public class ManageCentrePageViewModel : BaseViewModel
 
     private void RemoveTeamMemberFromCollection(TeamMemberModel member)
     {
-        // The member must be in TeamMembers, because First throws when there is no match. The
+        // A member that is not in TeamMembers, or a list never loaded, leaves nothing to remove. The
         // lookup runs on the calling thread, and the removal is queued to the main thread.
-        TeamMemberModel deletedMember = TeamMembers!.First(tm => tm.Id == member.Id);
+        TeamMemberModel? deletedMember = TeamMembers?.FirstOrDefault(tm => tm.Id == member.Id);
+        if (deletedMember == null)
+        {
+            return;
+        }
+
         DeviceExtensions.InvokeOnMainThreadAndForget(() =>
         {
             TeamMembers!.Remove(deletedMember);
