@@ -740,9 +740,13 @@ namespace GalroNex.Pantheon.Core.Team
 
         private void UpdateItemsSource(TeamMemberModel memberModel)
         {
-            // First throws if the returned member is no longer in Items. Replacing by index makes
-            // the collection raise a replace event for that row.
-            var teamMemberToUpdate = Items.First(t => t.Id == memberModel.Id);
+            // A returned member that is not in Items is left out. Replacing by index makes the
+            // collection raise a replace event for that row.
+            var teamMemberToUpdate = Items.FirstOrDefault(t => t.Id == memberModel.Id);
+            if (teamMemberToUpdate == null)
+            {
+                return;
+            }
 
             var index = Items.IndexOf(teamMemberToUpdate);
 
