@@ -244,7 +244,7 @@ namespace GalroNex.Pantheon.Core.OnBoarding
             {
                 if (string.IsNullOrEmpty(UserContext.AccountId) && !IsRegistrationJourney)
                 {
-                    var response = await _loginRemoteService.SwitchAccount(invitation.AccountId);
+                    var response = await _loginRemoteService.SwitchAccount(accountId);
 
                     // If the switch fails, the user is logged out and sent to login. The return
                     // skips marking the invitation, so its status stays as it was.
