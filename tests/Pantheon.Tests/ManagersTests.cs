@@ -18,6 +18,7 @@ using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.Common.View;
 using GalroNex.Pantheon.Models.Models.FiscalStatus;
+using GalroNex.Pantheon.Models.Models.Invitation;
 using GalroNex.Pantheon.Models.Validation;
 using Xamarin.Essentials.Interfaces;
 using Xunit;
@@ -477,6 +478,21 @@ namespace Pantheon.Tests {
             Assert.Equal(reference, manager.GetPaymentProviderReferenceFromUrl(url));
         }
 
+        // Invitations.
+
+        [Fact]
+        public async Task AcceptingWithoutAnAccountSwitchesToTheContactTheAcceptReturns() {
+            var switchedTo = new List<object>();
+            var manager = Init(new InvitationManager(_translator, _toasts, null, null,
+                Answer<IInvitationRemoteService>.Create(Task.FromResult(new ResponseData<string>("con-1001")), new List<object>()),
+                Answer<ILoginRemoteService>.Create(Task.FromResult(new ResponseData<bool>(true)), switchedTo), null));
+
+            var result = await manager.AcceptInvitation(new Invite { Id = "ivt-1", AccountId = "acc-9" }, null, false);
+
+            Assert.Equal((true, false), result);
+            Assert.Equal(new object[] { "con-1001" }, switchedTo);
+        }
+
         // Helpers.
 
         private T Init<T>(T manager) where T : IManager {
@@ -663,6 +679,25 @@ namespace Pantheon.Tests {
 
             protected override object Invoke(MethodInfo targetMethod, object[] args) =>
                 targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void) ? Activator.CreateInstance(targetMethod.ReturnType) : null;
+        }
+
+        // Answers every call that returns the answer's type with that answer, and records the calls' arguments.
+        public class Answer<T> : DispatchProxy {
+            private object _answer;
+            private List<object> _arguments;
+
+            public static T Create(object answer, List<object> arguments) {
+                T proxy = DispatchProxy.Create<T, Answer<T>>();
+                var self = (Answer<T>)(object)proxy;
+                self._answer = answer;
+                self._arguments = arguments;
+                return proxy;
+            }
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args) {
+                _arguments.AddRange(args);
+                return targetMethod.ReturnType.IsInstanceOfType(_answer) ? _answer : null;
+            }
         }
     }
 }
