@@ -81,6 +81,7 @@ namespace Host.Tests
 
             var contact = phone.Act("tap CENTRE_DETAILS.MANAGE_CENTRE.CONTACT_CENTRE", "[alex.morgan@northwind.example]");
             Assert.Contains("ContactCentrePage", contact);
+            phone.WaitFor("London Bridge Quarter\n32 London Bridge Street, London, SE1 9SG"); // the centre's address under its name
             var message = Regex.Match(contact, @"\[(\d+)\] field: \[\]").Groups[1].Value;
             phone.Act($"type {message} Could we add two desks from next month?", "[Could we add two desks from next month?]");
 
