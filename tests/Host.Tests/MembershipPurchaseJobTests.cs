@@ -37,6 +37,9 @@ namespace Host.Tests
             // so the first try goes unpaid and the company details open for editing, from where the user pays again.
             phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.ADD_PAYMENT_DETAILS", "Use test card");
             phone.Act("tap Use test card 5555 5555 5555 4444", "CONTINUETOPAY ]");
+            // Back from them stays on the review (it opened them once), whose edit button opens them again.
+            phone.Act("back", "ADD_PAYMENT_DETAILS ]\n");
+            phone.Act("tap PRODUCTS.PURCHASE_PRODUCT_COMPANY_DETAILS_PAGE.EDIT_COMPANY_DETAILS", "CONTINUETOPAY ]");
             phone.Act("type ONBOARDING.SETUP_COMPANY_ACCOUNT_PAGE.COMPANY_NAME Morgan Consulting SARL", "[Morgan Consulting SARL]"); // by its label: the error banner's row arrow now takes a number
             using var http = new HttpClient();
             Assert.True(http.PostAsync(Backend.Address + "/test/payments/approve-next", null).Result.IsSuccessStatusCode);
