@@ -284,10 +284,10 @@ namespace GalroNex.Pantheon.Core.Domain.Managers
 
                 // IsEInvoicing is read from its field, which LoadFiscalStatus sets just before
                 // this call. Called directly, it uses whatever value was left by the last load.
-                if (IsEInvoicing)
+                if (IsEInvoicing && account.FiscalStatus.ExtendedData != null)
                 {
                     // Every stored entry is shown here, unfiltered, with no check against the
-                    // field definitions. The loop assumes the account's ExtendedData is non-null.
+                    // field definitions.
                     foreach (var detail in account.FiscalStatus.ExtendedData)
                     {
                         extendedData.Add(new ExtendedData
@@ -405,7 +405,7 @@ namespace GalroNex.Pantheon.Core.Domain.Managers
                 // Handlers are detached before the list is cleared, so the old Validatables no
                 // longer raise the caller's handler. The same handler must be passed on every call
                 // for this to work.
-                FiscalStatusData.ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
+                FiscalStatusData.Where(x => x.ValidatableValue != null).ToList().ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
                 FiscalStatusData.Clear();
             }
 
@@ -457,7 +457,7 @@ namespace GalroNex.Pantheon.Core.Domain.Managers
 
             if (FiscalStatusData != null)
             {
-                FiscalStatusData.ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
+                FiscalStatusData.Where(x => x.ValidatableValue != null).ToList().ForEach(x => x.ValidatableValue.ValueChanged -= fiscalStatusDataValueChaged);
                 FiscalStatusData.Clear();
             }
 
@@ -574,10 +574,10 @@ namespace GalroNex.Pantheon.Core.Domain.Managers
                 initialInvoicingOperator = detailInvoicingOperator.Value;
             }
 
-            // The baseline is ordered by FieldName, matching the comparison in
+            // The baseline is ordered by Key, which holds the FieldName, matching the comparison in
             // InitialFiscalBillingStatusDataHasChanged. Null entries add a null value, so the
             // number of items is kept.
-            foreach (var extendedData in account.FiscalStatus.ExtendedData.OrderBy(x => x.FieldName))
+            foreach (var extendedData in account.FiscalStatus.ExtendedData.OrderBy(x => x.Key))
             {
                 initialExtendedData.Add(extendedData?.Value);
             }
