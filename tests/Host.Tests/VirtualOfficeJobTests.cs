@@ -114,6 +114,21 @@ namespace Host.Tests
             Assert.DoesNotContain("London Bridge Quarter", results);
         }
 
+        [Fact]
+        public void APlaceTypedOverAChosenCentre_SearchesNearThePlace()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
+            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
+            phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]");
+            phone.Act("type 2 London", "[London]");
+
+            // The chosen centre goes with its name: the search lists London's centres, not Manchester's plans.
+            var results = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "CENTRE_ITEM.VIEW_DETAILS");
+            Assert.Contains("InventorySearchResultsPage", results);
+            Assert.Contains("London Bridge Quarter", results);
+        }
+
         static string ToConfigurePage(Phone phone)
         {
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
