@@ -363,6 +363,56 @@ namespace Pantheon.Tests {
         }
 
         [Fact]
+        public void ANumberTypedBeforeTheTaxDataIsRepopulatedIsKept() {
+            var manager = TaxManager(new AccountFinancialsRemote(), out _);
+            manager.TaxVatNumber.Value = "DE123";
+
+            manager.PopulateTaxVatNumberData(TaxNumberSetting.VisibleMandatoryCanOptOut, new Account { TaxVat = new TaxVat { Number = "" } }, false);
+
+            Assert.Equal("DE123", manager.TaxVatNumber.Value);
+            Assert.False(manager.IsNotVatRegistered);
+        }
+
+        [Fact]
+        public void ANumberTypedAfterUnmarkingNotVatRegisteredIsStillSeen() {
+            var manager = TaxManager(new AccountFinancialsRemote(), out var changes);
+            manager.IsNotVatRegistered = true;
+            manager.IsNotVatRegistered = false;
+
+            manager.TaxVatNumber.Value = "DE123";
+
+            Assert.Contains(manager.TaxVatNumber, changes);
+        }
+
+        // Fiscal data.
+
+        [Fact]
+        public void EInvoiceFieldsBuiltAfterTheReadOnlyRowsTakeAnyValueWithoutAPattern() {
+            var manager = Init(new FiscalDataManager(new AccountFinancialsRemote(), new CountriesRemote(), _translator, _toasts));
+            manager.FiscalStatus = new FiscalStatus { CountryIsoCode = "ITA", ExtendedDataFields = new List<ExtendedDataField> { new ExtendedDataField { FieldName = "Pec" } } };
+            manager.SetupReadonlyAccountFiscalData(new Account { TaxVat = new TaxVat { Number = "IT123" } });
+
+            manager.UpdateEInvoicingDataFields(new Validatable<string>(), false, (s, e) => { });
+            var field = Assert.Single(manager.FiscalStatusData).ValidatableValue;
+            field.Value = "pec@example.it";
+
+            Assert.True(field.Validate());
+        }
+
+        [Fact]
+        public void UnchangedFiscalFieldsAreNotSeenAsChanges() {
+            var manager = Init(new FiscalDataManager(new AccountFinancialsRemote(), new CountriesRemote(), _translator, _toasts));
+            var type = new GalroNex.Pantheon.Models.Models.FiscalStatus.FiscalStatusType { Id = 1, ExtendedDataFields = new List<ExtendedDataField> { new ExtendedDataField { FieldName = "Sdi" }, new ExtendedDataField { FieldName = "Pec" } } };
+            var account = new Account { TaxVat = new TaxVat(), FiscalStatus = new FiscalStatusInfo { FiscalStatusTypeId = 1, ExtendedData = new List<ExtendedData> { new ExtendedData { Key = "Sdi", Value = "X1" }, new ExtendedData { Key = "Pec", Value = "a@example.it" } } } };
+            manager.SelectedFiscalStatusType = type;
+            manager.SetInitialFiscalData(account, 1);
+
+            manager.UpdateFiscalDataFields(type, new Validatable<string>(), false, (s, e) => { }, account);
+
+            Assert.False(manager.InitialFiscalBillingStatusDataHasChanged());
+        }
+
+        [Fact]
         public async Task NumberRejectedByTheServerFailsWithTheErrorCodesMessage() {
             var remote = new AccountFinancialsRemote { Valid = false, ErrorCode = "E42" };
             var manager = TaxManager(remote, out _);
