@@ -115,7 +115,7 @@ namespace GalroNex.Pantheon.Core.Domain.Managers
                 HandleRequestError(response, customMessages);
             }
 
-            foreach (var validatable in validatables)
+            foreach (var validatable in response is not null ? validatables : Array.Empty<IValidatable?>())
             {
                 // Runs fire-and-forget on the main thread after the request has finished, so a
                 // validator may see the status code after this method has already returned the
