@@ -58,21 +58,20 @@ namespace GalroNex.Pantheon.Models.Models.Common.PersonalName
         }
 
         /// <summary>
-        /// Each pair is compared in turn and the second is used only to break a tie. A null
-        /// left-hand value counts as equal, so null names never throw, but the comparison is not
-        /// symmetric when only one side is null.
+        /// Each pair is compared in turn and the second is used only to break a tie. Null names
+        /// never throw; two nulls count as equal and a null sorts before any value.
         /// </summary>
         private int Compare((string, string) firstPair, (string, string) secondPair = default)
         {
-            // string.CompareTo is culture-sensitive under the current culture, not the culture
+            // string.Compare is culture-sensitive under the current culture, not the culture
             // held by this comparer.
-            var compareFirst = firstPair.Item1?.CompareTo(firstPair.Item2) ?? 0;
+            var compareFirst = string.Compare(firstPair.Item1, firstPair.Item2);
             if (compareFirst != 0)
             {
                 return compareFirst;
             }
 
-            var compareSecond = secondPair.Item1?.CompareTo(secondPair.Item2) ?? 0;
+            var compareSecond = string.Compare(secondPair.Item1, secondPair.Item2);
             if (compareSecond != 0)
             {
                 return compareSecond;
