@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.NetworkDevice;
 using GalroNex.Pantheon.Models.Validation;
@@ -96,6 +97,13 @@ namespace Pantheon.Tests {
             Assert.Equal(1, state.FiltersApplied);
             state.MacAddress = "00:1A:2B:3C:4D:5E";
             Assert.Equal(2, state.FiltersApplied);
+        }
+
+        [Fact]
+        public void UndatedReturnRequestWithoutARetainerOffersNoAction() {
+            var location = new DepositBalanceLocation { LastReturnOfRetainerRequest = new LastReturnOfRetainerRequest() };
+
+            Assert.Equal(DepositBalanceAction.NoActionAvailable, location.DepositAction);
         }
 
         [Fact]
