@@ -3,6 +3,7 @@ using System.Globalization;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.NetworkDevice;
+using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Validation;
 using Xunit;
 
@@ -104,6 +105,20 @@ namespace Pantheon.Tests {
             var location = new DepositBalanceLocation { LastReturnOfRetainerRequest = new LastReturnOfRetainerRequest() };
 
             Assert.Equal(DepositBalanceAction.NoActionAvailable, location.DepositAction);
+        }
+
+        [Fact]
+        public void ClearingTransactionsNotifiesTheEmptyState() {
+            var item = new TransactionSummaryItemModel { TransactionSummary = new TransactionSummary { CentreNumbers = new[] { 101 } }, IsLoading = false };
+            item.UpdateCentreTransactions(new[] { new CentreTransactionItemModel() }, t => "", t => "");
+            var changed = new List<string>();
+            item.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+            item.ClearCentreTransactions();
+            item.UpdateCentreTransactions(new CentreTransactionItemModel[0], t => "", t => "");
+
+            Assert.Contains(nameof(item.HasCentreTransactions), changed);
+            Assert.Contains(nameof(item.IsMoreButtonVisible), changed);
         }
 
         [Fact]
