@@ -53,6 +53,16 @@ namespace Host.Tests
             phone.Act("tap " + favourite, "HomePage");
             home = ReloadHomeUntil(phone, f => !f.Contains("London Bridge Quarter"));
             Assert.Contains("Paris Opéra", From(home, "HOME.HOME_PAGE.FAVOURITE_LOCATIONS"));
+
+            // Favourited again, its centre page knows it is a favourite: the heart there takes it off (DELETE, not another POST).
+            phone.Act("tap " + Regex.Match(From(home, "HOME.HOME_PAGE.MY_CENTRES"), @"\[(\d+)\] \[ icon glyph \]").Groups[1].Value, "HomePage");
+            home = ReloadHomeUntil(phone, f => f.Contains("London Bridge Quarter"));
+            var page = phone.Act("tap " + Regex.Match(From(home, "HOME.HOME_PAGE.MY_CENTRES"), @"\[(\d+)\] ▸\s+London Bridge Quarter").Groups[1].Value, "ManageCentrePage: London Bridge Quarter");
+            for (int i = 0; i < 40 && page.Contains("(busy...)"); i++, Thread.Sleep(300)) page = phone.Act("screen", "ManageCentrePage"); // the favourite state loads last, then the loader goes
+            phone.Act("tap " + Regex.Match(page, @"\[(\d+)\] \[ icon glyph \]").Groups[1].Value, "ManageCentrePage");
+            phone.Act("back", "SearchHomePage");
+            home = ReloadHomeUntil(phone, f => !f.Contains("London Bridge Quarter"));
+            Assert.Contains("Paris Opéra", From(home, "HOME.HOME_PAGE.FAVOURITE_LOCATIONS"));
         }
 
         [Fact]
