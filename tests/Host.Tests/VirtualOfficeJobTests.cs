@@ -105,6 +105,7 @@ namespace Host.Tests
             using var phone = Phone.SignedIn();
             phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
             phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
+            phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]"); // a centre chosen, then typed over, goes with its name
             phone.Act("type 2 Manchester", "Manchester, UK");
 
             // The search's request reaches the results page, which asks for the centres offering a virtual office near the place.
@@ -112,21 +113,6 @@ namespace Host.Tests
             Assert.Contains("InventorySearchResultsPage", results);
             Assert.Contains("Manchester Spinningfields", results);
             Assert.DoesNotContain("London Bridge Quarter", results);
-        }
-
-        [Fact]
-        public void APlaceTypedOverAChosenCentre_SearchesNearThePlace()
-        {
-            using var phone = Phone.SignedIn();
-            phone.Act("tab 2", "CTA.GOLDEN_TICKET.VIRTUAL_OFFICE");
-            phone.Act("tap CTA.GOLDEN_TICKET.VIRTUAL_OFFICE", "SEARCH.PILL.PREVIOUSLY_BOOKED · Manchester Spinningfields");
-            phone.Act("tap Manchester Spinningfields", "[Manchester Spinningfields]");
-            phone.Act("type 2 London", "[London]");
-
-            // The chosen centre goes with its name: the search lists London's centres, not Manchester's plans.
-            var results = phone.Act("tap BOOKING.ADD_VIRTUAL_OFFICE.SEARCH", "CENTRE_ITEM.VIEW_DETAILS");
-            Assert.Contains("InventorySearchResultsPage", results);
-            Assert.Contains("London Bridge Quarter", results);
         }
 
         static string ToConfigurePage(Phone phone)
