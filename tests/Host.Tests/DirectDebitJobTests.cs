@@ -1,4 +1,4 @@
-// Issue 24: a direct debit mandate is set up from the payment methods page, driven through the host stand-in against the backend stand-in.
+// A direct debit mandate is set up from the payment methods page, driven through the host stand-in against the backend stand-in.
 using System;
 using System.IO;
 using System.Text.RegularExpressions;

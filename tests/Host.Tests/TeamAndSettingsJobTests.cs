@@ -1,4 +1,4 @@
-// Tests of the profile, team, offers, internet, usage, call divert, attachment and policy jobs of issue 25, through the app's own screens.
+// Tests of the profile, team, offers, internet, usage, call divert, attachment and policy jobs, through the app's own screens.
 using System;
 using System.IO;
 using System.Linq;
