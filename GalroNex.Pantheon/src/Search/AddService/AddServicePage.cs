@@ -10,7 +10,8 @@ namespace GalroNex.Pantheon.Search.AddService
             // Loads the XAML layout; named elements stay null until this runs.
             this.InitializeComponent();
 
-            // The XAML's other three templates give way to the bound ones built in code (AddServicePage.2.cs, .3, .4).
+            // The XAML's other three templates give way to the bound ones built in code
+            // (AddServicePage.MultipleDeliveryTemplate.cs, .SingleDeliveryItemTemplate, .PerHourDeliveryItemTemplate).
             var selector = (ServiceDataTemplateSelector)Resources["ServiceDataTemplateSelector"];
             selector.SingleDeliveryItemTemplate = CreateSingleDeliveryItemTemplate();
             selector.PerHourDeliveryItemTemplate = CreatePerHourDeliveryItemTemplate();
