@@ -24,7 +24,7 @@ namespace GalroNex.Pantheon.Home.BusinessSavings
         {
             var resources = new ResourceDictionary();
             Resources = resources;
-            // The vendor cards come from the VendorTemplate loader (AccessToDiscountsView.3).
+            // The vendor cards come from the VendorTemplate loader (AccessToDiscountsView.VendorTemplate).
             resources.Add("VendorItemTemplate", new DataTemplate(new VendorTemplate { parentValues = new object[] { this } }.LoadDataTemplate));
 
             var infoTitleLabelStyle = new Style(typeof(Label))
