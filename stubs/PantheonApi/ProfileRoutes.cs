@@ -779,7 +779,7 @@ namespace PantheonApi
                 });
             }).DisableAntiforgery();
 
-            // IPoliciesApi.2: PolicyPageContentDto texts, signed in or not (the registration page opens them).
+            // IPoliciesApi.HyphenatedRoutes: PolicyPageContentDto texts, signed in or not (the registration page opens them).
             foreach (var (route, key) in new[] { ("/policies/terms-and-conditions", "termsAndConditions"), ("/policies/privacy-policy", "privacy"), ("/policies/cookie-policy", "cookie") })
             {
                 app.MapGet(route, (Store store) => Serve.Do(store, () => store.Policies.TryGetValue(key, out var policy) ? Results.Json(policy) : Results.NotFound()));
