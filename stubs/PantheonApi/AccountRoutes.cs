@@ -999,7 +999,7 @@ namespace PantheonApi
                 Shapes.Paged(store.HouseRules.Where(r => string.Equals((string)r["countryIsoCode"], countryIsoCode, StringComparison.OrdinalIgnoreCase)).ToList(),
                     http.Request.QueryInt(1, "page"), http.Request.QueryInt(0, "pageSize"))));
 
-            // IPreferencesApi.2 UpdateAccountPreferences: PreferenceSettingDto[] (team accessibility, external documents URL), kept on the signed-in contact's account.
+            // IPreferencesApi.HyphenatedRoutes UpdateAccountPreferences: PreferenceSettingDto[] (team accessibility, external documents URL), kept on the signed-in contact's account.
             authed.MapPost("/preferences/update-account-preferences", ([FromBody] JsonElement body, HttpContext http, Store store) =>
                 Serve.Do(store, () => store.Account(http.SessionOf().AccountId) is { } account ? UpdatePreferences(store, account.Preferences, body) : Results.NotFound()));
         }
