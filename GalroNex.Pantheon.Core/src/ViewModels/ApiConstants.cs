@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by AddCreditDebitCardPageViewModel and ReviewBookingPageViewModel.6: translation keys and navigation parameter names.
+    /// Keys used by AddCreditDebitCardPageViewModel and ReviewBookingPageViewModel.OtherDraftConfirmation: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class ApiConstants

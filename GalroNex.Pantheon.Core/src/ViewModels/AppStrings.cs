@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels
 {
     /// <summary>
-    /// Keys used by ProductDetailsPageViewModel, ReviewBookingPageViewModel.4 and SetupDirectDebitPageViewModel: translation keys and navigation parameter names.
+    /// Keys used by ProductDetailsPageViewModel, ReviewBookingPageViewModel.OtherEventsAndSlotCallbacks and SetupDirectDebitPageViewModel: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class AppStrings
