@@ -69,7 +69,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             Booking = booking;
             IsAddToSlotsVisible = booking == null; // an amended booking gets no repeats or added workspaces
             PurchaseOrderReference = booking?.PurchaseOrderReference; // an amendment starts with the booking's PO number
-            SelectedHost = booking?.HostContact; // and with its host and invoice contact, as piece .10 takes them
+            SelectedHost = booking?.HostContact; // and with its host and invoice contact, as piece OtherViewLifecycle takes them
             SelectedInvoiceContact = booking?.InvoiceContact;
             if (SelectedHost == null && UserContext.IsCompanySetupCompleted)
             {
@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             OnPropertyChanged(nameof(HasAvailableServices));
             if (booking?.BookedServices != null)
             {
-                // An amendment starts with the booking's services on its slot, as piece .10 builds them.
+                // An amendment starts with the booking's services on its slot, as piece OtherViewLifecycle builds them.
                 SelectedTimeSlotForNavigate = Slots.FirstOrDefault();
                 SelectedTimeSlotForNavigate.AllAvailableServiceModels = booking.BookedServices;
                 BookingPriceCalculator.UpdateServices(SelectedTimeSlotForNavigate, Slots);
@@ -364,7 +364,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
             TemporaryReservation.IsConfirmed = response.Data.IsConfirmed;
             TemporaryReservation.Confirmation = response.Data.Confirmation;
-            TemporaryReservation.Slots = Slots.ToList(); // the slots as reviewed, with their chosen services, as piece .6 hands them
+            TemporaryReservation.Slots = Slots.ToList(); // the slots as reviewed, with their chosen services, as piece OtherDraftConfirmation hands them
 
             await NavigationService.NavigateAsync<ConfirmBookingPageViewModel>(new NavigationParameters
             {
