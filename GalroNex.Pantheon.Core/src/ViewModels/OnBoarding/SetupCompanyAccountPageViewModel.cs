@@ -551,7 +551,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 SelectedCountry = profileCountry;
             }
             LoadInformationFromNavigationParameters(navigationParameters);
-            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.6 and .8);
+            // A virtual office is bought for the user's own company (SetupCompanyAccountPageViewModel.OtherLookupCommands and .OtherRecaptchaAndAddCard);
             // a membership's review hands the company whose details are edited.
             if (IsVOJourney && (await CompanyManager.LoadAccount(UserContext.AccountId)) is { IsSuccessful: true, Data: not null } accountResponse)
             {
@@ -566,7 +566,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 TaxManager.PopulateTaxVatNumberData(TaxManager.TaxNumberSetting, _account);
                 ValidateMandatoryVat(); // the company's number is checked as one typed for its country
             }
-            // The membership journey takes the signed-in user's name (SetupCompanyAccountPageViewModel.8).
+            // The membership journey takes the signed-in user's name (SetupCompanyAccountPageViewModel.OtherRecaptchaAndAddCard).
             if (IsMembershipJourney)
             {
                 FirstName.Value = UserContext.PersonalName.FirstName;
@@ -798,7 +798,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
         /// </summary>
         private async Task ExecuteSkipCommand()
         {
-            // Registration ends without a company account (SetupCompanyAccountPageViewModel.6's redirect).
+            // Registration ends without a company account (SetupCompanyAccountPageViewModel.OtherLookupCommands's redirect).
             if (IsRegistrationJourney)
             {
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, RegistrationCompletedPageViewModel>(
@@ -811,7 +811,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         /// <summary>
         /// Back from the card page with the card's reference, a virtual office goes on to its review
-        /// and purchase (SetupCompanyAccountPageViewModel.7's OnSubmitButtonClicked).
+        /// and purchase (SetupCompanyAccountPageViewModel.OtherPageAppearingAndSubmit's OnSubmitButtonClicked).
         /// </summary>
         public override async Task OnNavigatedToAsync(INavigationParameters navigationParameters, CancellationToken cancellationToken)
         {
@@ -868,7 +868,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 SetSelectedFiscalStatusAndDescription(account);
             }
 
-            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
+            // A virtual office is paid with a card added first (SetupCompanyAccountPageViewModel.OtherRecaptchaAndAddCard's NavigateToAddCardPage).
             // The purchase takes the details the form holds now, for the account loaded earlier (its id).
             if (IsVOJourney)
             {
@@ -883,7 +883,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
             }
 
             // A membership purchase's company details, edited from its review, are paid for with a card added next,
-            // with the membership's details the review handed (SetupCompanyAccountPageViewModel.8's NavigateToAddCardPage).
+            // with the membership's details the review handed (SetupCompanyAccountPageViewModel.OtherRecaptchaAndAddCard's NavigateToAddCardPage).
             if (IsMembershipJourney && _account != null)
             {
                 _account.Name = account.Name;
@@ -922,7 +922,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            // Registration goes on to the profile's last step (SetupCompanyAccountPageViewModel.5's CreateFirstCompanyAccountRequest).
+            // Registration goes on to the profile's last step (SetupCompanyAccountPageViewModel.OtherAccountCreation's CreateFirstCompanyAccountRequest).
             if (IsRegistrationJourney)
             {
                 await NavigationService.ReplaceMainPageWithNavigationPageAsync<ApplicationNavigationPageViewModel, CompleteProfilePageViewModel>(new NavigationParameters
@@ -935,7 +935,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                 return;
             }
 
-            // The user goes on as the new account's contact (SetupCompanyAccountPageViewModel.5's CreateAdditionalCompanyAccountRequest).
+            // The user goes on as the new account's contact (SetupCompanyAccountPageViewModel.OtherAccountCreation's CreateAdditionalCompanyAccountRequest).
             await ProcessRequest(() => _loginRemoteService.SwitchAccount(response.Data.ContactId));
 
             UserContext.CompanyName = account.Name;
@@ -956,7 +956,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 
         private async Task SendJoinAccountRequestAsync()
         {
-            // These statuses get their own translated error messages for the join request (SetupCompanyAccountPageViewModel.5).
+            // These statuses get their own translated error messages for the join request (SetupCompanyAccountPageViewModel.OtherAccountCreation).
             var responseMessageOverride = new Dictionary<ResponseStatus, string>
             {
                 { ResponseStatus.membershipNumberInvalidResponse, Translator[TranslationKeys.InvalidReferenceDetailsError] },
@@ -983,7 +983,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
                     return;
                 }
 
-                // Otherwise the main page is replaced and the success toast shown after the switch (SetupCompanyAccountPageViewModel.7).
+                // Otherwise the main page is replaced and the success toast shown after the switch (SetupCompanyAccountPageViewModel.OtherPageAppearingAndSubmit).
                 await NavigationService.ReplaceMainPageAsync<MainAuthorizedTabbedPageViewModel>();
                 ToastService.Toast(null, Translator[MessageResourceKeyConstants.AccountCreatedSuccesfullyMessage], ToastType.Success);
             }

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.OnBoarding
 {
     /// <summary>
-    /// Keys used by SetupCompanyAccountPageViewModel.6: translation keys and navigation parameter names.
+    /// Keys used by SetupCompanyAccountPageViewModel.OtherLookupCommands: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class Telephone1
