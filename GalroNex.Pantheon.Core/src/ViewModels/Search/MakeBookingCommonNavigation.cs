@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         /// <summary>
         /// The request carries the room type, times, people and the chosen room; the results page
         /// opens for the checked centre, and marks it not available when it is not (as
-        /// MakeBookingPageViewModel.4's IsDateTimeEligible lets a new booking go on to the results).
+        /// MakeBookingPageViewModel.OtherInitializeAndSetParameters's IsDateTimeEligible lets a new booking go on to the results).
         /// Nothing is opened for an existing booking whose centre is not available, or when cancelled.
         /// </summary>
         public static async Task GotoAvailabilityPageAsync(Page page, IDateTimePickerDialog dateTimePickerDialog,

@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     /// <summary>
-    /// Keys used by MakeBookingPageViewModel.7: translation keys and navigation parameter names.
+    /// Keys used by MakeBookingPageViewModel.OtherLoadAndDeepLink: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class NavigationParametersKey

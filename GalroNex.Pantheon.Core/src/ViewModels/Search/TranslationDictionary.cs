@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     /// <summary>
-    /// Keys used by MakeBookingPageViewModel.5: translation keys and navigation parameter names.
+    /// Keys used by MakeBookingPageViewModel.OtherPickers: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
     internal static class TranslationDictionary
