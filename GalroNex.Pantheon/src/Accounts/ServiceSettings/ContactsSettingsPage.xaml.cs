@@ -1,4 +1,4 @@
-// ContactsSettingsPage: the contacts of a call-answering configuration (registered in AppSetup.3 with ContactsSettingsPageViewModel).
+// ContactsSettingsPage: the contacts of a call-answering configuration (registered in AppSetup.ViewModels with ContactsSettingsPageViewModel).
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings;
 using Xamarin.Forms.Xaml;
