@@ -112,7 +112,7 @@ namespace GalroNex.Pantheon.OnBoarding
 
 		/// <summary>
 		/// One feature row of a plan card: the feature's icon in a 20-wide box beside its
-		/// wrapping description (the row the compiled template in .5 builds).
+		/// wrapping description (the row the compiled template in RegistrationCompletedPage.TemplateLoaders builds).
 		/// </summary>
 		private View CreatePlanFeatureItemView()
 		{
