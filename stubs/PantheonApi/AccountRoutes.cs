@@ -50,7 +50,7 @@ namespace PantheonApi
             account.TimeStamp = Convert.ToBase64String(BitConverter.GetBytes(DateTime.UtcNow.Ticks));
         }
 
-        // J31, J32: company details, fiscal status, the accounts to switch to, unlinking one.
+        // Company details, fiscal status, the accounts to switch to, unlinking one.
         private static void MapCompany(WebApplication app, RouteGroupBuilder authed)
         {
             authed.MapGet("/Accounts/my", (HttpContext http, Store store) =>
@@ -231,7 +231,7 @@ namespace PantheonApi
             }));
         }
 
-        // J33, J35: balances by country and centre, transactions, invoice, tax and statement files.
+        // Balances by country and centre, transactions, invoice, tax and statement files.
         private static void MapInvoices(RouteGroupBuilder authed)
         {
             authed.MapGet("/Transactions/my/summary", (HttpContext http, Store store) =>
@@ -371,7 +371,7 @@ namespace PantheonApi
             }));
         }
 
-        // J34: paying invoices or a centre balance by card. A payment is taken only when a test queued an approval
+        // Paying invoices or a centre balance by card. A payment is taken only when a test queued an approval
         // (Store.PaymentApprovalsQueued, POST /test/payments/approve-next); otherwise it stays pending and nothing is paid.
         private static void MapPayments(RouteGroupBuilder authed)
         {
@@ -449,7 +449,7 @@ namespace PantheonApi
             }));
         }
 
-        // J37, J67: payment methods, centre defaults, cards, and the hosted card capture page.
+        // Payment methods, centre defaults, cards, and the hosted card capture page.
         private static void MapCards(WebApplication app, RouteGroupBuilder authed)
         {
             authed.MapGet("/PaymentMethod", (HttpContext http, Store store) => Serve.Json(store, () =>
@@ -697,7 +697,7 @@ namespace PantheonApi
             }));
         }
 
-        // J38: direct debit and SEPA mandates (each country's scheme, creditor and guarantee text are in the seed).
+        // Direct debit and SEPA mandates (each country's scheme, creditor and guarantee text are in the seed).
         private static void MapDirectDebit(RouteGroupBuilder authed)
         {
             authed.MapGet("/directDebit/centres", (HttpContext http, Store store) => Serve.Json(store, () => DirectDebitCentres(store, http, null)));
@@ -834,7 +834,7 @@ namespace PantheonApi
             }));
         }
 
-        // J39: deposits held at centres and asking for them back to a bank account.
+        // Deposits held at centres and asking for them back to a bank account.
         private static void MapDeposits(RouteGroupBuilder authed)
         {
             authed.MapGet("/retainers/accountBalances", (HttpContext http, Store store) => Serve.Json(store, () =>
@@ -930,7 +930,7 @@ namespace PantheonApi
                 store.Centres.Select(c => c.Currency).Where(c => c != null).GroupBy(c => c.Id).Select(g => g.First()).ToList()));
         }
 
-        // J40: company documents, house rules and the documents preference.
+        // Company documents, house rules and the documents preference.
         private static void MapDocuments(RouteGroupBuilder authed)
         {
             // DocumentsRequestDto as query; the continuation token (X-Continuation) is the next page number.
@@ -1004,7 +1004,7 @@ namespace PantheonApi
                 Serve.Do(store, () => store.Account(http.SessionOf().AccountId) is { } account ? UpdatePreferences(store, account.Preferences, body) : Results.NotFound()));
         }
 
-        // J41, J42: products (agreements) and services, ending them, business continuity, service configuration.
+        // Products (agreements) and services, ending them, business continuity, service configuration.
         private static void MapProducts(RouteGroupBuilder authed)
         {
             // AgreementSummaryResponseDto per country: counts per centre of active (or ended) products and services.
@@ -1210,7 +1210,7 @@ namespace PantheonApi
             }));
         }
 
-        // J43: memberships of the account, their details and ending them; J55's discount text.
+        // Memberships of the account, their details and ending them; the membership card's discount text.
         private static void MapMemberships(RouteGroupBuilder authed)
         {
             authed.MapGet("/memberships/search-options", (Store store) => Serve.Json(store, () => new
@@ -1305,7 +1305,7 @@ namespace PantheonApi
             authed.MapGet("/contacts/account/my/contacts", (HttpContext http, Store store) => Serve.Json(store, () =>
                 store.Contacts.Where(c => c.AccountId == http.SessionOf().AccountId).Select(c => ShapesAccounts.Contact(store, c)).ToList()));
 
-            // J44: the referral offer and sending a referral.
+            // The referral offer and sending a referral.
             authed.MapGet("/referrals/configuration", (Store store) => Serve.Json(store, () => store.ReferralConfiguration));
 
             authed.MapPost("/referrals", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
@@ -1322,7 +1322,7 @@ namespace PantheonApi
             }));
         }
 
-        // J45, J46, J47: call answering settings and call logs, mail forwarding addresses.
+        // Call answering settings and call logs, mail forwarding addresses.
         private static void MapServiceSettings(RouteGroupBuilder authed)
         {
             // ConfigurableServiceCountryDto: per country and centre, the call answering and mail forwarding services set up.

@@ -30,7 +30,7 @@ namespace PantheonApi
             MapHelp(app, authed);
         }
 
-        // J54-J60.
+        // Quick access: the phone's mobile key, memberships and usage, QR codes, the printer PIN, internet codes and access, partner offers, the access card.
         private static void MapQuickAccess(RouteGroupBuilder authed)
         {
             // DeviceInfoDto → MobileKeyInfoDto: a key for this phone (a known device keeps its id) while the user holds a live membership or a product.
@@ -160,7 +160,7 @@ namespace PantheonApi
             }));
         }
 
-        // J61, J62: network devices, priority internet credentials, usage reports.
+        // Network devices, priority internet credentials, usage reports.
         private static void MapNetworkDevices(RouteGroupBuilder authed)
         {
             // NetworkDevicesRequestDto as query, X-Continuation = next page; admins see the account's devices, others their own.
@@ -386,7 +386,7 @@ namespace PantheonApi
             }
         }
 
-        // J63-J68, J73: the profile, e-mail and password, security preferences, call divert, preferences.
+        // The profile, e-mail and password, security preferences, call divert, preferences.
         private static void MapProfile(WebApplication app, RouteGroupBuilder authed)
         {
             authed.MapGet("/contacts/my", (HttpContext http, Store store) => Serve.Do(store, () =>
@@ -475,7 +475,7 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
-            // J69: CentreBaseDto[] of the user's centres: the account's centres and its financial account's, the home centre, and the centres of the user's memberships, bookings and agreements.
+            // CentreBaseDto[] of the user's centres: the account's centres and its financial account's, the home centre, and the centres of the user's memberships, bookings and agreements.
             authed.MapGet("/Profiles/my/centres", (HttpContext http, Store store) => Serve.Json(store, () =>
             {
                 var session = http.SessionOf();
@@ -487,7 +487,7 @@ namespace PantheonApi
                     .Distinct().Select(store.Centre).Where(c => c != null).OrderBy(c => c.Name).Select(ShapesAccounts.CentreBase).ToList();
             }));
 
-            // J10: the app profile (the sign-in) goes with its sessions; the company's contact record of the person stays.
+            // The app profile (the sign-in) goes with its sessions; the company's contact record of the person stays.
             authed.MapDelete("/Profiles/my", (HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var user = store.UserOf(http.SessionOf());
@@ -718,7 +718,7 @@ namespace PantheonApi
                     : Results.NotFound()));
         }
 
-        // J69, J70, J72: help questions, raising a question, a suggestion, reporting an issue, policies.
+        // Help questions, raising a question, a suggestion, reporting an issue, policies.
         private static void MapHelp(WebApplication app, RouteGroupBuilder authed)
         {
             authed.MapGet("/help/questions", (Store store) => Serve.Json(store, () => new { questionNodes = store.HelpQuestions }));

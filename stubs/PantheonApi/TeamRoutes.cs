@@ -17,7 +17,7 @@ namespace PantheonApi
 
         public static void Map(WebApplication app, RouteGroupBuilder authed)
         {
-            // J48: the member list export (ContactSearchRequestDto as query), in the asked format (Excel and CSV as CSV, Pdf as PDF).
+            // The member list export (ContactSearchRequestDto as query), in the asked format (Excel and CSV as CSV, Pdf as PDF).
             authed.MapGet("/contacts/account/my/downloadContactsExport/{fileType}", (string fileType, HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var members = Search(store, http);
@@ -48,7 +48,7 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
-            // J49: SendInvitationRequestDto → the invitee becomes a member of the account (without an app profile) and gets an e-mail.
+            // SendInvitationRequestDto → the invitee becomes a member of the account (without an app profile) and gets an e-mail.
             authed.MapPost("/invitations", ([FromBody] JsonElement body, HttpContext http, Store store) => Serve.Do(store, () =>
             {
                 var session = http.SessionOf();
@@ -106,7 +106,7 @@ namespace PantheonApi
             authed.MapGet("/contacts/my/roles", (HttpContext http, Store store) => Serve.Json(store, () =>
                 ShapesAccounts.CentreRoles(store, store.Contact(http.SessionOf().ContactId), http.Request.QueryBool("adminOnly") == true)));
 
-            // J50, J51: one member.
+            // One member.
             authed.MapGet("/contacts/{contactId}", (string contactId, HttpContext http, Store store) => Serve.Do(store, () =>
                 Member(store, http, contactId) is { } contact ? Results.Json(ShapesAccounts.Contact(store, contact)) : Results.NotFound()));
 
@@ -207,7 +207,7 @@ namespace PantheonApi
                     ? Results.Json(store.Memberships.Where(m => m.ContactId == contact.Id).Select(m => ShapesAccounts.Membership(store, m)).ToList())
                     : Results.NotFound()));
 
-            // J52: requests to join the account; approving makes the requester a member.
+            // Requests to join the account; approving makes the requester a member.
             authed.MapGet("/AccountAccessRequests", (HttpContext http, Store store) => Serve.Json(store, () =>
                 store.AccessRequests.Where(r => r.AccountId == http.SessionOf().AccountId && r.Status == "Requested").OrderBy(r => r.RequestDate).Select(r => new
                 {
@@ -248,7 +248,7 @@ namespace PantheonApi
                 return Results.NoContent();
             }));
 
-            // J53: key contacts, account-wide (each member's own roles) and per centre (their own list, or the account's when useDefault).
+            // Key contacts, account-wide (each member's own roles) and per centre (their own list, or the account's when useDefault).
             authed.MapGet("/accounts/my/keyContacts", (HttpContext http, Store store) => Serve.Json(store, () => KeyContacts(store, http.SessionOf().AccountId)));
 
             authed.MapGet("/accounts/my/keyContacts/by-centre/{centreNumber:int}", (int centreNumber, HttpContext http, Store store) => Serve.Do(store, () =>
