@@ -1,4 +1,4 @@
-// Tests of the profile's jobs "change my email address" (J64) and "change my password" (J65), driven through the host stand-in against the backend stand-in.
+// Tests of the profile's jobs "change my email address" and "change my password", driven through the host stand-in against the backend stand-in.
 using System.Net.Http;
 using System.Text.Json;
 using Xunit;

@@ -1,4 +1,4 @@
-// Test of job J18 (find and book a workspace), driven through the host stand-in against the backend stand-in.
+// Test of the job "find and book a workspace", driven through the host stand-in against the backend stand-in.
 using System;
 using System.Text.RegularExpressions;
 using Xunit;

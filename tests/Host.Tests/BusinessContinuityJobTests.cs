@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Host.Tests
 {
-    /// <summary>J42's business continuity for the seeded user: agr-6001 (Office 3.12) can be waived.</summary>
+    /// <summary>Business continuity for the seeded user: agr-6001 (Office 3.12) can be waived.</summary>
     public sealed class BusinessContinuityJobTests : IClassFixture<Backend>
     {
         /// <summary>Ends Office 3.12 from the products and services list; the business continuity plans show.</summary>

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Host.Tests
 {
-    /// <summary>Company details (J31) and uploading financial documentation (J35) as the seeded user.</summary>
+    /// <summary>Company details and uploading financial documentation as the seeded user.</summary>
     public sealed class CompanyJobTests : IClassFixture<Backend>
     {
         [Fact]

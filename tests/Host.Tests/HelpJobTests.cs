@@ -1,4 +1,4 @@
-// Tests of the jobs "get help" (J69) and "report an issue at my centre" (J70), driven through the host stand-in against the backend stand-in.
+// Tests of the jobs "get help" and "report an issue at my centre", driven through the host stand-in against the backend stand-in.
 using System;
 using System.Net.Http;
 using System.Text.RegularExpressions;

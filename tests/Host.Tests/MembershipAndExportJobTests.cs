@@ -1,4 +1,4 @@
-// Tests of the membership card (J55) and the team list export (J48), driven through the host stand-in against the backend stand-in.
+// Tests of the membership card and the team list export, driven through the host stand-in against the backend stand-in.
 using System;
 using System.IO;
 using System.Threading;

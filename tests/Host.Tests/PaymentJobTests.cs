@@ -1,4 +1,4 @@
-// J34: paying an invoice by card, driven through the host stand-in against the backend stand-in.
+// Paying an invoice by card, driven through the host stand-in against the backend stand-in.
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Host.Tests
 {
-    /// <summary>J41 and J40 for the seeded user (Alex Morgan, Northwind Studio Ltd).</summary>
+    /// <summary>Products and services, and documents, for the seeded user (Alex Morgan, Northwind Studio Ltd).</summary>
     public sealed class ProductsAndDocumentsJobTests : IClassFixture<Backend>
     {
         [Fact]

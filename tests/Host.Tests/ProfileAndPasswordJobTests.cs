@@ -1,4 +1,4 @@
-// Tests of the jobs "delete my app profile" (J10) and "recover a forgotten password" (J6), driven through the host stand-in against the backend stand-in.
+// Tests of the jobs "delete my app profile" and "recover a forgotten password", driven through the host stand-in against the backend stand-in.
 using System.Net.Http;
 using System.Text.Json;
 using Xunit;

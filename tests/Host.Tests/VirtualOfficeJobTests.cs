@@ -1,4 +1,4 @@
-// J24: buying a virtual office, driven through the host stand-in against the backend stand-in.
+// Buying a virtual office, driven through the host stand-in against the backend stand-in.
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using Xunit;
