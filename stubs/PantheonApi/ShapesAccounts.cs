@@ -1,4 +1,4 @@
-// Stand-in for the app's REST backend: reading request bodies, and the records of Store.Accounts.cs shaped as the app's DTOs (011 src/Dto), serialized camelCase.
+// Stand-in for the app's REST backend: reading request bodies, and the records of Store.Accounts.cs shaped as the app's DTOs (GalroNex.Pantheon.Api.PantheonApi/src/Dto), serialized camelCase.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -33,7 +33,7 @@ namespace PantheonApi
         /// <summary>Seeded passwords by user id; a password set later (Store.Passwords) wins.</summary>
         public Dictionary<string, string> UserPasswords { get; set; } = new();
 
-        // Reference data and settings kept in the shape the app reads (011 DTOs), plus the keys used to pick them.
+        // Reference data and settings kept in the shape the app reads (the GalroNex.Pantheon.Api.PantheonApi DTOs), plus the keys used to pick them.
         public List<JsonObject> Titles { get; set; } = new();
         public List<JsonObject> Countries { get; set; } = new();
         public List<JsonObject> States { get; set; } = new();

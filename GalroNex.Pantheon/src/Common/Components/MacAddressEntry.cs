@@ -1,4 +1,4 @@
-// MacAddressEntry: one two-character box of a device (MAC) address, written from its renderer (010 MacAddressEntryRenderer) and MacAddressCustomEntry.
+// MacAddressEntry: one two-character box of a device (MAC) address, used by MacAddressCustomEntry and drawn by GalroNex.Pantheon.Droid's MacAddressEntryRenderer.
 using System;
 using Xamarin.Forms;
 

@@ -1,4 +1,4 @@
-// ServiceDeliveryTypeEnum: delivery type ids of a bookable service as ServiceDataTemplateSelector names them (012's internal Core.ViewModels.Search.ServiceDeliveryTypeEnum gives the same ids: PerBooking, PerDuration, PerOccupant).
+// ServiceDeliveryTypeEnum: delivery type ids of a bookable service as ServiceDataTemplateSelector names them (GalroNex.Pantheon.Core's internal Core.ViewModels.Search.ServiceDeliveryTypeEnum gives the same ids: PerBooking, PerDuration, PerOccupant).
 namespace GalroNex.Pantheon.Models.Enums
 {
     /// <summary>
