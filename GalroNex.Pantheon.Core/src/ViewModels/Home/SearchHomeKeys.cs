@@ -1,7 +1,7 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
     /// <summary>
-    /// Keys used by SearchHomePageViewModel (the first commit names these classes _ and __):
+    /// Keys used by SearchHomePageViewModel, which names these classes _ and __:
     /// translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
