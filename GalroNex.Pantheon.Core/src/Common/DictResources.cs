@@ -1,4 +1,4 @@
-// Translation keys and fixed values the fiscal data pickers use (written from FiscalDataPickerService, its only caller).
+// Translation keys and fixed values the fiscal data pickers use (used only by FiscalDataPickerService).
 namespace GalroNex.Pantheon.Core.Common
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Status codes a locally built ResponseData is given (written from FiscalDataPickerService, its only caller).
+// Status codes a locally built ResponseData is given (used only by FiscalDataPickerService).
 namespace GalroNex.Pantheon.Core.Common
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Names the deep links to the web sign-in areas read (written from DeepLinkRouteKeys, its only caller).
+// Names the deep links to the web sign-in areas read (used only by DeepLinkRouteKeys).
 namespace GalroNex.Pantheon.Core.Constants
 {
     /// <summary>

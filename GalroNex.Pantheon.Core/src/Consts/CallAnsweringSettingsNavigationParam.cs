@@ -1,4 +1,4 @@
-// Navigation parameter names of the call answering settings page (written from DeepLinkRouteKeys, its only caller).
+// Navigation parameter names of the call answering settings page (used only by DeepLinkRouteKeys).
 namespace GalroNex.Pantheon.Core.Consts
 {
     /// <summary>

@@ -1,4 +1,4 @@
-// Query parameter names a deep link's route reads (written from DeepLinkRouteKeys, its only caller).
+// Query parameter names a deep link's route reads (used only by DeepLinkRouteKeys).
 namespace GalroNex.Pantheon.Core.Consts
 {
     /// <summary>

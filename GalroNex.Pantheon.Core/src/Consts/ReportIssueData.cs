@@ -1,4 +1,4 @@
-// What a raise-an-issue deep link carries (written from DeepLinkRouteKeys, its only caller).
+// What a raise-an-issue deep link carries (used only by DeepLinkRouteKeys).
 namespace GalroNex.Pantheon.Core.Consts
 {
     /// <summary>

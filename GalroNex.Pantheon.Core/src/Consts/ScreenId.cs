@@ -1,4 +1,4 @@
-// The screens a deep link can name (written from DeepLinkRouteKeys, whose routes are keyed by these names).
+// The screens a deep link can name (DeepLinkRouteKeys keys its routes by these names).
 namespace GalroNex.Pantheon.Core.Consts
 {
     /// <summary>

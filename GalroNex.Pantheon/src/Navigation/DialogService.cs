@@ -1,4 +1,4 @@
-// Written for AppSetup's IDialogService registration, which no file held: alerts and action sheets on the page the user sees.
+// DialogService, registered by AppSetup as IDialogService: alerts and action sheets on the page the user sees.
 using System.Linq;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Navigation;

@@ -1,4 +1,4 @@
-// Query parameter names of the sign-in and registration redirects (written from LoginService's and RegistrationService's callers).
+// Query parameter names of the sign-in and registration redirects (as LoginService's and RegistrationService's callers read them).
 namespace GalroNex.Pantheon.Core.Common.Constants
 {
     /// <summary>

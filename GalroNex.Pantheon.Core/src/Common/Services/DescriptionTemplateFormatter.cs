@@ -1,4 +1,4 @@
-// Written for AppSetup's IDescriptionTemplateFormatter registration, which no file held: marks each link's span of the template as a link to its web page.
+// DescriptionTemplateFormatter, registered by AppSetup as IDescriptionTemplateFormatter: marks each link's span of the template as a link to its web page.
 namespace GalroNex.Pantheon.Core.Common.Services
 {
     using System.Collections.Generic;

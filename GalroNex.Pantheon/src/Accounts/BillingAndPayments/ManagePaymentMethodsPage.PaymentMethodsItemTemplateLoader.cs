@@ -1,4 +1,4 @@
-// PaymentMethodsItemTemplateLoader: row template of ManagePaymentMethodsPage's payment method list (its loader is not in the repo): a SimplePaymentItemTemplate for one PaymentItemViewModel, tapping edits it, and its remove button.
+// PaymentMethodsItemTemplateLoader: row template of ManagePaymentMethodsPage's payment method list: a SimplePaymentItemTemplate for one PaymentItemViewModel, tapping edits it, and its remove button.
 using GalroNex.Pantheon.Accounts.ItemTemplates;
 using GalroNex.Pantheon.Common.MarkupExtensions;
 using GalroNex.Pantheon.Common.Pages;

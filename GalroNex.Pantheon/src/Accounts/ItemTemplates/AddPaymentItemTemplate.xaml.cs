@@ -1,4 +1,4 @@
-// AddPaymentItemTemplate: a tappable "add payment method" row (leading icon, text, chevron), written from its caller (AddPaymentMethodPage).
+// AddPaymentItemTemplate: a tappable "add payment method" row (leading icon, text, chevron), used by its caller (AddPaymentMethodPage).
 using System.Windows.Input;
 using Xamarin.Forms;
 

@@ -1,4 +1,4 @@
-// PaymentItemTemplate: one saved payment method (card or bank) with its status pills and edit/remove/set-as-default actions, written from its callers (ManagePaymentMethodsView, PersonalPaymentMethodsPage).
+// PaymentItemTemplate: one saved payment method (card or bank) with its status pills and edit/remove/set-as-default actions, used by its callers (ManagePaymentMethodsView, PersonalPaymentMethodsPage).
 using System;
 using System.Windows.Input;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-// UploadInvoiceDocumentDetailsItemTemplate: one centre transaction row (reference, date, type, status, prices) with its upload-document button, written from its caller (UploadInvoiceDocumentItemTemplate).
+// UploadInvoiceDocumentDetailsItemTemplate: one centre transaction row (reference, date, type, status, prices) with its upload-document button, used by its caller (UploadInvoiceDocumentItemTemplate).
 using System.Windows.Input;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-// DiscountTimesFormatConverter: the time range of a discounted slot as text, written from its callers (AvailableTimesPage, BookingSlotsView).
+// DiscountTimesFormatConverter: the time range of a discounted slot as text, used by its callers (AvailableTimesPage, BookingSlotsView).
 using System;
 using System.Globalization;
 using GalroNex.Pantheon.Core.Common.Helpers;

@@ -1,4 +1,4 @@
-// IndexToGridPositionConverter: places the n-th item of a bindable grid, written from its callers (TechSavingsProgramView, HomePage vendor tiles).
+// IndexToGridPositionConverter: places the n-th item of a bindable grid, used by its callers (TechSavingsProgramView, HomePage vendor tiles).
 using System;
 using System.Globalization;
 using Xamarin.Forms;

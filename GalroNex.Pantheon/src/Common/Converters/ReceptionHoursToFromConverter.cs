@@ -1,4 +1,4 @@
-// Written for CentreDetailsPage's reception hours, whose ReceptionHoursToFromConverter no file held: a day's opening or closing time as text.
+// ReceptionHoursToFromConverter, used by CentreDetailsPage's reception hours: a day's opening or closing time as text.
 using System;
 using System.Globalization;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-// SlotNameConverter: the name a booking slot is shown under, written from its callers (BookingSlotsView, RecurringBookingDetailsComponent).
+// SlotNameConverter: the name a booking slot is shown under, used by its callers (BookingSlotsView, RecurringBookingDetailsComponent).
 using System;
 using System.Globalization;
 using GalroNex.Pantheon.Models.Models.TemporaryReservation;

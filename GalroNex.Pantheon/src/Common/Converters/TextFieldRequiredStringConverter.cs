@@ -1,4 +1,4 @@
-// TextFieldRequiredStringConverter: a field's placeholder, marked with "*" when the field is required, written from its callers (DirectDebitPage, SimpleDirectDebitPage).
+// TextFieldRequiredStringConverter: a field's placeholder, marked with "*" when the field is required, used by its callers (DirectDebitPage, SimpleDirectDebitPage).
 using System;
 using System.Globalization;
 using System.Linq;

@@ -1,4 +1,4 @@
-// BlurEffect: a platform effect that blurs an element, written from its caller (CentreDetailsPage).
+// BlurEffect: a platform effect that blurs an element, used by its caller (CentreDetailsPage).
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Effects

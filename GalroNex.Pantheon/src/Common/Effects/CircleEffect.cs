@@ -1,4 +1,4 @@
-// CircleEffect: a platform effect that clips an element to a circle, written from its caller (CentreDetailsPage).
+// CircleEffect: a platform effect that clips an element to a circle, used by its caller (CentreDetailsPage).
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Effects

@@ -1,4 +1,4 @@
-// ScrollViewContentAdjustmentEffect: a platform effect on a ScrollView, written from its callers (ContactCentrePage, SearchHomePage).
+// ScrollViewContentAdjustmentEffect: a platform effect on a ScrollView, used by its callers (ContactCentrePage, SearchHomePage).
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Effects

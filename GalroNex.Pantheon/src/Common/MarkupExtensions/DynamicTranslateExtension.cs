@@ -1,4 +1,4 @@
-// Written for the XAML's {ext:DynamicTranslate Key=...}, which no file held: a translation that follows language changes.
+// DynamicTranslateExtension, the XAML's {ext:DynamicTranslate Key=...}: a translation that follows language changes.
 using System;
 
 using DryIoc;

@@ -1,4 +1,4 @@
-// FeatureEnabledMarkupExtension: whether a feature is switched on, written from its callers (AdminMenuPage, MemberAccessRequestsPage, InventorySearchResultsPage, TeamMembersPage, QuickAccessPage).
+// FeatureEnabledMarkupExtension: whether a feature is switched on, used by its callers (AdminMenuPage, MemberAccessRequestsPage, InventorySearchResultsPage, TeamMembersPage, QuickAccessPage).
 using DryIoc;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using Xamarin.Forms;

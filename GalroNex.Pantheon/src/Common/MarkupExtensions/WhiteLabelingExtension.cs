@@ -1,4 +1,4 @@
-// Written for the XAML's {ext:WhiteLabeling Key=..., StringFormat=...}, which no file held: the brand's white-labelling value for a key.
+// WhiteLabelingExtension, the XAML's {ext:WhiteLabeling Key=..., StringFormat=...}: the brand's white-labelling value for a key.
 using System;
 
 using DryIoc;

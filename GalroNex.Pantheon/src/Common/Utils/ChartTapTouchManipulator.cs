@@ -1,4 +1,4 @@
-// A tap on an OxyPlot chart, written from its caller DeviceUsageChartView: what the tap hit goes to a command.
+// A tap on an OxyPlot chart, used by DeviceUsageChartView: what the tap hit goes to a command.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;

@@ -1,4 +1,4 @@
-// HeaderNoCloseView: a page header with a title and an optional warning mark, and no close button, written from its caller (CallAnsweringSettingsPage).
+// HeaderNoCloseView: a page header with a title and an optional warning mark, and no close button, used by its caller (CallAnsweringSettingsPage).
 using Xamarin.Forms;
 
 namespace GalroNex.Pantheon.Common.Views

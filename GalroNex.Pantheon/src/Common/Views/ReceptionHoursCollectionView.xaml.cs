@@ -1,4 +1,4 @@
-// ReceptionHoursCollectionView: a centre's opening hours, one row per day (day, from, to) drawn with the templates its page gives, written from its caller (CentreDetailsPage).
+// ReceptionHoursCollectionView: a centre's opening hours, one row per day (day, from, to) drawn with the templates its page gives, used by its caller (CentreDetailsPage).
 using System.Collections;
 using System.Collections.Specialized;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-// PolicyParagraphsView: the paragraphs of one policy section, bullets where the paragraph asks for one, links running the policy command, written from its caller (GroupedListsView).
+// PolicyParagraphsView: the paragraphs of one policy section, bullets where the paragraph asks for one, links running the policy command, used by its caller (GroupedListsView).
 using System.Collections.Generic;
 using System.Windows.Input;
 using GalroNex.Pantheon.Models.Models.Policies;

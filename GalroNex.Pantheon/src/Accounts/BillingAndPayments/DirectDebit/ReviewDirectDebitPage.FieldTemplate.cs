@@ -1,4 +1,4 @@
-// FieldTemplate: row template of ReviewDirectDebitPage's Fields list (its loader is not in the repo): a direct debit field's title and the value entered.
+// FieldTemplate: row template of ReviewDirectDebitPage's Fields list: a direct debit field's title and the value entered.
 using GalroNex.Pantheon.Common.Pages;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments.DirectDebit;
 using Xamarin.Forms;

@@ -1,4 +1,4 @@
-// SearchWithSuggestions: a search entry with its suggestion list beneath, written from the pages that use it (SearchForCentresComponent, SelectHostPage, TeamMembersPage, InviteAttendeesPage).
+// SearchWithSuggestions: a search entry with its suggestion list beneath, used by the pages (SearchForCentresComponent, SelectHostPage, TeamMembersPage, InviteAttendeesPage).
 using System;
 using System.Collections;
 using System.Collections.Generic;

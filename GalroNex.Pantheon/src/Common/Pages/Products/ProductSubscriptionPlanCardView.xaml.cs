@@ -1,4 +1,4 @@
-// ProductSubscriptionPlanCardView: one product plan card (name, subtitle, promo, description, price options to pick), written from its caller (SelectVirtualOfficePlanPage).
+// ProductSubscriptionPlanCardView: one product plan card (name, subtitle, promo, description, price options to pick), used by its caller (SelectVirtualOfficePlanPage).
 using System.Windows.Input;
 using Xamarin.Forms;
 
