@@ -1,4 +1,4 @@
-// TransactionInvoiceDetailsItemTemplate selector: adds the row's selection control (radio button or checkbox) when the row gets its item, as Components/TransactionInvoiceDetailsItem does; no piece of this class had it.
+// TransactionInvoiceDetailsItemTemplate selector: adds the row's selection control (radio button or checkbox) when the row gets its item, as Components/TransactionInvoiceDetailsItem does.
 using System;
 using Xamarin.Forms;
 
