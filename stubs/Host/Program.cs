@@ -17,7 +17,7 @@ namespace Host
             StartApp(ref first);
             if (first == null)
             {
-                Console.Error.WriteLine("the app is not wired in yet: it waits for 009 App/AppSetup\n" + Usage);
+                Console.Error.WriteLine("the app is not wired in yet: it waits for GalroNex.Pantheon App/AppSetup\n" + Usage);
                 return 2;
             }
             Console.WriteLine(first);

@@ -1,4 +1,4 @@
-// TransactionDetailsItemTemplate bindable properties: the properties its callers (InvoicesAndTransactionsDetailsPage) and its row builder bind, which no piece of this class declares; shaped as in Components/TransactionDetailsItem.Properties.
+// TransactionDetailsItemTemplate bindable properties: the properties its callers (InvoicesAndTransactionsDetailsPage) and its row builder bind; shaped as in Components/TransactionDetailsItem.Properties.
 using System.Collections.Generic;
 using System.Windows.Input;
 using GalroNex.Pantheon.Models.Models.Transactions;
