@@ -210,21 +210,21 @@ namespace GalroNex.Pantheon.Core.Common.Services.Picker
         }
 
         /// <summary>
-        /// Decides whether a listed option is marked as the current suggested value. item1 is the
-        /// listed option and item2 is the manager's current selection.
+        /// Decides whether a listed option is marked as the current suggested value. option is the
+        /// listed option and currentSelection is the manager's current selection.
         /// </summary>
-        private bool IsOptionSelected(ExtendedDataFieldOption item1, ExtendedDataFieldOption item2, string countryIsoCode)
+        private bool IsOptionSelected(ExtendedDataFieldOption option, ExtendedDataFieldOption currentSelection, string countryIsoCode)
         {
             bool result = false;
             // For France, two options count as the same when either their Id or their OptionCode
             // matches. Other countries compare Id only. A null current selection never matches.
             if (countryIsoCode == DictResources.CountryISOFranceIso)
             {
-                result = item2 != null && (item1.Id == item2.Id || item1.OptionCode == item2.OptionCode);
+                result = currentSelection != null && (option.Id == currentSelection.Id || option.OptionCode == currentSelection.OptionCode);
             }
             else
             {
-                result = item2 != null && item1.Id == item2.Id;
+                result = currentSelection != null && option.Id == currentSelection.Id;
             }
 
             return result;
