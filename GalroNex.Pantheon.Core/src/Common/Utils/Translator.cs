@@ -140,9 +140,9 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
             return ApplyFormatting(value, letterCase);
         }
         var fileTranslations = _fileStorageCache.Get<Dictionary<string, string>>(aba.cpo.GU());
-        if (fileTranslations != null && fileTranslations.TryGetValue(key, out var value2))
+        if (fileTranslations != null && fileTranslations.TryGetValue(key, out var fileValue))
         {
-            return ApplyFormatting(value2, letterCase);
+            return ApplyFormatting(fileValue, letterCase);
         }
         // A caller's fallback wins over the default dictionary, so the defaults are only consulted
         // when no fallback is given or the fallback is blank.
@@ -151,9 +151,9 @@ public sealed class Translator : ITranslator, INotifyPropertyChanged, ILanguageP
             return ApplyFormatting(fallbackValue, letterCase);
         }
         var defaultTranslations = _inMemoryCache.Get<Dictionary<string, string>>(aba.cpo.Gu());
-        if (defaultTranslations != null && defaultTranslations.TryGetValue(key, out var value3))
+        if (defaultTranslations != null && defaultTranslations.TryGetValue(key, out var defaultValue))
         {
-            return ApplyFormatting(value3, letterCase);
+            return ApplyFormatting(defaultValue, letterCase);
         }
         // Returned when nothing matched, already upper-cased, so a missing "home.title" shows as
         // "HOME.TITLE" on screen.
