@@ -109,10 +109,10 @@ namespace GalroNex.Pantheon.Models.Models.Booking
                 // Only the first match is updated. Add never checks for an existing key, so the
                 // list can hold duplicate keys, and later lines with the same key are left
                 // untouched.
-                var value1 = Find(assertion => assertion.Key == name);
-                if (value1 != null)
+                var existingPrice = Find(assertion => assertion.Key == name);
+                if (existingPrice != null)
                 {
-                    value1.Value = value;
+                    existingPrice.Value = value;
                 }
                 else
                 {
