@@ -229,10 +229,10 @@ namespace GalroNex.Pantheon.Common.Components
             int length = 0;
             foreach (Match match in matches)
             {
-                string subString1 = rawText.Substring(length, match.Index - length);
+                string textBeforeMatch = rawText.Substring(length, match.Index - length);
                 stringParts.Add(new StringSection
                                 {
-                                    Text = subString1
+                                    Text = textBeforeMatch
                                 });
                 // Moves the cursor to the end of the match. For example, a match at index 3 with
                 // length 14 gives 17.
