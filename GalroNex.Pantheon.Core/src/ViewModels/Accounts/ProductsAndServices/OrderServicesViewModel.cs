@@ -135,12 +135,12 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 // leave prompt from showing on that exit.
                 if (!_isEnquirySubmitted && hasChanges)
                 {
-                    var navigationParameters1 = new NavigationParameters
+                    var leavePopupParameters = new NavigationParameters
                     {
                         [NavigationParameter.DataTitle] = Translator[IC.OrderServicesLeavePopup_DataTitle09]
                     };
 
-                    var leavePopResult = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(navigationParameters1);
+                    var leavePopResult = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(leavePopupParameters);
 
                     // The popup's answer decides whether navigation goes ahead; false keeps the
                     // user on this page.
