@@ -37,7 +37,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private int _position;
         private MembershipUsage _membershipUsage;
         private ObservableRangeCollection<MembershipCardItemModel> _memberships;
-        private IEnumerable<MembershipCardItemModel> _memberships2;
+        private IEnumerable<MembershipCardItemModel> _allMemberships;
         private bool _showUpgradeMembership;
 
         public MembershipsViewModel(IBaseService baseService,
@@ -197,19 +197,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
             {
                 // The ordering puts active cards before expired ones. The sequence is deferred, so
                 // every later use reruns the helper and the sort on the same response data.
-                _memberships2 = _helper.GetMembershipCardItemModels(membershipsResult.Data)
+                _allMemberships = _helper.GetMembershipCardItemModels(membershipsResult.Data)
                     .OrderBy(m => m.IsExpired);
 
                 await DeviceExtensions.InvokeOnMainThreadAsync(() =>
                 {
                     // Only non-expired cards are shown at first; the full list kept in
-                    // _memberships2 is used only when expired cards are asked for.
-                    Memberships.ReplaceRange(_memberships2.Where(m => !m.IsExpired));
+                    // _allMemberships is used only when expired cards are asked for.
+                    Memberships.ReplaceRange(_allMemberships.Where(m => !m.IsExpired));
 
                     // When any card is expired, one extra item with IsCta set is appended after
                     // the active cards, so Memberships can hold one more item than there are
                     // active cards, or a single item when every card is expired.
-                    if (_memberships2.Any(m => m.IsExpired))
+                    if (_allMemberships.Any(m => m.IsExpired))
                     {
                         Memberships.Add(new MembershipCardItemModel
                         {
@@ -310,9 +310,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         private void ExpiredMembershipsAsync()
         {
             // This replaces the CTA item and active cards with every card, active first, expired
-            // last. It assumes GetMemberships has already succeeded once, since _memberships2 is
+            // last. It assumes GetMemberships has already succeeded once, since _allMemberships is
             // set nowhere else.
-            Memberships.ReplaceRange(_memberships2);
+            Memberships.ReplaceRange(_allMemberships);
             
             AnalyticsService.MembershipViewExpiredSuccessTelemetry(GetTelemetryModel());
         }
