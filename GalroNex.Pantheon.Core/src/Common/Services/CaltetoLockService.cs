@@ -80,10 +80,10 @@ namespace GalroNex.Pantheon.Core.Common.Services
 
         public async Task LoadMobileKey(bool forceLoadMobileKey = false) // load mobilekey on the device
         {
-            var pk = await _preferences.GetSecureAsync(DeviceIdKey);
+            var storedDeviceId = await _preferences.GetSecureAsync(DeviceIdKey);
             _mobileKey = await _preferences.GetSecureAsync(AppResources.CaltetoMobileKey);
             // A missing or non-numeric stored id parses to 0.
-            int.TryParse(pk, out var deviceId);
+            int.TryParse(storedDeviceId, out var deviceId);
             
             // Offline, the stored key is used as is, even when a reload is forced. It may be null
             // or empty, and OpenLock then reports an error.
