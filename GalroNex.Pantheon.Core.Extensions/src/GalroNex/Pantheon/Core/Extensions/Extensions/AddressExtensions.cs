@@ -190,19 +190,19 @@ namespace GalroNex.Pantheon.Core.Extensions.Extensions
         /// </summary>
         public static ExtendedAddress ToExtendedAddress(this Address address)
         {
-            var ea = new ExtendedAddress();
+            var extendedAddress = new ExtendedAddress();
 
-            ea.AddressLine1 = address.AddressLine1;
-            ea.AddressLine2 = address.AddressLine2;
-            ea.AddressLine3 = address.AddressLine3;
-            ea.City = address.City;
-            ea.Country = address.Country;
-            ea.CountryIsoCode = address.CountryIsoCode;
-            ea.CountyStateProvince = address.CountyStateProvince;
-            ea.CountyStateProvinceId = address.CountyStateProvinceId;
-            ea.Postcode = address.Postcode;
+            extendedAddress.AddressLine1 = address.AddressLine1;
+            extendedAddress.AddressLine2 = address.AddressLine2;
+            extendedAddress.AddressLine3 = address.AddressLine3;
+            extendedAddress.City = address.City;
+            extendedAddress.Country = address.Country;
+            extendedAddress.CountryIsoCode = address.CountryIsoCode;
+            extendedAddress.CountyStateProvince = address.CountyStateProvince;
+            extendedAddress.CountyStateProvinceId = address.CountyStateProvinceId;
+            extendedAddress.Postcode = address.Postcode;
 
-            return ea;
+            return extendedAddress;
         }
     }
 }
