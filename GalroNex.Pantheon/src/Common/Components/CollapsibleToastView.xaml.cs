@@ -238,13 +238,13 @@ namespace GalroNex.Pantheon.Common.Components
 
 		private void ItemRootGridSizeChanged(object sender, EventArgs e)
 		{
-			var vw = sender as Grid;
-			var mappedItem = vw.BindingContext as ToastItem;
+			var itemRootGrid = sender as Grid;
+			var mappedItem = itemRootGrid.BindingContext as ToastItem;
 
-			if (vw.Height > 0)
+			if (itemRootGrid.Height > 0)
 			{
 				// Only the first item, and only when its row is taller than 70, is marked visible.
-				mappedItem.IsVisible = vw.Height > 70 && FirstItem == mappedItem;
+				mappedItem.IsVisible = itemRootGrid.Height > 70 && FirstItem == mappedItem;
 			}
 		}
 
