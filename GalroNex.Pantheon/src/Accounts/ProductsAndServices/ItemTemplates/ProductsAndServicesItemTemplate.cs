@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 
         public sealed partial class ProductsAndServicesItemTemplate : Grid
         {
-                private sealed partial class nw
+                private sealed partial class CentreSummaryTemplateLoader
                 {
                         internal object[] parentValues;
 

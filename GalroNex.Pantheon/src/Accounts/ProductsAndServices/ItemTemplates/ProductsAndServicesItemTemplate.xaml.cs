@@ -82,6 +82,6 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
         /// </summary>
         private object LoadCategoryItemTemplate() => new nv { parentValues = new object[] { this } }.LoadDataTemplate();
 
-        private object LoadCentreSummaryItemTemplate() => new nw { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadCentreSummaryItemTemplate() => new CentreSummaryTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate();
     }
 }
