@@ -47,13 +47,13 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 			countryLayout = expandableLayout;
 
 			Resources = resources;
-			((IDataTemplate)centreItemTemplate).LoadTemplate = new nd
+			((IDataTemplate)centreItemTemplate).LoadTemplate = new CentreTemplateLoader
 			{
 				parentValues = new object[] { centreItemTemplate, resources, this },
 				root = this
 			}.LoadDataTemplate;
 			resources.Add("CentreItemTemplate", centreItemTemplate);
-			((IDataTemplate)serviceItemTemplate).LoadTemplate = new ne
+			((IDataTemplate)serviceItemTemplate).LoadTemplate = new ServiceTemplateLoader
 			{
 				parentValues = new object[] { serviceItemTemplate, resources, this },
 				root = this
@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 		}
 
 		/// <summary>Loaders of the centre and service item templates: each call builds one item.</summary>
-		private sealed class nd
+		private sealed class CentreTemplateLoader
 		{
 			internal object[] parentValues;
 			internal ServiceSettingsItemTemplate root;
@@ -150,7 +150,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings.ItemTemplates
 			internal object LoadDataTemplate() => new CentreTemplate().LoadDataTemplate();
 		}
 
-		private sealed class ne
+		private sealed class ServiceTemplateLoader
 		{
 			internal object[] parentValues;
 			internal ServiceSettingsItemTemplate root;
