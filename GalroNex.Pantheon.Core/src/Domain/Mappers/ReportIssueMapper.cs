@@ -70,20 +70,19 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// Maps an <see cref="Issue"/> into 
         /// an <see cref="IssueDto"/>.
         /// </summary>
-        /// <param name="issueDto"></param>
+        /// <param name="issue"></param>
         /// <returns></returns>
-        public static IssueDto ToIssueDto(this Issue issueDto)
+        public static IssueDto ToIssueDto(this Issue issue)
         {
-            // The parameter name says dto, but it holds the Issue model. The output has the same
-            // four fields, copied as they are.
-            return issueDto == null
+            // The output has the same four fields, copied as they are.
+            return issue == null
                 ? null
                 : new IssueDto
                 {
-                    CentreNumber = issueDto.CentreNumber,
-                    IssueCategory = issueDto.IssueCategory,
-                    IssueSubcategory = issueDto.IssueSubcategory,
-                    MessageText = issueDto.MessageText
+                    CentreNumber = issue.CentreNumber,
+                    IssueCategory = issue.IssueCategory,
+                    IssueSubcategory = issue.IssueSubcategory,
+                    MessageText = issue.MessageText
                 };
         }
 
@@ -91,20 +90,19 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// Maps an <see cref="ContactUsRequest"/> into 
         /// an <see cref="ContactUsDto"/>.
         /// </summary>
-        /// <param name="contactUsDto"></param>
+        /// <param name="contactUsRequest"></param>
         /// <returns></returns>
-        public static ContactUsDto ToContactUsDto(this ContactUsRequest contactUsDto)
+        public static ContactUsDto ToContactUsDto(this ContactUsRequest contactUsRequest)
         {
-            // The parameter name says dto, but it holds the ContactUsRequest model. The category
-            // fields map to FeedbackCategory and FeedbackSubcategory on the dto.
-            return contactUsDto == null
+            // The category fields map to FeedbackCategory and FeedbackSubcategory on the dto.
+            return contactUsRequest == null
                 ? null
                 : new ContactUsDto
                 {
-                    CentreNumber = contactUsDto.CentreNumber,
-                    FeedbackCategory = contactUsDto.FeedbackCategory,
-                    FeedbackSubcategory = contactUsDto.FeedbackSubcategory,
-                    MessageText = contactUsDto.MessageText
+                    CentreNumber = contactUsRequest.CentreNumber,
+                    FeedbackCategory = contactUsRequest.FeedbackCategory,
+                    FeedbackSubcategory = contactUsRequest.FeedbackSubcategory,
+                    MessageText = contactUsRequest.MessageText
                 };
         }
     }
