@@ -20,12 +20,11 @@ namespace GalroNex.Pantheon.Core.Domain.RemoteServices
     {
         private readonly IAccessCardApi _accessCardApi;
 
-        public AccessCardRemoteService(IAccessCardApi accountApi, IExecutionPolicy executionPolicy, IExceptionHandler exceptionHandler)
+        public AccessCardRemoteService(IAccessCardApi accessCardApi, IExecutionPolicy executionPolicy, IExceptionHandler exceptionHandler)
             : base(executionPolicy, exceptionHandler)
         {
-            // The parameter is named accountApi, but it is the access card client stored for every
-            // call in this service.
-            _accessCardApi = accountApi;
+            // The access card client is stored for every call in this service.
+            _accessCardApi = accessCardApi;
         }
 
         public Task<ResponseData<bool>> CheckAvailability(CancellationToken cancellationToken = default)
