@@ -574,13 +574,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         {
             if (unavailableResponse.Data.HasAvailableSlot)
             {
-                // Only the first entry is read, even though the name says last. The branch below
+                // Only the first entry is read. The branch below
                 // is taken when that first unavailable day is today.
-                var lastUnavailable = _unavailablePeriods?.FirstOrDefault();
+                var firstUnavailable = _unavailablePeriods?.FirstOrDefault();
 
                 // When today is blocked, the date comes from the run of unavailable days starting
                 // today. The time of day comes from the next available slot.
-                if (lastUnavailable?.Date.Date == _dateProvider.Today.Date)
+                if (firstUnavailable?.Date.Date == _dateProvider.Today.Date)
                 {
                     var maxUnavailableDate = UnavailableDate();
                     StartTime = maxUnavailableDate.DateTime + unavailableResponse.Data.NextAvailableSlot.TimeOfDay;
