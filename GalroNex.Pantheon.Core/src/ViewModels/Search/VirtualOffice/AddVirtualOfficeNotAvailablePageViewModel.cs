@@ -28,7 +28,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
         private readonly ICountriesRemoteService countriesRemoteService;
         private readonly IPhoneNumbersRemoteService phoneNumbersRemoteService;
         private Centre centre;
-        private string centreId;
+        private string countryIsoCode;
         private string countryName;
         private string centrePhoneNumber;
         private ProductType productType;
@@ -112,14 +112,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                 return;
             }
 
-            // The field is named centreId but holds the three-letter country ISO code, which is
+            // The field holds the three-letter country ISO code, which is
             // the key the sales phone lookup receives.
-            this.centreId = countryIsoCodeThreeLetter;
+            this.countryIsoCode = countryIsoCodeThreeLetter;
 
             // Both lookups run only when a country code was passed. Otherwise CountryName and
             // CentrePhoneNumber stay null, while Title and button text are still set.
             CountryName = await GetCountryNameAsync(countryIsoCodeThreeLetter);
-            // Runs after the country name lookup, not alongside it. centreId has to be set first
+            // Runs after the country name lookup, not alongside it. countryIsoCode has to be set first
             // because the phone request reads it.
             CentrePhoneNumber = await GetFormattedSalePhoneNumberAsync();
         }
@@ -192,7 +192,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
 
         private async Task<string> GetFormattedSalePhoneNumberAsync()
         {
-            ResponseData<Models.Models.PhoneNumbers.FormattedPhoneNumber> response = await ProcessRequest(() => phoneNumbersRemoteService.GetFormattedSalePhoneNumber(PhoneNumberPurposeType.Sale, this.centreId));
+            ResponseData<Models.Models.PhoneNumbers.FormattedPhoneNumber> response = await ProcessRequest(() => phoneNumbersRemoteService.GetFormattedSalePhoneNumber(PhoneNumberPurposeType.Sale, this.countryIsoCode));
 
             if (response.IsSuccessful)
             {
