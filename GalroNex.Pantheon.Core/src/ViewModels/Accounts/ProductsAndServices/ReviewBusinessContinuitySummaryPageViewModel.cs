@@ -68,18 +68,17 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
     public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
     {
-      ReviewBusinessContinuitySummaryPageViewModel ourInstance = this;
       await base.InitializeAwareAsync(navigationParameters);
       // Kept for the confirm call; it stays null when the key is absent, and the confirm step then
       // reads TerminationEnquiries from null.
-      navigationParameters.TryGetValue<TerminationEnquiryResponse>("EndAgreementEnquiriesResponse", out ourInstance.bcData);
+      navigationParameters.TryGetValue<TerminationEnquiryResponse>("EndAgreementEnquiriesResponse", out this.bcData);
       ProductCentreInfo result;
       if (navigationParameters.TryGetValue<ProductCentreInfo>("CentreInfo", out result))
-        ourInstance.CentreInfo = result;
+        this.CentreInfo = result;
       TerminationEnquiryResponse enquiryResponse;
       // The cost stays null when the response or its base price or amount is missing.
       if (navigationParameters.TryGetValue<TerminationEnquiryResponse>("EndAgreementEnquiriesResponse", out enquiryResponse))
-        ourInstance.BCMonthlyCost = enquiryResponse?.BasePrice?.Amount?.ToPriceFormat(enquiryResponse.BasePrice.Currency, ourInstance.Translator, (IFlowDirectionHelper) null);
+        this.BCMonthlyCost = enquiryResponse?.BasePrice?.Amount?.ToPriceFormat(enquiryResponse.BasePrice.Currency, this.Translator, (IFlowDirectionHelper) null);
       // Products is replaced only when at least one list key is present; otherwise any earlier
       // value remains.
       if (navigationParameters.ContainsKey("ActiveAgreementProducts") || navigationParameters.ContainsKey("ExpiredAgreementProductsToTerminate"))
@@ -93,26 +92,25 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
         IEnumerable<Product> sourceToTerminate;
         if (navigationParameters.TryGetValue<IEnumerable<Product>>("ExpiredAgreementProductsToTerminate", out sourceToTerminate) && sourceToTerminate != null)
           productList.AddRange(sourceToTerminate);
-        ourInstance.Products = new ObservableCollection<Product>((IEnumerable<Product>) productList);
+        this.Products = new ObservableCollection<Product>((IEnumerable<Product>) productList);
       }
     }
 
     private async Task CommonFunctionality()
     {
-      ReviewBusinessContinuitySummaryPageViewModel ourInstance = this;
-      ourInstance.ShowLoader(true);
+      this.ShowLoader(true);
       // Passes true as the optional flag; the request is treated as done only when the call
       // succeeds and the returned data is true.
-      ResponseData<bool> remoteResult = await ourInstance.ProcessRequest<bool>((Func<Task<ResponseData<bool>>>) (() => ourInstance._agreementsRemoteService.ConfirmAgreementsTerminations(ourInstance.bcData.TerminationEnquiries, new bool?(true))));
+      ResponseData<bool> remoteResult = await this.ProcessRequest<bool>((Func<Task<ResponseData<bool>>>) (() => this._agreementsRemoteService.ConfirmAgreementsTerminations(this.bcData.TerminationEnquiries, new bool?(true))));
       if (remoteResult.IsSuccessful && remoteResult.Data)
       {
-        await ourInstance.NavigationService.NavigateAsync<EndAgreementConfirmationPageViewModel>(ourInstance._navigationParameters);
+        await this.NavigationService.NavigateAsync<EndAgreementConfirmationPageViewModel>(this._navigationParameters);
         // The loader is hidden here on the success path; after a failure or a false result it is
         // hidden in the else branch.
-        ourInstance.HideLoader();
+        this.HideLoader();
       }
       else
-        ourInstance.HideLoader();
+        this.HideLoader();
     }
   }
 }
