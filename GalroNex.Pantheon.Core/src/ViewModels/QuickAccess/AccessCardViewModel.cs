@@ -389,7 +389,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
                 [NavigationParameter.RaiseQuestionAboutTabIndex] =
                     RaiseQuestionAboutAccessCard,
                 [NavigationParameter.RaiseQuestionFrom] = 
-                    (bool) true
+                    true
             };
 
             await NavigationService.NavigateAsync<RaiseQuestionPageViewModel>(navigationParameters);
