@@ -48,7 +48,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.QuickAccess
         {
             _membershipRemoteService = membershipRemoteService;
             _helper = new MembershipDataHelper(baseService.Translator, flowDirectionHelper);
-            _settings = settings as ISettings;
+            _settings = settings;
             _contactRemoteService = contactRemoteService;
             InformationCommand = new CustomAsyncCommand<string>(DisplayInformationAsync);
             RevealQRCommand = new CustomAsyncCommand<MembershipCardItemModel>(DisplayQRAsync);
