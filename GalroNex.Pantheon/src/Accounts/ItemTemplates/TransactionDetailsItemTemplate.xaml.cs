@@ -30,7 +30,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
         {
             invoiceDetailsItemRoot = this;
             NameScope.SetNameScope(this, new NameScope());
-            ((INameScope)NameScope.GetNameScope(this)).RegisterName("invoiceDetailsItemRoot", this);
+            NameScope.GetNameScope(this).RegisterName("invoiceDetailsItemRoot", this);
 
             BackgroundColor = (Color)GetResource("LightBackgroundColor");
             RowDefinitions = new RowDefinitionCollection

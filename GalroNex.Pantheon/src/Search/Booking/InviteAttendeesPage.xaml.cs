@@ -64,7 +64,7 @@ namespace GalroNex.Pantheon.Search.Booking
         {
             inviteAttendeePageContainer = this;
             Xamarin.Forms.Internals.NameScope.SetNameScope(this, new Xamarin.Forms.Internals.NameScope());
-            ((Xamarin.Forms.Internals.INameScope)Xamarin.Forms.Internals.NameScope.GetNameScope(this)).RegisterName("inviteAttendeePageContainer", this);
+            Xamarin.Forms.Internals.NameScope.GetNameScope(this).RegisterName("inviteAttendeePageContainer", this);
 
             var listNotNullOrEmptyConverter = new Xamarin.CommunityToolkit.Converters.ListIsNotNullOrEmptyConverter();
             var contactItemTemplate = CreateContactSuggestionTemplate();

@@ -43,7 +43,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
             StyleId = "itemRoot";
             // The category rows find the Manage command through {x:Reference itemRoot}.
             NameScope.SetNameScope(this, new NameScope());
-            ((INameScope)NameScope.GetNameScope(this)).RegisterName("itemRoot", this);
+            NameScope.GetNameScope(this).RegisterName("itemRoot", this);
 
             Resources = new ResourceDictionary
             {
