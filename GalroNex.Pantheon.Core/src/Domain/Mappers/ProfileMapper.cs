@@ -195,13 +195,13 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// Despite the plural name, this maps a single account. It keeps only ProviderName, and
         /// null input gives null.
         /// </summary>
-        private static SocialAccount ToSocialAccounts(this SocialAccountDto a)
+        private static SocialAccount ToSocialAccounts(this SocialAccountDto dto)
         {
-            return a == null
+            return dto == null
                 ? null
                 : new SocialAccount
                 {
-                    ProviderName = a.ProviderName,
+                    ProviderName = dto.ProviderName,
                 };
         }
     }
