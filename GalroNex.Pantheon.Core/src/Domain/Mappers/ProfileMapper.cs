@@ -145,7 +145,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         /// <returns></returns>
         public static SecurityPreferences ToSecurityPreferences(this SecurityPreferencesDto dto)
         {
-            // A null LinkedSocialAccount is allowed. ToSocialAccounts returns null for it, so the
+            // A null LinkedSocialAccount is allowed. ToSocialAccount returns null for it, so the
             // model's LinkedSocialAccount can be null.
             return dto == null
                 ? null
@@ -157,7 +157,7 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
                     PreferredVerificationMethod = (global::GalroNex.Pantheon.Models.Models.Enums.PreferredVerificationMethod)dto.PreferredVerificationMethod,
                     FirstLoggedInDate = dto.FirstLoggedInDate,
                     LastLoggedInDate = dto.LastLoggedInDate,
-                    LinkedSocialAccount = dto.LinkedSocialAccount.ToSocialAccounts()
+                    LinkedSocialAccount = dto.LinkedSocialAccount.ToSocialAccount()
                 };
         }
 
@@ -192,10 +192,10 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
         }
 
         /// <summary>
-        /// Despite the plural name, this maps a single account. It keeps only ProviderName, and
+        /// Maps a single account. It keeps only ProviderName, and
         /// null input gives null.
         /// </summary>
-        private static SocialAccount ToSocialAccounts(this SocialAccountDto dto)
+        private static SocialAccount ToSocialAccount(this SocialAccountDto dto)
         {
             return dto == null
                 ? null
