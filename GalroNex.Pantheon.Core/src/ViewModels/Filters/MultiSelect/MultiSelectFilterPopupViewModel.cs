@@ -292,7 +292,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
             }
         }
         
-        private void OnItemTapped(FilterItem f)
+        private void OnItemTapped(FilterItem tappedItem)
         {
             if (IsSearchEnabled)
             {
@@ -301,14 +301,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
                 {
                     // The match only succeeds once the item has just been deselected, so a freshly
                     // selected item is never removed before being added below.
-                    var selection = _folder.SelectedFilterItems.Find(x => x.Title == f.Title && !f.IsSelected);
+                    var selection = _folder.SelectedFilterItems.Find(x => x.Title == tappedItem.Title && !tappedItem.IsSelected);
                     _folder.SelectedFilterItems.Remove(selection);
                 }
 
                 //add to the selection list.
-                if (f.IsSelected)
+                if (tappedItem.IsSelected)
                 {
-                    _folder.SelectedFilterItems.Add(f);
+                    _folder.SelectedFilterItems.Add(tappedItem);
                 }
             }
         }
