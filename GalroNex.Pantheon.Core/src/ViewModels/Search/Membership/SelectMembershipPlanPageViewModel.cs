@@ -434,8 +434,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Membership
         private Task<ResponseData<IEnumerable>> GetAgreementPickerData() =>
             Task.FromResult(new ResponseData<IEnumerable>(_planAgreements.Agreements.Where(a => a.AgreementType.HasValue), 200));
 
-        private string AgreementTypePickerTitle(object i) =>
-            GetAgreementTypeString(((PlanAgreement) i).AgreementType ?? AgreementTypeRange.TwelveMonths);
+        private string AgreementTypePickerTitle(object agreement) =>
+            GetAgreementTypeString(((PlanAgreement) agreement).AgreementType ?? AgreementTypeRange.TwelveMonths);
 
         private bool CheckIsSelectedAgreement(object arg) => arg is PlanAgreement agreementType && agreementType.AgreementType == _agreementType;
 
