@@ -39,7 +39,7 @@ public sealed class PayInvoicesRequest
     /// <summary>
     /// Gets or sets the consolidated invoice numbers.
     /// </summary>
-    [Obsolete("Should be removed in https://tracker.example/browse/CP-71027")]
+    [Obsolete("Should be removed")]
     public IEnumerable<int>? InvoiceIds { get => this.invoiceIds; set => invoiceIds = value; }
 
     /// <summary>
