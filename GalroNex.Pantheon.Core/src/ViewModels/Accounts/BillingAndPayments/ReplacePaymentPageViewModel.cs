@@ -207,9 +207,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             }
 
             // Both loads run together; each writes a different field, so neither depends on the
-            // other finishing first. LoadAvailableMethods fills _paymentMethods and
-            // LoadPaymentMethods fills _availablePaymentMethods, despite their names.
-            await Task.WhenAll(LoadAvailableMethods(cancellationToken), LoadPaymentMethods(cancellationToken));
+            // other finishing first. LoadPaymentMethods fills _paymentMethods and
+            // LoadAvailableMethods fills _availablePaymentMethods.
+            await Task.WhenAll(LoadPaymentMethods(cancellationToken), LoadAvailableMethods(cancellationToken));
 
             // Must run after the loads and before paging, because it replaces _paymentMethods with
             // rebuilt responses whose IsSelected flags drive which item is shown as primary.
@@ -312,7 +312,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
 
         #region private methods
 
-        private async Task LoadPaymentMethods(CancellationToken cancellationToken = default)
+        private async Task LoadAvailableMethods(CancellationToken cancellationToken = default)
         {
             // Available method types are fetched once; later navigations reuse the cached list.
             if (_availablePaymentMethods is not null)
@@ -363,7 +363,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.BillingAndPayments
             }
         }
 
-        private async Task LoadAvailableMethods(CancellationToken cancellationToken = default)
+        private async Task LoadPaymentMethods(CancellationToken cancellationToken = default)
         {
             // Booking payment changes do not list saved methods here. Without personal payment
             // cards, a list already passed in navigation is kept instead of being fetched again.
