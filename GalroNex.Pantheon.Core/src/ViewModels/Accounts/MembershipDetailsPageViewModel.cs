@@ -137,10 +137,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts
             !MembershipDetails.IsTerminationInProgress.GetValueOrDefault();
 
         /// <summary>
-        /// Compares the raw end-sale-type value to 6000 rather than an enum member, so the check
+        /// Compares the end-sale type to Termination (6000), so the check
         /// depends on that numeric code staying the same on the server side.
         /// </summary>
-        public bool IsMembershipTerminated => MembershipDetails != null && (int)MembershipDetails.EndSaleType == 6000;
+        public bool IsMembershipTerminated => MembershipDetails != null && MembershipDetails.EndSaleType == SaleType.Termination;
         #endregion
 
         #region Overrides
