@@ -52,11 +52,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
             CompanyName = new Validatable<string>();
             CompanyName.ValueChanged += OnValidatableValueChanged;
-            CompanyName.AddRule(new RequiredValidationRule<string>{ValidationMessage = Translator[IC.Common_Validation_RequiredField]});
+            CompanyName.AddRule(new RequiredValidationRule<string>{ValidationMessage = Translator[OrderServicesKeys.Common_Validation_RequiredField]});
 
             CompanyAccount = new Validatable<string>();
             CompanyAccount.ValueChanged += OnValidatableValueChanged;
-            CompanyAccount.AddRules(new RequiredValidationRule<string>{ValidationMessage = Translator[IC.Common_Validation_RequiredField]});
+            CompanyAccount.AddRules(new RequiredValidationRule<string>{ValidationMessage = Translator[OrderServicesKeys.Common_Validation_RequiredField]});
 
             // Phone number edits re-evaluate NextCommand through the same path as the other
             // fields, so the button tracks the whole form.
@@ -92,7 +92,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 // followed by the service label.
                 var count = ServiceGroups?.SelectMany(group => group.Services).Count(service => service.IsSelected) ?? 0;
 
-                return string.Format(IC.ProductsAndServicesOrderServices_ServiceRequested, count, Translator[IC.Common_Label_Service]);
+                return string.Format(OrderServicesKeys.ProductsAndServicesOrderServices_ServiceRequested, count, Translator[OrderServicesKeys.Common_Label_Service]);
             }
         }
 
@@ -137,7 +137,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 {
                     var leavePopupParameters = new NavigationParameters
                     {
-                        [NavigationParameter.DataTitle] = Translator[IC.OrderServicesLeavePopup_DataTitle09]
+                        [NavigationParameter.DataTitle] = Translator[OrderServicesKeys.OrderServicesLeavePopup_DataTitle09]
                     };
 
                     var leavePopResult = await PopupService.ShowPopupWithResult<LeaveConfirmationPopupPageViewModel, bool>(leavePopupParameters);
@@ -180,7 +180,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
                 Email = Email.Value!,
                 FirstName = FirstName.Value!,
                 LastName = LastName.Value!,
-                PhoneNumber = string.Format(IC.BonusCodeScanning_Label_PhoneContactValue, PhoneNumberManager.PhonePrimaryCountry?.DialCode, PhoneNumberManager.PhonePrimary.Value),
+                PhoneNumber = string.Format(OrderServicesKeys.BonusCodeScanning_Label_PhoneContactValue, PhoneNumberManager.PhonePrimaryCountry?.DialCode, PhoneNumberManager.PhonePrimary.Value),
                 ServiceIds = ServiceGroups?.SelectMany(group => group.Services).Where(service => service.IsSelected).Select(service => service.Id).ToArray()
             };
 
@@ -200,7 +200,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
                 await NavigationService.NavigateBackAsync();
 
-                var successMessage = Translator[IC.OrderServicesToast_Success];
+                var successMessage = Translator[OrderServicesKeys.OrderServicesToast_Success];
 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Success(null, successMessage));
                 
@@ -210,7 +210,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             }
             else
             {
-                var failureMessage = Translator[IC.OrderServicesToast_Failure];
+                var failureMessage = Translator[OrderServicesKeys.OrderServicesToast_Failure];
 
                 DeviceExtensions.InvokeOnMainThreadAndForget(() => ToastService?.Error(null, failureMessage));
             }

@@ -4,7 +4,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
     /// Keys used by OrderServicesViewModel: translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
-    internal static class IC
+    internal static class OrderServicesKeys
     {
         public const string BonusCodeScanning_Label_PhoneContactValue = "{0} {1}";
         public const string Common_Label_Service = nameof(Common_Label_Service);
