@@ -218,16 +218,16 @@ namespace GalroNex.Pantheon.NetworkDevices.Components
             if (value < 1)
                 return Math.Round(value, 3);
 
-            var num = Math.Ceiling(value);
+            var roundedUp = Math.Ceiling(value);
             // Values from 1 up to 9 are rounded up to the next whole number. For example, 5.2
             // becomes 6.
-            if (num < 10)
-                return num;
+            if (roundedUp < 10)
+                return roundedUp;
 
             // Values of 10 and above snap to a whole hundred, with a floor of 100. For example, 37
             // gives Round(0.37) = 0, which is raised to 1, so the result is 100. And 260 gives
             // Round(2.6) = 3, so the result is 300.
-            var round = Math.Round(num / 100);
+            var round = Math.Round(roundedUp / 100);
             if (value > 0 && round == 0)
                 round = 1;
 
