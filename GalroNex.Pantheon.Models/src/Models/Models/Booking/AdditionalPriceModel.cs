@@ -82,10 +82,10 @@ namespace GalroNex.Pantheon.Models.Models.Booking
         {
             // Only Key feeds the hash. This stays consistent with Equals, because models that are
             // equal always share a key.
-            var num = 13;
-            num = (num * 7) + (Key?.GetHashCode() ?? 0);
-            num = (num * 7) + (Key?.GetHashCode() ?? 0);
-            return num;
+            var hash = 13;
+            hash = (hash * 7) + (Key?.GetHashCode() ?? 0);
+            hash = (hash * 7) + (Key?.GetHashCode() ?? 0);
+            return hash;
         }
     }
 
