@@ -88,20 +88,20 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 
 			if (unitName == null)
 				return moneyInfoString;
-			var text = unitName;
+			var unitKey = unitName;
 			// Monthly units show as a total and day-part units use their own key; any other unit
 			// name is used as the translation key suffix unchanged.
-			switch (text.ToLowerInvariant())
+			switch (unitKey.ToLowerInvariant())
 			{
 				case "permonth":
 				case "month":
-					text = "Total";
+					unitKey = "Total";
 					break;
 				case "per-day-part":
-					text = "FormattedUnitName.PerDayPart";
+					unitKey = "FormattedUnitName.PerDayPart";
 					break;
 			}
-			return string.Format("{0} ({1})", moneyInfoString, Translator.Instance["AgreementDetails.PricePer." + text]);
+			return string.Format("{0} ({1})", moneyInfoString, Translator.Instance["AgreementDetails.PricePer." + unitKey]);
 		}
 
 		/// <summary>
