@@ -55,7 +55,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             // The instruction text has the minimum length filled in, falling back to 8 when the
             // policy gives none. The same text is shown as the field description and as the policy
             // error message.
-            var temp = Translator[TranslationConstants.ChangePasswordInstruction]
+            var instructionText = Translator[TranslationConstants.ChangePasswordInstruction]
                 .Interpolate(new Dictionary<string, string>
                 {
                     [TranslationConstants.MinimumLength] = (uiConfigurationRemoteService.UiConfiguration.PasswordPolicy.MinimumLength ?? 8).ToString(),
@@ -74,7 +74,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                 },
                 new PasswordValidationRule<string>(uiConfigurationRemoteService.UiConfiguration.PasswordPolicy.Regex)
                 {
-                    ValidationMessage = temp,
+                    ValidationMessage = instructionText,
                 },
                 new NotEqualValuesRule<string>
                 {
@@ -103,7 +103,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
             NewPassword.ValueChanged += OnNewPasswordValueChanged;
             ConfirmPassword.ValueChanged += OnOldOrConfirmPasswordValueChanged;
 
-            NewPassword.Description = temp;
+            NewPassword.Description = instructionText;
 
             UpdatePasswordCommand = new CustomAsyncCommand(UpdatePasswordAction, () => CanExecuteUpdatePasswordCommand);
         }
