@@ -58,12 +58,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
 
     public override async Task InitializeAwareAsync(INavigationParameters navigationParameters)
     {
-      ProductsAndServicesPageViewModel ourInstance = this;
       await base.InitializeAwareAsync(navigationParameters);
-      if (!ourInstance.NoAccess)
+      if (!this.NoAccess)
       {
-        await ourInstance.ActiveProductsAndServicesViewModel.InitializeAwareAsync(navigationParameters);
-        await ourInstance.ExpiredProductsAndServicesViewModel.InitializeAwareAsync(navigationParameters);
+        await this.ActiveProductsAndServicesViewModel.InitializeAwareAsync(navigationParameters);
+        await this.ExpiredProductsAndServicesViewModel.InitializeAwareAsync(navigationParameters);
       }
     }
 
@@ -71,21 +70,20 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
       INavigationParameters navigationParameters,
       CancellationToken cancellationToken)
     {
-      ProductsAndServicesPageViewModel ourInstance = this;
       await base.OnNavigatedToAsync(navigationParameters, cancellationToken);
       // On a back navigation the visible tab keeps its state and is not reloaded.
-      if (!ourInstance.NoAccess && navigationParameters.NavigationMode != NavigationMode.Back)
+      if (!this.NoAccess && navigationParameters.NavigationMode != NavigationMode.Back)
       {
         // Only the tab at this index is told about the navigation: 0 is active, 1 is expired, and
         // any other value refreshes neither.
-        int selectedIndex = ourInstance.SelectedIndex;
+        int selectedIndex = this.SelectedIndex;
         switch (selectedIndex)
         {
           case 0:
-            await ourInstance.ActiveProductsAndServicesViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
+            await this.ActiveProductsAndServicesViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
             break;
           case 1:
-            await ourInstance.ExpiredProductsAndServicesViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
+            await this.ExpiredProductsAndServicesViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
             break;
         }
       }
