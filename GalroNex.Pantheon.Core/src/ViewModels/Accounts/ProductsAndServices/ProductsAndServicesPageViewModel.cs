@@ -76,8 +76,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
       {
         // Only the tab at this index is told about the navigation: 0 is active, 1 is expired, and
         // any other value refreshes neither.
-        int selectedIndex = this.SelectedIndex;
-        switch (selectedIndex)
+        switch (this.SelectedIndex)
         {
           case 0:
             await this.ActiveProductsAndServicesViewModel.OnNavigatedToAsync(navigationParameters, cancellationToken);
