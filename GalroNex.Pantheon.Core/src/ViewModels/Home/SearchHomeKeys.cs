@@ -1,11 +1,11 @@
 namespace GalroNex.Pantheon.Core.ViewModels.Home
 {
     /// <summary>
-    /// Keys used by SearchHomePageViewModel, which names these classes _ and __:
+    /// Keys used by SearchHomePageViewModel:
     /// translation keys and navigation parameter names.
     /// Each key is the member's own name unless a receiver reads it under a shared key.
     /// </summary>
-    internal static class _
+    internal static class SearchHomeKeys
     {
         public const string CompletedSetup = nameof(CompletedSetup);
         public const string centre = Constants.NavigationParameters.SearchLocationRequest;
@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         public const string roomType = NavigationParameter.RoomType;
     }
 
-    internal static class __
+    internal static class SearchHomeCentreKeys
     {
         public const string CentreNumber = nameof(CentreNumber);
     }

@@ -73,7 +73,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
             CentreDetailsCommand = new CustomAsyncCommand(NavigateCentreDetailPage);
             SearchService.ValueObtainedCommand = new CustomAsyncCommand<object>(ExecuteSearchCommand);
             // The placeholder is set once at construction, from the culture current at that time.
-            SearchService.Placeholder = this.Translator[_.ey];
+            SearchService.Placeholder = this.Translator[SearchHomeKeys.ey];
 
             // Builds the fixed shortcuts up front. The community meeting room item is added later,
             // only after an eligibility check.
@@ -169,7 +169,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // chosen coordinates.
                 var navigationParameters = new NavigationParameters
                 {
-                    [_.centre] = new CentreSearchRequest
+                    [SearchHomeKeys.centre] = new CentreSearchRequest
                     {
                         Page = 1,
                         PageSize = 10,
@@ -189,7 +189,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
                 // centre directly.
                 var navigationParameters = new NavigationParameters
                 {
-                    [__.CentreNumber] = centreSuggestion.CentreNumber
+                    [SearchHomeCentreKeys.CentreNumber] = centreSuggestion.CentreNumber
                 };
 
                 AnalyticsService.BookingSearchClickTelemetry(centreSuggestion.CentreName);
@@ -227,7 +227,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
         {
             var parameters = new NavigationParameters
             {
-                [_.roomType] = roomType,
+                [SearchHomeKeys.roomType] = roomType,
             };
 
             AnalyticsService.BookingLocationSearchInitTelemetry(roomType.ToProductTypeFromRoomType());
@@ -238,7 +238,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Home
 
                     // Virtual offices go through their own coordinator flow, which needs to know
                     // whether company setup is complete.
-                    var isCompanySetupCompleted = UserContext.HasPermission(_.CompletedSetup);
+                    var isCompanySetupCompleted = UserContext.HasPermission(SearchHomeKeys.CompletedSetup);
 
                     using (this.Loading())
                     {
