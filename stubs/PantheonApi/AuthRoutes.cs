@@ -176,7 +176,7 @@ namespace PantheonApi
                 }
             }
 
-            // ILogoutApi: GET /logout?CallbackUrl&RedirectUrl with the token in X-Authorization (.2) or as accessToken (.cs) → LogoutDto.
+            // ILogoutApi: GET /logout?CallbackUrl&RedirectUrl with the token in X-Authorization (ILogoutApi.LiteralRoute.cs) or as accessToken (ILogoutApi.cs) → LogoutDto.
             app.MapGet("/logout", (HttpRequest request, Store store) =>
             {
                 lock (store)

@@ -302,7 +302,7 @@ namespace PantheonApi
 
             app.MapGet("/countries/fromIp", (Store store) => Read(store, () => store.CountryFromIp));
 
-            // IPoliciesApi (.2): the booking cancellation terms link (Policy: href, rel).
+            // IPoliciesApi (IPoliciesApi.HyphenatedRoutes.cs): the booking cancellation terms link (Policy: href, rel).
             app.MapGet("/links/termsAndConditions/booking", (Store store) => Read(store, () => new { href = store.BookingTermsLink.Href, rel = store.BookingTermsLink.Rel }));
 
             authed.MapGet("/benefits/businessSavings", (Store store) =>

@@ -120,7 +120,7 @@ namespace PantheonApi
             authed.MapGet("/KeyContacts/roles", (Store store) =>
                 Read(store, () => store.KeyContactRoles.Select(r => new { id = r.Id, name = r.Name }).ToList()));
 
-            // IPreferencesApi: /preferences/account-preference (.2) or /preferences/{accountId} (.cs), both with ?preferenceSettingType=:
+            // IPreferencesApi: /preferences/account-preference (IPreferencesApi.HyphenatedRoutes.cs) or /preferences/{accountId} (IPreferencesApi.cs), both with ?preferenceSettingType=:
             // the signed-in contact's account's preference, the same for every user of the account; one not set yet has an empty value.
             IResult Preference(HttpContext http, Store store)
             {
