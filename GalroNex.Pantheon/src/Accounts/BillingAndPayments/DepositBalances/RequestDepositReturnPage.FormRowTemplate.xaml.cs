@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DepositBalances
 {
     public sealed partial class RequestDepositReturnPage : BaseContentPage<RequestDepositReturnPageViewModel>
     {
-        private sealed partial class pu
+        private sealed partial class FormRowTemplateLoader
         {
             /// <summary>
             /// Builds one form row by hand: a stack holding all three input kinds, with visibility
