@@ -21,7 +21,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
             languageDescriptionLabel.SetBinding(IsVisibleProperty, nameof(DirectDebitPageViewModel.ShowLanguageDescription));
 
             var fieldsLayout = new StackLayout();
-            BindableLayout.SetItemTemplateSelector(fieldsLayout, new DirectDebitItemTemplateSelector { InputTemplate = new DataTemplate(new pn { parentValues = new object[] { this } }.LoadDataTemplate), PickerTemplate = LoadDataTemplate() });
+            BindableLayout.SetItemTemplateSelector(fieldsLayout, new DirectDebitItemTemplateSelector { InputTemplate = new DataTemplate(new InputTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate), PickerTemplate = LoadDataTemplate() });
             fieldsLayout.SetBinding(BindableLayout.ItemsSourceProperty, nameof(DirectDebitPageViewModel.Fields));
 
             var downloadButton = new Button();

@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Accounts.BillingAndPayments.DirectDebit
 
 	public sealed partial class DirectDebitPage : BaseContentPage<DirectDebitPageViewModel>
 	{
-		private sealed partial class pn
+		private sealed partial class InputTemplateLoader
 		{
 			internal object[] parentValues;
 
