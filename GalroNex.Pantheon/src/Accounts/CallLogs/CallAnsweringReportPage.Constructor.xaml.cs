@@ -20,7 +20,7 @@ namespace GalroNex.Pantheon.Accounts.CallLogs
             InitializeComponent();
             collectionView.HeaderTemplate = new DataTemplate(LoadDataTemplate);
             ((CallAnsweringReportTemplateSelector)Resources["DataTemplateSelector"]).StandardCallLogItemTemplate =
-                new DataTemplate(new pb { parentValues = new object[] { collectionView, this } }.LoadDataTemplate);
+                new DataTemplate(new StandardCallLogItemTemplateLoader { parentValues = new object[] { collectionView, this } }.LoadDataTemplate);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace GalroNex.Pantheon.Accounts.CallLogs {
     using Application = Xamarin.Forms.Application;
 
     public sealed partial class CallAnsweringReportPage : BaseContentPage<CallAnsweringReportPageViewModel> {
-        private sealed partial class pb {
+        private sealed partial class StandardCallLogItemTemplateLoader {
             internal object[] parentValues;
 
             internal object LoadDataTemplate() {
