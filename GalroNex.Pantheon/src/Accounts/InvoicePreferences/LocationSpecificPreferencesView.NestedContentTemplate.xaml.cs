@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
     [XamlFilePath("Accounts\\InvoicePreferences\\LocationSpecificPreferencesView.xaml")]
     public sealed partial class LocationSpecificPreferencesView : Grid
     {
-        private sealed partial class ol
+        private sealed partial class NestedContentTemplateLoader
         {
             internal LocationSpecificPreferencesView root;
 

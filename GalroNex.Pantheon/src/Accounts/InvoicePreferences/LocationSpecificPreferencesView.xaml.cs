@@ -40,7 +40,7 @@ namespace GalroNex.Pantheon.Accounts.InvoicePreferences
             resources.Add("EnumTranslationConverter", new EnumTranslationConverter());
             resources.Add("NotNullConverter", new IsNotNullConverter());
             resources.Add("ListNotNullOrEmptyConverter", new ListIsNotNullOrEmptyConverter());
-            resources.Add("NestedContentTemplate", new DataTemplate(new ol { root = this }.LoadDataTemplate));
+            resources.Add("NestedContentTemplate", new DataTemplate(new NestedContentTemplateLoader { root = this }.LoadDataTemplate));
             resources.Add("ContentItemTemplate", CreateExpandableGroupTemplate());
 
             RowSpacing = 0d;
