@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
 {
     public sealed partial class TransactionDetailsItemTemplate : Xamarin.Forms.Grid
     {
-        private sealed partial class od
+        private sealed partial class TransactionTemplateLoader
         {
             internal object[] parentValues;
             internal TransactionDetailsItemTemplate root;

@@ -42,7 +42,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
             RowSpacing = 0d;
 
             var transactionTemplate = new DataTemplate();
-            var templateLoader = new od();
+            var templateLoader = new TransactionTemplateLoader();
             templateLoader.parentValues = new object[] { transactionTemplate, this };
             templateLoader.root = this;
             ((IDataTemplate)transactionTemplate).LoadTemplate = templateLoader.LoadDataTemplate;
