@@ -6,7 +6,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates
 {
     public sealed partial class TransactionInvoiceDetailsItemTemplate : Grid
     {
-        private sealed partial class of
+        private sealed partial class RadioButtonTemplateLoader
         {
             private const string RootName = "invoiceDetailsExpandedItemRoot";
 

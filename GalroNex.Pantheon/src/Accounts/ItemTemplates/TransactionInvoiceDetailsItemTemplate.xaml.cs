@@ -25,7 +25,7 @@ namespace GalroNex.Pantheon.Accounts.ItemTemplates {
         private void InitializeComponent() {
             var resources = new ResourceDictionary {
                 { "CheckboxTemplate", new DataTemplate(CreateSelectInvoiceCheckbox) },
-                { "RadiobuttonTemplate", new DataTemplate(new of { parentValues = new object[] { this } }.LoadDataTemplate) },
+                { "RadiobuttonTemplate", new DataTemplate(new RadioButtonTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate) },
                 { "NotNullOrEmptyConverter", new IsNotNullOrEmptyConverter() }
             };
 
