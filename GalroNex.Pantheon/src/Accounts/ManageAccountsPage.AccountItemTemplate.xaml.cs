@@ -7,7 +7,7 @@ namespace GalroNex.Pantheon.Accounts {
 	using Application = Xamarin.Forms.Application;
 
 	public sealed partial class ManageAccountsPage : BaseContentPage<ManageAccountsPageViewModel> {
-		private sealed partial class mt {
+		private sealed partial class AccountItemTemplateLoader {
 			internal object[] parentValues;
 
 			/// <summary>

@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Accounts
         {
             // Builds the XAML-declared controls; named elements are null until this runs.
             InitializeComponent();
-            collectionView.ItemTemplate = new DataTemplate(new mt().LoadDataTemplate);
+            collectionView.ItemTemplate = new DataTemplate(new AccountItemTemplateLoader().LoadDataTemplate);
         }
     }
 }
