@@ -17,7 +17,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 {
     public sealed partial class ProductsAndServicesItemTemplate : global::Xamarin.Forms.Grid
     {
-        private sealed partial class nv
+        private sealed partial class CategoryItemTemplateLoader
         {
             internal object[] parentValues;
 
@@ -142,7 +142,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 __nsmgr11.Add("markupExtensions", "clr-namespace:GalroNex.Pantheon.Common.MarkupExtensions;assembly=GalroNex.Pantheon");
                 __nsmgr11.Add("productsAndServicesModels", "clr-namespace:GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;assembly=GalroNex.Pantheon.Models");
                 __nsmgr11.Add("searchComponents", "clr-namespace:GalroNex.Pantheon.Search.Components;assembly=GalroNex.Pantheon");
-                __service_provider6.Add(__IXTRProdISp11, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr11, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.nv).GetTypeInfo().Assembly));
+                __service_provider6.Add(__IXTRProdISp11, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr11, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.CategoryItemTemplateLoader).GetTypeInfo().Assembly));
                 // The line and column pair only feeds error reporting, so a failed lookup points
                 // at the matching markup position.
                 __xamlServiceProvider4.Add(typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new global::Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider(new global::Xamarin.Forms.Xaml.XmlLineInfo(50, 29)));
@@ -195,7 +195,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 __nsmgr15.Add("markupExtensions", "clr-namespace:GalroNex.Pantheon.Common.MarkupExtensions;assembly=GalroNex.Pantheon");
                 __nsmgr15.Add("productsAndServicesModels", "clr-namespace:GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;assembly=GalroNex.Pantheon.Models");
                 __nsmgr15.Add("searchComponents", "clr-namespace:GalroNex.Pantheon.Search.Components;assembly=GalroNex.Pantheon");
-                __service_provider10.Add(__IXTRProdISp15, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr15, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.nv).GetTypeInfo().Assembly));
+                __service_provider10.Add(__IXTRProdISp15, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr15, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.CategoryItemTemplateLoader).GetTypeInfo().Assembly));
                 __xamlServiceProvider8.Add(typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new global::Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider(new global::Xamarin.Forms.Xaml.XmlLineInfo(56, 29)));
                 object __resource21 = __valueProvider9.ProvideValue(__xamlServiceProvider8);
                 __label2.Style = (global::Xamarin.Forms.Style)__resource21;
@@ -261,7 +261,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 __nsmgr19.Add("markupExtensions", "clr-namespace:GalroNex.Pantheon.Common.MarkupExtensions;assembly=GalroNex.Pantheon");
                 __nsmgr19.Add("productsAndServicesModels", "clr-namespace:GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;assembly=GalroNex.Pantheon.Models");
                 __nsmgr19.Add("searchComponents", "clr-namespace:GalroNex.Pantheon.Search.Components;assembly=GalroNex.Pantheon");
-                __service_provider14.Add(__IXTRProdISp19, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr19, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.nv).GetTypeInfo().Assembly));
+                __service_provider14.Add(__IXTRProdISp19, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr19, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.CategoryItemTemplateLoader).GetTypeInfo().Assembly));
                 __xamlServiceProvider12.Add(typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new global::Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider(new global::Xamarin.Forms.Xaml.XmlLineInfo(67, 25)));
                 object __resource23 = __valueProvider13.ProvideValue(__xamlServiceProvider12);
                 // Source must be assigned before the ProvideValue call below, because the binding
@@ -310,7 +310,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 __nsmgr23.Add("markupExtensions", "clr-namespace:GalroNex.Pantheon.Common.MarkupExtensions;assembly=GalroNex.Pantheon");
                 __nsmgr23.Add("productsAndServicesModels", "clr-namespace:GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;assembly=GalroNex.Pantheon.Models");
                 __nsmgr23.Add("searchComponents", "clr-namespace:GalroNex.Pantheon.Search.Components;assembly=GalroNex.Pantheon");
-                __service_provider18.Add(__IXTRProdISp23, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr23, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.nv).GetTypeInfo().Assembly));
+                __service_provider18.Add(__IXTRProdISp23, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr23, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.CategoryItemTemplateLoader).GetTypeInfo().Assembly));
                 __xamlServiceProvider16.Add(typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new global::Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider(new global::Xamarin.Forms.Xaml.XmlLineInfo(69, 25)));
                 object __resource25 = __valueProvider17.ProvideValue(__xamlServiceProvider16);
                 __button1.Style = (global::Xamarin.Forms.Style)__resource25;
@@ -341,7 +341,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
                 __nsmgr27.Add("markupExtensions", "clr-namespace:GalroNex.Pantheon.Common.MarkupExtensions;assembly=GalroNex.Pantheon");
                 __nsmgr27.Add("productsAndServicesModels", "clr-namespace:GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;assembly=GalroNex.Pantheon.Models");
                 __nsmgr27.Add("searchComponents", "clr-namespace:GalroNex.Pantheon.Search.Components;assembly=GalroNex.Pantheon");
-                __service_provider22.Add(__IXTRProdISp27, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr27, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.nv).GetTypeInfo().Assembly));
+                __service_provider22.Add(__IXTRProdISp27, new global::Xamarin.Forms.Xaml.Internals.XamlTypeResolver(__nsmgr27, typeof(global::GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates.ProductsAndServicesItemTemplate.CategoryItemTemplateLoader).GetTypeInfo().Assembly));
                 __xamlServiceProvider20.Add(typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new global::Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider(new global::Xamarin.Forms.Xaml.XmlLineInfo(70, 25)));
                 object __resource29 = ((global::Xamarin.Forms.Xaml.IMarkupExtension)__valueProvider21).ProvideValue(__xamlServiceProvider20);
                 // The translated value is cast to string, so a non-string result from the

@@ -80,7 +80,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
         /// <summary>
         /// The row loaders get this template as their enclosing element, for its resources and the itemRoot name.
         /// </summary>
-        private object LoadCategoryItemTemplate() => new nv { parentValues = new object[] { this } }.LoadDataTemplate();
+        private object LoadCategoryItemTemplate() => new CategoryItemTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate();
 
         private object LoadCentreSummaryItemTemplate() => new CentreSummaryTemplateLoader { parentValues = new object[] { this } }.LoadDataTemplate();
     }
