@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
 
     public partial class ProductsAndServicesTemplate : Grid
     {
-        private sealed partial class lj
+        private sealed partial class CategoryItemTemplateLoader
         {
             internal object LoadDataTemplate()
             {
