@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Accounts
 
     public partial class ReviewPaymentPage : BaseContentPage<ReviewPaymentPageViewModel>
     {
-        private sealed partial class ky
+        private sealed partial class TransactionItemTemplateLoader
         {
             /// <summary>
             /// Builds one item's view in code. The bindings are relative to whatever item object
