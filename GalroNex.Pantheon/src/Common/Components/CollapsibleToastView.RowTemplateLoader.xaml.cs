@@ -9,7 +9,7 @@ namespace GalroNex.Pantheon.Common.Components
 
     public sealed partial class CollapsibleToastView : StackLayout
     {
-        private sealed partial class ii
+        private sealed partial class ToastRowTemplateLoader
         {
             /// <summary>
             /// Builds one row of the banner: a 3x3 grid whose colours, separators and icon default
