@@ -11,7 +11,7 @@ namespace GalroNex.Pantheon.Common.Components
 
     public sealed partial class DiscountsTimeRangesView : Grid
     {
-        private sealed partial class ik
+        private sealed partial class CustomTimeRangeRowTemplateLoader
         {
             /// <summary>
             /// Builds one row of seven Auto-width columns: radio marker, "from" label, start
