@@ -12,7 +12,7 @@ namespace GalroNex.Pantheon.Home
 
     public sealed partial class SearchHomePage : BaseContentPage<SearchHomePageViewModel>, IScrollToTopAware
     {
-        private sealed partial class fp
+        private sealed partial class CtaItemTemplateLoader
         {
             /// <summary>
             /// Builds one tile per CtaItemModel.

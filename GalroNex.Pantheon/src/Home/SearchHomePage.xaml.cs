@@ -34,7 +34,7 @@ namespace GalroNex.Pantheon.Home
         /// </summary>
         private void InitializeComponent()
         {
-            DataTemplate role = new DataTemplate(new fp().LoadDataTemplate);
+            DataTemplate role = new DataTemplate(new CtaItemTemplateLoader().LoadDataTemplate);
             Resources = new ResourceDictionary
             {
                 { "ctaItemTemplate", role },
