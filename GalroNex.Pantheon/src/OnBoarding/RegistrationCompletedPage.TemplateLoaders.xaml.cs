@@ -12,9 +12,9 @@ namespace GalroNex.Pantheon.OnBoarding
 {
 	public sealed partial class RegistrationCompletedPage : BaseContentPage<RegistrationCompletedPageViewModel>
 	{
-		private sealed partial class db
+		private sealed partial class PlanTemplateLoader
 		{
-			internal sealed partial class dc
+			internal sealed partial class FeatureRowTemplateLoader
 			{
 				/// <summary>
 				/// Builds one feature row per plan feature: an icon in a fixed-width box beside a
@@ -148,7 +148,7 @@ namespace GalroNex.Pantheon.OnBoarding
 					namespaceResolver.Add("system", "clr-namespace:System;assembly=netstandard");
 					namespaceResolver.Add("xctToolkit", "http://xamarin.com/schemas/2020/toolkit");
 					// Types are resolved against the assembly holding this template.
-					serviceProvider.Add(typeof(IXamlTypeResolver), new XamlTypeResolver(namespaceResolver, typeof(dc).GetTypeInfo().Assembly));
+					serviceProvider.Add(typeof(IXamlTypeResolver), new XamlTypeResolver(namespaceResolver, typeof(FeatureRowTemplateLoader).GetTypeInfo().Assembly));
 					serviceProvider.Add(typeof(IXmlLineInfoProvider), new XmlLineInfoProvider(new XmlLineInfo(lineNumber, linePosition)));
 					return serviceProvider;
 				}
