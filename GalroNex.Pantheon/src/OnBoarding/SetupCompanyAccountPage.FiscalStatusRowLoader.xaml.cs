@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.OnBoarding
 
     public sealed partial class SetupCompanyAccountPage : BaseContentPage<SetupCompanyAccountPageViewModel>
     {
-        private sealed partial class dd
+        private sealed partial class FiscalStatusRowTemplateLoader
         {
             internal object LoadDataTemplate()
             {
