@@ -10,7 +10,7 @@ namespace GalroNex.Pantheon.Search.Membership
 
 	public partial class ReviewCompanyDetailsPage : BaseContentPage<ReviewCompanyDetailsPageViewModel>
 	{
-		private sealed partial class bf
+		private sealed partial class ExtendedDataTemplateLoader
 		{
 			internal object LoadDataTemplate()
 			{
