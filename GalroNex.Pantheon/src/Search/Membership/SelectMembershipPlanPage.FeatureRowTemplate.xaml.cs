@@ -12,9 +12,9 @@ namespace GalroNex.Pantheon.Search.Membership
 	:
 	BaseContentPage
 	{
-		private sealed partial class bg
+		private sealed partial class PlanTemplateLoader
 		{
-			internal sealed partial class bh
+			internal sealed partial class FeatureRowTemplateLoader
 			{
 				/// <summary>
 				/// Builds one feature row: a 16-unit icon column, then the description in the
