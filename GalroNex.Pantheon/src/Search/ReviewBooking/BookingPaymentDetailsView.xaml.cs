@@ -8,7 +8,7 @@ namespace GalroNex.Pantheon.Search.ReviewBooking
 
     public sealed partial class BookingPaymentDetailsView : global::Xamarin.Forms.ContentView
     {
-        private sealed partial class ba
+        private sealed partial class AdditionalPriceTemplateLoader
         {
             /// <summary>
             /// Builds one breakdown row: wrapped title in a star column, price in an auto column
