@@ -5,7 +5,7 @@ namespace GalroNex.Pantheon.Team {
     using Application = Xamarin.Forms.Application;
 
 	public sealed partial class TeamMemberDetailPage : GalroNex.Pantheon.Common.Pages.BaseContentPage<GalroNex.Pantheon.Core.ViewModels.Team.TeamMemberDetailViewModel> {
-		private sealed partial class u {
+		private sealed partial class KeyContactTemplateLoader {
 			/// <summary>
 			/// Builds one picker row: a caption from the translated placeholder key above the
 			/// chosen value, both bound to the row's own binding context.
