@@ -23,17 +23,17 @@ namespace GalroNex.Pantheon.OnBoarding
 				/// </summary>
 				internal object LoadDataTemplate()
 				{
-					var obj7 = new ContentView();
-					var obj18 = new StackLayout();
+					var iconBox = new ContentView();
+					var row = new StackLayout();
 					var nameScope = new NameScope();
-					NameScope.SetNameScope(obj18, nameScope);
+					NameScope.SetNameScope(row, nameScope);
 					var item = new FontImageSource();
 					var iconImage = new Image();
-					obj18.SetValue(StackLayout.OrientationProperty, StackOrientation.Horizontal);
-					obj18.SetValue(StackLayout.SpacingProperty, 16.0);
+					row.SetValue(StackLayout.OrientationProperty, StackOrientation.Horizontal);
+					row.SetValue(StackLayout.SpacingProperty, 16.0);
 					// Fixing the icon box at 20 wide keeps every description starting at the same
 					// x, whatever the glyph's own width.
-					obj7.SetValue(VisualElement.WidthRequestProperty, 20.0);
+					iconBox.SetValue(VisualElement.WidthRequestProperty, 20.0);
 					iconImage.SetValue(View.HorizontalOptionsProperty, LayoutOptions.Center);
 					iconImage.SetValue(View.VerticalOptionsProperty, LayoutOptions.Center);
 					item.FontFamily =
@@ -41,7 +41,7 @@ namespace GalroNex.Pantheon.OnBoarding
 						new StaticResourceExtension
 						{
 							Key = "PantheonIcons",
-						}.ProvideValue(CreateServiceProvider(new object[] { item, iconImage, obj7, obj18 }, FontImageSource.FontFamilyProperty, nameScope, 83, 65));
+						}.ProvideValue(CreateServiceProvider(new object[] { item, iconImage, iconBox, row }, FontImageSource.FontFamilyProperty, nameScope, 83, 65));
 
 					var bindingItem = new BindingExtension();
 					bindingItem.Path = "IconCode";
@@ -60,27 +60,27 @@ namespace GalroNex.Pantheon.OnBoarding
 						new[] { new Tuple<Func<ProductPlanFeature, object>, string>(src => src, "IconCode") });
 					item.SetBinding(FontImageSource.GlyphProperty, ((IMarkupExtension<BindingBase>)bindingItem).ProvideValue(null));
 
-					item.SetValue(FontImageSource.SizeProperty, ((IExtendedTypeConverter)new FontSizeConverter()).ConvertFromInvariantString("16", CreateServiceProvider(new object[] { item, iconImage, obj7, obj18 }, FontImageSource.SizeProperty, nameScope, 85, 65)));
+					item.SetValue(FontImageSource.SizeProperty, ((IExtendedTypeConverter)new FontSizeConverter()).ConvertFromInvariantString("16", CreateServiceProvider(new object[] { item, iconImage, iconBox, row }, FontImageSource.SizeProperty, nameScope, 85, 65)));
 
 					item.Color = (Color)
 								 new StaticResourceExtension
 								 {
 									 Key = "DarkTextColor",
-								 }.ProvideValue(CreateServiceProvider(new object[] { item, iconImage, obj7, obj18 }, FontImageSource.ColorProperty, nameScope, 86, 65));
+								 }.ProvideValue(CreateServiceProvider(new object[] { item, iconImage, iconBox, row }, FontImageSource.ColorProperty, nameScope, 86, 65));
 					iconImage.SetValue(Image.SourceProperty, item);
-					obj7.SetValue(ContentView.ContentProperty, iconImage);
-					obj18.Children.Add(obj7);
-					var obj28 = new Label();
-					obj28.SetValue(Label.LineBreakModeProperty, LineBreakMode.WordWrap);
-					obj28.Style =
+					iconBox.SetValue(ContentView.ContentProperty, iconImage);
+					row.Children.Add(iconBox);
+					var descriptionLabel = new Label();
+					descriptionLabel.SetValue(Label.LineBreakModeProperty, LineBreakMode.WordWrap);
+					descriptionLabel.Style =
 						(Style)
 						new StaticResourceExtension
 						{
 							Key = "BodyDarkLabel",
-						}.ProvideValue(CreateServiceProvider(new object[] { obj28, obj18 }, VisualElement.StyleProperty, nameScope, 93, 53));
-					var bindingObj28 = new BindingExtension();
-					bindingObj28.Path = "Description";
-					bindingObj28.TypedBinding = new TypedBinding<ProductPlanFeature, string>(
+						}.ProvideValue(CreateServiceProvider(new object[] { descriptionLabel, row }, VisualElement.StyleProperty, nameScope, 93, 53));
+					var descriptionBinding = new BindingExtension();
+					descriptionBinding.Path = "Description";
+					descriptionBinding.TypedBinding = new TypedBinding<ProductPlanFeature, string>(
 						src => src != null ? (src.Description, true) : default((string, bool)),
 						(src, value) =>
 						{
@@ -90,34 +90,34 @@ namespace GalroNex.Pantheon.OnBoarding
 							}
 						},
 						new[] { new Tuple<Func<ProductPlanFeature, object>, string>(src => src, "Description") });
-					obj28.SetBinding(Label.TextProperty, ((IMarkupExtension<BindingBase>)bindingObj28).ProvideValue(null));
+					descriptionLabel.SetBinding(Label.TextProperty, ((IMarkupExtension<BindingBase>)descriptionBinding).ProvideValue(null));
 
-					var multiBindingObj28 = new MultiBinding();
+					var automationIdBinding = new MultiBinding();
 					// With plan name "Basic" and description "Unlimited storage", the automation
 					// id becomes "Basic_Unlimited storage_Feature_Label"; the order of the two
 					// bindings below must match the placeholders.
-					multiBindingObj28.StringFormat = "{0}_{1}_Feature_Label";
-					var xbindingObj28 = new BindingExtension();
+					automationIdBinding.StringFormat = "{0}_{1}_Feature_Label";
+					var planNameBinding = new BindingExtension();
 
 					// The plan's name is read from the element named "item", found through the
 					// row's name scope, via its BindingContext.Content.Name path, because the
 					// row's own context is the feature, not the plan.
-					xbindingObj28.Path = "BindingContext.Content.Name";
-					xbindingObj28.Source =
+					planNameBinding.Path = "BindingContext.Content.Name";
+					planNameBinding.Source =
 						new ReferenceExtension
 						{
 							Name = "item",
-						}.ProvideValue(CreateServiceProvider(new object[] { xbindingObj28, multiBindingObj28, obj28, obj18 }, typeof(BindingExtension).GetRuntimeProperty(nameof(BindingExtension.Source)), nameScope, 97, 105));
-					multiBindingObj28.Bindings.Add(((IMarkupExtension<BindingBase>)xbindingObj28).ProvideValue(null));
-					var xbindingObj282 = new BindingExtension();
+						}.ProvideValue(CreateServiceProvider(new object[] { planNameBinding, automationIdBinding, descriptionLabel, row }, typeof(BindingExtension).GetRuntimeProperty(nameof(BindingExtension.Source)), nameScope, 97, 105));
+					automationIdBinding.Bindings.Add(((IMarkupExtension<BindingBase>)planNameBinding).ProvideValue(null));
+					var featureDescriptionBinding = new BindingExtension();
 					// No source is set here, so this part of the id follows the row's feature.
-					xbindingObj282.Path = "Description";
-					multiBindingObj28.Bindings.Add(((IMarkupExtension<BindingBase>)xbindingObj282).ProvideValue(null));
+					featureDescriptionBinding.Path = "Description";
+					automationIdBinding.Bindings.Add(((IMarkupExtension<BindingBase>)featureDescriptionBinding).ProvideValue(null));
 					// The automation id is set only after both bindings are added, so the
 					// multi-binding is complete when applied.
-					obj28.SetBinding(Element.AutomationIdProperty, multiBindingObj28);
-					obj18.Children.Add(obj28);
-					return obj18;
+					descriptionLabel.SetBinding(Element.AutomationIdProperty, automationIdBinding);
+					row.Children.Add(descriptionLabel);
+					return row;
 				}
 
 				/// <summary>
