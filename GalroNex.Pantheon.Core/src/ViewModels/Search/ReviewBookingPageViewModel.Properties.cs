@@ -27,19 +27,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 {
     public sealed partial class ReviewBookingPageViewModel : BaseViewModel
     {
-        private bool fiw;
-        private bool fiy = true;
-        private bool fiz;
+        private bool _showRecurringSlots;
+        private bool _isAddToSlotsVisible = true;
+        private bool _isProvisionalBookingSingleSlot;
         private bool fix;
-        private bool fja;
-        private bool fjb;
-        private bool fjd;
-        private bool fjn;
-        private string fjp;
-        private string fjq;
-        private decimal fjr;
-        private string fjs;
-        private List<TimeSlotDiscount> fjt;
+        private bool _shouldCheckAvailability;
+        private bool _canEditRoom;
+        private bool _canAmendBooking;
+        private bool _addCompanyDetailsVisible;
+        private string _roomName;
+        private string _roomTypeName;
+        private decimal _totalPrice;
+        private string _totalPriceFormatted;
+        private List<TimeSlotDiscount> _durations;
 
         /// <summary>
         /// Setting this also syncs the workspace name, the Slots collection and every property
@@ -88,19 +88,19 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public bool IsAddToSlotsVisible
         {
-            get => fiy;
+            get => _isAddToSlotsVisible;
             set
             {
-                SetProperty(ref fiy, value);
+                SetProperty(ref _isAddToSlotsVisible, value);
             }
         }
 
         public bool IsProvisionalBookingSingleSlot
         {
-            get { return fiz; }
+            get { return _isProvisionalBookingSingleSlot; }
             set
             {
-                SetProperty(ref fiz, value);
+                SetProperty(ref _isProvisionalBookingSingleSlot, value);
             }
         }
 
@@ -112,26 +112,26 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public string RoomName
         {
-            get { return fjp; }
-            set { SetProperty(ref fjp, value); }
+            get { return _roomName; }
+            set { SetProperty(ref _roomName, value); }
         }
 
         public string RoomTypeName
         {
-            get { return fjq; }
-            set { SetProperty(ref fjq, value); }
+            get { return _roomTypeName; }
+            set { SetProperty(ref _roomTypeName, value); }
         }
 
         public decimal TotalPrice
         {
-            get { return fjr; }
-            set { SetProperty(ref fjr, value); }
+            get { return _totalPrice; }
+            set { SetProperty(ref _totalPrice, value); }
         }
 
         public string TotalPriceFormatted
         {
-            get { return fjs; }
-            set { SetProperty(ref fjs, value); }
+            get { return _totalPriceFormatted; }
+            set { SetProperty(ref _totalPriceFormatted, value); }
         }
 
         public BookingItemModel Booking
@@ -198,10 +198,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public bool AddCompanyDetailsVisible
         {
-            get => fjn;
+            get => _addCompanyDetailsVisible;
             set
             {
-                if (SetProperty(ref fjn, value))
+                if (SetProperty(ref _addCompanyDetailsVisible, value))
                 {
                     OnPropertyChanged(nameof(AddPaymentMethodAvailable));
                 }
@@ -225,10 +225,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public bool CanEditRoom
         {
-            get => fjb;
+            get => _canEditRoom;
             set
             {
-                SetProperty(ref fjb, value);
+                SetProperty(ref _canEditRoom, value);
             }
         }
 
@@ -253,37 +253,37 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         public bool ShouldCheckAvailability
         {
-            get => fja;
+            get => _shouldCheckAvailability;
             set
             {
-                SetProperty(ref fja, value);
+                SetProperty(ref _shouldCheckAvailability, value);
                 OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
             }
         }
 
         public bool ShowRecurringSlots
         {
-            get => fiw;
+            get => _showRecurringSlots;
             set
             {
-                SetProperty(ref fiw, value);
+                SetProperty(ref _showRecurringSlots, value);
             }
         }
 
         public bool CanAmendBooking
         {
-            get { return fjd; }
+            get { return _canAmendBooking; }
             set
             {
-                SetProperty(ref fjd, value);
+                SetProperty(ref _canAmendBooking, value);
                 OnPropertyChanged(nameof(CanExecuteCompleteBookingCommand));
             }
         }
 
         public List<TimeSlotDiscount> Durations
         {
-            get => fjt;
-            set => SetProperty(ref fjt, value);
+            get => _durations;
+            set => SetProperty(ref _durations, value);
         }
 
         public bool HasAvailableServices => Slots.FirstOrDefault()?.HasAvailableServices ?? false;
