@@ -34,10 +34,10 @@ namespace GalroNex.Pantheon.Home
         /// </summary>
         private void InitializeComponent()
         {
-            DataTemplate role = new DataTemplate(new CtaItemTemplateLoader().LoadDataTemplate);
+            DataTemplate ctaItemTemplate = new DataTemplate(new CtaItemTemplateLoader().LoadDataTemplate);
             Resources = new ResourceDictionary
             {
-                { "ctaItemTemplate", role },
+                { "ctaItemTemplate", ctaItemTemplate },
                 { nameof(PersonalNameConverter), new PersonalNameConverter() }
             };
             root = this;
