@@ -57,7 +57,7 @@ namespace GalroNex.Pantheon.Team
 			this.BindWithErrorHandling(this.SearchBar, SearchBar.SearchTextProperty, static (TeamMembersPageViewModel a) => (a.SearchTerm, true));
 			this.BindWithErrorHandling(this.FilterButton, Button.CommandProperty, static a => a, static a => a.OpenFilterCommand);
 			this.BindWithErrorHandling(this.FilterButton, Button.TextProperty, static (TeamMembersPageViewModel a) => (a.FiltersCount, true));
-			this.BindWithErrorHandling(this.TeamMembersListView, ItemsView.ItemsSourceProperty, static (TeamMembersPageViewModel a) => a.SuggestedTeamMembers);
+			this.BindWithErrorHandling(this.TeamMembersListView, ItemsView.ItemsSourceProperty, static (TeamMembersPageViewModel a) => a.Items);
 			this.BindWithErrorHandling(this.SortButton, Button.CommandProperty, static a => a, static a => a.OpenSortCommand);
             // The download entry is hidden unless exporting is permitted. The XLS and CSV buttons
             // below are bound to their commands either way.
