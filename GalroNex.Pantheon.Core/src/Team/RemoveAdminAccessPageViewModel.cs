@@ -36,7 +36,16 @@ namespace GalroNex.Pantheon.Core.Team
         public string ContactName
         {
             get => _contact;
-            set => SetProperty(ref _contact, value);
+            set
+            {
+                // The three texts below are built from ContactName, so each needs its own notice.
+                if (SetProperty(ref _contact, value))
+                {
+                    OnPropertyChanged(nameof(RemoveAdminString));
+                    OnPropertyChanged(nameof(NoLongerKeyContactString));
+                    OnPropertyChanged(nameof(RemoveAdminQuestionString));
+                }
+            }
         }
 
         /// <summary>
