@@ -57,6 +57,29 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void NetworkDevices_RegisteringAnAddressThatIsRegistered_ShowsEachErrorInItsOwnRow()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tab 4", "NETWORKDEVICESMENUITEM");
+            var list = phone.Act("tap NETWORKDEVICESMENUITEM", "A4:83:E7:12:34:56"); // the seeded laptop
+            phone.Act("tap " + Regex.Match(list, @"\[(\d+)\] \[ icon  \]\s*\z").Groups[1].Value, "AddNetworkDevicePage");
+            var field = 4;
+            foreach (var part in new[] { "A4", "83", "E7", "12", "34", "56" }) // the laptop's address again
+            {
+                phone.Act("type " + field++ + " " + part, "field: [" + part + "]");
+            }
+
+            phone.Act("tap " + Devices + "ADD_NETWORK_DEVICE.ASSIGNED_CONTACT*", "Priya Shah");
+            phone.Act("tap Alex Morgan", "(*)");
+            phone.Act("tap PICKER.SELECT", "ASSIGNED_CONTACT* · Alex Morgan");
+            phone.Act("type 11 Alex's tablet", "DEVICE_NAME: [Alex's tablet]");
+
+            // The backend refuses it: the request's error and the page's own stand as two rows of the error banner, each with its text.
+            var refused = phone.Act("tap " + Devices + "ADD_NETWORK_DEVICE.ADD_NETWORK_DEVICE", "UPDATENETWORKDEVICEHASHCOLLISIONOCCURREDMESSAGE"); // the address is taken
+            Assert.Contains("UNKNOWNERRORPLEASETRYAGAINLATER", refused);
+        }
+
+        [Fact]
         public void UsageReport_ForTheSeededLaptop_ShowsTheChartAndTotals()
         {
             using var phone = Phone.SignedIn();

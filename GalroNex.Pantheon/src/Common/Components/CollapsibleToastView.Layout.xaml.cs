@@ -304,7 +304,8 @@ namespace GalroNex.Pantheon.Common.Components
             });
 
             // The template runs once per item. Every resource lookup inside it is repeated for
-            // each row, and every binding inside it uses this view as its source, not the item.
+            // each row. Only the row's text is read from its item (its label shows while that text
+            // is not empty); every other binding inside it uses this view as its source.
             BindableLayout.SetItemTemplate(container, new DataTemplate(() =>
             {
                 // Shifted by the same 8 units as itemGrid so the top line stays aligned with the
@@ -433,15 +434,18 @@ namespace GalroNex.Pantheon.Common.Components
                 };
                 itemTitleLabel.SetBinding(VisualElement.IsVisibleProperty, new Binding
                 {
-                    Source = this,
-                    Path = "CollapsedTitle",
+                    Source = itemTitleLabel,
+                    Path = "Text",
                     Converter = (IValueConverter)GetStaticResource("NotNullOrEmptyConverter")
                 });
-                itemTitleLabel.SetBinding(Label.TextProperty, new Binding
+                // Each row shows its own item's Title, or its Message when Title is blank, as the
+                // collapsed line does for a single item. ToastItem raises no change for either, so
+                // they are read when the row gets its item.
+                itemTitleLabel.BindingContextChanged += (sender, args) =>
                 {
-                    Source = this,
-                    Path = "CollapsedTitle"
-                });
+                    var rowItem = itemTitleLabel.BindingContext as ToastItem;
+                    itemTitleLabel.Text = string.IsNullOrWhiteSpace(rowItem?.Title) ? rowItem?.Message : rowItem.Title;
+                };
                 Grid.SetRow(itemTitleLabel, 1);
                 Grid.SetColumn(itemTitleLabel, 1);
                 itemGrid.Children.Add(itemTitleLabel);
