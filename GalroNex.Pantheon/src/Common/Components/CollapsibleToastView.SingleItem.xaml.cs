@@ -43,7 +43,15 @@ namespace GalroNex.Pantheon.Common.Components
             // A null item leaves the root hidden rather than failing.
             RootView.IsVisible = Item?.IsVisible ?? false;
             TitleLabel.Text = Item?.Title ?? null;
-            IconImage.Source = Item?.Title ?? null;
+            // The icon follows the item's type, as in the collapsed row: the warning glyph for a
+            // warning, the error glyph otherwise.
+            IconImage.Source = Item == null ? null : new FontImageSource
+            {
+                FontFamily = (string)GetStaticResource("PantheonIcons"),
+                Glyph = Item.Type == ToastType.Warning ? "\uE92E" : "\uEA16",
+                Size = Item.Type == ToastType.Warning ? 20d : 22d,
+                Color = (Color)GetStaticResource(Item.Type == ToastType.Warning ? "WarningColor" : "ErrorColor")
+            };
             MessageLabel.Text = Item?.Message ?? null;
         }
 
