@@ -214,6 +214,22 @@ namespace Pantheon.Tests {
             Assert.Equal(1, calls);
         }
 
+        // ---- TimerService: a one-shot countdown that a cancel stops ----
+
+        [Fact]
+        public async Task ACancelAfterASecondStartStopsThePendingCountdown() {
+            var timer = new TimerService();
+
+            timer.StartTimer(TimeSpan.FromMilliseconds(400));
+            await Task.Delay(100);
+            timer.StartTimer(TimeSpan.FromMilliseconds(400));
+            timer.CancelTimer();
+            await Task.Delay(700);
+
+            Assert.False(timer.IsTimeOut);
+            Assert.False(timer.IsRunning);
+        }
+
         // ---- CallDivertMapper: phone types matched by name between the API and the app ----
 
         [Theory]

@@ -49,11 +49,12 @@ namespace GalroNex.Pantheon.Core.Common.Services
                 }
 
                 ExpirationTime = DateTime.Now.Add(timerTime);
-                _cancellationTokenSource = new CancellationTokenSource();
-                // A second start while a countdown is pending only moves ExpirationTime and swaps
-                // the token source; the delay already running keeps its original span.
+                // A second start while a countdown is pending only moves ExpirationTime; the delay
+                // already running keeps its original span and its token source, so a cancel still
+                // reaches it.
                 if (_task == null)
                 {
+                    _cancellationTokenSource = new CancellationTokenSource();
                     _task = Task.Factory.StartNew(async () =>
                     {
                         if (_cancellationTokenSource.Token.IsCancellationRequested)
