@@ -2,17 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Base;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
+using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
+using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Membership;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using Xamarin.Forms;
 using Xunit;
 
 namespace Pantheon.Tests
@@ -108,6 +116,64 @@ namespace Pantheon.Tests
             Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(null));
             Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(-1)));
             Assert.Equal(bound.AddDays(1), ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(1)));
+        }
+    }
+
+    /// <summary>
+    /// Pages that leave by navigating back: the web view's cancel is set before the back navigation
+    /// is awaited.
+    /// </summary>
+    public class NavigatingBackTests
+    {
+        [Fact]
+        public void The_agreements_page_is_cancelled_before_going_back()
+        {
+            var navigation = NavigationFake.Create();
+            var viewModel = new SitecorePageViewModel(new FakeBaseService(navigation), null);
+            var e = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null,
+                "https://example.test/account/manage-products-and-services/agreements");
+
+            viewModel.NavigatingCommand.ExecuteAsync(e);
+
+            Assert.Equal(1, ((NavigationFake)(object)navigation).BackCalls);
+            Assert.True(e.Cancel);
+        }
+
+        public class NavigationFake : DispatchProxy
+        {
+            public int BackCalls;
+
+            public static INavigationService Create() => DispatchProxy.Create<INavigationService, NavigationFake>();
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                if (targetMethod.Name == nameof(INavigationService.NavigateBackAsync))
+                    BackCalls++;
+                // A navigation still running when the caller first awaits.
+                return new TaskCompletionSource<bool>().Task;
+            }
+        }
+
+        private sealed class FakeBaseService : IBaseService
+        {
+            public FakeBaseService(INavigationService navigationService) => NavigationService = navigationService;
+
+            public IBaseManager BaseManager => null;
+            public IAnalyticsService AnalyticsService => null;
+            public INavigationService NavigationService { get; }
+            public IPopupService PopupService => null;
+            public IToastService ToastService => null;
+            public ITranslator Translator { get; } = new KeyTranslator();
+            public IUserContext UserContext => null;
+        }
+
+        private sealed class KeyTranslator : ITranslator
+        {
+            public CultureInfo CurrentCultureInfo { get; set; } = CultureInfo.InvariantCulture;
+
+            public string this[string key] => key;
+
+            public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default) => key;
         }
     }
 

@@ -104,10 +104,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices
             if (IsDesiredUrl(e.Url))
             {
                 var navigationParameters = new NavigationParameters { ["IsDeepLinkNavigation"] = true };
-                // Going back before setting Cancel means the page is left even if the handler is
-                // still awaiting when the web view reads Cancel.
-                await NavigationService.NavigateBackAsync(navigationParameters);
+                // Cancel is set before going back, because the web view reads it as soon as the
+                // handler first awaits.
                 e.Cancel = true;
+                await NavigationService.NavigateBackAsync(navigationParameters);
             }
         }
 
