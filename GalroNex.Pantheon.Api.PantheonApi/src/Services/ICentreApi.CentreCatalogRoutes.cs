@@ -48,11 +48,7 @@ namespace GalroNex.Pantheon.Api.PantheonApi.Services
         [Post("/centre/{centreNumber}/inventory/checkAvailability?full=true")]
         Task<HttpResponseMessage> GetWorkspaceAvailability(int centreNumber, CentreAvailabilityRequestDto inventoryAvailabilityRequestDto, CancellationToken cancellationToken);
 
-        /// <summary>
-        /// The route contains {centreNumber} but the method has no matching parameter, so Refit
-        /// will reject this signature when it builds the client.
-        /// </summary>
-        [Get("/centre/{centreNumber}/inventory/availabilitysuggestions")]
+        [Get("/centre/inventory/availabilitysuggestions")]
         Task<HttpResponseMessage> GetSuggestions(CancellationToken cancellationToken);
 
         [Get("/centre/catalog/availabilitySearchDefaults")]
