@@ -22,7 +22,10 @@ using GalroNex.Pantheon.Core.Common.Utils;
 using GalroNex.Pantheon.Core.Domain.Mappers;
 using GalroNex.Pantheon.Core.Domain.RemoteServices;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
+using GalroNex.Pantheon.Models.Models;
+using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.Enums;
+using GalroNex.Pantheon.Models.Models.TemporaryReservation;
 using GalroNex.Pantheon.Models.Models.QuickAccess;
 using GalroNex.Pantheon.Models.Models.CallDivert;
 using Refit;
@@ -265,6 +268,27 @@ namespace Pantheon.Tests {
             Assert.Equal(TelephonyCallDivertType.Home, back.Selected);
             Assert.Equal(new TelephonyCallDivertType?[] { TelephonyCallDivertType.VoiceMail, TelephonyCallDivertType.NotDefined },
                 new List<CallDivertNumberDto>(back.Diverts).ConvertAll(d => d.Type));
+        }
+
+        // ---- ServiceMapper: a booked service served several times ----
+
+        [Fact]
+        public void ABookedServiceServedThreeTimesTotalsThreeServingsEachTimeItIsMapped() {
+            var booked = new ServiceReservation {
+                ServiceId = 5,
+                Name = "Tea and coffee",
+                Quantity = 1,
+                DeliveryTimes = new List<string> { "09:00", "10:00", "11:00" },
+                ServiceDeliveryType = new IdNamePair { Id = (int)ServiceDeliveryTypes.Delegates },
+                Price = new Price { TotalPrice = 10m, UnitPrice = 10m }
+            };
+
+            ServiceModel first = booked.ToServiceModel(4);
+            ServiceModel again = booked.ToServiceModel(4);
+
+            Assert.Equal(30m, first.Price.TotalPrice);
+            Assert.Equal(30m, again.Price.TotalPrice);
+            Assert.Equal(10m, booked.Price.TotalPrice);
         }
 
         // ---- ExtensionsBase.GetTimePickerRange: the booking page's start times, all of today ----

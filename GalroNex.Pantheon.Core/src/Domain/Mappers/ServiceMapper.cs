@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
 using GalroNex.Pantheon.Core.Extensions.Extensions;
+using GalroNex.Pantheon.Core.Common.Extensions;
 
 namespace GalroNex.Pantheon.Core.Domain.Mappers
 {
@@ -45,9 +46,10 @@ namespace GalroNex.Pantheon.Core.Domain.Mappers
 			// them; only two or more times count as repeated servings.
 			if (service.DeliveryTimes != null && service.DeliveryTimes.Count > 1)
 			{
-				// The price object is the reservation's own instance, so multiplying here also
-				// changes service.Price; calling this twice on the same reservation multiplies the
-				// total again. With a unit total of 10 and 3 delivery times, the result is 30.
+				// The total is multiplied on a copy, so service.Price keeps the unit total and a
+				// second mapping of the same reservation gives the same result. With a unit total of
+				// 10 and 3 delivery times, the result is 30.
+				price = service.Price.Clone();
 				price.TotalPrice = service.Price.TotalPrice * service.DeliveryTimes.Count;
 				quantity = service.DeliveryTimes.Count;
 

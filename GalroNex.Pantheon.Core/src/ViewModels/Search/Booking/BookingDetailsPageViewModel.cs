@@ -831,7 +831,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                 if (currentServiceReservation != null)
                 {
                     serviceModel.IsSelected = true;
-                    serviceModel.TotalPrice = currentServiceReservation.Price.TotalPrice;
+                    // The booked service's model holds the total over all its delivery times.
+                    serviceModel.TotalPrice = _newServices.Find(x => x.Id == serviceModel.Id).Price.TotalPrice;
 
                     // For these two combinations, the quantity is the number of delivery times and
                     // the total scales with occupants. For example, 3 delivery times for 4
