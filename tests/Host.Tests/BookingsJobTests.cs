@@ -32,6 +32,15 @@ namespace Host.Tests
         }
 
         [Fact]
+        public void AddToCalendar_PutsTheBookingInThePhonesCalendar_AndSaysSo()
+        {
+            using var phone = Phone.SignedIn();
+            phone.Act("tap Thames Room", "BOOKING.BOOKING_DETAILS.ADD_TO_CALENDAR");
+            var added = phone.Act("tap BOOKING.BOOKING_DETAILS.ADD_TO_CALENDAR", "BOOKING_DETAILS_PAGE_ADDED_TO_CALENDAR"); // the success toast, shown as its key
+            Assert.Contains("BookingDetailsPage", added);
+        }
+
+        [Fact]
         public void InviteAttendees_SendsTheInvite_AndTheBookingKeepsTheInvitee_AndOpensForAmending()
         {
             using (var phone = Phone.SignedIn())

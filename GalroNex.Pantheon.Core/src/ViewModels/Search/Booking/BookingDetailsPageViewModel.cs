@@ -619,11 +619,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking
                     calendarEvent.Data.Start = BookingModel.StartDate;
                     calendarEvent.Data.End = BookingModel.EndDate;
                     var result = await _calendarService.AddEvent(calendarEvent.Data);
-                    // A false result from the calendar service shows an error toast; success shows
-                    // nothing.
-                    if (!result)
+                    // Success shows a toast saying the event was added; a false result from the
+                    // calendar service shows nothing.
+                    if (result)
                     {
-                        ToastService.Error(null, Translator[CoreConstants.BOOKING_DETAILS_PAGE_ADDED_TO_CALENDAR]);
+                        ToastService.Success(null, Translator[CoreConstants.BOOKING_DETAILS_PAGE_ADDED_TO_CALENDAR]);
                     }
                 }
 
