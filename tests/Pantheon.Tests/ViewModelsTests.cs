@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
+using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
+using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
@@ -14,12 +17,16 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAnd
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
+using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
+using GalroNex.Pantheon.Models.Models.CallDivert;
+using GalroNex.Pantheon.Models.Models.DeepLink;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Membership;
 using GalroNex.Pantheon.Models.Models.Transactions;
+using GalroNex.Pantheon.Models.Models.UiConfiguration;
 using Xamarin.Forms;
 using Xunit;
 
@@ -121,7 +128,7 @@ namespace Pantheon.Tests
 
     /// <summary>
     /// Pages that leave by navigating back: the web view's cancel is set before the back navigation
-    /// is awaited.
+    /// is awaited, and the loader shown for a save is hidden again.
     /// </summary>
     public class NavigatingBackTests
     {
@@ -139,18 +146,40 @@ namespace Pantheon.Tests
             Assert.True(e.Cancel);
         }
 
+        [Fact]
+        public async Task Saving_an_inactive_divert_with_the_type_unchanged_hides_the_loader()
+        {
+            var navigation = NavigationFake.Create(completed: true);
+            var viewModel = new CallDivertEditPhonePageViewModel(new FakeBaseService(navigation), null,
+                new FakeUiConfiguration());
+            // The centre the page gets on navigation (its init logs through the app's container).
+            typeof(CallDivertAbstractPhoneViewModel).GetField("_centreData", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(viewModel, new CentreInfo { CentreNumber = 12, Name = "Main" });
+
+            await viewModel.SubmitCommand.ExecuteAsync();
+
+            Assert.Equal(1, ((NavigationFake)(object)navigation).BackCalls);
+            Assert.False(viewModel.IsLoading);
+        }
+
         public class NavigationFake : DispatchProxy
         {
             public int BackCalls;
+            private bool _completed;
 
-            public static INavigationService Create() => DispatchProxy.Create<INavigationService, NavigationFake>();
+            public static INavigationService Create(bool completed = false)
+            {
+                var navigation = DispatchProxy.Create<INavigationService, NavigationFake>();
+                ((NavigationFake)(object)navigation)._completed = completed;
+                return navigation;
+            }
 
             protected override object Invoke(MethodInfo targetMethod, object[] args)
             {
                 if (targetMethod.Name == nameof(INavigationService.NavigateBackAsync))
                     BackCalls++;
-                // A navigation still running when the caller first awaits.
-                return new TaskCompletionSource<bool>().Task;
+                // A navigation still running when the caller first awaits, unless told otherwise.
+                return _completed ? Task.FromResult(true) : new TaskCompletionSource<bool>().Task;
             }
         }
 
@@ -165,6 +194,15 @@ namespace Pantheon.Tests
             public IToastService ToastService => null;
             public ITranslator Translator { get; } = new KeyTranslator();
             public IUserContext UserContext => null;
+        }
+
+        private sealed class FakeUiConfiguration : IUiConfigurationRemoteService
+        {
+            public UiConfiguration UiConfiguration { get; } = new UiConfiguration { PhoneRegex = "^[0-9 +]+$" };
+
+            public Task UpdateSharedConfiguration() => Task.CompletedTask;
+
+            public Task<ResponseData<DeepLink>> GetDeepLinkRoutes(CancellationToken cancellationToken = default) => null;
         }
 
         private sealed class KeyTranslator : ITranslator

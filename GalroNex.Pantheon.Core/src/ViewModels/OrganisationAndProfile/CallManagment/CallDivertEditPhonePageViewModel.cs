@@ -61,11 +61,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment
                         await ProcessRequest(() => _callDivertRemoteService.UpdateCallDivertPhonesAsync(clone));
                     }
 
-                    // If the selected state is unchanged, returns without the status call and
-                    // without HideLoader.
+                    // If the selected state is unchanged, returns without the status call.
                     if (!IsInitialPhoneSelectedStateChanged())
                     {
                         await NavigationService.NavigateBackAsync();
+                        HideLoader();
                         return;
                     }
 
