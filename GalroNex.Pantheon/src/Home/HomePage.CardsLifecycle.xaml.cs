@@ -141,14 +141,14 @@ namespace GalroNex.Pantheon.Home
                     }
                     else
                     {
-                        // Once the soonest event has ended, an already Visible dock is left in
-                        // place. Hidden, Hiding and Showing all go through HideWithAnimation. Any
+                        // Once the soonest event has ended, an already Hidden dock is left in
+                        // place. Visible, Hiding and Showing all go through HideWithAnimation. Any
                         // new CardVisibility value must be added here, or appearing will throw.
                         switch (scheduleCardDock.Visibility)
                         {
-                            case CardVisibility.Visible:
-                                break;
                             case CardVisibility.Hidden:
+                                break;
+                            case CardVisibility.Visible:
                             case CardVisibility.Hiding:
                             case CardVisibility.Showing:
                                 scheduleCardDock.HideWithAnimation();
