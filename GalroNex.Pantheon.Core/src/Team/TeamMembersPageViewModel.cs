@@ -999,7 +999,7 @@ namespace GalroNex.Pantheon.Core.Team
                     new()
                     {
                         Command = item => SelectTeamMember(item as TeamMemberModel).FireAndForgetSafeAsync(null),
-                        Title = Translator[StringKeys.TeamMembersPage.DeleteTeamMember]
+                        Title = Translator[StringKeys.TeamMembersPage.ChangeSupportLevel]
                     }
                 };
                 
@@ -1010,7 +1010,7 @@ namespace GalroNex.Pantheon.Core.Team
                     teamMember.MenuItems.Add(new ActionMenuItem
                     {
                         Command = item => RemoveTeamMember(item as TeamMemberModel).FireAndForgetSafeAsync(null),
-                        Title = Translator[StringKeys.TeamMembersPage.ChangeSupportLevel]
+                        Title = Translator[StringKeys.TeamMembersPage.DeleteTeamMember]
                     });
                 }
             }
