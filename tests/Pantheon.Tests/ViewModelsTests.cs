@@ -18,10 +18,15 @@ using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
 using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment;
+using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Models;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
+using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.CallDivert;
+using GalroNex.Pantheon.Models.Models.Centres;
+using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.DeepLink;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Membership;
@@ -213,6 +218,59 @@ namespace Pantheon.Tests
 
             public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default) => key;
         }
+    }
+
+    /// <summary>
+    /// Picking a room after an availability search: a screen rebuilt from its saved state marks
+    /// the saved room again in the freshly loaded list.
+    /// </summary>
+    public class SelectWorkspaceTests
+    {
+        public SelectWorkspaceTests()
+        {
+            // The view model reaches the main thread through AppContainer, as the managers do.
+            new ManagersTests();
+        }
+
+        [Fact]
+        public async Task A_resumed_screen_marks_the_saved_room_in_the_reloaded_list()
+        {
+            var rooms = new List<WorkspaceAvailability> { Room("room-1"), Room("room-2") };
+            var centres = ManagersTests.Answer<ICentreRemoteService>.Create(Task.FromResult(new ResponseData<List<WorkspaceAvailability>>(rooms)), new List<object>());
+            var viewModel = new SelectWorkspaceViewModel(new SilentBaseService(), centres, ManagersTests.Fake<IMakeBookingCoordinator>.Create());
+
+            // The saved selection is the second room as the list held it before the reload.
+            await viewModel.Resume(new NavigationParameters
+            {
+                { "Centre", new Centre { CentreNumber = 7 } },
+                { "AvailabilityRequest", new CentreAvailabilityRequest() },
+                { "SelectedWorkspace", new AvailabilityRadioButton(Room("room-2")) }
+            });
+
+            Assert.Same(viewModel.Workspaces[1], viewModel.SelectedWorkspace);
+            Assert.Equal(new[] { false, true }, viewModel.Workspaces.Select(w => w.IsSelected));
+        }
+
+        private static WorkspaceAvailability Room(string token) => new WorkspaceAvailability
+        {
+            Name = token,
+            Type = new WorkspaceType { Id = (long)ProductType.CoWorkingDesk },
+            RoomConfiguration = new IdNamePair(),
+            Price = new Price(),
+            WorkspacePriceReferenceToken = token
+        };
+    }
+
+    /// <summary>The shared services of a view model; each does nothing.</summary>
+    internal sealed class SilentBaseService : IBaseService
+    {
+        public IBaseManager BaseManager { get; } = ManagersTests.Fake<IBaseManager>.Create();
+        public IAnalyticsService AnalyticsService { get; } = ManagersTests.Fake<IAnalyticsService>.Create();
+        public INavigationService NavigationService { get; } = ManagersTests.Answer<INavigationService>.Create(Task.FromResult(true), new List<object>());
+        public IPopupService PopupService { get; } = ManagersTests.Fake<IPopupService>.Create();
+        public IToastService ToastService { get; } = ManagersTests.Fake<IToastService>.Create();
+        public ITranslator Translator { get; } = ManagersTests.Fake<ITranslator>.Create();
+        public IUserContext UserContext { get; } = ManagersTests.Fake<IUserContext>.Create();
     }
 
     /// <summary>

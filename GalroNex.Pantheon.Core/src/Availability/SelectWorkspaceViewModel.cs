@@ -259,11 +259,11 @@ namespace GalroNex.Pantheon.Core.Availability
 
             // This runs after the fetch because the fetch resets the selection to the first
             // workspace. The saved item is an instance from before the reload and is not in the
-            // new Workspaces. SelectAvailabilityCommand clears every flag in the list and then
-            // marks only the saved instance, so no item in the list stays marked.
+            // new Workspaces, so the workspace with the same price reference token is marked. A
+            // saved null, or a workspace no longer listed, keeps the first one selected.
             if (navigationParameters.TryGetValue(PageNavMap.SelectedWorkspace, out selectedWorkspace))
             {
-                SelectAvailabilityCommand(selectedWorkspace);
+                SelectAvailabilityCommand(Workspaces.FirstOrDefault(a => a.Item.WorkspacePriceReferenceToken == selectedWorkspace?.Item.WorkspacePriceReferenceToken) ?? SelectedWorkspace);
             }
 
             HideLoader(false);

@@ -294,10 +294,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Availability
             // selects its first item, so applying the selection first would be overwritten.
             await Init();
 
-            // OnSelectionChanged clears IsSelected on every item in the list before it marks the
-            // restored one.
+            // The saved item is an instance from before the reload, so the room in the new list
+            // with the same price reference token is marked. A saved null, or a room no longer
+            // listed, keeps the first room that Init selected.
             if (navigationParameters.TryGetValue(KeyConstants.SelectedWorkspace, out AvailabilityRadioButton selectedWorkspace))
-                OnSelectionChanged(selectedWorkspace);
+                OnSelectionChanged(Workspaces.FirstOrDefault(e => e.Item.WorkspacePriceReferenceToken == selectedWorkspace?.Item.WorkspacePriceReferenceToken) ?? SelectedWorkspace);
 
             HideLoader();
         }
