@@ -10,6 +10,7 @@ using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
+using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
@@ -259,6 +260,29 @@ namespace Pantheon.Tests
             Price = new Price(),
             WorkspacePriceReferenceToken = token
         };
+    }
+
+    /// <summary>
+    /// The start and end time picker: a range is confirmed only when no unavailable time overlaps it.
+    /// </summary>
+    public class StartAndEndTimePickerTests
+    {
+        [Fact]
+        public async Task A_range_that_an_unavailable_entry_overlaps_is_not_confirmed()
+        {
+            var day = new DateTime(2024, 3, 4);
+            var viewModel = new StartAndEndTimePickerPageViewModel(new SilentBaseService(), ManagersTests.Fake<IDateTimePickerDialog>.Create())
+            {
+                StartDateTime = day.AddHours(10),
+                EndDateTime = day.AddHours(12),
+                // Taken from 11:00 to 13:00: it starts inside the range and ends after it.
+                Availabilities = new[] { new AvailabilityInfo { From = day.AddHours(11), To = day.AddHours(13), IsAvailable = false } }
+            };
+
+            await viewModel.ExecuteCompleteSelectionCommand();
+
+            Assert.False(viewModel.IsTimeAvailable);
+        }
     }
 
     /// <summary>The shared services of a view model; each does nothing.</summary>

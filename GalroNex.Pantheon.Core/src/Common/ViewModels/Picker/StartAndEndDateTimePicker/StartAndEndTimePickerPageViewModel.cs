@@ -333,10 +333,10 @@ namespace GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePic
 
         private bool CheckTimeAvailability(TimeSpan selectedStartTime, TimeSpan selectedEndTime, IEnumerable<AvailabilityInfo>? availabilityInfos)
         {
-            // Only entries that lie fully inside the chosen range are checked, compared by time of
-            // day alone. For a 10:00 to 12:00 choice, an entry from 11:00 to 13:00 is not counted.
-            // A null or empty list yields true.
-            var avail = availabilityInfos?.Where(p => p.From.Value.TimeOfDay >= selectedStartTime && p.To.Value.TimeOfDay <= selectedEndTime);
+            // Every entry that overlaps the chosen range is checked, compared by time of day alone.
+            // For a 10:00 to 12:00 choice, an entry from 11:00 to 13:00 is counted, one from 12:00
+            // to 13:00 is not. A null or empty list yields true.
+            var avail = availabilityInfos?.Where(p => p.From.Value.TimeOfDay < selectedEndTime && p.To.Value.TimeOfDay > selectedStartTime);
 
             if (avail != null && avail.Any(p => !p.IsAvailable))
             {
