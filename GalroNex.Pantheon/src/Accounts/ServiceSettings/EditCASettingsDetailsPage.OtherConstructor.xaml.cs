@@ -73,6 +73,7 @@ namespace GalroNex.Pantheon.Accounts.ServiceSettings
 
             var specialInstructionsEditor = new Editor();
             specialInstructionsEditor.SetBinding(Editor.TextProperty, "SpecialInstructions", BindingMode.TwoWay);
+            specialInstructionsEditor.SetBinding(InputView.MaxLengthProperty, "SpecialInstructionsTextLimit");
 
             var specialInstructionsLimitLabel = new Label();
             specialInstructionsLimitLabel.SetBinding(Label.TextProperty, "SpecialInstructionsMaxText");
