@@ -5,16 +5,20 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using DryIoc;
+using GalroNex.Pantheon.Core.Abstractions.Application;
 using GalroNex.Pantheon.Core.Abstractions.Base;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.Managers;
 using GalroNex.Pantheon.Core.Abstractions.Contracts.RemoteServices;
 using GalroNex.Pantheon.Core.Abstractions.Data;
 using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
+using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
-using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.Utils;
 using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
@@ -31,8 +35,10 @@ using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.DeepLink;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Membership;
+using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Models.UiConfiguration;
+using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using Xunit;
 
@@ -295,6 +301,89 @@ namespace Pantheon.Tests
         public IToastService ToastService { get; } = ManagersTests.Fake<IToastService>.Create();
         public ITranslator Translator { get; } = ManagersTests.Fake<ITranslator>.Create();
         public IUserContext UserContext { get; } = ManagersTests.Fake<IUserContext>.Create();
+    }
+
+    /// <summary>
+    /// Call answering details: a save the server refuses leaves the edits unsaved.
+    /// </summary>
+    public class EditCASettingsDetailsPageViewModelTests
+    {
+        private static bool loggingRegistered;
+
+        public EditCASettingsDetailsPageViewModelTests()
+        {
+            // The view model reaches the main thread and its log through AppContainer; the
+            // managers' tests may have set the container up first.
+            lock (typeof(AppContainer))
+            {
+                if (AppContainer.Instance == null)
+                {
+                    var container = new Container();
+                    container.RegisterInstance<IMainThread>(new InlineMainThread());
+                    AppContainer.Instance = container;
+                }
+
+                if (!loggingRegistered)
+                {
+                    AppContainer.Instance.RegisterInstance(ManagersTests.Fake<ILoggingService>.Create());
+                    loggingRegistered = true;
+                }
+            }
+        }
+
+        [Fact]
+        public async Task A_refused_save_still_asks_before_leaving_and_does_not_refresh_the_parent()
+        {
+            var remote = ManagersTests.Answer<IServiceSettingsRemoteService>.Create(Task.FromResult(new ResponseData(500, "down")), new List<object>());
+            var viewModel = new EditCASettingsDetailsPageViewModel(new BaseService(), remote);
+            await viewModel.OnNavigatedToAsync(new NavigationParameters
+            {
+                [NavigationKeys.CurrentCcaConfiguration] = new CcaConfiguration { CompanyName = "Northwind Studio Ltd", ShortDescription = "Design studio" }
+            }, CancellationToken.None);
+            viewModel.Description.Value = "Design and branding studio";
+
+            await viewModel.UpdateCommand.ExecuteAsync();
+
+            // The leave prompt is asked and answered no, so the edits stay on the page.
+            var back = new NavigationParameters { NavigationMode = NavigationMode.Back };
+            Assert.False(await viewModel.CanNavigateFromAsync(back));
+            await viewModel.OnNavigatedFromAsync(back);
+            Assert.DoesNotContain("UpdateList", back.Keys);
+        }
+
+        private sealed class BaseService : IBaseService
+        {
+            public IBaseManager BaseManager => null;
+
+            public IAnalyticsService AnalyticsService { get; } = ManagersTests.Fake<IAnalyticsService>.Create();
+
+            public INavigationService NavigationService { get; } = ManagersTests.Fake<INavigationService>.Create();
+
+            public IPopupService PopupService { get; } = ManagersTests.Answer<IPopupService>.Create(Task.FromResult(false), new List<object>());
+
+            public IToastService ToastService { get; } = ManagersTests.Fake<IToastService>.Create();
+
+            public ITranslator Translator { get; } = ManagersTests.Answer<ITranslator>.Create("text", new List<object>());
+
+            public IUserContext UserContext { get; } = ManagersTests.Fake<IUserContext>.Create();
+        }
+
+        private sealed class InlineMainThread : IMainThread
+        {
+            public bool IsMainThread => true;
+
+            public void BeginInvokeOnMainThread(Action action) => action();
+
+            public Task InvokeOnMainThreadAsync(Action action)
+            {
+                action();
+                return Task.CompletedTask;
+            }
+
+            public Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
+
+            public Task<T> InvokeOnMainThreadAsync<T>(Func<Task<T>> funcTask) => funcTask();
+        }
     }
 
     /// <summary>

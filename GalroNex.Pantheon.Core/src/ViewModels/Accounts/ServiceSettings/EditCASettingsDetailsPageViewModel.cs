@@ -268,9 +268,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.ServiceSettings
 
             var response = await this.ProcessRequest(() => this.serviceSettingsRemoteService.UpdateCcaConfiguration(ccaConfiguration), null, true);
             
-            this.hasUpdated = true;
             if (response.IsSuccessful)
             {
+                this.hasUpdated = true;
                 // Navigates back first, then shows the confirmation toast.
                 await this.NavigationService.NavigateBackAsync();
                 this.ToastService.Success(null, this.Translator[StringConstants.ConfigPageUpdateMessage]);
