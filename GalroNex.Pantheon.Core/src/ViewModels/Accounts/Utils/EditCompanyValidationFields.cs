@@ -118,7 +118,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
             TaxVatNumber.Value = account.TaxVatNumber;
             ValidateTaxNumber();
             // Starts as not VAT-registered only for the optional settings when no tax number is
-            // present, since those settings are the ones given the required rule.
+            // present; under the mandatory settings the tax number stays required.
             IsNotVatRegistered = (taxNumberSetting == TaxNumberSetting.OptionalVATRegistration || taxNumberSetting == TaxNumberSetting.OptionalBUSINumber) && !TaxVatNumber.IsValid;
 
             CompanyName.Value = account.Name;
@@ -262,14 +262,14 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.Utils
         {
             switch (TaxNumberSetting)
             {
-                // These settings clear all tax-number rules, so any value, including empty, is
+                // This setting clears all tax-number rules, so any value, including empty, is
                 // valid.
                 case TaxNumberSetting.None:
-                case TaxNumberSetting.MandatoryVATRegistration:
-                case TaxNumberSetting.MandatoryBUSINumber:
                     TaxVatNumber.ValidationRules.Clear();
                     break;
 
+                case TaxNumberSetting.MandatoryVATRegistration:
+                case TaxNumberSetting.MandatoryBUSINumber:
                 case TaxNumberSetting.OptionalVATRegistration:
                 case TaxNumberSetting.OptionalBUSINumber:
                     TaxVatNumber.ValidationRules.Clear();
