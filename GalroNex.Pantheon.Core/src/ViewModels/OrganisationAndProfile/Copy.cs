@@ -7,6 +7,6 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
     internal static class Copy
     {
         public const string AreYouSureYouWantCloseScreenKey = nameof(AreYouSureYouWantCloseScreenKey);
-        public const string YourVehicleHasBeenSuccessfullyUpdatedKey = nameof(YourVehicleHasBeenSuccessfullyUpdatedKey);
+        public const string YourProfileHasBeenSuccessfullyUpdatedKey = nameof(YourProfileHasBeenSuccessfullyUpdatedKey);
     }
 }

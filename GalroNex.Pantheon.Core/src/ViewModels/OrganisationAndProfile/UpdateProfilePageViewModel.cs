@@ -209,7 +209,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile
                     {NavigationParameterKeyLibrary.UpdatedContactData, true}
                 });
                 // Shown after the page has been popped, so it appears over the previous screen.
-                ToastService.Success(null, Translator[Copy.YourVehicleHasBeenSuccessfullyUpdatedKey]);
+                ToastService.Success(null, Translator[Copy.YourProfileHasBeenSuccessfullyUpdatedKey]);
             }
         }
 
