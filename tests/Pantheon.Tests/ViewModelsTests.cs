@@ -38,7 +38,6 @@ using GalroNex.Pantheon.Models.Models.Membership;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Models.UiConfiguration;
-using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using Xunit;
 
@@ -148,7 +147,7 @@ namespace Pantheon.Tests
         public void The_agreements_page_is_cancelled_before_going_back()
         {
             var navigation = NavigationFake.Create();
-            var viewModel = new SitecorePageViewModel(new FakeBaseService(navigation), null);
+            var viewModel = new SitecorePageViewModel(new SilentBaseService { NavigationService = navigation }, null);
             var e = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, null,
                 "https://example.test/account/manage-products-and-services/agreements");
 
@@ -162,7 +161,7 @@ namespace Pantheon.Tests
         public async Task Saving_an_inactive_divert_with_the_type_unchanged_hides_the_loader()
         {
             var navigation = NavigationFake.Create(completed: true);
-            var viewModel = new CallDivertEditPhonePageViewModel(new FakeBaseService(navigation), null,
+            var viewModel = new CallDivertEditPhonePageViewModel(new SilentBaseService { NavigationService = navigation, Translator = new MembershipDataHelperTests.KeyTranslator() }, null,
                 new FakeUiConfiguration());
             // The centre the page gets on navigation (its init logs through the app's container).
             typeof(CallDivertAbstractPhoneViewModel).GetField("_centreData", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -195,19 +194,6 @@ namespace Pantheon.Tests
             }
         }
 
-        private sealed class FakeBaseService : IBaseService
-        {
-            public FakeBaseService(INavigationService navigationService) => NavigationService = navigationService;
-
-            public IBaseManager BaseManager => null;
-            public IAnalyticsService AnalyticsService => null;
-            public INavigationService NavigationService { get; }
-            public IPopupService PopupService => null;
-            public IToastService ToastService => null;
-            public ITranslator Translator { get; } = new KeyTranslator();
-            public IUserContext UserContext => null;
-        }
-
         private sealed class FakeUiConfiguration : IUiConfigurationRemoteService
         {
             public UiConfiguration UiConfiguration { get; } = new UiConfiguration { PhoneRegex = "^[0-9 +]+$" };
@@ -215,15 +201,6 @@ namespace Pantheon.Tests
             public Task UpdateSharedConfiguration() => Task.CompletedTask;
 
             public Task<ResponseData<DeepLink>> GetDeepLinkRoutes(CancellationToken cancellationToken = default) => null;
-        }
-
-        private sealed class KeyTranslator : ITranslator
-        {
-            public CultureInfo CurrentCultureInfo { get; set; } = CultureInfo.InvariantCulture;
-
-            public string this[string key] => key;
-
-            public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default) => key;
         }
     }
 
@@ -291,15 +268,15 @@ namespace Pantheon.Tests
         }
     }
 
-    /// <summary>The shared services of a view model; each does nothing.</summary>
+    /// <summary>The shared services of a view model; each does nothing, unless a test sets it.</summary>
     internal sealed class SilentBaseService : IBaseService
     {
         public IBaseManager BaseManager { get; } = ManagersTests.Fake<IBaseManager>.Create();
         public IAnalyticsService AnalyticsService { get; } = ManagersTests.Fake<IAnalyticsService>.Create();
-        public INavigationService NavigationService { get; } = ManagersTests.Answer<INavigationService>.Create(Task.FromResult(true), new List<object>());
-        public IPopupService PopupService { get; } = ManagersTests.Fake<IPopupService>.Create();
+        public INavigationService NavigationService { get; init; } = ManagersTests.Answer<INavigationService>.Create(Task.FromResult(true), new List<object>());
+        public IPopupService PopupService { get; init; } = ManagersTests.Fake<IPopupService>.Create();
         public IToastService ToastService { get; } = ManagersTests.Fake<IToastService>.Create();
-        public ITranslator Translator { get; } = ManagersTests.Fake<ITranslator>.Create();
+        public ITranslator Translator { get; init; } = ManagersTests.Fake<ITranslator>.Create();
         public IUserContext UserContext { get; } = ManagersTests.Fake<IUserContext>.Create();
     }
 
@@ -312,17 +289,11 @@ namespace Pantheon.Tests
 
         public EditCASettingsDetailsPageViewModelTests()
         {
-            // The view model reaches the main thread and its log through AppContainer; the
-            // managers' tests may have set the container up first.
+            // The view model reaches the main thread and its log through AppContainer, which the
+            // managers' tests set up.
+            new ManagersTests();
             lock (typeof(AppContainer))
             {
-                if (AppContainer.Instance == null)
-                {
-                    var container = new Container();
-                    container.RegisterInstance<IMainThread>(new InlineMainThread());
-                    AppContainer.Instance = container;
-                }
-
                 if (!loggingRegistered)
                 {
                     AppContainer.Instance.RegisterInstance(ManagersTests.Fake<ILoggingService>.Create());
@@ -335,7 +306,11 @@ namespace Pantheon.Tests
         public async Task A_refused_save_still_asks_before_leaving_and_does_not_refresh_the_parent()
         {
             var remote = ManagersTests.Answer<IServiceSettingsRemoteService>.Create(Task.FromResult(new ResponseData(500, "down")), new List<object>());
-            var viewModel = new EditCASettingsDetailsPageViewModel(new BaseService(), remote);
+            var viewModel = new EditCASettingsDetailsPageViewModel(new SilentBaseService
+            {
+                PopupService = ManagersTests.Answer<IPopupService>.Create(Task.FromResult(false), new List<object>()),
+                Translator = ManagersTests.Answer<ITranslator>.Create("text", new List<object>())
+            }, remote);
             await viewModel.OnNavigatedToAsync(new NavigationParameters
             {
                 [NavigationKeys.CurrentCcaConfiguration] = new CcaConfiguration { CompanyName = "Northwind Studio Ltd", ShortDescription = "Design studio" }
@@ -349,40 +324,6 @@ namespace Pantheon.Tests
             Assert.False(await viewModel.CanNavigateFromAsync(back));
             await viewModel.OnNavigatedFromAsync(back);
             Assert.DoesNotContain("UpdateList", back.Keys);
-        }
-
-        private sealed class BaseService : IBaseService
-        {
-            public IBaseManager BaseManager => null;
-
-            public IAnalyticsService AnalyticsService { get; } = ManagersTests.Fake<IAnalyticsService>.Create();
-
-            public INavigationService NavigationService { get; } = ManagersTests.Fake<INavigationService>.Create();
-
-            public IPopupService PopupService { get; } = ManagersTests.Answer<IPopupService>.Create(Task.FromResult(false), new List<object>());
-
-            public IToastService ToastService { get; } = ManagersTests.Fake<IToastService>.Create();
-
-            public ITranslator Translator { get; } = ManagersTests.Answer<ITranslator>.Create("text", new List<object>());
-
-            public IUserContext UserContext { get; } = ManagersTests.Fake<IUserContext>.Create();
-        }
-
-        private sealed class InlineMainThread : IMainThread
-        {
-            public bool IsMainThread => true;
-
-            public void BeginInvokeOnMainThread(Action action) => action();
-
-            public Task InvokeOnMainThreadAsync(Action action)
-            {
-                action();
-                return Task.CompletedTask;
-            }
-
-            public Task InvokeOnMainThreadAsync(Func<Task> funcTask) => funcTask();
-
-            public Task<T> InvokeOnMainThreadAsync<T>(Func<Task<T>> funcTask) => funcTask();
         }
     }
 
@@ -400,7 +341,7 @@ namespace Pantheon.Tests
             Assert.Equal("PlanUnlimited", helper.GetPlan(new MembershipDetails { Unlimited = true }));
         }
 
-        private sealed class KeyTranslator : ITranslator
+        internal sealed class KeyTranslator : ITranslator
         {
             public CultureInfo CurrentCultureInfo { get; set; } = CultureInfo.InvariantCulture;
 
