@@ -32,7 +32,7 @@ namespace Host.Tests
                 phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN"); // the success popup offers the account's other centre
                 phone.Act("tap ACCOUNT.BILLING_AND_PAYMENTS.DIRECT_DEBIT.DIRECT_DEBIT_SUCCESSFUL_PAGE.SELECT_ALL", "[4] [x]");
                 phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
-                var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "INVENTORY_SEARCH_RESULTS_PAGE.SHOW_MORE"); // the company card and the new mandates
+                var wallet = phone.Act("tap CREDITCARDONFILEMENUITEM", "▸ Barclays"); // the company card and the new mandates, once loaded
                 Assert.Equal(2, Regex.Matches(wallet.Substring(wallet.LastIndexOf("ManagePaymentMethodsPage")), "▸ Barclays").Count); // one for each centre
             });
         }
@@ -64,7 +64,7 @@ namespace Host.Tests
                     phone.Act("tap 15", "[ GENERAL.CONFIRM ]\n");
                     phone.Act("tap GENERAL.CONFIRM", "14 Tooley Street, London, SE1 2QN");
                     phone.Act("tap GENERAL.OK", "CREDITCARDONFILEMENUITEM");
-                    Assert.Contains("▸ HSBC", phone.Act("tap CREDITCARDONFILEMENUITEM", "INVENTORY_SEARCH_RESULTS_PAGE.SHOW_MORE"));
+                    phone.Act("tap CREDITCARDONFILEMENUITEM", "▸ HSBC"); // the new mandate, once loaded
                 });
             }
             finally
