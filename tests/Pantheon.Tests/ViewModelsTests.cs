@@ -24,6 +24,8 @@ using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
 using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment;
 using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
+using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
+using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models;
@@ -34,10 +36,12 @@ using GalroNex.Pantheon.Models.Models.Centres;
 using GalroNex.Pantheon.Models.Models.Common;
 using GalroNex.Pantheon.Models.Models.DeepLink;
 using GalroNex.Pantheon.Models.Models.Invoices;
+using GalroNex.Pantheon.Models.Models.Maps;
 using GalroNex.Pantheon.Models.Models.Membership;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Models.UiConfiguration;
+using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
 using Xunit;
 
@@ -324,6 +328,35 @@ namespace Pantheon.Tests
             Assert.False(await viewModel.CanNavigateFromAsync(back));
             await viewModel.OnNavigatedFromAsync(back);
             Assert.DoesNotContain("UpdateList", back.Keys);
+        }
+    }
+
+    /// <summary>
+    /// The centre map: opening it with location allowed but the phone's location switched off
+    /// reads no position.
+    /// </summary>
+    public class CentreDetailsMapPageViewModelTests
+    {
+        public CentreDetailsMapPageViewModelTests()
+        {
+            // The container, main thread and log that the call answering tests set up.
+            new EditCASettingsDetailsPageViewModelTests();
+        }
+
+        [Fact]
+        public async Task Opening_the_map_with_location_switched_off_reads_no_position()
+        {
+            var maps = ManagersTests.Answer<IMapsRemoteService>.Create(Task.FromResult(new ResponseData<MapProviderData>(new MapProviderData { Provider = MapProvider.Google })), new List<object>());
+            var permissions = ManagersTests.Answer<IPermissionsService>.Create(Task.FromResult(true), new List<object>());
+            // The phone's location is switched off (the fake's switch answers false), and it then refuses a position.
+            var geolocation = ManagersTests.Answer<IGeolocation>.Create(Task.FromException<Xamarin.Essentials.Location>(new InvalidOperationException("Location is off")), new List<object>());
+            var viewModel = new CentreDetailsMapPageViewModel(new SilentBaseService(), ManagersTests.Fake<IDirectionsService>.Create(), ManagersTests.Fake<IDialogService>.Create(),
+                maps, permissions, ManagersTests.Fake<ILocationEnabledService>.Create(), ManagersTests.Fake<ILauncher>.Create(), geolocation);
+
+            await viewModel.OnNavigatedToAsync(new NavigationParameters(), CancellationToken.None);
+
+            Assert.Equal(MapProvider.Google, viewModel.MapProvider);
+            Assert.Null(viewModel.UserLocation);
         }
     }
 

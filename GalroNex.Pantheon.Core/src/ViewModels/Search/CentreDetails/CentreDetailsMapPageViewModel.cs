@@ -100,8 +100,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
             // The provider is fetched on every navigation to the page, so a changed remote setting
             // takes effect on return.
             await GetMapProvider(cancellationToken);
-            // This only checks an existing grant and never prompts; the prompt happens only when
-            // the user taps the location command.
+            // This only checks an existing grant and the location switch and never prompts; the
+            // prompt happens only when the user taps the location command.
             await HasPermission();
         }
         #endregion
@@ -234,7 +234,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails
 
         private async Task HasPermission()
         {
-            if (await _permissionsService.HasPermission(SystemPermission.Location))
+            if (await _permissionsService.HasPermission(SystemPermission.Location) && _locationEnabledService.IsLocationEnabled())
             {
                 await UpdateUserLocationAsync();
             }
