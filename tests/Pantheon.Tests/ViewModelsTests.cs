@@ -24,6 +24,7 @@ using GalroNex.Pantheon.Core.ViewModels.Filters.DateRange;
 using GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect;
 using GalroNex.Pantheon.Core.ViewModels.OrganisationAndProfile.CallManagment;
 using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
+using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
@@ -357,6 +358,30 @@ namespace Pantheon.Tests
 
             Assert.Equal(MapProvider.Google, viewModel.MapProvider);
             Assert.Null(viewModel.UserLocation);
+        }
+    }
+
+    /// <summary>
+    /// The centre pop-up on the inventory search map: its loading indicator ends even without a
+    /// refresh delegate.
+    /// </summary>
+    public class InventorySearchPopUpViewModelTests
+    {
+        public InventorySearchPopUpViewModelTests()
+        {
+            // The container, main thread and log that the call answering tests set up.
+            new EditCASettingsDetailsPageViewModelTests();
+        }
+
+        [Fact]
+        public async Task A_pop_up_opened_without_a_refresh_delegate_stops_loading()
+        {
+            var viewModel = new InventorySearchPopUpViewModel(new SilentBaseService());
+
+            await viewModel.OnNavigatedToAsync(new NavigationParameters { { "CentreNumber", 7 } }, CancellationToken.None);
+
+            Assert.False(viewModel.IsShowDataLoading);
+            Assert.True(viewModel.CentreItemModel.IsAvailable);
         }
     }
 

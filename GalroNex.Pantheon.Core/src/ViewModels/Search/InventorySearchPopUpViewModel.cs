@@ -121,11 +121,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                     // holds, so the centre model also carries the formatted value.
                     Price.TotalPriceFormatted = PriceTotalFormat(CentreItemModel);
                 }
-
-                // The loading indicator is cleared only when the refresh delegate is present;
-                // without it the pop-up keeps its loading state.
-                IsShowDataLoading = false;
             }
+
+            // The loading indicator is cleared even when no refresh delegate is set, so it never
+            // stays on over the default data.
+            IsShowDataLoading = false;
         }
 
         /// <summary>
