@@ -27,6 +27,7 @@ using GalroNex.Pantheon.Core.ViewModels.Search.Availability;
 using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
+using GalroNex.Pantheon.Core.Common.Helpers;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models;
@@ -382,6 +383,35 @@ namespace Pantheon.Tests
 
             Assert.False(viewModel.IsShowDataLoading);
             Assert.True(viewModel.CentreItemModel.IsAvailable);
+        }
+    }
+
+    /// <summary>
+    /// The multi-select filter pop-up: a search that fails still hides the loader.
+    /// </summary>
+    public class MultiSelectFilterPopupViewModelTests
+    {
+        public MultiSelectFilterPopupViewModelTests()
+        {
+            // The container, main thread and log that the call answering tests set up.
+            new EditCASettingsDetailsPageViewModelTests();
+        }
+
+        [Fact]
+        public async Task A_failed_search_hides_the_loader()
+        {
+            var completed = 0;
+            var viewModel = new MultiSelectFilterPopupViewModel(new SilentBaseService(), new DebounceDispatcher())
+            {
+                OriginalSelectableItemsSource = new List<FilterItem>(),
+                SearchFactory = (phrase, state) => Task.FromException<IEnumerable<FilterItem>>(new InvalidOperationException("No network")),
+                SearchCommandCompleted = () => completed++
+            };
+
+            await Assert.ThrowsAsync<InvalidOperationException>(() => viewModel.SearchCommand.ExecuteAsync("Lond"));
+
+            Assert.Equal(1, completed);
+            Assert.False(viewModel.IsLoading);
         }
     }
 

@@ -237,13 +237,13 @@ namespace GalroNex.Pantheon.Core.ViewModels.Filters.MultiSelect
                     await RefreshSelections(results, true, true);
                 }
 
-                HideLoader(false);
                 _debounceDispatcher.DisposeDebounce();
             }
             finally
             {
-                // Runs even when the search delegate throws, so the view is always told the search
-                // ended.
+                // Runs even when the search delegate throws, so the loader is hidden and the view
+                // is always told the search ended.
+                HideLoader(false);
                 SearchCommandCompleted?.Invoke();
             }
         }
