@@ -274,6 +274,45 @@ namespace Pantheon.Tests
         }
     }
 
+    /// <summary>
+    /// Making a booking: picking a centre whose details cannot be loaded leaves nothing of the
+    /// centre picked before it.
+    /// </summary>
+    public class MakeBookingPageViewModelTests
+    {
+        public MakeBookingPageViewModelTests()
+        {
+            // The view model reaches the main thread through AppContainer, as the managers do.
+            new ManagersTests();
+        }
+
+        [Fact]
+        public async Task A_centre_whose_lookup_fails_keeps_nothing_of_the_centre_before_it()
+        {
+            // The search records the command the page gives it for a picked suggestion.
+            var searchCalls = new List<object>();
+            var centres = ManagersTests.Answer<ICentreRemoteService>.Create(Task.FromResult(new ResponseData<Centre>(500, "down")), new List<object>());
+            var viewModel = new GalroNex.Pantheon.Core.ViewModels.Search.MakeBookingPageViewModel(new SilentBaseService(),
+                ManagersTests.Fake<IBookingRemoteService>.Create(), ManagersTests.Fake<IBenefitsRemoteService>.Create(), centres,
+                ManagersTests.Fake<IWorkspacesDiscountsRemoteService>.Create(), ManagersTests.Answer<ICentresSearchService>.Create(new CentreSearchContext(), searchCalls),
+                ManagersTests.Fake<IAuthService>.Create(), ManagersTests.Fake<IMakeBookingCoordinator>.Create(), ManagersTests.Fake<IDateProvider>.Create(), ManagersTests.Fake<IDateTimePickerDialog>.Create());
+            // A meeting room from 10:00 to 11:00 at the centre picked first, whose details are on the page.
+            await viewModel.CanPreloadDeeplinkData(new NavigationParameters());
+            viewModel.CentreInformation = "Canary Wharf 24/7";
+            viewModel.CentreAddress = new GalroNex.Pantheon.Models.Models.Common.Address();
+            viewModel.StartTime = new DateTime(2024, 3, 4, 10, 0, 0);
+            viewModel.EndTime = new DateTime(2024, 3, 4, 11, 0, 0);
+            Assert.True(viewModel.IsCheckAvailabilityEnabled);
+
+            var pickSuggestion = searchCalls.OfType<GalroNex.Pantheon.Core.Common.Utils.CustomAsyncCommand<object>>().Last();
+            await pickSuggestion.ExecuteAsync(new CentreLocation { CentreNumber = 8, CentreName = "Paris Opéra", Timezone = "Europe/Paris" });
+
+            Assert.Null(viewModel.CentreInformation);
+            Assert.Null(viewModel.CentreAddress);
+            Assert.False(viewModel.IsCheckAvailabilityEnabled);
+        }
+    }
+
     /// <summary>The shared services of a view model; each does nothing, unless a test sets it.</summary>
     internal sealed class SilentBaseService : IBaseService
     {

@@ -918,9 +918,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
         }
 
         /// <summary>
-        /// A failed centre lookup is swallowed, so the address, languages and operational text keep
-        /// their earlier values. Because CentreInformation also enables the availability check,
-        /// stale text can keep the check enabled.
+        /// A failed centre lookup clears the address, languages and operational text, so the
+        /// earlier centre's values are neither shown nor passed on, and the availability check is
+        /// worked out again without them.
         /// </summary>
         private async Task RefreshCentreDetailsAsync(int centreNumber, CancellationToken cancellationToken = default)
         {
@@ -952,7 +952,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
             }
             catch (Exception)
             {
-                // nop
+                CentreAddress = null;
+                contactLanguages = null;
+                CentreInformation = null;
+                IsCheckAvailabilityEnabled = CanExecuteCheckAvailabilityCommand();
             }
         }
 
