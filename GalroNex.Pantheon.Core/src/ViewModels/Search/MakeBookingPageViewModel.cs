@@ -1008,7 +1008,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 var availableFor = taskResult[0].RemainingTimeResetsIn();
 
                 string descriptionText;
-                if (0 == availableFor.TotalDays)
+                if (0 == availableFor.Days)
                 {
                     var hoursAvailable = Math.Abs(availableFor.TotalHours);
                     var computedHours = hoursAvailable < 1d ? 1d : hoursAvailable;
