@@ -190,7 +190,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
                 CentreAvailabilityRequest ltoRequest = GetCentreAvailabilityRequest();
                 ltoRequest.CentreNumber = centreNumber;
 
-                return await _timeSlotDiscountService.GetUserHasLtoAsync(cancellationToken);
+                return await _timeSlotDiscountService.GetUserHasLtoAsync(ltoRequest, cancellationToken);
             }, isSilentRequest: true);
 
             if (ltoResponse.IsSuccessful)
