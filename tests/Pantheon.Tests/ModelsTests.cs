@@ -2,9 +2,12 @@ using System.Collections.Generic;
 using System.Globalization;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
+using GalroNex.Pantheon.Models.Models.GoogleApi;
 using GalroNex.Pantheon.Models.Models.NetworkDevice;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Validation;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Pantheon.Tests {
@@ -119,6 +122,18 @@ namespace Pantheon.Tests {
 
             Assert.Contains(nameof(item.HasCentreTransactions), changed);
             Assert.Contains(nameof(item.IsMoreButtonVisible), changed);
+        }
+
+        [Fact]
+        public void AutocompleteSuggestionKeepsItsStructuredFormatting() {
+            var item = JsonConvert.DeserializeObject<GoogleAutocompleteItemModel>(
+                "{\"description\":\"Paris, France\",\"structured_formatting\":{\"main_text\":\"Paris\",\"main_text_matched_substrings\":[{\"length\":3,\"offset\":0}],\"secondary_text\":\"France\"}}");
+
+            var formatting = JObject.FromObject(item.StructuredFormatting);
+
+            Assert.Equal("Paris", (string)formatting["main_text"]);
+            Assert.Equal("France", (string)formatting["secondary_text"]);
+            Assert.Equal(3, (long)formatting["main_text_matched_substrings"][0]["Length"]);
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace GalroNex.Pantheon.Models.Models.GoogleApi
         public string Reference { get; set; }
 
         [JsonProperty("structured_formatting")]
-        public GoogleStructuredFormattingModel StructuredFormatting { get; set; }
+        public GoogleStructuredFormattingModel.StructuredFormatting StructuredFormatting { get; set; }
 
         public List<GoogleTermModel> Terms { get; set; }
 
