@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
+using GalroNex.Pantheon.Models.Filters;
+using GalroNex.Pantheon.Models.Models.Accounts;
 using GalroNex.Pantheon.Models.Models.Accounts.BillingAndPayments.DepositBalances;
 using GalroNex.Pantheon.Models.Models.Common.PersonName;
 using GalroNex.Pantheon.Models.Models.GoogleApi;
@@ -152,6 +154,16 @@ namespace Pantheon.Tests {
             names.Sort(new PersonalNameComparer(PersonalNameOrdering.FullnameLastname, new CultureInfo("en-GB")));
 
             Assert.Equal(new[] { "Zoe", "Ann", "Bob" }, names.ConvertAll(n => n.FirstName));
+        }
+
+        [Fact]
+        public void AFilterConfigKeepsTheAccountsFilterOptions() {
+            var state = new AccountsFilterState();
+            state.AvailableOptions["Locations"] = new List<FilterItem> { new FilterItem { Title = "Canary Wharf" } };
+
+            var config = new FilterConfig(state);
+
+            Assert.Equal("Canary Wharf", config.FilterState.AvailableOptions["Locations"][0].Title);
         }
     }
 }

@@ -48,8 +48,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
         }
 
         /// <summary>
-        /// The lists and dictionaries are new, but the facet value lists and the items inside them
-        /// are shared with the source, so changing one of them changes both states.
+        /// The lists and dictionaries are new, but the facet value lists, the option lists and the
+        /// items inside them are shared with the source, so changing one of them changes both states.
         /// </summary>
         public override FilterState Copy()
         {
@@ -58,7 +58,8 @@ namespace GalroNex.Pantheon.Models.Models.Accounts
                 Locations = new List<CentreBase>(Locations),
                 Products = new List<MembershipProgrammeLabel>(Products),
                 InitialFacetState = new Dictionary<string, List<string>>(InitialFacetState),
-                CurrentFacetState = new Dictionary<string, List<string>>(CurrentFacetState)
+                CurrentFacetState = new Dictionary<string, List<string>>(CurrentFacetState),
+                AvailableOptions = new Dictionary<string, List<FilterItem>>(AvailableOptions)
             };
         }
     }
