@@ -141,6 +141,20 @@ namespace Pantheon.Tests
             Assert.Equal(bound, ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(-1)));
             Assert.Equal(bound.AddDays(1), ProductsAndServicesFilterFolders.GetMinimumDate(bound.AddDays(1)));
         }
+
+        [Fact]
+        public void Each_folder_finds_its_own_count()
+        {
+            var none = new List<AgreementSummaryResponse>();
+            var state = new ProductsAndServicesFilterState
+            {
+                Categories = { new CategoryItem { Name = "Meeting rooms" } },
+                From = DateTime.Today.AddMonths(-1)
+            };
+
+            Assert.Equal(1, state.FolderFiltersApplied[ProductsAndServicesFilterFolders.CategoryFilter("Category", none).Key]);
+            Assert.Equal(1, state.FolderFiltersApplied[ProductsAndServicesFilterFolders.DateRange("Dates", null).Key]);
+        }
     }
 
     /// <summary>

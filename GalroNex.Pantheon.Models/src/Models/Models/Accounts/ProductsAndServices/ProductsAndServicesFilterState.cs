@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalroNex.Pantheon.Models.Filters;
-using GalroNex.Pantheon.Models.Resources;
 
 namespace GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices
 {
@@ -55,14 +54,15 @@ namespace GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices
 
         /// <summary>
         /// A new list is built on every read, so callers cannot change the keys. Positions 0 to 3
-        /// are the ones FolderFiltersApplied indexes.
+        /// are the ones FolderFiltersApplied indexes, and each is the Key of its filter folder, so
+        /// the filter page finds the folder for each count.
         /// </summary>
         public override List<string> FoldersKeys => new List<string>
         {
-            Filter.Category.TitleDate(),
-            Filter.Category.TitleLocation(),
-            Filter.Category.TitleCountry(),
-            Filter.Category.TitleStatus()
+            nameof(Countries),
+            nameof(Locations),
+            nameof(Categories),
+            "DateRange"
         };
 
         /// <summary>
