@@ -24,6 +24,8 @@ namespace GalroNex.Pantheon.Accounts.ProductsAndServices.ItemTemplates
             var checkBox = new CheckBox();
             // Binding to "." gives the checkbox the row's own binding context, the category item.
             checkBox.SetBinding(BindingContextProperty, new Binding(".", source: null) { Mode = BindingMode.Default });
+            // The category's id goes in ClassId, which the handler reads to report which row changed.
+            checkBox.SetBinding(ClassIdProperty, nameof(CategoryItem.CategoryId));
             // CheckedChanged fires on both checking and unchecking, so both reach the handler.
             checkBox.CheckedChanged += CHKCheckedChanged;
             Children.Add(checkBox, 0, 0);
