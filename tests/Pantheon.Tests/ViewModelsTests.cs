@@ -15,6 +15,7 @@ using GalroNex.Pantheon.Core.Common.Abstractions;
 using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
@@ -109,6 +110,50 @@ namespace Pantheon.Tests
         {
             Assert.Throws<ArgumentException>(() =>
                 TransactionsFilterReducer.Reduce(new ProductsAndServicesFilterState(), new DateRangeFilterAction()));
+        }
+
+        [Fact]
+        public async Task A_filter_that_leaves_out_the_expanded_centre_keeps_the_centres_it_lists()
+        {
+            // The main thread and the log, set up as for the call answering details' view model.
+            new EditCASettingsDetailsPageViewModelTests();
+            // The rows' type names are translated through the shared translator.
+            GalroNex.Pantheon.Core.Common.Utils.Translator.Instance ??= new MembershipDataHelperTests.KeyTranslator();
+            var viewModel = new InvoicesAndTransactionsDetailsPageViewModel(new SilentBaseService { Translator = new MembershipDataHelperTests.KeyTranslator() },
+                DatedTransactions.Create(), ManagersTests.Fake<ICountriesRemoteService>.Create(), ManagersTests.Fake<IInvoicesDocumentsRemoteService>.Create(),
+                ManagersTests.Fake<ICentreBalanceRemoteService>.Create(), ManagersTests.Fake<IDownloadsManager>.Create());
+            await viewModel.OnNavigatedToAsync(new NavigationParameters
+            {
+                ["InvoiceOrCreditTransactionDetails"] = new Transaction
+                {
+                    TransactionSummaries = new[] { 101, 102, 103 }.Select(n => new TransactionSummary { CentreNumbers = new[] { n }, CentreName = "Centre " + n }).ToList()
+                }
+            }, CancellationToken.None);
+            await viewModel.ExpandDetailsCommand.ExecuteAsync(viewModel.Items.First());
+
+            // Centre 101 has nothing in January, so the filtered list holds 102 and 103 only.
+            await viewModel.ExecuteApplyFilterCommand(new TransactionsFilterState { From = new DateTime(2025, 1, 1), To = new DateTime(2025, 1, 31) });
+
+            Assert.Equal(new[] { 102, 103 }, viewModel.Items.Select(i => i.CentreTransactionsCenterNumber));
+        }
+
+        // Summaries and transactions of centres 101 to 103; centre 101 has none from 1 January 2025.
+        public class DatedTransactions : DispatchProxy
+        {
+            public static ITransactionsRemoteService Create() => DispatchProxy.Create<ITransactionsRemoteService, DatedTransactions>();
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                var request = (TransactionsRequest)args[0];
+                var centres = request.CentreNumbers.Where(n => n != 101 || request.FromDate != new DateTime(2025, 1, 1));
+                if (targetMethod.Name == nameof(ITransactionsRemoteService.GetCentreTransactionSummary))
+                    return Task.FromResult(new ResponseData<IEnumerable<CentreTransactionSummary>>(centres.Select(n => new CentreTransactionSummary { CentreNumber = n, Count = 1 }).ToList()));
+                return Task.FromResult(new ResponseData<PagedList<CentreTransaction>>(new PagedList<CentreTransaction>
+                {
+                    Page = 1, TotalPages = 1, TotalCount = centres.Count(),
+                    Results = centres.Select(n => new CentreTransaction { Id = "T" + n, CentreNumber = n, TransactionTypeId = "IDR", Price = new BasePrice { Amount = 10 } }).ToList()
+                }));
+            }
         }
     }
 

@@ -384,7 +384,9 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
         async Task ShowSelectedCenter(CancellationToken cancellationToken = default)
         {
             // A lone remaining centre becomes the expanded one. Otherwise the previously expanded
-            // item, if any, is reloaded from its current page after its rows are cleared.
+            // item, if any and still listed, is reloaded from its current page after its rows are
+            // cleared. A centre the reload left out is not fetched, since its empty answer would
+            // clear the whole list.
             if (Items?.Count == 1)
             {
                 ExpandedCenterTransactionItem = Items.FirstOrDefault();
@@ -392,7 +394,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions
                     ExpandedCenterTransactionItem.IsExpanded = true;
             }
 
-            if (ExpandedCenterTransactionItem is null)
+            if (ExpandedCenterTransactionItem is null || Items?.Contains(ExpandedCenterTransactionItem) is not true)
                 return;
 
             ExpandedCenterTransactionItem.ClearCentreTransactions();
