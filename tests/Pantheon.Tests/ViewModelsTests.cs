@@ -29,6 +29,7 @@ using GalroNex.Pantheon.Core.ViewModels.Search;
 using GalroNex.Pantheon.Core.ViewModels.Search.CentreDetails;
 using GalroNex.Pantheon.Core.ViewModels.Search.Services;
 using GalroNex.Pantheon.Core.Common.Helpers;
+using GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models;
@@ -41,6 +42,7 @@ using GalroNex.Pantheon.Models.Models.DeepLink;
 using GalroNex.Pantheon.Models.Models.Invoices;
 using GalroNex.Pantheon.Models.Models.Maps;
 using GalroNex.Pantheon.Models.Models.Membership;
+using GalroNex.Pantheon.Models.Models.Products;
 using GalroNex.Pantheon.Models.Models.ServiceSettings;
 using GalroNex.Pantheon.Models.Models.Transactions;
 using GalroNex.Pantheon.Models.Models.UiConfiguration;
@@ -534,6 +536,63 @@ namespace Pantheon.Tests
             public string this[string key] => key;
 
             public string Translate(string key, string fallbackValue = null, LetterCase letterCase = LetterCase.Default) => key;
+        }
+    }
+
+    /// <summary>
+    /// Configuring a virtual office: the agreement length it starts on.
+    /// </summary>
+    public class ConfigureVirtualOfficePageViewModelTests
+    {
+        public ConfigureVirtualOfficePageViewModelTests()
+        {
+            // The container, main thread and log, as the call answering tests set them up.
+            new EditCASettingsDetailsPageViewModelTests();
+        }
+
+        [Fact]
+        public async Task A_plan_with_only_the_long_term_agreement_starts_on_it_and_is_priced()
+        {
+            var products = ProductsFake.Create(new PlanAgreements
+            {
+                ProductUsageDays = 2,
+                DefaultStartDate = new DateTime(2026, 12, 18),
+                Agreements = new[] { new PlanAgreement { AgreementType = AgreementTypeRange.LongTermAgreement } }
+            });
+            var viewModel = new ConfigureVirtualOfficePageViewModel(new SilentBaseService { Translator = new MembershipDataHelperTests.KeyTranslator() }, products, null);
+
+            await viewModel.OnNavigatedToAsync(new NavigationParameters
+            {
+                ["Centre"] = new GalroNex.Pantheon.Models.Models.Centres.Centre { CentreNumber = 103 },
+                ["SelectedPlan"] = new ProductPlan { Pricing = new List<ProductPlanPricing> { new ProductPlanPricing { ProductUsageDays = 2, IsSelected = true } } }
+            }, CancellationToken.None);
+
+            Assert.Equal("VirtualOfficeLongTermAgreement", viewModel.AgreementTypeString);
+            Assert.Equal(AgreementTypeRange.LongTermAgreement, ((ProductsFake)(object)products).PricedAgreementType);
+            Assert.False(viewModel.IsLoading);
+        }
+
+        // Answers the agreements with the given ones and the pricing with a refusal, keeping the
+        // agreement type that was priced.
+        public class ProductsFake : DispatchProxy
+        {
+            public AgreementTypeRange? PricedAgreementType;
+            private PlanAgreements _agreements;
+
+            public static IProductsRemoteService Create(PlanAgreements agreements)
+            {
+                var products = DispatchProxy.Create<IProductsRemoteService, ProductsFake>();
+                ((ProductsFake)(object)products)._agreements = agreements;
+                return products;
+            }
+
+            protected override object Invoke(MethodInfo targetMethod, object[] args)
+            {
+                if (targetMethod.Name == nameof(IProductsRemoteService.GetProductPlanAgreements))
+                    return Task.FromResult(new ResponseData<PlanAgreements>(_agreements));
+                PricedAgreementType = ((ProductPlanPricingRequest)args[2]).AgreementType;
+                return Task.FromResult(new ResponseData<PlanPrice>(500, "down"));
+            }
         }
     }
 }

@@ -146,11 +146,11 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice
                             {
                                 // When the flag is off, the default is the longest defined term
                                 // below LongTermAgreement, found by comparing the enum's integer
-                                // values. Max throws if no agreement has such a type, so the
-                                // service must return at least one.
-                                _selectedAgreementType = (AgreementTypeRange)_planAgreements
+                                // values. When the plan has no such term, the long-term
+                                // agreement is the default.
+                                _selectedAgreementType = (AgreementTypeRange)(_planAgreements
                                     .Agreements.Where(x => x.AgreementType.HasValue && x.AgreementType.Value < AgreementTypeRange.LongTermAgreement)
-                                    .Max(x => (int)x.AgreementType!.Value);
+                                    .Max(x => (int?)x.AgreementType!.Value) ?? (int)AgreementTypeRange.LongTermAgreement);
                             }
                             OnPropertyChanged(nameof(AgreementTypeString));
                             // The price depends on both the start date and the agreement type, so
