@@ -16,6 +16,7 @@ using GalroNex.Pantheon.Core.Common.ViewModels.Picker.StartAndEndDateTimePicker;
 using GalroNex.Pantheon.Core.Consts;
 using GalroNex.Pantheon.Core.Navigation;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions;
+using GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.InvoicesAndTransactionsFilter;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Core.ViewModels.Accounts.ProductsAndServices.ProductsAndServicesFilter;
@@ -33,6 +34,7 @@ using GalroNex.Pantheon.Core.ViewModels.Search.VirtualOffice;
 using GalroNex.Pantheon.Diagnostics.Abstractions;
 using GalroNex.Pantheon.Models.Filters;
 using GalroNex.Pantheon.Models.Models;
+using GalroNex.Pantheon.Models.Models.Accounts.CallLogs;
 using GalroNex.Pantheon.Models.Models.Accounts.ProductsAndServices;
 using GalroNex.Pantheon.Models.Models.Booking;
 using GalroNex.Pantheon.Models.Models.CallDivert;
@@ -512,6 +514,34 @@ namespace Pantheon.Tests
 
             Assert.Equal(1, completed);
             Assert.False(viewModel.IsLoading);
+        }
+    }
+
+    /// <summary>
+    /// Call answering report: the page opens sorted by date, newest first, and asks for the calls so.
+    /// </summary>
+    public class CallAnsweringReportPageViewModelTests
+    {
+        // The view model reaches the main thread and its log through AppContainer, and the sort
+        // options their titles through the current translator.
+        public CallAnsweringReportPageViewModelTests()
+        {
+            new EditCASettingsDetailsPageViewModelTests();
+            GalroNex.Pantheon.Core.Common.Utils.Translator.Instance ??= new MembershipDataHelperTests.KeyTranslator();
+        }
+
+        [Fact]
+        public async Task The_first_call_log_request_asks_for_the_newest_calls_first()
+        {
+            var requests = new List<object>();
+            var viewModel = new CallAnsweringReportPageViewModel(new SilentBaseService(),
+                ManagersTests.Answer<IServiceSettingsRemoteService>.Create(Task.FromResult(new ResponseData<PagedList<CallLog>>(new PagedList<CallLog> { Results = new List<CallLog>() })), requests),
+                null, ManagersTests.Answer<IInputModeService>.Create(Task.CompletedTask, new List<object>()),
+                ManagersTests.Answer<ICallLogManager>.Create(Task.FromResult(new List<ContactFilter>()), new List<object>()), null);
+
+            await viewModel.OnNavigatedToAsync(new NavigationParameters { [NavigationKeys.CurrentCcaConfiguration] = new CcaConfiguration { Id = "cca-1" } }, CancellationToken.None);
+
+            Assert.Equal(SortDirectionType.Descending, requests.OfType<SearchCallLogsRequest>().Single().SortDirection);
         }
     }
 

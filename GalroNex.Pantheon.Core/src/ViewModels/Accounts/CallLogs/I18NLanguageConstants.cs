@@ -2,7 +2,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
 {
     /// <summary>
     /// Keys used by CallAnsweringReportPageViewModel: translation keys and navigation parameter names.
-    /// Each key is the member's own name unless a receiver reads it under a shared key.
+    /// Each key is the member's own name unless a receiver reads it under a shared key; Common.Descending
+    /// is the sort direction value ("desc") the chosen sort is compared with, not a key.
     /// </summary>
     internal static class I18NLanguageConstants
     {
@@ -27,7 +28,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.CallLogs
         }
         internal static class Common
         {
-            public const string Descending = nameof(Descending);
+            public const string Descending = Filters.Sort.SortDirection.DescendingValue;
             public const string NoResultsFound = nameof(NoResultsFound);
             public const string NoSearchResults = nameof(NoSearchResults);
             public const string Number = nameof(Number);
