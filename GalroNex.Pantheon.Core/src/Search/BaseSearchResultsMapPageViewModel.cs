@@ -359,12 +359,13 @@ namespace GalroNex.Pantheon.Core.Search
 
         /// <summary>
         /// Reads the current permission without asking for it, so opening the page never shows a
-        /// permission prompt. The position is fetched only if the user already allowed it.
+        /// permission prompt. The position is fetched only if the user already allowed it and
+        /// location is switched on.
         /// </summary>
         private async Task DetermineUserLocationIfPermittedAsync()
         {
             var permissionHasBeenGranted = await _permissionsService.HasPermission(SystemPermission.Location);
-            if (permissionHasBeenGranted)
+            if (permissionHasBeenGranted && _locationEnabledService.IsLocationEnabled())
                 await DetermineUserLocationAsync();
         }
 

@@ -361,10 +361,10 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search
 
         private async Task ExecuteUpdateUserLocationCommand()
         {
-            // Only checks the permission, it never prompts. Prompting happens through
-            // UserLocationCommand.
+            // Only checks the permission and the location switch, it never prompts. Prompting
+            // happens through UserLocationCommand.
             var locationPermissionGranted = await _permissionsService.HasPermission(SystemPermission.Location);
-            if (locationPermissionGranted)
+            if (locationPermissionGranted && _locationEnabledService.IsLocationEnabled())
             {
                 await ExecuteRequestLocationData();
             }
