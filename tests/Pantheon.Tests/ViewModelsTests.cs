@@ -117,6 +117,16 @@ namespace Pantheon.Tests
         }
 
         [Fact]
+        public void The_location_and_date_folders_find_their_own_counts()
+        {
+            var none = new List<TransactionsFilterOption>();
+            var state = new TransactionsFilterState { Locations = new List<int> { 101 } };
+
+            Assert.Equal(1, state.FolderFiltersApplied[TransactionsFilterFolders.Location("Location", none).Key]);
+            Assert.Equal(2, state.FolderFiltersApplied[TransactionsFilterFolders.ExpiryDateRange("Expiry").Key]);
+        }
+
+        [Fact]
         public async Task A_filter_that_leaves_out_the_expanded_centre_keeps_the_centres_it_lists()
         {
             // The main thread and the log, set up as for the call answering details' view model.

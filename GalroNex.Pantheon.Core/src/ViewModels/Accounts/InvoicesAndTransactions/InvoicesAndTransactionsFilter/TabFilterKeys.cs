@@ -6,8 +6,8 @@ namespace GalroNex.Pantheon.Core.ViewModels.Accounts.InvoicesAndTransactions.Inv
     /// </summary>
     internal static class TabFilterKeys
     {
-        public const string ExpiryDateRange = nameof(ExpiryDateRange);
-        public const string Locations = nameof(Locations);
+        public const string ExpiryDateRange = GalroNex.Pantheon.Models.Models.Invoices.TransactionsFilterKeys.ExpiryDate;
+        public const string Locations = GalroNex.Pantheon.Models.Models.Invoices.TransactionsFilterKeys.Location;
         public const string Status = nameof(Status);
         public const string Type = nameof(Type);
         public const string WrongFilterStateMessage = nameof(WrongFilterStateMessage);
