@@ -446,24 +446,25 @@ namespace Pantheon.Tests
     }
 
     /// <summary>
-    /// The centre map: opening it with location allowed but the phone's location switched off
-    /// reads no position.
+    /// The maps: opening one with location allowed but the phone's location switched off reads no
+    /// position.
     /// </summary>
-    public class CentreDetailsMapPageViewModelTests
+    public class MapsWithLocationSwitchedOffTests
     {
-        public CentreDetailsMapPageViewModelTests()
+        readonly IMapsRemoteService maps = ManagersTests.Answer<IMapsRemoteService>.Create(Task.FromResult(new ResponseData<MapProviderData>(new MapProviderData { Provider = MapProvider.Google })), new List<object>());
+        readonly IPermissionsService permissions = ManagersTests.Answer<IPermissionsService>.Create(Task.FromResult(true), new List<object>());
+        // The phone's location is switched off (the fake's switch answers false), and it then refuses a position.
+        readonly IGeolocation geolocation = ManagersTests.Answer<IGeolocation>.Create(Task.FromException<Xamarin.Essentials.Location>(new InvalidOperationException("Location is off")), new List<object>());
+
+        public MapsWithLocationSwitchedOffTests()
         {
             // The container, main thread and log that the call answering tests set up.
             new EditCASettingsDetailsPageViewModelTests();
         }
 
         [Fact]
-        public async Task Opening_the_map_with_location_switched_off_reads_no_position()
+        public async Task Opening_the_centre_map_reads_no_position()
         {
-            var maps = ManagersTests.Answer<IMapsRemoteService>.Create(Task.FromResult(new ResponseData<MapProviderData>(new MapProviderData { Provider = MapProvider.Google })), new List<object>());
-            var permissions = ManagersTests.Answer<IPermissionsService>.Create(Task.FromResult(true), new List<object>());
-            // The phone's location is switched off (the fake's switch answers false), and it then refuses a position.
-            var geolocation = ManagersTests.Answer<IGeolocation>.Create(Task.FromException<Xamarin.Essentials.Location>(new InvalidOperationException("Location is off")), new List<object>());
             var viewModel = new CentreDetailsMapPageViewModel(new SilentBaseService(), ManagersTests.Fake<IDirectionsService>.Create(), ManagersTests.Fake<IDialogService>.Create(),
                 maps, permissions, ManagersTests.Fake<ILocationEnabledService>.Create(), ManagersTests.Fake<ILauncher>.Create(), geolocation);
 
@@ -472,28 +473,11 @@ namespace Pantheon.Tests
             Assert.Equal(MapProvider.Google, viewModel.MapProvider);
             Assert.Null(viewModel.UserLocation);
         }
-    }
-
-    /// <summary>
-    /// The search results map: opening it with location allowed but the phone's location switched
-    /// off reads no position.
-    /// </summary>
-    public class SearchForLocationMapPageViewModelTests
-    {
-        public SearchForLocationMapPageViewModelTests()
-        {
-            // The container, main thread and log that the call answering tests set up.
-            new EditCASettingsDetailsPageViewModelTests();
-        }
 
         [Fact]
-        public async Task Opening_the_results_map_with_location_switched_off_reads_no_position()
+        public async Task Opening_the_search_results_map_reads_no_position()
         {
             var centres = ManagersTests.Answer<ICentreRemoteService>.Create(Task.FromResult(new ResponseData<IEnumerable<CentreGeoInfo>>(new List<CentreGeoInfo>())), new List<object>());
-            var maps = ManagersTests.Answer<IMapsRemoteService>.Create(Task.FromResult(new ResponseData<MapProviderData>(new MapProviderData { Provider = MapProvider.Google })), new List<object>());
-            var permissions = ManagersTests.Answer<IPermissionsService>.Create(Task.FromResult(true), new List<object>());
-            // The phone's location is switched off (the fake's switch answers false), and it then refuses a position.
-            var geolocation = ManagersTests.Answer<IGeolocation>.Create(Task.FromException<Xamarin.Essentials.Location>(new InvalidOperationException("Location is off")), new List<object>());
             var viewModel = new SearchForLocationMapPageViewModel(new SilentBaseService(), ManagersTests.Fake<ICenterCoordinator>.Create(), maps, permissions,
                 ManagersTests.Fake<ILocationEnabledService>.Create(), geolocation, centres);
 
