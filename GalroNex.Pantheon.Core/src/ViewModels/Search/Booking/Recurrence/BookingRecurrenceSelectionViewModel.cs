@@ -114,7 +114,7 @@ namespace GalroNex.Pantheon.Core.ViewModels.Search.Booking.Recurrence
             get { return hasExpansion; }
             set
             {
-                // Options of type none never expand, so ignoring the value here keeps them
+                // Options of type Never do not expand, so ignoring the value here keeps them
                 // collapsed even when selected.
                 if (BookingRecurrenceType != BookingRecurrenceType.Never)
                     SetProperty(ref hasExpansion, value);

@@ -93,7 +93,7 @@ namespace GalroNex.Pantheon.Models.Models.Booking.Recurrence
 
             set
             {
-                // Items of type None never expand: the value is dropped and no change is raised,
+                // Items of type Never do not expand: the value is dropped and no change is raised,
                 // so HasExpansion stays false.
                 if(BookingRecurrenceType != BookingRecurrenceType.Never)
                 {
